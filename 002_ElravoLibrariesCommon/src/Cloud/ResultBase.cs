@@ -1,0 +1,36 @@
+using Elravo.Common.Error;
+
+namespace Elravo.Libraries.Common.Cloud
+{
+    public class ResultBase
+    {
+        public ElravoErrorInfo ErrorInfo { get; set; }
+
+        /// <summary>
+        /// ErrorInfo must stay non-null after construction, because IsSuccess reads its code
+        /// without a check.
+        /// </summary>
+        public bool IsSuccess => ErrorInfo.ElravoCoreErrorCode == ElravoCoreErrorCode.Success;
+
+        /// <summary>
+        /// Passing no code, or null, gives a success result.
+        /// </summary>
+        public ResultBase(ElravoCoreErrorCode? errorCode = null)
+        {
+            ErrorInfo = new ElravoErrorInfo(errorCode ?? ElravoCoreErrorCode.Success);
+        }
+    }
+
+    public class OAuthResult : ResultBase
+    {
+        public string RefreshToken { get; set; }
+
+        public string AccessToken { get; set; }
+
+        public string DisplayName { get; set; }
+
+        public OAuthResult(ElravoCoreErrorCode? errorCode = null) : base(errorCode)
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Elravo.Libraries.Common.Util
+{
+    public interface IGeoInfoService
+    {
+        string GetGeoInfoISO2();
+    }
+}

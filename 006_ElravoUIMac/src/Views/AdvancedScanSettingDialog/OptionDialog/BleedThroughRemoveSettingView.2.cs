@@ -1,0 +1,41 @@
+using System;
+using Foundation;
+using AppKit;
+using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog;
+using Elravo.UI.Mac.Views.Base;
+using Elravo.UI.Mac.Utils;
+using Elravo.UI.Mac.Views.Converters;
+using Strings = Elravo.UI.Resources.PCL.Strings.Resources;
+using MvvmCross.Platform.Converters;
+
+namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
+{
+	/// <summary>
+	/// View of the bleed-through removal panel, loaded from the "BleedThroughRemoveSettingView"
+	/// nib.
+	/// </summary>
+	[Register ("BleedThroughRemoveSettingView")]
+	public class BleedThroughRemoveSettingView : ElravoViewBase
+	{
+		/// <summary>
+		/// Used when the native view already exists and is handed to managed code.
+		/// </summary>
+		public BleedThroughRemoveSettingView (IntPtr handle) : base (handle)
+		{
+			Initialize ();
+		}
+
+		/// <summary>
+		/// Used when the view is unarchived from the nib.
+		/// </summary>
+		[Export ("initWithCoder:")]
+		public BleedThroughRemoveSettingView (NSCoder coder) : base (coder)
+		{
+			Initialize ();
+		}
+
+		void Initialize ()
+		{
+		}
+	}
+}

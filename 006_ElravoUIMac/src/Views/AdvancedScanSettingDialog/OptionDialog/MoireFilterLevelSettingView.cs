@@ -1,0 +1,40 @@
+using AppKit;
+using Foundation;
+using ObjCRuntime;
+
+namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
+{
+    /// <summary>
+    /// モアレリムーバル設定画面：View。
+    /// </summary>
+    public partial class MoireFilterLevelSettingView : NSView
+    {
+        #region Constructors
+
+        /// <summary>
+        /// Used when the runtime wraps an existing native instance, e.g. one created while the nib
+        /// loads.
+        /// </summary>
+        public MoireFilterLevelSettingView(NativeHandle handle) : base(handle)
+        {
+            Initialize();
+        }
+
+        /// <summary>
+        /// Exported as initWithCoder so the view can be decoded from the nib archive.
+        /// </summary>
+        [Export("initWithCoder:")]
+        public MoireFilterLevelSettingView(NSCoder coder) : base(coder)
+        {
+            Initialize();
+        }
+
+        /// <summary>
+        /// 初期化処理を行う。
+        /// </summary>
+        void Initialize()
+        {
+        }
+        #endregion
+    }
+}

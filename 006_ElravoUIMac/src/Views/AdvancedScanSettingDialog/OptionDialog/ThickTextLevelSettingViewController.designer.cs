@@ -1,0 +1,45 @@
+using Foundation;
+
+namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog;
+
+partial class ThickTextLevelSettingViewController
+{
+	[Outlet]
+	AppKit.NSTextField HighLabel { get; set; }
+
+	[Outlet]
+	AppKit.NSSlider LevelSlider { get; set; }
+
+	[Outlet]
+	AppKit.NSTextField LevelTitleLabel { get; set; }
+
+	[Outlet]
+	AppKit.NSTextField LowLabel { get; set; }
+
+	void ReleaseDesignerOutlets()
+	{
+		if (HighLabel != null)
+		{
+			HighLabel.Dispose();
+			HighLabel = null;
+		}
+
+		if (LevelSlider != null)
+		{
+			LevelSlider.Dispose();
+			LevelSlider = null;
+		}
+
+		if (LevelTitleLabel != null)
+		{
+			LevelTitleLabel.Dispose();
+			LevelTitleLabel = null;
+		}
+
+		if (LowLabel != null)
+		{
+			LowLabel.Dispose();
+			LowLabel = null;
+		}
+	}
+}

@@ -1,0 +1,6 @@
+namespace Elravo.UI.Mac.Views.FileActionSetting
+{
+    partial class OpenByAppActionSettingViewController
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Foundation;
+
+namespace Elravo.UI.Mac.Views.Parts
+{
+	partial class UsbDeviceSearchResultView
+	{
+		void ReleaseDesignerOutlets ()
+		{
+		}
+	}
+}

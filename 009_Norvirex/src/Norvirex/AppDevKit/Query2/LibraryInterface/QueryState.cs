@@ -1,0 +1,24 @@
+namespace Norvirex.AppDevKit.Query2.LibraryInterface
+{
+    /// <summary>
+    /// QueryServiceについて状態遷移を取りたい場合に
+    /// Query_Executionに設定する値
+    /// </summary>
+    public enum QueryState
+    {
+        /// <summary>
+        /// Only Success is 0; every other value is a failure.
+        /// </summary>
+        Success = 0,
+        ErrorOthers = 1,
+        ErrorUnavaliableFunction = 2,
+        ErrorInvalidParam = 3,
+        /// <summary>
+        /// Another application holds the device connection.
+        /// </summary>
+        OtherAppliConnection = 4,
+
+        //装置との通信以外のエラー
+        ErrorBridgeHasProblem = 5
+    }
+}

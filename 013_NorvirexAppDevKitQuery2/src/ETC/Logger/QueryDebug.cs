@@ -1,0 +1,11 @@
+using System;
+
+namespace Norvirex.AppDevKit.Query2.ETC.Logger
+{
+    public class QueryDebug
+    {
+        public static void WriteLine(String message)
+        {
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Elravo.UI.Core.Log
+{
+    public enum ServiceInfoDataType
+    {
+        /// <summary>
+        /// Field positions in the log record; keep numbers stable.
+        /// </summary>
+        LogVer = 0,
+        TypeInit = 1,
+        TypeRoute = 2,
+        InitialLogin = 3,
+        TypeBenefit = 4
+    }
+}

@@ -1,0 +1,16 @@
+namespace Elravo.UI.Core.Log
+{
+    public enum SetupSectionDataType
+    {
+        /// <summary>
+        /// Field positions; reserved entries keep EULA at 4.
+        /// </summary>
+        LogVer = 0,
+        Reserved1 = 1,
+        Reserved2 = 2,
+        Reserved3 = 3,
+        EULA = 4,
+        ImportStatusMonitor = 5,
+        Reserved6 = 6
+    }
+}

@@ -1,0 +1,11 @@
+namespace Elravo.UI.Core.Services
+{
+    /// <summary>
+    /// Processor architecture of the running system.
+    /// </summary>
+    public enum ArchitectureType
+    {
+        x86,
+        x64
+    }
+}

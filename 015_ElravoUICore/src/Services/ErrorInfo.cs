@@ -1,0 +1,26 @@
+namespace Elravo.UI.Core.Services {
+  /// <summary>
+  /// Message and title for an error dialog, both fixed at construction.
+  /// </summary>
+  public class ErrorInfo {
+    /// <summary>
+    /// メッセージ
+    /// </summary>
+    public string Message {
+      get;
+      private set;
+    }
+
+    /// <summary>
+    /// ダイアログタイトル
+    /// </summary>
+    public string Title {
+      get;
+      private set;
+    }
+    public ErrorInfo(string message, string title) {
+      this.Message = message;
+      this.Title = title;
+    }
+  }
+}

@@ -1,0 +1,13 @@
+using Elravo.Common.Descriptor.Device;
+using Elravo.ProtocolBuffers.Service;
+
+namespace Elravo.UI.Core.Services
+{
+    /// <summary>
+    /// Synchronises the date and time of the given device.
+    /// </summary>
+    public interface ISyncDateTimeService
+    {
+        void SyncDateTime(DeviceInfoCapability device);
+    }
+}

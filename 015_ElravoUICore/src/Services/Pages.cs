@@ -1,0 +1,64 @@
+namespace Elravo.UI.Core.Services
+{
+#pragma warning disable IDE1006 // 命名スタイル
+    #region 画面遷移
+    /// <summary>
+    /// 遷移画面の名称
+    /// </summary>
+    public enum Pages
+    {
+        /// <summary>
+        /// TOP画面
+        /// </summary>
+        Top = 0,
+        /// <summary>
+        /// 写真選択画面
+        /// </summary>
+        PhotoSelect,
+        /// <summary>
+        /// ドキュメント選択画面
+        /// </summary>
+        DocumentSelect,
+        /// <summary>
+        /// プレビュー画面
+        /// </summary>
+        PrintPreview,
+        /// <summary>
+        /// スキャン待ち受け画面
+        /// </summary>
+        ScanBefore,
+        /// <summary>
+        /// スキャン後画面
+        /// </summary>
+        ScanAfter,
+        /// <summary>
+        /// ワークフロー保存画面
+        /// </summary>
+        SaveWorkflow,
+        /// <summary>
+        /// WorkflowNavigateView,
+        /// </summary>
+        Information,
+        /// <summary>
+        /// WorkflowNaviagteView,
+        /// </summary>
+        CreateWorkflow,
+        /// <summary>
+        /// WorkflowEditView
+        /// </summary>
+        EditWorkflow2,
+        /// <summary>
+        /// WorkflowEditView, RunWorkflow Only
+        /// </summary>
+        RunWorkflow,
+
+        /// <summary>
+        /// CopyView
+        /// </summary>
+        Copy
+
+    }
+
+    #endregion 
+#pragma warning restore IDE1006 // 命名スタイル
+}

@@ -1,0 +1,18 @@
+namespace Elravo.UI.Core.Services
+{
+    /// <summary>
+    /// Frame type on the worflow icon.
+    /// </summary>
+    public enum WorkflowIconFrameType
+    {
+        /// <summary>
+        /// Normal type
+        /// </summary>
+        Normal,
+
+        /// <summary>
+        /// Shortcut type
+        /// </summary>
+        Shortcut
+    }
+}

@@ -1,0 +1,28 @@
+namespace Elravo.UI.Core.ValueObjects
+{
+    /// <summary>
+    /// Device select state.
+    /// </summary>
+    public enum DeviceSelectState
+    {
+        /// <summary>
+        /// None.
+        /// </summary>
+        None,
+
+        /// <summary>
+        /// USB.
+        /// </summary>
+        Usb,
+
+        /// <summary>
+        /// Network.
+        /// </summary>
+        Network,
+
+        /// <summary>
+        /// Bluetooth.
+        /// </summary>
+        Bluetooth,
+    }
+}

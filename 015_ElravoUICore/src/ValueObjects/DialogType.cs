@@ -1,0 +1,45 @@
+namespace Elravo.UI.Core.ValueObjects
+{
+    using System;
+
+    /// <summary>
+    /// Dialog types.
+    /// </summary>
+    public enum DialogType
+    {
+        /// <summary>
+        /// None.
+        /// </summary>
+        None,
+
+        /// <summary>
+        /// Print setting dialog.
+        /// </summary>
+        PrintDetailSetting,
+
+        /// <summary>
+        /// Scan setting dialog.
+        /// </summary>
+        ScanDetailSetting,
+
+        /// <summary>
+        /// Scan save dialog.
+        /// </summary>
+        ScanSave,
+
+        /// <summary>
+        /// Export setting dialog.
+        /// </summary>
+        ExportSetting,
+
+        /// <summary>
+        /// Progress.
+        /// </summary>
+        Progress,
+
+        /// <summary>
+        /// Copy continue.
+        /// </summary>
+        CopyContinue,
+    }
+}

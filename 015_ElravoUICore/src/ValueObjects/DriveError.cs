@@ -1,0 +1,13 @@
+namespace Elravo.UI.Core.ValueObjects
+{
+    /// <summary>
+    /// Error because the directory is not found in local PC.
+    /// </summary>
+    public enum DriveError
+    {
+        /// <summary>
+        /// Drive Unit is not ready.
+        /// </summary>
+        IsNotReady
+    }
+}

@@ -1,0 +1,13 @@
+namespace Elravo.UI.Core.ValueObjects
+{
+    /// <summary>
+    /// Print preview error.
+    /// </summary>
+    public enum PrintPreviewError
+    {
+        /// <summary>
+        /// Other error.
+        /// </summary>
+        ErrorPrintPreviewOthers
+    }
+}

@@ -1,0 +1,38 @@
+namespace Elravo.UI.Core.ValueObjects
+{
+    /// <summary>
+    /// Supply item status type.
+    /// </summary>
+    public enum SupplyStatusType
+    {
+        /// <summary>
+        /// None.
+        /// </summary>
+        None,
+
+        /// <summary>
+        /// No error.
+        /// </summary>
+        NoError,
+
+        /// <summary>
+        /// Near empty or warning.
+        /// </summary>
+        NearEmptyOrWarning,
+
+        /// <summary>
+        /// Empty or error.
+        /// </summary>
+        EmptyOrError,
+
+        /// <summary>
+        /// No cartridge.
+        /// </summary>
+        NoCartridge,
+
+        /// <summary>
+        /// Cartridge error.
+        /// </summary>
+        CartridgeError,
+    }
+}

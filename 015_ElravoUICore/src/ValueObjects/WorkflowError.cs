@@ -1,0 +1,23 @@
+namespace Elravo.UI.Core.ValueObjects
+{
+    /// <summary>
+    /// Represent file operation error about a workflow.
+    /// </summary>
+    public enum WorkflowError
+    {
+        /// <summary>
+        /// Failed to read a workflow.
+        /// </summary>
+        Unreadable,
+
+        /// <summary>
+        /// Failed to save a workflow.
+        /// </summary>
+        SaveWorkflowSetting,
+
+        /// <summary>
+        /// Failed to delete a workflow.
+        /// </summary>
+        DeleteWorkflow
+    }
+}

@@ -1,0 +1,25 @@
+namespace Elravo.UI.Core.ValueObjects.WorkflowHandling
+{
+    /// <summary>
+    /// Type of a workflow action.
+    /// </summary>
+    public enum WorkflowActionType
+    {
+        /// <summary>
+        /// Undefined is zero, so an unset value reads as no action.
+        /// </summary>
+        Undefined = 0,
+        /// <summary>
+        /// Numbers are explicit; keep them stable when adding members.
+        /// </summary>
+        Scan = 1,
+        SaveLocal = 2,
+        OpenApplication = 3,
+        SendEmail = 4,
+        SaveCloud = 5,
+        SaveToSharePoint = 6,
+        SendToEmail = 7,
+        SaveToFTP = 8,
+        SaveToSharePointOnline = 9
+    }
+}

@@ -1,0 +1,43 @@
+using Elravo.ProtocolBuffers.DeviceAction;
+using Elravo.Libraries.Common.Logger;
+using Elravo.UI.Core.Utils;
+using Elravo.UI.Core.ValueObjects;
+using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts;
+using Elravo.Common.Descriptor.Device;
+using Elravo.Common.Descriptor.Element;
+using Elravo.Common.Descriptor.Permission;
+using Elravo.Libraries.Common.Localization;
+using Elravo.Libraries.Common.Email;
+using Elravo.ProtocolBuffers.DeviceCapability;
+using Elravo.Common.Descriptor.SecureWorkflow;
+using Elravo.Common.Descriptor.SmartJavaScript;
+using Elravo.Common.Descriptor.Workflow;
+using MvvmCross.Core.ViewModels;
+using Elravo.ProtocolBuffers.Common;
+using Elravo.Shared.ValueObjects;
+using Elravo.Common.Descriptor.WizardSmartJavaScript.Protocol;
+using Elravo.UI.Core.Functions;
+using Elravo.UI.Core.Services;
+using Elravo.UI.Core.Services.Device;
+using Elravo.UI.Core.Services.Email;
+using Elravo.UI.Core.Services.PushFunctionSetting;
+using Elravo.UI.Core.ValueObjects.WorkflowHandling;
+
+namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
+{
+    /// <summary>
+    /// セパレート設定インターフェース
+    /// </summary>
+    public enum SeparationMetadataType
+    {
+        /// <summary>
+        /// バーコード（文字列）
+        /// </summary>
+        Barcode = 0,
+
+        /// <summary>
+        /// Zonal OCR（文字列）
+        /// </summary>
+        ZonalOCR
+    }
+}

@@ -1,0 +1,13 @@
+namespace CYROVIA.WinDesktop
+{
+  /// <summary>
+  /// Returns a fixed marker string identifying the desktop assembly.
+  /// </summary>
+  public class HelloWin
+  {
+    public string Get()
+    {
+      return "HelloWin";
+    }
+  }
+}

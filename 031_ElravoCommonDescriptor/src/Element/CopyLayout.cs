@@ -1,0 +1,28 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace Elravo.Common.Descriptor.Element {
+
+  #region Enums
+  /// <summary>
+  /// The values are stored and transmitted as these numbers. Reordering or renumbering entries
+  /// would change the meaning of stored layouts.
+  /// </summary>
+  public enum CopyLayout {
+    LAYOUT_NORMAL = 1,
+    LAYOUT_2IN1 = 2,
+    LAYOUT_2IN1ID = 3,
+    LAYOUT_2IN1ID_LR = 4,
+    LAYOUT_4IN1 = 5,
+    LAYOUT_POSTER1TO3X3 = 6,
+  }
+  
+  #endregion
+  
+}
+
+#endregion Designer generated code

@@ -1,0 +1,23 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace Elravo.Common.Descriptor.Element {
+
+  #region Enums
+  /// <summary>
+  /// Zero is not defined, and the two serialized values must keep their numbers.
+  /// </summary>
+  public enum CopyLayoutOrientation {
+    LAYOUTORIENTATION_PORTRAIT = 1,
+    LAYOUTORIENTATION_LANDSCAPE = 2,
+  }
+  
+  #endregion
+  
+}
+
+#endregion Designer generated code

@@ -1,0 +1,43 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace Elravo.Common.Descriptor.Element {
+
+  #region Enums
+  /// <summary>
+  /// Values run contiguously from 1 to 21. The numbers, not the names, are serialized, so add new
+  /// sizes after 21 and never renumber the existing ones.
+  /// </summary>
+  public enum CopyPaperSize {
+    PAPERSIZE_A4 = 1,
+    PAPERSIZE_A5 = 2,
+    PAPERSIZE_4TIMES6 = 3,
+    PAPERSIZE_LETTER = 4,
+    PAPERSIZE_A3 = 5,
+    PAPERSIZE_A5L = 6,
+    PAPERSIZE_A6 = 7,
+    PAPERSIZE_B4 = 8,
+    PAPERSIZE_B5 = 9,
+    PAPERSIZE_B6 = 10,
+    PAPERSIZE_LEGAL = 11,
+    PAPERSIZE_EXECUTIVE = 12,
+    PAPERSIZE_IN4X6 = 13,
+    PAPERSIZE_IN5X7 = 14,
+    PAPERSIZE_PHOTOL = 15,
+    PAPERSIZE_PHOTO2L = 16,
+    PAPERSIZE_HAGAKI = 17,
+    PAPERSIZE_LEDGER = 18,
+    PAPERSIZE_FOLIO = 19,
+    PAPERSIZE_MEXICOLEGAL = 20,
+    PAPERSIZE_INDIALEGAL = 21,
+  }
+  
+  #endregion
+  
+}
+
+#endregion Designer generated code

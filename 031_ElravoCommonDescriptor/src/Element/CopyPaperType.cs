@@ -1,0 +1,13 @@
+namespace Elravo.Common.Descriptor.Element
+{
+    /// <summary>
+    /// Starts at 1, so default(CopyPaperType) is 0 and names no member.
+    /// </summary>
+    public enum CopyPaperType
+    {
+        PAPERTYPE_PLAIN = 1,
+        PAPERTYPE_INKJET,
+        PAPERTYPE_BP71,
+        PAPERTYPE_OTHER
+    }
+}

@@ -1,0 +1,11 @@
+namespace Elravo.Common.Descriptor.Element
+{
+    /// <summary>
+    /// Implicit numbering from 0, so NORMAL is the default value.
+    /// </summary>
+    public enum CopyQuality
+    {
+        COPYQUALITY_NORMAL,
+        COPYQUALITY_BEST
+    }
+}

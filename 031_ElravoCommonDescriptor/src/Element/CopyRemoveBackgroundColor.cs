@@ -1,0 +1,13 @@
+namespace Elravo.Common.Descriptor.Element
+{
+    /// <summary>
+    /// Starts at 1, so a zero value names no member.
+    /// </summary>
+    public enum CopyRemoveBackgroundColor
+    {
+        REMOVEBACKGROUNDCOLOR_OFF = 1,
+        REMOVEBACKGROUNDCOLOR_LOW,
+        REMOVEBACKGROUNDCOLOR_NORMAL,
+        REMOVEBACKGROUNDCOLOR_HIGH
+    }
+}

@@ -1,0 +1,14 @@
+namespace Elravo.Common.Descriptor.Element
+{
+    /// <summary>
+    /// Starts at 1, so a zero value names no member.
+    /// </summary>
+    public enum CopyRemoveBackgroundMono
+    {
+        REMOVEBACKGROUNDMONO_OFF = 1,
+        REMOVEBACKGROUNDMONO_AUTO,
+        REMOVEBACKGROUNDMONO_LOW,
+        REMOVEBACKGROUNDMONO_MEDIUM,
+        REMOVEBACKGROUNDMONO_HIGH
+    }
+}

@@ -1,0 +1,14 @@
+namespace Elravo.Common.Descriptor.Element
+{
+    /// <summary>
+    /// Starts at 1. Lower values mean higher settings: HIGHEST is 1 and LOWEST is 5.
+    /// </summary>
+    public enum CopySelection5
+    {
+        SELECTION5_HIGHEST = 1,
+        SELECTION5_HIGHER,
+        SELECTION5_NORMAL,
+        SELECTION5_LOWER,
+        SELECTION5_LOWEST
+    }
+}

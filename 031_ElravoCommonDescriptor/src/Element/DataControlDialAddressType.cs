@@ -1,0 +1,11 @@
+namespace Elravo.Common.Descriptor.Element
+{
+    /// <summary>
+    /// DIAL_NUMBER is 0, so it is the default value.
+    /// </summary>
+    public enum DataControlDialAddressType
+    {
+        DIAL_NUMBER,
+        MAIL_ADDRESS
+    }
+}

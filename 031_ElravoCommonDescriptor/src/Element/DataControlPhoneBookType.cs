@@ -1,0 +1,12 @@
+namespace Elravo.Common.Descriptor.Element
+{
+    /// <summary>
+    /// ALL is 2 and is not a bit combination of the other two members.
+    /// </summary>
+    public enum DataControlPhoneBookType
+    {
+        ONE_TOUCH,
+        SPEED,
+        ALL
+    }
+}

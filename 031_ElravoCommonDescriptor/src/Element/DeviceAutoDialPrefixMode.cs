@@ -1,0 +1,13 @@
+namespace Elravo.Common.Descriptor.Element
+{
+    /// <summary>
+    /// UNKNOWN is 3 and comes last; OFF, which is 0, is the default.
+    /// </summary>
+    public enum DeviceAutoDialPrefixMode
+    {
+        OFF,
+        ON,
+        ALWAYS,
+        UNKNOWN
+    }
+}

@@ -1,0 +1,12 @@
+namespace Elravo.Common.Descriptor.Element
+{
+    /// <summary>
+    /// Values 0 to 2 follow declaration order.
+    /// </summary>
+    public enum DuplexConstraintType
+    {
+        PC_PRINT,
+        BORDERLESS_PC_PRINT,
+        COPY_PRINT
+    }
+}

@@ -1,0 +1,11 @@
+namespace Elravo.Common.Descriptor.Element
+{
+    /// <summary>
+    /// SIMPLE is 0 and is the default.
+    /// </summary>
+    public enum FaxTxBinarizedPattern
+    {
+        SIMPLE,
+        HALFTONE
+    }
+}

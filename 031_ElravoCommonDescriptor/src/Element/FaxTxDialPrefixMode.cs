@@ -1,0 +1,11 @@
+namespace Elravo.Common.Descriptor.Element
+{
+    /// <summary>
+    /// NO_PREFIX is 0, so an unset field means no prefix.
+    /// </summary>
+    public enum FaxTxDialPrefixMode
+    {
+        NO_PREFIX,
+        AUTO
+    }
+}

@@ -1,0 +1,22 @@
+namespace Elravo.Common.Descriptor.Element
+{
+    /// <summary>
+    /// JPEG is 0; the numbers do not match ImageFileType, where JPG is 1.
+    /// </summary>
+    public enum FileType
+    {
+        JPEG,
+        BMP,
+        TIFF,
+        PNG,
+        XML,
+        PDF,
+        GIF,
+        HTML,
+        RTF,
+        TXT,
+        MULTI_TIFF,
+        XPS,
+        PDFA
+    }
+}

@@ -1,0 +1,13 @@
+namespace Elravo.Common.Descriptor.Element
+{
+    /// <summary>
+    /// The values 0 to 3 are identical to ESImageLayoutDirection.
+    /// </summary>
+    public enum LayoutDirection
+    {
+        BOTTOM_THEN_RIGHT,
+        RIGHT_THEN_BOTTOM,
+        LEFT_THEN_BOTTOM,
+        BOTTOM_THEN_LEFT
+    }
+}

@@ -1,0 +1,15 @@
+namespace Elravo.Common.Descriptor.Element
+{
+	/// <summary>
+	/// AUTO is last, at 5, and is not the default.
+	/// </summary>
+	public enum PrintEncodingType
+	{
+		POST_SCRIPT,
+		BR_GENERIC,
+		PCL_BASE_MONOCHROME_LASER_SPECIFIC,
+		INKJET_MODEL_SPECIFIC,
+		PWG_RASTER,
+		AUTO
+	}
+}

@@ -1,0 +1,15 @@
+namespace Elravo.Common.Descriptor.Element
+{
+	/// <summary>
+	/// Explicitly 0 for plain paper, so the remaining members run from 1 to 5.
+	/// </summary>
+	public enum PrintMediaType
+	{
+		PLAIN_PAPER =0,
+		INKJET_PAPER, 
+		GLOSSY_PAPER, 
+		BR_PHOTO_PAPER, 
+		ENVELOPE, 
+		PRINTALBE_LABEL
+	}
+}

@@ -1,0 +1,18 @@
+namespace Elravo.Common.Descriptor.Element
+{
+	/// <summary>
+	/// Starts at 1, so MAILBOX_5 is 9 and 0 names no member.
+	/// </summary>
+	public enum PrintOutputBin
+	{
+AUTO_SELECT = 1,
+BUILTIN_BIN,
+STACKER,
+SORTER,
+MAILBOX_1,
+MAILBOX_2,
+MAILBOX_3,
+MAILBOX_4,
+MAILBOX_5
+	}
+}

@@ -1,0 +1,15 @@
+namespace Elravo.Common.Descriptor.Element
+{
+	/// <summary>
+	/// DRAFT_QUALITY is 0; the values are not in quality order.
+	/// </summary>
+	public enum PrintQualityType
+	{
+		DRAFT_QUALITY,
+		DOCUMENT_QUALITY,
+		PHOTO_QUALITY,
+		NORMAL_QUALITY,
+		HIGH_QUALITY,
+		ECO_QUALITY
+	}
+}

@@ -1,0 +1,14 @@
+namespace Elravo.Common.Descriptor.Element
+{
+	/// <summary>
+	/// Starts at 1; FB is 1 and CARD_SLOT is 5.
+	/// </summary>
+	public enum ScanPaperSource
+	{
+		PAPERSOURCE_FB = 1,
+		PAPERSOURCE_ADF,
+		PAPERSOURCE_AUTO,
+		PAPERSOURCE_ADF_DUPLEX,
+		PAPERSOURCE_CARD_SLOT
+	}
+}

@@ -1,0 +1,14 @@
+namespace Elravo.Common.Descriptor.Element
+{
+	/// <summary>
+	/// Starts at 1 with the unknown member.
+	/// </summary>
+	public enum ScanPowerSource
+	{
+		POWER_SOURCE_UNKOWN = 1,
+		POWER_SOURCE_AC,
+		POWER_SOURCE_BUS_POWER,
+		POWER_SOURCE_BUS_POWER_WITH_CAPACITY,
+		POWER_SOURCE_BATTERY
+	}
+}

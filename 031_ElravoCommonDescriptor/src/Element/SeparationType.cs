@@ -1,0 +1,14 @@
+namespace Elravo.Common.Descriptor.Element
+{
+	/// <summary>
+	/// OFF is 0, so an unset value means no separation.
+	/// </summary>
+	public enum SeparationType
+	{
+		OFF,
+		BLANK_PAGE,
+		PAGE_NUMBER,
+		SPLIT_ZONAL_OCR,
+		SPLIT_BARCODE
+	}
+}

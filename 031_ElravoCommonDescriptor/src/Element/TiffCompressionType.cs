@@ -1,0 +1,12 @@
+namespace Elravo.Common.Descriptor.Element
+{
+    /// <summary>
+    /// LZW is 0 and is the default.
+    /// </summary>
+    public enum TiffCompressionType
+	{
+		LZW,
+		G3,
+		G4
+	};
+}

@@ -1,0 +1,16 @@
+namespace Elravo.Functions.ADK
+{
+    /// <summary>
+    /// Values are explicit; keep them fixed so stored or exchanged numbers keep their meaning.
+    /// </summary>
+    public enum ADKScanAdfState
+    {
+        ConnectionError = 0,
+        DeviceError = 1,
+        Exists = 2,
+        NotExists = 3,
+        NoADF = 4,
+        Cancel = 5,
+        NonSeparableMode = 6
+    }
+}

@@ -1,0 +1,15 @@
+namespace Elravo.Functions.ADK
+{
+    /// <summary>
+    /// Explicit values; Unknown is 5, not the default 0, which is Running.
+    /// </summary>
+    public enum JobStatus
+    {
+        Running = 0,
+        Error = 1,
+        WaitOperation = 2,
+        CanceledByUser = 3,
+        AbortBySystem = 4,
+        Unknown = 5
+    }
+}

@@ -1,0 +1,14 @@
+namespace Elravo.Functions.ADK
+{
+    /// <summary>
+    /// Undefined is 0, which is also default(BocMibType).
+    /// </summary>
+    public enum BocMibType
+    {
+        Undefined = 0,
+        BOCSupport = 1,
+        BOCEnable = 2,
+        BOCOPEEnable = 3,
+        BOCMySora = 4,
+    }
+}

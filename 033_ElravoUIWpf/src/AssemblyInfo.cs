@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+using System.Windows;
+
+[assembly: InternalsVisibleTo("Elravo.UI.Shared.Test", AllInternalsVisible = true)]

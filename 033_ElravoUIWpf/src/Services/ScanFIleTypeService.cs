@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using Elravo.Common.Descriptor.BaseFunc;
+using Elravo.Common.Descriptor.Element;
+using Elravo.UI.Core.Services;
+using Elravo.UI.Core.ValueObjects;
+using PushScanKeyType = Elravo.Common.Descriptor.Application.PushScanSettingInfo.Types.ScanKeyType;
+
+namespace Elravo.UI.Wpf.Services
+{
+    /// <summary>
+    /// Every method returns a new list, so callers may change it without affecting later calls.
+    /// </summary>
+    public class ScanFileTypeService : IScanFileTypeService
+    {
+        public List<FileType> GetScanFileTypeList()
+        {
+            return GetFullList();
+        }
+
+        /// <summary>
+        /// Excel output is offered only when the device reports Excel conversion among its advanced
+        /// functions.
+        /// </summary>
+        public List<FileType> GetScanFileTypeList(ScanCapability scanCapability)
+        {
+            List<FileType> list = GetScanFileTypeList();
+            if (list.Contains(FileType.Xlsx) && !scanCapability.AdvancedFunctionsList.Contains(ScanAdvancedFunction.ExcelConversion))
+            {
+                list.Remove(FileType.Xlsx);
+            }
+
+            return list;
+        }
+
+        public List<FileType> GetScanFileTypeList(PushScanKeyType scanKeyType)
+        {
+            switch (scanKeyType)
+            {
+                case PushScanKeyType.Normal:
+                case PushScanKeyType.Copy:
+                    return GetFullList();
+                case PushScanKeyType.FileOnly:
+                    return GetImageList();
+                // OcrOnly and any unknown key type both get the text-only formats.
+                case PushScanKeyType.OcrOnly:
+                default:
+                    return new List<FileType>() { FileType.Docx, FileType.Rtf, FileType.Txt };
+            }
+        }
+
+        List<FileType> GetFullList()
+        {
+            return new List<FileType>() { FileType.Pdf, FileType.Docx, FileType.Xlsx, FileType.Jpg, FileType.Png, FileType.Rtf, FileType.Tiff, FileType.Txt };
+        }
+
+        /// <summary>
+        /// Despite the name, Word and Excel are included alongside the image formats.
+        /// </summary>
+        List<FileType> GetImageList()
+        {
+            return new List<FileType>() { FileType.Pdf, FileType.Jpg, FileType.Png, FileType.Tiff, FileType.Docx, FileType.Xlsx };
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Globalization;
+using System.Windows.Data;
+
+namespace Elravo.UI.Wpf.Views.Parts
+{
+    /// <summary>
+    /// CompareObjectToBooleanConverter
+    /// </summary>
+    public class CompareObjectToBooleanConverter : IMultiValueConverter
+    {
+        public object Convert(object[] value, Type type, object parameter, CultureInfo culture)
+        {
+            // This is reference equality on object, so boxed value types, such as two equal ints,
+            // compare as false. Fewer than two values throws.
+            return value[0] == value[1];
+        }
+
+        public object[] ConvertBack(object value, Type[] type, object parameter, CultureInfo culture)
+        {
+            // One-way only; a TwoWay binding through this converter throws when writing back.
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using Elravo.Common;
+using Elravo.Common.Log;
+using System.Windows;
+
+
+namespace Elravo.UI.Wpf.Views
+{
+    /// <summary>
+    /// PrintPreviewView.xaml の相互作用ロジック
+    /// </summary>
+    public partial class PrintPreviewView
+    {
+        /// <summary>
+        /// No transition handling is done here, so any MetroContentControl inside keeps its default
+        /// transitions.
+        /// </summary>
+        public PrintPreviewView()
+        {
+            this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// “所ビュー・ローデッド”イベントハンドラ
+        /// </summary>
+        /// <param name="sender">送信者</param>
+        /// <param name="e">イベント情報</param>
+        private async void MvxWpfView_Loaded(object sender, RoutedEventArgs e)
+        {
+            // ログ記録
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.発生,
+                "TraceView",
+                1u,
+                null, // エラー詳細
+                null); // 置換リスト
+
+        }
+
+    }
+}

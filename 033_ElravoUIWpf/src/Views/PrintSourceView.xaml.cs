@@ -1,0 +1,46 @@
+using Elravo.Common.Log;
+using Elravo.UI.Wpf.Views.Helper;
+using System.Linq;
+using System.Windows;
+
+namespace Elravo.UI.Wpf.Views
+{
+    /// <summary>
+    /// PrintSourceView.xaml の相互作用ロジック
+    /// </summary>
+    public partial class PrintSourceView
+    {
+        public PrintSourceView()
+        {
+            this.InitializeComponent();
+
+            // The lookup waits for Loaded because the descendants are not available until the view
+            // has been laid out.
+            this.Loaded += (s, e) =>
+            {
+                // Only the first MetroContentControl is affected, and when none is found the view
+                // keeps its defaults.
+                var metroContentControl = this.Descendants<MahApps.Metro.Controls.MetroContentControl>().FirstOrDefault();
+                if (metroContentControl != null)
+                {
+                    metroContentControl.TransitionsEnabled = false;
+                }
+            };
+        }
+
+        /// <summary>
+        ///  “所ウィンドウ・ローデッド”イベントハンドラ
+        /// </summary>
+        /// <param name="sender">送信者</param>
+        /// <param name="e">イベント情報</param>
+        private async void MetroWindow_Loaded(object sender, RoutedEventArgs e)
+        {
+            // ログ記録
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.発生,
+                "TraceView",
+                1u,
+                null, // エラー詳細
+                null); // 置換リスト
+        }
+    }
+}

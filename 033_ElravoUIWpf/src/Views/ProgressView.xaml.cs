@@ -1,0 +1,47 @@
+using Elravo.Common.Log;
+using Elravo.UI.Wpf.Views.Helper;
+using System.Linq;
+using System.Windows;
+
+
+namespace Elravo.UI.Wpf.Views
+{
+    /// <summary>
+    /// ProgressView.xaml の相互作用ロジック
+    /// </summary>
+    public partial class ProgressView
+    {
+        public ProgressView()
+        {
+            this.InitializeComponent();
+
+            // The lookup is deferred to Loaded so that the MetroContentControl from the template
+            // can be found.
+            this.Loaded += (s, e) =>
+            {
+                // Only the first match is changed. When there is none, FirstOrDefault gives null
+                // and transitions stay as they are.
+                var metroContentControl = this.Descendants<MahApps.Metro.Controls.MetroContentControl>().FirstOrDefault();
+                if (metroContentControl != null)
+                {
+                    metroContentControl.TransitionsEnabled = false;
+                }
+            };
+        }
+
+        /// <summary>
+        ///  “所ウィンドウ・ローデッド”イベントハンドラ
+        /// </summary>
+        /// <param name="sender">送信者</param>
+        /// <param name="e">イベント情報</param>
+        private async void MetroWindow_Loaded(object sender, RoutedEventArgs e)
+        {
+            // ログ記録
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.発生,
+                "TraceView",
+                1u,
+                null, // エラー詳細
+                null); // 置換リスト
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using Elravo.Common.Descriptor.Element;
+using System.Collections.Generic;
+using Norvirex.Common.Device;
+
+
+namespace Elravo.ADK.Connector
+{
+    /// <summary>
+    /// Device-level automatic dial prefix in both directions. Each name differs on the two sides.
+    /// </summary>
+    internal static class DeviceAutoDialPrefixModeElementConverter
+    {
+        /// <summary>
+        /// Unspecified pairs with OtherSetting, None with NotUse, and Dp1 and Dp2 with DialPrefix1
+        /// and DialPrefix2.
+        /// </summary>
+        private static readonly Dictionary<DeviceAutoDialPrefixMode, BrDeviceDialPrefixMode> convertTable =
+            new Dictionary<DeviceAutoDialPrefixMode, BrDeviceDialPrefixMode>()
+            {
+                { DeviceAutoDialPrefixMode.Unspecified, BrDeviceDialPrefixMode.OtherSetting },
+                { DeviceAutoDialPrefixMode.None, BrDeviceDialPrefixMode.NotUse },
+                { DeviceAutoDialPrefixMode.Dp1, BrDeviceDialPrefixMode.DialPrefix1 },
+                { DeviceAutoDialPrefixMode.Dp2, BrDeviceDialPrefixMode.DialPrefix2 },
+            };
+
+        /// <summary>
+        /// Extension on the app enum. The parameter name is carried over from the resolution
+        /// converter.
+        /// </summary>
+        public static BrDeviceDialPrefixMode Convert(this DeviceAutoDialPrefixMode faxTxResolution)
+        {
+            return GenericConverter.Convert(convertTable, faxTxResolution);
+        }
+
+        public static DeviceAutoDialPrefixMode Convert(this BrDeviceDialPrefixMode faxTxResolution)
+        {
+            return GenericConverter.Convert(convertTable, faxTxResolution);
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using AppControl.InterService.Interface;
+using System.IO.Pipes;
+
+namespace AppControl.Mac.InterService.Impl
+{
+    public class NamedPipeClientStreamFactory2 : INamedPipeClientStreamFactory
+    {
+        public INamedPipeClientStreamAdaptor CreateClient(string serverName, string pipeName, PipeDirection direction,
+            PipeOptions options)
+        {
+            return new NamedPipeClientStreamAdaptor2(pipeName);
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using AppControl.InterService.Interface;
+using System.IO.Pipes;
+
+namespace AppControl.Mac.InterService.Impl
+{
+    public class NamedPipeServerStreamFactory2 : INamedPipeServerStreamFactory
+    {
+        public INamedPipeServerStreamAdaptor CreateServer(string pipeName, PipeDirection direction, int maxNumber,
+            PipeTransmissionMode mode, PipeOptions option)
+        {
+            return new NamedPipeServerStreamAdaptor2(pipeName);
+        }
+    }
+}
