@@ -34,6 +34,10 @@ namespace AppControl
         /// 指定サービスが見つからない時。
         /// </summary>
         ErrorServiceNotFound = 0xC1,
+        /// <summary>
+        /// サービス内部でエラーが起きた時。
+        /// </summary>
+        ErrorInternalError = 0xC3,
     }
 
     /// <summary>
