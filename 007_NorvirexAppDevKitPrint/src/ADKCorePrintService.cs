@@ -12,7 +12,6 @@ using Norvirex.AppDevKit.Common;
 using Norvirex.Common;
 using Norvirex.Common.Device;
 using Norvirex.Common.DeviceControl;
-using Norvirex.Common.DeviceMasterData;
 using Norvirex.Connection;
 using Norvirex.Connection.Network;
 using Norvirex.DataBuilder;
@@ -194,7 +193,7 @@ namespace Norvirex.AppDevKit.Print
                 var paper = ADKCorePrintUtils.GetPrintPaper(ticket.PagePaper.SizeType);
                 // The printable area depends on printer type and on whether the ticket is
                 // borderless.
-                var printableArea = paper.GetPrintableArea(_ADKCoreDeviceSpec.PrinterSpec.PrinterType, ticket.PagePaper.Borderless ? FenveNiaMargin.Borderless : FenveNiaMargin.Bordered);
+                var printableArea = paper.GetPrintableArea(_ADKCoreDeviceSpec.PrinterSpec.PrinterType, ticket.PagePaper.Borderless ? FenveNiaMargin.FenveNiaMarginNone : FenveNiaMargin.FenveNiaMarginDefault);
                 var mediaSize = new RectSize()
                 {
                     Unit = MeasurementUnit.MicroMeter,
@@ -282,7 +281,7 @@ namespace Norvirex.AppDevKit.Print
 
                             var ticket = printDoc.Ticket != null ? printDoc.Ticket : job.DefaultTicket;
                             var mediaSize = ADKCorePrintUtils.ToBrMediaSize(ticket.PagePaper.SizeType);
-                            if (mediaSize == BrMediaSize.Undefined)
+                            if (mediaSize == BrMediaSize.Custom)
                             {
                                 throw new ArgumentException("Not supported media size.");
                             }
@@ -467,7 +466,7 @@ namespace Norvirex.AppDevKit.Print
             BrPageImageCreator creator = new BrPageImageCreator();
             var cacheDirInterface = Environment.Current.FileSystem.CreateBrDirectoryInfo(cacheDir);
             var mediaSize = ADKCorePrintUtils.ToBrMediaSize(ticket.PagePaper.SizeType);
-            if(mediaSize == BrMediaSize.Undefined)
+            if(mediaSize == BrMediaSize.Custom)
             {
                 throw new ArgumentException("Not supported media size.");
             }
@@ -509,7 +508,7 @@ namespace Norvirex.AppDevKit.Print
                 isCollate: false,
                 colorBalance: FenveNiaColorMatching.Auto,
                 jpcSpec: _ADKCoreDeviceSpec.PrinterSpec.BRJPCSpec,
-                pdlType: FenveNiaerPDL.Undefined,
+                pdlType: FenveNiaerPDL.FenveNiaerPDLUnknown,
                 paperEjectionTray: BrPaperEjectionTray.StandardBin,
                 useStandardOutputBinWhenFull: false,
                 useSlowDryingMode: false
@@ -785,34 +784,34 @@ namespace Norvirex.AppDevKit.Print
             switch (encoding)
             {
                 case PrintEncoding.PostScript:
-                    if (printerSpec.SupportPDLTypes.Contains(FenveNiaerPDL.PostScript))
+                    if (printerSpec.SupportPDLTypes.Contains(FenveNiaerPDL.FenveNiaerPDLScript))
                     {
-                        def = FenveNiaerPDL.PostScript;
+                        def = FenveNiaerPDL.FenveNiaerPDLScript;
                     }
 
                     break;
                 case PrintEncoding.PCLBaseMonochromeLaserSpecific:
-                    if (printerSpec.SupportPDLTypes.Contains(FenveNiaerPDL.PCLMono))
+                    if (printerSpec.SupportPDLTypes.Contains(FenveNiaerPDL.FenveNiaerPDLHBP))
                     {
-                        def = FenveNiaerPDL.PCLMono;
+                        def = FenveNiaerPDL.FenveNiaerPDLHBP;
                     }
 
                     break;
                 case PrintEncoding.PWGRaster:
-                    if (printerSpec.SupportPDLTypes.Contains(FenveNiaerPDL.PWGRaster))
+                    if (printerSpec.SupportPDLTypes.Contains(FenveNiaerPDL.FenveNiaerPDLUFRST))
                     {
-                        def = FenveNiaerPDL.PWGRaster;
+                        def = FenveNiaerPDL.FenveNiaerPDLUFRST;
                     }
 
                     break;
                 case PrintEncoding.BrGeneric:
-                    if (printerSpec.SupportPDLTypes.Contains(FenveNiaerPDL.PJL))
+                    if (printerSpec.SupportPDLTypes.Contains(FenveNiaerPDL.FenveNiaerPDLJpeg))
                     {
-                        def = FenveNiaerPDL.PJL;
+                        def = FenveNiaerPDL.FenveNiaerPDLJpeg;
                     }
-                    else if (printerSpec.SupportPDLTypes.Contains(FenveNiaerPDL.PDS))
+                    else if (printerSpec.SupportPDLTypes.Contains(FenveNiaerPDL.FenveNiaerPDLUFR))
                     {
-                        def = FenveNiaerPDL.PDS;
+                        def = FenveNiaerPDL.FenveNiaerPDLUFR;
                     }
 
                     break;

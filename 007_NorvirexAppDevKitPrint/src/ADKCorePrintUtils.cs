@@ -2,7 +2,7 @@ using Norvirex.AppDevKit.Common;
 using Norvirex.Common;
 using Norvirex.Common.Device;
 using Norvirex.Common.DeviceControl;
-using Norvirex.Common.DeviceControl.BrOID;
+using static Norvirex.Common.DeviceControl.BrOID;
 using Norvirex.DataBuilder;
 using Norvirex.Environment;
 using Norvirex.IO;
@@ -1044,7 +1044,7 @@ namespace Norvirex.AppDevKit.Print
             {
                 Common.FileType.Document,
                 Common.FileType.Pdf,
-                Common.FileType.Image,
+                Common.FileType.JPG, Common.FileType.PNG, Common.FileType.BMP, Common.FileType.TIFF, Common.FileType.GIF,
             };
 
             // MaxCopyCountは100
@@ -1739,19 +1739,19 @@ namespace Norvirex.AppDevKit.Print
         /// Get FenveNiaParameters.
         /// </summary>
         /// <param name="ticket">PrintTicket.</param>
-        /// <param name="dpi">Resolution dpi.</param>
+        /// <param name="resolution">Resolution dpi.</param>
         /// <param name="duplex">Indicates whether print on both sides.</param>
         /// <param name="contentType">Content type.</param>
         /// <param name="copy">Copy count.</param>
-        /// <param name="collate">Collate content before printing.</param>
-        /// <param name="colorMatching">Print color matching.</param>
-        /// <param name="brJPC">BRJPC info.</param>
-        /// <param name="pdl">Encoding pdl type.</param>
-        /// <param name="outputBin">Selected output bin.</param>
+        /// <param name="isCollate">Collate content before printing.</param>
+        /// <param name="colorBalance">Print color matching.</param>
+        /// <param name="jpcSpec">BRJPC info.</param>
+        /// <param name="pdlType">Encoding pdl type.</param>
+        /// <param name="paperEjectionTray">Selected output bin.</param>
         /// <param name="useStandardOutputBinWhenFull">Set flag if you want to use standard output bin when you select none other bin.</param>
-        /// <param name="useLabelSlowDryingPrint">Set flag if you want to use non-ink-spreadable print mode.</param>
+        /// <param name="useSlowDryingMode">Set flag if you want to use non-ink-spreadable print mode.</param>
         /// <returns>FenveNiaParameters.</returns>
-        public static FenveNiaParameters GetFenveNiaParameters(PrintTicket ticket, int dpi, Common.Duplex duplex, BrContentType contentType, int copy, bool collate, FenveNiaColorMatching colorMatching, OID_PrintIPrintInfo.BRJPCInfo brJPC, FenveNiaerPDL pdl, BrPaperEjectionTray outputBin = BrPaperEjectionTray.AutoTray, bool useStandardOutputBinWhenFull = false, bool useLabelSlowDryingPrint = false)
+        public static FenveNiaParameters GetFenveNiaParameters(PrintTicket ticket, int resolution, Common.Duplex duplex, BrContentType contentType, int copy, bool isCollate, FenveNiaColorMatching colorBalance, OID_PrintIPrintInfo.BRJPCInfo jpcSpec, FenveNiaerPDL pdlType, BrPaperEjectionTray paperEjectionTray = BrPaperEjectionTray.AutoTray, bool useStandardOutputBinWhenFull = false, bool useSlowDryingMode = false)
         {
             // The ticket is validated in this order: size, colour, scaling, layout. The first
             // unsupported value throws ArgumentException before any parameters are built.
@@ -1802,22 +1802,22 @@ namespace Norvirex.AppDevKit.Print
                 orientation = orientation,
                 scale = scale,
                 quality = ToFenveNiaOutputQuality(ticket.PageOutputQuality),
-                resolution = new Norvirex.Common.Device.BrResolution(dpi, dpi),
+                resolution = new Norvirex.Common.Device.BrResolution(resolution, resolution),
                 margin = ticket.PagePaper.Borderless ? FenveNiaMargin.FenveNiaMarginNone : FenveNiaMargin.FenveNiaMarginDefault,
                 printContent = contentType,
                 copyCount = copy,
-                collate = collate ? FenveNiaCollate.FenveNiaCollate : FenveNiaCollate.FenveNiaUncollated,
-                colorMatching = colorMatching,
+                collate = isCollate ? FenveNiaCollate.FenveNiaCollate : FenveNiaCollate.FenveNiaUncollated,
+                colorMatching = colorBalance,
                 customScaling = customScaling,
                 layout = layout,
                 layoutDirection = ToFenveNiaLayoutDirection(ticket.LayoutDirection),
                 pageOrientation = targetOrientation,
-                constraint = brJPC?.ID1.Count > 0 ? new BrPDLJpegBuilder.BrPDLJpegParametersConstraint(brJPC) : null,
+                constraint = jpcSpec?.ID1.Count > 0 ? new BrPDLJpegBuilder.BrPDLJpegParametersConstraint(jpcSpec) : null,
                 inputTray = tray,
-                outputTray = outputBin,
+                outputTray = paperEjectionTray,
                 useStandardTrayWhenFull = useStandardOutputBinWhenFull,
-                labelSlowDryingPrint = useLabelSlowDryingPrint,
-                encoding = pdl,
+                labelSlowDryingPrint = useSlowDryingMode,
+                encoding = pdlType,
             };
         }
 

@@ -708,7 +708,7 @@ namespace Norvirex.AppDevKit.Print
 			return null;
 		}
 
-		private CustomXPSMediaType GetCustomXPSMediaType(Common.PrintMediaType md)
+		private CustomXPSMediaType GetCustomXPSMediaType(PrintMediaType md)
 		{
 			foreach (CustomXPSMediaType type in _customCapabilities.MediaTypes)
 			{

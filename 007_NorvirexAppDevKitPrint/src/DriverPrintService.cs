@@ -17,7 +17,7 @@ using Norvirex.Platform.Win32;
 using Norvirex.Common.Util;
 using Norvirex.Common.Device;
 using Norvirex.Common.DeviceControl;
-using Norvirex.Common.DeviceControl.BrOID;
+using static Norvirex.Common.DeviceControl.BrOID;
 using Norvirex.Common;
 using System.Linq;
 

@@ -19,8 +19,8 @@ namespace Norvirex.AppDevKit.Print
       // tray, automatic output bin, and JPG files only.
       this.MediaSizes = new List<MediaSize>
       {
-        MediaSize.A4,
-        MediaSize.Letter,
+        MediaSize.Iso_A4_210x297mm,
+        MediaSize.Na_Letter_8_5x11in,
       };
 
       this.MaxCustomMediaSize = new RectSize

@@ -21,7 +21,7 @@ namespace Norvirex.AppDevKit.Print
       this.DefaultTicket = new PrintTicket();
       this.JobName = "ADK Print Job";
       this.Documents = new List<PrintDocument>();
-      this.PrintDuplex = Duplex.OneSided;
+      this.PrintDuplex = Duplex.Off;
       // One copy is the default. Per the property doc, Collate only has an effect when Copy is
       // above 1.
       this.Copy = 1;

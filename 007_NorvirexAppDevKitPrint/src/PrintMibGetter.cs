@@ -1,6 +1,6 @@
 using Norvirex.Common.Device;
 using Norvirex.Common.DeviceControl;
-using Norvirex.Common.DeviceControl.BrOID;
+using static Norvirex.Common.DeviceControl.BrOID;
 using Norvirex.Connection.Network;
 using System;
 using System.Collections.Generic;

@@ -14,7 +14,7 @@ namespace Norvirex.AppDevKit.Print
     {
       // Letter is the default size. CustomSize stays null until a custom size is given, and
       // Borderless should be paired with PrintCapabilities.BorderlessSupport.
-      this.SizeType = MediaSize.Letter;
+      this.SizeType = MediaSize.Na_Letter_8_5x11in;
       this.CustomSize = null;
       this.Borderless = false;
     }

@@ -304,6 +304,7 @@ namespace Norvirex.AppDevKit.Print
 
         _socket = sock;
 
+#if WINDOWS
         // LM for ADHOC printing prevent to be interrupt from windows spooler
         try
         {
@@ -334,6 +335,7 @@ namespace Norvirex.AppDevKit.Print
         {
           ADKLogger.Write(ADKLogger.LogLevel.Error, ADKLogger.LogEvent.Footprint, $"exception with {printerName} - {ex.Message}", ex, printerName);
         }
+#endif
       }
 
       /// <summary>
@@ -343,6 +345,7 @@ namespace Norvirex.AppDevKit.Print
       {
         _socket.Close();
 
+#if WINDOWS
         // LM for ADHOC printing prevent to be interrupt from windows spooler
         try
         {
@@ -355,6 +358,7 @@ namespace Norvirex.AppDevKit.Print
         {
           ADKLogger.Write(ADKLogger.LogLevel.Error, ADKLogger.LogEvent.Footprint, $"exception with Close - {ex.Message}", ex, hPortList);
         }
+#endif
       }
 
       /// <summary>

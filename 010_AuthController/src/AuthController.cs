@@ -531,8 +531,8 @@ namespace AuthController
 						string locationURL = string.Format(
 								"{0}?response_type=code&redirect_uri={1}&client_id={2}&state={3}&scope={4}" , 
 								AuthorizeUrl, Uri.EscapeDataString(RedirectUrl), ClientId, State, Uri.EscapeDataString(Scope)) + additional_parameter;
-						// Process.Start with a URL opens the user's default browser.
-						Process.Start(locationURL);
+						// Shell execution opens the URL in the user's default browser.
+						Process.Start(new ProcessStartInfo(locationURL) { UseShellExecute = true });
 				}
 
 

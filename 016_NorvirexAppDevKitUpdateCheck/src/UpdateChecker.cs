@@ -24,8 +24,12 @@ namespace Norvirex.AppDevKit.UpdateCheck
     /// </summary>
     public class UpdateChecker
     {
-        private const string UpdateCheckServerURL_ForUpdateTool = "https://firmverup.vendor.example/KNE_NOTICE_SSL/version.asmx/notice";
-        private const string UpdateCheckServerURL_ForUpdateFile = "https://firmverup.vendor.example/KNE_APP_UPDATE/app_update.asmx/fileUpdate";
+        /// <summary>
+        /// Base address of the update server; the NORVIREX_UPDATE_SERVER environment variable or this setting points it elsewhere.
+        /// </summary>
+        public static string UpdateCheckServerBaseURL { get; set; } = Environment.GetEnvironmentVariable("NORVIREX_UPDATE_SERVER") ?? "https://firmverup.vendor.example";
+        private static string UpdateCheckServerURL_ForUpdateTool => UpdateCheckServerBaseURL + "/KNE_NOTICE_SSL/version.asmx/notice";
+        private static string UpdateCheckServerURL_ForUpdateFile => UpdateCheckServerBaseURL + "/KNE_APP_UPDATE/app_update.asmx/fileUpdate";
 
         /// <summary>
         /// May be null when null is passed to the constructor; every use goes through ?. so logging

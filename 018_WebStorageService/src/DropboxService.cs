@@ -18,14 +18,20 @@ namespace WebStorageService
     /// </summary>
     class DropboxService : StorageServiceBase, IWebStorageService
     {
-        private static string METADATA_URL = "https://api.dropboxapi.com/2/files/get_metadata";
-        private static string LISTDATA_URL = "https://api.dropboxapi.com/2/files/list_folder";
-        private static string THUMBNAIL_URL = "https://content.dropboxapi.com/2/files/get_thumbnail";
-        private static string DOWNLOAD_URL = "https://content.dropboxapi.com/2/files/download";
-        private static string UPLOAD_URL = "https://content.dropboxapi.com/2/files/upload";
-        private static string CREATE_FOLDER_URL = "https://api.dropboxapi.com/2/files/create_folder";
-        private static string GET_CURRENT_ACCOUNT_URL = "https://api.dropboxapi.com/2/users/get_current_account";
-        private static string SEARCH_URL = "https://api.dropboxapi.com/2/files/search";
+        /// <summary>
+        /// Base address of the API, content and sign-in servers; the ELRAVO_DROPBOX_SERVER environment variable or this setting points all three elsewhere.
+        /// </summary>
+        internal static string ServerAddress { get; set; } = Environment.GetEnvironmentVariable("ELRAVO_DROPBOX_SERVER");
+        private static string API_SERVER => ServerAddress ?? "https://api.dropboxapi.com";
+        private static string CONTENT_SERVER => ServerAddress ?? "https://content.dropboxapi.com";
+        private static string METADATA_URL => API_SERVER + "/2/files/get_metadata";
+        private static string LISTDATA_URL => API_SERVER + "/2/files/list_folder";
+        private static string THUMBNAIL_URL => CONTENT_SERVER + "/2/files/get_thumbnail";
+        private static string DOWNLOAD_URL => CONTENT_SERVER + "/2/files/download";
+        private static string UPLOAD_URL => CONTENT_SERVER + "/2/files/upload";
+        private static string CREATE_FOLDER_URL => API_SERVER + "/2/files/create_folder";
+        private static string GET_CURRENT_ACCOUNT_URL => API_SERVER + "/2/users/get_current_account";
+        private static string SEARCH_URL => API_SERVER + "/2/files/search";
         /// <summary>
         /// These are the scopes requested at sign-in. If a call needs a permission outside this
         /// list, Dropbox refuses it until the user signs in again.
@@ -129,8 +135,8 @@ namespace WebStorageService
             }
         }
 
-        protected override string ACCESS_TOKEN_URL { get; } = "https://api.dropboxapi.com/oauth2/token";
-        protected override string AUTHORIZE_URL { get; } = "https://www.dropbox.com/oauth2/authorize";
+        protected override string ACCESS_TOKEN_URL { get; } = API_SERVER + "/oauth2/token";
+        protected override string AUTHORIZE_URL { get; } = (ServerAddress ?? "https://www.dropbox.com") + "/oauth2/authorize";
         /// <summary>
         /// Sign-in runs outside an embedded web view.
         /// </summary>

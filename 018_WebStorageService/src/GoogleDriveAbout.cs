@@ -3,6 +3,21 @@ using Newtonsoft.Json;
 
 namespace WebStorageService
 {
+  /// <summary>
+  /// Drive v2 about resource; only the signed-in user is read.
+  /// </summary>
+  class GoogleDriveAbout
+  {
+    public GoogleDriveUserInfo user { get; set; }
+  }
+
+  class GoogleDriveUserInfo
+  {
+    public string displayName { get; set; }
+    public string emailAddress { get; set; }
+    public string permissionId { get; set; }
+  }
+
   class GoogleDriveQuotaBytesByService
   {
     public string serviceName { get; set; }

@@ -330,12 +330,16 @@ namespace WebStorageService
             }
         }
 
-        static string DRIVE_URL_V2 = "https://www.googleapis.com/drive/v2";
-        static string DRIVE_UPLOAD_V2 = "https://www.googleapis.com/upload/drive/v2/files?";
-        static string DRIVE_URL_V3_FILES = "https://www.googleapis.com/drive/v3/files/";
+        /// <summary>
+        /// Base address of the Drive and sign-in servers; the ELRAVO_GOOGLEDRIVE_SERVER environment variable or this setting points both elsewhere.
+        /// </summary>
+        internal static string ServerAddress { get; set; } = Environment.GetEnvironmentVariable("ELRAVO_GOOGLEDRIVE_SERVER");
+        static string DRIVE_URL_V2 => (ServerAddress ?? "https://www.googleapis.com") + "/drive/v2";
+        static string DRIVE_UPLOAD_V2 => (ServerAddress ?? "https://www.googleapis.com") + "/upload/drive/v2/files?";
+        static string DRIVE_URL_V3_FILES => (ServerAddress ?? "https://www.googleapis.com") + "/drive/v3/files/";
         static readonly string AUTH_SCOPE = "https://www.googleapis.com/auth/drive.file";
-        protected override string ACCESS_TOKEN_URL { get; } = @"https://accounts.google.com/o/oauth2/token";
-        protected override string AUTHORIZE_URL { get; } = @"https://accounts.google.com/o/oauth2/auth";
+        protected override string ACCESS_TOKEN_URL { get; } = (ServerAddress ?? "https://accounts.google.com") + "/o/oauth2/token";
+        protected override string AUTHORIZE_URL { get; } = (ServerAddress ?? "https://accounts.google.com") + "/o/oauth2/auth";
         /// <summary>
         /// Sign-in does not go through an embedded web view.
         /// </summary>

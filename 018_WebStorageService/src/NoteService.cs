@@ -1,5 +1,4 @@
 using AuthController;
-using eDriveSetting;
 
 namespace WebStorageService
 {

@@ -1,4 +1,3 @@
-using Storage;
 using System;
 using System.IO;
 using System.Threading;

@@ -1,4 +1,3 @@
-using Storage;
 using System;
 using System.Collections.Generic;
 using System.Threading;

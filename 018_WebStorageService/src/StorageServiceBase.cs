@@ -186,13 +186,13 @@ namespace WebStorageService
         }
 
         /// <summary>
-        /// The response is disposed on return, so the stream returned may already be unusable.
+        /// The body is copied out before the response is disposed, so the stream stays readable.
         /// </summary>
         protected async Task<Stream> ReadAsStreamAsync(string uri, CancellationToken cancellationToken)
         {
             using (var response = await GetAsync(uri, cancellationToken).ConfigureAwait(false))
             {
-                return await response.Content.ReadAsStreamAsync();
+                return new MemoryStream(await response.Content.ReadAsByteArrayAsync());
             }
         }
 
@@ -482,19 +482,19 @@ namespace WebStorageService
         readonly static Dictionary<AuthController.OAuthState, ResultCode> OAuthStateToResultCodeDic = new Dictionary<AuthController.OAuthState, ResultCode>()
         {
             { AuthController.OAuthState.Success, ResultCode.Success },
-            { AuthController.OAuthState.Error, ResultCode.Error },
-            { AuthController.OAuthState.Cancel, ResultCode.Cancel_AuthenticationCancel },
-            { AuthController.OAuthState.Error_CantGetAccessToken, ResultCode.Error_CannotGetAccessToken },
-            { AuthController.OAuthState.Error_CantListenRedirect, ResultCode.Error_CannotListenRedirect },
-            { AuthController.OAuthState.Error_Internal, ResultCode.Error_Internal },
-            { AuthController.OAuthState.Error_InvalidRedirect, ResultCode.Error_InvalidRedirect },
-            { AuthController.OAuthState.Error_NotOAuth2, ResultCode.Error_NotOAuth2 },
-            { AuthController.OAuthState.Error_TimeoutHttpRequest, ResultCode.Error_TimeoutHttpRequest },
-            { AuthController.OAuthState.Error_TimeoutRedirect, ResultCode.Error_TimeoutRedirect },
-            { AuthController.OAuthState.Error_AuthenticationError, ResultCode.Error_AuthenticationError },
-            { AuthController.OAuthState.Error_ServerError, ResultCode.Error_ServerError },
-            { AuthController.OAuthState.Error_UseProxy, ResultCode.Error_UseProxy },
-            { AuthController.OAuthState.Error_ProxyAuthenticationRequired, ResultCode.Error_ProxyAuthenticationRequired },
+            { AuthController.OAuthState.Failed, ResultCode.Error },
+            { AuthController.OAuthState.Cancel_AuthenticationCancel, ResultCode.Cancel_AuthenticationCancel },
+            { AuthController.OAuthState.Failed_CannotGetAccessToken, ResultCode.Error_CannotGetAccessToken },
+            { AuthController.OAuthState.Failed_CannotListenRedirect, ResultCode.Error_CannotListenRedirect },
+            { AuthController.OAuthState.Failed_Internal, ResultCode.Error_Internal },
+            { AuthController.OAuthState.Failed_InvalidRedirect, ResultCode.Error_InvalidRedirect },
+            { AuthController.OAuthState.Failed_NotOAuth2, ResultCode.Error_NotOAuth2 },
+            { AuthController.OAuthState.Failed_TimeoutHttpRequest, ResultCode.Error_TimeoutHttpRequest },
+            { AuthController.OAuthState.Failed_TimeoutRedirect, ResultCode.Error_TimeoutRedirect },
+            { AuthController.OAuthState.Failed_AuthenticationError, ResultCode.Error_AuthenticationError },
+            { AuthController.OAuthState.Failed_ServerError, ResultCode.Error_ServerError },
+            { AuthController.OAuthState.Failed_UseProxy, ResultCode.Error_UseProxy },
+            { AuthController.OAuthState.Failed_ProxyAuthenticationRequired, ResultCode.Error_ProxyAuthenticationRequired },
         };
 
         protected void CancelAuthorize()
@@ -654,7 +654,7 @@ namespace WebStorageService
             if (isSuccess)
             {
                 // Opens the URL with the shell's default handler, usually the browser.
-                Process.Start(urlResult.ResultObj); // URLが有効でない場合、例外がthrowされる可能性あり
+                Process.Start(new ProcessStartInfo(urlResult.ResultObj) { UseShellExecute = true }); // URLが有効でない場合、例外がthrowされる可能性あり
             }
 
             // The URL is dropped. The result reports only success, with the original code and

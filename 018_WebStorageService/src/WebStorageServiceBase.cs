@@ -27,7 +27,7 @@ namespace WebStorageService
         /// Raised when the service gets a new token, so callers can store it.
         /// </summary>
         event EventHandler<AccessTokenRenewedEventArgs> AccessTokenRenewed;
-        Task<Result<ServiceUserInfo>> GetUserInfo(CancellationToken cancelToken);
+        Task<Result<ServiceUserInfo>> GetUserInfo(CancellationToken cancelToken = default(CancellationToken));
     }
 
     public enum StorageServiceKind
@@ -71,5 +71,6 @@ namespace WebStorageService
         Error_AuthenticationError,
         Error_ServerErrorInsufficientSpace,
         Error_FileSizeTooLarge,
+        ServerError_AlreadyHasItem,
     }
 }

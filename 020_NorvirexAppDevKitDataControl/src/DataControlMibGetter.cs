@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using Norvirex.Common.Device;
 using Norvirex.Common.DeviceControl;
-using Norvirex.Common.DeviceControl.BrOID;
+using static Norvirex.Common.DeviceControl.BrOID;
 using Norvirex.Connection.Network;
 
 namespace Norvirex.AppDevKit.DataControl

@@ -160,7 +160,7 @@ namespace Norvirex.AppDevKit.DataControl
             //NetworkConnection
             string address;
             var deviceStatus = IsNetworkDeviceConnected(_deviceInfo, out address);
-            if (deviceStatus != DeviceConnectionChecker.DeviceValidationStatus.Valid)
+            if (deviceStatus != DeviceConnectionChecker.DeviceValidationStatus.Validated)
             {
                 return DataControlServiceErrorManagerImplementADKCore.CreateErrorDeviceConnectionCheckResult(deviceStatus);
             }
@@ -245,7 +245,7 @@ namespace Norvirex.AppDevKit.DataControl
                         }
                     }
                 }
-                if (_cachePhoenixCaps.getPhoneBook(Norvirex.DataControl.BrPhoneBookType.Personal) != null)
+                if (_cachePhoenixCaps.getPhoneBook(Norvirex.DataControl.BrPhoneBookType.BR_PHONE_BOOK_TYPE_ONETOUCH) != null)
                 {
                     CacheDataControlCapabilities.SupportFunctions.Add(DataControlFunction.GetPhoneBook);
                 }
@@ -272,7 +272,7 @@ namespace Norvirex.AppDevKit.DataControl
                 //NetworkConnection
                 string address;
                 var deviceStatus = IsNetworkDeviceConnected(_deviceInfo, out address);
-                if (deviceStatus != DeviceConnectionChecker.DeviceValidationStatus.Valid)
+                if (deviceStatus != DeviceConnectionChecker.DeviceValidationStatus.Validated)
                 {
                     return DataControlServiceErrorManagerImplementADKCore.CreateErrorDeviceConnectionCheckResult(deviceStatus);
                 }
@@ -448,7 +448,7 @@ namespace Norvirex.AppDevKit.DataControl
                 Norvirex.DataControl.BrFaxFeed serioFaxFeed = CreateDefaultFaxFeed(targets);
                 foreach (var serioFaxEntry in serioFaxFeed.getFaxEntryList())
                 {
-                    serioFaxEntry.setRead(Norvirex.DataControl.BrFaxIsRead.Read);
+                    serioFaxEntry.setRead(Norvirex.DataControl.BrFaxIsRead.BR_FAX_IS_READ_READ);
                 }
 
                 var responseFaxFeed = await _phoenixControl.ExecuteUpdateFaxFeed(serioFaxFeed).ConfigureAwait(false);

@@ -19,7 +19,7 @@ namespace Norvirex.AppDevKit.DataControl
             ErrorLocation = null;
         }
 
-        internal DataControlServiceResult(DataControlState state, string detail, StackTrace errorLocation)
+        internal DataControlServiceResult(DataControlState state, string detail, StackTrace errorLocation = null)
         {
             this.State = state;
             this.Detail = detail;

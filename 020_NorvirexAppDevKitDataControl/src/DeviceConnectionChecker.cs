@@ -4,9 +4,7 @@ using System.Net.NetworkInformation;
 
 using Norvirex.AppDevKit.Common;
 using Norvirex.Common.Device;
-using Norvirex.Common.DeviceEnumeration;
 using Norvirex.Connection.Network;
-using Norvirex.Connection.Usb;
 
 namespace Norvirex.AppDevKit.DataControl
 {

@@ -181,16 +181,16 @@ namespace AppControl.Extension.Win32.Impl
         {
             switch (connection)
             {
-                case Service.ConnectionDirection.ReadWrite:
+                case Service.ConnectionDirection.Both:
                     _readTimeout = milisec;
                     _writeTimeout = milisec;
                     break;
 
-                case Service.ConnectionDirection.Read:
+                case Service.ConnectionDirection.Input:
                     _readTimeout = milisec;
                     break;
 
-                case Service.ConnectionDirection.Write:
+                case Service.ConnectionDirection.Output:
                     _writeTimeout = milisec;
                     break;
             }
@@ -203,16 +203,16 @@ namespace AppControl.Extension.Win32.Impl
         {
             switch (connection)
             {
-                case Service.ConnectionDirection.ReadWrite:
+                case Service.ConnectionDirection.Both:
                     _readShutdown = true;
                     _writeShutdown = true;
                     break;
 
-                case Service.ConnectionDirection.Read:
+                case Service.ConnectionDirection.Input:
                     _readShutdown = true;
                     break;
 
-                case Service.ConnectionDirection.Write:
+                case Service.ConnectionDirection.Output:
                     _writeShutdown = true;
                     break;
             }

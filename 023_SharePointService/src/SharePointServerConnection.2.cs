@@ -85,6 +85,7 @@ namespace SharePointService
         MethodTrace = 0x01,     // 関数の開始と終了
         Debug = 0x02,           // デバッグメッセージ
         Analysis = 0x04,        // パフォーマンス測定
-        Critical = 0x08         // 警告メッセージ
+        Critical = 0x08,        // 警告メッセージ
+        Error = 0x10
     };
 }

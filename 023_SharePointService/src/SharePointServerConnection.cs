@@ -193,6 +193,70 @@ namespace SharePointService
         private Action<string, LogLevel> LoggerForUpload { get; set; }
 
         /// <summary>
+        /// Uploads the files one by one into the document library that the URL points at (or its
+        /// subfolder SpecifiedFolderName), reporting (done, total) after each file. When some names
+        /// already stand in the folder, checkFileListFunc gets the names to upload and those
+        /// duplicates, and returns the names to upload under, one per file in the same order.
+        /// </summary>
+        public void Upload(string sharePointURL, List<string> filePathList, Action<int, int> progressCallback, Action<string, LogLevel> logger, string SpecifiedFolderName = "", bool isOverwrite = false, Func<List<string>, List<string>, List<string>> checkFileListFunc = null)
+        {
+            LoggerForUpload = logger;
+            if (LoggerForUpload != null)
+                LoggerForUpload.Write(LogLevel.MethodTrace, Logger.Event.Start, Logger.ConvertToArray(sharePointURL, SpecifiedFolderName));
+            try
+            {
+                var info = GetUploadInfo(sharePointURL);
+                var relativeUrl = GetServerRelativeUrl(info);
+                using (ClientContext ctx = new ClientContext(info.ParentUrlOfDocumentLibrary))
+                {
+                    if (!string.IsNullOrEmpty(SpecifiedFolderName))
+                    {
+                        if (!IsFolderExists(ctx, relativeUrl, SpecifiedFolderName))
+                        {
+                            throw new SharePointServiceException(SharePointServiceException.SharePointServiceErrorCode.SpecifiedFolderNotExist);
+                        }
+                        relativeUrl = relativeUrl + "/" + SpecifiedFolderName;
+                    }
+
+                    var folder = ctx.Web.GetFolderByServerRelativeUrl(relativeUrl);
+                    var fileNames = filePathList.Select(System.IO.Path.GetFileName).ToList();
+                    if (checkFileListFunc != null)
+                    {
+                        ctx.Load(folder.Files);
+                        ctx.ExecuteQuery();
+                        var duplicates = folder.Files.Select(f => f.Name).Where(fileNames.Contains).ToList();
+                        if (duplicates.Count > 0)
+                        {
+                            fileNames = checkFileListFunc(fileNames, duplicates).Select(System.IO.Path.GetFileName).ToList();
+                        }
+                    }
+
+                    for (int i = 0; i < filePathList.Count; i++)
+                    {
+                        if (_cancelRequested.WaitOne(0))
+                        {
+                            throw new SharePointServiceException(SharePointServiceException.SharePointServiceErrorCode.Cancelled);
+                        }
+                        folder.Files.Add(new FileCreationInformation
+                        {
+                            Url = fileNames[i],
+                            Content = System.IO.File.ReadAllBytes(filePathList[i]),
+                            Overwrite = isOverwrite
+                        });
+                        ctx.ExecuteQuery();
+                        progressCallback?.Invoke(i + 1, filePathList.Count);
+                    }
+                }
+            }
+            finally
+            {
+                RecreateCancelRequestedIfNeed();
+            }
+            if (LoggerForUpload != null)
+                LoggerForUpload.Write(LogLevel.MethodTrace, Logger.Event.End, Logger.ConvertToArray(sharePointURL));
+        }
+
+        /// <summary>
         /// ServerRelativeなURLを返す
         /// </summary>
         /// <param name="sharePointUploadInfo"></param>

@@ -54,7 +54,7 @@ namespace USBAppControlService.WinDesktop.Impl
                 rule = new PipeAccessRule(id, fc, AccessControlType.Allow);
                 security.AddAccessRule(rule);
 
-                NamedPipeServerStream stream = new NamedPipeServerStream(pipeName, direction, maxNumber, mode, option, BUFFER_SIZE, BUFFER_SIZE, security);
+                NamedPipeServerStream stream = NamedPipeServerStreamAcl.Create(pipeName, direction, maxNumber, mode, option, BUFFER_SIZE, BUFFER_SIZE, security);
                 return new VerifyingNamedPipeServerStreamAdaptor(stream, this.verifier, this.logger, pipeName);
             }
             catch (System.Security.Principal.IdentityNotMappedException ex)
@@ -220,7 +220,7 @@ namespace USBAppControlService.WinDesktop.Impl
             private static byte[] CreateErrorContent()
             {
                 string errorString = CommonCommand.SerializeToJson(new ErrorMessage() { Message = "connection is not permitted" });
-                return CommonCommand.ConvertStringToByteArray(errorString, CodePage.UTF8);
+                return CommonCommand.ConvertStringToByteArray(errorString, CodePage.UTF_8);
             }
 
             private void SafeDisconnect()

@@ -11,7 +11,7 @@ namespace Norvirex.AppDevKit.FaxTx {
 			List<IBrPhoneBookCaps> resultPhoneBookCapsList = new List<IBrPhoneBookCaps>();
 			// Global is queried before Personal, so the list keeps that order; types the device
 			// lacks are skipped.
-			new List<BrPhoneBookType>() { BrPhoneBookType.Global, BrPhoneBookType.Personal }.ForEach(delegate (BrPhoneBookType phoenixPhoneBookType) {
+			new List<BrPhoneBookType>() { BrPhoneBookType.BR_PHONE_BOOK_TYPE_SPEED, BrPhoneBookType.BR_PHONE_BOOK_TYPE_ONETOUCH }.ForEach(delegate (BrPhoneBookType phoenixPhoneBookType) {
 				// A null capabilities object yields an empty list rather than null.
 				if (capabilities != null) {
 					IBrPhoneBookCaps addPhoneBookCaps = capabilities.getPhoneBook(phoenixPhoneBookType);

@@ -1,6 +1,5 @@
 using Norvirex.AppDevKit.Common;
 using Norvirex.AppDevKit.FaxTx;
-using Norvirex.AppDevKit.FaxTx.Network;
 using Norvirex.Common;
 using Norvirex.Common.Device;
 using Norvirex.Common.DeviceControl;

@@ -5,6 +5,7 @@ using AppControl.WinDesktop.Impl;
 using WorkflowAppControlService.Interface;
 using AppControl.Interface;
 using WorkflowAppControlService.WinDesktop.Impl;
+using USBAppControlService.WinDesktop.Impl;
 
 namespace WorkflowAppControlService
 {

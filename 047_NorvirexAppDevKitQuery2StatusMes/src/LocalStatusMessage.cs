@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Globalization;
 using System.Text;
-using Norvirex.AppDevKit.Query2.BRDevKitQueryCommonDataLib.CommonData;
+using Norvirex.AppDevKit.Query2.ObroNo.CommonData;
 
 namespace Norvirex.AppDevKit.Query2.StatusMessageResourceLib.StatusMessage
 {

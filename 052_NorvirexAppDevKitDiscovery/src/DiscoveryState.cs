@@ -9,6 +9,11 @@ namespace Norvirex.AppDevKit.Discovery
         SuccessDeviceStatusUpdated,
         ErrorDeviceNotFound,
         ErrorConnectionInterfaceNotFound,
-        ErrorSystemInterfaceAccessFailure
+        ErrorSystemInterfaceAccessFailure,
+        Added,
+        Changed,
+        Removed,
+        BTCloseState,
+        BTOpenState
     }
 }

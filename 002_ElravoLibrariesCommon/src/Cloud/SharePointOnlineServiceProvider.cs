@@ -67,7 +67,7 @@ namespace Elravo.Libraries.Common.Cloud
         }
         public async Task<(ResultBase, string Folderlink)> Upload(string sharepointurl, List<string> filePathList, CancellationToken cancellationToken, IProgress<(long uploaded, int percent)> progress, bool overwrite, FileNameRule fileNameRule)
         {
-            return await this.SharePointConnectionWrapper.SharePointOnlineUpload(sharepointurl, filePathList, cancellationToken, progress, overwrite, fileNameRule);
+            return await this.SharePointConnectionWrapper.Upload(sharepointurl, filePathList, cancellationToken, progress, overwrite, fileNameRule);
         }
 
         private string PraseUrl(string url)

@@ -7,7 +7,6 @@ namespace Elravo.Libraries.Common.Cloud
 
     using Elravo.Common.Base;
     using Elravo.Common.DI;
-    using Elravo.Common.Descriptor.CloudData;
     using Elravo.Common.Descriptor.Element;
     using Elravo.Common.Error;
     using Elravo.Common.Log;
@@ -100,7 +99,7 @@ namespace Elravo.Libraries.Common.Cloud
             {
                 // Only non-Elravo exceptions are logged before conversion; Elravo ones are
                 // stored as they are.
-                await LogOutput.LogWriteAsync(LogOutput.Event.Error, $"Exception in {nameof(this.UploadAsync)}", 8, e: e).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.Error, $"Exception in {nameof(this.UploadAsync)}", 8, objects: LogOutput.oc(e)).ConfigureAwait(false);
                 this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(e, this.FunctionCode));
             }
         }
@@ -123,7 +122,7 @@ namespace Elravo.Libraries.Common.Cloud
             }
             catch (Exception e)
             {
-                await LogOutput.LogWriteAsync(LogOutput.Event.Error, $"Exception in {nameof(this.VerifyConnectionAsync)}", 8, e: e).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.Error, $"Exception in {nameof(this.VerifyConnectionAsync)}", 8, objects: LogOutput.oc(e)).ConfigureAwait(false);
                 this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(e, this.FunctionCode));
             }
         }
@@ -148,7 +147,7 @@ namespace Elravo.Libraries.Common.Cloud
                     LogOutput.Event.Error,
                     "Exception in Cancel",
                     8,
-                    e: e).ConfigureAwait(false);
+                    objects: LogOutput.oc(e)).ConfigureAwait(false);
 
                 this.SetLastErrorInfo(
                     ElravoCoreException.ConvertToElravoCoreException(e, this.FunctionCode));
@@ -173,7 +172,7 @@ namespace Elravo.Libraries.Common.Cloud
                     LogOutput.Event.Error,
                     "Exception in OpenPage",
                     8,
-                    e: e).ConfigureAwait(false);
+                    objects: LogOutput.oc(e)).ConfigureAwait(false);
 
                 this.SetLastErrorInfo(
                     ElravoCoreException.ConvertToElravoCoreException(e, this.FunctionCode));

@@ -404,7 +404,7 @@ namespace Elravo.Libraries.Common.Cloud
 			{
 				// The exception is wrapped with the given error code before logging, so the logged
 				// code is the one passed in, not one taken from e.
-				await LogOutput.LogWriteAsync(LogOutput.Event.Exception, "Exception", message: 2, errorInfo: new ElravoErrorInfo(new ElravoCoreException(e, errorCode)), callerFilePath: callerFilePath, callerMethod: callerMethod, callerLineNumber: callerLineNumber).ConfigureAwait(false);
+				await LogOutput.LogWriteAsync(LogOutput.Event.Exception, "Exception", type: 2, errorInfo: new ElravoErrorInfo(new ElravoCoreException(e, errorCode)), callerFilePath: callerFilePath, callerMethod: callerMethod, callerLineNumber: callerLineNumber).ConfigureAwait(false);
 			}
 		}
 	}

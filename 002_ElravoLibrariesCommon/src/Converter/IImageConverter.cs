@@ -1,6 +1,6 @@
 using Elravo.Common.Descriptor.Converter;
 using Elravo.Libraries.Common.Imprinter;
-using Elravo.Libraries.Common.Imprinter.BsAdditionalImageProcessing;
+using static Elravo.Libraries.Common.Imprinter.BsAdditionalImageProcessing;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

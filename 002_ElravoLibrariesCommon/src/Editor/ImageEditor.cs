@@ -27,10 +27,10 @@ namespace Elravo.Libraries.Common.Editor
     private static readonly Dictionary<ImageFileType, List<string>> extensionDic =
       new Dictionary<ImageFileType, List<string>>()
       {
-        { ImageFileType.Jpg, new List<string>{".jpg", ".jpeg" } },
-        { ImageFileType.Png, new List<string>{".png" } },
-        { ImageFileType.Bmp, new List<string>{".bmp" } },
-        { ImageFileType.Gif, new List<string>{".gif" } },
+        { ImageFileType.JPG, new List<string>{".jpg", ".jpeg" } },
+        { ImageFileType.PNG, new List<string>{".png" } },
+        { ImageFileType.BMP, new List<string>{".bmp" } },
+        { ImageFileType.GIF, new List<string>{".gif" } },
       };
 
     public ImageEditor()

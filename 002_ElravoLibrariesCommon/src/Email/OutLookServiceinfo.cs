@@ -8,7 +8,7 @@ namespace Elravo.Libraries.Common.Email {
     /// <summary>
     /// Type starts as Outlook, and ClearAll leaves it unchanged.
     /// </summary>
-    public CloudServiceType Type { get; private set; } = CloudServiceType.Outlook;    // クラウドタイプ
+    public CloudServiceType Type { get; private set; } = CloudServiceType.OUTLOOK;    // クラウドタイプ
 
     // 認証情報
     public string DisplayName { get; private set; }

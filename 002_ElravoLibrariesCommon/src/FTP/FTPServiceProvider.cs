@@ -56,7 +56,7 @@ namespace Elravo.Libraries.Common.FTP
                 // Unexpected exceptions are dumped to the log before being turned into a generic
                 // error with Undefined codes. A cancellation exception lands here too unless the
                 // wrapper maps it.
-                await LogOutput.LogWriteAsync(LogOutput.Event.Dump, "Exception in VerifyConnectionAsync", LogArea.FUNCTION_ERROR, null, LogOutput.oc(ex)).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.Dump, "Exception in VerifyConnectionAsync", LogOutput.TypeCritical, null, LogOutput.oc(ex)).ConfigureAwait(false);
                 SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode, MajorCode.Undefined, MinorCode.Undefined));
             }
         }
@@ -92,7 +92,7 @@ namespace Elravo.Libraries.Common.FTP
             }
             catch (Exception ex)
             {
-                await LogOutput.LogWriteAsync(LogOutput.Event.Dump, "Exception in UploadAsync", LogArea.FUNCTION_ERROR, null, LogOutput.oc(ex)).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.Dump, "Exception in UploadAsync", LogOutput.TypeCritical, null, LogOutput.oc(ex)).ConfigureAwait(false);
                 SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode, MajorCode.Undefined, MinorCode.Undefined));
             }
         }

@@ -117,7 +117,9 @@ namespace Elravo.Libraries.Common.Imprinter
             Top = 0,    // 座標(0,0)の位置から設定
             Center,     // 画像の中央
             Bottom,     // 座標(0,height)の位置
-            Custom      // 座標(x, y)を指定
+            Custom,     // 座標(x, y)を指定
+            TopCenter,
+            BottomCenter
         }
 
 
@@ -139,7 +141,9 @@ namespace Elravo.Libraries.Common.Imprinter
             /// <summary>
             /// 底線
             /// </summary>
-            Underline
+            Underline,
+
+            Italic
         }
 
         // DLLの関数定義

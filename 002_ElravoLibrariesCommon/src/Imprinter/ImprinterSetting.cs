@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.DI;
 using Elravo.Libraries.Common.Util;
-using BsAdditionalImageProcessing;
+using static Elravo.Libraries.Common.Imprinter.BsAdditionalImageProcessing;
 using Elravo.Common.Descriptor.BaseFunc;
 
 namespace Elravo.Libraries.Common.Imprinter
@@ -57,29 +57,29 @@ namespace Elravo.Libraries.Common.Imprinter
             return new ImprinterSetting(
             param: new DigitalImprinterParam
             {
-                position = (Position)(o.ImprinterPosition == ScanAdvancedOption.Types.Position.TopLeft ? Position.TopLeft
+                position = (Position)(o.ImprinterPosition == ScanAdvancedOption.Types.Position.TOP ? Position.Top
                 : o.ImprinterPosition == ScanAdvancedOption.Types.Position.TopCenter ? Position.TopCenter
-                : o.ImprinterPosition == ScanAdvancedOption.Types.Position.BottomLeft ? Position.BottomLeft
+                : o.ImprinterPosition == ScanAdvancedOption.Types.Position.BOTTOM ? Position.Bottom
                 : o.ImprinterPosition == ScanAdvancedOption.Types.Position.BottomCenter ? Position.BottomCenter
-                : Position.TopLeft),
+                : Position.Top),
                 offset = new Offset
                 {
                     x = (uint)((long)o.ImprinterCustomPositionX * scanParam.Resolution.Xdpi / 25.4),
                     y = (uint)((long)o.ImprinterCustomPositionY * scanParam.Resolution.Ydpi / 25.4)
                 },
-                direction = (CharacterDirection)(o.ImprinterRotateDegree == ScanAdvancedOption.Types.RotateDegree.Degree0 ? CharacterDirection.Degree0
-                : o.ImprinterRotateDegree == ScanAdvancedOption.Types.RotateDegree.Degree90 ? CharacterDirection.Degree90
-                : o.ImprinterRotateDegree == ScanAdvancedOption.Types.RotateDegree.Degree180 ? CharacterDirection.Degree180
-                : o.ImprinterRotateDegree == ScanAdvancedOption.Types.RotateDegree.Degree270 ? CharacterDirection.Degree270
-                : o.ImprinterRotateDegree == ScanAdvancedOption.Types.RotateDegree.Degree45 ? CharacterDirection.Degree45
-                : o.ImprinterRotateDegree == ScanAdvancedOption.Types.RotateDegree.Degree315 ? CharacterDirection.Degree315
-                : CharacterDirection.Degree0),
+                direction = (CharacterDirection)(o.ImprinterRotateDegree == ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_0 ? CharacterDirection.NoRotate
+                : o.ImprinterRotateDegree == ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_90 ? CharacterDirection.Rotate_CW_90degrees
+                : o.ImprinterRotateDegree == ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_180 ? CharacterDirection.Rotate_180degrees
+                : o.ImprinterRotateDegree == ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_270 ? CharacterDirection.Rotate_CCW_90degrees
+                : o.ImprinterRotateDegree == ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_45 ? CharacterDirection.Rotate_CW_45degrees
+                : o.ImprinterRotateDegree == ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_315 ? CharacterDirection.Rotate_CCW_45degrees
+                : CharacterDirection.NoRotate),
                 fontName = Marshal.StringToHGlobalAnsi(o.ImprinterFont),
                 fontPointSize = (ushort)o.ImprinterFontSize,
-                fontStyle = (Style)(o.ImprinterStyle == ScanAdvancedOption.Types.Style.Regular ? Style.Regular
+                fontStyle = (Style)(o.ImprinterStyle == ScanAdvancedOption.Types.Style.STANDARD ? Style.Standard
                 : o.ImprinterStyle == ScanAdvancedOption.Types.Style.Italic ? Style.Italic
-                : o.ImprinterStyle == ScanAdvancedOption.Types.Style.Bold ? Style.Bold
-                : Style.Regular),
+                : o.ImprinterStyle == ScanAdvancedOption.Types.Style.BOLD ? Style.Bold
+                : Style.Standard),
                 textColor = new Color
                 {
                     Red = colorValue,
@@ -165,11 +165,11 @@ namespace Elravo.Libraries.Common.Imprinter
                         // Any other token goes back to the macro service with its '$' put back on.
                         // Only the last string it returns is used, and no result adds nothing.
                         replacedString += macroReplaceService.GetReplacedString(
-                            templateString: $"${format}",
-                            scanCount: t => t <= pageIndex - 1,
-                            scannedDateTime: scanningDatetime,
-                            fileIndex: _ => 0, // ファイル連番は印字を持たないため常に0を入れる
-                            pageIndex: _ => 1 // ページ連番は印字を持つ場合は1つに限定されるので常に1を入れる
+                            inputString: $"${format}",
+                            timesToBeProcessed: t => t <= pageIndex - 1,
+                            timestamp: scanningDatetime,
+                            CC_Counter: _ => 0, // ファイル連番は印字を持たないため常に0を入れる
+                            RR_Counter: _ => 1 // ページ連番は印字を持つ場合は1つに限定されるので常に1を入れる
                         ).LastOrDefault() ?? string.Empty;
                     }
                 }

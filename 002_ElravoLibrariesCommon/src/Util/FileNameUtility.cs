@@ -209,11 +209,11 @@ namespace Elravo.Libraries.Common.Util
             sb.Append(block.PreSeparator);
             switch (block.NamingType)
             {
-                case NameBlock.Types.NamingTypeEnum.Fixed: { sb.Append(block.Body); break; }
+                case NameBlock.Types.NamingTypeEnum.Custom: { sb.Append(block.Body); break; }
                 // Body is a .NET custom format string, rendered with the current culture. For
                 // Index, body "0000" with index 7 gives "0007".
-                case NameBlock.Types.NamingTypeEnum.DateTime: { sb.Append(dateTime.ToString(block.Body)); break; }
-                case NameBlock.Types.NamingTypeEnum.Index: { sb.Append(index.ToString(block.Body)); break; }
+                case NameBlock.Types.NamingTypeEnum.Date: { sb.Append(dateTime.ToString(block.Body)); break; }
+                case NameBlock.Types.NamingTypeEnum.Number: { sb.Append(index.ToString(block.Body)); break; }
                 case NameBlock.Types.NamingTypeEnum.Macro:
                     {
                         IMacroReplaceServiceWrapper macroReplaceService = RDI.Resolve<IMacroReplaceServiceWrapper>();
@@ -277,11 +277,11 @@ namespace Elravo.Libraries.Common.Util
         static string CreateFileNameWithDuplicateSuffix(string baseFilename, FileNameRule fileNameRule, int index)
         {
             var duplicateSuffix = fileNameRule.NameDuplicateSuffix;
-            if (!duplicateSuffix.NamingType.Equals(NameBlock.Types.NamingTypeEnum.Index))
+            if (!duplicateSuffix.NamingType.Equals(NameBlock.Types.NamingTypeEnum.Number))
             {
                 // Any suffix rule that is not of Index type falls back to "_" plus "000". Base
                 // "scan", index 2 and extension "pdf" give "scan_002.pdf".
-                duplicateSuffix = NameBlock.CreateBuilder().SetNamingType(NameBlock.Types.NamingTypeEnum.Index).SetPreSeparator("_")
+                duplicateSuffix = NameBlock.CreateBuilder().SetNamingType(NameBlock.Types.NamingTypeEnum.Number).SetPreSeparator("_")
                     .SetBody("000").SetPostSeparator("").Build();
             }
             string format = duplicateSuffix.Body;

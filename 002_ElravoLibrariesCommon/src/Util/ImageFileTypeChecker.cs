@@ -26,27 +26,27 @@ namespace Elravo.Libraries.Common.Util
             // order does not change the result.
             if (IsPng(imageBuffer))
             {
-                return ImageFileType.Png;
+                return ImageFileType.PNG;
             }
             if (IsJpeg(imageBuffer))
             {
-                return ImageFileType.Jpeg;
+                return ImageFileType.JPG;
             }
             if (IsBmp(imageBuffer))
             {
-                return ImageFileType.Bmp;
+                return ImageFileType.BMP;
             }
             if (IsTiff(imageBuffer))
             {
-                return ImageFileType.Tiff;
+                return ImageFileType.TIFF;
             }
             if (IsGif(imageBuffer))
             {
-                return ImageFileType.Gif;
+                return ImageFileType.GIF;
             }
             if (IsPdf(imageBuffer))
             {
-                return ImageFileType.Pdf;
+                return ImageFileType.PDF;
             }
             // When nothing matches, the result is null, not a default enum value.
             return default;

@@ -77,6 +77,13 @@ namespace Elravo.Common.Error
         }
 
         /// <summary>
+        /// エラー未設定の情報 (UndefinedError)
+        /// </summary>
+        public ElravoErrorInfo() : this(ElravoCoreErrorCode.UndefinedError)
+        {
+        }
+
+        /// <summary>
         /// Rodemのエラー情報クラスを構築する
         /// </summary>
         /// <param name="exception">Exception</param>

@@ -256,6 +256,40 @@ namespace Elravo.Common.Error
         /// New codes go after AllFileWriteError, so no existing value shifts.
         /// </summary>
         AllFileWriteError,
+        ADKADKErrorCode276,
+        ADKADKErrorCode295,
+        ADKADKErrorCode311,
+        ADKADKErrorCode312,
+        ADKADKErrorCode314,
+        ADKADKErrorCode386,
+        ADKPrintGetJobStatus,
+        ArgumentTooLong,
+        CancelProcess,
+        ConditionNotMatched,
+        ConvertFileFailed,
+        CouldNotReadFile,
+        DocumentConversion,
+        DoesNotExistPath,
+        ELRAVO_MIN_NONE,
+        ErrorLevel,
+        Exception,
+        FileNameCharInvalid,
+        Generic,
+        InitializeFailed,
+        InputJobCanceled,
+        Invalid,
+        NoError,
+        None,
+        Nothing,
+        OutOfResources,
+        P05,
+        PCancelComplete,
+        PrintCancel,
+        PROTOCOL_NOT_SUPPORTED,
+        TargetNotFound,
+        TooLongPath,
+        UnknownException,
+        UsbDevice_ConnectNoConnectionAvailable,
 
 
 
@@ -263,5 +297,8 @@ namespace Elravo.Common.Error
 
         // ** SUCCESS: success code DO NOT add after this.
         Success = 0xffff,
+        _Nothing = Nothing,
+        NONE = None,
+        UnDefined = Undefined,
     }
 }

@@ -28,6 +28,8 @@ namespace Elravo.Common.Error
         /// <summary>
         /// Mac OS
         /// </summary>
-        MacOS = 4ul * 65536ul * 65536ul * 65536ul
+        MacOS = 4ul * 65536ul * 65536ul * 65536ul,
+        LIBRALY_WINDESKTOP64 = 5ul * 65536ul * 65536ul * 65536ul,
+        Mac = MacOS,
     }
 }

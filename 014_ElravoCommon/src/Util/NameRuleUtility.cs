@@ -40,11 +40,11 @@ namespace Elravo.Common.Util
 			var nameBlockList = new List<NameBlock>();
 			// A null prefix adds an empty block with no separator, so no stray "_" leads the name;
 			// a given prefix is followed by "_".
-			nameBlockList.Add(CreateNameBlock(NameBlock.Types.NamingTypeEnum.KEY, prefix ?? "", "", prefix == null ? "" : PREFIX_POST));
-			nameBlockList.Add(CreateNameBlock(NameBlock.Types.NamingTypeEnum.KEY, body, BODY_PRE, BODY_POST));
+			nameBlockList.Add(CreateNameBlock(NameBlock.Types.NamingTypeEnum.Custom, prefix ?? "", "", prefix == null ? "" : PREFIX_POST));
+			nameBlockList.Add(CreateNameBlock(NameBlock.Types.NamingTypeEnum.Custom, body, BODY_PRE, BODY_POST));
 			// Mirrors the prefix rule: the "_" separator appears before a postfix only when one is
 			// given.
-			nameBlockList.Add(CreateNameBlock(NameBlock.Types.NamingTypeEnum.KEY, postfix ?? "", postfix == null ? "" : POSTFIX_PRE, ""));
+			nameBlockList.Add(CreateNameBlock(NameBlock.Types.NamingTypeEnum.Custom, postfix ?? "", postfix == null ? "" : POSTFIX_PRE, ""));
 
 			return nameBlockList;
 
@@ -61,7 +61,7 @@ namespace Elravo.Common.Util
 
 			// The number block always follows the prefix, body and postfix blocks, is four digits
 			// wide and is joined with "_".
-			nameBlockList.Add(CreateNameBlock(NameBlock.Types.NamingTypeEnum.NUMBER, "0000", "_", ""));
+			nameBlockList.Add(CreateNameBlock(NameBlock.Types.NamingTypeEnum.Number, "0000", "_", ""));
 
 			return nameBlockList;
 		}
@@ -76,8 +76,8 @@ namespace Elravo.Common.Util
 			nameBlockList.AddRange(CreateTypicalNameBlockList(prefix, body, postfix));
 			// The date block goes before the number block, so names read
 			// prefix_body_postfix_date_number.
-			nameBlockList.Add(CreateNameBlock(NameBlock.Types.NamingTypeEnum.DATE, "yyyyMMdd-HHmmss", "_", ""));
-			nameBlockList.Add(CreateNameBlock(NameBlock.Types.NamingTypeEnum.NUMBER, "0000", "_", ""));
+			nameBlockList.Add(CreateNameBlock(NameBlock.Types.NamingTypeEnum.Date, "yyyyMMdd-HHmmss", "_", ""));
+			nameBlockList.Add(CreateNameBlock(NameBlock.Types.NamingTypeEnum.Number, "0000", "_", ""));
 
 			return nameBlockList;
 		}

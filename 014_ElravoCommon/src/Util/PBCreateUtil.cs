@@ -31,8 +31,8 @@ namespace Elravo.Common.Util
 			dic.Add(FileType.PDF_COMPACT, "pdf");
 			dic.Add(FileType.PNG, "png");
 			dic.Add(FileType.RTF, "rtf");
-			dic.Add(FileType.SINGLE_TIFF, "tiff");
-			dic.Add(FileType.TEXT, "txt");
+			dic.Add(FileType.TIFF, "tiff");
+			dic.Add(FileType.TXT, "txt");
 			dic.Add(FileType.XML, "xml");
 			dic.Add(FileType.XPS, "xps");
 			ExtensionDictionary = dic;

@@ -39,7 +39,7 @@ namespace Elravo.Common.Descriptor.Application {
       get { return global::Elravo.Common.Descriptor.Application.Proto.EmailSetting.internal__static_Elravo_Common_Descriptor_Application_EmailSetting__Descriptor; }
     }
     
-    protected override FieldAccess.FieldAccessorTable<EmailSetting, EmailSetting.Builder> InternalFieldAccessors {
+    protected override Google.ProtocolBuffers.FieldAccess.FieldAccessorTable<EmailSetting, EmailSetting.Builder> InternalFieldAccessors {
       get { return global::Elravo.Common.Descriptor.Application.Proto.EmailSetting.internal__static_Elravo_Common_Descriptor_Application_EmailSetting__FieldAccessorTable; }
     }
     

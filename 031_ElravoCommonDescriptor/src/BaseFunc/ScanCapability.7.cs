@@ -7,9 +7,7 @@ using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
 namespace Elravo.Common.Descriptor.BaseFunc {
   #region Messages
-  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class ScanCapability : pb::GeneratedMessage<ScanCapability, ScanCapability.Builder> {
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public sealed partial class Builder : pb::GeneratedBuilder<ScanCapability, Builder> {
 
       public pbc::IPopsicleList<global::Elravo.Common.Descriptor.Element.ScanAdvancedFunction> FunctionsNotSupportedDuplexList {

@@ -20,6 +20,8 @@ namespace Elravo.Common.Descriptor.Element {
     OUTLOOK = 5,
     SHAREPOINT_ONLINE = 6,
     UNDEFINED_CLOUD_SERVICE = 10,
+    Box = 11,
+    SharePoint = 12,
   }
   
   #endregion

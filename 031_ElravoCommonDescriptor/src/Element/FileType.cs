@@ -17,6 +17,8 @@ namespace Elravo.Common.Descriptor.Element
         TXT,
         MULTI_TIFF,
         XPS,
-        PDFA
+        PDFA,
+        PDF_COMPACT,
+        JP2K
     }
 }

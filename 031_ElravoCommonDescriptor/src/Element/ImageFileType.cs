@@ -12,6 +12,9 @@ namespace Elravo.Common.Descriptor.Element
         GIF,
         PDF,
         SinglePageTIFF,	
-        SinglePagePDF
+        SinglePagePDF,
+        JP2K,
+        JPEG,
+        J2K
     }
 }

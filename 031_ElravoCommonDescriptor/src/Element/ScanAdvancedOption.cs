@@ -40,6 +40,7 @@ namespace Elravo.Common.Descriptor.Element {
         STANDARD = 0,
         UNDER_LINE = 1,
         BOLD = 2,
+        Italic = 3,
       }
       
       public enum RotateDegree {
@@ -113,6 +114,8 @@ namespace Elravo.Common.Descriptor.Element {
         CENTER = 1,
         BOTTOM = 2,
         CUSTOM = 3,
+        TopCenter = 4,
+        BottomCenter = 5,
       }
     }
     

@@ -1,7 +1,7 @@
 namespace Elravo.Common.Descriptor.Element
 {
 	/// <summary>
-	/// UNKNOWN is last at 4, and IMAGE at 0 is the default.
+	/// UNKNOWN is 4, and IMAGE at 0 is the default.
 	/// </summary>
 	public enum ScanSupportPushScan
 	{
@@ -9,6 +9,10 @@ namespace Elravo.Common.Descriptor.Element
 		PUSH_SCAN_OCR,
 		PUSH_SCAN_EMAIL,
 		PUSH_SCAN_FILE,
-		PUSH_SCAN_UNKNOWN
+		PUSH_SCAN_UNKNOWN,
+		FLAT,
+		PUSH_SERVER,
+		PUSH_CLIENT,
+		PUSH_SECURE_METHOD
 	}
 }

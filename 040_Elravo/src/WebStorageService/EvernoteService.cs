@@ -2,7 +2,6 @@ using Evernote.EDAM.Error;
 using Evernote.EDAM.Type;
 using Evernote.EDAM.UserStore;
 using Evernote.EDAM.NoteStore;
-using Evernote.EDAM.Limits;
 
 using Thrift;
 using Thrift.Protocol;
@@ -24,12 +23,12 @@ namespace WebStorageService
 	{
 		static private readonly string _developerTokenForTest = "YOUR_EVERNOTE_DEVELOPER_TOKEN";
 
-		static private readonly string EVERNOTE_USER_HOST_URL = @"https://www.evernote.com/edam/user";
-        static readonly string REQUEST_TOKEN_URL = "https://www.evernote.com/oauth";
-		static readonly string ACCESS_TOKEN_URL = "https://www.evernote.com/oauth";
-		static readonly string AUTHORIZE_URL = "https://www.evernote.com/OAuth.action";
-		static readonly string EVERNOTE_THUMBNAIL_NOTE_URL = "https://www.evernote.com/shard/{0}/thm/note/{1}";
-		static readonly string EVERNOTE_THUMBNAIL_RESOURCE_URL = "https://www.evernote.com/shard/{0}/thm/res/{1}";
+		static private string EVERNOTE_USER_HOST_URL => ServerAddress + "/edam/user";
+        static string REQUEST_TOKEN_URL => ServerAddress + "/oauth";
+		static string ACCESS_TOKEN_URL => ServerAddress + "/oauth";
+		static string AUTHORIZE_URL => ServerAddress + "/OAuth.action";
+		static string EVERNOTE_THUMBNAIL_NOTE_URL => ServerAddress + "/shard/{0}/thm/note/{1}";
+		static string EVERNOTE_THUMBNAIL_RESOURCE_URL => ServerAddress + "/shard/{0}/thm/res/{1}";
 
 		static private readonly DateTime UnixEpoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 		/// <summary>
@@ -160,7 +159,7 @@ namespace WebStorageService
 						{
 							// An authorized state without an oauth_token is reported the same way
 							// as a declined sign-in.
-							if (e.State == AuthController.AuthorizeState.Authorized
+							if (e.State == AuthController.OAuthState.Success
 								&& e.TokenInfo.ContainsKey("oauth_token"))
 							{
 								_tokenInfo = TokenInfo.CreateTokenInfo(AuthController.OAuthVersion.OAuth1, e.TokenInfo);

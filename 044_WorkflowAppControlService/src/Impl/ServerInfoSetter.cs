@@ -4,8 +4,8 @@ using System.Linq;
 using AppControl;
 using AppControl.Interface;
 using Norvirex.Common.DeviceControl;
-using Norvirex.Common.DeviceControl.BrOID;
-using Norvirex.Common.DeviceControl.BrOIDSetter;
+using static Norvirex.Common.DeviceControl.BrOID;
+using static Norvirex.Common.DeviceControl.BrOIDSetter;
 using Norvirex.Connection.Network;
 using Norvirex.Phoenix;
 

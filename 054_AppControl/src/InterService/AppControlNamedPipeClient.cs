@@ -21,10 +21,12 @@ namespace AppControl.InterService
         /// serverName：サーバーネームの指定。省略時はローカル。
         /// timeout：名前付きパイプへの接続タイムアウト時間の指定。省略時は30秒。
         /// </summary>
-        public AppControlNamedPipeClient(byte commandCategory, string pipeName, string serverName = ".", int timeOut = 30000) : base(commandCategory, AppControl.CodePage.UTF_8)
+        public AppControlNamedPipeClient(byte commandCategory, string pipeName, string serverName = ".", int timeOut = 30000, bool addUserName = true) : base(commandCategory, AppControl.CodePage.UTF_8)
         {
             _timeOut = timeOut;
-            _pipeName = pipeName;
+            // Windows pipes are per console user (the server appends the same name); other
+            // platforms map the plain pipe name to a TCP port.
+            _pipeName = addUserName && OperatingSystem.IsWindows() ? pipeName + GetActiveUserName.Get() : pipeName;
             _serverName = serverName;
         }
         /// <summary>

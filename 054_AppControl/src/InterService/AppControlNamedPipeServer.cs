@@ -46,9 +46,10 @@ namespace AppControl.InterService
         /// <summary>
         /// パイプの処理を開始
         /// </summary>
-        public AppControlNamedPipeServer(string pipeName)
+        public AppControlNamedPipeServer(string pipeName, bool addUserName = true)
         {
-            _pipeName = pipeName;
+            // Same naming as AppControlNamedPipeClient: per console user on Windows only.
+            _pipeName = addUserName && OperatingSystem.IsWindows() ? pipeName + GetActiveUserName.Get() : pipeName;
             _factory = DIContainer.GetInstance<INamedPipeServerStreamFactory>();
         }
         /// <summary>
@@ -282,6 +283,46 @@ namespace AppControl.InterService
                 Dispose(true);
             }
             #endregion
+        }
+    }
+
+    public static class GetActiveUserName
+    {
+        enum WtsInfoClass
+        {
+            WTSUserName = 5,
+            WTSDomainName = 7,
+        }
+        [System.Runtime.InteropServices.DllImport("Wtsapi32.dll")]
+        private static extern bool WTSQuerySessionInformation(
+          System.IntPtr hServer, int sessionId, WtsInfoClass wtsInfoClass, out System.IntPtr ppBuffer, out uint pBytesReturned);
+        [System.Runtime.InteropServices.DllImport("Wtsapi32.dll")]
+        private static extern void WTSFreeMemory(IntPtr pointer);
+
+        [System.Runtime.InteropServices.DllImport("kernel32.dll")]
+        private static extern uint WTSGetActiveConsoleSessionId();
+        public static string Get()
+        {
+            // Without Terminal Services (macOS, Linux) the active user is the user of this process.
+            if (!OperatingSystem.IsWindows())
+            {
+                return Environment.UserName;
+            }
+            // アクティブユーザー情報の取得
+            string consoleUser = string.Empty;
+            // Returns the session attached to the physical console, not the caller's own session,
+            // so services and user processes resolve the same name.
+            uint dwSessionID = WTSGetActiveConsoleSessionId();
+
+            IntPtr buf;
+            uint len;
+            // The name is empty if the query fails or no user is logged on at the console.
+            if (!WTSQuerySessionInformation(IntPtr.Zero, (int)dwSessionID, WtsInfoClass.WTSUserName, out buf, out len)) { return consoleUser; }
+            consoleUser = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(buf);
+            // The buffer is allocated by the Terminal Services API and must be released with its
+            // own free function after copying.
+            WTSFreeMemory(buf);
+            return consoleUser;
         }
     }
 }

@@ -2,7 +2,7 @@ using Norvirex.AppDevKit.Common;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using Norvirex.AppDevKit.Query2.ElleBexCommonDataLib.CommonData;
+using Norvirex.AppDevKit.Query2.ObroNo.CommonData;
 using Norvirex.AppDevKit.Query2.Communication.Common.Parser.ModelInfo;
 using Norvirex.AppDevKit.Query2.Device.DeviceInfo.Supply;
 
@@ -62,6 +62,16 @@ namespace Norvirex.AppDevKit.Query2.Device.DeviceInfo
         /// <summary>
         /// プリンタの機器情報を作成する
         /// </summary>
+        /// <summary>
+        /// Only the device type, taken from the kit's device category; no supplies.
+        /// </summary>
+        public static DeviceInformation CreateDeviceTypeOnlyDeviceInformation(Norvirex.AppDevKit.Common.DeviceInfo deviceInfo)
+        {
+            var deviceType = deviceInfo.Category == DeviceCategory.Printer ? DeviceType.Printer
+                : deviceInfo.Category == DeviceCategory.Scanner ? DeviceType.Scanner : DeviceType.Unknown;
+            return new DeviceInformation(deviceType, new List<SuppliesBaseInformation>(), false, SuppliesMethodType.Unknown);
+        }
+
         public static DeviceInformation CreatePrinterDeviceInformation(
             DeviceType deviceType,List<SuppliesBaseInformation> supplyBaseInformationList, bool isEnableDisplayLifePageCount, SuppliesMethodType suppliesMethodType)
         {

@@ -17,6 +17,9 @@ using Norvirex.AppDevKit.Query2.Device.DeviceInfo.SubscInfo;
 using Norvirex.AppDevKit.Query2.Device.ScanCountInfo;
 using Norvirex.AppDevKit.Query2.Device.StatusInfo;
 using Norvirex.AppDevKit.Query2.LibraryInterface;
+using Norvirex.AppDevKit.Query2.Device.DeviceInfo.ReplaceCountInfo;
+using Rendatix.AppDevKit.Query2.Device.DeviceInfo.FirmwareUpdateSetup;
+using Rendatix.AppDevKit.Query2.Communication.Command.MIBCommand.FirmUpdateSetupMIB;
 using Norvirex.AppDevKit.Query2.Communication.Network.Snmp.MIB.BrOIDs;
 using Norvirex.AppDevKit.Query2.Communication.Command.Common;
 
@@ -119,6 +122,31 @@ namespace Norvirex.AppDevKit.Query2.Device.Network
 				return subInfo;
 			}
 		}
+
+		// The queries below are not in QueryCapabilities, so callers that check it never send them;
+		// a call anyway ends in NotSupportedException (QueryState.ErrorUnavaliableFunction).
+		public Task<FirmwareUpdateSetup> QueryFirmwareUpdateSetup(CancellationToken? token = null) => new FirmUpdateSetupMibCommand().QueryAsync(_Factory, IPAddress, token);
+		public Task<string> QueryMachineInfo(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryErrorHistory(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryErrorHistoryDescription(uint pIndex, CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<uint> QueryErrorHistoryPageCount(uint pIndex, CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryPageCountInfo(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryReplaceCountInfo(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<ReplaceCountInformation> QueryReplaceCountInfoByte(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryJamsCountInfo(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryCoverageInfo(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryNextCareInfo(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryMaintenceInfo(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryPaperType(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<uint> QueryPaperTypeCount(uint pIndex, CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryMediaType(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<uint> QueryMediaTypeCount(uint pIndex, CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<uint> QueryPageFuncType(uint pIndex, CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<uint> QueryPageFuncCount(uint pIndex, CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<uint> QuerySpecifiedScanCount(uint pIndex, CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<uint> QueryTotalPageCount(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<bool> QueryCacheParams(QueryParam[] pQueryParam, CancellationToken? pToken = null) => throw new NotSupportedException();
+		public Task<string> QueryLocalizationCountry(CancellationToken? token = null) => throw new NotSupportedException();
 
 		public IEnumerable<QueryParam> QueryCapabilities
 		{

@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using Norvirex.AppDevKit.Query2.ObroNo.CommonData;
-using Norvirex.AppDevKit.Query2.Common.Snmp.MIB;
 using Norvirex.AppDevKit.Query2.Communication.Command.MIBCommand.DeviceInformationMIB;
 using Norvirex.AppDevKit.Query2.Communication.Command.MIBCommand.FaxMemoryInformationMIB;
 using Norvirex.AppDevKit.Query2.Communication.Command.MIBCommand.ScanCountMIB;
@@ -16,9 +15,7 @@ using Norvirex.AppDevKit.Query2.Communication.Network.Snmp.MIB.BrOIDs;
 using Norvirex.AppDevKit.Query2.Device.DeviceInfo;
 using Norvirex.AppDevKit.Query2.Device.ScanCountInfo;
 using Norvirex.AppDevKit.Query2.LibraryInterface;
-using Norvirex.AppDevKit.Query2.LibraryInterface.QueryObject;
-using Norvirex.AppDevKit.Query2.Util.Packet.HttpStateOverUsb;
-using Norvirex.AppDevKit.Query2.Communication.Command.PhoenixCommand;
+using Rendatix.AppDevKit.Query2.Communication.Command.PhoenixCommand.SyncDeviceDateTimeMIB;
 using Norvirex.Common.Util;
 
 namespace Norvirex.AppDevKit.Query2.Device.Network
@@ -57,10 +54,9 @@ namespace Norvirex.AppDevKit.Query2.Device.Network
 			{
 				if (isViaPhoenix)
 				{
-					// This path runs synchronously and is addressed by the IP text alone. The
-					// factory and token are not used.
+					// This path is addressed by the IP text alone; the factory is not used.
 					var syncDeviceDateTimeMibCommand = new SyncDeviceDateTimePhoenixCommand();
-					if (syncDeviceDateTimeMibCommand.SyncDateAsyncViaPhoenix(ipAddress.ToString()))
+					if (await syncDeviceDateTimeMibCommand.SyncDateAsyncViaPhoenixAsync(ipAddress.ToString(), token).ConfigureAwait(false))
 					{
 						ADKLogger.Write(ADKLogger.LogLevel.Info, ADKLogger.LogEvent.pldread,
 							"In CreateDeviceAsync - SyncDateAsyncViaPhoenix is succeed]", ipAddress);

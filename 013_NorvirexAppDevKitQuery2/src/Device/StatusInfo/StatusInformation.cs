@@ -13,8 +13,10 @@ namespace Norvirex.AppDevKit.Query2.Device.StatusInfo
 		public StatusType StatusType { get; }
 		public SuppliesMethodType MethodType { get; }
 		public List<ISupplyStatus> Supplies { get; }
+		public string AdditionalMessage { get; }
+		public bool SolutionStatusFlag { get; }
 
-		public StatusInformation(int statusCode, string statusMessage, StatusType statusType, SuppliesMethodType methodType = SuppliesMethodType.Unknown, List<ISupplyStatus> supplies = null)
+		public StatusInformation(int statusCode, string statusMessage, StatusType statusType, SuppliesMethodType methodType = SuppliesMethodType.Unknown, List<ISupplyStatus> supplies = null, string additionalMessage = "", bool solutionStatusFlag = false)
 		{
 			StatusCode = statusCode;
 			StatusMessage = statusMessage;
@@ -23,6 +25,8 @@ namespace Norvirex.AppDevKit.Query2.Device.StatusInfo
 			// A null supplies argument becomes an empty list, so Supplies is never null after
 			// construction.
 			Supplies = supplies ?? new List<ISupplyStatus>();
+			AdditionalMessage = additionalMessage;
+			SolutionStatusFlag = solutionStatusFlag;
 		}
 
 		public static StatusInformation CreateOfflineStatus(string statusMessage)

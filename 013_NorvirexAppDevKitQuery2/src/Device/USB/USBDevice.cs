@@ -8,7 +8,6 @@ using Norvirex.AppDevKit.Query2.Communication.Exceptions;
 using Norvirex.AppDevKit.Query2.Communication.USB.Connection.IF;
 using Norvirex.AppDevKit.Query2.Communication.Command.MIBCommand.FaxMemoryInformationMIB;
 using Norvirex.AppDevKit.Query2.Communication.Command.MIBCommand.SecureFunctionLockMIB;
-using Norvirex.AppDevKit.Query2.Communication.Command.MIBCommand.UsbCommand;
 using Norvirex.AppDevKit.Query2.Communication.Command.PJLCommand.FirmVersionPJL;
 using Norvirex.AppDevKit.Query2.Device.DeviceInfo;
 using Norvirex.AppDevKit.Query2.Device.DeviceInfo.FirmwareInfo;
@@ -16,6 +15,8 @@ using Norvirex.AppDevKit.Query2.Device.DeviceInfo.SubscInfo;
 using Norvirex.AppDevKit.Query2.Device.ScanCountInfo;
 using Norvirex.AppDevKit.Query2.Device.StatusInfo;
 using Norvirex.AppDevKit.Query2.LibraryInterface;
+using Norvirex.AppDevKit.Query2.Device.DeviceInfo.ReplaceCountInfo;
+using Rendatix.AppDevKit.Query2.Device.DeviceInfo.FirmwareUpdateSetup;
 using Norvirex.Common.Util;
 using Norvirex.AppDevKit.Query2.Communication.Command.PJLCommand.StatusInformationPJL;
 
@@ -102,15 +103,40 @@ namespace Norvirex.AppDevKit.Query2.Device.USB
 			return Task.Run(() =>
 			{
 				return new SubscInformation(
-					isSubscAvailable: false,
-					isColorAvailable: true,
-					isMonochromeAvailable: true,
-					isColorCCCAvailable: true,
-					isMonochromeCCCAvailable: false
+					isInSubscriptionMode: false,
+					shouldDisplayInkLow: true,
+					shouldDisplaySupplyEcomSite: true,
+					shouldDisplayLifePageStatus: true,
+					shouldDisplayLifePageAnnotation: false
 				);
 			});
 		}
 		
+		// The queries below are not in QueryCapabilities, so callers that check it never send them;
+		// a call anyway ends in NotSupportedException (QueryState.ErrorUnavaliableFunction).
+		public Task<FirmwareUpdateSetup> QueryFirmwareUpdateSetup(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryMachineInfo(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryErrorHistory(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryErrorHistoryDescription(uint pIndex, CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<uint> QueryErrorHistoryPageCount(uint pIndex, CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryPageCountInfo(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryReplaceCountInfo(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<ReplaceCountInformation> QueryReplaceCountInfoByte(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryJamsCountInfo(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryCoverageInfo(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryNextCareInfo(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryMaintenceInfo(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryPaperType(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<uint> QueryPaperTypeCount(uint pIndex, CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<string> QueryMediaType(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<uint> QueryMediaTypeCount(uint pIndex, CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<uint> QueryPageFuncType(uint pIndex, CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<uint> QueryPageFuncCount(uint pIndex, CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<uint> QuerySpecifiedScanCount(uint pIndex, CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<uint> QueryTotalPageCount(CancellationToken? token = null) => throw new NotSupportedException();
+		public Task<bool> QueryCacheParams(QueryParam[] pQueryParam, CancellationToken? pToken = null) => throw new NotSupportedException();
+		public Task<string> QueryLocalizationCountry(CancellationToken? token = null) => throw new NotSupportedException();
+
 		protected virtual void Dispose(bool disposing)
 		{
 			// disposedValue makes sure the communication object is closed only once. This holds

@@ -3,27 +3,16 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using Norvirex.AppDevKit.Common;
-using Norvirex.AppDevKit.Query2.Communication.Exceptions.USB;
-using Norvirex.AppDevKit.Query2.Device.Common;
-using Norvirex.AppDevKit.Query2.Communication.Command.MIBCommand.UsbCommand;
 using Norvirex.AppDevKit.Query2.Communication.Command.PJLCommand.FirmVersionPJL;
-using Norvirex.AppDevKit.Query2.Device.USB.StatusReader.ScannerStatus.OxPJL;
 using Norvirex.AppDevKit.Query2.Communication.Command.PJLCommand.DiagnosisPJL;
 using Norvirex.Common.Util;
-using Norvirex.AppDevKit.Query2.Communication.USB.MIB.IF;
-using Norvirex.AppDevKit.Discovery;
-using Norvirex.AppDevKit.Query2.Communication.Common.Util;
-using Norvirex.AppDevKit.Query2.Communication.USB.MIBQuery;
 using Norvirex.AppDevKit.Query2.Communication.Command.PJLCommand;
 using Norvirex.AppDevKit.Query2.Device.DeviceInfo;
 using System.Runtime.Serialization;
-using Norvirex.AppDevKit.Query2.Device.USB.StatusReader.ScannerStatus;
 using Norvirex.AppDevKit.Query2.Communication.Command.PJLCommand.StatusInformationPJL;
 using Norvirex.AppDevKit.Query2.LibraryInterface.ETC.Diagnosis;
 using System.Globalization;
 using Norvirex.AppDevKit.Query2.Device.StatusInfo;
-using Norvirex.AppDevKit.Query2.Device.USB.MIBQuery;
-using Norvirex.AppDevKit.Query2.Communication.USB.TCP;
 
 namespace Norvirex.AppDevKit.Query2.Device.USB
 {
@@ -39,7 +28,7 @@ namespace Norvirex.AppDevKit.Query2.Device.USB
 		/// The HttpOverUSBDevice constructor runs on a thread-pool thread, so the caller's thread
 		/// is not held while it runs.
 		/// </summary>
-		public static async Task<IDevice> CreateHttpOverUSBDeviceAsync(Norvirex.AppDevKit.Common.DeviceInfo deviceInfo, CultureInfo culture = null, TimeSpan? communicationTimeout = null, CancellationToken? token = null)
+		public static async Task<IDevice> CreateHttpOverUSBDeviceAsync(Norvirex.AppDevKit.Common.DeviceInfo deviceInfo, CultureInfo culture = null, TimeSpan? communicationTimeout = null, CancellationToken? token = null, bool isViaPhoenix = false)
 		{
 			IDevice usbDevice = null;
 			await Task.Run(() =>
@@ -51,7 +40,12 @@ namespace Norvirex.AppDevKit.Query2.Device.USB
 			return usbDevice;
 		}
 
-		public static Task<IDevice> CreatePrinterDeviceAsync(String printerName, CultureInfo culture = null, TimeSpan? communicationTimeout = null, CancellationToken? token = null)
+		public static Task<IDevice> CreatePrinterDeviceAsync(String printerName, CultureInfo culture = null, TimeSpan? communicationTimeout = null, CancellationToken? token = null, bool bSyncTime = false)
+		{
+			throw new NotSupportedException();
+		}
+
+		public static Task<IDevice> CreateDocumentScannerDeviceAsync(int venderID, int productID, Guid guid, CultureInfo culture = null, TimeSpan? communicationTimeout = null, CancellationToken? token = null)
 		{
 			throw new NotSupportedException();
 		}

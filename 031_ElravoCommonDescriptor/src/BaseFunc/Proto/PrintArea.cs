@@ -16,11 +16,7 @@ namespace Elravo.Common.Descriptor.BaseFunc.Proto {
     #endregion
     #region Static variables
     internal static pb::Descriptors.MessageDescriptor internal__static_Elravo_Common_Descriptor_BaseFunc_ImageableArea__Descriptor;
-    /// <summary>
-    /// This accessor is typed against the global-namespace ImageableArea class, unlike the
-    /// namespaced PrintArea type beside it.
-    /// </summary>
-    internal static pb::FieldAccess.FieldAccessorTable<global::ImageableArea, global::ImageableArea.Builder> internal__static_Elravo_Common_Descriptor_BaseFunc_ImageableArea__FieldAccessorTable;
+    internal static pb::FieldAccess.FieldAccessorTable<global::Elravo.Common.Descriptor.BaseFunc.ImageableArea, global::Elravo.Common.Descriptor.BaseFunc.ImageableArea.Builder> internal__static_Elravo_Common_Descriptor_BaseFunc_ImageableArea__FieldAccessorTable;
     internal static pb::Descriptors.MessageDescriptor internal__static_Elravo_Common_Descriptor_BaseFunc_PrintArea__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::Elravo.Common.Descriptor.BaseFunc.PrintArea, global::Elravo.Common.Descriptor.BaseFunc.PrintArea.Builder> internal__static_Elravo_Common_Descriptor_BaseFunc_PrintArea__FieldAccessorTable;
     #endregion
@@ -48,7 +44,7 @@ namespace Elravo.Common.Descriptor.BaseFunc.Proto {
         // index 1.
         internal__static_Elravo_Common_Descriptor_BaseFunc_ImageableArea__Descriptor = Descriptor.MessageTypes[0];
         internal__static_Elravo_Common_Descriptor_BaseFunc_ImageableArea__FieldAccessorTable =
-            new pb::FieldAccess.FieldAccessorTable<global::ImageableArea, global::ImageableArea.Builder>(internal__static_Elravo_Common_Descriptor_BaseFunc_ImageableArea__Descriptor,
+            new pb::FieldAccess.FieldAccessorTable<global::Elravo.Common.Descriptor.BaseFunc.ImageableArea, global::Elravo.Common.Descriptor.BaseFunc.ImageableArea.Builder>(internal__static_Elravo_Common_Descriptor_BaseFunc_ImageableArea__Descriptor,
                 new string[] { "Width", "Height", });
         internal__static_Elravo_Common_Descriptor_BaseFunc_PrintArea__Descriptor = Descriptor.MessageTypes[1];
         internal__static_Elravo_Common_Descriptor_BaseFunc_PrintArea__FieldAccessorTable =

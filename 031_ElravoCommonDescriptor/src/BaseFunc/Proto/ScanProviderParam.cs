@@ -1,4 +1,3 @@
-using dbc = global::Google.ProtocolBuffers.DescriptorProtos;
 using pb = global::Google.ProtocolBuffers;
 using pbc = global::Google.ProtocolBuffers.Collections;
 using pbd = global::Google.ProtocolBuffers.Descriptors;

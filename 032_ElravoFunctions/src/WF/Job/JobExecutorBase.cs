@@ -23,7 +23,7 @@ namespace Elravo.Functions.WF.Job {
         /// <summary>
         /// The default yields one pair of empty strings, not an empty sequence.
         /// </summary>
-        public virtual IEnumerable<(string name, string relativeFilePath)> GetJobLogs(string prefix) {
+        public virtual IEnumerable<(string, string)> GetJobLogs(string prefix) {
             yield return (string.Empty, string.Empty);
         }
 

@@ -108,7 +108,7 @@ namespace AzureConnector.Core.Azure.Storage.Table
             // A table batch holds at most 100 operations, and all of them must share one partition
             // key. When one chunk fails, the method returns its message at once. Chunks sent
             // before it stay committed and their results are dropped.
-            foreach (var chunk in entities.Chunk(100))
+            foreach (var chunk in AzureUtil.Chunk(entities, 100))
             {
                 var tableBatchOperation = new TableBatchOperation();
                 foreach (var entity in chunk.ToList())
@@ -138,7 +138,7 @@ namespace AzureConnector.Core.Azure.Storage.Table
             }
 
             var results = new List<TableResult>();
-            foreach (var chunk in entities.Chunk(100))
+            foreach (var chunk in AzureUtil.Chunk(entities, 100))
             {
                 var tableBatchOperation = new TableBatchOperation();
                 foreach (var entity in chunk.ToList())
@@ -311,7 +311,7 @@ namespace AzureConnector.Core.Azure.Storage.Table
             }
 
             var results = new List<TableResult>();
-            foreach (var chunk in entities.Chunk(100))
+            foreach (var chunk in AzureUtil.Chunk(entities, 100))
             {
                 var tableBatchOperation = new TableBatchOperation();
                 foreach (var entity in chunk.ToList())

@@ -13,6 +13,8 @@ namespace Norvirex.AppDevKit.Query2.Device.DeviceInfo.SubscInfo
         public bool ShouldDisplaySupplyEcomSite { get; }
         public bool ShouldDisplayLifePageStatus { get; }
         public bool ShouldDisplayLifePageAnnotation { get; }
+
+        public bool IsEcoProRental { get; }
         
         
         public SubscInformation(
@@ -20,7 +22,8 @@ namespace Norvirex.AppDevKit.Query2.Device.DeviceInfo.SubscInfo
             bool shouldDisplayInkLow,
             bool shouldDisplaySupplyEcomSite,
             bool shouldDisplayLifePageStatus,
-            bool shouldDisplayLifePageAnnotation
+            bool shouldDisplayLifePageAnnotation,
+            bool isEcoProRental = false
         )
         {
             IsInSubscriptionMode = isInSubscriptionMode;
@@ -28,6 +31,7 @@ namespace Norvirex.AppDevKit.Query2.Device.DeviceInfo.SubscInfo
             ShouldDisplaySupplyEcomSite = shouldDisplaySupplyEcomSite;
             ShouldDisplayLifePageStatus = shouldDisplayLifePageStatus;
             ShouldDisplayLifePageAnnotation = shouldDisplayLifePageAnnotation;
+            IsEcoProRental = isEcoProRental;
         }
 
         /// <summary>

@@ -85,7 +85,7 @@ namespace Norvirex.AppDevKit.Query2.Device
                 {
                     // Network devices are matched on serial number and port type 3 only; the model
                     // name is not compared on this path.
-                    case ConnectionType.NET:
+                    case ConnectionType.Network:
                         // NET
                         if (devInfo.PrinterPortType != 3)
                         {
@@ -94,7 +94,7 @@ namespace Norvirex.AppDevKit.Query2.Device
                         }
                         break;
 
-                    case ConnectionType.USB:
+                    case ConnectionType.Usb:
                         // USB
                         if (devInfo.PrinterPortType != 2) // USB
                         {

@@ -17,7 +17,7 @@ namespace Norvirex.AppDevKit.Query2.LibraryInterface
         /// <param name="target"></param>
         /// <param name="token"></param>
         /// <returns></returns>
-        Task<QueryServiceExResult<String>> QueryDeviceInformationXmlAsync(QueryParam target, CancellationToken? token = null, object pParameter = null);
+        Task<QueryServiceExResult<String>> QueryDeviceInformationXmlAsync(QueryParam target, CancellationToken? token = null, object parameter = null);
 
         /// <summary>
         /// 機能判別が必要かどうかを判定するためのメソッド

@@ -64,6 +64,7 @@ namespace Norvirex.AppDevKit.Query2.LibraryInterface
         /// Maps to QueryCacheParams, which only reports whether the fetch worked.
         /// </summary>
         CacheParams,
-        GetLocalizationCountry
+        GetLocalizationCountry,
+        MfpStatus
     }
 }

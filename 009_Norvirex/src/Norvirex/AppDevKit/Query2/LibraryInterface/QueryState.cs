@@ -19,6 +19,7 @@ namespace Norvirex.AppDevKit.Query2.LibraryInterface
         OtherAppliConnection = 4,
 
         //装置との通信以外のエラー
-        ErrorBridgeHasProblem = 5
+        ErrorBridgeHasProblem = 5,
+        ERR_TIMEOUT = 6
     }
 }

@@ -14,7 +14,7 @@ namespace Norvirex.AppDevKit.Query2.LibraryInterface.Real
         {
             try
             {
-                if (ConnectionType.USB == devInfo.ConnectionInfo.Interface)
+                if (ConnectionType.Usb == devInfo.ConnectionInfo.Interface)
                 {
                     var rm = new Platform.Win32.PrinterDriverPortManager();
                     var usb = rm.GetUSBPortName(

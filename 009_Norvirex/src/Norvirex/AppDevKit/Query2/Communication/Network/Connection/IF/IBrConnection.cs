@@ -1,3 +1,5 @@
+using Norvirex.Common.DeviceControl;
+
 namespace Norvirex.AppDevKit.Query2.Communication.Network.Connection.IF
 {
     /// <summary>

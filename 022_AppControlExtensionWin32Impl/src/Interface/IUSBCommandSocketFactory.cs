@@ -1,0 +1,7 @@
+namespace AppControl.Extension.Interface
+{
+    public interface IUSBCommandSocketFactory
+    {
+        IUSBCommandSocket Create();
+    }
+}

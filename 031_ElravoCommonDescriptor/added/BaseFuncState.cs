@@ -1,0 +1,12 @@
+// Written from its callers (032's providers, ADK results and job executors): the state a base function reports.
+namespace Elravo.Functions.BaseFunc
+{
+    public enum BaseFuncState
+    {
+        InProgress,
+        Complete,
+        Finished,
+        Error,
+        Cancel,
+    }
+}

@@ -1,0 +1,39 @@
+// Descriptor holder for the existing enum Elravo.Common.Descriptor.Element.CopyQuality (its CopyQualityElement.proto is embedded nowhere), in the style of the other 031 holders.
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace Elravo.Common.Descriptor.Element {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public static partial class CopyQualityElement {
+
+    public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
+    }
+    private static pbd::FileDescriptor descriptor;
+    public static pbd::FileDescriptor Descriptor {
+      get { return descriptor; }
+    }
+
+    static CopyQualityElement() {
+      byte[] descriptorData = global::System.Convert.FromBase64String(
+          string.Concat(
+            "ChhDb3B5UXVhbGl0eUVsZW1lbnQucHJvdG8SH1JvZGVtLkNvbW1vbi5EZXNj", 
+            "cmlwdG9yLkVsZW1lbnQqOwoLQ29weVF1YWxpdHkSFgoSQ09QWVFVQUxJVFlf", 
+            "Tk9STUFMEAASFAoQQ09QWVFVQUxJVFlfQkVTVBAB"));
+      pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
+        descriptor = root;
+        pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();
+        RegisterAllExtensions(registry);
+        return registry;
+      };
+      pbd::FileDescriptor.InternalBuildGeneratedFileFrom(descriptorData,
+          new pbd::FileDescriptor[] {
+          }, assigner);
+    }
+  }
+}
+
+#endregion Designer generated code

@@ -1,0 +1,41 @@
+// Descriptor holder for the existing enum Elravo.Common.Descriptor.Element.DataControlFunction (its DataControlFunctionElement.proto is embedded nowhere), in the style of the other 031 holders.
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace Elravo.Common.Descriptor.Element {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public static partial class DataControlFunctionElement {
+
+    public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
+    }
+    private static pbd::FileDescriptor descriptor;
+    public static pbd::FileDescriptor Descriptor {
+      get { return descriptor; }
+    }
+
+    static DataControlFunctionElement() {
+      byte[] descriptorData = global::System.Convert.FromBase64String(
+          string.Concat(
+            "CiBEYXRhQ29udHJvbEZ1bmN0aW9uRWxlbWVudC5wcm90bxIfUm9kZW0uQ29t", 
+            "bW9uLkRlc2NyaXB0b3IuRWxlbWVudCqIAQoTRGF0YUNvbnRyb2xGdW5jdGlv", 
+            "bhISCg5HRVRfUEhPTkVfQk9PSxAAEhQKEEdFVF9SRUNFSVZFRF9GQVgQARId", 
+            "ChlDSEFOR0VfUkVDRUlWRURfRkFYX1NUQVRFEAISEgoOR0VUX1BCWF9TWU1C", 
+            "T0wQAxIUChBHRVRfUEFVU0VfU1lNQk9MEAQ="));
+      pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
+        descriptor = root;
+        pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();
+        RegisterAllExtensions(registry);
+        return registry;
+      };
+      pbd::FileDescriptor.InternalBuildGeneratedFileFrom(descriptorData,
+          new pbd::FileDescriptor[] {
+          }, assigner);
+    }
+  }
+}
+
+#endregion Designer generated code

@@ -1,0 +1,40 @@
+// Descriptor holder for the existing enum Elravo.Common.Descriptor.Element.PrintColor (its PrintColorElement.proto is embedded nowhere), in the style of the other 031 holders.
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace Elravo.Common.Descriptor.Element {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public static partial class PrintColorElement {
+
+    public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
+    }
+    private static pbd::FileDescriptor descriptor;
+    public static pbd::FileDescriptor Descriptor {
+      get { return descriptor; }
+    }
+
+    static PrintColorElement() {
+      byte[] descriptorData = global::System.Convert.FromBase64String(
+          string.Concat(
+            "ChdQcmludENvbG9yRWxlbWVudC5wcm90bxIfUm9kZW0uQ29tbW9uLkRlc2Ny", 
+            "aXB0b3IuRWxlbWVudCpWCgpQcmludENvbG9yEhMKD0JMQUNLX0FORF9XSElU", 
+            "RRAAEhMKD0VSUk9SX0RJRkZVU0lPThABEg4KCkdSQVlfU0NBTEUQAhIOCgpG", 
+            "VUxMX0NPTE9SEAM="));
+      pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
+        descriptor = root;
+        pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();
+        RegisterAllExtensions(registry);
+        return registry;
+      };
+      pbd::FileDescriptor.InternalBuildGeneratedFileFrom(descriptorData,
+          new pbd::FileDescriptor[] {
+          }, assigner);
+    }
+  }
+}
+
+#endregion Designer generated code

@@ -1,0 +1,41 @@
+// Descriptor holder for the existing enum Elravo.Common.Descriptor.Element.PrintOutputBin (its PrintOutputBinElement.proto is embedded nowhere), in the style of the other 031 holders.
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace Elravo.Common.Descriptor.Element {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public static partial class PrintOutputBinElement {
+
+    public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
+    }
+    private static pbd::FileDescriptor descriptor;
+    public static pbd::FileDescriptor Descriptor {
+      get { return descriptor; }
+    }
+
+    static PrintOutputBinElement() {
+      byte[] descriptorData = global::System.Convert.FromBase64String(
+          string.Concat(
+            "ChtQcmludE91dHB1dEJpbkVsZW1lbnQucHJvdG8SH1JvZGVtLkNvbW1vbi5E", 
+            "ZXNjcmlwdG9yLkVsZW1lbnQqlgEKDlByaW50T3V0cHV0QmluEg8KC0FVVE9f", 
+            "U0VMRUNUEAESDwoLQlVJTFRJTl9CSU4QAhILCgdTVEFDS0VSEAMSCgoGU09S", 
+            "VEVSEAQSDQoJTUFJTEJPWF8xEAUSDQoJTUFJTEJPWF8yEAYSDQoJTUFJTEJP", 
+            "WF8zEAcSDQoJTUFJTEJPWF80EAgSDQoJTUFJTEJPWF81EAk="));
+      pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
+        descriptor = root;
+        pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();
+        RegisterAllExtensions(registry);
+        return registry;
+      };
+      pbd::FileDescriptor.InternalBuildGeneratedFileFrom(descriptorData,
+          new pbd::FileDescriptor[] {
+          }, assigner);
+    }
+  }
+}
+
+#endregion Designer generated code

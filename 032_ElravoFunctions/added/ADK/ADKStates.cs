@@ -1,0 +1,142 @@
+// Written from its callers (032's providers and ADK result classes, 037's ADK implementation): the states and results the ADK layer reports.
+namespace Elravo.Functions.ADK
+{
+    /// <summary>Result of a BOC (cloud connection) request.</summary>
+    public enum BocResult
+    {
+        Success,
+        ErrorNetworkFailed,
+        ErrorRequestNoSuchName,
+        ErrorInternal,
+        UnknownNetworkFailed,
+        UnknownInternal,
+        Complete,
+        Error,
+        UndefinedError,
+    }
+
+    /// <summary>Registration state of the device's BOC connection.</summary>
+    public enum BocStatus
+    {
+        Initializing,
+        Unregistered,
+        Registered,
+        ConnectionErrorOnUnregistered,
+        ConnectionErrorOnRegistered,
+        ClockError,
+        ExpirationError,
+        InternalErrorOnUnregistered,
+        InternalErrorOnRegistered,
+        DnsErrorOnUnregistered,
+        DnsErrorOnRegistered,
+        UnknownInternal,
+        UndefinedError,
+    }
+
+    /// <summary>Whether BOC is enabled on the device.</summary>
+    public enum BocEnableStatus
+    {
+        Disable,
+        Enable,
+        UndefinedError,
+    }
+
+    /// <summary>What a device can be queried for (IADKQuery2.GetQueryCapabilities).</summary>
+    public enum QueryCapability
+    {
+        DeviceInformation,
+        FirmwareInformation,
+        VendorXmlSchemaInformation,
+        FaxMemory,
+    }
+
+    /// <summary>Progress state of a print job as the ADK reports it.</summary>
+    public enum ADKPrintJobState
+    {
+        WaitingInQueue,
+        InProcessingPrepareData,
+        InProcessingSendData,
+        UserInterventionRequired,
+    }
+
+    /// <summary>Progress state of a fax send job as the ADK reports it.</summary>
+    public enum ADKFaxTxJobState
+    {
+        InProcessingPrepareData,
+        InProcessingSendData,
+        REDO,
+        WAITING,
+    }
+
+    /// <summary>Angle of the top side of a preview image.</summary>
+    public enum ElravoRotateDegree
+    {
+        ClockWise_0,
+        ClockWise_90,
+        ClockWise_180,
+        ClockWise_270,
+    }
+
+    /// <summary>State of a print service call (ElravoPrintServiceResult.State).</summary>
+    public enum ElravoPrintState
+    {
+        OK,
+        APP_USED,
+        CANCELED_BY_OPERATOR,
+        CANCELED_BY_APPLICATION,
+        DEVICE_UNSUPPORTED,
+        INVALID_ARGUMENTS,
+        INTERNAL_ERROR,
+        NETWORK_ERROR,
+        NOT_STARTED,
+        UNKNOWN,
+        UNSUPPORTED,
+        FREE_DISK_ERROR,
+    }
+
+    /// <summary>State of an ESPrint service call (ElravoESPrintServiceResult.State).</summary>
+    public enum ElravoESPrintState
+    {
+    }
+
+    /// <summary>State of a fax send service call (ElravoFaxTxServiceResult.State).</summary>
+    public enum ElravoFaxTxState
+    {
+        FatalError,
+        PreventOfProtection,
+        CommunicationError,
+        CallFailed,
+        RemoteError,
+        OffLine,
+        T30T35T37Error,
+        MemoryAcquisitionError,
+        TransmissionError,
+        AccessDeniedError,
+        FaxDataConversionError,
+        ResourceError,
+        AnotherError,
+        DocumentTransStop,
+        Another,
+    }
+
+    /// <summary>State of a data control service call (ElravoDataControlServiceResult.State).</summary>
+    public enum ElravoDataControlState
+    {
+        Normal,
+        Unexpected,
+        FaxRxInfoListAccessInvalidParameter,
+        FaxRxInfoListAccessServerBusy,
+        FaxRxInfoListAccessTargetNotFound,
+        FaxRxInfoListAccessAccessingFileError,
+        FaxRxInfoListAccessIoFileError,
+        FaxRxInfoListAccessNotFound,
+        FaxRxInfoListAccessNotEnoughMemory,
+        FaxRxInfoListAccessFileFormatError,
+        FaxRxInfoListAccessCodecOpenError,
+        FaxRxInfoListAccessServerError,
+        AccessingDeviceFileError,
+        AuthenticationFailure,
+        Busy,
+        Timeout,
+    }
+}

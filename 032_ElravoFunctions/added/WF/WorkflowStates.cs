@@ -1,0 +1,59 @@
+// Written from its callers (WorkflowExecutor, QueueManager, the job executors, 015/033/006 progress handling): the states a workflow and its jobs report.
+namespace Elravo.Functions.WF
+{
+    /// <summary>State of a whole workflow run (WorkflowStateResult.State).</summary>
+    public enum WorkflowState
+    {
+        InProgress,
+        Complete,
+        Error,
+        Cancel,
+    }
+
+    /// <summary>Step of a run that WorkflowProgress reports.</summary>
+    public enum WorkflowStage
+    {
+        PreExecute,
+        Execute,
+        PostExecute,
+    }
+
+    /// <summary>State of one job within a step (WorkflowProgress.JobState).</summary>
+    public enum JobState
+    {
+        InProgress,
+        Complete,
+        Error,
+        Cancel,
+        NotifyEvent,
+    }
+
+    /// <summary>Kind of event a job raises through WorkflowProgress.JobEvent.</summary>
+    public enum JobEventType
+    {
+        WaitForConfirm,
+        WaitForProcessing,
+    }
+
+    /// <summary>State of an item in the QueueManager.</summary>
+    public enum QueueItemState
+    {
+        Waiting,
+        Executing,
+    }
+
+    /// <summary>State of the QueueManager itself.</summary>
+    public enum QueueManagerState
+    {
+        Idling,
+        Running,
+    }
+
+    /// <summary>Keys of ImageInfo.AddtionalInfo entries.</summary>
+    public enum AdditionalInfoType
+    {
+        IMAGEINFODETAIL,
+        BARCODERESULT,
+        SAVEFILETOLOCALRESULT,
+    }
+}

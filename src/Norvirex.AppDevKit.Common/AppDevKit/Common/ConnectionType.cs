@@ -1,0 +1,32 @@
+// Device kit lower layer (written from the kit's calls): Interface a device is reached through.
+namespace Norvirex.AppDevKit.Common
+{
+    /// <summary>
+    /// Interface a device is reached through. NETWORK/NET and USB are other spellings of Network and Usb (same value).
+    /// </summary>
+    public enum ConnectionType
+    {
+        Network,
+        Usb,
+        File,
+        Browse,
+        Std_Network,
+        Virtual,
+        Remote,
+        Wireless_Network,
+        USB_HOST,
+        Bluetooth,
+        Mfp,
+        Msp,
+        TCP_IP,
+        ESBluetooth,
+        CONTAINER_APP_DEVICE,
+        LAN,
+        LOCAL,
+        WIRELESS,
+        Wifi,
+        NETWORK = Network,
+        NET = Network,
+        USB = Usb
+    }
+}

@@ -1,0 +1,28 @@
+// Device kit lower layer (written from the kit's calls): Kind of device.
+namespace Norvirex.AppDevKit.Common
+{
+    /// <summary>
+    /// Kind of device. The members are the names the kit's callers use.
+    /// </summary>
+    public enum DeviceCategory
+    {
+        Printer,
+        VirtualPrinter,
+        Scanner,
+        File,
+        VirtualDevice,
+        InkJet,
+        Laser,
+        ADFDevice,
+        NetworkPrinter,
+        NetworkLaserPrinter,
+        VirtualGenericLaserDevice,
+        Undefined,
+        PRINT,
+        SCAN,
+        MFP,
+        FAX,
+        UNAVAILABLE,
+        Output
+    }
+}

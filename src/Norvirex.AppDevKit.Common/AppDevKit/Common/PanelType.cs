@@ -1,0 +1,10 @@
+// Device kit lower layer (written from the kit's calls): the operation panel of a device.
+namespace Norvirex.AppDevKit.Common
+{
+    public enum PanelType
+    {
+        NONE,
+        TALC,
+        K4
+    }
+}

@@ -1,0 +1,38 @@
+// Device kit lower layer (written from the kit's calls): Functions a device supports.
+namespace Norvirex.AppDevKit.Common
+{
+    /// <summary>
+    /// Functions a device supports. The members are the names the kit's callers use.
+    /// </summary>
+    public enum SupportFunction
+    {
+        EstablishFromBrYNSvc,
+        HttpOverUSBBridge,
+        OutputFax,
+        Scanner,
+        Scan,
+        Common,
+        Discovery,
+        CopyTx,
+        ScanTx,
+        ScanRx,
+        SaveTx,
+        SaveRx,
+        SecurePrint,
+        PrintTx,
+        PrintRx,
+        FaxTx,
+        FaxRx,
+        Ews,
+        DataControl,
+        ButtonRegistrationForCenterUi,
+        Print,
+        Copy,
+        Fax,
+        PUSH_SCAN,
+        Display,
+        PressButton,
+        StartJob,
+        StopJob
+    }
+}

@@ -1,0 +1,14 @@
+// Device kit lower layer (written from the kit's calls): how the device dials a fax prefix (value of OID_FaxDialPrefixMode).
+namespace Norvirex.Common.Device
+{
+    public enum BrDeviceDialPrefixMode
+    {
+        BR_DEVICE_DIAL_PREFIX_MODE_AUTO,
+        Always,
+        OnlyPbx,
+        ReplacePbxOnly,
+        None,
+        NOT_SPECIFIED,
+        DEFAULT_MODE
+    }
+}

@@ -1,0 +1,36 @@
+// Device kit (written from the kit's calls): the region a scan job is made for, from the user's culture.
+using System;
+using System.Globalization;
+
+namespace Norvirex.Common.Device
+{
+    public enum BrCountrySpec
+    {
+        WorldwideEnglish,
+        US_Canada_CentralAmerica,
+        Europe,
+        Asia_MiddleEast_Africa,
+        SouthernHemisphereOCEANIA,
+        China,
+        EastSouthEastAsia,
+        Japan,
+    }
+
+    public static class BrRegionInfoUtil
+    {
+        /// <summary>
+        /// The two-letter region of the culture ("US" for en-US); empty when the culture names no region.
+        /// </summary>
+        public static string GetCurrentRegionTwoLetterISORegionName(CultureInfo culture)
+        {
+            try
+            {
+                return new RegionInfo(culture.Name).TwoLetterISORegionName;
+            }
+            catch (ArgumentException)
+            {
+                return string.Empty;
+            }
+        }
+    }
+}

@@ -1,0 +1,64 @@
+// Stand-in for the protobuf-csharp-port 2.4 ByteString (Google.ProtocolBuffers): an immutable byte sequence.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Text;
+
+namespace Google.ProtocolBuffers
+{
+    public sealed class ByteString : IEnumerable<byte>, IEquatable<ByteString>
+    {
+        private static readonly ByteString empty = new ByteString(new byte[0]);
+        private readonly byte[] bytes;
+
+        private ByteString(byte[] bytes) { this.bytes = bytes; }
+
+        internal static ByteString AttachBytes(byte[] bytes) { return new ByteString(bytes); }
+
+        public static ByteString Empty { get { return empty; } }
+        public int Length { get { return bytes.Length; } }
+        public bool IsEmpty { get { return bytes.Length == 0; } }
+        public byte this[int index] { get { return bytes[index]; } }
+
+        public static ByteString CopyFrom(params byte[] data) { return new ByteString((byte[])data.Clone()); }
+        public static ByteString CopyFrom(byte[] data, int offset, int count)
+        {
+            byte[] copy = new byte[count];
+            Array.Copy(data, offset, copy, 0, count);
+            return new ByteString(copy);
+        }
+        public static ByteString CopyFrom(string text, Encoding encoding) { return new ByteString(encoding.GetBytes(text)); }
+        public static ByteString CopyFromUtf8(string text) { return CopyFrom(text, Encoding.UTF8); }
+        public static ByteString FromBase64(string data) { return new ByteString(Convert.FromBase64String(data)); }
+
+        public byte[] ToByteArray() { return (byte[])bytes.Clone(); }
+        public string ToBase64() { return Convert.ToBase64String(bytes); }
+        public string ToString(Encoding encoding) { return encoding.GetString(bytes, 0, bytes.Length); }
+        public string ToStringUtf8() { return ToString(Encoding.UTF8); }
+        public void CopyTo(byte[] array, int position) { Array.Copy(bytes, 0, array, position, bytes.Length); }
+        public CodedInputStream CreateCodedInput() { return CodedInputStream.CreateInstance(bytes); }
+
+        public IEnumerator<byte> GetEnumerator() { return ((IEnumerable<byte>)bytes).GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+
+        public bool Equals(ByteString other)
+        {
+            if (ReferenceEquals(other, null)) return false;
+            return ((ReadOnlySpan<byte>)bytes).SequenceEqual(other.bytes);
+        }
+        public override bool Equals(object obj) { return Equals(obj as ByteString); }
+        public override int GetHashCode()
+        {
+            int hash = 23;
+            foreach (byte b in bytes) hash = (hash << 5) + hash + b;
+            return hash;
+        }
+        public static bool operator ==(ByteString b1, ByteString b2)
+        {
+            if (ReferenceEquals(b1, b2)) return true;
+            if (ReferenceEquals(b1, null)) return false;
+            return b1.Equals(b2);
+        }
+        public static bool operator !=(ByteString b1, ByteString b2) { return !(b1 == b2); }
+    }
+}
