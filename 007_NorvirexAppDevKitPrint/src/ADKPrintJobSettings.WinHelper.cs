@@ -33,7 +33,7 @@ namespace Norvirex.AppDevKit.Print
         {
         }
 
-        public virtual PrintTicket CurrentPrintTicket
+        public virtual System.Printing.PrintTicket CurrentPrintTicket
         {
             get
             {

@@ -72,7 +72,7 @@ namespace Norvirex.AppDevKit.Print
             }
         }
 
-        public virtual PrintTicket DefaultPrintTicket
+        public virtual System.Printing.PrintTicket DefaultPrintTicket
         {
             get
             {
@@ -110,7 +110,7 @@ namespace Norvirex.AppDevKit.Print
             }
         }
 
-        public virtual ADKValidationResult MergeAndValidatePrintTicket(PrintTicket basePrintTicket, PrintTicket deltaPrintTicket)
+        public virtual ADKValidationResult MergeAndValidatePrintTicket(System.Printing.PrintTicket basePrintTicket, System.Printing.PrintTicket deltaPrintTicket)
         {
             if (_queue == null)
             {
@@ -133,7 +133,7 @@ namespace Norvirex.AppDevKit.Print
             return (ADKXpsDocumentWriter)PrintQueue.CreateXpsDocumentWriter(_queue);
         }
 
-        public virtual PrintCapabilities GetPrintCapabilities(PrintTicket printTicket)
+        public virtual System.Printing.PrintCapabilities GetPrintCapabilities(System.Printing.PrintTicket printTicket)
         {
             if (_queue == null)
             {
@@ -142,7 +142,7 @@ namespace Norvirex.AppDevKit.Print
             return _queue.GetPrintCapabilities(printTicket);
         }
 
-        public virtual MemoryStream GetPrintCapabilitiesAsXml(PrintTicket printTicket)
+        public virtual MemoryStream GetPrintCapabilitiesAsXml(System.Printing.PrintTicket printTicket)
         {
             if (_queue == null)
             {

@@ -30,7 +30,7 @@ namespace Norvirex.AppDevKit.Print
         /// Each visual is written with its own ticket, which can override the job and document
         /// tickets for that page.
         /// </summary>
-        public virtual void Write(Visual visual, PrintTicket printTicket)
+        public virtual void Write(Visual visual, System.Printing.PrintTicket printTicket)
         {
             if (_collator == null)
             {

@@ -29,7 +29,7 @@ namespace Norvirex.AppDevKit.Print
         /// This ticket is the merged ticket after the queue has adjusted settings it cannot honour.
         /// It can therefore differ from the delta that was requested.
         /// </summary>
-        public virtual PrintTicket ValidatedPrintTicket
+        public virtual System.Printing.PrintTicket ValidatedPrintTicket
         {
             get
             {

@@ -30,13 +30,27 @@ namespace Norvirex.AppDevKit.Print
         /// The job ticket applies to the whole job and the document ticket to this document. The
         /// collator groups the visuals that are written through it.
         /// </summary>
-        public virtual ADKSerializerWriterCollator CreateVisualsCollator(PrintTicket jobTicket, PrintTicket documentTicket)
+        public virtual ADKSerializerWriterCollator CreateVisualsCollator(System.Printing.PrintTicket jobTicket, System.Printing.PrintTicket documentTicket)
         {
             if (_writer == null)
             {
                 throw new System.InvalidOperationException();
             }
             return (ADKSerializerWriterCollator)_writer.CreateVisualsCollator(jobTicket, documentTicket);
+        }
+
+        /// <summary>
+        /// One ticket for the job and the document.
+        /// </summary>
+        public virtual ADKSerializerWriterCollator CreateVisualsCollator(System.Printing.PrintTicket jobTicket)
+        {
+            return CreateVisualsCollator(jobTicket, jobTicket);
+        }
+
+        public virtual event System.Windows.Documents.Serialization.WritingProgressChangedEventHandler WritingProgressChanged
+        {
+            add { _writer.WritingProgressChanged += value; }
+            remove { _writer.WritingProgressChanged -= value; }
         }
 
     }

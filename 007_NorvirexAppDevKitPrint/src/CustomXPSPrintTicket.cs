@@ -52,7 +52,7 @@ namespace Norvirex.AppDevKit.Print
         /// Returns null when neither MediaSize nor MediaType is set, so callers must handle a
         /// missing ticket.
         /// </summary>
-        internal PrintTicket CreateTicket()
+        internal System.Printing.PrintTicket CreateTicket()
         {
             bool bHasData = false;
 
@@ -77,14 +77,14 @@ namespace Norvirex.AppDevKit.Print
 
             if (bHasData)
             {
-                PrintTicket ticket;
+                System.Printing.PrintTicket ticket;
                 using (MemoryStream stream = new MemoryStream())
                 {
                     Save(stream);
                     // The stream must be rewound after Save, or PrintTicket would read from the
                     // end and find no content.
                     stream.Seek(0, SeekOrigin.Begin);
-                    ticket = new PrintTicket(stream);
+                    ticket = new System.Printing.PrintTicket(stream);
                 }
                 return ticket;
             }

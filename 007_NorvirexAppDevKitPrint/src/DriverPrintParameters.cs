@@ -47,13 +47,13 @@ namespace Norvirex.AppDevKit.Print
             }
         }
 
-        internal DriverMediaSize(double w, double h,
-            double offsetX, double offsetY)
+        internal DriverMediaSize(double printerFullSizeDotX, double printerFullSizeDotY,
+            double printerMarginPositionLeft, double printerMarginPositionTop)
         {
-            this.XPSUnitWidth = w;
-            this.XPSUnitHeight = h;
-            this.XPSUnitOffsetX = offsetX;
-            this.XPSUnitOffsetY = offsetY;
+            this.XPSUnitWidth = printerFullSizeDotX;
+            this.XPSUnitHeight = printerFullSizeDotY;
+            this.XPSUnitOffsetX = printerMarginPositionLeft;
+            this.XPSUnitOffsetY = printerMarginPositionTop;
         }
 
         // if no matched CustomXPSMediaSize struct found

@@ -263,33 +263,33 @@ namespace Norvirex.AppDevKit.Print
 			bool ret = true;
 			if (!_adkCapabilities.DuplexSupport && job.PrintDuplex != Duplex.Off)
 			{
-				validationDetail += string.Format("[PrintDuplex] : {0} is not supported. Check DuplexSupport on PrintCapabilities.", job.PrintDuplex) + Environment.NewLine;
+				validationDetail += string.Format("[PrintDuplex] : {0} is not supported. Check DuplexSupport on PrintCapabilities.", job.PrintDuplex) + System.Environment.NewLine;
 				ret = false;
 			}
 			if (_adkCapabilities.MaxCopyCount < job.Copy)
 			{
-				validationDetail += string.Format("[Copy] : {0} is over MaxCopyCount. Check MaxCopyCount on PrintCapabilities.", job.Copy) + Environment.NewLine;
+				validationDetail += string.Format("[Copy] : {0} is over MaxCopyCount. Check MaxCopyCount on PrintCapabilities.", job.Copy) + System.Environment.NewLine;
 				ret = false;
 			}
 			if (_adkCapabilities.Encodings.Count > 0 && _adkCapabilities.Encodings.Contains(job.Encoding) == false)
 			{
-				validationDetail += string.Format("[Encoding] : {0} is not supported. Check Encodings on PrintCapabilities.", job.Encoding) + Environment.NewLine;
+				validationDetail += string.Format("[Encoding] : {0} is not supported. Check Encodings on PrintCapabilities.", job.Encoding) + System.Environment.NewLine;
 				ret = false;
 			}
 			// OutputBins is null for driver queues, so the null guard must come before Count.
 			if (_adkCapabilities.OutputBins != null &&_adkCapabilities.OutputBins.Count > 0 && _adkCapabilities.OutputBins.Contains(job.OutputBin) == false)
 			{
-				validationDetail += string.Format("[OutputBin] : {0} is not supported. Check OutputBins on PrintCapabilities.", job.OutputBin) + Environment.NewLine;
+				validationDetail += string.Format("[OutputBin] : {0} is not supported. Check OutputBins on PrintCapabilities.", job.OutputBin) + System.Environment.NewLine;
 				ret = false;
 			}
 			if (!_adkCapabilities.EconoModeSupport && job.EconoMode == true)
 			{
-				validationDetail += "[EconoMode] : Parameter is not supported. Check EconoModeSupport on PrintCapabilities." + Environment.NewLine;
+				validationDetail += "[EconoMode] : Parameter is not supported. Check EconoModeSupport on PrintCapabilities." + System.Environment.NewLine;
 				ret = false;
 			}
 			if (!_adkCapabilities.CopyPrintSupport && job.DefaultTicket.CopyPrint == true)
 			{
-				validationDetail += "[CopyPrint] : Parameter is not supported. Check CopyPrintSupport on PrintCapabilities." + Environment.NewLine;
+				validationDetail += "[CopyPrint] : Parameter is not supported. Check CopyPrintSupport on PrintCapabilities." + System.Environment.NewLine;
 				ret = false;
 			}
 			return ret;
@@ -309,23 +309,23 @@ namespace Norvirex.AppDevKit.Print
 				if (!_adkCapabilities.MediaSizes.Contains(adkTicket.PagePaper.SizeType) ||
 					GetCustomXPSMediaSize(adkTicket.PagePaper.SizeType, adkTicket.PagePaper.Borderless) == null)
 				{
-					validationDetail += string.Format("[PagePaper.SizeType] : {0} is not supported. Check MediaSizes on PrintCapabilities", adkTicket.PagePaper.SizeType) + Environment.NewLine;
+					validationDetail += string.Format("[PagePaper.SizeType] : {0} is not supported. Check MediaSizes on PrintCapabilities", adkTicket.PagePaper.SizeType) + System.Environment.NewLine;
 					ret = false;
 				}
 			}
 			if (_adkCapabilities.MediaTypes.Count > 0 && _adkCapabilities.MediaTypes.Contains(adkTicket.MediaType) == false)
 			{
-				validationDetail += string.Format("[MediaType] : {0} is not supported. Check MediaTypes on PrintCapabilities.", adkTicket.MediaType) + Environment.NewLine;
+				validationDetail += string.Format("[MediaType] : {0} is not supported. Check MediaTypes on PrintCapabilities.", adkTicket.MediaType) + System.Environment.NewLine;
 				ret = false;
 			}
 			if (_adkCapabilities.Colors.Count > 0 && !_adkCapabilities.Colors.Contains(adkTicket.Color))
 			{
-				validationDetail += string.Format("[Color] : {0} is not supported. Check Colors on PrintCapabilities.", adkTicket.Color) + Environment.NewLine;
+				validationDetail += string.Format("[Color] : {0} is not supported. Check Colors on PrintCapabilities.", adkTicket.Color) + System.Environment.NewLine;
 				ret = false;
 			}
 			if (!IsResolutionContained(_adkCapabilities.Resolutions, adkTicket.PageInputResolution))
 			{
-				validationDetail += string.Format("[PageInputResolution] : {0} is not supported. Check Resolutions on PrintCapabilities.", adkTicket.PageInputResolution) + Environment.NewLine;
+				validationDetail += string.Format("[PageInputResolution] : {0} is not supported. Check Resolutions on PrintCapabilities.", adkTicket.PageInputResolution) + System.Environment.NewLine;
 				ret = false;
 			}
 			// DefaultTray is always accepted, because it leaves the driver's own input bin in
@@ -333,7 +333,7 @@ namespace Norvirex.AppDevKit.Print
 			if (adkTicket.Tray != PrintInputTray.DefaultTray && _adkCapabilities.Trays.Count > 0 && 
 				_adkCapabilities.Trays.Contains(adkTicket.Tray) == false)
 			{
-				validationDetail += string.Format("[Tray] : {0} is not supported. Check Trays on PrintCapabilities.", adkTicket.Tray) + Environment.NewLine;
+				validationDetail += string.Format("[Tray] : {0} is not supported. Check Trays on PrintCapabilities.", adkTicket.Tray) + System.Environment.NewLine;
 				ret = false;
 			}
 			// Eco passes only if Eco is in the list, and then the final Contains check agrees
@@ -342,29 +342,29 @@ namespace Norvirex.AppDevKit.Print
 				(_adkCapabilities.PageOutputQualities.Contains(PrintPageOutputQuality.Eco) && adkTicket.PageOutputQuality == PrintPageOutputQuality.Eco) == false &&
 				_adkCapabilities.PageOutputQualities.Contains(adkTicket.PageOutputQuality) == false)
 			{
-				validationDetail += string.Format("[PageOutputQuality] : {0} is not supported. Check PageOutputQualities on PrintCapabilities.", adkTicket.PageOutputQuality) + Environment.NewLine;
+				validationDetail += string.Format("[PageOutputQuality] : {0} is not supported. Check PageOutputQualities on PrintCapabilities.", adkTicket.PageOutputQuality) + System.Environment.NewLine;
 				ret = false;
 			}
 			// ScalingTypes, Layouts and LayoutDirections are fixed non-empty lists in
 			// GetPrintCapabilities, so these checks have no empty-list bypass.
 			if (_adkCapabilities.ScalingTypes.Contains(adkTicket.PageScale.ScalingType) == false)
 			{
-				validationDetail += string.Format("[PageScale.ScalingType] : {0} is not supported. Check ScalingTypes on PrintCapabilities.", adkTicket.PageScale.ScalingType) + Environment.NewLine;
+				validationDetail += string.Format("[PageScale.ScalingType] : {0} is not supported. Check ScalingTypes on PrintCapabilities.", adkTicket.PageScale.ScalingType) + System.Environment.NewLine;
 				ret = false;
 			}
 			if (_adkCapabilities.Layouts.Contains(adkTicket.Layout) == false)
 			{
-				validationDetail += string.Format("[Layout] : {0} is not supported. Check Layouts on PrintCapabilities.", adkTicket.Layout) + Environment.NewLine;
+				validationDetail += string.Format("[Layout] : {0} is not supported. Check Layouts on PrintCapabilities.", adkTicket.Layout) + System.Environment.NewLine;
 				ret = false;
 			}
 			if (_adkCapabilities.LayoutDirections.Contains(adkTicket.LayoutDirection) == false)
 			{
-				validationDetail += string.Format("[LayoutDirection] : {0} is not supported. Check LayoutDirections on PrintCapabilities.", adkTicket.LayoutDirection) + Environment.NewLine;
+				validationDetail += string.Format("[LayoutDirection] : {0} is not supported. Check LayoutDirections on PrintCapabilities.", adkTicket.LayoutDirection) + System.Environment.NewLine;
 				ret = false;
 			}
 			if (!_adkCapabilities.CopyPrintSupport && adkTicket.CopyPrint == true)
 			{
-				validationDetail += "[CopyPrint] : CopyPrint is not supported. Check CopyPrintSupport on PrintCapabilities." + Environment.NewLine;
+				validationDetail += "[CopyPrint] : CopyPrint is not supported. Check CopyPrintSupport on PrintCapabilities." + System.Environment.NewLine;
 				ret = false;
 			}
 			return ret;

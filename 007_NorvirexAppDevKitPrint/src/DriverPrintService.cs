@@ -98,7 +98,7 @@ namespace Norvirex.AppDevKit.Print
                 {
                     string serial;
                     status = DeviceConnectionChecker.IsUsbDeviceConnected(_deviceInfo, out serial);
-                    if (status == DeviceConnectionChecker.DeviceValidationStatus.Success)
+                    if (status == DeviceConnectionChecker.DeviceValidationStatus.Validated)
                     {
                         ADKCorePrintUtils.GetUSBPrinterSpec(_deviceInfo, out spec);
                     }
@@ -107,7 +107,7 @@ namespace Norvirex.AppDevKit.Print
                 {
                     string nodeName;
                     status = DeviceConnectionChecker.IsNetworkDeviceConnected(_deviceInfo, out nodeName);
-                    if (status == DeviceConnectionChecker.DeviceValidationStatus.Success)
+                    if (status == DeviceConnectionChecker.DeviceValidationStatus.Validated)
                     {
                         ADKCorePrintUtils.GetNetworkPrinterSpec(nodeName, _deviceInfo.Category, _deviceInfo.ModelName, out spec);
                     }
@@ -1735,7 +1735,7 @@ namespace Norvirex.AppDevKit.Print
 
         private static bool IsWindows7OrBefore()
         {
-            OperatingSystem os = Environment.OSVersion;
+            OperatingSystem os = System.Environment.OSVersion;
             // The minor version is checked against any major version up to 6, so 6.1 and 6.0 count
             // as Windows 7 or earlier.
             if (os.Platform == PlatformID.Win32NT && os.Version.Major <= 6 && os.Version.Minor <= 1)

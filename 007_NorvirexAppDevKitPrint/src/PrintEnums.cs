@@ -174,6 +174,10 @@ namespace Norvirex.AppDevKit.Print
         ReverseLandscape,
     }
 
+}
+
+namespace Norvirex.AppDevKit.Common
+{
     public enum HorizontalAlignment
     {
         Left,

@@ -96,6 +96,12 @@ namespace Norvirex.AppDevKit.Scan
         public LowSpeedModeParameter LowSpeedModeParameter;
         [DataMember]
         public ParameterRange MoireFilterContainer;
+        [DataMember]
+        public bool UserAuthenticationSupport { get; set; }
+        [DataMember]
+        public bool IsFixedUserName { get; set; }
+        [DataMember]
+        public string FixedUserName { get; set; }
 
         /// <summary>
         /// Holds the wrapper this object was restored from. It stays null for an object made with
@@ -107,7 +113,7 @@ namespace Norvirex.AppDevKit.Scan
         {
             this.CommandVersion = CommandVersion.Unknown;
             this.ModelName = null;
-            this.DeviceCategory = DeviceCategory.Unknown;
+            this.DeviceCategory = DeviceCategory.Undefined;
             // The default is one AC power source and the four scan-to key types.
             this.PowerSource = new List<PowerSource>() { Scan.PowerSource.AC };
             this.SKeyType = new List<ScanSKeyType>()

@@ -220,7 +220,7 @@ namespace Norvirex.AppDevKit.Scan
             {
                 scanner = new ScanCommandBasicScan(_deviceInfo, (ScanCapabilities)null);
             }
-            else if (_deviceInfo.ConnectionInfo.Interface == ConnectionType.Std_Network)
+            else if (_deviceInfo.ConnectionInfo.Interface == ConnectionType.Network)
             {
                 scanner = new ScanCommandBasicScan(_deviceInfo, (ScanCapabilities)null);
             }

@@ -18,13 +18,13 @@ namespace Norvirex.AppDevKit.Scan
             // Units not listed leave ret.margin.unit at its default value.
             switch (skey_adjustMargin.margin.unit)
             {
-                case UNITTYPE.UNITTYPE_INCH:
+                case UNITTYPE.INCH:
                     ret.margin.unit = PushScanInfo.UnitType.Inch;
                     break;
-                case UNITTYPE.UNITTYPE_MM:
+                case UNITTYPE.MM:
                     ret.margin.unit = PushScanInfo.UnitType.MM;
                     break;
-                case UNITTYPE.UNITTYPE_PIXEL:
+                case UNITTYPE.PIXEL:
                     ret.margin.unit = PushScanInfo.UnitType.Pixel;
                     break;
             }

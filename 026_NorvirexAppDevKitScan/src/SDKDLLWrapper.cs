@@ -4,7 +4,7 @@ using System.IO;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using Norvirex.AppDevKit.Common;
-using Norvirex.AppDevKit.Scan.FileTransfer;
+using static Norvirex.AppDevKit.Scan.FileTransfer;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -431,7 +431,7 @@ namespace Norvirex.AppDevKit.Scan
       { E_FILE_NAME_DUPLICATE.e_FILE_NAME_DUPLICATE_NOT_SAVE, NameDuplicateRule.NotSave },
       { E_FILE_NAME_DUPLICATE.e_FILE_NAME_DUPLICATE_OVERWRITE, NameDuplicateRule.Overwrite },
       { E_FILE_NAME_DUPLICATE.e_FILE_NAME_DUPLICATE_SERIAL, NameDuplicateRule.AutoSerial },
-      { E_FILE_NAME_DUPLICATE.e_FILE_NAME_DUPLICATE_UNKNOWN, NameDuplicateRule.Unknwon }
+      { E_FILE_NAME_DUPLICATE.e_FILE_NAME_DUPLICATE_UNKNOWN, NameDuplicateRule.Unknown }
     };
 
     /// <summary>
@@ -1223,8 +1223,8 @@ namespace Norvirex.AppDevKit.Scan
           y = y * ((float)res.YDpi / 25.4f);
           width = width * ((float)res.XDpi / 25.4f);
           length = length * ((float)res.YDpi / 25.4f);
-        } else if(area.Unit == ScanArea.ScanUnit.Micrometer) {
-          // Micrometre values are scaled by dpi / 1000. For example, 10000 at 300 dpi becomes
+        } else if(area.Unit == ScanArea.ScanUnit.MilliInch) {
+          // Milli-inch values are scaled by dpi / 1000. For example, 10000 at 300 dpi becomes
           // 3000.
           x = x * ((float)res.XDpi / 1000f);
           y = y * ((float)res.YDpi / 1000f);
@@ -1246,8 +1246,8 @@ namespace Norvirex.AppDevKit.Scan
       // Only a custom size with a given CustomSize is filled. Every other case returns a zeroed
       // struct whose unit is 0, which is the mm value.
       if (document.SizeType == DocumentSize.Custom && document.CustomSize != null) {
-        var width = document.CustomSize.Width;
-        var length = document.CustomSize.Height;
+        float width = document.CustomSize.Width;
+        float length = document.CustomSize.Height;
         var unit = E_UNIT.e_UNIT_MM;
         if (document.CustomSize.Unit == MeasurementUnit.Micrometer) {
           width = width / 1000f;

@@ -1452,7 +1452,7 @@ namespace Norvirex.AppDevKit.Scan
             {
                 string address;
                 var validationState = IsDeviceConnected(deviceInfo, out address);
-                if (validationState == DeviceConnectionChecker.DeviceValidationStatus.Connected)
+                if (validationState == DeviceConnectionChecker.DeviceValidationStatus.Validated)
                 {
                     // Up to 5 attempts, 1 second apart, until a configuration query succeeds, so
                     // the next job finds the device ready.
@@ -1858,7 +1858,7 @@ namespace Norvirex.AppDevKit.Scan
             {
                 int x, y, width, height;
                 var unit = adkScanArea.Unit;
-                if (unit == ScanArea.ScanUnit.Inch)
+                if (unit == ScanArea.ScanUnit.MilliInch)
                 {
                     // Inch values are in thousandths; e.g. X 1000 at 300 dpi gives 300 px.
                     x = (int)(adkScanArea.X * resolution.XDpi / 1000.0f);
@@ -2547,7 +2547,7 @@ namespace Norvirex.AppDevKit.Scan
                     }
                 }
 
-                if (ticket.AdvancedSetting.DoubleFeedDetection != DoubleFeedDetectMode.Off)
+                if (ticket.AdvancedSetting.DoubleFeedDetection != ScanDoubleFeedDetection.None)
                 {
                     context.detectErrors = new List<BrScanCommandParameters.BrScanErrorDetect>()
                     {

@@ -324,8 +324,8 @@ namespace Norvirex.AppDevKit.Scan
         {
             case devif_type.DEVIF_TYPE_USB:
                 ci.Interface = ConnectionType.Usb;
-                ci.ProductID = (Int32)devinfo.usbId.idProduct;
-                ci.VendorID = (Int32)devinfo.usbId.idVendor;
+                ci.ProductID = (UInt16)devinfo.usbId.idProduct;
+                ci.VendorID = (UInt16)devinfo.usbId.idVendor;
                 break;
 
             case devif_type.DEVIF_TYPE_NETWORK:
@@ -397,7 +397,7 @@ namespace Norvirex.AppDevKit.Scan
                 return DeviceCategory.Laser;
 
             default:
-                return DeviceCategory.Unknown;
+                return DeviceCategory.Undefined;
         }
     }
 
@@ -742,7 +742,7 @@ namespace Norvirex.AppDevKit.Scan
             scanAreaInfo = GetScanAreaInfo(ticket.DocumentSize, ticket.Area, ticket.AdvancedSetting.AutoSize),
             brightness = ticket.ImageQualitySetting.Brightness,
             contrast = ticket.ImageQualitySetting.Contrast,
-            duplextype = ticket.ScanDuplex,
+            duplextype = ticket.ScanDuplex == Duplex.TwoSidedLandscape ? DUPLEXTYPE.DUPLEX_SHORT : (ticket.ScanDuplex == Duplex.TwoSidedPortrait ? DUPLEXTYPE.DUPLEX_LONG : DUPLEXTYPE.SIMPLEX),
             paperSource = ConvertPaperSource(ticket.PaperSource),
             enhanced = GetAdvancedParameters(ticket),
         };
@@ -955,7 +955,7 @@ namespace Norvirex.AppDevKit.Scan
             // copied.
             switch (ticket.AdvancedSetting.Smoothing.type)
             {
-                case ScanSmoothingType.Smoothing:
+                case ScanSmoothingType.BleedThroughRemoval:
                     param.smoothing.bleedThrough = true;
                     param.smoothing.backgroundRemoval = false;
                     break;

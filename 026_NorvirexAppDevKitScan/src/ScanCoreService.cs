@@ -106,7 +106,7 @@ namespace Norvirex.AppDevKit.Scan
                     ErrorLocation = new System.Diagnostics.StackTrace(),
                 };
             }
-            if (status == DeviceConnectionChecker.DeviceValidationStatus.DeviceConnected)
+            if (status == DeviceConnectionChecker.DeviceValidationStatus.Validated)
             {
                 // The address is copied into a fresh DeviceInfo, so the stored _deviceInfo is
                 // never changed. For USB, addressString is the "vendor;product;serial" text and is
@@ -226,7 +226,7 @@ namespace Norvirex.AppDevKit.Scan
                             var status = IsDeviceConnected(_deviceInfo, out addressString);
                             if (status == DeviceConnectionChecker.DeviceValidationStatus.DeviceNotFound)
                             {
-                                callback(new ScanServiceResult()
+                                callback.ScanResultCallback(new ScanServiceResult()
                                 {
                                     State = ScanState.ErrorDeviceIsNotFound,
                                     Detail = "The selected device could not be found.",
@@ -236,7 +236,7 @@ namespace Norvirex.AppDevKit.Scan
                             }
                             if (status == DeviceConnectionChecker.DeviceValidationStatus.UnexpectedFailure)
                             {
-                                callback(new ScanServiceResult()
+                                callback.ScanResultCallback(new ScanServiceResult()
                                 {
                                     State = ScanState.ErrorSystemInterfaceAccessFailure,
                                     Detail = "System interface for connection to pointed device could not been accessed properly. Please check if system interface works normally.",
@@ -256,11 +256,11 @@ namespace Norvirex.AppDevKit.Scan
                             var secondScanResult = await Scan(ticket, callback, progressCallback).ConfigureAwait(false);
                             if (secondScanResult.State != ScanState.Success)
                             {
-                                callback(secondScanResult, null);
+                                callback.ScanResultCallback(secondScanResult, null);
                             }
                             break;
                         default:
-                            callback(scanResult, null);
+                            callback.ScanResultCallback(scanResult, null);
                             break;
                     }
                 }
@@ -320,7 +320,7 @@ namespace Norvirex.AppDevKit.Scan
                                     PushScanInformation = pushScanInfo,
                                     State = ScanState.InProcessing,
                                 };
-                                callback(nextImage, ReadImage(readPageNumber, ticket.ImageQualitySetting.ColorProfile, ticket.CacheDir.FullName, pageProgressCallback, ticket?.FileTransferSetting.TransferFileType ?? FileType.JPEG));
+                                callback.ScanResultCallback(nextImage, ReadImage(readPageNumber, ticket.ImageQualitySetting.ColorProfile, ticket.CacheDir.FullName, pageProgressCallback, ticket?.FileTransferSetting.TransferFileType ?? FileType.JPEG));
                                 dataTransferPercentage = 0;
                                 readPageNumber++;
                                 break;
@@ -330,13 +330,13 @@ namespace Norvirex.AppDevKit.Scan
                                     PushScanInformation = pushScanInfo,
                                     State = ScanState.Success,
                                 };
-                                callback(succeeded, null);
+                                callback.ScanResultCallback(succeeded, null);
                                 return succeeded;
                             case ScanApiStatus.Receiving:
                                 // This reports pseudo-progress that rises by 1 per poll and stops
                                 // at dataTxPercentage, which is 80. It restarts at 0 after each
                                 // page is read.
-                                pageProgressCallback?.Invoke(new ScanServiceResult() { State = ScanState.InProcessing }, dataTransferPercentage >= dataTxPercentage ? dataTxPercentage : dataTransferPercentage++, readPageNumber + 1);
+                                pageProgressCallback?.ScanPageProgressCallback(new ScanServiceResult() { State = ScanState.InProcessing }, dataTransferPercentage >= dataTxPercentage ? dataTxPercentage : dataTransferPercentage++, readPageNumber + 1);
                                 break;
                             case ScanApiStatus.StandBy:
                             case ScanApiStatus.WaitingNextPage:
@@ -407,7 +407,7 @@ namespace Norvirex.AppDevKit.Scan
         {
             // Progress marks for a page go 80 before reading, then 90, which is 80 plus half of
             // the remaining 20, after the ICC step, then 100 once the file is saved.
-            pageProgressCallback?.Invoke(new ScanServiceResult() { State = ScanState.InProcessing }, dataTxPercentage, page + 1);
+            pageProgressCallback?.ScanPageProgressCallback(new ScanServiceResult() { State = ScanState.InProcessing }, dataTxPercentage, page + 1);
             var readData = _core.ReadImageData(page);
             // Blank pages return without any file being written, with ImagePath set to null.
             if (readData.IsBlank)
@@ -433,7 +433,7 @@ namespace Norvirex.AppDevKit.Scan
                 }
                 Marshal.FreeCoTaskMem(iccProfilePointer);
             }
-            pageProgressCallback?.Invoke(new ScanServiceResult() { State = ScanState.InProcessing }, dataTxPercentage + ((100 - dataTxPercentage) / 2), page + 1);
+            pageProgressCallback?.ScanPageProgressCallback(new ScanServiceResult() { State = ScanState.InProcessing }, dataTxPercentage + ((100 - dataTxPercentage) / 2), page + 1);
 
             var saveFilePath = String.Empty;
             switch (fileType)
@@ -479,7 +479,7 @@ namespace Norvirex.AppDevKit.Scan
 
             readData.ImagePath = new FileInfo(saveFilePath);
 
-            pageProgressCallback?.Invoke(new ScanServiceResult() { State = ScanState.InProcessing }, 100, page + 1);
+            pageProgressCallback?.ScanPageProgressCallback(new ScanServiceResult() { State = ScanState.InProcessing }, 100, page + 1);
 
             return readData;
         }

@@ -100,7 +100,7 @@ namespace Norvirex.AppDevKit.Scan
                 {
                     if (isUsingCoreService)
                     {
-                        callback(ExclusiveAccessResult(), null);
+                        callback.ScanResultCallback(ExclusiveAccessResult(), null);
                         return ;
                     }
                     else

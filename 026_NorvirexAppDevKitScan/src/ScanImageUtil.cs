@@ -7,7 +7,7 @@ using Norvirex;
 using Norvirex.AppDevKit.Scan;
 using Norvirex.IO;
 using Norvirex.Imaging;
-using Norvirex.Imaging.BrPixels;
+using static Norvirex.Imaging.BrPixels;
 
 namespace Norvirex.AppDevKit.Scan
 {
@@ -105,13 +105,13 @@ namespace Norvirex.AppDevKit.Scan
                             switch (maxColorDepth)
                             {
                                 case 1: //MonoBinary
-                                    scanCoreDataSaveAs.Tiff(imgMerge.GetPixels(BrColorFormat.BLACKWHITE).PixelsData, imgMerge.Width, imgMerge.Height, maxColorDepth, filePath, horizontalResolution, verticalResolution, colorColorProfile, monoColorProfile, false);
+                                    scanCoreDataSaveAs.Tiff(imgMerge.GetPixels(BrColorFormat.BW1).PixelsData, imgMerge.Width, imgMerge.Height, maxColorDepth, filePath, horizontalResolution, verticalResolution, colorColorProfile, monoColorProfile, false);
                                     break;
                                 case 8: //MonoGray
-                                    scanCoreDataSaveAs.Jpeg(imgMerge.GetPixels(BrColorFormat.GRAY).PixelsData, imgMerge.Width, imgMerge.Height, maxColorDepth, filePath, horizontalResolution, verticalResolution, colorColorProfile, monoColorProfile, false);
+                                    scanCoreDataSaveAs.Jpeg(imgMerge.GetPixels(BrColorFormat.Gray8).PixelsData, imgMerge.Width, imgMerge.Height, maxColorDepth, filePath, horizontalResolution, verticalResolution, colorColorProfile, monoColorProfile, false);
                                     break;
                                 default: //Color or others
-                                    scanCoreDataSaveAs.Jpeg(imgMerge.GetPixels(BrColorFormat.RGB).PixelsData, imgMerge.Width, imgMerge.Height, maxColorDepth, filePath, horizontalResolution, verticalResolution, colorColorProfile, monoColorProfile, false);
+                                    scanCoreDataSaveAs.Jpeg(imgMerge.GetPixels(BrColorFormat.RGB888).PixelsData, imgMerge.Width, imgMerge.Height, maxColorDepth, filePath, horizontalResolution, verticalResolution, colorColorProfile, monoColorProfile, false);
                                     break;
                             }
 

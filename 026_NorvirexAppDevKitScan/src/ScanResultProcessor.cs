@@ -270,7 +270,7 @@ namespace Norvirex.AppDevKit.Scan
                             _callback.ScanResultCallback(
                                 new ScanServiceResult()
                                 {
-                                    State = (image != null) ? ScanState.Executing : ScanState.Success
+                                    State = (image != null) ? ScanState.InProcessing : ScanState.Success
                                 },
                                 scannedImage);
                         }
@@ -389,7 +389,7 @@ namespace Norvirex.AppDevKit.Scan
                         // Native and File return a null ScannedImage with Success.
                         if (ticket.TransferMode == DataTransferMode.Native)
                         {
-                            BrPixels pixels = brImage.GetPixels(BrPixels.BrColorFormat.RGB);
+                            BrPixels pixels = brImage.GetPixels(BrPixels.BrColorFormat.RGB888);
                             ScannedImage.ScanImageMemoryFormat originalMemory = new ScannedImage.ScanImageMemoryFormat();
                             originalMemory.WidthPixel    = pixels.Width;
                             originalMemory.HeightPixel   = pixels.Height;
@@ -420,22 +420,22 @@ namespace Norvirex.AppDevKit.Scan
                                     int qty = ((image.Format == BrScanCommandParameters.BrScanImageDataFormat.Binary)
                                             || (image.Format == BrScanCommandParameters.BrScanImageDataFormat.DitheredGray))
                                                     ? NO_JPEG_IMAGE_SAVE_QUALITY : JPEG_SAVE_QUALITY;
-                                    brImage.SaveTo(savedFile, BrImageFormat.Jpeg, qty);
+                                    brImage.SaveTo(savedFile, BrImageFormat.JPEG, qty);
                                 }
                                 else if (ticket.FileTransferSetting.TransferFileType == FileType.PNG)
                                 {
                                     savedFile = CreateSaveFileInCache(fileName);
-                                    brImage.SaveTo(savedFile, BrImageFormat.Png, 80);
+                                    brImage.SaveTo(savedFile, BrImageFormat.PNG, 80);
                                 }
                                 else if (ticket.FileTransferSetting.TransferFileType == FileType.BMP)
                                 {
                                     savedFile = CreateSaveFileInCache(fileName);
-                                    brImage.SaveTo(savedFile, BrImageFormat.Bmp, 80);
+                                    brImage.SaveTo(savedFile, BrImageFormat.BMP, 80);
                                 }
                                 else if (ticket.FileTransferSetting.TransferFileType == FileType.TIFF)
                                 {
                                     savedFile = CreateSaveFileInCache(fileName);
-                                    brImage.SaveTo(savedFile, BrImageFormat.Tiff, 80);
+                                    brImage.SaveTo(savedFile, BrImageFormat.TIFF, 80);
                                 }
                                 else if (ticket.FileTransferSetting.TransferFileType == FileType.PDF)
                                 {
@@ -486,7 +486,7 @@ namespace Norvirex.AppDevKit.Scan
                                         int qty = (image.Format == BrScanCommandParameters.BrScanImageDataFormat.Binary
                                                 || image.Format == BrScanCommandParameters.BrScanImageDataFormat.DitheredGray)
                                                     ? NO_JPEG_IMAGE_SAVE_QUALITY : JPEG_SAVE_QUALITY;
-                                        brImage.SaveTo(tempFile, BrImageFormat.Jpeg, qty);
+                                        brImage.SaveTo(tempFile, BrImageFormat.JPEG, qty);
 
                                         var pageData = new PDFCreator.PageData()
                                         {
@@ -709,7 +709,7 @@ namespace Norvirex.AppDevKit.Scan
             switch (image.Format)
             {
                 case BrScanCommandParameters.BrScanImageDataFormat.Binary:
-                    colorFormat = BrPixels.BrColorFormat.Binary;
+                    colorFormat = BrPixels.BrColorFormat.BW1;
                     break;
 
                 case BrScanCommandParameters.BrScanImageDataFormat.DitheredGray:
@@ -717,15 +717,15 @@ namespace Norvirex.AppDevKit.Scan
                     break;
 
                 case BrScanCommandParameters.BrScanImageDataFormat.Gray_8bit:
-                    colorFormat = BrPixels.BrColorFormat.GrayScale;
+                    colorFormat = BrPixels.BrColorFormat.Gray8;
                     break;
 
                 case BrScanCommandParameters.BrScanImageDataFormat.RGB_24bit:
-                    colorFormat = BrPixels.BrColorFormat.RGB;
+                    colorFormat = BrPixels.BrColorFormat.RGB888;
                     break;
 
                 case BrScanCommandParameters.BrScanImageDataFormat.BGR_24bit:
-                    colorFormat = BrPixels.BrColorFormat.BGR;
+                    colorFormat = BrPixels.BrColorFormat.BGR888;
                     break;
 
                 case BrScanCommandParameters.BrScanImageDataFormat.JpegRGB_24bit:
@@ -951,7 +951,7 @@ namespace Norvirex.AppDevKit.Scan
             // With neither step requested the image is not read at all.
             if (!DoBlankCheck && !DoBGCRemoval) return;
 
-            BrPixels brPixels = brImage.GetPixels(BrPixels.BrColorFormat.RGB);
+            BrPixels brPixels = brImage.GetPixels(BrPixels.BrColorFormat.RGB888);
             // Blank Check
             if (DoBlankCheck)
             {
@@ -984,7 +984,7 @@ namespace Norvirex.AppDevKit.Scan
         public static bool IsBlank(IBrImage brImage, ScanTicket ticket)
         {
             // Converts the image to RGB pixels and uses the pixel overload.
-            return IsBlank(brImage.GetPixels(BrPixels.BrColorFormat.RGB), ticket);
+            return IsBlank(brImage.GetPixels(BrPixels.BrColorFormat.RGB888), ticket);
         }
 
         /// <summary>
@@ -1001,7 +1001,7 @@ namespace Norvirex.AppDevKit.Scan
         public bool BackGroundColorRemoval(IBrImage brImage, ScanTicket ticket)
         {
             // execute on the color, and change the imagefactory image.
-            BrPixels brPixels = brImage.GetPixels(BrPixels.BrColorFormat.RGB);
+            BrPixels brPixels = brImage.GetPixels(BrPixels.BrColorFormat.RGB888);
             bool result = BackGroundColorRemoval(brPixels, ticket);
             brImage.Replace(_imageFactory.CreateImageObject(brPixels));
             brPixels.PixelsData = null; // Required to do.

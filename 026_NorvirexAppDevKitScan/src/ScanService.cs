@@ -482,7 +482,7 @@ namespace Norvirex.AppDevKit.Scan
 			if (!capabilities.AvailableCheckDocumentPaperSources.Contains(paperSource))
 			{
 				result = false;
-				validationDetail += String.Format("[ScanPaperSource] : {0} is not supported to call this api.", paperSource) + Environment.NewLine;
+				validationDetail += String.Format("[ScanPaperSource] : {0} is not supported to call this api.", paperSource) + System.Environment.NewLine;
 			}
 			return result;
 		}
@@ -503,7 +503,7 @@ namespace Norvirex.AppDevKit.Scan
 			// ScanSpec and ScanSpec.DocumentSize
 			if (capabilities.DocumentSizes.Count > 0 && !capabilities.DocumentSizes.ContainsKey(ticket.PaperSource))
 			{
-				validationDetail += String.Format("[PaperSource] : {0} is not supported. Check Dictionary Key of DocumentSizes on ScanCapabilities.", ticket.PaperSource) + Environment.NewLine;
+				validationDetail += String.Format("[PaperSource] : {0} is not supported. Check Dictionary Key of DocumentSizes on ScanCapabilities.", ticket.PaperSource) + System.Environment.NewLine;
 				result = false;
 			}
 			// Check document size settings rather AutoDocumentSize.
@@ -513,19 +513,19 @@ namespace Norvirex.AppDevKit.Scan
 				// empty-means-unrestricted rule as DocumentSizes.
 				if (capabilities.DocumentSizes.ContainsKey(ticket.PaperSource) && capabilities.DocumentSizes[ticket.PaperSource].Count > 0 && !capabilities.DocumentSizes[ticket.PaperSource].Contains(ticket.DocumentSize.SizeType))
 				{
-					validationDetail += String.Format("[DocumentSize.SizeType] : {0} is not supported. You should check DocumentSizes[{1}] on ScanCapabilities.", ticket.DocumentSize.SizeType, ticket.PaperSource) + Environment.NewLine;
+					validationDetail += String.Format("[DocumentSize.SizeType] : {0} is not supported. You should check DocumentSizes[{1}] on ScanCapabilities.", ticket.DocumentSize.SizeType, ticket.PaperSource) + System.Environment.NewLine;
 					result = false;
 				}
 				if (ticket.DocumentSize.SizeType == DocumentSize.Custom)
 				{
 					if (capabilities.MaxCustomDocumentSize == null)
 					{
-						validationDetail += "[DocumentSize.CustomSize] : Custom Size specifying is not supported. Check MaxCustomDocumentSize on ScanCapabilities." + Environment.NewLine;
+						validationDetail += "[DocumentSize.CustomSize] : Custom Size specifying is not supported. Check MaxCustomDocumentSize on ScanCapabilities." + System.Environment.NewLine;
 						result = false;
 					}
 					else if (ticket.DocumentSize.CustomSize == null)
 					{
-						validationDetail += "[DocumentSize.CustomSize] : Parameter must be set. You must provide appropriate values in range of MaxCustomDocumentSize." + Environment.NewLine;
+						validationDetail += "[DocumentSize.CustomSize] : Parameter must be set. You must provide appropriate values in range of MaxCustomDocumentSize." + System.Environment.NewLine;
 						result = false;
 					}
 					else
@@ -543,7 +543,7 @@ namespace Norvirex.AppDevKit.Scan
 						if (capabilities.MaxCustomDocumentSize.Width < ticket.DocumentSize.CustomSize.Width ||
 							capabilities.MaxCustomDocumentSize.Height < ticket.DocumentSize.CustomSize.Height)
 						{
-							validationDetail += "[DocumentSize.CustomSize] : Invalid values are set. You must provide appropriate values in range of MaxCustomDocumentSize." + Environment.NewLine;
+							validationDetail += "[DocumentSize.CustomSize] : Invalid values are set. You must provide appropriate values in range of MaxCustomDocumentSize." + System.Environment.NewLine;
 							result = false;
 						}
 						capabilities.MaxCustomDocumentSize.Unit = capMaxMeasureBackup;
@@ -555,7 +555,7 @@ namespace Norvirex.AppDevKit.Scan
 			// ScanSpec.Resolution
 			if (!IsResolutionContained(capabilities.Resolutions, ticket.ScanResolution))
 			{
-				validationDetail += String.Format("[Resolution] : ({0}, {1}) is not supported. Check Resolutions on ScanCapabilities.", ticket.ScanResolution.XDpi, ticket.ScanResolution.YDpi) + Environment.NewLine;
+				validationDetail += String.Format("[Resolution] : ({0}, {1}) is not supported. Check Resolutions on ScanCapabilities.", ticket.ScanResolution.XDpi, ticket.ScanResolution.YDpi) + System.Environment.NewLine;
 				result = false;
 			}
 
@@ -564,27 +564,27 @@ namespace Norvirex.AppDevKit.Scan
 			{
 				if (ticket.AdvancedSetting.AutoDeskew && !capabilities.AdvancedFunctions.Contains(AdvancedFunction.AutoDeskew))
 				{
-					validationDetail += "[AdvancedSetting.AutoDeskew] : Option is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.AutoDeskew." + Environment.NewLine;
+					validationDetail += "[AdvancedSetting.AutoDeskew] : Option is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.AutoDeskew." + System.Environment.NewLine;
 					result = false;
 				}
 				if (ticket.AdvancedSetting.AutoDiscardBlank && !capabilities.AdvancedFunctions.Contains(AdvancedFunction.AutoDiscardBlank))
 				{
-					validationDetail += "[AdvancedSetting.AutoDiscardBlank] : Option is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.AutoDiscardBlank." + Environment.NewLine;
+					validationDetail += "[AdvancedSetting.AutoDiscardBlank] : Option is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.AutoDiscardBlank." + System.Environment.NewLine;
 					result = false;
 				}
 				if (ticket.AdvancedSetting.AutoRotate && !capabilities.AdvancedFunctions.Contains(AdvancedFunction.AutoRotate))
 				{
-					validationDetail += "[AdvancedSetting.AutoRotate] : Option is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.AutoRotate." + Environment.NewLine;
+					validationDetail += "[AdvancedSetting.AutoRotate] : Option is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.AutoRotate." + System.Environment.NewLine;
 					result = false;
 				}
 				if (ticket.AdvancedSetting.AutoSize && !capabilities.AdvancedFunctions.Contains(AdvancedFunction.AutoSize))
 				{
-					validationDetail += "[AdvancedSetting.AutoSize] : Option is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.AutoSize." + Environment.NewLine;
+					validationDetail += "[AdvancedSetting.AutoSize] : Option is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.AutoSize." + System.Environment.NewLine;
 					result = false;
 				}
 				if (ticket.AdvancedSetting.CarrierSheetMode && !capabilities.AdvancedFunctions.Contains(AdvancedFunction.CarrierSheetMode))
 				{
-					validationDetail += "[AdvancedSetting.CarrierSheetMode] : Option is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.CarrierSheetMode." + Environment.NewLine;
+					validationDetail += "[AdvancedSetting.CarrierSheetMode] : Option is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.CarrierSheetMode." + System.Environment.NewLine;
 					result = false;
 				}
 				// PlasticCardMode is accepted if either the ADF or the slot variant is supported.
@@ -592,37 +592,37 @@ namespace Norvirex.AppDevKit.Scan
 					!capabilities.AdvancedFunctions.Contains(AdvancedFunction.PlasticCardModeAutoSizeInADF) && 
 					!capabilities.AdvancedFunctions.Contains(AdvancedFunction.PlasticCardModeAutoSizeInSlot))
 				{
-					validationDetail += "[AdvancedSetting.PlasticCardMode] : Option is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.PlasticCardMode." + Environment.NewLine;
+					validationDetail += "[AdvancedSetting.PlasticCardMode] : Option is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.PlasticCardMode." + System.Environment.NewLine;
 					result = false;
 				}
 				if (ticket.AdvancedSetting.Completion1To2 && !capabilities.AdvancedFunctions.Contains(AdvancedFunction.Completion1To2))
 				{
-					validationDetail += "[AdvancedSetting.Completion1To2] : Option is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.Completion1To2." + Environment.NewLine;
+					validationDetail += "[AdvancedSetting.Completion1To2] : Option is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.Completion1To2." + System.Environment.NewLine;
 					result = false;
 				}
-				if (ticket.AdvancedSetting.Completion2in1 != Completion2in1.None && !capabilities.AdvancedFunctions.Contains(AdvancedFunction.Completion2in1))
+				if (ticket.AdvancedSetting.Completion2in1 != Scan2in1Method.None && !capabilities.AdvancedFunctions.Contains(AdvancedFunction.Completion2in1))
 				{
-					validationDetail += "[AdvancedSetting.Completion2in1] : Option is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.Completion2in1." + Environment.NewLine;
+					validationDetail += "[AdvancedSetting.Completion2in1] : Option is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.Completion2in1." + System.Environment.NewLine;
 					result = false;
 				}
 				if (ticket.AdvancedSetting.CopyColorScan && !capabilities.AdvancedFunctions.Contains(AdvancedFunction.ApplyCopyColor))
 				{
-					validationDetail += "[AdvancedSetting.CopyColorScan] : Option is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.ApplyCopyColor." + Environment.NewLine;
+					validationDetail += "[AdvancedSetting.CopyColorScan] : Option is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.ApplyCopyColor." + System.Environment.NewLine;
 					result = false;
 				}
 				if (ticket.AdvancedSetting.Degree != RotateDegree.None && !capabilities.AdvancedFunctions.Contains(AdvancedFunction.RotateImage))
 				{
-					validationDetail += "[AdvancedSetting.Degree] : Option is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.RotateImage." + Environment.NewLine;
+					validationDetail += "[AdvancedSetting.Degree] : Option is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.RotateImage." + System.Environment.NewLine;
 					result = false;
 				}
-				if(ticket.AdvancedSetting.DoubleFeedDetection != DoubleDetendMode.Off && !capabilities.AdvancedFunctions.Contains(AdvancedFunction.DoubleFeedDetection))
+				if(ticket.AdvancedSetting.DoubleFeedDetection != ScanDoubleFeedDetection.None && !capabilities.AdvancedFunctions.Contains(AdvancedFunction.DoubleFeedDetection))
 				{
-					validationDetail += String.Format("[AdvancedSetting.DoubleFeedDetection] : Option {0} is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.DoubleFeedDetection.", ticket.AdvancedSetting.DoubleFeedDetection) + Environment.NewLine;
+					validationDetail += String.Format("[AdvancedSetting.DoubleFeedDetection] : Option {0} is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.DoubleFeedDetection.", ticket.AdvancedSetting.DoubleFeedDetection) + System.Environment.NewLine;
 					result = false;
 				}
 				if(ticket.AdvancedSetting.DropOutColor != ScanDropColor.None && !capabilities.AdvancedFunctions.Contains(AdvancedFunction.SpecifyDropOutColor))
 				{
-					validationDetail += String.Format("[AdvancedSetting.DropOutColor] : Option {0} is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.SpecifyDropOutColor.", ticket.AdvancedSetting.DropOutColor) + Environment.NewLine;
+					validationDetail += String.Format("[AdvancedSetting.DropOutColor] : Option {0} is not supported. Check if AdvancedFunctions on ScanCapabilities have AdvancedFunction.SpecifyDropOutColor.", ticket.AdvancedSetting.DropOutColor) + System.Environment.NewLine;
 					result = false;
 				}
 			}
@@ -630,33 +630,33 @@ namespace Norvirex.AppDevKit.Scan
 			// ScanSpec.ColorType
 			if (capabilities.Colors.Count > 0 && !capabilities.Colors.Contains(ticket.ColorType))
 			{
-				validationDetail += String.Format("[ColorType] : {0} is not supported. Check Colors on ScanCapabilities.", ticket.ColorType) + Environment.NewLine;
+				validationDetail += String.Format("[ColorType] : {0} is not supported. Check Colors on ScanCapabilities.", ticket.ColorType) + System.Environment.NewLine;
 				result = false;
 			}
 
 			// TransferMode
 			if (capabilities.DataTransferModes.Count > 0 && !capabilities.DataTransferModes.Contains(ticket.TransferMode))
 			{
-				validationDetail += String.Format("[TransferMode] : {0} is not supported. Check DataTransferModes on ScanCapabilities.", ticket.TransferMode) + Environment.NewLine;
+				validationDetail += String.Format("[TransferMode] : {0} is not supported. Check DataTransferModes on ScanCapabilities.", ticket.TransferMode) + System.Environment.NewLine;
 				result = false;
 			}
 
 			// ScanSpec.ScanDuplex
 			if (!capabilities.DuplexSupport && ticket.ScanDuplex != Duplex.Simplex)
 			{
-				validationDetail += String.Format("[ScanDuplex] : {0} is not supported. Check DuplexSupport on ScanCapabilities.", ticket.ScanDuplex) + Environment.NewLine;
+				validationDetail += String.Format("[ScanDuplex] : {0} is not supported. Check DuplexSupport on ScanCapabilities.", ticket.ScanDuplex) + System.Environment.NewLine;
 				result = false;
 			}
 
 			// ScanSpec.ScanPages
 			if (!capabilities.ScanPagesSpecifySupport && ticket.ScanPages != 0)
 			{
-				validationDetail += "[ScanPages] : Option is not supported. You must set 0." + Environment.NewLine;
+				validationDetail += "[ScanPages] : Option is not supported. You must set 0." + System.Environment.NewLine;
 				result = false;
 			}
 			else if (ticket.ScanPages < 0)
 			{
-				validationDetail += "[ScanPages] : Specified value is invalid. It must be 0 or positive." + Environment.NewLine;
+				validationDetail += "[ScanPages] : Specified value is invalid. It must be 0 or positive." + System.Environment.NewLine;
 				result = false;
 			}
 
@@ -665,12 +665,12 @@ namespace Norvirex.AppDevKit.Scan
 			{
 				if(ticket.FileTransferSetting == null)
 				{
-					validationDetail += "[FileTransferSetting] : FileTransferSetting must be set when you specify DataTransferMode.File as TransferMode." + Environment.NewLine;
+					validationDetail += "[FileTransferSetting] : FileTransferSetting must be set when you specify DataTransferMode.File as TransferMode." + System.Environment.NewLine;
 					result = false;
 				}
 				else if(capabilities.SaveFileTypes.Count > 0 && !capabilities.SaveFileTypes.Contains(ticket.FileTransferSetting.TransferFileType))
 				{
-					validationDetail += String.Format("[FileTransferSetting.TransferFileType] : {0} is not supported. Check SaveFileTypes on ScanCapabilities.", ticket.FileTransferSetting.TransferFileType) + Environment.NewLine;
+					validationDetail += String.Format("[FileTransferSetting.TransferFileType] : {0} is not supported. Check SaveFileTypes on ScanCapabilities.", ticket.FileTransferSetting.TransferFileType) + System.Environment.NewLine;
 					result = false;
 				}
 			}

@@ -1407,6 +1407,7 @@ namespace Norvirex.AppDevKit.Scan
         SWITCHBACK,
         WCIS
     }
+#if SCANSTRUCT_OTHER_VERSION // another version of THICKTEXTPARAM; the one ScanCoreApi uses is in ZenroTix.cs
     /// <summary>
     /// Display structure : Thick text parameters
     /// </summary>
@@ -1415,6 +1416,7 @@ namespace Norvirex.AppDevKit.Scan
         /// <summary>Phantom color settings</summary>
         public SELECTCOLOR phantomColor;
     }
+#endif
      /// <summary>
      /// Display structure : Smoothing parameters
      /// </summary>
@@ -1656,6 +1658,7 @@ namespace Norvirex.AppDevKit.Scan
         public bool barcodeUtilitySolution;
     }
 
+#if SCANSTRUCT_OTHER_VERSION // another version of SUPPORTPOWERSOURCE; the one ScanCoreApi uses is in ZenroTix.cs
     /// <summary>
     /// Check the power source
     /// </summary>
@@ -1669,6 +1672,7 @@ namespace Norvirex.AppDevKit.Scan
         busPowerWithCapacity = 0x4,
         battery = 0x8
     };
+#endif
 
     /// <summary>
     /// Color Drop Parameters
@@ -1688,6 +1692,7 @@ namespace Norvirex.AppDevKit.Scan
         public COLORDROP_CUSTOMCOLOR customColor; //< In case of preparedColor, range of RGB to be dropped
     };
 
+#if SCANSTRUCT_OTHER_VERSION // another version of AXIS_BOOL; the one ScanCoreApi uses is in BRScanData.cs
     /// <summary>
     /// Radio button state
     /// </summary>
@@ -1699,7 +1704,9 @@ namespace Norvirex.AppDevKit.Scan
         FALSE = 0,
         TRUE
     }
+#endif
 
+#if SCANSTRUCT_OTHER_VERSION // another version of AUTOCOLORLEVELPARAM; the one ScanCoreApi uses is in BRScanData.cs
     /// <summary>
     /// AutoColorLevel Parameters
     /// </summary>
@@ -1710,7 +1717,9 @@ namespace Norvirex.AppDevKit.Scan
         /// </summary>
         public Boolean execute; // Execute True, Skip FALSE
     }
+#endif
 
+#if SCANSTRUCT_OTHER_VERSION // another version of BLANKREMOVEPARAM; the one ScanCoreApi uses is in BRScanData.cs
     /// <summary>
     /// BlankRemoval Parameters
     /// </summary>
@@ -1725,7 +1734,9 @@ namespace Norvirex.AppDevKit.Scan
         /// <summary>UI_BlanKremoveSensitivityLevelIndex</summary>
         public UInt16 maxSensitivityLevel;
     }
+#endif
 
+#if SCANSTRUCT_OTHER_VERSION // another version of AUTOCONTINUOUSSCANSUPPORT; the one ScanCoreApi uses is in ScanStructure.cs
     /// <summary>
     /// Automatic continuous scan
     /// </summary>
@@ -1738,7 +1749,9 @@ namespace Norvirex.AppDevKit.Scan
         /// <summary>AutoContinuousScan maximum time(seconds)</summary>
         public ushort showMaxSecondsCountdown;
     }
+#endif
 
+#if SCANSTRUCT_OTHER_VERSION // another version of SUPPORTSCANEVENT; the one ScanCoreApi uses is in ZenroTix.cs
     /// <summary>
     /// Support Scan Event
     /// </summary>
@@ -1754,6 +1767,7 @@ namespace Norvirex.AppDevKit.Scan
         scanToEmail = 0x4,
         scanToFile = 0x8
     }
+#endif
 
     /// <summary>
     /// Status for BH and MFP with ADS-1X00.
@@ -1784,6 +1798,7 @@ namespace Norvirex.AppDevKit.Scan
         GAMMA_UNIT = 100
     }
 
+#if SCANSTRUCT_OTHER_VERSION // another version of SUPPORTPAPERSOURCES; the one ScanCoreApi uses is in ZenroTix.cs
     /// <summary>
     /// Display structure；Support paper source
     /// </summary>
@@ -1798,5 +1813,6 @@ namespace Norvirex.AppDevKit.Scan
         public const Int32 ADF_DUPLEX = (1 << 2);     //< Support Duplex ADF
         public const Int32 CARD_SLOT = (1 << 3);      //< Support Direct Insert slot
     }
+#endif
 
 }

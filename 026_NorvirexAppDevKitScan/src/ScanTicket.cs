@@ -82,6 +82,11 @@ namespace Norvirex.AppDevKit.Scan
         public bool IsPushScan { get; set; }
 
         /// <summary>
+        /// User name and password for a device that asks for them
+        /// </summary>
+        public UserAuthenticationInfo UserAuthenticationInfo { get; set; }
+
+        /// <summary>
         /// Builds a ticket with the defaults: 300x300 DPI, 24-bit color, A4, simplex, automatic
         /// paper source and file transfer. The optional blocks stay null until the caller fills
         /// them.
@@ -267,6 +272,18 @@ namespace Norvirex.AppDevKit.Scan
                 public int level { get; set; }
             }
 
+            /// <summary>
+            /// Barcode and zonal OCR areas read from the scanned pages (ReadMetadataInfoCallback).
+            /// </summary>
+            public class ScanMetadataSetting
+            {
+                public bool ShouldUseMetadata { get; set; }
+                public bool IsAutoDiscovery { get; set; }
+                public string OcrLanguage { get; set; }
+                public System.Collections.Generic.List<ZenroTix.Shared.ScanMetadataAreaSetting> BarcodeAreaSettingList { get; set; }
+                public System.Collections.Generic.List<ZenroTix.Shared.ScanMetadataAreaSetting> ZonalOcrAreaSettingList { get; set; }
+            }
+
             public struct SmoothingSetting
             {
                 [DataMember]
@@ -305,6 +322,13 @@ namespace Norvirex.AppDevKit.Scan
                 public ScanEdge edge { get; set; }
                 [DataMember]
                 public ScanFillColor color { get; set; }
+            }
+            public struct LowSpeedModeSetting
+            {
+                [DataMember]
+                public bool execute { get; set; }
+                [DataMember]
+                public uint delayTime { get; set; }
             }
             public struct CardModeSetting
             {
@@ -479,6 +503,29 @@ namespace Norvirex.AppDevKit.Scan
             [DataMember]
             public bool LabelCopyColorScan { get; set; }
 
+            [DataMember]
+            public bool MoireRemoval { get; set; }
+
+            [DataMember]
+            public ExecuteAndLevel MoireFilter { get; set; }
+
+            [DataMember]
+            public bool AutoContinuousScanExecute { get; set; }
+
+            [DataMember]
+            public byte AutoContinuousScanFeedDelay { get; set; }
+
+            [DataMember]
+            public byte AutoContinuousScanTimeOut { get; set; }
+
+            [DataMember]
+            public bool LetterLegalMixMode { get; set; }
+
+            [DataMember]
+            public LowSpeedModeSetting LowSpeedMode { get; set; }
+
+            public ScanMetadataSetting MetadataSetting { get; set; }
+
             /// <summary>
             /// Every feature is off by default. The blank-discard level defaults to 5, so turning
             /// on AutoDiscardBlank alone uses a mid-range level.
@@ -555,6 +602,14 @@ namespace Norvirex.AppDevKit.Scan
                 Completion1To2 = option.Completion1To2;
                 CopyColorScan = option.CopyColorScan;
                 LabelCopyColorScan = option.LabelCopyColorScan;
+                MoireRemoval = option.MoireRemoval;
+                MoireFilter = option.MoireFilter;
+                AutoContinuousScanExecute = option.AutoContinuousScanExecute;
+                AutoContinuousScanFeedDelay = option.AutoContinuousScanFeedDelay;
+                AutoContinuousScanTimeOut = option.AutoContinuousScanTimeOut;
+                LetterLegalMixMode = option.LetterLegalMixMode;
+                LowSpeedMode = option.LowSpeedMode;
+                MetadataSetting = option.MetadataSetting;
             }
         }
     }

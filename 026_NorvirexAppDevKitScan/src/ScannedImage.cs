@@ -25,6 +25,11 @@ namespace Norvirex.AppDevKit.Scan
         /// </summary>
         public bool IsBlank { get; set; }
 
+        // barcode areas to read, and the barcode and zonal OCR values read from this page
+        public System.Collections.Generic.List<ZenroTix.Shared.ScanMetadataAreaSetting> BarcodeList { get; set; }
+        public System.Collections.Generic.List<ZenroTix.Shared.ScanMetadataAreaSetting> BarcodeResultList { get; set; }
+        public System.Collections.Generic.List<ZenroTix.Shared.ScanMetadataAreaSetting> ZonalOCRResultList { get; set; }
+
         // memory format image data
         public class ScanImageMemoryFormat
         {

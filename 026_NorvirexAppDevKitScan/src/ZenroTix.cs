@@ -1,5 +1,4 @@
 using System;
-using ADKCore.BaseClass;
 using Norvirex.AppDevKit.Common;
 using System.Windows;
 using System.Runtime.InteropServices;
@@ -213,6 +212,7 @@ namespace Norvirex.AppDevKit.Scan
         ErrorWrongSwitch,
         ErrorInsertPaperIntoBoth,
         ErrorAutoStartScanMode,
+        ErrorConnectionTimeout,
     } // enum ScanState
     #endregion
 

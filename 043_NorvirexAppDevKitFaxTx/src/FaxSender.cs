@@ -330,7 +330,8 @@ namespace Norvirex.AppDevKit.FaxTx
                             ImageParameters = job.ImageParams.ToBrFaxImageParameters(),
                             StationIdHeaderByDevice = headerInfo == null
                         },
-                        HeaderInfoList = CreateAllBrFaxImageHeaderInfo(headerInfo, job.SourceImages.Count)
+                        HeaderInfoList = CreateAllBrFaxImageHeaderInfo(headerInfo, job.SourceImages.Count),
+                        Compressor = new MHCompression().RawToG3
                     };
                     BrPDLStream fenveNiaStream = this._dataBuilder.BuildStream();
 

@@ -1,4 +1,5 @@
 using Norvirex.AppDevKit.Common;
+using Norvirex.Common.Device;
 using Norvirex.Common.DeviceControl;
 using Norvirex.IO;
 using Norvirex.Imaging;
@@ -262,7 +263,7 @@ namespace Norvirex.AppDevKit.FaxTx {
 						}
 
 						// Each page reports Working, except the last, which reports Success.
-						callback.FaxTxPreviewCallback(new FaxTxServiceResult() { State = currPage < totalPages ? FaxTxState.Working : FaxTxState.Success }, image);
+						callback.FaxTxPreviewCallback(new FaxTxServiceResult() { State = currPage < totalPages ? FaxTxState.InProcessing : FaxTxState.Success }, image);
 
 						// Checked after delivering a page, so the page already rendered is still
 						// handed to the callback.

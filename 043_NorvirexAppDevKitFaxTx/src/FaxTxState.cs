@@ -18,6 +18,8 @@ namespace Norvirex.AppDevKit.FaxTx
         ErrorSystemInterfaceAccessFailure,
         InProcessing,
         InProcessingImageConverted,
-        InProcessingPageSent
+        InProcessingPageSent,
+        ErrorSendTimeout,
+        ErrorCommunication,
     }
 }

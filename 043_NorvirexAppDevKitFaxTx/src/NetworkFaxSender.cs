@@ -9,12 +9,14 @@ using Norvirex.Common.DeviceControl;
 using static Norvirex.Common.DeviceControl.BrOID;
 using Norvirex.Connection.Network;
 using Norvirex.DataControl;
+using Norvirex.DataBuilder;
 using Norvirex.Common.Device;
-using Common = Norvirex.Common.DeviceControl.BrScanCommandParameters;
 using System.Diagnostics;
 
 namespace Norvirex.AppDevKit.FaxTx
 {
+    using Common = Norvirex.Common.DeviceControl.BrScanCommandParameters;
+
     /// <summary>
     /// Talks to a networked device over three clients: the scan command channel and SNMP only while
     /// capabilities are read, and the raw port 9100 only while a fax stream is sent.
@@ -98,7 +100,7 @@ namespace Norvirex.AppDevKit.FaxTx
                         if (_scanCommandClient.Connect(ipAddress))
                         {
                             var query = new BrScanCommandQueryDeviceConfiguration();
-                            if (_scanCommandClient.RequestCommand(query) == BrScanState.Complete)
+                            if (_scanCommandClient.RequestCommand(query) == BrScanState.StatusOk)
                             {
                                 var result = query.getResult();
                                 // An A3 model gains JIS B4, DIN B4 and Tabloid; an A4 model still

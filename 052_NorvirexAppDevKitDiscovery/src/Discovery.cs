@@ -85,6 +85,26 @@ namespace Norvirex.AppDevKit.Discovery
         }
 
         /// <summary>
+        /// The saved device with the category and functions it reports now; the saved device
+        /// unchanged when it does not answer at its address.
+        /// </summary>
+        public Task<DeviceInfo> UpdateDeviceCapabilityAsync(DeviceInfo deviceInfo)
+        {
+            return Task.Run(() =>
+            {
+                if (deviceInfo?.ConnectionInfo == null || string.IsNullOrEmpty(deviceInfo.ConnectionInfo.IPAddress)) return deviceInfo;
+                var current = Query(deviceInfo.ConnectionInfo.IPAddress, TimeoutMilliseconds);
+                if (current == null) return deviceInfo;
+                var updated = new DeviceInfo(deviceInfo.GetPersistentInfo())
+                {
+                    Category = current.Category,
+                    SupportedFunctions = current.SupportedFunctions,
+                };
+                return updated;
+            });
+        }
+
+        /// <summary>
         /// The device at address, or null when nothing answers there.
         /// </summary>
         private static DeviceInfo Query(string address, int timeout)

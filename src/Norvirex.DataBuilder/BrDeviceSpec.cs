@@ -60,7 +60,31 @@ namespace Norvirex.DataBuilder
     [DataContract]
     public class BrScannerSpec
     {
+        /// <summary>
+        /// A scan area in tenths of a millimetre.
+        /// </summary>
+        [DataContract]
+        public class BrScanArea
+        {
+            [DataMember] public int Width { get; set; }
+            [DataMember] public int Height { get; set; }
+        }
+
+        [DataContract]
+        public class BrOpticalResolution
+        {
+            [DataMember] public int? Xdpi { get; set; }
+            [DataMember] public int? Ydpi { get; set; }
+        }
+
         [DataMember] public BrScannerModelType ScannerType { get; set; }
+        [DataMember] public bool ScanDuplexSupport { get; set; }
+        [DataMember] public BrScanArea MaxFBArea { get; set; }
+        [DataMember] public BrScanArea MinADFArea { get; set; }
+        [DataMember] public BrScanArea MaxADFArea { get; set; }
+        [DataMember] public bool IsDuplexLimitedForLargeDocument { get; set; }
+        [DataMember] public List<BrColorProcessing> SupportScanColor { get; set; } = new List<BrColorProcessing>();
+        [DataMember] public BrOpticalResolution OpticalResolution { get; set; } = new BrOpticalResolution();
     }
 }
 

@@ -31,6 +31,7 @@ namespace Norvirex.DataBuilder
         /// </summary>
         public void BuildDataBlocks(BrPDLDataBlocks blocks)
         {
+            blocks.Cancelled += () => _cancelled = true;
             try
             {
                 Build(blocks);
@@ -44,12 +45,20 @@ namespace Norvirex.DataBuilder
         }
 
         /// <summary>
-        /// Builds all data at once.
+        /// Builds all data at once; null when building fails or is cancelled.
         /// </summary>
         public BrPDLStream BuildStream()
         {
             var blocks = new BrPDLDataBlocks();
-            BuildDataBlocks(blocks);
+            try
+            {
+                BuildDataBlocks(blocks);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+
             var data = new MemoryStream();
             BrPDLDataBlock block;
             while ((block = blocks.Take()) != null)
@@ -138,6 +147,11 @@ namespace Norvirex.DataBuilder
 
         protected void Progress(int progress, int pageIndex)
         {
+            if (_cancelled)
+            {
+                return;
+            }
+
             _callback?.OnUpdateProcessProgress(progress, pageIndex);
         }
 

@@ -84,11 +84,17 @@ namespace Norvirex.DataBuilder
             Complete();
         }
 
+        /// <summary>
+        /// Raised by Cancel, so that the builder stops drawing.
+        /// </summary>
+        public event Action Cancelled;
+
         public void Cancel(bool force)
         {
             IsCancelled = true;
             IsForceCancelled |= force;
             Complete();
+            Cancelled?.Invoke();
         }
 
         /// <summary>

@@ -208,6 +208,53 @@ namespace Norvirex.Imaging
             page.DrawTransformedImage(image, m, cell);
         }
 
+        /// <summary>
+        /// Turns the image clockwise by 90, 180 or 270 degrees in place.
+        /// </summary>
+        public void RotateImage(IBrImage image, int degree)
+        {
+            degree = ((degree % 360) + 360) % 360;
+            if (degree == 0)
+            {
+                return;
+            }
+
+            using (var turned = Rotate(image, degree))
+            {
+                image.Replace(turned);
+            }
+        }
+
+        /// <summary>
+        /// Straightens a skewed document in place: corners are its left-top, right-top and left-bottom points;
+        /// the result is the document cut out upright, as wide as its top edge and as high as its left edge.
+        /// </summary>
+        public void DeskewImage(IBrImage image, BrPoint[] corners)
+        {
+            if (corners == null || corners.Length < 3)
+            {
+                throw new ArgumentException("Three corners are needed.");
+            }
+
+            double ux = corners[1].X - corners[0].X, uy = corners[1].Y - corners[0].Y;
+            double vx = corners[2].X - corners[0].X, vy = corners[2].Y - corners[0].Y;
+            double width = Math.Sqrt(ux * ux + uy * uy), height = Math.Sqrt(vx * vx + vy * vy);
+            if (width < 1 || height < 1)
+            {
+                return;
+            }
+
+            // maps the document's unit axes onto the output axes: source -> (x', y') = rotate by -angle about left-top
+            double cos = ux / width, sin = uy / width;
+            var m = BrAffineMatrix.Translation(-corners[0].X, -corners[0].Y)
+                .Concat(new BrAffineMatrix(cos, -sin, sin, cos, 0, 0));
+            using (var upright = _factory.CreateWhiteImageObject((int)Math.Round(width), (int)Math.Round(height)))
+            {
+                upright.DrawTransformedImage(image, m);
+                image.Replace(upright);
+            }
+        }
+
         private IBrImage Rotate(IBrImage page, int degree)
         {
             int w = page.Width, h = page.Height;

@@ -37,13 +37,6 @@ namespace Norvirex.DataBuilder
         FenveNiaMediaTypePrintablePaper,
     }
 
-    public enum FenveNiaOrientation
-    {
-        FenveNiaOrientationPortrait,
-        FenveNiaOrientationLandscape,
-        FenveNiaOrientationAutoPortraitLandscape,
-    }
-
     public enum FenveNiaScale
     {
         FenveNiaScaleNoScalingAtOrigin,

@@ -14,6 +14,10 @@ namespace Norvirex.Imaging
             Gray8,
             BW1,
             R8_G8_B8,
+            /// <summary>1 bit per pixel as BW1 (the device's dithered grey).</summary>
+            DitheredGray,
+            /// <summary>Decoded device JPEG data: RGB888 layout.</summary>
+            Jpeg,
         }
 
         /// <summary>
@@ -52,7 +56,9 @@ namespace Norvirex.Imaging
                 case BrColorFormat.ABGR8888: return new Quantum { A = 0, B = 1, G = 2, R = 3 };
                 case BrColorFormat.RGBA8888: return new Quantum { R = 0, G = 1, B = 2, A = 3 };
                 case BrColorFormat.BGRA8888: return new Quantum { B = 0, G = 1, R = 2, A = 3 };
-                case BrColorFormat.RGB888: return new Quantum { A = -1, R = 0, G = 1, B = 2 };
+                case BrColorFormat.RGB888:
+                case BrColorFormat.Jpeg:
+                    return new Quantum { A = -1, R = 0, G = 1, B = 2 };
                 case BrColorFormat.BGR888: return new Quantum { A = -1, B = 0, G = 1, R = 2 };
                 default: return new Quantum { A = -1, R = 0, G = 0, B = 0 };
             }

@@ -19,6 +19,8 @@ namespace Norvirex.Environment
 
         public static IBrImageFactory ImageFactory => _imageFactory;
 
+        public static IBrFaxImageCreator CreateFaxImageCreator() => new SharpBrFaxImageCreator();
+
         public static IBrMemoryChecker CreateMemoryChecker() => new BrMemoryChecker();
 
         public static IBrRegionInfo CreateRegionInfo() => new BrRegionInfo(RegionInfo.CurrentRegion);

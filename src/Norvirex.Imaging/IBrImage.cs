@@ -61,6 +61,18 @@ namespace Norvirex.Imaging
         public int Contrast { get; set; }
     }
 
+    public class BrPoint
+    {
+        public int X { get; set; }
+        public int Y { get; set; }
+
+        public BrPoint(int x, int y)
+        {
+            X = x;
+            Y = y;
+        }
+    }
+
     public class BrRectangle
     {
         public double X { get; set; }
@@ -105,6 +117,8 @@ namespace Norvirex.Imaging
                 C * next.A + D * next.C, C * next.B + D * next.D,
                 Tx * next.A + Ty * next.C + next.Tx, Tx * next.B + Ty * next.D + next.Ty);
         }
+
+        public static BrAffineMatrix MakeIdentityMatrix() => new BrAffineMatrix();
 
         public static BrAffineMatrix Translation(double tx, double ty) => new BrAffineMatrix(1, 0, 0, 1, tx, ty);
 

@@ -266,23 +266,30 @@ namespace Device
         private async Task ServeHttpAsync(TcpClient client)
         {
             var stream = client.GetStream();
-            var reader = new StreamReader(stream, Encoding.ASCII);
-            var requestLine = await reader.ReadLineAsync().ConfigureAwait(false);
-            int length = 0;
-            string header;
-            while (!string.IsNullOrEmpty(header = await reader.ReadLineAsync().ConfigureAwait(false)))
+            var received = new MemoryStream();
+            var buffer = new byte[4096];
+            int headerEnd;
+            while ((headerEnd = IndexOf(received.ToArray(), Encoding.ASCII.GetBytes("\r\n\r\n"))) < 0)
+            {
+                var read = await stream.ReadAsync(buffer, 0, buffer.Length, _stop.Token).ConfigureAwait(false);
+                if (read == 0) return;
+                received.Write(buffer, 0, read);
+            }
+            var head = Encoding.ASCII.GetString(received.ToArray(), 0, headerEnd);
+            var length = 0;
+            foreach (var header in head.Split(new[] { "\r\n" }, StringSplitOptions.None))
             {
                 if (header.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)) length = int.Parse(header.Substring(15).Trim());
             }
-            var body = new char[length];
-            for (int done = 0; done < length;)
+            while (received.Length < headerEnd + 4 + length)
             {
-                var read = await reader.ReadAsync(body, done, length - done).ConfigureAwait(false);
-                if (read == 0) break;
-                done += read;
+                var read = await stream.ReadAsync(buffer, 0, buffer.Length, _stop.Token).ConfigureAwait(false);
+                if (read == 0) return;
+                received.Write(buffer, 0, read);
             }
+            var body = Encoding.UTF8.GetString(received.ToArray(), headerEnd + 4, length);
             var statuses = new List<Dictionary<string, string>>();
-            using (var json = JsonDocument.Parse(new string(body)))
+            using (var json = JsonDocument.Parse(body))
             {
                 foreach (var item in json.RootElement.GetProperty("Items").EnumerateArray())
                 {
@@ -295,12 +302,21 @@ namespace Device
             }
             var answer = JsonSerializer.Serialize(new Dictionary<string, object> { { "Items", statuses } });
             var bytes = Encoding.UTF8.GetBytes(answer);
-            var head = Encoding.ASCII.GetBytes($"HTTP/1.1 200 OK\r\nContent-Type: application/json\r\nContent-Length: {bytes.Length}\r\nConnection: close\r\n\r\n");
-            await stream.WriteAsync(head, 0, head.Length).ConfigureAwait(false);
+            var answerHead = Encoding.ASCII.GetBytes($"HTTP/1.1 200 OK\r\nContent-Type: application/json\r\nContent-Length: {bytes.Length}\r\nConnection: close\r\n\r\n");
+            await stream.WriteAsync(answerHead, 0, answerHead.Length).ConfigureAwait(false);
             await stream.WriteAsync(bytes, 0, bytes.Length).ConfigureAwait(false);
         }
 
         // ---- plumbing ----
+
+        private static int IndexOf(byte[] data, byte[] pattern)
+        {
+            for (int i = 0; i + pattern.Length <= data.Length; i++)
+            {
+                if (data.Skip(i).Take(pattern.Length).SequenceEqual(pattern)) return i;
+            }
+            return -1;
+        }
 
         private static TcpListener Listen(int port)
         {

@@ -2,7 +2,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Text;
 
 namespace Google.ProtocolBuffers
 {
@@ -17,26 +16,10 @@ namespace Google.ProtocolBuffers
 
         public static ByteString Empty { get { return empty; } }
         public int Length { get { return bytes.Length; } }
-        public bool IsEmpty { get { return bytes.Length == 0; } }
-        public byte this[int index] { get { return bytes[index]; } }
 
         public static ByteString CopyFrom(params byte[] data) { return new ByteString((byte[])data.Clone()); }
-        public static ByteString CopyFrom(byte[] data, int offset, int count)
-        {
-            byte[] copy = new byte[count];
-            Array.Copy(data, offset, copy, 0, count);
-            return new ByteString(copy);
-        }
-        public static ByteString CopyFrom(string text, Encoding encoding) { return new ByteString(encoding.GetBytes(text)); }
-        public static ByteString CopyFromUtf8(string text) { return CopyFrom(text, Encoding.UTF8); }
-        public static ByteString FromBase64(string data) { return new ByteString(Convert.FromBase64String(data)); }
 
         public byte[] ToByteArray() { return (byte[])bytes.Clone(); }
-        public string ToBase64() { return Convert.ToBase64String(bytes); }
-        public string ToString(Encoding encoding) { return encoding.GetString(bytes, 0, bytes.Length); }
-        public string ToStringUtf8() { return ToString(Encoding.UTF8); }
-        public void CopyTo(byte[] array, int position) { Array.Copy(bytes, 0, array, position, bytes.Length); }
-        public CodedInputStream CreateCodedInput() { return CodedInputStream.CreateInstance(bytes); }
 
         public IEnumerator<byte> GetEnumerator() { return ((IEnumerable<byte>)bytes).GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }

@@ -46,14 +46,8 @@ namespace Google.ProtocolBuffers
         void ReadMessageArray<T>(uint fieldTag, string fieldName, ICollection<T> list, T messageType, ExtensionRegistry registry)
             where T : IMessageLite;
         void ReadStringArray(uint fieldTag, string fieldName, ICollection<string> list);
-        void ReadBytesArray(uint fieldTag, string fieldName, ICollection<ByteString> list);
         void ReadBoolArray(uint fieldTag, string fieldName, ICollection<bool> list);
         void ReadInt32Array(uint fieldTag, string fieldName, ICollection<int> list);
-        void ReadUInt32Array(uint fieldTag, string fieldName, ICollection<uint> list);
-        void ReadInt64Array(uint fieldTag, string fieldName, ICollection<long> list);
-        void ReadUInt64Array(uint fieldTag, string fieldName, ICollection<ulong> list);
-        void ReadDoubleArray(uint fieldTag, string fieldName, ICollection<double> list);
-        void ReadFloatArray(uint fieldTag, string fieldName, ICollection<float> list);
     }
 
     public sealed class CodedInputStream : ICodedInputStream
@@ -63,12 +57,6 @@ namespace Google.ProtocolBuffers
         private CodedInputStream(gp::CodedInputStream input) { this.input = input; }
 
         public static CodedInputStream CreateInstance(byte[] data) { return new CodedInputStream(new gp::CodedInputStream(data)); }
-        public static CodedInputStream CreateInstance(byte[] data, int offset, int length)
-        {
-            byte[] copy = new byte[length];
-            Array.Copy(data, offset, copy, 0, length);
-            return CreateInstance(copy);
-        }
         public static CodedInputStream CreateInstance(Stream stream) { return new CodedInputStream(new gp::CodedInputStream(stream, true)); }
 
         internal static int ReadRawVarint32(Stream stream)
@@ -180,17 +168,8 @@ namespace Google.ProtocolBuffers
         }
 
         public void ReadStringArray(uint fieldTag, string fieldName, ICollection<string> list) { list.Add(input.ReadString()); }
-        public void ReadBytesArray(uint fieldTag, string fieldName, ICollection<ByteString> list)
-        {
-            list.Add(ByteString.AttachBytes(input.ReadBytes().ToByteArray()));
-        }
         public void ReadBoolArray(uint fieldTag, string fieldName, ICollection<bool> list) { ReadRepeated(fieldTag, list, s => s.ReadBool()); }
         public void ReadInt32Array(uint fieldTag, string fieldName, ICollection<int> list) { ReadRepeated(fieldTag, list, s => s.ReadInt32()); }
-        public void ReadUInt32Array(uint fieldTag, string fieldName, ICollection<uint> list) { ReadRepeated(fieldTag, list, s => s.ReadUInt32()); }
-        public void ReadInt64Array(uint fieldTag, string fieldName, ICollection<long> list) { ReadRepeated(fieldTag, list, s => s.ReadInt64()); }
-        public void ReadUInt64Array(uint fieldTag, string fieldName, ICollection<ulong> list) { ReadRepeated(fieldTag, list, s => s.ReadUInt64()); }
-        public void ReadDoubleArray(uint fieldTag, string fieldName, ICollection<double> list) { ReadRepeated(fieldTag, list, s => s.ReadDouble()); }
-        public void ReadFloatArray(uint fieldTag, string fieldName, ICollection<float> list) { ReadRepeated(fieldTag, list, s => s.ReadFloat()); }
     }
 
     public interface ICodedOutputStream
@@ -213,14 +192,8 @@ namespace Google.ProtocolBuffers
         void WriteEnumArray<T>(int fieldNumber, string fieldName, IEnumerable<T> list) where T : struct, IComparable, IFormattable;
         void WriteMessageArray<T>(int fieldNumber, string fieldName, IEnumerable<T> list) where T : IMessageLite;
         void WriteStringArray(int fieldNumber, string fieldName, IEnumerable<string> list);
-        void WriteBytesArray(int fieldNumber, string fieldName, IEnumerable<ByteString> list);
         void WriteBoolArray(int fieldNumber, string fieldName, IEnumerable<bool> list);
         void WriteInt32Array(int fieldNumber, string fieldName, IEnumerable<int> list);
-        void WriteUInt32Array(int fieldNumber, string fieldName, IEnumerable<uint> list);
-        void WriteInt64Array(int fieldNumber, string fieldName, IEnumerable<long> list);
-        void WriteUInt64Array(int fieldNumber, string fieldName, IEnumerable<ulong> list);
-        void WriteDoubleArray(int fieldNumber, string fieldName, IEnumerable<double> list);
-        void WriteFloatArray(int fieldNumber, string fieldName, IEnumerable<float> list);
     }
 
     public sealed class CodedOutputStream : ICodedOutputStream
@@ -233,7 +206,6 @@ namespace Google.ProtocolBuffers
         public static CodedOutputStream CreateInstance(byte[] data) { return new CodedOutputStream(new gp::CodedOutputStream(data)); }
 
         public void Flush() { output.Flush(); }
-        internal void WriteRawVarint32(uint value) { output.WriteUInt32(value); }
 
         public void WriteTag(int fieldNumber, WireFormat.WireType type) { output.WriteTag(fieldNumber, (gp::WireFormat.WireType)type); }
 
@@ -270,14 +242,8 @@ namespace Google.ProtocolBuffers
             foreach (T value in list) WriteMessage(fieldNumber, fieldName, value);
         }
         public void WriteStringArray(int fieldNumber, string fieldName, IEnumerable<string> list) { foreach (var v in list) WriteString(fieldNumber, fieldName, v); }
-        public void WriteBytesArray(int fieldNumber, string fieldName, IEnumerable<ByteString> list) { foreach (var v in list) WriteBytes(fieldNumber, fieldName, v); }
         public void WriteBoolArray(int fieldNumber, string fieldName, IEnumerable<bool> list) { foreach (var v in list) WriteBool(fieldNumber, fieldName, v); }
         public void WriteInt32Array(int fieldNumber, string fieldName, IEnumerable<int> list) { foreach (var v in list) WriteInt32(fieldNumber, fieldName, v); }
-        public void WriteUInt32Array(int fieldNumber, string fieldName, IEnumerable<uint> list) { foreach (var v in list) WriteUInt32(fieldNumber, fieldName, v); }
-        public void WriteInt64Array(int fieldNumber, string fieldName, IEnumerable<long> list) { foreach (var v in list) WriteInt64(fieldNumber, fieldName, v); }
-        public void WriteUInt64Array(int fieldNumber, string fieldName, IEnumerable<ulong> list) { foreach (var v in list) WriteUInt64(fieldNumber, fieldName, v); }
-        public void WriteDoubleArray(int fieldNumber, string fieldName, IEnumerable<double> list) { foreach (var v in list) WriteDouble(fieldNumber, fieldName, v); }
-        public void WriteFloatArray(int fieldNumber, string fieldName, IEnumerable<float> list) { foreach (var v in list) WriteFloat(fieldNumber, fieldName, v); }
 
         public static int ComputeTagSize(int fieldNumber) { return gp::CodedOutputStream.ComputeTagSize(fieldNumber); }
         public static int ComputeDoubleSize(int fieldNumber, double value) { return ComputeTagSize(fieldNumber) + 8; }
@@ -293,10 +259,6 @@ namespace Google.ProtocolBuffers
         public static int ComputeBytesSize(int fieldNumber, ByteString value) { return ComputeTagSize(fieldNumber) + ComputeBytesSizeNoTag(value); }
         public static int ComputeEnumSize(int fieldNumber, int value) { return ComputeTagSize(fieldNumber) + ComputeEnumSizeNoTag(value); }
         public static int ComputeMessageSize(int fieldNumber, IMessageLite value) { return ComputeTagSize(fieldNumber) + ComputeMessageSizeNoTag(value); }
-
-        public static int ComputeDoubleSizeNoTag(double value) { return 8; }
-        public static int ComputeFloatSizeNoTag(float value) { return 4; }
-        public static int ComputeBoolSizeNoTag(bool value) { return 1; }
         public static int ComputeUInt64SizeNoTag(ulong value) { return gp::CodedOutputStream.ComputeUInt64Size(value); }
         public static int ComputeInt64SizeNoTag(long value) { return gp::CodedOutputStream.ComputeInt64Size(value); }
         public static int ComputeInt32SizeNoTag(int value) { return gp::CodedOutputStream.ComputeInt32Size(value); }

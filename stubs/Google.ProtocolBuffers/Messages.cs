@@ -11,11 +11,9 @@ namespace Google.ProtocolBuffers
         int SerializedSize { get; }
         void WriteTo(ICodedOutputStream output);
         void WriteTo(Stream output);
-        void WriteDelimitedTo(Stream output);
         ByteString ToByteString();
         byte[] ToByteArray();
         IBuilderLite WeakCreateBuilderForType();
-        IBuilderLite WeakToBuilder();
     }
 
     public interface IMessage : IMessageLite
@@ -30,11 +28,6 @@ namespace Google.ProtocolBuffers
         IBuilderLite WeakMergeFrom(ICodedInputStream input, ExtensionRegistry registry);
         IMessageLite WeakBuild();
         IMessageLite WeakBuildPartial();
-    }
-
-    public interface IBuilder : IBuilderLite
-    {
-        MessageDescriptor DescriptorForType { get; }
     }
 
     public abstract class GeneratedMessage<TMessage, TBuilder> : IMessage
@@ -66,14 +59,6 @@ namespace Google.ProtocolBuffers
             coded.Flush();
         }
 
-        public void WriteDelimitedTo(Stream output)
-        {
-            var coded = CodedOutputStream.CreateInstance(output);
-            coded.WriteRawVarint32((uint)SerializedSize);
-            WriteTo(coded);
-            coded.Flush();
-        }
-
         public byte[] ToByteArray()
         {
             byte[] data = new byte[SerializedSize];
@@ -86,7 +71,6 @@ namespace Google.ProtocolBuffers
         public ByteString ToByteString() { return ByteString.AttachBytes(ToByteArray()); }
 
         IBuilderLite IMessageLite.WeakCreateBuilderForType() { return CreateBuilderForType(); }
-        IBuilderLite IMessageLite.WeakToBuilder() { return ToBuilder(); }
 
         // Two messages are equal when they are of one type and write the same bytes (set fields and unknown fields alike).
         public override bool Equals(object other)
@@ -98,11 +82,9 @@ namespace Google.ProtocolBuffers
         }
 
         public override int GetHashCode() { return ByteString.AttachBytes(ToByteArray()).GetHashCode(); }
-
-        public override string ToString() { return GetType().Name + " (" + SerializedSize + " bytes)"; }
     }
 
-    public abstract class GeneratedBuilder<TMessage, TBuilder> : IBuilder
+    public abstract class GeneratedBuilder<TMessage, TBuilder> : IBuilderLite
         where TMessage : GeneratedMessage<TMessage, TBuilder>
         where TBuilder : GeneratedBuilder<TMessage, TBuilder>
     {
@@ -230,7 +212,6 @@ namespace Google.ProtocolBuffers
         private ExtensionRegistry() { }
         public static ExtensionRegistry Empty { get { return empty; } }
         public static ExtensionRegistry CreateInstance() { return new ExtensionRegistry(); }
-        public ExtensionRegistry AsReadOnly() { return this; }
     }
 
     public static class ThrowHelper
@@ -238,10 +219,6 @@ namespace Google.ProtocolBuffers
         public static void ThrowIfNull(object value, string name)
         {
             if (value == null) throw new ArgumentNullException(name);
-        }
-        public static void ThrowIfNull(object value)
-        {
-            if (value == null) throw new ArgumentNullException();
         }
     }
 

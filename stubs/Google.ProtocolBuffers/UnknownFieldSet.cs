@@ -11,12 +11,6 @@ namespace Google.ProtocolBuffers
         internal readonly List<ByteString> lengthDelimitedList = new List<ByteString>();
         internal readonly List<UnknownFieldSet> groupList = new List<UnknownFieldSet>();
 
-        public IList<ulong> VarintList { get { return varintList.AsReadOnly(); } }
-        public IList<uint> Fixed32List { get { return fixed32List.AsReadOnly(); } }
-        public IList<ulong> Fixed64List { get { return fixed64List.AsReadOnly(); } }
-        public IList<ByteString> LengthDelimitedList { get { return lengthDelimitedList.AsReadOnly(); } }
-        public IList<UnknownFieldSet> GroupList { get { return groupList.AsReadOnly(); } }
-
         internal void MergeFrom(UnknownField other)
         {
             varintList.AddRange(other.varintList);
@@ -60,9 +54,7 @@ namespace Google.ProtocolBuffers
         private UnknownFieldSet(SortedDictionary<int, UnknownField> fields) { this.fields = fields; }
 
         public static UnknownFieldSet DefaultInstance { get { return defaultInstance; } }
-        public IDictionary<int, UnknownField> FieldDictionary { get { return fields; } }
-        public bool HasField(int number) { return fields.ContainsKey(number); }
-        public UnknownField this[int number] { get { UnknownField f; return fields.TryGetValue(number, out f) ? f : new UnknownField(); } }
+        internal IDictionary<int, UnknownField> FieldDictionary { get { return fields; } }
 
         public static Builder CreateBuilder() { return new Builder(); }
         public static Builder CreateBuilder(UnknownFieldSet original) { return new Builder().MergeFrom(original); }

@@ -98,7 +98,26 @@ namespace AppControl.Tests
                 Assert.Equal(CommandStatus.Success, answer.Status);
                 Assert.Equal("SCAN TO PC", answer.Result.Text);
 
-                // A failing command comes back as the server's status and message.
+            }
+            finally
+            {
+                server.StopServer();
+            }
+        }
+
+        [Fact]
+        public void NamedPipeCommandFailure_ComesBackAsServerStatusAndMessage()
+        {
+            // A server of its own: the server serves one connection at a time and pauses between
+            // them, and on this platform a client that connects during that pause is reset.
+            string pipeName = "AppControlTest" + Guid.NewGuid().ToString("N");
+            var server = new AppControlNamedPipeServer(pipeName);
+            server.RegisterServicePlugin(EchoPlugin.Category, new EchoPlugin());
+            server.StartServer();
+            try
+            {
+                var client = new AppControlNamedPipeClient(EchoPlugin.Category, pipeName, ".", 5000);
+
                 var failure = client.ProcessCommandRequest<EchoRequest>(EchoPlugin.KindFail, new EchoRequest { Text = "x" });
                 Assert.Equal(CommandStatus.Error, failure.Status);
                 Assert.Equal("failed: x", failure.ErrorMessage);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Element;
@@ -76,13 +77,11 @@ namespace Elravo.Common.Descriptor.Tests
 
             var parsed = DeviceInfoCapability.ParseFrom(data);
             Assert.False(parsed.HasCategory);
-            Assert.Equal(new ulong[] { 99 }, parsed.UnknownFields[5].VarintList.ToArray());
-            Assert.Equal(new ulong[] { 42 }, parsed.UnknownFields[99].VarintList.ToArray());
-            Assert.Equal("hi", parsed.UnknownFields[100].LengthDelimitedList.Single().ToStringUtf8());
-            Assert.Equal(0x04030201u, parsed.UnknownFields[101].Fixed32List.Single());
+            Assert.Equal(extra.Length, parsed.UnknownFields.SerializedSize);
 
+            // Unknown fields are written back after the known ones, in field-number order.
             var rewritten = parsed.ToByteArray();
-            Assert.Equal(data.Length, rewritten.Length);
+            Assert.Equal(data, rewritten);
             Assert.Equal(parsed, DeviceInfoCapability.ParseFrom(rewritten));
             Assert.NotEqual(DeviceInfoCapability.ParseFrom(known), parsed);
         }
@@ -135,8 +134,24 @@ namespace Elravo.Common.Descriptor.Tests
             Assert.Throws<InvalidProtocolBufferException>(() => DeviceInfoCapability.ParseFrom(data.Take(data.Length - 1).ToArray()));
         }
 
+        private static object Sample(Type type)
+        {
+            if (type == typeof(int)) return -7;
+            if (type == typeof(uint)) return 300u;
+            if (type == typeof(long)) return -5L;
+            if (type == typeof(ulong)) return 1UL << 40;
+            if (type == typeof(bool)) return true;
+            if (type == typeof(float)) return 1.5f;
+            if (type == typeof(double)) return 2.25;
+            if (type == typeof(string)) return "s\u00e9";
+            if (type == typeof(ByteString)) return ByteString.CopyFrom(1, 2, 3);
+            if (type.IsEnum) return Enum.GetValues(type).Cast<object>().Last();
+            var defaultInstance = type.GetProperty("DefaultInstance", BindingFlags.Public | BindingFlags.Static);
+            return defaultInstance == null ? null : defaultInstance.GetValue(null);
+        }
+
         [Fact]
-        public void EveryMessageTypeLoadsItsDescriptorAndRoundTripsItsDefault()
+        public void EveryMessageTypeLoadsItsDescriptorAndRoundTripsEveryField()
         {
             var types = typeof(DeviceInfoCapability).Assembly.GetTypes()
                 .Where(t => t.BaseType != null && t.BaseType.IsGenericType
@@ -146,14 +161,27 @@ namespace Elravo.Common.Descriptor.Tests
             foreach (var type in types)
             {
                 var instance = (IMessage)type.GetProperty("DefaultInstance").GetValue(null);
-                var descriptor = instance.DescriptorForType;
-                Assert.True(descriptor != null, type.FullName + " has no descriptor");
-                Assert.Equal(type.Name, descriptor.Name);
-                var parse = type.GetMethod("ParseFrom", new[] { typeof(byte[]) });
-                if (instance.IsInitialized)
+                Assert.True(instance.DescriptorForType != null, type.FullName + " has no descriptor");
+                Assert.Equal(type.Name, instance.DescriptorForType.Name);
+
+                // Set every singular field and add one item to every repeated field through the builder.
+                var builder = type.GetMethod("CreateBuilder", Type.EmptyTypes).Invoke(null, null);
+                foreach (var method in builder.GetType().GetMethods()
+                             .Where(m => (m.Name.StartsWith("Set") || m.Name.StartsWith("Add")) && !m.Name.StartsWith("AddRange")
+                                         && m.GetParameters().Length == 1 && m.ReturnType == builder.GetType()))
                 {
-                    Assert.Equal(instance, parse.Invoke(null, new object[] { instance.ToByteArray() }));
+                    var value = Sample(method.GetParameters()[0].ParameterType);
+                    if (value != null) method.Invoke(builder, new[] { value });
                 }
+                var message = (IMessage)builder.GetType().GetMethod("BuildPartial").Invoke(builder, null);
+                var data = message.ToByteArray();
+                Assert.True(message.SerializedSize == data.Length, type.FullName + " size");
+
+                var parser = type.GetMethod("CreateBuilder", Type.EmptyTypes).Invoke(null, null);
+                parser.GetType().GetMethod("MergeFrom", new[] { typeof(byte[]) }).Invoke(parser, new object[] { data });
+                var parsed = (IMessage)parser.GetType().GetMethod("BuildPartial").Invoke(parser, null);
+                Assert.True(parsed.UnknownFields.SerializedSize == 0, type.FullName + " read a field it wrote as unknown");
+                Assert.True(message.Equals(parsed), type.FullName + " round trip");
             }
         }
     }

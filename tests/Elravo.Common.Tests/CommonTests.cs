@@ -105,6 +105,9 @@ namespace Elravo.Common.Tests
             var code = ElravoCoreErrorCode.PrintPaperJam;
             Assert.Equal(FunctionCode.Print, code.GetFunctionCode());
             Assert.Equal(MinorCode.PaperJam, code.GetMinorCode());
+            // Success in any spelling carries the success reason that the jobs test for (0xFFFF).
+            Assert.Equal(MinorCode.Success, ElravoCoreErrorCode.SUCCESS.GetMinorCode());
+            Assert.Equal(MinorCode.Success, ElravoCoreErrorCode.FTPSuccess.GetMinorCode());
 
             // The same reason in another function is that function's member; a combination that
             // names no member becomes 0.

@@ -161,8 +161,9 @@ namespace Norvirex.AppDevKit.Print.Tests
 
             await service.StartPrint(Job(Photos(3)), recorder).WaitAsync(System.TimeSpan.FromSeconds(60));
 
-            Assert.True(recorder.Results.Last().State == PrintState.ErrorCancel, string.Join(", ", recorder.Results));
-            Assert.DoesNotContain(recorder.Results, r => r.State == PrintState.Success);
+            // progress of the sheet being drawn may still come in; the outcome is the one non-progress result
+            var outcome = recorder.Results.Where(r => r.State != PrintState.InProcessing).ToList();
+            Assert.True(outcome.Count == 1 && outcome[0].State == PrintState.ErrorCancel, string.Join(", ", recorder.Results));
         }
 
         private static int CountOf(string text, string part)

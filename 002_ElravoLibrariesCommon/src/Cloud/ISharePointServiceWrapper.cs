@@ -28,7 +28,11 @@ namespace Elravo.Libraries.Common.Cloud
         /// <summary>
         /// アプリケーション障害
         /// </summary>
-        Critical = 0x00000008
+        Critical = 0x00000008,
+        NONE = 0x00000000,
+        ERROR = 0x00000010,
+        INFO = 0x00000020,
+        DEBUG = Debug,
     }
 
     public interface ISharePointServiceWrapper

@@ -7,6 +7,10 @@ namespace Elravo.Libraries.Common.Cloud
     {
         OK,
         ERROR,
-        CANCEL
+        CANCEL,
+        Success = OK,
+        Failed = ERROR,
+        Cancel = CANCEL,
+        Canceled = CANCEL,
     }
 }

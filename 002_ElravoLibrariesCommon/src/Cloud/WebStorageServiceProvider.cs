@@ -29,6 +29,7 @@ namespace Elravo.Libraries.Common.Cloud
 			Valid,		// 正常
 			Invalid,	// 異常
 			Canceled,	// キャンセル
+			TokenExpired,
 		}
 
 		/// <summary>

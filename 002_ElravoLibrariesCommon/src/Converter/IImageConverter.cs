@@ -46,5 +46,6 @@ namespace Elravo.Libraries.Common.Converter
     {
         Local,
         Server,
+        LOCALONLY = Local,
     }
 }

@@ -7,5 +7,10 @@ namespace Elravo.Libraries.Common.Device
     {
         ExitByException,
         ExitByTimeout,
+        StageConditionAnd,
+        StageConditionLastOne,
+        OnlyMonitoringStart,
+        Anything,
+        Timeout = ExitByTimeout,
     }
 }

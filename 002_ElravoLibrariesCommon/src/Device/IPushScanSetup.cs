@@ -29,6 +29,11 @@ namespace Elravo.Libraries.Common.Device
     {
         Success,
         Cancel,
-        Error
+        Error,
+        SuccessDepSetting,
+        BadSetting,
+        Failure = Error,
+        FUNCTION_SETTING_SUCCESS = Success,
+        Ok = Success,
     }
 }

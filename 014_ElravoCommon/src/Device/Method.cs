@@ -10,6 +10,11 @@ namespace Elravo.Common.Device
     {
         [XmlEnum(Name = "Off")]        Off = 0,
         [XmlEnum(Name = "AutoCheck")]  AutoCheck = 1,
-        [XmlEnum(Name = "AutoUpdate")] AutoUpdate = 2
+        [XmlEnum(Name = "AutoUpdate")] AutoUpdate = 2,
+        App = 3,
+        BeforeUpdate = 4,
+        Auto = 5,
+        Check = 6,
+        NotSet = 7,
     }
 }

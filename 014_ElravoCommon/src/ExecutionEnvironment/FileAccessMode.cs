@@ -10,6 +10,11 @@ namespace Elravo.Common.ExecutionEnvironment
         /// <summary>読み書き用で開く</summary>
         ReadWrite,
         /// <summary>書き込み用で開く</summary>
-        Write
+        Write,
+        Write_Allow_Sharing,
+        FileRead = Read,
+        FileReadWrite = ReadWrite,
+        FileWrite = Write,
+        ReadAndWrite = ReadWrite,
     }
 }

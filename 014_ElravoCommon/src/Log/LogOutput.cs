@@ -726,6 +726,26 @@ namespace Elravo.Common.Log
         }
 
         /// <summary>
+        /// write log with one or two plain objects in place of the object container
+        /// </summary>
+        static public Task LogWriteAsync(Event logEvent, string message, uint type, ElravoErrorInfo errorInfo, object obj, object obj2 = null,
+            [CallerFilePath] string callerFilePath = "", [CallerMemberName] string callerMethod = "", [CallerLineNumber] int callerLineNumber = 0)
+        {
+            return LogWriteAsync(logEvent, message, type, errorInfo, obj2 == null ? ObjectContainer(obj) : ObjectContainer(obj, obj2),
+                callerFilePath: callerFilePath, callerMethod: callerMethod, callerLineNumber: callerLineNumber);
+        }
+
+        /// <summary>
+        /// write debug log with an event and the objects to output; a leading string is the message
+        /// </summary>
+        public Task WriteAsync(Event logEvent, params object[] objects)
+        {
+            var message = objects?.FirstOrDefault() as string;
+            var rest = message == null ? objects : objects.Skip(1).ToArray();
+            return WriteAsync(logEvent, message ?? string.Empty, TypeDebug, null, rest?.Length > 0 ? rest : null);
+        }
+
+        /// <summary>
         /// write log asynchronously
         /// </summary>
         /// <param name="logEvent">log event flag</param>

@@ -140,3 +140,22 @@ namespace Elravo.Functions.ADK
         Timeout,
     }
 }
+
+namespace Elravo.Functions.ADK
+{
+    /// <summary>What a discovery report says about a device (ADKDiscoverResult.State).</summary>
+    public enum DeviceState
+    {
+        Success,
+        SuccessDeviceStatusUpdated,
+        ErrorDeviceNotFound,
+        ErrorConnectionInterfaceNotFound,
+        ErrorSystemInterfaceAccessFailure,
+        BTCloseState,
+        BTOpenState,
+        // Other spellings (037's discovery reports)
+        Added = Success,
+        Updated = SuccessDeviceStatusUpdated,
+        Lose = ErrorDeviceNotFound,
+    }
+}

@@ -33,6 +33,7 @@ namespace Elravo.Functions.WF
     {
         WaitForConfirm,
         WaitForProcessing,
+        Warning,
     }
 
     /// <summary>State of an item in the QueueManager.</summary>

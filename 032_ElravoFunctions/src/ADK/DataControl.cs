@@ -323,7 +323,7 @@ namespace Elravo.Functions.ADK
             CallerNumber = "000-000-0000";
             UpdatedTime = System.DateTime.Now;
             TotalPageCounts = 1;
-            IsRead = DataControlFaxIsRead.eDataControlFaxIsRead_Read;
+            IsRead = DataControlFaxIsRead.READ;
         }
         /// <summary>
         /// 建構子

@@ -1,6 +1,6 @@
 using System.Threading.Tasks;
 using Elravo.Common.Descriptor.BaseFunc;
-using Elravo.Functions.BaseFunc.CopyProvider;
+using static Elravo.Functions.BaseFunc.CopyProvider;
 
 namespace Elravo.Functions.ADK
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types;
+using static Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types;
 
 namespace Elravo.Functions.ADK
 {

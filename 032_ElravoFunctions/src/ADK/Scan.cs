@@ -94,7 +94,7 @@ namespace Elravo.Functions.ADK
             this.ScanWithDeviceParameters = false;
             this.HasUnsupportedParameters = false;
             this.IsDuplex = false;
-            this.ColorType = ScanColorType.Color;
+            this.ColorType = ScanColorType.COLORTYPE_COLOR;
             this.OutputFileSettings = null;
         }
     }

@@ -6,7 +6,6 @@ using Elravo.Common.DI;
 using Elravo.Common.Error;
 using Elravo.Common.Log;
 using Elravo.Functions.ADK;
-using Elravo.Functions.ADK.ServiceManage;
 using Elravo.Libraries.Common.Util;
 using System;
 using System.Collections.Generic;
@@ -31,7 +30,7 @@ namespace Elravo.Functions.BaseFunc
             this.deviceInfoCapability = deviceInfoCapability;
             // The network flag is true only for a network connection; a null connection or
             // interface counts as not network.
-            adkCopy.InitADKCopy(GetAddress(deviceInfoCapability), deviceInfoCapability?.ConnectionInfo?.Interface == Common.Descriptor.Element.ConnectionType.Nw);
+            adkCopy.InitADKCopy(GetAddress(deviceInfoCapability), deviceInfoCapability?.ConnectionInfo?.Interface == Common.Descriptor.Element.ConnectionType.IPV4_NETWORK);
         }
 
         /// <summary>
@@ -49,9 +48,9 @@ namespace Elravo.Functions.BaseFunc
 
             switch (deviceInfoCapability.ConnectionInfo.Interface)
             {
-                case Common.Descriptor.Element.ConnectionType.Nw:
+                case Common.Descriptor.Element.ConnectionType.IPV4_NETWORK:
                     return deviceInfoCapability.ConnectionInfo.IpAddress;
-                case Common.Descriptor.Element.ConnectionType.Usb:
+                case Common.Descriptor.Element.ConnectionType.USB:
                     IHttpToUsbBridgeService httpToUsbBridgeService = RDI.Resolve<IHttpToUsbBridgeService>();
                     (ElravoCoreErrorCode res, string url) = httpToUsbBridgeService.GetUrl(deviceInfoCapability.ConnectionInfo.VendorId.ToString("x4"), deviceInfoCapability.ConnectionInfo.ProductId.ToString("x4"));
                     if (res == ElravoCoreErrorCode.LibrarySuccess)
@@ -431,7 +430,7 @@ namespace Elravo.Functions.BaseFunc
         /// </summary>
         private bool CheckBridgeConnectionIfNeeded()
         {
-            if (deviceInfoCapability.ConnectionInfo.Interface == ConnectionType.Usb)
+            if (deviceInfoCapability.ConnectionInfo.Interface == ConnectionType.USB)
             {
                 var res = RDI.Resolve<IHttpToUsbBridgeService>().CheckConnection();
                 switch (res)

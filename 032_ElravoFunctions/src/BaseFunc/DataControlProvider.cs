@@ -172,7 +172,7 @@ namespace Elravo.Functions.BaseFunc
                 adkCheckResult = await adkDataControl.BeginSession();
 
                 // モニタリングエラー
-                if (ADKFuncState.Success != adkCheckResult.State)
+                if (BaseFuncState.Complete != adkCheckResult.State)
                 {
                     // The BeginSession failure is wrapped in this command's own ADK result type.
                     // The shared code after the if/else can then read error info from adkResult
@@ -238,12 +238,12 @@ namespace Elravo.Functions.BaseFunc
             finally
             {
                 // プロトコル.セッション終了
-                if (ADKFuncState.Success == adkCheckResult.State)
+                if (BaseFuncState.Complete == adkCheckResult.State)
                 {
                     // EndSession is only paired with a successful BeginSession. A failure here is
                     // only logged and does not change the result that was already returned.
                     adkCheckResult = await adkDataControl.EndSession();
-                    if (ADKFuncState.Success != adkCheckResult.State)
+                    if (BaseFuncState.Complete != adkCheckResult.State)
                     {
                         await LogOnError(adkCheckResult, "EndSession Error");
                     }
@@ -350,7 +350,7 @@ namespace Elravo.Functions.BaseFunc
                 adkCheckResult = await adkDataControl.BeginSession();
 
                 // モニタリングエラー
-                if (ADKFuncState.Success != adkCheckResult.State)
+                if (BaseFuncState.Complete != adkCheckResult.State)
                 {
                     // As with the fax list, the BeginSession failure is wrapped so the final
                     // result can read its error info from adkResult.
@@ -418,10 +418,10 @@ namespace Elravo.Functions.BaseFunc
             finally
             {
                 // プロトコル.セッション終了
-                if (ADKFuncState.Success == adkCheckResult.State)
+                if (BaseFuncState.Complete == adkCheckResult.State)
                 {
                     adkCheckResult = await adkDataControl.EndSession();
-                    if (ADKFuncState.Success != adkCheckResult.State)
+                    if (BaseFuncState.Complete != adkCheckResult.State)
                     {
                         await LogOnError(adkCheckResult, "EndSession Error");
                     }
@@ -601,7 +601,7 @@ namespace Elravo.Functions.BaseFunc
                 adkCheckResult = await adkDataControl.BeginSession();
 
                 // モニタリングエラー
-                if (ADKFuncState.Success != adkCheckResult.State)
+                if (BaseFuncState.Complete != adkCheckResult.State)
                 {
                     adkResult = new ADKDataControlSetFaxReadStateResult(adkCheckResult.ADKFuncStatus, null, adkCheckResult.State, adkCheckResult.Detail);
                     this.SetLastErrorInfo(adkCheckResult.ADKFuncStatus.ElravoErrorInfo.ElravoCoreErrorCode, "DataControlProvider.StartSetFaxReadState BeginSession failed.");
@@ -657,10 +657,10 @@ namespace Elravo.Functions.BaseFunc
             finally
             {
                 // プロトコル.セッション終了
-                if (ADKFuncState.Success == adkCheckResult.State)
+                if (BaseFuncState.Complete == adkCheckResult.State)
                 {
                     adkCheckResult = await adkDataControl.EndSession();
-                    if (ADKFuncState.Success != adkCheckResult.State)
+                    if (BaseFuncState.Complete != adkCheckResult.State)
                     {
                         await LogOnError(adkCheckResult, "EndSession Error");
                     }
@@ -762,7 +762,7 @@ namespace Elravo.Functions.BaseFunc
                 adkCheckResult = await adkDataControl.BeginSession();
 
                 // モニタリングエラー
-                if (ADKFuncState.Success != adkCheckResult.State)
+                if (BaseFuncState.Complete != adkCheckResult.State)
                 {
                     adkResult = new ADKDataControlGetPersonalDialListResult(adkCheckResult.ADKFuncStatus, null, adkCheckResult.State, adkCheckResult.Detail);
                     this.SetLastErrorInfo(adkCheckResult.ADKFuncStatus.ElravoErrorInfo.ElravoCoreErrorCode, "DataControlProvider.StartGetPersonalDialList BeginSession failed.");
@@ -815,10 +815,10 @@ namespace Elravo.Functions.BaseFunc
             finally
             {
                 // プロトコル.セッション終了
-                if (ADKFuncState.Success == adkCheckResult.State)
+                if (BaseFuncState.Complete == adkCheckResult.State)
                 {
                     adkCheckResult = await adkDataControl.EndSession();
-                    if (ADKFuncState.Success != adkCheckResult.State)
+                    if (BaseFuncState.Complete != adkCheckResult.State)
                     {
                         await LogOnError(adkCheckResult, "EndSession Error");
                     }
@@ -871,7 +871,7 @@ namespace Elravo.Functions.BaseFunc
                 adkCheckResult = await adkDataControl.BeginSession();
 
                 // モニタリングエラー
-                if (ADKFuncState.Success != adkCheckResult.State)
+                if (BaseFuncState.Complete != adkCheckResult.State)
                 {
                     adkResult = new ADKDataControlGetGroupDialListResult(adkCheckResult.ADKFuncStatus, null, adkCheckResult.State, adkCheckResult.Detail);
                     this.SetLastErrorInfo(adkCheckResult.ADKFuncStatus.ElravoErrorInfo.ElravoCoreErrorCode, "DataControlProvider.StartGetGroupDialList BeginSession failed.");
@@ -923,10 +923,10 @@ namespace Elravo.Functions.BaseFunc
             finally
             {
                 // プロトコル.セッション終了
-                if (ADKFuncState.Success == adkCheckResult.State)
+                if (BaseFuncState.Complete == adkCheckResult.State)
                 {
                     adkCheckResult = await adkDataControl.EndSession();
-                    if (ADKFuncState.Success != adkCheckResult.State)
+                    if (BaseFuncState.Complete != adkCheckResult.State)
                     {
                         await LogOnError(adkCheckResult, "EndSession Error");
                     }

@@ -23,7 +23,7 @@ namespace Elravo.Functions.BaseFunc
         /// <summary>
         /// function code
         /// </summary>
-        protected override FunctionCode FunctionCode => (FunctionCode)BaseFuncLogEntry.FunctionCode_ESPrint;
+        protected override FunctionCode FunctionCode => FunctionCode.ESPrint;
 
         #endregion Error
 
@@ -75,7 +75,7 @@ namespace Elravo.Functions.BaseFunc
             }
             catch (Exception ex)
             {
-                this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, (FunctionCode)BaseFuncLogEntry.FunctionCode_ESPrint, MajorCode.Invalid, MinorCode.Invalid));
+                this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.ESPrint, MajorCode.Invalid, MinorCode.Invalid));
                 // The constructor cannot await, so the log write is waited on synchronously.
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcException, "ESPrintProvider.Constructor Exception",
                     8,
@@ -115,7 +115,7 @@ namespace Elravo.Functions.BaseFunc
             }
             catch (Exception ex)
             {
-                this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, (FunctionCode)BaseFuncLogEntry.FunctionCode_ESPrint, MajorCode.Invalid, MinorCode.Invalid));
+                this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.ESPrint, MajorCode.Invalid, MinorCode.Invalid));
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcException, "ESPrintProvider.GetPrintCapability Exception",
                 8,
                 this.GetLastErrorInfo()).ConfigureAwait(false);
@@ -152,7 +152,7 @@ namespace Elravo.Functions.BaseFunc
             }
             catch (Exception ex)
             {
-                this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, (FunctionCode)BaseFuncLogEntry.FunctionCode_ESPrint, MajorCode.Invalid, MinorCode.Invalid));
+                this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.ESPrint, MajorCode.Invalid, MinorCode.Invalid));
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcException, "ESPrintProvider.GetPrintArea Exception",
                 8,
                 GetLastErrorInfo()).Wait();
@@ -268,7 +268,7 @@ namespace Elravo.Functions.BaseFunc
                 }
                 catch (Exception ex)
                 {
-                    this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, (FunctionCode)BaseFuncLogEntry.FunctionCode_ESPrint, MajorCode.Invalid, MinorCode.Invalid));
+                    this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.ESPrint, MajorCode.Invalid, MinorCode.Invalid));
                     // The images gathered before the failure are still returned with the Error
                     // state.
                     result = new ESPreviewImagesResult(BaseFuncState.Error, imageList, this.GetLastErrorInfo());
@@ -455,7 +455,7 @@ namespace Elravo.Functions.BaseFunc
                 }
                 catch (Exception ex)
                 {
-                    this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, (FunctionCode)BaseFuncLogEntry.FunctionCode_ESPrint, MajorCode.Invalid, MinorCode.Invalid));
+                    this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.ESPrint, MajorCode.Invalid, MinorCode.Invalid));
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcException, "ESPrintProvider.Cancel Exception",
                         8,
                         this.GetLastErrorInfo()).Wait();

@@ -81,7 +81,7 @@ namespace Elravo.Functions.BaseFunc
         public async Task<PrintCapability> GetPrintCapability()
         {
             await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MethodStart,
-                $"PrintProvider.GetPrintCapability Start", (int) LogOutput.LogLevel.Trace);
+                $"PrintProvider.GetPrintCapability Start", LogOutput.TypeMethodTrace);
             try
             {
                 PrintCapability printCapability = null;
@@ -94,7 +94,7 @@ namespace Elravo.Functions.BaseFunc
                 }).ConfigureAwait(false);
                 SetLastErrorInfo(ElravoCoreErrorCode.Success);
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MethodEnd,
-                    $"PrintProvider.GetPrintCapability End", (int) LogOutput.LogLevel.Trace,
+                    $"PrintProvider.GetPrintCapability End", LogOutput.TypeMethodTrace,
                     GetLastErrorInfo(), LogOutput.ObjectContainer(printCapability));
                 return printCapability;
             }
@@ -102,7 +102,7 @@ namespace Elravo.Functions.BaseFunc
             {
                 SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.PrintProvider));
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception,
-                    $"PrintProvider.GetPrintCapability Exception", (int) LogOutput.LogLevel.Warn, GetLastErrorInfo()).Wait();
+                    $"PrintProvider.GetPrintCapability Exception", LogOutput.TypeCritical, GetLastErrorInfo()).Wait();
                 // On failure, callers get null and must read GetLastErrorInfo for the reason.
                 return null;
             }
@@ -132,7 +132,7 @@ namespace Elravo.Functions.BaseFunc
         public async Task<PrintArea> GetPrintArea(PrintTicket ticket)
         {
             await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MethodStart,
-                $"PrintProvider.GetPrintArea Start", (int) LogOutput.LogLevel.Trace);
+                $"PrintProvider.GetPrintArea Start", LogOutput.TypeMethodTrace);
             try
             {
                 PrintArea printArea = null;
@@ -143,7 +143,7 @@ namespace Elravo.Functions.BaseFunc
                 }).ConfigureAwait(false);
                 SetLastErrorInfo(ElravoCoreErrorCode.Success);
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MethodEnd,
-                    $"PrintProvider.GetPrintArea End", (int) LogOutput.LogLevel.Trace,
+                    $"PrintProvider.GetPrintArea End", LogOutput.TypeMethodTrace,
                     GetLastErrorInfo(), LogOutput.ObjectContainer(printArea));
                 return printArea;
             }
@@ -151,7 +151,7 @@ namespace Elravo.Functions.BaseFunc
             {
                 SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.PrintProvider));
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception,
-                    $"PrintProvider.GetPrintArea Exception", (int) LogOutput.LogLevel.Warn, GetLastErrorInfo()).Wait();
+                    $"PrintProvider.GetPrintArea Exception", LogOutput.TypeCritical, GetLastErrorInfo()).Wait();
                 // On failure, callers get null and must read GetLastErrorInfo for the reason.
                 return null;
             }
@@ -166,7 +166,7 @@ namespace Elravo.Functions.BaseFunc
         {
             // Cancel is synchronous, so its log writes are started but not awaited.
             LogOutput.GetInstance().WriteAsync(LogOutput.Event.MethodStart,
-                $"PrintProvider.Cancel Start", (int) LogOutput.LogLevel.Trace);
+                $"PrintProvider.Cancel Start", LogOutput.TypeMethodTrace);
             // Probing the print lock tells whether a job is running. If TryLock fails, a print or
             // preview job holds it and can be cancelled. If it succeeds, nothing is running, so
             // the lock is released at once and the call reports ProhibitOperation.
@@ -192,7 +192,7 @@ namespace Elravo.Functions.BaseFunc
                         adkPrint.Abort(force);
                         this.SetLastErrorInfo(ElravoCoreErrorCode.SuccessCancel);
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.MethodEnd,
-                            $"PrintProvider.Cancel End", (int) LogOutput.LogLevel.Trace, GetLastErrorInfo(),
+                            $"PrintProvider.Cancel End", LogOutput.TypeMethodTrace, GetLastErrorInfo(),
                             LogOutput.ObjectContainer(true));
                         return true;
                     }
@@ -201,7 +201,7 @@ namespace Elravo.Functions.BaseFunc
                 {
                     this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.PrintProvider));
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception,
-                        $"PrintProvider.Cancel Exception", (int) LogOutput.LogLevel.Warn, GetLastErrorInfo());
+                        $"PrintProvider.Cancel Exception", LogOutput.TypeCritical, GetLastErrorInfo());
                     return false;
                 }
             }
@@ -211,7 +211,7 @@ namespace Elravo.Functions.BaseFunc
             }
             this.SetLastErrorInfo(ElravoCoreErrorCode.ProhibitOperation);
             LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProhibitOperation,
-                $"PrintProvider.Cancel ProhibitOperation", (int) LogOutput.LogLevel.Warn, GetLastErrorInfo(),
+                $"PrintProvider.Cancel ProhibitOperation", LogOutput.TypeCritical, GetLastErrorInfo(),
                 LogOutput.ObjectContainer(false));
             return false;
         }
@@ -245,7 +245,7 @@ namespace Elravo.Functions.BaseFunc
         public async Task<PreviewImagesResult> GetPreviewImages(PrintProviderParam param, Action<BaseFuncStatus> statusCallback, Action<PreviewImageResult> callback)
         {
             await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MethodStart,
-                $"PrintProvider.GetPreviewImages Start", (int) LogOutput.LogLevel.Trace, param: LogOutput.ObjectContainer(param));
+                $"PrintProvider.GetPreviewImages Start", LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(param));
             var previewStatus = BaseFuncState.Error;
             PreviewImagesResult result = null;
             var imageList = new List<PrintPreveiwImage>();
@@ -265,7 +265,7 @@ namespace Elravo.Functions.BaseFunc
                         // The log write finishes before the caller's callback runs, so each log
                         // entry comes before anything the caller does with the status.
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.CallbackStart,
-                            $"PrintProvider.GetPreviewImages StatusCallback", (int)LogOutput.LogLevel.Trace, param: LogOutput.ObjectContainer(status)).Wait();
+                            $"PrintProvider.GetPreviewImages StatusCallback", LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(status)).Wait();
                         statusCallback(status);
                     }, adkPrintPreviewProgress =>
                     {
@@ -306,13 +306,13 @@ namespace Elravo.Functions.BaseFunc
                         var funcStatus = new PreviewImageResult(BaseFuncState.InProgress,
                             adkPrintPreviewProgress.Progress, image);
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.CallbackStart,
-                            $"PrintProvider.GetPreviewImages ProgressCallback", (int) LogOutput.LogLevel.Trace, param: LogOutput.ObjectContainer(funcStatus)).Wait();
+                            $"PrintProvider.GetPreviewImages ProgressCallback", LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(funcStatus)).Wait();
                         callback(funcStatus);
                     });
                     result = new PreviewImagesResult(previewStatus, imageList, printPreviewResult.ADKFuncStatus.ElravoErrorInfo);
                     
                     await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MethodEnd,
-                        $"PrintProvider.GetPreviewImages End", (int) LogOutput.LogLevel.Trace, GetLastErrorInfo(), LogOutput.ObjectContainer(result));
+                        $"PrintProvider.GetPreviewImages End", LogOutput.TypeMethodTrace, GetLastErrorInfo(), LogOutput.ObjectContainer(result));
                 }
                 catch (Exception ex)
                 {
@@ -320,7 +320,7 @@ namespace Elravo.Functions.BaseFunc
                     result = new PreviewImagesResult(BaseFuncState.Error, imageList, this.GetLastErrorInfo());
                     previewStatus = BaseFuncState.Error;
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception,
-                        $"PrintProvider.GetPreviewImages Exception", (int) LogOutput.LogLevel.Warn, GetLastErrorInfo(), LogOutput.ObjectContainer(result)).Wait();
+                        $"PrintProvider.GetPreviewImages Exception", LogOutput.TypeCritical, GetLastErrorInfo(), LogOutput.ObjectContainer(result)).Wait();
                 }
 
                 // The flag is cleared in the same critical section as the release, so the next job
@@ -337,7 +337,7 @@ namespace Elravo.Functions.BaseFunc
             // Rejected calls return a null image list, not an empty one.
             result = new PreviewImagesResult(BaseFuncState.Error, null, this.GetLastErrorInfo());
             await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProhibitOperation,
-                $"PrintProvider.GetPreviewImages ProhibitOperation", (int)LogOutput.LogLevel.Warn, GetLastErrorInfo(), LogOutput.ObjectContainer(result));
+                $"PrintProvider.GetPreviewImages ProhibitOperation", LogOutput.TypeCritical, GetLastErrorInfo(), LogOutput.ObjectContainer(result));
             return result;
         }
 
@@ -351,7 +351,7 @@ namespace Elravo.Functions.BaseFunc
         public async Task<PrintResult> Print(PrintProviderParam param, Action<BaseFuncStatus> statusCallback, Action<PrintProgress> progressCallback)
         {
             await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MethodStart,
-                $"PrintProvider.Print Start", (int) LogOutput.LogLevel.Trace, param:LogOutput.ObjectContainer(param));
+                $"PrintProvider.Print Start", LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(param));
             PrintResult result = null;
             if (_printLockObj.TryLock())
             {
@@ -389,7 +389,7 @@ namespace Elravo.Functions.BaseFunc
                         // The log write finishes before the status is handed to the caller, which
                         // keeps log order in line with the callbacks.
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.CallbackStart,
-                            $"PrintProvider.Print StatusCallback", (int)LogOutput.LogLevel.Trace, param: LogOutput.ObjectContainer(barcode)).Wait();
+                            $"PrintProvider.Print StatusCallback", LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(barcode)).Wait();
                         statusCallback(barcode);
                         
                     }, adkPrintProgress =>
@@ -423,12 +423,12 @@ namespace Elravo.Functions.BaseFunc
                             if (cancelRequested)
                             {
                                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.CallbackStart,
-                                    $"ProgressCallback doesn't send, because Cancel is requested.", (int)LogOutput.LogLevel.Trace, param: LogOutput.ObjectContainer(progress)).Wait();
+                                    $"ProgressCallback doesn't send, because Cancel is requested.", LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(progress)).Wait();
                                 return;
                             }
 
                             LogOutput.GetInstance().WriteAsync(LogOutput.Event.CallbackStart,
-                                $"PrintProvider.Print ProgressCallback", (int)LogOutput.LogLevel.Trace, param: LogOutput.ObjectContainer(progress)).Wait();
+                                $"PrintProvider.Print ProgressCallback", LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(progress)).Wait();
                             progressCallback(progress);
                         }
                     });
@@ -440,14 +440,14 @@ namespace Elravo.Functions.BaseFunc
                         this.SetLastErrorInfo(result.ElravoErrorInfo);
                     }
                     await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MethodEnd,
-                        $"PrintProvider.Print End", (int) LogOutput.LogLevel.Trace, GetLastErrorInfo(), LogOutput.ObjectContainer(result));
+                        $"PrintProvider.Print End", LogOutput.TypeMethodTrace, GetLastErrorInfo(), LogOutput.ObjectContainer(result));
                 }
                 catch (Exception)
                 {
                     this.SetLastErrorInfo(ElravoCoreErrorCode.ProhibitOperation);
                     result = new PrintResult( BaseFuncState.Error, this.GetLastErrorInfo());
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception,
-                        $"PrintProvider.Print Exception", (int) LogOutput.LogLevel.Warn, GetLastErrorInfo(), LogOutput.ObjectContainer(result)).Wait();
+                        $"PrintProvider.Print Exception", LogOutput.TypeCritical, GetLastErrorInfo(), LogOutput.ObjectContainer(result)).Wait();
                 }
                 // This runs on both the success and exception paths, so the lock is always given
                 // back once the lock was taken.
@@ -462,7 +462,7 @@ namespace Elravo.Functions.BaseFunc
             this.SetLastErrorInfo(ElravoCoreErrorCode.ProhibitOperation);
             result = new PrintResult( BaseFuncState.Error, this.GetLastErrorInfo());
             await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProhibitOperation,
-                $"PrintProvider.Print ProhibitOperation", (int) LogOutput.LogLevel.Warn, GetLastErrorInfo(), LogOutput.ObjectContainer(result));
+                $"PrintProvider.Print ProhibitOperation", LogOutput.TypeCritical, GetLastErrorInfo(), LogOutput.ObjectContainer(result));
             return result;
         }
     }

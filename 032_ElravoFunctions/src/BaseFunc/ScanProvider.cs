@@ -429,16 +429,16 @@ namespace Elravo.Functions.BaseFunc
                                     // are never stamped, not even with All.
                                     if (progress.IsBlankPage)
                                     {
-                                        if (param.ScanParam.ScanAdvancedSettings.ImprinterPrintPage == ScanAdvancedOption.Types.PrintPage.FirstPage
+                                        if (param.ScanParam.ScanAdvancedSettings.ImprinterPrintPage == ScanAdvancedOption.Types.PrintPage.FIRST_PAGE_ONLY
                                             && targetPageIndex == progress.PageIndex)
                                         {
                                             // 対象ページが空白ページの場合は次のページを対象にする
                                             targetPageIndex++;
                                         }
                                     }
-                                    else if ((param.ScanParam.ScanAdvancedSettings.ImprinterPrintPage == ScanAdvancedOption.Types.PrintPage.FirstPage
+                                    else if ((param.ScanParam.ScanAdvancedSettings.ImprinterPrintPage == ScanAdvancedOption.Types.PrintPage.FIRST_PAGE_ONLY
                                                 && targetPageIndex == progress.PageIndex)
-                                            || param.ScanParam.ScanAdvancedSettings.ImprinterPrintPage == ScanAdvancedOption.Types.PrintPage.All)
+                                            || param.ScanParam.ScanAdvancedSettings.ImprinterPrintPage == ScanAdvancedOption.Types.PrintPage.ALL_PAGES)
                                     {
                                         try
                                         {
@@ -627,9 +627,9 @@ namespace Elravo.Functions.BaseFunc
                                     // countMergedPage is still the count before this page, so 0
                                     // means merged page 1, and countMergedPage + 1 is the page
                                     // number passed to the imprinter.
-                                    if ((param.ScanParam.ScanAdvancedSettings.ImprinterPrintPage == ScanAdvancedOption.Types.PrintPage.FirstPage
+                                    if ((param.ScanParam.ScanAdvancedSettings.ImprinterPrintPage == ScanAdvancedOption.Types.PrintPage.FIRST_PAGE_ONLY
                                              && countMergedPage == 0)
-                                        || param.ScanParam.ScanAdvancedSettings.ImprinterPrintPage == ScanAdvancedOption.Types.PrintPage.All)
+                                        || param.ScanParam.ScanAdvancedSettings.ImprinterPrintPage == ScanAdvancedOption.Types.PrintPage.ALL_PAGES)
                                     {
                                         try
                                         {
@@ -718,9 +718,9 @@ namespace Elravo.Functions.BaseFunc
 
                         if (needExecuteDigitalImprinter)
                         {
-                            if ((param.ScanParam.ScanAdvancedSettings.ImprinterPrintPage == ScanAdvancedOption.Types.PrintPage.FirstPage
+                            if ((param.ScanParam.ScanAdvancedSettings.ImprinterPrintPage == ScanAdvancedOption.Types.PrintPage.FIRST_PAGE_ONLY
                                      && countMergedPage == 1)
-                                || param.ScanParam.ScanAdvancedSettings.ImprinterPrintPage == ScanAdvancedOption.Types.PrintPage.All)
+                                || param.ScanParam.ScanAdvancedSettings.ImprinterPrintPage == ScanAdvancedOption.Types.PrintPage.ALL_PAGES)
                             {
                                 try
                                 {
@@ -854,7 +854,7 @@ namespace Elravo.Functions.BaseFunc
                 {
                     // 最初のページのみ印字する設定では、読み取り済みのページがあればイメージプリンタを無効にする
                     if (param.ScanParam.HasScanAdvancedSettings && param.ScanParam.ScanAdvancedSettings.Imprinter
-                        && param.ScanParam.ScanAdvancedSettings.ImprinterPrintPage == ScanAdvancedOption.Types.PrintPage.FirstPage)
+                        && param.ScanParam.ScanAdvancedSettings.ImprinterPrintPage == ScanAdvancedOption.Types.PrintPage.FIRST_PAGE_ONLY)
                     {
                         if (System.Linq.Enumerable.Any(pathList, (p) => !string.IsNullOrEmpty(p)))
                         {
@@ -958,8 +958,8 @@ namespace Elravo.Functions.BaseFunc
             // EDA0163 remapped to EDA0006 and EDA0164. The error object is changed in place and
             // the same instance is returned. With no capability it is returned unchanged.
             if (scanCapability != null
-                && (scanCapability.PowerSourcesList.Contains(ScanPowerSource.Battery)
-                    || scanCapability.PowerSourcesList.Contains(ScanPowerSource.UsbBusPower))
+                && (scanCapability.PowerSourcesList.Contains(ScanPowerSource.POWER_SOURCE_BATTERY)
+                    || scanCapability.PowerSourcesList.Contains(ScanPowerSource.POWER_SOURCE_BUS_POWER))
                 && scanCapability.CommandVersion == ScanCommandVersion.Version_1_11)
             {
                 switch (errorInfo.ElravoCoreErrorCode)
@@ -1011,7 +1011,7 @@ namespace Elravo.Functions.BaseFunc
                 // When the device lacks Autorotate but the converter supports it, Autorotate and
                 // the converter's OCR languages are added. This is the case ScanNormalAsync then
                 // handles by rotating through the converter.
-                if (!result.AdvancedFunctionsList.Contains(ScanAdvancedFunction.Autorotate))
+                if (!result.AdvancedFunctionsList.Contains(ScanAdvancedFunction.ADVANCEDFUNC_AUTO_ROTATION))
                 {
                     // 装置が自動回転に対応していない場合、ImageConverterが対応していれば
                     // 自動回転と対応言語を付与する
@@ -1021,7 +1021,7 @@ namespace Elravo.Functions.BaseFunc
                         if (imagePackageCapability?.IsAutoRotateSupported == true)
                         {
                             var builder = result.ToBuilder();
-                            builder.AddAdvancedFunctions(ScanAdvancedFunction.Autorotate);
+                            builder.AddAdvancedFunctions(ScanAdvancedFunction.ADVANCEDFUNC_AUTO_ROTATION);
                             builder.AddRangeAvaliableLanguagesForImageProcessing(imagePackageCapability.supportedOCRLanguages.ToArray());
                             var newResult = builder.Build();
                             result = newResult;

@@ -69,7 +69,7 @@ namespace Elravo.Functions.Device
             //そのため登録されているピンコードが取れなく見えるがそうではなくて一回も登録してない状態を使えないと表現しているだけ
             //それに合わせて、全体的にここも登録されているピンコードの数は見ないことにした（PKG数枠は意味ないため）
             //つまりいきなりGetの処理をコールしてエラーのときに考えるようにするようにした
-            return devInfo.ConnectionInfo.Interface == ConnectionType.Network;
+            return devInfo.ConnectionInfo.Interface == ConnectionType.IPV4_NETWORK;
         }
 
         /// <summary>

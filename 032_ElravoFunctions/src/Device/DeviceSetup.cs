@@ -3,11 +3,8 @@ using System.Threading.Tasks;
 
 using Elravo.Common.Error;
 using Elravo.Common.DI;
-using Elravo.Common.Parameter;
 using Elravo.Common.Descriptor; 
 using Elravo.Common.Descriptor.Device;
-using Elravo.Common.Break.Device;
-using Elravo.Common.Object;
 using Elravo.Common.Log;
 using Elravo.Libraries.Common.Device;
 using Elravo.Functions.BaseFunc;
@@ -92,7 +89,7 @@ namespace Elravo.Functions.Device
             
             try
             {
-                statusCallback(new FunctionSetupStage(SetupStage.Initialized));
+                statusCallback(new FunctionSetupStage(SetupStage.Preparing));
 
                 bool isAlreadySetup = false;
                 
@@ -150,7 +147,7 @@ namespace Elravo.Functions.Device
 
                 // Failed is reported to the caller before the error result is built, so the
                 // callback sees it even if building the result throws.
-                statusCallback(new FunctionSetupStage(SetupStage.Failed));
+                statusCallback(new FunctionSetupStage(SetupStage.Error));
                 
                 // If the constructor failed to resolve the setup service, functionsSetup is null
                 // here and reading DeviceInfo throws out of this catch block.
@@ -202,7 +199,7 @@ namespace Elravo.Functions.Device
 
                 // A failed cancel is reported as a Failed stage and returns false rather than
                 // throwing.
-                statusCallback(new FunctionSetupStage(SetupStage.Failed));
+                statusCallback(new FunctionSetupStage(SetupStage.Error));
 
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", 8, GetLastErrorInfo(), null, "", "", "", 0, 0, thisFilePath, "Cancel", 175).Wait();
             }
@@ -228,7 +225,7 @@ namespace Elravo.Functions.Device
             {
                 SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode.Device, (MajorCode)0, (MinorCode)0));
 
-                statusCallback(new FunctionSetupStage(SetupStage.Failed));
+                statusCallback(new FunctionSetupStage(SetupStage.Error));
 
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", 8, GetLastErrorInfo(), null, "", "", "", 0, 0, thisFilePath, "CancelMonitoring", 197).Wait();
             }

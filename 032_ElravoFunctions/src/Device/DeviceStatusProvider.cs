@@ -365,6 +365,16 @@ namespace Elravo.Functions.Device
 		private ManualResetEventSlim waitFinishEvent = new ManualResetEventSlim(false);
 		private bool disposed;
 		#endregion
+
+		private Task WriteLog(LogOutput.Event logEvent, string message, object[] objects = null)
+		{
+			return LogOutput.GetInstance().WriteAsync(logEvent, message, LogOutput.TypeDebug, null, objects);
+		}
+
+		private Task WriteLog(LogOutput.Event logEvent, ElravoErrorInfo errorInfo)
+		{
+			return LogOutput.GetInstance().WriteAsync(logEvent, string.Empty, LogOutput.TypeDebug, errorInfo);
+		}
     }
 
 	/// <summary>

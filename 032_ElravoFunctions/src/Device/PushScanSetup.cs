@@ -38,15 +38,15 @@ namespace Elravo.Functions.Device
                 {
                     // Wait blocks until the log entry is written, so it exists before Failed is
                     // returned.
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "", LogOutput.NowThreadID, GetLastErrorInfo(), LogOutput.ObjectContainer(deviceInfo, pushScanSettings)).Wait();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "", LogOutput.TypeDebug, GetLastErrorInfo(), LogOutput.ObjectContainer(deviceInfo, pushScanSettings)).Wait();
                 }
                 else
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "Unregister Method", LogOutput.NowThreadID, GetLastErrorInfo(), LogOutput.ObjectContainer(deviceInfo, pushScanSettings)).Wait();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "Unregister Method", LogOutput.TypeDebug, GetLastErrorInfo(), LogOutput.ObjectContainer(deviceInfo, pushScanSettings)).Wait();
                 }
             }
 
-            return PushScanSettingResult.Failed;
+            return PushScanSettingResult.Error;
         }
 
         /// <summary>

@@ -68,22 +68,22 @@ namespace Elravo.Functions.Log
                 dictionary.Add(
                     JalveVikConstant.Device.HasPrint,
                     capability.SupportedFunctionsList.Contains(
-                        DeviceInfoCapability.Types.SupportFunction.Print)
+                        DeviceInfoCapability.Types.SupportFunction.PRINT)
                             .ToString());
                 dictionary.Add(
                     JalveVikConstant.Device.HasScan,
                     capability.SupportedFunctionsList.Contains(
-                        DeviceInfoCapability.Types.SupportFunction.Scan)
+                        DeviceInfoCapability.Types.SupportFunction.SCAN)
                             .ToString());
                 dictionary.Add(
                     JalveVikConstant.Device.HasStatus,
                     capability.SupportedFunctionsList.Contains(
-                        DeviceInfoCapability.Types.SupportFunction.StatusMonitor)
+                        DeviceInfoCapability.Types.SupportFunction.STATUS)
                             .ToString());
                 dictionary.Add(
                     JalveVikConstant.Device.HasFax,
                     capability.SupportedFunctionsList.Contains(
-                        DeviceInfoCapability.Types.SupportFunction.Fax)
+                        DeviceInfoCapability.Types.SupportFunction.FAX)
                             .ToString());
 
                 // Only two values are recorded, "IPP" when the IPP driver flag is set and "V3"
@@ -499,28 +499,28 @@ namespace Elravo.Functions.Log
             var dictionary = new Dictionary<SeparationType, string>
                              {
                                  {
-                                     SeparationType.Off, "Off"
+                                     SeparationType.OFF, "Off"
                                      },
                                  {
-                                     SeparationType.BlankPage,
+                                     SeparationType.BLANK_PAGE,
                                      "BlankPage"
                                      },
                                  {
-                                     SeparationType.PageNumber,
+                                     SeparationType.PAGE_NUMBER,
                                      "PageNumber"
                                      },
                                  {
-                                     SeparationType.ZonalOCR,
+                                     SeparationType.SPLIT_ZONAL_OCR,
                                      "ZonalOCR"
                                      },
                                  {
-                                     SeparationType.Barcode, "Barcode"
+                                     SeparationType.SPLIT_BARCODE, "Barcode"
                                      }
                              };
             // The ContainsKey check keeps values outside the table from throwing
             // KeyNotFoundException.
             return !dictionary.ContainsKey(type)
-                       ? dictionary[SeparationType.Off] : dictionary[type];
+                       ? dictionary[SeparationType.OFF] : dictionary[type];
         }
         #endregion
     }

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using Microsoft.Practices.ObjectBuilder2;
 using Elravo.Common.Base;
 using Elravo.Common.DI;
 using Elravo.Common.Error;
@@ -199,7 +198,7 @@ namespace Elravo.Functions.WF
                     if (savingJob != null)
                     {
                         var type = ((SaveFileToLocalExecutor)savingJob).OutputFileType;
-                        if (type == FileType.MultiPageTiff ||
+                        if (type == FileType.MULTI_TIFF ||
                             type == FileType.MultiPageBmp ||
                             type == FileType.SepTiff ||
                             type == FileType.SepCompTiff)
@@ -465,7 +464,7 @@ namespace Elravo.Functions.WF
                 // configured area list.
                 if (metaSetting.HasIsAutoDiscovery && metaSetting.IsAutoDiscovery)
                 {
-                    var scanBarcodeArea = metaSetting.ScanBarcodeAreaList.FirstOrDefault(x => x.BarcodeType != MetadataBarcodeType.NONE);
+                    var scanBarcodeArea = metaSetting.ScanBarcodeAreaList.FirstOrDefault(x => x.BarcodeType != MetadataBarcodeType.UNKNOWN_TYPE);
                     if (scanBarcodeArea != null)
                     {
                         var settingList = new List<MetadataAreaSetting>();
@@ -483,9 +482,9 @@ namespace Elravo.Functions.WF
                 }
                 // Return inside the lambda only moves on to the next area. New types are joined
                 // with commas, for example "A,B".
-                using_MetadataAreaSettingList.ForEach(x =>
+                using_MetadataAreaSettingList.ToList().ForEach(x =>
                 {
-                    if (x.BarcodeType != MetadataBarcodeType.NONE)
+                    if (x.BarcodeType != MetadataBarcodeType.UNKNOWN_TYPE)
                     {
                         if (!barcodeTypeLis.Contains(x.BarcodeType))
                         {

@@ -123,9 +123,10 @@ namespace Norvirex.AppDevKit.Query2.Device.Network
 			}
 		}
 
+		public Task<FirmwareUpdateSetup> QueryFirmwareUpdateSetup(CancellationToken? token = null) => new FirmUpdateSetupMibCommand().QueryAsync(_Factory, IPAddress, token);
+
 		// The queries below are not in QueryCapabilities, so callers that check it never send them;
 		// a call anyway ends in NotSupportedException (QueryState.ErrorUnavaliableFunction).
-		public Task<FirmwareUpdateSetup> QueryFirmwareUpdateSetup(CancellationToken? token = null) => new FirmUpdateSetupMibCommand().QueryAsync(_Factory, IPAddress, token);
 		public Task<string> QueryMachineInfo(CancellationToken? token = null) => throw new NotSupportedException();
 		public Task<string> QueryErrorHistory(CancellationToken? token = null) => throw new NotSupportedException();
 		public Task<string> QueryErrorHistoryDescription(uint pIndex, CancellationToken? token = null) => throw new NotSupportedException();

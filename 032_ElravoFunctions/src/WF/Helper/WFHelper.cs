@@ -62,7 +62,7 @@ namespace Elravo.Functions.WF.Helper
       {
         // Opened in CreateNew mode with write access; the message is written whole before the
         // stream is disposed.
-        using (var stream = await RDI.Resolve<IFileIO>().GetFileStream(fileName, FileOpenMode.CreateNew, FileAccessMode.Write).ConfigureAwait(false))
+        using (var stream = await RDI.Resolve<IFileIO>().GetFileStream(fileName, FileOpenMode.Create, FileAccessMode.Write).ConfigureAwait(false))
         {
           workflow.WriteTo(stream);
         }

@@ -26,6 +26,11 @@ namespace Elravo.Functions.WF.Job
         {
         }
 
+        protected override JobRequiredDataInfo DoGetJobRequiredDataInfo(WorkflowData workflowData)
+        {
+            return new JobRequiredDataInfo();
+        }
+
         protected override async Task<bool> DoPreExecute(WorkflowData workflowData)
         {
             return await Task<bool>.Run(

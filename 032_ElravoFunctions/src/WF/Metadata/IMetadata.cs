@@ -35,6 +35,7 @@ namespace Elravo.Functions.WF.Metadata
         EmailServerSettingInfo,
         StartCount,
         MultiPageFile, //Pdfとそれ以外を選択してメール送信しているときのログ。
+        CcCounter,
     }
 
     /// <summary>

@@ -9,6 +9,13 @@ namespace Norvirex.AppDevKit.Common
         NAMEPLATEFW_5LINES,
         NAMEPLATEFW_16LINES,
         NAMEPLATEFW_32LINES,
-        AXX
+        AXX,
+        BolAuthPanelTypeNone,
+        BolAuthPanelTypeCopyNegLogout,
+        BolAuthPanelTypeCopyLogout,
+        BolAuthPanelTypeScanNegLogout,
+        BolAuthPanelTypeScanLogout,
+        BolAuthPanelTypeFaxNegLogout,
+        BolAuthPanelTypeFaxLogout
     }
 }

@@ -34,7 +34,9 @@ namespace Norvirex.AppDevKit.Common
         public enum DeviceState
         {
             IDLE,
-            BUSY
+            BUSY,
+            Unknown,
+            NotConnected
         }
 
         public DeviceInfo()

@@ -5,6 +5,9 @@ namespace Norvirex.AppDevKit.Common
     {
         NONE,
         TALC,
-        K4
+        K4,
+        Mfp,
+        Single,
+        Color
     }
 }

@@ -62,7 +62,7 @@ namespace Norvirex.Common.DeviceControl
                 {
                     // An SNMPv1 agent refuses the whole request for one unknown object: that object
                     // is answered as absent and the rest are asked again.
-                    var index = FindErrorIndex(request, result);
+                    var index = result.ErrorIndex - 1;
                     var missing = index >= 0 && index < owners.Count ? owners[index] : batch[0];
                     missing.Evaluate(result, new List<KeyValuePair<BrMIB, BrAsn1Object>>());
                     batch.Remove(missing);
@@ -77,11 +77,6 @@ namespace Norvirex.Common.DeviceControl
                 }
                 return;
             }
-        }
-
-        private static int FindErrorIndex(BrSnmpRequest request, BrSnmpResult result)
-        {
-            return result.ErrorIndex - 1;
         }
 
         private void EvaluateTable(MIBQueryObject table, int timeout, int retry)

@@ -6,15 +6,14 @@ using System.Runtime.CompilerServices;
 namespace Norvirex.Common.Util
 {
     /// <summary>
-    /// Every entry goes to the delegate set by Injector (level, event, message, data, member,
-    /// file, line); with none set, entries go to Trace.
+    /// Every entry goes to the delegate set by Injector (level, event, message, data, caller file,
+    /// caller member, caller line); with none set, entries go to Trace.
     /// </summary>
     public static class ADKLogger
     {
         public enum LogLevel
         {
             Error,
-            Warning,
             Info,
             Debug,
             Verbose
@@ -46,7 +45,7 @@ namespace Norvirex.Common.Util
             var logger = _logger;
             if (logger != null)
             {
-                logger((int)level, (int)logEvent, message, values, member, file, line);
+                logger((int)level, (int)logEvent, message, values, file, member, line);
             }
             else
             {

@@ -6,7 +6,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Google.ProtocolBuffers;
-using Elravo.Common.Descriptor.Base;
 using Elravo.Common.Descriptor.Converter;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Descriptor.element;

@@ -1,12 +1,9 @@
 using System;
 using System.Threading;
 using Elravo.Common.DI;
-using Elravo.Common.Descriptor.Error;
 using Elravo.Common.Error;
 using Elravo.Common.Util;
 using Elravo.Functions.WF.Metadata;
-using Elravo.Functions.WF.Util;
-using Elravo.Libraries.Common.File;
 using Elravo.Libraries.Common.Util;
 using pb = global::Google.ProtocolBuffers;
 

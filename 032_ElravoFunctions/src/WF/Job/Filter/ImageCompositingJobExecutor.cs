@@ -3,7 +3,6 @@ using Google.ProtocolBuffers;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using Elravo.Common.Descriptor.Base;
 using Elravo.Common.Descriptor.Editor;
 using Elravo.Common.Descriptor.Workflow;
 using Elravo.Common.DI;

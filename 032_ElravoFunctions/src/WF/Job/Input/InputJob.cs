@@ -6,7 +6,6 @@ using Elravo.Common.Descriptor;
 using Elravo.Common.Descriptor.Workflow;
 using Elravo.Common.Error;
 using Elravo.Common.ExecutionEnvironment;
-using Elravo.Common.StructuredFile;
 using Elravo.Common.Util;
 using Elravo.Functions.WF.Metadata;
 namespace Elravo.Functions.WF.Job.Input

@@ -1,6 +1,5 @@
 using Google.ProtocolBuffers;
 
-using Microsoft.Practices.ObjectBuilder2;
 
 using Elravo.Common.DI;
 using Elravo.Common.Descriptor.Application;
@@ -53,7 +52,7 @@ namespace Elravo.Functions.WF.Job.Input
             STDMIME.PNG
         };
 
-        public override IEnumerable<(string key, string value)> GetJobLogs(string prefix)
+        public override IEnumerable<(string, string)> GetJobLogs(string prefix)
         {
             // GetJobLogs is an iterator, so this call and the parameter build run only when
             // enumeration starts.
@@ -151,7 +150,7 @@ namespace Elravo.Functions.WF.Job.Input
                 try
                 {
                     // TwoInOne処理の確認用の情報を取得
-                    var IsDeviceBarcodeUtilitySupported = scanCapability?.AdvancedFunctionsList.Contains(ScanAdvancedFunction.TwoinoneSeparationBarcode) ?? false;
+                    var IsDeviceBarcodeUtilitySupported = scanCapability?.AdvancedFunctionsList.Contains(ScanAdvancedFunction.ADVANCEDFUNC_BARCODE_UTILITY_SUPPORT) ?? false;
 
                     // The provider is exposed before the cancel check, so a cancel requested from
                     // here on reaches the running scan.
@@ -165,7 +164,7 @@ namespace Elravo.Functions.WF.Job.Input
                     // The scan counts as a pull workflow only for duplex scans that are neither
                     // plastic-card nor two-in-one. In this mode ScanDetail is added once for the
                     // whole job.
-                    var isPullworkflow = param.ScanParam.Duplex != Duplex.Simplex && !(param.ScanParam?.ScanAdvancedSettings?.PlasticCardFlag == true || param.ScanParam?.ScanAdvancedSettings?.ElravoTwoinoneFlag == true);
+                    var isPullworkflow = param.ScanParam.Duplex != Duplex.SIMPLEX && !(param.ScanParam?.ScanAdvancedSettings?.PlasticCardFlag == true || param.ScanParam?.ScanAdvancedSettings?.ElravoTwoinoneFlag == true);
                     var cmpTo2 = param.ScanParam?.ScanAdvancedSettings?.Completion1To2 == true;
                     workflowData.Metadata.Add(MetadataKey.ScanDetail, ScanDetail.SerializeToJson(new ScanDetail(isPullworkflow, cmpTo2)));
 
@@ -209,7 +208,7 @@ namespace Elravo.Functions.WF.Job.Input
                             // Blank pages are never inverted. The call blocks on Result, so the
                             // page is handed on only after conversion finishes. The returned value
                             // is discarded.
-                            if ((!scanCallbackResult.IsBlankPage) && scanProviderParam.ScanParam?.ScanColorType == ScanColorType.BlackAndWhite && scanProviderParam.ScanParam?.ScanAdvancedSettings?.BlackWhiteInversion == true)
+                            if ((!scanCallbackResult.IsBlankPage) && scanProviderParam.ScanParam?.ScanColorType == ScanColorType.COLORTYPE_BLACK_AND_WHITE && scanProviderParam.ScanParam?.ScanAdvancedSettings?.BlackWhiteInversion == true)
                             {   //白黒の場合（二値画像ファイルを白黒反転させる）
 
                                 _ = RDI.Resolve<IImageConverter>()
@@ -387,7 +386,7 @@ namespace Elravo.Functions.WF.Job.Input
                                             var pdfOption = pushScanInfo.FileSettings.PdfOption.ToBuilder();
                                             pdfOption.SetSearchable(false);
                                             pushScan.SetPdfOption(pdfOption.Build());
-                                            pushScan.SetFileType(FileType.Pdf);
+                                            pushScan.SetFileType(FileType.PDF);
                                             pushScanInfo.FileSettings = pushScan.Build();
                                             break;
                                     }
@@ -518,7 +517,7 @@ namespace Elravo.Functions.WF.Job.Input
                 try
                 {
                     // TwoInOne処理の確認用の情報を取得
-                    var IsDeviceBarcodeUtilitySupported = scanCapability?.AdvancedFunctionsList.Contains(ScanAdvancedFunction.TwoinoneSeparationBarcode) ?? false;
+                    var IsDeviceBarcodeUtilitySupported = scanCapability?.AdvancedFunctionsList.Contains(ScanAdvancedFunction.ADVANCEDFUNC_BARCODE_UTILITY_SUPPORT) ?? false;
 
                     lock (lockObj)
                     {
@@ -578,7 +577,7 @@ namespace Elravo.Functions.WF.Job.Input
                             //白黒 2値画像ファイルを白黒反転指定がある場合
                             bool isWhiteRev = false;
                             // 自動送りでスキャンした場合
-                            if ((scanCallbackResult?.PushScanInformation?.IsDuplex == true) || scanProviderParam.ScanParam.Duplex != Duplex.Simplex)
+                            if ((scanCallbackResult?.PushScanInformation?.IsDuplex == true) || scanProviderParam.ScanParam.Duplex != Duplex.SIMPLEX)
                             {
                                 isWhiteRev = true;
                             }
@@ -595,7 +594,7 @@ namespace Elravo.Functions.WF.Job.Input
                             }
 
                             // 白黒 2値画像ファイルを白黒反転指定がある場合
-                            if (!scanCallbackResult.IsBlankPage && scanProviderParam.ScanParam?.ScanColorType == ScanColorType.BlackAndWhite &&
+                            if (!scanCallbackResult.IsBlankPage && scanProviderParam.ScanParam?.ScanColorType == ScanColorType.COLORTYPE_BLACK_AND_WHITE &&
                                 scanProviderParam.ScanParam?.ScanAdvancedSettings?.BlackWhiteInversion == true)
                             {
                                 _ = RDI.Resolve<IImageConverter>()
@@ -716,7 +715,7 @@ namespace Elravo.Functions.WF.Job.Input
                                                 var pdfOption = pushScanInfo.FileSettings.PdfOption.ToBuilder();
                                                 pdfOption.SetSearchable(false);
                                                 pushScan.SetPdfOption(pdfOption.Build());
-                                                pushScan.SetFileType(FileType.Pdf);
+                                                pushScan.SetFileType(FileType.PDF);
                                                 pushScanInfo.FileSettings = pushScan.Build();
                                                 break;
                                             default:

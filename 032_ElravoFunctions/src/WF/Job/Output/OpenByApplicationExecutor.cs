@@ -6,9 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Elravo.Common.ExecutionEnvironment;
 using Elravo.Libraries.Common.Util;
-using Elravo.Common.File;
 using Elravo.Common.DI;
-using Elravo.Common.File.MIMEType;
 using Elravo.Functions.Log;
 using Elravo.Common.Error;
 using Elravo.Functions.WF.Metadata;
@@ -101,7 +99,7 @@ namespace Elravo.Functions.WF.Job.Output
           // Device parameters override the configured type, and Pdf_I is treated as Pdf. DoExecute
           // repeats this mapping, and both must stay identical so the data decision matches the
           // settings used to open the files.
-          targetFileType = pushScanInfo.FileSettings.FileType == FileType.Pdf_I ? FileType.Pdf : pushScanInfo.FileSettings.FileType;
+          targetFileType = pushScanInfo.FileSettings.FileType == FileType.Pdf_I ? FileType.PDF : pushScanInfo.FileSettings.FileType;
         }
       }
       // Set Output File Type
@@ -113,7 +111,7 @@ namespace Elravo.Functions.WF.Job.Output
       if (fileSaveSettings != null)
       {
         // Unsplit Tiff_I and Pdf_I_A outputs need all pages together before the job runs.
-        if (fileSaveSettings.FileTypeOption == FileType.Tiff_I || fileSaveSettings.FileTypeOption == FileType.Pdf_I_A)
+        if (fileSaveSettings.FileTypeOption == FileType.Tiff_I || fileSaveSettings.FileTypeOption == FileType.PDFA)
         {
           if (!fileSaveSettings.SplitOption.Enabled)
           {
@@ -148,7 +146,7 @@ namespace Elravo.Functions.WF.Job.Output
             var pushScanInfo = PushScanInfo.DeserializeFromJson(workflowData.Metadata.GetValue(MetadataKey.PushScanInfo));
             if (pushScanInfo.ScanWithDeviceParameters == true)
             {
-              targetFileType = pushScanInfo.FileSettings.FileType == FileType.Pdf_I ? FileType.Pdf : pushScanInfo.FileSettings.FileType;
+              targetFileType = pushScanInfo.FileSettings.FileType == FileType.Pdf_I ? FileType.PDF : pushScanInfo.FileSettings.FileType;
             }
           }
 

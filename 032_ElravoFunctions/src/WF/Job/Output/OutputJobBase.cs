@@ -2,12 +2,9 @@ using Google.ProtocolBuffers;
 using System;
 using Elravo.Functions.WF.Job;
 using System.Threading;
-using Microsoft.Practices.Unity.Utility;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Util;
 using Elravo.Common.Error;
-using Elravo.Functions.WF.Context.Node;
-using Elravo.Common.File;
 
 namespace Elravo.Functions.WF.Job.Output
 {

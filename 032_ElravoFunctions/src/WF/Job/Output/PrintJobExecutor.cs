@@ -62,22 +62,22 @@ namespace Elravo.Functions.WF.Job.Output
             var layout = new JobRequiredDataInfo();
             switch (param.PrintParam.DefaultTicket.LayoutType)
 		    {
-			    case LayoutType.LAYOUT_ONE_IN_TWO:
+			    case LayoutType.L1TO2:
                     layout.DataType = JobRequiredDataInfo.JobDataExecutionType.DataCountSpecified;
 				    layout.RequiredDataCount = 2;
 				    break;
 
-			    case LayoutType.LAYOUT_ONE_IN_FOUR:
+			    case LayoutType.L1TO4:
                     layout.DataType = JobRequiredDataInfo.JobDataExecutionType.DataCountSpecified;
 				    layout.RequiredDataCount = 4;
 				    break;
 
-			    case LayoutType.LAYOUT_ONE_IN_NINE:
+			    case LayoutType.L1TO9:
                     layout.DataType = JobRequiredDataInfo.JobDataExecutionType.DataCountSpecified;
 				    layout.RequiredDataCount = 9;
 				    break;
 
-                case LayoutType.LAYOUT_ONE_IN_SIXTEEN:
+                case LayoutType.L1TO16:
                     layout.DataType = JobRequiredDataInfo.JobDataExecutionType.DataCountSpecified;
 				    layout.RequiredDataCount = 16;
 				    break;
@@ -189,7 +189,7 @@ namespace Elravo.Functions.WF.Job.Output
                     {
                         this.duringExecutionProvider = null;
                     }
-                    if (result.BaseFuncState == BaseFuncStatus.Normal)
+                    if (result.BaseFuncState == BaseFuncState.Complete)
                     {
                         return true;
                     }

@@ -3,8 +3,6 @@ using Elravo.Common.DI;
 using Elravo.Common.Descriptor.Application;
 using Elravo.Common.Descriptor.Converter;
 using Elravo.Common.Descriptor.Element;
-using Elravo.Common.Descriptor.Job;
-using Elravo.Functions.WF.Job.Execute;
 using Elravo.Functions.WF.Metadata;
 using Elravo.Libraries.Common.Util;
 using System;
@@ -166,11 +164,11 @@ namespace Elravo.Functions.WF.Job.Output
                                 // all, is saved uncompressed.
                                 switch (pushScanInfo?.FileSettings?.TiffCompressionType ?? null)
                                 {
-                                    case TiffCompressionType.TIFF_COMPRESSION_G4:
-                                        subBuilderFSS.SetTiffCompressionType(TiffCompressionType.TIFF_COMPRESSION_G4);
+                                    case TiffCompressionType.G4:
+                                        subBuilderFSS.SetTiffCompressionType(TiffCompressionType.G4);
                                         break;
-                                    case TiffCompressionType.TIFF_COMPRESSION_LZW_WITH_HORIZONTAL_DIFERENCING:
-                                        subBuilderFSS.SetTiffCompressionType(TiffCompressionType.TIFF_COMPRESSION_LZW_WITH_HORIZONTAL_DIFERENCING);
+                                    case TiffCompressionType.LZW:
+                                        subBuilderFSS.SetTiffCompressionType(TiffCompressionType.LZW);
                                         break;
                                     default:
                                         subBuilderFSS.SetTiffCompressionType(TiffCompressionType.TIFF_COMPRESSION_NONE);
@@ -191,11 +189,11 @@ namespace Elravo.Functions.WF.Job.Output
                     {
                         // Filenames are updated only for SaveOnly. The negation of the same test
                         // is passed to the conversion parameters.
-                        bool shouldUpdateFilename = this.param.FileActionSetting.FileActionType == FileActionSetting.Types.FileActionType.SaveOnly;
+                        bool shouldUpdateFilename = this.param.FileActionSetting.FileActionType == FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL;
 
                         _ = this.imageConverter.GetCapability().Result;
 
-                        ImageFormatConvertParam imageFormatConvertParam = SaveFileToLocalExecutor.GetImageFormatConvertParam(fileActionParam, workflowData.ImageInfoList, pushScanInfo?.FileSettings, this.WorkflowMetadata.DateTime, workflowData, shouldUpdateFilename, param.FileActionSetting.ShouldOverwrite, this.param.FileActionSetting.FileActionType != FileActionSetting.Types.FileActionType.SaveOnly, true);
+                        ImageFormatConvertParam imageFormatConvertParam = SaveFileToLocalExecutor.GetImageFormatConvertParam(fileActionParam, workflowData.ImageInfoList, pushScanInfo?.FileSettings, this.WorkflowMetadata.DateTime, workflowData, shouldUpdateFilename, param.FileActionSetting.ShouldOverwrite, this.param.FileActionSetting.FileActionType != FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL, true);
 
                         excuteResult = this.SaveImages(workflowData, imageFormatConvertParam);
                         // In sequential PDF conversion, each chunk except the last returns here,

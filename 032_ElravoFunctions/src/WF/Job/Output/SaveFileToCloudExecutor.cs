@@ -117,7 +117,7 @@ namespace Elravo.Functions.WF.Job.Output
       /// <summary>
       /// Get Job Logs.
       /// </summary>
-      public override IEnumerable<(string name, string value)> GetJobLogs(string prefix)
+      public override IEnumerable<(string, string)> GetJobLogs(string prefix)
       {
          var details = JalveVikUtil.CreateScanToCloudDictionary(param);
          var contents = JalveVikUtil.CreateFileActionTypeDictionary(prefix, JalveVikConstant.FileAction.ActionType.ScanToCloud);
@@ -204,7 +204,7 @@ namespace Elravo.Functions.WF.Job.Output
             case WebStorageServiceProvider.ValidateTokenResult.Valid:
                return true;
             // An invalid token is reported as a cancel, and no sign-in is attempted.
-            case WebStorageServiceProvider.ValidateTokenResult.InvalidToken:
+            case WebStorageServiceProvider.ValidateTokenResult.Invalid:
                throw new ElravoCoreException(ElravoCoreErrorCode
                   .SaveFileToCloud_Cancelled);
             case WebStorageServiceProvider.ValidateTokenResult.TokenExpired:

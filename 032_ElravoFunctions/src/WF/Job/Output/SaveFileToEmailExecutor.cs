@@ -50,7 +50,7 @@ namespace Elravo.Functions.WF.Job.Output
             }
             // The Outlook provider is given only the refresh and access tokens from the settings;
             // the server address, port and credentials go to the SMTP provider only.
-            _outlookProvider = new OutlookEmailServiceProvider(new OutLookServiceinfo(Common.Descriptor.Element.CloudServiceType.Outlook, string.Empty, _emailServerSettingInfo.RefreshToken, _emailServerSettingInfo.AccessToken, false));
+            _outlookProvider = new OutlookEmailServiceProvider(new OutLookServiceinfo(Common.Descriptor.Element.CloudServiceType.OUTLOOK, string.Empty, _emailServerSettingInfo.RefreshToken, _emailServerSettingInfo.AccessToken, false));
             _smtpServerProvider = new SMTPEmailServiceProvider(new EmailServerInfo(_emailServerSettingInfo.Type, _emailServerSettingInfo.Address, _emailServerSettingInfo.Port, _emailServerSettingInfo.UserName, _emailServerSettingInfo.Password, _emailServerSettingInfo.ShouldUseAuth, _emailServerSettingInfo.ShouldUseCertificate, _emailServerSettingInfo.RefreshToken));
         }
 
@@ -64,7 +64,7 @@ namespace Elravo.Functions.WF.Job.Output
             disposed = true;
         }
 
-        public override IEnumerable<(string prefix, string key)> GetJobLogs(string prefix)
+        public override IEnumerable<(string, string)> GetJobLogs(string prefix)
         {
             foreach (var pair in JalveVikUtil.CreateFileActionTypeDictionary(prefix, JalveVikConstant.FileAction.ActionType.ScanToSendMail))
             {
@@ -72,7 +72,7 @@ namespace Elravo.Functions.WF.Job.Output
             }
         }
 
-        public override JobKind JobKind => JobKind.SendToEmail;
+        public override JobKind JobKind => JobKind.SaveFileToEmail;
         protected override FunctionCode FunctionCode => FunctionCode.SaveFileToEmailExecutor;
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace Elravo.Functions.WF.Job.Output
 
             // Every server type except Outlook goes through the SMTP provider, so any new cloud
             // type also falls through to SMTP unless it is added here.
-            var emailServiceProvider = (_emailServerSettingInfo.Type != Common.Descriptor.Application.EmailServerSetting.Types.SendToEmailType.Outlook) ? (IEmailServiceProvider)_smtpServerProvider : (IEmailServiceProvider)_outlookProvider;
+            var emailServiceProvider = (_emailServerSettingInfo.Type != Common.Descriptor.Application.EmailServerSetting.Types.SendToEmailType.OUTLOOK) ? (IEmailServiceProvider)_smtpServerProvider : (IEmailServiceProvider)_outlookProvider;
             var functionResult = await emailServiceProvider.SendEmail(
                 emailMessageParam.FromAddress,
                 emailMessageParam.ToList.ToArray(),

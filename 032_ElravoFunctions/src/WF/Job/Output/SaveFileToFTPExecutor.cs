@@ -71,7 +71,7 @@ namespace Elravo.Functions.WF.Job.Output
         /// </summary>
         /// <param name="prefix">The prefix</param>
         /// <returns>The job log</returns>
-        public override IEnumerable<(string key, string value)> GetJobLogs(string prefix)
+        public override IEnumerable<(string, string)> GetJobLogs(string prefix)
         {
             var fileActionTypeDict = JalveVikUtil.CreateFileActionTypeDictionary(prefix, JalveVikConstant.FileAction.ActionType.ScanToFTPSFTP);
             foreach (var kvp in fileActionTypeDict)
@@ -151,13 +151,13 @@ namespace Elravo.Functions.WF.Job.Output
             // 檢查是否已經取消
             if (cancellationTokenSourceForPreExecute.IsCancellationRequested)
             {
-                throw new ElravoCoreException(ErrorCode.Job_SaveToFTP_Job_Is_Cancelled);
+                throw new ElravoCoreException(ElravoCoreErrorCode.Job_SaveToFTP_Job_Is_Cancelled);
             }
 
             // 檢查FTP伺服器設定
             if (!this.IsFTPServerSetCompleted)
             {
-                throw new ElravoCoreException(ErrorCode.Job_SaveToFTP_FunctionErrorForFTPServerNotSet);
+                throw new ElravoCoreException(ElravoCoreErrorCode.Job_SaveToFTP_FunctionErrorForFTPServerNotSet);
             }
 
             // 簡易測試
@@ -167,7 +167,7 @@ namespace Elravo.Functions.WF.Job.Output
             // other value is rethrown with the provider's exception, code and description. The
             // null-conditional only guards the comparison, since a null provider also compares
             // unequal and then fails on the throw.
-            if (_provider?.GetLastErrorInfo().ElravoCoreErrorCode.GetMinorCode() != 0xffff) throw new ElravoCoreException(_provider.LastErrorInfo.Exception, _provider.LastErrorInfo.ElravoCoreErrorCode, _provider.LastErrorInfo.Description);
+            if (_provider?.GetLastErrorInfo().ElravoCoreErrorCode.GetMinorCode() != (MinorCode)0xffff) throw new ElravoCoreException(_provider.LastErrorInfo.Exception, _provider.LastErrorInfo.ElravoCoreErrorCode, _provider.LastErrorInfo.Description);
 
             return await Task.Run(() => true);
         }
@@ -183,7 +183,7 @@ namespace Elravo.Functions.WF.Job.Output
                 // The outer token is cancelled, so the execute token is cancelled as well,
                 // stopping any provider work that might still watch it.
                 this.cancellationTokenSourceForExecute.Cancel();
-                throw new ElravoCoreException(ErrorCode.Job_SaveToFTP_Job_Is_Cancelled);
+                throw new ElravoCoreException(ElravoCoreErrorCode.Job_SaveToFTP_Job_Is_Cancelled);
             }
 
             // 參數
@@ -218,7 +218,7 @@ namespace Elravo.Functions.WF.Job.Output
                 .ConfigureAwait(false));
             // The upload reports failure through the provider's last error info rather than by
             // throwing, so it must be checked before moving on to the index files.
-            if (_provider?.GetLastErrorInfo().ElravoCoreErrorCode.GetMinorCode() != 0xffff) throw new ElravoCoreException(_provider.LastErrorInfo.Exception, _provider.LastErrorInfo.ElravoCoreErrorCode, _provider.LastErrorInfo.Description);
+            if (_provider?.GetLastErrorInfo().ElravoCoreErrorCode.GetMinorCode() != (MinorCode)0xffff) throw new ElravoCoreException(_provider.LastErrorInfo.Exception, _provider.LastErrorInfo.ElravoCoreErrorCode, _provider.LastErrorInfo.Description);
 
             // 如果有設定IndexSetting
             if (indexfileList.Count > 0 && !cts.IsCancellationRequested)
@@ -236,7 +236,7 @@ namespace Elravo.Functions.WF.Job.Output
             }
             // This check runs even when the index upload is skipped; it then sees the same error
             // info already checked after the image upload.
-            if (_provider?.GetLastErrorInfo().ElravoCoreErrorCode.GetMinorCode() != 0xffff) throw new ElravoCoreException(_provider.LastErrorInfo.Exception, _provider.LastErrorInfo.ElravoCoreErrorCode, _provider.LastErrorInfo.Description);
+            if (_provider?.GetLastErrorInfo().ElravoCoreErrorCode.GetMinorCode() != (MinorCode)0xffff) throw new ElravoCoreException(_provider.LastErrorInfo.Exception, _provider.LastErrorInfo.ElravoCoreErrorCode, _provider.LastErrorInfo.Description);
 
             // 記數器
             if (workflowData.ContainsCcCounter && RDI.IsRegistered<ICcCounterService>())

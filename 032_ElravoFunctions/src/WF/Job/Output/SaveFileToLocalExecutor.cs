@@ -99,12 +99,12 @@ namespace Elravo.Functions.WF.Job.Output
 			var info = new JobRequiredDataInfo();
 			info.OutputFileType = this.currentFileActionParam.FileSaveSetting.FileTypeOption;
 			switch (outputFileParam.FileSaveSetting.FileTypeOption) {
-				case FileType.Tiff:
-				case FileType.MultiTiff:
-				case FileType.Pdf:
+				case FileType.TIFF:
+				case FileType.MULTI_TIFF:
+				case FileType.PDF:
 				case FileType.FullTextPdf:
-					if (((outputFileParam.FileSaveSetting.FileTypeOption == FileType.Pdf || outputFileParam.FileSaveSetting.FileTypeOption == FileType.FullTextPdf)
-						&& ((workflowData.SeparationSetting == null) || (workflowData.SeparationSetting?.Type == SeparationType.NONE)))) {
+					if (((outputFileParam.FileSaveSetting.FileTypeOption == FileType.PDF || outputFileParam.FileSaveSetting.FileTypeOption == FileType.FullTextPdf)
+						&& ((workflowData.SeparationSetting == null) || (workflowData.SeparationSetting?.Type == SeparationType.OFF)))) {
 						info.DataType = JobRequiredDataInfo.JobDataExecutionType.SequentialDataConditions;
 					}
 					else {
@@ -113,9 +113,9 @@ namespace Elravo.Functions.WF.Job.Output
 						info.CountBlankPageAsRequiredData = true;
 					}
 					break;
-				case FileType.Html:
-				case FileType.Rtf:
-				case FileType.Txt:
+				case FileType.HTML:
+				case FileType.RTF:
+				case FileType.TXT:
 					info.DataType = JobRequiredDataInfo.JobDataExecutionType.AllDataRequired;
 					info.RequiredDataCount = int.MaxValue;
 					info.CountBlankPageAsRequiredData = false;
@@ -133,9 +133,9 @@ namespace Elravo.Functions.WF.Job.Output
 		internal static Tuple<int, bool> CalcRequiredDataInfo(WorkflowData workflowData, FileSaveSplit splitOption)
 		{
 			switch (splitOption.Type) {
-				case FileSaveSplit.Types.SplitType.PagesPerFile:
+				case FileSaveSplit.Types.SplitType.PagesCountSpecified:
 					return Tuple.Create(splitOption.PagesCount, false);
-				case FileSaveSplit.Types.SplitType.DocumentsPerFile:
+				case FileSaveSplit.Types.SplitType.DocumentsCountSpecified:
 					if (workflowData.Metadata.ContainsKey(MetadataKey.ScanDetail)) {
 						var scanDetail = ScanDetail.DeserializeFromJson(workflowData.Metadata.GetValue(MetadataKey.ScanDetail));
 						if (scanDetail?.IsDuplex == true) {
@@ -183,7 +183,7 @@ namespace Elravo.Functions.WF.Job.Output
 						if (exception.GetType() == typeof(ElravoCoreException)) {
 							ElravoCoreException rcex = exception as ElravoCoreException;
 							if (rcex.elravoCoreErrorCode.GetFunctionCode() == FunctionCode.CORE_FUNCTION_CODE) {
-								throw ElravoCoreException.ConvertToElravoCoreException(rcex);
+								throw ElravoCoreException.ConvertToElravoCoreException(rcex, FunctionCode);
 							}
 						}
 					}
@@ -191,7 +191,7 @@ namespace Elravo.Functions.WF.Job.Output
 
 				}
 				catch (ElravoCoreException rcex) when (rcex.elravoCoreErrorCode.GetFunctionCode() == FunctionCode.CORE_FUNCTION_CODE) {
-					throw ElravoCoreException.ConvertToElravoCoreException(rcex);
+					throw ElravoCoreException.ConvertToElravoCoreException(rcex, FunctionCode);
 				}
 				catch (Exception ex) {
 					throw ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode);
@@ -228,10 +228,10 @@ namespace Elravo.Functions.WF.Job.Output
 				var excuteResult = false;
 				try {
 					Task.Run(() => {
-						var isSaveFileToLocal = this.param.FileActionSetting.FileActionType == FileActionSetting.Types.FileActionType.Save;
+						var isSaveFileToLocal = this.param.FileActionSetting.FileActionType == FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL;
 						var capability = this.imageConverter.GetCapability().Result;
 						var imageFormatConvertParam = GetImageFormatConvertParam(this.currentFileActionParam, workflowData.ImageInfoList, null, WorkflowMetadata.DateTime, workflowData, isSaveFileToLocal,
-								this.param.JobCommon.ShouldOverwrite, this.param.FileActionSetting.FileActionType != FileActionSetting.Types.FileActionType.Save, false);
+								this.param.JobCommon.ShouldOverwrite, this.param.FileActionSetting.FileActionType != FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL, false);
 						excuteResult = this.SaveImages(workflowData, imageFormatConvertParam);
 						// Intermediate chunks of a sequential PDF return here, so the CC counter
 						// update and opening the folder happen once, on the last data only.
@@ -260,7 +260,7 @@ namespace Elravo.Functions.WF.Job.Output
 						if (exception.GetType() == typeof(ElravoCoreException)) {
 							ElravoCoreException rcex = exception as ElravoCoreException;
 							if (rcex.elravoCoreErrorCode.GetFunctionCode() == FunctionCode.CORE_FUNCTION_CODE) {
-								throw ElravoCoreException.ConvertToElravoCoreException(rcex);
+								throw ElravoCoreException.ConvertToElravoCoreException(rcex, FunctionCode);
 							}
 						}
 					}
@@ -268,7 +268,7 @@ namespace Elravo.Functions.WF.Job.Output
 
 				}
 				catch (ElravoCoreException rcex) when (rcex.elravoCoreErrorCode.GetFunctionCode() == FunctionCode.CORE_FUNCTION_CODE) {
-					throw ElravoCoreException.ConvertToElravoCoreException(rcex);
+					throw ElravoCoreException.ConvertToElravoCoreException(rcex, FunctionCode);
 				}
 				catch (Exception ex) {
 					throw ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode);
@@ -302,7 +302,7 @@ namespace Elravo.Functions.WF.Job.Output
 		{
 			var fileType = fileActionParam.FileSaveSetting.FileTypeOption;
 			var fileNameRule = fileActionParam.FileSaveSetting.FileNameRule;
-			var includesText = fileType == FileType.Pdf || fileType == FileType.FullTextPdf || fileType == FileType.MultiTiff || fileType == FileType.Tiff;
+			var includesText = fileType == FileType.PDF || fileType == FileType.FullTextPdf || fileType == FileType.MULTI_TIFF || fileType == FileType.TIFF;
 			if (dateTime != null) {
 				if (workflow != null && RDI.IsRegistered<IMacroReplaceServiceWrapper>() && RDI.IsRegistered<ICcCounterService>()) {
 					var ccCount = RDI.Resolve<ICcCounterService>().GetCcCount();
@@ -325,7 +325,7 @@ namespace Elravo.Functions.WF.Job.Output
 
 			if (fileSettings != null) {
 				// Push-scan settings replace the configured type, and Html is mapped to Rtf.
-				fileType = fileSettings.FileType == Elravo.Common.Descriptor.Element.FileType.Html ? Elravo.Common.Descriptor.Element.FileType.Rtf : fileSettings.FileType;
+				fileType = fileSettings.FileType == Elravo.Common.Descriptor.Element.FileType.HTML ? Elravo.Common.Descriptor.Element.FileType.RTF : fileSettings.FileType;
 				if (fileSettings.HasPdfOption) {
 					shouldUseOCR = fileSettings.PdfOption.Searchable;
 					shouldUseHighCompressionModeForPdf = fileSettings.PdfOption.HighCompression;
@@ -402,7 +402,7 @@ namespace Elravo.Functions.WF.Job.Output
 			}
 			// This checks the configured rule, not the expanded one. A Sequence block replaces
 			// numbering with a "(#)" duplicate suffix.
-			if (fileActionParam.FileSaveSetting.FileNameRule.NameBlockList.Count(nb => nb.NamingType == NameBlock.Types.NamingTypeEnum.Sequence) > 0) {
+			if (fileActionParam.FileSaveSetting.FileNameRule.NameBlockList.Count(nb => nb.NamingType == NameBlock.Types.NamingTypeEnum.Number) > 0) {
 				fileNameRule = RemoveNumberBlock(fileNameRule);
 				fileNameRule  = SetNameDuplicateSuffix(fileNameRule);
 				imageFormatConvertParamBuilder.SetOutputFileNameRule(fileNameRule);
@@ -437,7 +437,7 @@ namespace Elravo.Functions.WF.Job.Output
 					.SetIsBlank(isBlank)
 					.SetFilePath(isBlank ? string.Empty : image.ImagePath)
 					.SetColorDepth((uint)colorDepthNumber)
-					.SetMetadata(MetadataSetting.ParseFrom(imageInfoDetail?.MetadataBytes));
+					.SetMetadata(MetadataSetting.ParseFrom(imageInfoDetail?.MetadataBytes ?? new Byte[0]));
 
 				imageFormatConvertParamBuilder.AddInputFiles(inputFileInfo.Build());
 				key = image.GetImageInfoDetail()?.ScannedDeviceName ?? string.Empty;
@@ -451,14 +451,14 @@ namespace Elravo.Functions.WF.Job.Output
 			}
 			// This uses the configured type, not the push-scan override. For non-push jobs it is
 			// recomputed below.
-			if (fileActionParam.FileSaveSetting.FileTypeOption == FileType.Pdf || fileActionParam.FileSaveSetting.FileTypeOption == FileType.FullTextPdf) {
+			if (fileActionParam.FileSaveSetting.FileTypeOption == FileType.PDF || fileActionParam.FileSaveSetting.FileTypeOption == FileType.FullTextPdf) {
 				if (pagesPerFile == null) {
 					imageFormatConvertParamBuilder.SetShouldConvertPdfSequentially(true);
 				}
 			}
 			// Separation overrides the split size with its page-number split. Workflow must not be
 			// null here, and also at the SavedFileList loop when overwriting.
-			if (workflow.SeparationSetting != null && workflow.SeparationSetting.Type != SeparationType.NONE) {
+			if (workflow.SeparationSetting != null && workflow.SeparationSetting.Type != SeparationType.OFF) {
 				var splitInfo = CalcRequiredDataInfo(workflow, workflow.SeparationSetting.PageNumberSplitSetting);
 				pagesPerFile = splitInfo.Item1;
 				shouldCountBlankPageAsPagesPerFile = splitInfo.Item2;
@@ -474,7 +474,7 @@ namespace Elravo.Functions.WF.Job.Output
 				}
 			} else {
 				var defaultSeparationSetting = SeparationSetting.CreateBuilder()
-													.SetType(SeparationType.NONE);
+													.SetType(SeparationType.OFF);
 				imageFormatConvertParamBuilder.SetSeparationSetting(defaultSeparationSetting.Build());
 			}
 			// With no scan parameters, a default of optimum document size with the imprinter off
@@ -490,14 +490,14 @@ namespace Elravo.Functions.WF.Job.Output
 						.Build());
 			if (!isPushScanJob) {
 				var existShouldConvertSettingFileTypeList = new HashSet<FileType>() {
-					FileType.Pdf,
+					FileType.PDF,
 					FileType.FullTextPdf,
-					FileType.Tiff,
-					FileType.MultiTiff
+					FileType.TIFF,
+					FileType.MULTI_TIFF
 				};
 				var shouldUsingSeparationSetting = !existShouldConvertSettingFileTypeList.Contains(fileActionParam.FileSaveSetting.FileTypeOption);
-				var shouldConvertPdfSequentially = (fileActionParam.FileSaveSetting.FileTypeOption == FileType.Pdf || fileActionParam.FileSaveSetting.FileTypeOption == FileType.FullTextPdf) &&
-				imageFormatConvertParamBuilder.SeparationSetting.Type == SeparationType.NONE;
+				var shouldConvertPdfSequentially = (fileActionParam.FileSaveSetting.FileTypeOption == FileType.PDF || fileActionParam.FileSaveSetting.FileTypeOption == FileType.FullTextPdf) &&
+				imageFormatConvertParamBuilder.SeparationSetting.Type == SeparationType.OFF;
 				// The separation setting applies only to Pdf, FullTextPdf, Tiff or MultiTiff when
 				// the PDF is not converted sequentially. For example, Tiff with separation gives
 				// true, Pdf with NONE gives false, and Jpeg gives false.
@@ -515,13 +515,13 @@ namespace Elravo.Functions.WF.Job.Output
 			// When any Sequence block exists, the result holds only the first Sequence block; Text
 			// and Date blocks are dropped. With a macro service, single-image types get the body
 			// macro-replaced. Multi-page types keep the unreplaced body as a Text block.
-			if (fileNameRule.NameBlockList.Count(nb => nb.NamingType == NameBlock.Types.NamingTypeEnum.Sequence) > 0) {
-				foreach (var nameBlock in fileNameRule.NameBlockList.Where(nb => nb.NamingType == NameBlock.Types.NamingTypeEnum.Sequence)) {
+			if (fileNameRule.NameBlockList.Count(nb => nb.NamingType == NameBlock.Types.NamingTypeEnum.Number) > 0) {
+				foreach (var nameBlock in fileNameRule.NameBlockList.Where(nb => nb.NamingType == NameBlock.Types.NamingTypeEnum.Number)) {
 					if (macroReplaceService != null) {
 						// The page argument to the macro is 1 when saving locally and the execute
 						// count otherwise.
 						var tmpMacroName = isMutliData ? ConvertToBaseFileName(nameBlock.Body) : macroReplaceService.GetReplacedString(ConvertToBaseFileName(nameBlock.Body), index, scanTotalCountForMacro, isSaveFileToLocal ? 1 : index, dateTime);
-						fileNameRuleBuilder.AddNameBlock(NameRuleUtility.CreateNameBlock(NameBlock.Types.NamingTypeEnum.Text, tmpMacroName, nameBlock.PreSeparator, nameBlock.PostSeparator));
+						fileNameRuleBuilder.AddNameBlock(NameRuleUtility.CreateNameBlock(NameBlock.Types.NamingTypeEnum.Custom, tmpMacroName, nameBlock.PreSeparator, nameBlock.PostSeparator));
 						break;
 					}
 					else {
@@ -536,7 +536,7 @@ namespace Elravo.Functions.WF.Job.Output
 						case NameBlock.Types.NamingTypeEnum.Date:
 							// The Date block body is used as a .NET date format string and becomes
 							// fixed text.
-							fileNameRuleBuilder.AddNameBlock(NameRuleUtility.CreateNameBlock(NameBlock.Types.NamingTypeEnum.Text, dateTime.ToString(block.Body), block.PreSeparator, block.PostSeparator));
+							fileNameRuleBuilder.AddNameBlock(NameRuleUtility.CreateNameBlock(NameBlock.Types.NamingTypeEnum.Custom, dateTime.ToString(block.Body), block.PreSeparator, block.PostSeparator));
 							break;
 						case NameBlock.Types.NamingTypeEnum.Number:
 							// A Number block also serves as the duplicate-name suffix.
@@ -604,12 +604,12 @@ namespace Elravo.Functions.WF.Job.Output
 			}, isFirstData, workflowData.LastData).Result;
 			// Only this branch writes index files and publishes results. Any other result code is
 			// turned into an exception below.
-			if (result.ErrorInfo.ElravoCoreErrorCode == ElravoCoreErrorCode.ImageConvertCancelled || 
+			if (result.ErrorInfo.ElravoCoreErrorCode == ElravoCoreErrorCode.Success || 
 				(!imageFormatConvertParam.ShouldConvertPdfSequentially && workflowData.LastData && WorkflowMetadata.ContainsKey(MetadataKey.IndexUsedImageInfoList))) {
 				// Any action other than Save sets this flag. It suppresses the "(o)" suffix on
 				// index names and puts index files written to the output directory into a new GUID
 				// subfolder.
-				var isDescendingOrder = this.param.FileActionSetting.FileActionType == FileActionSetting.Types.FileActionType.Save ? false : true;
+				var isDescendingOrder = this.param.FileActionSetting.FileActionType == FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL ? false : true;
 				// Index files are written only on the last data, with index image info present, a
 				// non-Overwrite action, and at least one output file.
 				if (workflowData.LastData && WorkflowMetadata.ContainsKey(MetadataKey.IndexUsedImageInfoList) && this.param.FileActionSetting.FileActionType != FileActionSetting.Types.FileActionType.Overwrite) {
@@ -621,14 +621,14 @@ namespace Elravo.Functions.WF.Job.Output
 						var fileCount = result.FileList != null ? result.FileList.Count : resultList.Count;
 						// Inclusive output writes one index file; otherwise one is written per
 						// output file.
-						var forCount = indexSetting.OutputType == IndexFileSetting.Types.OutputSettingsType.Inclusive ? 1 : fileCount;
+						var forCount = indexSetting.OutputType == IndexFileSetting.Types.OutputSettingsType.EVERY_WORKFLOW ? 1 : fileCount;
 						IIndexFileService iifs = RDI.Resolve<IIndexFileService>();
 						IStringService ss = RDI.Resolve<IStringService>();
 						IMacroReplaceServiceWrapper mrss = RDI.Resolve<IMacroReplaceServiceWrapper>();
 						mrss.CreateService(indexSetting.ShouldUseEnglishCalendar);
 						long fileNameStartCount = RDI.Resolve<ICcCounterService>().GetCcCount();
 						UserInfo userInfo = null;
-						if (indexSetting.DataTypeList.Contains(IndexFileSetting.Types.IndexDataType.UserName) || indexSetting.DataTypeList.Contains(IndexFileSetting.Types.IndexDataType.PcName)) {
+						if (indexSetting.DataTypeList.Contains(IndexFileSetting.Types.IndexDataType.USERNAME) || indexSetting.DataTypeList.Contains(IndexFileSetting.Types.IndexDataType.COMPUTER_NAME)) {
 							userInfo = RDI.Resolve<IExecutionEnvironmentInfo>().GetUserInfo();
 						}
 						var Paths = new List<String>();
@@ -636,23 +636,23 @@ namespace Elravo.Functions.WF.Job.Output
 						try {
 							for (var o = 0; o < forCount; o++) {
 								var path = result.FileList != null ? result.FileList[o] : resultList[o].FilePath;
-								var extension = indexSetting.FileType == IndexFileSetting.Types.IndexFileType.Txt ? ".txt" :
-								(indexSetting.FileType == IndexFileSetting.Types.IndexFileType.Csv ? ".csv" :
-								(indexSetting.FileType == IndexFileSetting.Types.IndexFileType.Xml ? ".xml" :
+								var extension = indexSetting.FileType == IndexFileSetting.Types.IndexFileType.TEXT ? ".txt" :
+								(indexSetting.FileType == IndexFileSetting.Types.IndexFileType.CSV ? ".csv" :
+								(indexSetting.FileType == IndexFileSetting.Types.IndexFileType.XML ? ".xml" :
 								".txt"));
 								// Multi-page types, Rtf, Txt, or Inclusive output map one index
 								// file to a page range. Other types map one image to one file.
-								var isConverted = imageFormatConvertParam.OutputFileType == FileType.Pdf || imageFormatConvertParam.OutputFileType == FileType.FullTextPdf ||
-								imageFormatConvertParam.OutputFileType == FileType.MultiTiff || imageFormatConvertParam.OutputFileType == FileType.Tiff ||
-								imageFormatConvertParam.OutputFileType == FileType.Rtf ||imageFormatConvertParam.OutputFileType == FileType.Txt ||
-								indexSetting.OutputType == IndexFileSetting.Types.OutputSettingsType.Inclusive;
+								var isConverted = imageFormatConvertParam.OutputFileType == FileType.PDF || imageFormatConvertParam.OutputFileType == FileType.FullTextPdf ||
+								imageFormatConvertParam.OutputFileType == FileType.MULTI_TIFF || imageFormatConvertParam.OutputFileType == FileType.TIFF ||
+								imageFormatConvertParam.OutputFileType == FileType.RTF ||imageFormatConvertParam.OutputFileType == FileType.TXT ||
+								indexSetting.OutputType == IndexFileSetting.Types.OutputSettingsType.EVERY_WORKFLOW;
 								var firstIndex = 0;
 								var lastIndex = 1;
 								// TotalPage of each callback result is read as a cumulative end
 								// index. With values 3 and 5, file 0 covers entries 0–2 and file 1
 								// covers entries 3–4. Inclusive output, or a converted type with a
 								// single file, spans the whole list.
-								if (indexSetting.OutputType == IndexFileSetting.Types.OutputSettingsType.Inclusive || (isConverted && forCount == 1)) {
+								if (indexSetting.OutputType == IndexFileSetting.Types.OutputSettingsType.EVERY_WORKFLOW || (isConverted && forCount == 1)) {
 									lastIndex = imageInfoList.Count;
 								} else if (isConverted) {
 									lastIndex = resultList[o].TotalPage;
@@ -677,7 +677,7 @@ namespace Elravo.Functions.WF.Job.Output
 								WorkflowMetadata.Update(MetadataKey.StartCount, (fileNameStartCount + 1).ToString());
 
 								var fileName = string.Empty;
-								if (indexSetting.OutputType == IndexFileSetting.Types.OutputSettingsType.Inclusive) {
+								if (indexSetting.OutputType == IndexFileSetting.Types.OutputSettingsType.EVERY_WORKFLOW) {
 									fileNameStartCount += fileCount;
 									fileName = mrss.GetReplacedString(ConvertToBaseFileName(indexSetting.FileName), 1, fileNameStartCount, 0, WorkflowMetadata.DateTime, MetadataSetting.ParseFrom(indexImageInfoDetail?.MetadataBytes ?? new Byte[0]));
 								} else {
@@ -688,12 +688,12 @@ namespace Elravo.Functions.WF.Job.Output
 								// named "idx" becomes "idx(1).csv".
 								var f = usedFileNames.Contains(fileName) ? fileName + (isDescendingOrder || o == 0 ? "" : string.Format("({0})", o)) + extension : fileName + extension;
 								usedFileNames.Add(f);
-								if (indexSetting.FolderPathType == IndexFileSetting.Types.FolderPathType.SpecifiedFolder && !fileIO.DirectoryExists(indexSetting.FolderPath).Result) {
+								if (indexSetting.FolderPathType == IndexFileSetting.Types.FolderPathType.OTHER_DIRECTORY && !fileIO.DirectoryExists(indexSetting.FolderPath).Result) {
 									_ = Task.Run(async () => await fileIO.CreateDirectory(indexSetting.FolderPath).ConfigureAwait(false)).Result;
 								}
-								var outPutdir = Path.Combine(indexSetting.FolderPathType == IndexFileSetting.Types.FolderPathType.SpecifiedFolder ?
+								var outPutdir = Path.Combine(indexSetting.FolderPathType == IndexFileSetting.Types.FolderPathType.OTHER_DIRECTORY ?
 									indexSetting.FolderPath : imageFormatConvertParam.OutputDirectory,
-									isDescendingOrder && indexSetting.FolderPathType == IndexFileSetting.Types.FolderPathType.OutputDirectory ? Guid.NewGuid().ToString() : string.Empty);
+									isDescendingOrder && indexSetting.FolderPathType == IndexFileSetting.Types.FolderPathType.SAME_DIRECTORY ? Guid.NewGuid().ToString() : string.Empty);
 								var outputFilePath = Path.Combine(outPutdir, f);
 								if (!fileIO.FileExists(outPutdir).Result) {
 									_ = Task.Run(async () => await fileIO.CreateDirectory(outPutdir).ConfigureAwait(false)).Result;
@@ -709,18 +709,18 @@ namespace Elravo.Functions.WF.Job.Output
 									count++;
 								}
 								Stream fs = fileIO.GetFileStream(outputFilePath, FileOpenMode.Create, FileAccessMode.ReadWrite).Result;
-								if (indexSetting.FileType == IndexFileSetting.Types.IndexFileType.Txt || indexSetting.FileType == IndexFileSetting.Types.IndexFileType.Csv) {
+								if (indexSetting.FileType == IndexFileSetting.Types.IndexFileType.TEXT || indexSetting.FileType == IndexFileSetting.Types.IndexFileType.CSV) {
 									using (StreamWriter sw = new StreamWriter(fs)) {
 										// Txt separates values with a space and CSV with a comma.
 										// Each value, including the last, is followed by the
 										// separator.
-										var space = indexSetting.FileType == IndexFileSetting.Types.IndexFileType.Txt ? " " : ",";
+										var space = indexSetting.FileType == IndexFileSetting.Types.IndexFileType.TEXT ? " " : ",";
 										if (indexSetting.ShouldAddIndexDataName) {
 											var indexDataNameSb = new StringBuilder();
 											foreach (var type in indexSetting.DataTypeList) {
 												// Barcode, barcode type and zonal OCR each expand to
 												// ten numbered columns, "Barcode 1" to "Barcode 10".
-												if (type == IndexFileSetting.Types.IndexDataType.Barcode || type == IndexFileSetting.Types.IndexDataType.BarcodeType || type == IndexFileSetting.Types.IndexDataType.ZonalOcr) {
+												if (type == IndexFileSetting.Types.IndexDataType.BARCODE || type == IndexFileSetting.Types.IndexDataType.BARCODE_TYPE || type == IndexFileSetting.Types.IndexDataType.ZONALOCR) {
 													var format = GetIndexDataName(type, ss) + " {0}{1}";
 													for (int i = 1; i <= 10; i++) {
 														indexDataNameSb.Append(string.Format(format, i, space));
@@ -748,7 +748,7 @@ namespace Elravo.Functions.WF.Job.Output
 												index = imageInfoList.IndexOf(singleImageInfo);
 											}
 											ImageProperty imageProperty = null;
-											if (indexSetting.DataTypeList.Contains(IndexFileSetting.Types.IndexDataType.ImageWidth) || indexSetting.DataTypeList.Contains(IndexFileSetting.Types.IndexDataType.ImageHeight) || indexSetting.DataTypeList.Contains(IndexFileSetting.Types.IndexDataType.ImageDpi)) {
+											if (indexSetting.DataTypeList.Contains(IndexFileSetting.Types.IndexDataType.IMAGE_WIDTH) || indexSetting.DataTypeList.Contains(IndexFileSetting.Types.IndexDataType.IMAGE_HEIGHT) || indexSetting.DataTypeList.Contains(IndexFileSetting.Types.IndexDataType.IMAGE_RESOLUTION)) {
 												imageProperty = iifs.GetImageProperty(imageInfoList[index].ImagePath);
 											}
 											ImageInfoDetail imageInfoDetail = imageInfoList[index].GetImageInfoDetail();
@@ -759,7 +759,7 @@ namespace Elravo.Functions.WF.Job.Output
 											var ZonalOcrAreaList = metaSetting.ZonalOcrAreaSettingList;
 											foreach (var type in indexSetting.DataTypeList) {
 												switch (type) {
-													case IndexFileSetting.Types.IndexDataType.Barcode:
+													case IndexFileSetting.Types.IndexDataType.BARCODE:
 														// With auto-discovery only the first scanned barcode
 														// fills column 1 and the other nine are "-". Values
 														// are decrypted, and "-" is written when metadata
@@ -780,10 +780,10 @@ namespace Elravo.Functions.WF.Job.Output
 															}
 														}
 														break;
-													case IndexFileSetting.Types.IndexDataType.BarcodeType:
+													case IndexFileSetting.Types.IndexDataType.BARCODE_TYPE:
 														if (metaSetting.IsAutoDiscovery) {
 															for (var j = 0; j < 10; j++) {
-																var type2 = j == 0 ? (barcodeAreaList.FirstOrDefault()?.BarcodeType ?? MetadataBarcodeType.UnknownType) : MetadataBarcodeType.UnknownType;
+																var type2 = j == 0 ? (barcodeAreaList.FirstOrDefault()?.BarcodeType ?? MetadataBarcodeType.UNKNOWN_TYPE) : MetadataBarcodeType.UNKNOWN_TYPE;
 																var value = Enum.GetName(typeof(MetadataBarcodeType), type2);
 
 																var outputValue = metaSetting.ShouldUseMetadata && !String.IsNullOrEmpty(value) && value != "UNKNOWN_TYPE" ? value : "-";
@@ -791,7 +791,7 @@ namespace Elravo.Functions.WF.Job.Output
 															}
 														} else {
 															for (var j = 0; j < 10; j++) {
-																var type2 = j < settingBarcodeAreaList.Count ? settingBarcodeAreaList[j].BarcodeType : MetadataBarcodeType.UnknownType;
+																var type2 = j < settingBarcodeAreaList.Count ? settingBarcodeAreaList[j].BarcodeType : MetadataBarcodeType.UNKNOWN_TYPE;
 																var value = Enum.GetName(typeof(MetadataBarcodeType), type2);
 
 																var outputValue = metaSetting.ShouldUseMetadata && !String.IsNullOrEmpty(value) && value != "UNKNOWN_TYPE" ? value : "-";
@@ -799,7 +799,7 @@ namespace Elravo.Functions.WF.Job.Output
 															}
 														}
 														break;
-													case IndexFileSetting.Types.IndexDataType.ZonalOcr:
+													case IndexFileSetting.Types.IndexDataType.ZONALOCR:
 														for (var j = 0; j < 10; j++) {
 															// Zonal OCR values are written only for configured
 															// areas, never in auto-discovery.
@@ -846,7 +846,7 @@ namespace Elravo.Functions.WF.Job.Output
 												index = imageInfoList.IndexOf(singleImageInfo);
 											}
 											ImageProperty imageProperty = null;
-											if (indexSetting.DataTypeList.Contains(IndexFileSetting.Types.IndexDataType.ImageWidth) || indexSetting.DataTypeList.Contains(IndexFileSetting.Types.IndexDataType.ImageHeight) || indexSetting.DataTypeList.Contains(IndexFileSetting.Types.IndexDataType.ImageDpi)) {
+											if (indexSetting.DataTypeList.Contains(IndexFileSetting.Types.IndexDataType.IMAGE_WIDTH) || indexSetting.DataTypeList.Contains(IndexFileSetting.Types.IndexDataType.IMAGE_HEIGHT) || indexSetting.DataTypeList.Contains(IndexFileSetting.Types.IndexDataType.IMAGE_RESOLUTION)) {
 												imageProperty = iifs.GetImageProperty(imageInfoList[index].ImagePath);
 											}
 											ImageInfoDetail imageInfoDetail = imageInfoList[index].GetImageInfoDetail();
@@ -861,7 +861,7 @@ namespace Elravo.Functions.WF.Job.Output
 													writer.WriteEndAttribute();
 												}
 												switch (type) {
-													case IndexFileSetting.Types.IndexDataType.Barcode:
+													case IndexFileSetting.Types.IndexDataType.BARCODE:
 														var barcodeAreaSettingList = MetadataSetting.ParseFrom(imageInfoDetail.MetadataBytes).BarcodeAreaSettingList;
 														for (var j = 0; j < 10; j++) {
 															var value = j < barcodeAreaSettingList.Count ? metadataValueEncryptService.Decrypt(barcodeAreaSettingList[j].Value) : "-";
@@ -872,7 +872,7 @@ namespace Elravo.Functions.WF.Job.Output
 															writer.WriteEndElement();
 														}
 														break;
-													case IndexFileSetting.Types.IndexDataType.BarcodeType:
+													case IndexFileSetting.Types.IndexDataType.BARCODE_TYPE:
 														var barcodeAreaTypeSettingList = MetadataSetting.ParseFrom(imageInfoDetail.MetadataBytes).BarcodeAreaSettingList;
 														for (var j = 0; j < 10; j++) {
 															var value = j < barcodeAreaTypeSettingList.Count ? Enum.GetName(typeof(MetadataBarcodeType), barcodeAreaTypeSettingList[j].BarcodeType) : "-";
@@ -882,7 +882,7 @@ namespace Elravo.Functions.WF.Job.Output
 															writer.WriteEndElement();
 														}
 														break;
-													case IndexFileSetting.Types.IndexDataType.ZonalOcr:
+													case IndexFileSetting.Types.IndexDataType.ZONALOCR:
 														var zonalOcrAreaList = MetadataSetting.ParseFrom(imageInfoDetail.MetadataBytes).ZonalOcrAreaSettingList;
 														for (var j = 0; j < 10; j++) {
 															var value = j < zonalOcrAreaList.Count ? metadataValueEncryptService.Decrypt(zonalOcrAreaList[j].Value) : "-";
@@ -909,7 +909,7 @@ namespace Elravo.Functions.WF.Job.Output
 								}
 								// Only index files in the output directory are reported in
 								// IndexFileList and checked for name clashes.
-								if (indexSetting.FolderPathType == IndexFileSetting.Types.FolderPathType.OutputDirectory) {
+								if (indexSetting.FolderPathType == IndexFileSetting.Types.FolderPathType.SAME_DIRECTORY) {
 									Paths.Add(outputFilePath);
 								}
 							}
@@ -944,7 +944,7 @@ namespace Elravo.Functions.WF.Job.Output
 					}
 				}
 				//final progressの調整
-				if (result.ErrorInfo.ElravoCoreErrorCode == ElravoCoreErrorCode.ImageConvertCancelled ) {
+				if (result.ErrorInfo.ElravoCoreErrorCode == ElravoCoreErrorCode.Success ) {
 					lastJobProgress.ImageInfo = result.FileList.LastOrDefault();
 					CallProgressCallback(lastJobProgress);
 				}
@@ -1054,15 +1054,15 @@ namespace Elravo.Functions.WF.Job.Output
 		/// </summary>
 		private static string GetExtension(FileType type) {
 			var extensionList = new Dictionary<FileType, string>() {
-				{ FileType.Bmp, "bmp" },
-				{ FileType.Jpeg, "jpg" },
-				{ FileType.Gif, "gif" },
-				{ FileType.Pdf, "pdf" },
-				{ FileType.Png, "png" },
-				{ FileType.Tiff, "tif" },
-				{ FileType.Txt, "txt" },
-				{ FileType.Rtf, "rtf" },
-				{ FileType.Html, "htm" }
+				{ FileType.BMP, "bmp" },
+				{ FileType.JPEG, "jpg" },
+				{ FileType.GIF, "gif" },
+				{ FileType.PDF, "pdf" },
+				{ FileType.PNG, "png" },
+				{ FileType.TIFF, "tif" },
+				{ FileType.TXT, "txt" },
+				{ FileType.RTF, "rtf" },
+				{ FileType.HTML, "htm" }
 			};
 			return extensionList[type];
 		}
@@ -1073,27 +1073,27 @@ namespace Elravo.Functions.WF.Job.Output
 		/// </summary>
 		private static string GetIndexDataName(IndexFileSetting.Types.IndexDataType type, IStringService stringService, Boolean isXmlName = false) {
 			var indexDataNameList = new Dictionary<IndexFileSetting.Types.IndexDataType, string>() {
-				{ IndexFileSetting.Types.IndexDataType.WorkflowName, stringService.GetString("WFL_INDEX_DATA_WORKFLOW_NAME") },
-				{ IndexFileSetting.Types.IndexDataType.DateTime, stringService.GetString("WFL_INDEX_DATA_DATE_TIME") },
-				{ IndexFileSetting.Types.IndexDataType.UserName, stringService.GetString("WFL_INDEX_DATA_USERNAME") },
-				{ IndexFileSetting.Types.IndexDataType.PcName, stringService.GetString("WFL_INDEX_DATA_PC_NAME") },
-				{ IndexFileSetting.Types.IndexDataType.MachineName, stringService.GetString("WFL_INDEX_DATA_MACHINE_NAME") },
-				{ IndexFileSetting.Types.IndexDataType.ScannedPageNum, stringService.GetString("WFL_INDEX_DATA_TOTAL_SCANNED_PAGE") },
-				{ IndexFileSetting.Types.IndexDataType.DocuPageNum, stringService.GetString("WFL_INDEX_DATA_TOTAL_DOCUMENT_PAGE") },
-				{ IndexFileSetting.Types.IndexDataType.DocuIndex, stringService.GetString("WFL_INDEX_DATA_SCANNING_PAGE_NUM") },
-				{ IndexFileSetting.Types.IndexDataType.DocuPageIndex, stringService.GetString("WFL_INDEX_DATA_DOCUMENT_PAGE_NUM") },
-				{ IndexFileSetting.Types.IndexDataType.Path, stringService.GetString("WFL_INDEX_DATA_FILE_NAME") },
-				{ IndexFileSetting.Types.IndexDataType.Folder, stringService.GetString("WFL_INDEX_DATA_FILE_PATH") },
-				{ IndexFileSetting.Types.IndexDataType.DeletedPageNum, stringService.GetString("WFL_INDEX_DATA_DELETED_PAGE_NUM") },
-				{ IndexFileSetting.Types.IndexDataType.ImageWidth, stringService.GetString("WFL_INDEX_DATA_IMAGE_WIDTH") },
-				{ IndexFileSetting.Types.IndexDataType.ImageHeight, stringService.GetString("WFL_INDEX_DATA_IMAGE_HEIGHT") },
-				{ IndexFileSetting.Types.IndexDataType.ImageDpi, stringService.GetString("WFL_INDEX_DATA_IMAGE_DPI") },
-				{ IndexFileSetting.Types.IndexDataType.ImageBitNum, stringService.GetString("WFL_INDEX_DATA_IMAGE_BIT_NUM") },
-				{ IndexFileSetting.Types.IndexDataType.Barcode, isXmlName ? stringService.GetString("WFL_INDEX_DATA_BARCODE") : "Barcode" },
-				{ IndexFileSetting.Types.IndexDataType.BarcodeType, isXmlName ? stringService.GetString("WFL_INDEX_DATA_BARCODE_TYPE") : "Barcode type" },
-				{ IndexFileSetting.Types.IndexDataType.ZonalOcr, isXmlName ? stringService.GetString("WFL_INDEX_DATA_ZONALOCR") : "Zonal OCR" },
-				{ IndexFileSetting.Types.IndexDataType.Strings1, stringService.GetString("WFL_INDEX_DATA_STRING1") },
-				{ IndexFileSetting.Types.IndexDataType.Strings2, stringService.GetString("WFL_INDEX_DATA_STRING2") },
+				{ IndexFileSetting.Types.IndexDataType.SCAN_FLOW_NAME, stringService.GetString("WFL_INDEX_DATA_WORKFLOW_NAME") },
+				{ IndexFileSetting.Types.IndexDataType.DATETIME, stringService.GetString("WFL_INDEX_DATA_DATE_TIME") },
+				{ IndexFileSetting.Types.IndexDataType.USERNAME, stringService.GetString("WFL_INDEX_DATA_USERNAME") },
+				{ IndexFileSetting.Types.IndexDataType.COMPUTER_NAME, stringService.GetString("WFL_INDEX_DATA_PC_NAME") },
+				{ IndexFileSetting.Types.IndexDataType.MODEL_NAME, stringService.GetString("WFL_INDEX_DATA_MACHINE_NAME") },
+				{ IndexFileSetting.Types.IndexDataType.SCANNED_TOTAL_NUMBER, stringService.GetString("WFL_INDEX_DATA_TOTAL_SCANNED_PAGE") },
+				{ IndexFileSetting.Types.IndexDataType.DOCUMENT_TOTAL_NUMBER, stringService.GetString("WFL_INDEX_DATA_TOTAL_DOCUMENT_PAGE") },
+				{ IndexFileSetting.Types.IndexDataType.SCANNING_NUMBER, stringService.GetString("WFL_INDEX_DATA_SCANNING_PAGE_NUM") },
+				{ IndexFileSetting.Types.IndexDataType.DOCUMENT_NUMBER, stringService.GetString("WFL_INDEX_DATA_DOCUMENT_PAGE_NUM") },
+				{ IndexFileSetting.Types.IndexDataType.FILE_NAME, stringService.GetString("WFL_INDEX_DATA_FILE_NAME") },
+				{ IndexFileSetting.Types.IndexDataType.FILE_PATH, stringService.GetString("WFL_INDEX_DATA_FILE_PATH") },
+				{ IndexFileSetting.Types.IndexDataType.DELETION_PAGE_NUMBER, stringService.GetString("WFL_INDEX_DATA_DELETED_PAGE_NUM") },
+				{ IndexFileSetting.Types.IndexDataType.IMAGE_WIDTH, stringService.GetString("WFL_INDEX_DATA_IMAGE_WIDTH") },
+				{ IndexFileSetting.Types.IndexDataType.IMAGE_HEIGHT, stringService.GetString("WFL_INDEX_DATA_IMAGE_HEIGHT") },
+				{ IndexFileSetting.Types.IndexDataType.IMAGE_RESOLUTION, stringService.GetString("WFL_INDEX_DATA_IMAGE_DPI") },
+				{ IndexFileSetting.Types.IndexDataType.IMAGE_BIT_NUMBER, stringService.GetString("WFL_INDEX_DATA_IMAGE_BIT_NUM") },
+				{ IndexFileSetting.Types.IndexDataType.BARCODE, isXmlName ? stringService.GetString("WFL_INDEX_DATA_BARCODE") : "Barcode" },
+				{ IndexFileSetting.Types.IndexDataType.BARCODE_TYPE, isXmlName ? stringService.GetString("WFL_INDEX_DATA_BARCODE_TYPE") : "Barcode type" },
+				{ IndexFileSetting.Types.IndexDataType.ZONALOCR, isXmlName ? stringService.GetString("WFL_INDEX_DATA_ZONALOCR") : "Zonal OCR" },
+				{ IndexFileSetting.Types.IndexDataType.STRING1, stringService.GetString("WFL_INDEX_DATA_STRING1") },
+				{ IndexFileSetting.Types.IndexDataType.STRING2, stringService.GetString("WFL_INDEX_DATA_STRING2") },
 			};
 			return indexDataNameList[type];
 		}
@@ -1106,46 +1106,46 @@ namespace Elravo.Functions.WF.Job.Output
 			ImageFormatConvertParam imageFormatConvertParam, UserInfo userInfo, ImageProperty imageProperty, ImageInfoDetail imageInfoDetail, Boolean isMutliData, String path,
 			int docuPage, int firstIndex, int lastIndex) {
 			switch (dataType) {
-				case IndexFileSetting.Types.IndexDataType.WorkflowName:
+				case IndexFileSetting.Types.IndexDataType.SCAN_FLOW_NAME:
 					return WorkflowMetadata.GetValue(MetadataKey.WorkFlowName);
-				case IndexFileSetting.Types.IndexDataType.DateTime:
+				case IndexFileSetting.Types.IndexDataType.DATETIME:
 					// This is the time of writing, not the scan time, in a fixed format.
 					return DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
-				case IndexFileSetting.Types.IndexDataType.UserName:
+				case IndexFileSetting.Types.IndexDataType.USERNAME:
 					return userInfo.UserName;
-				case IndexFileSetting.Types.IndexDataType.PcName:
+				case IndexFileSetting.Types.IndexDataType.COMPUTER_NAME:
 					return userInfo.MachineName;
-				case IndexFileSetting.Types.IndexDataType.MachineName:
+				case IndexFileSetting.Types.IndexDataType.MODEL_NAME:
 					return imageInfoDetail.ScannedDeviceName;
-				case IndexFileSetting.Types.IndexDataType.ScannedPageNum:
+				case IndexFileSetting.Types.IndexDataType.SCANNED_TOTAL_NUMBER:
 					return imageInfoList.Count.ToString();
-				case IndexFileSetting.Types.IndexDataType.DocuPageNum:
+				case IndexFileSetting.Types.IndexDataType.DOCUMENT_TOTAL_NUMBER:
 					// Inclusive output counts all non-deleted pages, range mode counts those in
 					// the range, and single-image mode is always 1.
-					return (indexSetting.OutputType == IndexFileSetting.Types.OutputSettingsType.Inclusive ? imageInfoList.Count(f => !String.IsNullOrEmpty(f.ImagePath)) :
+					return (indexSetting.OutputType == IndexFileSetting.Types.OutputSettingsType.EVERY_WORKFLOW ? imageInfoList.Count(f => !String.IsNullOrEmpty(f.ImagePath)) :
 					(isMutliData ? imageInfoList.Skip(firstIndex).Take(lastIndex - firstIndex).Count(f => !String.IsNullOrEmpty(f.ImagePath)) : 1)).ToString();
-				case IndexFileSetting.Types.IndexDataType.DocuIndex:
+				case IndexFileSetting.Types.IndexDataType.SCANNING_NUMBER:
 					return imageInfoDetail.DocumentIndex.ToString();
-				case IndexFileSetting.Types.IndexDataType.DocuPageIndex:
+				case IndexFileSetting.Types.IndexDataType.DOCUMENT_NUMBER:
 					return docuPage.ToString();
-				case IndexFileSetting.Types.IndexDataType.Path:
+				case IndexFileSetting.Types.IndexDataType.FILE_NAME:
 					return Path.GetFileName(path);
-				case IndexFileSetting.Types.IndexDataType.Folder:
+				case IndexFileSetting.Types.IndexDataType.FILE_PATH:
 					return imageFormatConvertParam.OutputDirectory;
-				case IndexFileSetting.Types.IndexDataType.DeletedPageNum:
-					return (indexSetting.OutputType == IndexFileSetting.Types.OutputSettingsType.Inclusive ? imageInfoList.Count(f => String.IsNullOrEmpty(f.ImagePath)) :
+				case IndexFileSetting.Types.IndexDataType.DELETION_PAGE_NUMBER:
+					return (indexSetting.OutputType == IndexFileSetting.Types.OutputSettingsType.EVERY_WORKFLOW ? imageInfoList.Count(f => String.IsNullOrEmpty(f.ImagePath)) :
 					(isMutliData ? imageInfoList.Skip(firstIndex).Take(lastIndex - firstIndex).Count(f => String.IsNullOrEmpty(f.ImagePath)) : 0)).ToString();
-				case IndexFileSetting.Types.IndexDataType.ImageWidth:
+				case IndexFileSetting.Types.IndexDataType.IMAGE_WIDTH:
 					return imageProperty.Width.ToString();
-				case IndexFileSetting.Types.IndexDataType.ImageHeight:
+				case IndexFileSetting.Types.IndexDataType.IMAGE_HEIGHT:
 					return imageProperty.Height.ToString();
-				case IndexFileSetting.Types.IndexDataType.ImageDpi:
+				case IndexFileSetting.Types.IndexDataType.IMAGE_RESOLUTION:
 					return imageProperty.DPI.ToString();
-				case IndexFileSetting.Types.IndexDataType.ImageBitNum:
+				case IndexFileSetting.Types.IndexDataType.IMAGE_BIT_NUMBER:
 					return imageInfoDetail.ColorDepth.ToString();
-				case IndexFileSetting.Types.IndexDataType.Strings1:
+				case IndexFileSetting.Types.IndexDataType.STRING1:
 					return indexSetting.String1;
-				case IndexFileSetting.Types.IndexDataType.Strings2:
+				case IndexFileSetting.Types.IndexDataType.STRING2:
 					return indexSetting.String2;
 				default:
 					return String.Empty;

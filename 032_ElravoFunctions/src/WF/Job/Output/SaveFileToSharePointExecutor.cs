@@ -5,7 +5,6 @@ using Elravo.Common.DI;
 using Elravo.Common.Error;
 using Elravo.Common.Util;
 using Elravo.Functions.Log;
-using Elravo.Functions.WF.Exceptions;
 using Elravo.Functions.WF.Metadata;
 using Elravo.Libraries.Common.Cloud;
 using Elravo.Libraries.Common.Util;

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Google.ProtocolBuffers;
 using Elravo.Common.DI;
 using Elravo.Common.Descriptor.Element;
-using Elravo.Common.Descriptor.Printer;
 using Elravo.Common.Descriptor.Workflow;
 using Elravo.Common.Error;
 using Elravo.Common.Util;
@@ -47,7 +46,7 @@ namespace Elravo.Functions.WF.Job.Output {
             // The provider is built once in the constructor from the tokens in the job parameter,
             // so token values deserialized later by DoDeserialize are not used here.
             _sharePointOnlineServiceProvider =
-                new SharePointOnlineServiceProvider(new OutLookServiceinfo(CloudServiceType.OneDrive,
+                new SharePointOnlineServiceProvider(new OutLookServiceinfo(CloudServiceType.ONE_DRIVE,
                     string.Empty,
                     param1.RefreshToken,
                     param1.AccessToken,
@@ -100,6 +99,10 @@ namespace Elravo.Functions.WF.Job.Output {
 
         protected override JobRequiredDataInfo DoGetJobRequiredDataInfo(WorkflowData workflowData) {
             return new JobRequiredDataInfo {DataType = JobRequiredDataInfo.JobDataExecutionType.AllDataRequired};
+        }
+
+        protected override Task<bool> DoPreExecute(WorkflowData workflowData) {
+            return Task.FromResult(true);
         }
 
         private void CallSignInNotifyEventCallback() {

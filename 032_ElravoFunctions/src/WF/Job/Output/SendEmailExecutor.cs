@@ -1,6 +1,6 @@
 using Elravo.Common.DI;
 using Elravo.Common.Descriptor.Application;
-using Elravo.Common.Descriptor.WorkFlow;
+using Elravo.Common.Descriptor.Workflow;
 using Elravo.Common.Error;
 using Elravo.Common.Util;
 using Elravo.Functions;
@@ -52,7 +52,7 @@ namespace Elravo.Functions.WF.Job.Output
             };
         }
 
-        public override IEnumerable<(string codeProp, string value)> GetJobLogs(string prefix)
+        public override IEnumerable<(string, string)> GetJobLogs(string prefix)
         {
             //SendEmailのログ出力
             var emailLogInfos = JalveVikUtil.CreateScanToEmailDictionary(param);
@@ -132,7 +132,7 @@ namespace Elravo.Functions.WF.Job.Output
                     if (!(await _mailer.Launch(mailItem, false).ConfigureAwait(false)))
                     {
                         //送信失敗
-                        throw new ElravoCoreException(RODEMERROR_MASTER_Error.FILE_SENDMAIL_FAILED_TO_CREATE_MAIL_PROCEDURE);
+                        throw new ElravoCoreException(ElravoCoreErrorCode.FILE_SENDMAIL_FAILED_TO_CREATE_MAIL_PROCEDURE);
                     }
                     // The counter is updated only after the mailer launched successfully, the data
                     // carries a counter and the service is registered.
@@ -226,7 +226,7 @@ namespace Elravo.Functions.WF.Job.Output
                     }
                 }
                 //サポートされているメールサーバーが存在しない
-                SetLastErrorInfo(RODEMERROR_MASTER_Error.FILE_SENDMAIL_FAILED_TO_CREATE_MAIL_PROCEDURE);
+                SetLastErrorInfo(ElravoCoreErrorCode.FILE_SENDMAIL_FAILED_TO_CREATE_MAIL_PROCEDURE);
                 return false;
                 
             }

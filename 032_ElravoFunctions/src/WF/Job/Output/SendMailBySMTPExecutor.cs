@@ -1,5 +1,4 @@
 using Elravo.Common.DI;
-using Elravo.Common.Descriptor.WorkFlow;
 using Elravo.Common.Descriptor.Workflow;
 using Elravo.Common.Error;
 using Elravo.Common.Log;
@@ -63,9 +62,9 @@ namespace Elravo.Functions.WF.Job.Output
             var sender = RDI.Resolve<ISMTPSend>();
 
             await LogOutput.LogWriteAsync(
-                   LogInfo.Event.Process, "In SendMailBySMTP DoExecute ",
-                   (uint)LogInfo.Code.In,
-                   oths: LogOutput.oc(param.Message, param.ServerParameter)).ConfigureAwait(false);
+                   LogOutput.Event.ProcStart, "In SendMailBySMTP DoExecute ",
+                   LogOutput.TypeMethodTrace,
+                   objects: LogOutput.oc(param.Message, param.ServerParameter)).ConfigureAwait(false);
 
             // With no images the configured message goes out unchanged.
             if (workflowData.ImageInfoList.Count != 0)

@@ -65,6 +65,7 @@ namespace Norvirex.AppDevKit.Query2.LibraryInterface
         /// </summary>
         CacheParams,
         GetLocalizationCountry,
-        MfpStatus
+        MfpStatus,
+        VendorXmlSchemaInformation
     }
 }

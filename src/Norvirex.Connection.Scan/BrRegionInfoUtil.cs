@@ -1,21 +1,9 @@
-// Device kit (written from the kit's calls): the region a scan job is made for, from the user's culture.
+// Device kit (written from the kit's calls): the region of the user's culture, for the region a scan job is made for.
 using System;
 using System.Globalization;
 
 namespace Norvirex.Common.Device
 {
-    public enum BrCountrySpec
-    {
-        WorldwideEnglish,
-        US_Canada_CentralAmerica,
-        Europe,
-        Asia_MiddleEast_Africa,
-        SouthernHemisphereOCEANIA,
-        China,
-        EastSouthEastAsia,
-        Japan,
-    }
-
     public static class BrRegionInfoUtil
     {
         /// <summary>

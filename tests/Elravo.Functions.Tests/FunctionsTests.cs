@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Threading.Tasks;
+using Elravo.Common.DI;
+using Elravo.Common.Descriptor.Application;
+using Elravo.Common.Descriptor.BaseFunc;
+using Elravo.Common.Descriptor.Device;
+using Elravo.Common.Descriptor.Element;
+using Elravo.Common.Descriptor.Workflow;
+using Elravo.Common.Error;
+using Elravo.Common.ExecutionEnvironment;
+using Elravo.Functions.ADK;
+using Elravo.Functions.BaseFunc;
+using Elravo.Functions.WF;
+using Elravo.Functions.WF.Job;
+using Elravo.Functions.WF.Job.Filter;
+using Elravo.Functions.WF.Job.Input;
+using Elravo.Functions.WF.Job.Output;
+using Elravo.Libraries.Common.Converter;
+using Elravo.Libraries.Common.Util;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Elravo.Functions.Tests
+{
+    public class FunctionsTests
+    {
+        private static readonly FileConverter Converter = new FileConverter();
+        private static readonly TestScanner Scanner = new TestScanner();
+
+        static FunctionsTests()
+        {
+            // What the front end's Setup registers for the workflow engine and the providers.
+            var local = new LocalFileIO();
+            var services = new LibraryServices();
+            RDI.RegisterInstance<IFileIO>(local);
+            RDI.RegisterInstance<IExecutionEnvironmentInfo>(local);
+            RDI.RegisterInstance<ICcCounterService>(services);
+            RDI.RegisterInstance<IMacroReplaceServiceWrapper>(services);
+            RDI.RegisterInstance<IExternalApplicationService>(services);
+            RDI.RegisterInstance<IMetadataValueEncryptService>(services);
+            RDI.RegisterInstance<IImageConverter>(Converter);
+            RDI.RegisterInstance<IADKScan>(Scanner);
+            RDI.RegisterInstance<IMergeImage>(Scanner);
+        }
+
+        private static string NewFolder(string name)
+        {
+            var dir = Path.Combine(LocalFileIO.Root, name + "-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        private static SerializedJob Job<T>(Google.ProtocolBuffers.IMessage param)
+        {
+            return SerializedJob.CreateBuilder().SetJobId(typeof(T).FullName).SetJobData(param.ToByteString()).Build();
+        }
+
+        private static NameBlock Block(NameBlock.Types.NamingTypeEnum type, string body, string post)
+        {
+            return NameBlock.CreateBuilder().SetNamingType(type).SetBody(body).SetPreSeparator(string.Empty).SetPostSeparator(post).Build();
+        }
+
+        /// <summary>load a local file -> convert to PDF -> save to a local folder, as the front end serializes it.</summary>
+        private static Workflow LoadConvertSave(string inputFile, string outputDir)
+        {
+            var nameRule = FileNameRule.CreateBuilder()
+                .AddNameBlock(Block(NameBlock.Types.NamingTypeEnum.Custom, "Scan", "_"))
+                .AddNameBlock(Block(NameBlock.Types.NamingTypeEnum.Date, "yyyyMMdd", string.Empty))
+                .SetExtension("pdf").Build();
+            var save = SaveFileToLocalJobParam.CreateBuilder()
+                .SetAutoCreateDirectory(false)
+                .SetFileActionSetting(FileActionSetting.CreateBuilder()
+                    .SetFileActionType(FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL)
+                    .SetCurrentFileType(FileType.PDF)
+                    .AddParamsByFileType(FileActionParam.CreateBuilder()
+                        .SetFileSaveSetting(FileSaveSetting.CreateBuilder()
+                            .SetFileTypeOption(FileType.PDF)
+                            .SetFileNameRule(nameRule)
+                            .SetOutputDirectory(outputDir))))
+                .Build();
+            return Workflow.CreateBuilder()
+                .SetUuid(Guid.NewGuid().ToString())
+                .SetDescription(WorkflowDescription.CreateBuilder().SetName("to pdf").SetComment(string.Empty))
+                .AddInputJobs(Job<LoadFileFromLocalJobExecutor>(LoadFileFromLocalJobParam.CreateBuilder().AddFilePaths(inputFile).Build()))
+                .AddFilterJobs(Job<ConvertImageExecutor>(ConvertImageJobParam.CreateBuilder().SetFileType(FileType.PDF).SetPagesPerFile(1).Build()))
+                .AddOutputJobs(Job<SaveFileToLocalExecutor>(save))
+                .Build();
+        }
+
+        private static string InputImage()
+        {
+            var file = Path.Combine(NewFolder("in"), "page1.jpg");
+            File.WriteAllBytes(file, new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+            return file;
+        }
+
+        [Fact]
+        public async Task WorkflowLoadsConvertsToPdfAndSavesUnderNameRule()
+        {
+            var outputDir = NewFolder("out");
+            var states = new List<WorkflowState>();
+            using (var executor = new WorkflowExecutor("reg1", LoadConvertSave(InputImage(), outputDir), r => states.Add(r.State), p => { }))
+            {
+                var state = await executor.StartWorkflow().WaitAsync(TimeSpan.FromSeconds(60));
+
+                Assert.Equal(WorkflowState.Complete, state);
+            }
+            Assert.Equal(new[] { WorkflowState.InProgress, WorkflowState.Complete }, states);
+            var saved = Directory.GetFiles(outputDir).Select(Path.GetFileName).ToList();
+            Assert.Single(saved);
+            Assert.Matches(new Regex(@"^Scan_\d{8}\.pdf$"), saved[0]);
+            Assert.StartsWith("PDF", File.ReadAllText(Path.Combine(outputDir, saved[0])));
+            // The run's cache folder, where the conversion wrote its intermediate file, is gone afterwards.
+            Assert.False(Directory.Exists(new LocalFileIO().GetWorkflowCacheFolderPath()) && Directory.GetDirectories(new LocalFileIO().GetWorkflowCacheFolderPath()).Any());
+        }
+
+        [Fact]
+        public async Task WorkflowWithMissingOutputFolderEndsInErrorWithItsCode()
+        {
+            var missing = Path.Combine(LocalFileIO.Root, "missing-" + Guid.NewGuid().ToString("N"));
+            var states = new List<WorkflowState>();
+            var errors = new List<ElravoErrorInfo>();
+            using (var executor = new WorkflowExecutor("reg2", LoadConvertSave(InputImage(), missing), r => states.Add(r.State),
+                p => { if (p.JobState == JobState.Error) errors.Add(p.JobResult.ElravoErrorInfo); }))
+            {
+                var state = await executor.StartWorkflow().WaitAsync(TimeSpan.FromSeconds(60));
+
+                Assert.Equal(WorkflowState.Error, state);
+            }
+            Assert.Equal(WorkflowState.Error, states.Last());
+            var error = Assert.Single(errors);
+            Assert.Equal(ElravoCoreErrorCode.SaveFileIONotExistTargetDirectory.GetMinorCode(), error.ElravoCoreErrorCode.GetMinorCode());
+            Assert.False(Directory.Exists(missing));
+        }
+
+        [Fact]
+        public async Task QueueRunsQueuedWorkflowsOneAfterAnother()
+        {
+            var events = new ConcurrentQueue<string>();
+            var done = new CountdownEvent(2);
+            Workflow Waiting(string name) => Workflow.CreateBuilder()
+                .SetUuid(Guid.NewGuid().ToString())
+                .SetDescription(WorkflowDescription.CreateBuilder().SetName(name).SetComment(string.Empty))
+                .AddInputJobs(Job<WaitJobExecutor>(WaitJobParam.CreateBuilder().SetPreWait(0).SetDoWait(300).SetPostWait(0).Build()))
+                .Build();
+            Action<WorkflowStateResult> Record(string name) => r =>
+            {
+                events.Enqueue(name + ":" + r.State);
+                if (r.State != WorkflowState.InProgress) done.Signal();
+            };
+
+            var queue = QueueManager.GetInstance();
+            var first = queue.Enqueue(Waiting("first"), Record("first"), p => { });
+            var second = queue.Enqueue(Waiting("second"), Record("second"), p => { });
+
+            Assert.Equal(QueueItemState.Waiting, queue.GetQueueItemState(second));
+            Assert.True(done.Wait(TimeSpan.FromSeconds(60)));
+            Assert.Equal(new[] { "first:InProgress", "first:Complete", "second:InProgress", "second:Complete" }, events.ToArray());
+            Assert.Null(queue.GetQueueItemState(first));
+        }
+
+        [Fact]
+        public async Task ScanProviderPassesParametersAndReportsReturnedPages()
+        {
+            Scanner.Pages.Clear();
+            Scanner.Pages.AddRange(new[] { "/scan/page1.jpg", "/scan/page2.jpg" });
+            var param = ScanProviderParam.CreateBuilder()
+                .SetCacheDir(NewFolder("scan"))
+                .SetScanParam(ScanParam.CreateBuilder()
+                    .SetScanDocument(ScanDocument.CreateBuilder().SetDocumentSize(DocumentSize.ISO_A4))
+                    .SetDuplex(Duplex.FLIP_ON_LONG_EDGE)
+                    .SetTimeOut(60000))
+                .Build();
+            var pages = new List<ScanCallbackResult>();
+            var statuses = new List<BaseFuncState>();
+
+            var provider = new ScanProvider(DeviceInfoCapability.DefaultInstance);
+            var result = await provider.Scan(param, ScanCapability.DefaultInstance, s => statuses.Add(s.State), r => pages.Add(r))
+                .WaitAsync(TimeSpan.FromSeconds(60));
+
+            Assert.Equal(DocumentSize.ISO_A4, Scanner.ReceivedParam.ScanParam.ScanDocument.DocumentSize);
+            Assert.Equal(Duplex.FLIP_ON_LONG_EDGE, Scanner.ReceivedParam.ScanParam.Duplex);
+            Assert.Equal(new[] { "/scan/page1.jpg", "/scan/page2.jpg" }, pages.Select(p => p.ImagePath));
+            Assert.Equal(new[] { 1, 2 }, pages.Select(p => p.PageIndex));
+            Assert.Equal(BaseFuncState.Finished, statuses.Last());
+            Assert.Equal(BaseFuncState.Complete, result.State);
+        }
+    }
+}

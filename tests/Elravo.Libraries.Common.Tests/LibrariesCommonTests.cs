@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using Elravo.Common.DI;
+using Elravo.Common.Descriptor.Application;
+using Elravo.Common.Descriptor.Element;
+using Elravo.Common.ExecutionEnvironment;
+using Elravo.Common.Tests;
+using Elravo.Libraries.Common.Email;
+using Elravo.Libraries.Common.Util;
+using Elravo.Libraries.WinDesktop.Email;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Elravo.Libraries.Common.Tests
+{
+    public class LibrariesCommonTests
+    {
+        static LibrariesCommonTests()
+        {
+            var local = new LocalFileIO();
+            RDI.RegisterInstance<IFileIO>(local);
+            RDI.RegisterInstance<IExecutionEnvironmentInfo>(local);
+            // As the front ends register it.
+            RDI.RegisterType<ISMTPServiceWrapper, SMTPServiceWrapper>();
+        }
+
+        private static SMTPEmailServiceProvider Provider(int port) =>
+            new SMTPEmailServiceProvider(new EmailServerInfo(EmailServerSetting.Types.SendToEmailType.SMTP, "127.0.0.1", port, "scanner", "", false, false, ""));
+
+        [Fact]
+        public async Task SmtpProviderSendsScanWithAttachment()
+        {
+            Directory.CreateDirectory(LocalFileIO.Root);
+            var scan = Path.Combine(LocalFileIO.Root, "Scan0001.jpg");
+            File.WriteAllBytes(scan, new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3 });
+
+            using (var server = new LoopbackSmtpServer())
+            using (var cts = new CancellationTokenSource(TimeSpan.FromSeconds(20)))
+            {
+                var sent = await Provider(server.Port).SendEmail("scanner@example.com", new[] { "user@example.com", "" }, "Scanned document", "See attachment",
+                    new List<string> { scan }, "JPEG", cts.Token);
+                await server.Session.WaitAsync(TimeSpan.FromSeconds(20));
+
+                Assert.True(sent);
+                Assert.Contains(server.Commands, c => c.StartsWith("MAIL FROM:<scanner@example.com>"));
+                Assert.Single(server.Commands, c => c.StartsWith("RCPT TO:"));
+                Assert.Contains("Subject: Scanned document", server.Data);
+                Assert.Contains("See attachment", server.Data);
+                Assert.Contains("Scan0001.jpg", server.Data);
+                Assert.Contains(Convert.ToBase64String(File.ReadAllBytes(scan)), server.Data);
+            }
+        }
+
+        [Fact]
+        public async Task SmtpProviderReportsRefusedRecipientAndUnreachableServer()
+        {
+            using (var server = new LoopbackSmtpServer(refuseRecipients: true))
+            using (var cts = new CancellationTokenSource(TimeSpan.FromSeconds(20)))
+            {
+                var sent = await Provider(server.Port).SendEmail("scanner@example.com", new[] { "nobody@example.com" }, "s", "c",
+                    new List<string>(), "PDF", cts.Token);
+                Assert.False(sent);
+
+                server.Dispose();
+                Assert.False(Provider(server.Port).ConnectTest(cts.Token));
+            }
+        }
+
+        [Fact]
+        public void ImageFileTypeIsTakenFromTheHeader()
+        {
+            Assert.Equal(ImageFileType.PNG, ImageFileTypeChecker.GetImageFileType(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10, 0 }));
+            Assert.Equal(ImageFileType.JPG, ImageFileTypeChecker.GetImageFileType(new byte[] { 0xFF, 0xD8, 0xFF }));
+            Assert.Equal(ImageFileType.TIFF, ImageFileTypeChecker.GetImageFileType(Encoding.ASCII.GetBytes("II*\0")));
+            Assert.Equal(ImageFileType.TIFF, ImageFileTypeChecker.GetImageFileType(new byte[] { (byte)'M', (byte)'M', 0, 0x2A }));
+            Assert.Equal(ImageFileType.PDF, ImageFileTypeChecker.GetImageFileType(Encoding.ASCII.GetBytes("%PDF-1.7")));
+            Assert.Null(ImageFileTypeChecker.GetImageFileType(Encoding.ASCII.GetBytes("PK\x03\x04")));
+            Assert.Null(ImageFileTypeChecker.GetImageFileType(new byte[] { 137 }));
+        }
+    }
+}

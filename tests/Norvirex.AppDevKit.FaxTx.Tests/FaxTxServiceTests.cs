@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using Device;
+using Norvirex.AppDevKit.Common;
+using Norvirex.Common.DeviceControl;
+using Norvirex.Connection.Network;
+using Norvirex.DataControl;
+using Norvirex.Tests.Shared;
+using SixLabors.ImageSharp;
+using SixLabors.ImageSharp.PixelFormats;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Norvirex.AppDevKit.FaxTx.Tests
+{
+    /// <summary>
+    /// SNMP and the raw port of the device are stubs/Device, its Phoenix HTTP service the shared stand-in.
+    /// </summary>
+    public sealed class FaxTxServiceTests : IDisposable
+    {
+        private readonly StandInDevice device = new StandInDevice();
+        private readonly PhoenixDeviceStandIn phoenix = new PhoenixDeviceStandIn();
+        private readonly DirectoryInfo cache = Directory.CreateTempSubdirectory("faxtest");
+
+        public FaxTxServiceTests()
+        {
+            device.Start();
+            BrNetworkSnmpClient.DefaultPort = device.SnmpPort;
+            BrPort9100Client.DefaultPort = device.RawPort;
+            BrPhoenixControlImpl.DefaultPort = phoenix.Port;
+            device.SetText(new BrOID.OID_NodeName().Mib.Original, "BRN000001");
+            device.SetInteger(new BrOID.OID_PhoenixSupport().Mib.Original, 1);
+            device.SetInteger(new BrOID.OID_PhoenixEnabled().Mib.Original, 1);
+            device.SetInteger(new BrOID.OID_FaxDialPrefixMode().Mib.Original, (int)Norvirex.Common.Device.BrDeviceDialPrefixMode.Always);
+            device.SetText(new BrOID.OID_FaxDialPrefixNumber().Mib.Original, "9");
+            phoenix.Capabilities = new BrCapabilities
+            {
+                fax = new BrFaxCaps(),
+                phoneBooks = { new BrGeneralPhoneBookCaps { phoneBookType = BrPhoneBookType.BR_PHONE_BOOK_TYPE_SPEED, phoneNumber = new BrPhoneNumberCaps { pbxSymbol = "P", pauseSymbol = "-" } } }
+            };
+        }
+
+        public void Dispose()
+        {
+            BrNetworkSnmpClient.DefaultPort = 161;
+            BrPort9100Client.DefaultPort = 9100;
+            BrPhoenixControlImpl.DefaultPort = 0;
+            device.Dispose();
+            phoenix.Dispose();
+            cache.Delete(true);
+        }
+
+        private FileInfo Page(string name)
+        {
+            var path = Path.Combine(cache.FullName, name);
+            using (var image = new Image<Rgba32>(200, 100, Color.White))
+            {
+                for (int x = 20; x < 120; x++) for (int y = 20; y < 60; y++) image[x, y] = Color.Black;
+                image.SaveAsPng(path);
+            }
+            return new FileInfo(path);
+        }
+
+        private static FaxTxService CreateService(out FaxTxCapabilities caps)
+        {
+            var info = new DeviceInfo();
+            info.ConnectionInfo.Interface = ConnectionType.Network;
+            info.ConnectionInfo.IPAddress = "127.0.0.1";
+            info.SupportedFunctions.Add(SupportFunction.OutputFax);
+            var service = FaxTxService.CreateService(info);
+            Assert.Equal(FaxTxState.Success, service.GetFaxTxCapabilities(out caps).State);
+            return service;
+        }
+
+        [Fact]
+        public async Task FaxIsSentAndTheDeviceReceivesItsPages()
+        {
+            FaxTxCapabilities caps;
+            var service = CreateService(out caps);
+            Assert.Equal("-", caps.DevicePauseSymbol);
+            Assert.Contains(DialPrefixMode.Auto, caps.DialPrefixModes);
+
+            var job = new FaxTxJob(cache) { Prefix = DialPrefixMode.Auto };
+            job.Addresses.Add("0311112222");
+            job.SourceImages.Add(Page("p1.png"));
+            job.SourceImages.Add(Page("p2.png"));
+            job.ImageParams.SizeType = DocumentSize.A4;
+            var callback = new Results();
+
+            await service.StartSendFax(job, callback).WaitAsync(TimeSpan.FromSeconds(60));
+
+            Assert.Equal(FaxTxState.Success, callback.Last.State);
+            Assert.Equal(2, callback.TotalPages);
+            var sent = Encoding.ASCII.GetString(Assert.Single(device.RawJobs));
+            // The device's prefix number is put in front of the address (BrDeviceDialPrefixMode.Always).
+            Assert.Contains("@PJL SET FAXADDRESS=\"90311112222\"", sent);
+            var pages = Regex.Matches(sent, @"@PJL ENTER LANGUAGE=FAXG3 WIDTH=(\d+) HEIGHT=(\d+) SIZE=(\d+)");
+            Assert.Equal(2, pages.Count);
+            foreach (Match page in pages)
+            {
+                // MH coding makes a mostly white page far smaller than its 1-bit rows.
+                int rawBytes = (int.Parse(page.Groups[1].Value) + 7) / 8 * int.Parse(page.Groups[2].Value);
+                Assert.InRange(int.Parse(page.Groups[3].Value), 1, rawBytes / 4);
+            }
+        }
+
+        [Fact]
+        public async Task AddressWithTheDevicePbxSymbolIsRefusedWhenThePrefixIsAlwaysDialled()
+        {
+            FaxTxCapabilities caps;
+            var service = CreateService(out caps);
+            var job = new FaxTxJob(cache) { Prefix = DialPrefixMode.Auto };
+            job.Addresses.Add("P0311112222");
+            job.SourceImages.Add(Page("p1.png"));
+            job.ImageParams.SizeType = DocumentSize.A4;
+            var callback = new Results();
+
+            await service.StartSendFax(job, callback).WaitAsync(TimeSpan.FromSeconds(60));
+
+            Assert.Equal(FaxTxState.ErrorInvalidParam, callback.Last.State);
+            Assert.Empty(device.RawJobs);
+        }
+
+        private class Results : FaxTxResultCallback
+        {
+            public FaxTxServiceResult Last;
+            public int TotalPages;
+
+            public void FaxTxResultCallback(FaxTxServiceResult result, int progress) { Last = result; }
+            public void FaxTxTotalPagesCallback(FaxTxServiceResult result, int totalPages) { TotalPages = totalPages; }
+        }
+    }
+}
