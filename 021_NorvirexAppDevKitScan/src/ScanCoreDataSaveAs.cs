@@ -152,7 +152,7 @@ namespace Norvirex.AppDevKit.Scan
             {
                 // Uses the sRGB profile from the Windows colour directory; File.ReadAllBytes
                 // throws if that file is absent.
-                colorProfile = File.ReadAllBytes(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), @"spool\drivers\color\sRGB Color Space Profile.icm"));
+                colorProfile = File.ReadAllBytes(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.System), @"spool\drivers\color\sRGB Color Space Profile.icm"));
             }
 
             if (monoColorProfile == null)

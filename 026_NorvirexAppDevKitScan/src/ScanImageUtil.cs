@@ -128,6 +128,22 @@ namespace Norvirex.AppDevKit.Scan
 
             return filePath;
         }
+        /// <summary>
+        /// Saves scanned rows as a TIFF file (the Mac ADK's save step).
+        /// </summary>
+        public static void ScanResultSaveAsTiff(byte[] data, int widthPixel, int heightPixel, int bitPerPixel, string outputPath, int horizontalResolution, int verticalResolution, byte[] colorColorProfile, byte[] monoColorProfile, bool resizeToLetterOrLegal)
+        {
+            new ScanCoreDataSaveAs().Tiff(data, widthPixel, heightPixel, bitPerPixel, outputPath, horizontalResolution, verticalResolution, colorColorProfile, monoColorProfile, resizeToLetterOrLegal);
+        }
+
+        /// <summary>
+        /// Saves scanned rows as a JPEG file (the Mac ADK's save step).
+        /// </summary>
+        public static void ScanResultSaveAsJpeg(byte[] data, int widthPixel, int heightPixel, int bitPerPixel, string outputPath, int horizontalResolution, int verticalResolution, byte[] colorColorProfile, byte[] monoColorProfile, bool resizeToLetterOrLegal)
+        {
+            new ScanCoreDataSaveAs().Jpeg(data, widthPixel, heightPixel, bitPerPixel, outputPath, horizontalResolution, verticalResolution, colorColorProfile, monoColorProfile, resizeToLetterOrLegal);
+        }
+
         private static ImageCodecInfo GetEncoderInfo(String mimeType)
         {
             return ImageCodecInfo.GetImageEncoders().ToList().FirstOrDefault(i => i.MimeType == mimeType);

@@ -302,6 +302,24 @@ namespace Norvirex.AppDevKit.Scan
 		public abstract ScanServiceResult CheckDocumentExist(ScanPaperSource paperSource, out bool exists);
 
 		/// <summary>
+		/// The document check as the ADK calls it: the answer as the state of the feeder.
+		/// </summary>
+		public ScanServiceResult CheckDocumentExist(ScanPaperSource paperSource, out ScanAdfState adfState)
+		{
+			bool exists;
+			ScanServiceResult result = CheckDocumentExist(paperSource, out exists);
+			if (result.State == ScanState.Success)
+			{
+				adfState = exists ? ScanAdfState.Exists : ScanAdfState.NotExists;
+			}
+			else
+			{
+				adfState = result.State == ScanState.ErrorConnectionFailure ? ScanAdfState.ConnectionError : ScanAdfState.DeviceError;
+			}
+			return result;
+		}
+
+		/// <summary>
 		/// Execute scanning.
 		/// </summary>
 		/// <param name="ticket"></param>
@@ -370,6 +388,14 @@ namespace Norvirex.AppDevKit.Scan
 		/// If you don't want to set progress callback, you can omit to set last parameter.
 		/// </remarks>
 		public abstract Task Start(ScanTicket ticket, ScanResultCallback callback, ScanPageProgressCallback progressCallback = null);
+
+		/// <summary>
+		/// Start as the ADK calls it: these services take no continuous-scan wait time or metadata callback.
+		/// </summary>
+		public Task Start(ScanTicket ticket, ScanResultCallback callback, ScanPageProgressCallback progressCallback, ContinuousScanRemainingWaitTimeCallBack waitTimeCallback, ReadMetadataInfoCallback readMetadataInfoCallback = null)
+		{
+			return Start(ticket, callback, progressCallback);
+		}
 
 		/// <summary>
 		/// Stop scan job.

@@ -265,7 +265,7 @@ namespace Norvirex.Common.DeviceControl
             {
                 var res = Ints(v, "res", 2);
                 var maxPixel = Ints(v, "maxpixel", 2);
-                var maxMM = Ints(v, "maxmm", 2);
+                var maxMM = Ints(v, "maxmm", 1);
                 _result = new P.BrScannerInformation()
                 {
                     mResolution = new P.BrScanResolution(res[0], res[1]),
@@ -273,7 +273,6 @@ namespace Norvirex.Common.DeviceControl
                     mMaxWidthPixel = maxPixel[0],
                     mMaxHeightPixel = maxPixel[1],
                     mMaxWidthMM = maxMM[0],
-                    mMaxHeightMM = maxMM[1],
                 };
             }
             return state;

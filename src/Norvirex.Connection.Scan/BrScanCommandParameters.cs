@@ -141,7 +141,6 @@ namespace Norvirex.Common.DeviceControl
             public int mMaxWidthPixel;
             public int mMaxHeightPixel;
             public int mMaxWidthMM;
-            public int mMaxHeightMM;
         }
 
         /// <summary>

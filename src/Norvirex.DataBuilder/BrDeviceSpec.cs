@@ -1,4 +1,4 @@
-// Norvirex.Common.DeviceMasterData (written from the kit's calls): what a device model can do, from master data or the device.
+// Norvirex.Common.Device printer spec (written from the kit's calls): what a device model can do, from master data or the device.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -337,6 +337,8 @@ namespace Norvirex.Connection.Network
 
         public BrLprClient.LprContext Context => _context;
 
+        internal BrPDLDataBlocks Blocks => _blocks;
+
         internal FenveNiaState Execute(IBrConnection connection, Func<bool> cancelled)
         {
             // The data file's length goes first on the wire, so the data is gathered before anything is sent;
@@ -485,8 +487,12 @@ namespace Norvirex.Connection.Network
             }
         }
 
+        /// <summary>
+        /// Also stops the builder of the data, which nothing reads any more.
+        /// </summary>
         public void Dispose()
         {
+            _command.Blocks?.Cancel(true);
             _connection?.Close();
             _connection = null;
         }

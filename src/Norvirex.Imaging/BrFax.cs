@@ -215,7 +215,7 @@ namespace Norvirex.Imaging
     }
 
     /// <summary>
-    /// The fax image creator of this platform. The header band is left blank: no font renderer is available here.
+    /// The fax image creator of this platform: threshold binarization, and the header drawn with a system font.
     /// </summary>
     internal class SharpBrFaxImageCreator : AbstractBrFaxImageCreator
     {
@@ -233,7 +233,10 @@ namespace Norvirex.Imaging
         protected override Tuple<IBrImage, float> CreateCustomHeader(int width, BrFaxImageHeaderInfo headerInfo, float fontScaleY)
         {
             int height = Math.Max(1, (int)Math.Round(HeaderInch * 200 * fontScaleY));
-            return Tuple.Create(Norvirex.Environment.Current.ImageFactory.CreateWhiteImageObject(width, height), (float)height);
+            // the date and sender address are set apart on the left, as the Mac creator draws them
+            var pixels = BrFaxHeaderText.Draw(width, height, (float)(HeaderInch * 200), fontScaleY,
+                " " + headerInfo.Date + "        " + headerInfo.SenderAddress, headerInfo.SenderName, headerInfo.Page);
+            return Tuple.Create(Norvirex.Environment.Current.ImageFactory.CreateImageObject(pixels), (float)height);
         }
     }
 }

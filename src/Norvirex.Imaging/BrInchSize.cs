@@ -1,4 +1,5 @@
 // Norvirex.Common.Device piece used by printing (written from the kit's calls): paper sizes in inches.
+using System;
 using System.Collections.Generic;
 
 namespace Norvirex.Common.Device
@@ -37,22 +38,33 @@ namespace Norvirex.Common.Device
             { BrMediaSize.Jpn_Oufuku_200x148mm, (200, 148) },
             { BrMediaSize.Jpn_Chou3_120x235mm, (120, 235) },
             { BrMediaSize.Jpn_You4_105x235mm, (105, 235) },
+            // the fax callers' spellings (043)
+            { BrMediaSize.A4, (210, 297) },
+            { BrMediaSize.A5, (148, 210) },
+            { BrMediaSize.B5, (182, 257) },
+            { BrMediaSize.LT, (215.9, 279.4) },
+            { BrMediaSize.HLT, (139.7, 215.9) },
         };
 
         public static bool Contains(BrMediaSize size) => Millimeters.ContainsKey(size);
+
+        private static (double W, double H) Find(BrMediaSize size)
+        {
+            return Millimeters.TryGetValue(size, out var mm) ? mm : throw new ArgumentException("No fixed size is known for paper " + size + ".");
+        }
 
         /// <summary>
         /// Width and height in millimetres; throws for a size without fixed dimensions.
         /// </summary>
         public static BrSizeF GetMillimeterSize(BrMediaSize size)
         {
-            var mm = Millimeters[size];
+            var mm = Find(size);
             return new BrSizeF(mm.W, mm.H);
         }
 
         public static BrSizeF GetInchSize(BrMediaSize size)
         {
-            var mm = Millimeters[size];
+            var mm = Find(size);
             return new BrSizeF(mm.W / 25.4, mm.H / 25.4);
         }
     }

@@ -1,6 +1,7 @@
 // Norvirex.Environment (written from the kit's calls): the platform services the kit reaches through Current.
 using System;
 using System.Globalization;
+using System.Linq;
 using Norvirex.Common.Device;
 using Norvirex.Imaging;
 using Norvirex.IO;
@@ -13,17 +14,31 @@ namespace Norvirex.Environment
     public static class Current
     {
         private static readonly IBrFileSystem _fileSystem = new BrFileSystem();
-        private static readonly IBrImageFactory _imageFactory = new SharpBrImageFactory();
+        private static readonly IBrImageFactory _imageFactory = MacObject<IBrImageFactory>("Norvirex.Imaging.MacBrImageFactory") ?? new SharpBrImageFactory();
 
         public static IBrFileSystem FileSystem => _fileSystem;
 
         public static IBrImageFactory ImageFactory => _imageFactory;
 
-        public static IBrFaxImageCreator CreateFaxImageCreator() => new SharpBrFaxImageCreator();
+        public static IBrFaxImageCreator CreateFaxImageCreator() => MacObject<IBrFaxImageCreator>("Norvirex.Imaging.MacBrFaxImageCreator") ?? new SharpBrFaxImageCreator();
 
         public static IBrMemoryChecker CreateMemoryChecker() => new BrMemoryChecker();
 
         public static IBrRegionInfo CreateRegionInfo() => new BrRegionInfo(RegionInfo.CurrentRegion);
+
+        /// <summary>
+        /// On macOS the front end carries the CoreGraphics implementations (001); they are used when loaded.
+        /// </summary>
+        private static T MacObject<T>(string typeName) where T : class
+        {
+            if (!OperatingSystem.IsMacOS())
+            {
+                return null;
+            }
+
+            var type = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(typeName)).FirstOrDefault(t => t != null);
+            return type == null ? null : (T)Activator.CreateInstance(type, true);
+        }
 
         /// <summary>
         /// The device's data-control session (plain HTTP).

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using Aspose.Imaging.FileFormats.Jpeg;
 using Aspose.Imaging.FileFormats.Tiff;
 using Aspose.Imaging.FileFormats.Tiff.Enums;
@@ -312,16 +313,28 @@ namespace Aspose.Imaging.ImageOptions
                     page.Metadata.ResolutionUnits = ResolutionUnit == ResolutionUnit.Cm ? Sharp.Metadata.PixelResolutionUnit.PixelsPerCentimeter : Sharp.Metadata.PixelResolutionUnit.PixelsPerInch;
                 }
 
-                if (ExifData?.ExifTags != null && ExifData.ExifTags.Length > 0)
-                {
-                    page.Metadata.ExifProfile = new Sharp.Metadata.Profiles.Exif.ExifProfile(ExifBlock(ExifData.ExifTags));
-                }
-
-                page.Save(output, new Sharp.Formats.Jpeg.JpegEncoder
+                page.Metadata.ExifProfile = null;
+                var jpeg = new MemoryStream();
+                page.Save(jpeg, new Sharp.Formats.Jpeg.JpegEncoder
                 {
                     Quality = Quality,
                     ColorType = ColorType == JpegCompressionColorMode.Grayscale ? Sharp.Formats.Jpeg.JpegColorType.Luminance : Sharp.Formats.Jpeg.JpegColorType.YCbCrRatio420,
                 });
+                var bytes = jpeg.ToArray();
+                if (ExifData?.ExifTags != null && ExifData.ExifTags.Length > 0)
+                {
+                    // an APP1 "Exif" segment right after the start-of-image marker
+                    var exif = Encoding.ASCII.GetBytes("Exif\0\0").Concat(ExifBlock(ExifData.ExifTags)).ToArray();
+                    int length = exif.Length + 2;
+                    output.Write(bytes, 0, 2);
+                    output.Write(new byte[] { 0xFF, 0xE1, (byte)(length >> 8), (byte)length }, 0, 4);
+                    output.Write(exif, 0, exif.Length);
+                    output.Write(bytes, 2, bytes.Length - 2);
+                }
+                else
+                {
+                    output.Write(bytes, 0, bytes.Length);
+                }
             }
         }
     }
@@ -363,7 +376,6 @@ namespace Aspose.Imaging.ImageOptions
         public TiffPhotometrics Photometric { get; set; } = TiffPhotometrics.Rgb;
         public uint RowsPerStrip { get; set; }
         public MemoryStream IccProfile { get; set; }
-        public TiffDataType[] Tags => _tags.ToArray();
 
         public void AddTag(TiffDataType tag)
         {
@@ -440,7 +452,7 @@ namespace Aspose.Imaging.ImageOptions
                     }
 
                     page.Save(one, encoder);
-                    pages.Add(one.ToArray());
+                    pages.Add(TiffPages.AddTags(one.ToArray(), _tags));
                 }
             }
 
@@ -590,6 +602,76 @@ namespace Aspose.Imaging.FileFormats.Tiff
     internal static class TiffPages
     {
         private static readonly int[] TypeSizes = { 0, 1, 1, 2, 4, 8, 1, 1, 2, 4, 8, 4, 8, 4, 0, 0, 8, 8, 8 };
+
+        /// <summary>
+        /// A single-page file with the tags added as BYTE values: a new directory holding the old entries and the new
+        /// ones (by tag number) is written at the end, with the new values after it.
+        /// </summary>
+        internal static byte[] AddTags(byte[] file, List<TiffDataType> tags)
+        {
+            var added = tags.Where(t => t.Value is byte[]).GroupBy(t => t.TagId).Select(g => g.Last()).ToList();
+            if (added.Count == 0)
+            {
+                return file;
+            }
+
+            int ifd = (int)U32(file, 4);
+            int count = U16(file, ifd);
+            var entries = new SortedDictionary<int, byte[]>();
+            for (int e = 0; e < count; e++)
+            {
+                var entry = new byte[12];
+                Array.Copy(file, ifd + 2 + (e * 12), entry, 0, 12);
+                entries[U16(entry, 0)] = entry;
+            }
+
+            var output = new List<byte>(file);
+            if (output.Count % 2 == 1)
+            {
+                output.Add(0);
+            }
+
+            int newIfd = output.Count;
+            int total = entries.Keys.Union(added.Select(t => (int)t.TagId)).Count();
+            int dataAt = newIfd + 2 + (total * 12) + 4;
+            var data = new List<byte>();
+            foreach (var tag in added)
+            {
+                var value = (byte[])tag.Value;
+                var entry = new byte[12];
+                entry[0] = (byte)tag.TagId; entry[1] = (byte)(tag.TagId >> 8);
+                entry[2] = 1;
+                Put32(entry, 4, (uint)value.Length);
+                if (value.Length <= 4)
+                {
+                    Array.Copy(value, 0, entry, 8, value.Length);
+                }
+                else
+                {
+                    Put32(entry, 8, (uint)(dataAt + data.Count));
+                    data.AddRange(value);
+                    if (data.Count % 2 == 1)
+                    {
+                        data.Add(0);
+                    }
+                }
+
+                entries[tag.TagId] = entry;
+            }
+
+            output.Add((byte)entries.Count);
+            output.Add((byte)(entries.Count >> 8));
+            foreach (var entry in entries.Values)
+            {
+                output.AddRange(entry);
+            }
+
+            output.AddRange(new byte[4]);
+            output.AddRange(data);
+            var result = output.ToArray();
+            Put32(result, 4, (uint)newIfd);
+            return result;
+        }
 
         internal static byte[] Join(List<byte[]> files)
         {

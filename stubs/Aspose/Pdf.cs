@@ -50,17 +50,37 @@ namespace Aspose.Pdf
     {
         internal PdfDocument Pdf { get; }
 
-        public Document(string filePath)
+        public Document(string filePath) : this(() => PdfReader.Open(filePath, PdfDocumentOpenMode.Modify))
+        {
+        }
+
+        public Document(System.IO.Stream stream) : this(() => PdfReader.Open(stream, PdfDocumentOpenMode.Modify))
+        {
+        }
+
+        public Document(System.IO.Stream stream, string password) : this(() => PdfReader.Open(stream, password, PdfDocumentOpenMode.Modify))
+        {
+        }
+
+        private Document(Func<PdfDocument> open)
+        {
+            Pdf = Open(open);
+            Pages = new PageCollection(Pdf);
+        }
+
+        internal static PdfDocument Open(Func<PdfDocument> open)
         {
             try
             {
-                Pdf = PdfReader.Open(filePath, PdfDocumentOpenMode.Modify);
+                return open();
             }
             catch (PdfReaderException ex) when (ex.Message.IndexOf("password", StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 throw new InvalidPasswordException(ex.Message, ex);
             }
         }
+
+        public PageCollection Pages { get; }
 
         /// <summary>
         /// Protects the document with the two passwords. PdfSharpCore writes 128-bit RC4 encryption whatever
@@ -90,6 +110,33 @@ namespace Aspose.Pdf
         }
     }
 
+    public class Page
+    {
+        internal PdfPage PdfPage { get; }
+
+        internal Page(PdfPage page)
+        {
+            PdfPage = page;
+        }
+    }
+
+    /// <summary>
+    /// The pages, numbered from 1.
+    /// </summary>
+    public class PageCollection
+    {
+        private readonly PdfDocument _pdf;
+
+        internal PageCollection(PdfDocument pdf)
+        {
+            _pdf = pdf;
+        }
+
+        public int Count => _pdf.PageCount;
+
+        public Page this[int number] => new Page(_pdf.Pages[number - 1]);
+    }
+
     /// <summary>
     /// The document information dictionary; values are written through to the document.
     /// </summary>
@@ -113,5 +160,126 @@ namespace Aspose.Pdf
         /// Offset of the dates' time zone (kept with the dates by the writer's clock).
         /// </summary>
         public TimeSpan CreationTimeZone { get; set; }
+    }
+}
+
+namespace Aspose.Pdf.Devices
+{
+    public class Resolution
+    {
+        public int X { get; }
+        public int Y { get; }
+
+        public Resolution(int x, int y)
+        {
+            X = x;
+            Y = y;
+        }
+
+        public Resolution(int value) : this(value, value)
+        {
+        }
+    }
+
+    public abstract class ImageDevice
+    {
+        public Resolution Resolution { get; }
+
+        protected ImageDevice(Resolution resolution)
+        {
+            Resolution = resolution;
+        }
+    }
+
+    /// <summary>
+    /// Drawing PDF pages needs a PDF renderer, which no served package supplies: Process reports that it can't.
+    /// </summary>
+    public abstract class PageDevice : ImageDevice
+    {
+        protected PageDevice(Resolution resolution) : base(resolution)
+        {
+        }
+
+        public void Process(Page page, System.IO.Stream output)
+        {
+            throw new NotSupportedException("PDF pages cannot be drawn in this build: no PDF renderer is available.");
+        }
+    }
+
+    public class BmpDevice : PageDevice
+    {
+        public BmpDevice(Resolution resolution) : base(resolution)
+        {
+        }
+    }
+
+    public class GifDevice : PageDevice
+    {
+        public GifDevice(Resolution resolution) : base(resolution)
+        {
+        }
+    }
+
+    public class JpegDevice : PageDevice
+    {
+        public JpegDevice(Resolution resolution) : base(resolution)
+        {
+        }
+    }
+
+    public class PngDevice : PageDevice
+    {
+        public PngDevice(Resolution resolution) : base(resolution)
+        {
+        }
+    }
+}
+
+namespace Aspose.Pdf.Facades
+{
+    public class DocumentPrivilege
+    {
+        public bool AllowPrint { get; internal set; }
+    }
+
+    /// <summary>
+    /// Facts about a PDF file (read by PdfSharpCore).
+    /// </summary>
+    public class PdfFileInfo : IDisposable
+    {
+        public PdfFileInfo(string filePath) : this(filePath, null)
+        {
+        }
+
+        public PdfFileInfo(string filePath, string password)
+        {
+            try
+            {
+                using (var probe = PdfReader.Open(filePath, PdfDocumentOpenMode.InformationOnly))
+                {
+                }
+            }
+            catch (PdfReaderException ex) when (ex.Message.IndexOf("password", StringComparison.OrdinalIgnoreCase) >= 0)
+            {
+                HasOpenPassword = true;
+            }
+
+            var stream = System.IO.File.OpenRead(filePath);
+            Document = password == null && !HasOpenPassword ? new Document(stream) : new Document(stream, password ?? string.Empty);
+        }
+
+        public Document Document { get; }
+
+        public bool HasOpenPassword { get; }
+
+        public DocumentPrivilege GetDocumentPrivilege()
+        {
+            return new DocumentPrivilege { AllowPrint = Document.Pdf.SecuritySettings.PermitPrint };
+        }
+
+        public void Dispose()
+        {
+            Document.Dispose();
+        }
     }
 }

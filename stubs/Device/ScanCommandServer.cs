@@ -211,7 +211,7 @@ namespace Device
                 { "res", res ?? "300,300" },
                 { "source", source == "Default" || source == null ? "AutoSelect" : source },
                 { "maxpixel", (max[0] * dpi[0] / 254) + "," + (max[1] * dpi[1] / 254) },
-                { "maxmm", (max[0] / 10) + "," + (max[1] / 10) },
+                { "maxmm", (max[0] / 10).ToString() },
             };
         }
 

@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using Elravo.Common.DI;
 using Elravo.Common.Descriptor.Application;
 using Elravo.Common.Descriptor.BaseFunc;
+using Elravo.Common.Descriptor.Converter;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Descriptor.Workflow;
@@ -62,6 +63,11 @@ namespace Elravo.Functions.Tests
             return SerializedJob.CreateBuilder().SetJobId(typeof(T).FullName).SetJobData(param.ToByteString()).Build();
         }
 
+        private static JobCommon Common()
+        {
+            return JobCommon.CreateBuilder().SetJobId(Guid.NewGuid().ToString()).SetUuid(Guid.NewGuid().ToString("N")).Build();
+        }
+
         private static NameBlock Block(NameBlock.Types.NamingTypeEnum type, string body, string post)
         {
             return NameBlock.CreateBuilder().SetNamingType(type).SetBody(body).SetPreSeparator(string.Empty).SetPostSeparator(post).Build();
@@ -75,6 +81,7 @@ namespace Elravo.Functions.Tests
                 .AddNameBlock(Block(NameBlock.Types.NamingTypeEnum.Date, "yyyyMMdd", string.Empty))
                 .SetExtension("pdf").Build();
             var save = SaveFileToLocalJobParam.CreateBuilder()
+                .SetJobCommon(Common())
                 .SetAutoCreateDirectory(false)
                 .SetFileActionSetting(FileActionSetting.CreateBuilder()
                     .SetFileActionType(FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL)
@@ -88,8 +95,8 @@ namespace Elravo.Functions.Tests
             return Workflow.CreateBuilder()
                 .SetUuid(Guid.NewGuid().ToString())
                 .SetDescription(WorkflowDescription.CreateBuilder().SetName("to pdf").SetComment(string.Empty))
-                .AddInputJobs(Job<LoadFileFromLocalJobExecutor>(LoadFileFromLocalJobParam.CreateBuilder().AddFilePaths(inputFile).Build()))
-                .AddFilterJobs(Job<ConvertImageExecutor>(ConvertImageJobParam.CreateBuilder().SetFileType(FileType.PDF).SetPagesPerFile(1).Build()))
+                .AddInputJobs(Job<LoadFileFromLocalJobExecutor>(LoadFileFromLocalJobParam.CreateBuilder().SetJobCommon(Common()).AddFilePaths(inputFile).Build()))
+                .AddFilterJobs(Job<ConvertImageExecutor>(ConvertImageJobParam.CreateBuilder().SetJobCommon(Common()).SetFileType(FileType.PDF).SetPdfOption(CSDKParam.CreateBuilder().SetIsSearchable(false)).SetPagesPerFile(1).Build()))
                 .AddOutputJobs(Job<SaveFileToLocalExecutor>(save))
                 .Build();
         }
@@ -106,11 +113,12 @@ namespace Elravo.Functions.Tests
         {
             var outputDir = NewFolder("out");
             var states = new List<WorkflowState>();
-            using (var executor = new WorkflowExecutor("reg1", LoadConvertSave(InputImage(), outputDir), r => states.Add(r.State), p => { }))
+            var log = new List<string>();
+            using (var executor = new WorkflowExecutor("reg1", LoadConvertSave(InputImage(), outputDir), r => states.Add(r.State), p => log.Add(p.ToString())))
             {
                 var state = await executor.StartWorkflow().WaitAsync(TimeSpan.FromSeconds(60));
 
-                Assert.Equal(WorkflowState.Complete, state);
+                Assert.True(state == WorkflowState.Complete, string.Join(Environment.NewLine, log));
             }
             Assert.Equal(new[] { WorkflowState.InProgress, WorkflowState.Complete }, states);
             var saved = Directory.GetFiles(outputDir).Select(Path.GetFileName).ToList();
@@ -136,7 +144,8 @@ namespace Elravo.Functions.Tests
             }
             Assert.Equal(WorkflowState.Error, states.Last());
             var error = Assert.Single(errors);
-            Assert.Equal(ElravoCoreErrorCode.SaveFileIONotExistTargetDirectory.GetMinorCode(), error.ElravoCoreErrorCode.GetMinorCode());
+            // The save job's own code for a missing target folder (platform and major bits aside).
+            Assert.Equal((ulong)ElravoCoreErrorCode.SaveFileIONotExistTargetDirectory & 0xFFFFFFFF, (ulong)error.ElravoCoreErrorCode & 0xFFFFFFFF);
             Assert.False(Directory.Exists(missing));
         }
 
@@ -148,7 +157,7 @@ namespace Elravo.Functions.Tests
             Workflow Waiting(string name) => Workflow.CreateBuilder()
                 .SetUuid(Guid.NewGuid().ToString())
                 .SetDescription(WorkflowDescription.CreateBuilder().SetName(name).SetComment(string.Empty))
-                .AddInputJobs(Job<WaitJobExecutor>(WaitJobParam.CreateBuilder().SetPreWait(0).SetDoWait(300).SetPostWait(0).Build()))
+                .AddInputJobs(Job<WaitJobExecutor>(WaitJobParam.CreateBuilder().SetJobCommon(Common()).SetPreWait(0).SetDoWait(300).SetPostWait(0).Build()))
                 .Build();
             Action<WorkflowStateResult> Record(string name) => r =>
             {
@@ -164,6 +173,9 @@ namespace Elravo.Functions.Tests
             Assert.True(done.Wait(TimeSpan.FromSeconds(60)));
             Assert.Equal(new[] { "first:InProgress", "first:Complete", "second:InProgress", "second:Complete" }, events.ToArray());
             Assert.Null(queue.GetQueueItemState(first));
+            // The queue's own tail (removal, idle cache cleanup) runs under its lock after the last callback.
+            for (var i = 0; i < 600 && queue.GetQueuedItemStatusList().Count > 0; i++) await Task.Delay(100);
+            Assert.Empty(queue.GetQueuedItemStatusList());
         }
 
         [Fact]

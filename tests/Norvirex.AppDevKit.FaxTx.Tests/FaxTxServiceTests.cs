@@ -95,7 +95,7 @@ namespace Norvirex.AppDevKit.FaxTx.Tests
 
             await service.StartSendFax(job, callback).WaitAsync(TimeSpan.FromSeconds(60));
 
-            Assert.Equal(FaxTxState.Success, callback.Last.State);
+            Assert.True(callback.Last.State == FaxTxState.Success, callback.Last.Detail + callback.Last.ErrorLocation);
             Assert.Equal(2, callback.TotalPages);
             var sent = Encoding.ASCII.GetString(Assert.Single(device.RawJobs));
             // The device's prefix number is put in front of the address (BrDeviceDialPrefixMode.Always).

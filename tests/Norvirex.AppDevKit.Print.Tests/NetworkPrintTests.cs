@@ -152,6 +152,41 @@ namespace Norvirex.AppDevKit.Print.Tests
         }
 
         [Fact]
+        public async Task SavedCapabilitiesRestoreTheServiceThatPrints()
+        {
+            Assert.Equal(PrintState.Success, PrintService.CreateService(Printer()).GetPrintCapabilities(out var caps).State);
+            var saved = new MemoryStream();
+            caps.GetSerializableObject().SerializeTo(saved);
+            saved.Position = 0;
+            var restored = PrintCapabilities.RestoreCapabilities(new SerializableObject(saved));
+
+            var service = PrintService.CreateService(Printer(), restored);
+            var recorder = new Recorder();
+            await service.StartPrint(Job(Photos(1)), recorder).WaitAsync(System.TimeSpan.FromSeconds(60));
+
+            Assert.True(recorder.Results.Last().State == PrintState.Success, string.Join(", ", recorder.Results));
+            Assert.Single(_device.LprJobs);
+        }
+
+        [Fact]
+        public async Task PrintingToAPrinterThatRefusesTheConnectionFails()
+        {
+            var service = PrintService.CreateService(Printer());
+            Assert.Equal(PrintState.Success, service.GetPrintCapabilities(out _).State);
+            var closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            closed.Start();
+            BrLprClient.DefaultPort = ((System.Net.IPEndPoint)closed.LocalEndpoint).Port;
+            closed.Stop();
+            var recorder = new Recorder();
+
+            await service.StartPrint(Job(Photos(1)), recorder).WaitAsync(System.TimeSpan.FromSeconds(60));
+
+            var outcome = recorder.Results.Where(r => r.State != PrintState.InProcessing).ToList();
+            Assert.True(outcome.Count == 1 && outcome[0].State == PrintState.ErrorConnectionFailure, string.Join(", ", recorder.Results));
+            Assert.Empty(_device.LprJobs);
+        }
+
+        [Fact]
         public async Task CancellingAJobInProgressEndsAborted()
         {
             var service = PrintService.CreateService(Printer());

@@ -1,5 +1,8 @@
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
 using Norvirex.AppDevKit.Common;
 using Norvirex.AppDevKit.Print;
 using SixLabors.ImageSharp;
@@ -18,37 +21,59 @@ namespace Norvirex.AppDevKit.Print.Tests
             SupportedFunctions = new List<SupportFunction> { SupportFunction.Print },
         };
 
+        private class Previews : PrintPreviewCallback
+        {
+            public readonly ConcurrentQueue<(PrintState State, PrintPreviewImage Image)> Sheets = new ConcurrentQueue<(PrintState, PrintPreviewImage)>();
+            public int TotalPages;
+
+            public void PrintTotalPagesCallback(PrintServiceResult result, int pageCount) => TotalPages = pageCount;
+
+            public void PrintPreviewCallback(PrintServiceResult result, PrintPreviewImage preview) => Sheets.Enqueue((result.State, preview));
+        }
+
         [Fact]
-        public void PreviewOfAPageDrawsTheImageFittedOnThePaper()
+        public async Task PreviewDrawsEachPageFittedOnThePaper()
         {
             var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "printpreview-" + Path.GetRandomFileName()));
             try
             {
-                // a black landscape photo on A4 portrait, fitted: a black band across the middle of white paper
-                var photo = Path.Combine(dir.FullName, "photo.jpg");
-                using (var img = new Image<Rgba32>(300, 150, new Rgba32(0, 0, 0, 255)))
+                // landscape photos on A4 portrait, fitted: a band across the middle of white paper, black on page 1, red on page 2
+                var pages = new List<FileInfo>();
+                foreach (var (name, color) in new[] { ("black.jpg", new Rgba32(0, 0, 0, 255)), ("red.jpg", new Rgba32(255, 0, 0, 255)) })
                 {
-                    img.SaveAsJpeg(photo);
+                    var path = Path.Combine(dir.FullName, name);
+                    using (var img = new Image<Rgba32>(300, 150, color))
+                    {
+                        img.SaveAsJpeg(path);
+                    }
+
+                    pages.Add(new FileInfo(path));
                 }
 
                 var service = PrintService.CreateService(VirtualPrinter(), new PrintCapabilities());
-                var ticket = new PrintTicket();
-                ticket.PagePaper.SizeType = MediaSize.Iso_A4_210x297mm;
-                ticket.PageScale.ScalingType = PrintScalingType.UniformFitToImageableArea;
-                ticket.PageInputResolution = new Resolution { XDpi = 150, YDpi = 150 };
-                ticket.PageOutputQuality = PrintPageOutputQuality.Document;
+                var job = new PrintJob(dir);
+                job.DefaultTicket.PagePaper.SizeType = MediaSize.Iso_A4_210x297mm;
+                job.DefaultTicket.PageScale.ScalingType = PrintScalingType.UniformFitToImageableArea;
+                job.DefaultTicket.PageInputResolution = new Resolution { XDpi = 150, YDpi = 150 };
+                job.DefaultTicket.PageOutputQuality = PrintPageOutputQuality.Document;
+                job.Documents.Add(new PrintDocument { Document = pages });
+                var previews = new Previews();
 
-                var result = service.CreatePrintPreview(dir, new List<FileInfo> { new FileInfo(photo) }, ticket, 200, 400, out var preview);
+                await service.StartCreatePrintPreview(job, 200, 400, previews).WaitAsync(System.TimeSpan.FromSeconds(60));
 
-                Assert.True(result.State == PrintState.Success, result.ToString());
-                Assert.True(preview.PreviewImage.Exists);
-                Assert.InRange(preview.WidthPixel, 195, 205);
-                Assert.InRange(preview.HeightPixel, 277, 289);
-                using (var shown = Image.Load<Rgba32>(preview.PreviewImage.FullName))
+                Assert.Equal(2, previews.TotalPages);
+                var sheets = previews.Sheets.ToList();
+                Assert.Equal(new[] { PrintState.InProcessing, PrintState.Success }, sheets.Select(s => s.State));
+                Assert.Equal(new[] { 1, 2 }, sheets.Select(s => s.Image.PageIndex));
+                var second = sheets[1].Image;
+                Assert.Equal(pages[1].FullName, Assert.Single(second.SourceImages).FullName);
+                Assert.InRange(second.WidthPixel, 195, 205);
+                Assert.InRange(second.HeightPixel, 277, 289);
+                using (var shown = Image.Load<Rgba32>(second.PreviewImage.FullName))
                 {
-                    Assert.Equal(preview.WidthPixel, shown.Width);
-                    Assert.True(shown[shown.Width / 2, shown.Height / 2].R < 60, "image drawn in the middle");
-                    Assert.True(shown[shown.Width / 2, 20].R > 200, "paper above the image stays white");
+                    var middle = shown[shown.Width / 2, shown.Height / 2];
+                    Assert.True(middle.R > 200 && middle.G < 60, "second photo drawn in the middle");
+                    Assert.True(shown[shown.Width / 2, 20].G > 200, "paper above the photo stays white");
                 }
             }
             finally

@@ -145,6 +145,30 @@ namespace Norvirex.AppDevKit.Scan.Tests
         }
 
         [Fact]
+        public async Task PushScanTakesTheSettingsMadeOnTheDevice()
+        {
+            _scanner.Pages.Add(Page(100));
+            foreach (var setting in new Dictionary<string, string> { { "device", "1" }, { "filetype", "PNG" }, { "res", "300,300" }, { "mode", "Color24bit" }, { "size", "A4" } })
+            {
+                _scanner.KeyInformation[setting.Key] = setting.Value;
+            }
+            var service = ServiceWithCapabilities(out _);
+            var ticket = Ticket();
+            ticket.FileTransferSetting.TransferFileType = FileType.JPEG;
+            ticket.IsPushScan = true;
+            var results = new Results();
+
+            await service.Start(ticket, results).WaitAsync(System.TimeSpan.FromSeconds(60));
+
+            var (result, image) = Assert.Single(results.Received);
+            Assert.Equal(ScanState.Success, result.State);
+            Assert.True(result.PushScanInformation.ScanWithDeviceParameters);
+            Assert.Equal(PushScanInfo.OutputFileType.Png, result.PushScanInformation.FileSettings.FileType);
+            Assert.Equal(".png", image.ImagePath.Extension);
+            Assert.Contains(_scanner.Requests, r => r == "K");
+        }
+
+        [Fact]
         public async Task AbortDuringTheScanEndsItWithErrorCancel()
         {
             _scanner.Pages.Add(Page(10));

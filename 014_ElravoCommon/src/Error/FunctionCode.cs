@@ -195,7 +195,6 @@ namespace Elravo.Common.Error
         EMAIL = 78*65536,
         ESPrintBase = 79*65536,
         ExecutionEnvironmentInfo = 80*65536,
-        F_OUPUT_SAVE_FILE_TO_LOCAL_CODE = 81*65536,
         FaxTXBase = 82*65536,
         FaxTxProvider = 83*65536,
         FC_ADF_SCAN = 84*65536,
@@ -248,6 +247,7 @@ namespace Elravo.Common.Error
         OPEN_BY_APPLICATION = OpenByApplication,
         QUERY = Query,
         SCAN = Scan,
+        F_OUPUT_SAVE_FILE_TO_LOCAL_CODE = SaveFileToLocal,
 
     }
 }

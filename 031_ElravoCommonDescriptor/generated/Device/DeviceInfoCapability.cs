@@ -55,6 +55,7 @@ namespace Elravo.Common.Descriptor.Device {
         PJLVIAPHOENIX = 15,
         SupportScanToPc = 16,
         SupportFaxSend = 17,
+        Boc = 18,
       }
 
       public enum DeviceCategory {
@@ -64,6 +65,7 @@ namespace Elravo.Common.Descriptor.Device {
         THERMAL = 3,
         UNCLASSIFIED = 4,
         DEMONSTRATION = 5,
+        Peripheral = 6,
       }
 
       public enum DeviceState {

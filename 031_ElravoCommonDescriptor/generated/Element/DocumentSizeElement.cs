@@ -21,7 +21,7 @@ namespace Elravo.Common.Descriptor.Element {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
             "ChlEb2N1bWVudFNpemVFbGVtZW50LnByb3RvEh9Sb2RlbS5Db21tb24uRGVz", 
-            "Y3JpcHRvci5FbGVtZW50Ku4GCgxEb2N1bWVudFNpemUSCgoGQ1VTVE9NEAAS", 
+            "Y3JpcHRvci5FbGVtZW50Kp8HCgxEb2N1bWVudFNpemUSCgoGQ1VTVE9NEAAS", 
             "CgoGSVNPX0EwEAESCgoGSVNPX0ExEAISCgoGSVNPX0EyEAMSCgoGSVNPX0Ez", 
             "EAQSCgoGSVNPX0E0EAUSCgoGSVNPX0E1EAYSCgoGSVNPX0E2EAcSCgoGSVNP", 
             "X0E3EAgSCgoGSVNPX0E4EAkSCgoGSVNPX0E5EAoSCwoHSVNPX0ExMBALEgsK", 
@@ -40,7 +40,8 @@ namespace Elravo.Common.Descriptor.Element {
             "SE9UT18yTBA2EhEKDUJVU0lORVNTX0NBUkQQOBIKCgZIQUdBS0kQORIJCgVQ", 
             "SE9UTxA6EhAKDElOREVYQ0FSRDV4OBA7Eg0KCVBPU1RDQVJEMhA9Eg4KCkJD", 
             "QVJEOTBYNjAQPhIQCgxNRVhJQ0FOTEVHQUwQPxIOCgpJTkRJQUxFR0FMEEAS", 
-            "FAoQTE9OR1BBUEVSX05BUlJPVxBBEhIKDkxPTkdQQVBFUl9XSURFEEI="));
+            "FAoQTE9OR1BBUEVSX05BUlJPVxBBEhIKDkxPTkdQQVBFUl9XSURFEEISDAoI", 
+            "TG9uZ0xvbmcQQxIPCgtNYXhMb25nTG9uZxBEEhAKDFNJWkVfT1BUSU1VTRBF"));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();

@@ -21,10 +21,15 @@ namespace Elravo.Common.Descriptor.Element {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
             "ChVGaWxlVHlwZUVsZW1lbnQucHJvdG8SH1JvZGVtLkNvbW1vbi5EZXNjcmlw", 
-            "dG9yLkVsZW1lbnQqpQEKCEZpbGVUeXBlEggKBEpQRUcQABIHCgNCTVAQARII", 
+            "dG9yLkVsZW1lbnQq8AIKCEZpbGVUeXBlEggKBEpQRUcQABIHCgNCTVAQARII", 
             "CgRUSUZGEAISBwoDUE5HEAMSBwoDWE1MEAQSBwoDUERGEAUSBwoDR0lGEAYS", 
             "CAoESFRNTBAHEgcKA1JURhAIEgcKA1RYVBAJEg4KCk1VTFRJX1RJRkYQChIH", 
-            "CgNYUFMQCxIICgRQREZBEAwSDwoLUERGX0NPTVBBQ1QQDRIICgRKUDJLEA4="));
+            "CgNYUFMQCxIICgRQREZBEAwSDwoLUERGX0NPTVBBQ1QQDRIICgRKUDJLEA4S", 
+            "DwoLRnVsbFRleHRQZGYQDxIPCgtEb2N1bWVudFBERhAQEggKBERvY3gQERII", 
+            "CgRYbHN4EBISCAoEUHB0eBATEgkKBVBkZl9JEBQSCgoGVGlmZl9JEBUSCQoF", 
+            "RlRJRkYQFhIQCgxQdXNoU2NhbkhUTUwQFxIUChBQdXNoU2NhbkhUTUxfUERG", 
+            "EBgSDwoLUHVzaFNjYW5YUFMQGRILCgdTZXBUaWZmEBoSDwoLU2VwQ29tcFRp", 
+            "ZmYQGxIQCgxNdWx0aVBhZ2VCbXAQHA=="));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();

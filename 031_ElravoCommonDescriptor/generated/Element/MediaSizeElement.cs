@@ -21,7 +21,7 @@ namespace Elravo.Common.Descriptor.Element {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
             "ChZNZWRpYVNpemVFbGVtZW50LnByb3RvEh9Sb2RlbS5Db21tb24uRGVzY3Jp", 
-            "cHRvci5FbGVtZW50KvELCglNZWRpYVNpemUSFQoRTUVESUFTSVpFX1VOS05P", 
+            "cHRvci5FbGVtZW50KpQMCglNZWRpYVNpemUSFQoRTUVESUFTSVpFX1VOS05P", 
             "V04QABIUChBNRURJQVNJWkVfSVNPX0EwEAESFAoQTUVESUFTSVpFX0lTT19B", 
             "MRACEhQKEE1FRElBU0laRV9JU09fQTIQAxIUChBNRURJQVNJWkVfSVNPX0Ez", 
             "EAQSFAoQTUVESUFTSVpFX0lTT19BNBAFEhQKEE1FRElBU0laRV9JU09fQTUQ", 
@@ -55,7 +55,7 @@ namespace Elravo.Common.Descriptor.Element {
             "RURJQVNJWkVfSlBfQ0hPVTMQOxIVChFNRURJQVNJWkVfSlBfWU9VNBA8EhMK", 
             "D01FRElBU0laRV9MQUJFTBA9EhQKEE1FRElBU0laRV9DVVNUT00QPhIbChdN", 
             "RURJQVNJWkVfTUVYSUNBTl9MRUdBTBA/EhkKFU1FRElBU0laRV9JTkRJQV9M", 
-            "RUdBTBBA"));
+            "RUdBTBBAEg4KClBvc3RjYXJkRWoQQRIRCg1TaXplX0xfOTB4MTMwEEI="));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();

@@ -21,10 +21,11 @@ namespace Elravo.Common.Descriptor.Element {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
             "ChtQcmludE1lZGlhVHlwZUVsZW1lbnQucHJvdG8SH1JvZGVtLkNvbW1vbi5E", 
-            "ZXNjcmlwdG9yLkVsZW1lbnQqfAoOUHJpbnRNZWRpYVR5cGUSDwoLUExBSU5f", 
-            "UEFQRVIQABIQCgxJTktKRVRfUEFQRVIQARIQCgxHTE9TU1lfUEFQRVIQAhIS", 
-            "Cg5CUl9QSE9UT19QQVBFUhADEgwKCEVOVkVMT1BFEAQSEwoPUFJJTlRBTEJF", 
-            "X0xBQkVMEAU="));
+            "ZXNjcmlwdG9yLkVsZW1lbnQqvQEKDlByaW50TWVkaWFUeXBlEg8KC1BMQUlO", 
+            "X1BBUEVSEAASEAoMSU5LSkVUX1BBUEVSEAESEAoMR0xPU1NZX1BBUEVSEAIS", 
+            "EgoOQlJfUEhPVE9fUEFQRVIQAxIMCghFTlZFTE9QRRAEEhMKD1BSSU5UQUxC", 
+            "RV9MQUJFTBAFEh4KGk1lZGlhV2VpZ2h0VHlwZV9XZWFrZXN0TG93EAYSHwob", 
+            "TWVkaWFXZWlnaHRUeXBlX1dlYWtlc3RIaWdoEAc="));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();

@@ -140,6 +140,7 @@ namespace Elravo.Common.Descriptor.Application {
         SEND_TO_EMAIL = 5,
         SAVE_TO_FTP = 6,
         SAVE_TO_SHARERPOINT_ONLINE = 7,
+        Overwrite = 8,
       }
       
     }

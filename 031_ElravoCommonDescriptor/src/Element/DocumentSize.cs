@@ -88,6 +88,9 @@ namespace Elravo.Common.Descriptor.Element
         MEXICANLEGAL,
         INDIALEGAL,
         LONGPAPER_NARROW,
-        LONGPAPER_WIDE
+        LONGPAPER_WIDE,
+        LongLong,
+        MaxLongLong,
+        SIZE_OPTIMUM
     }
 }

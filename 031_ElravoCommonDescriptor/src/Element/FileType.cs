@@ -19,6 +19,20 @@ namespace Elravo.Common.Descriptor.Element
         XPS,
         PDFA,
         PDF_COMPACT,
-        JP2K
+        JP2K,
+        FullTextPdf,
+        DocumentPDF,
+        Docx,
+        Xlsx,
+        Pptx,
+        Pdf_I,
+        Tiff_I,
+        FTIFF,
+        PushScanHTML,
+        PushScanHTML_PDF,
+        PushScanXPS,
+        SepTiff,
+        SepCompTiff,
+        MultiPageBmp
     }
 }

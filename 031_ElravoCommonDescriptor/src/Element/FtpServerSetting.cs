@@ -50,6 +50,7 @@ namespace Elravo.Common.Descriptor.Element {
       public enum FtpServiceType {
         FTP = 1,
         SFTP = 2,
+        Ftps = 3,
       }
       
     }

@@ -80,8 +80,10 @@ namespace Elravo.Common.Descriptor.Element
         MEDIASIZE_CUSTOM,
         MEDIASIZE_MEXICAN_LEGAL,
         /// <summary>
-        /// This is the last member, so it is 64.
+        /// It is 64.
         /// </summary>
         MEDIASIZE_INDIA_LEGAL,
+        PostcardEj,
+        Size_L_90x130,
     }
 }

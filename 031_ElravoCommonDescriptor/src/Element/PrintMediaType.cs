@@ -1,7 +1,7 @@
 namespace Elravo.Common.Descriptor.Element
 {
 	/// <summary>
-	/// Explicitly 0 for plain paper, so the remaining members run from 1 to 5.
+	/// Explicitly 0 for plain paper, so the remaining members run from 1 to 7.
 	/// </summary>
 	public enum PrintMediaType
 	{
@@ -10,6 +10,8 @@ namespace Elravo.Common.Descriptor.Element
 		GLOSSY_PAPER, 
 		BR_PHOTO_PAPER, 
 		ENVELOPE, 
-		PRINTALBE_LABEL
+		PRINTALBE_LABEL,
+		MediaWeightType_WeakestLow,
+		MediaWeightType_WeakestHigh
 	}
 }

@@ -52,6 +52,7 @@ namespace Elravo.Common.Descriptor.Element
 		MINI21 = 277,
 		FC = 278,
 		ESL = 279,
-		BHMS21 = 280
+		BHMS21 = 280,
+		Version_1_11 = 281
     }
 }

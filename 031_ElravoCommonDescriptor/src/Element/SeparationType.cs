@@ -9,6 +9,10 @@ namespace Elravo.Common.Descriptor.Element
 		BLANK_PAGE,
 		PAGE_NUMBER,
 		SPLIT_ZONAL_OCR,
-		SPLIT_BARCODE
+		SPLIT_BARCODE,
+		PhotoAndDocument,
+		DocumentOnly,
+		PerDocument,
+		PerSheet
 	}
 }

@@ -7,6 +7,7 @@ namespace Elravo.Common.Descriptor.Element
 	{
 		LZW,
 		G3,
-		G4
+		G4,
+		TIFF_COMPRESSION_NONE
 	};
 }

@@ -57,6 +57,9 @@ namespace Elravo.Functions.ADK
         InProcessingPrepareData,
         InProcessingSendData,
         UserInterventionRequired,
+        CANCELLING,
+        // Other spelling (037's print progress while the device prints)
+        RUNNING = InProcessingSendData,
     }
 
     /// <summary>Progress state of a fax send job as the ADK reports it.</summary>
@@ -75,6 +78,11 @@ namespace Elravo.Functions.ADK
         ClockWise_90,
         ClockWise_180,
         ClockWise_270,
+        // Other spellings (037's preview images)
+        Angle000 = ClockWise_0,
+        Angle090 = ClockWise_90,
+        Angle180 = ClockWise_180,
+        Angle270 = ClockWise_270,
     }
 
     /// <summary>State of a print service call (ElravoPrintServiceResult.State).</summary>

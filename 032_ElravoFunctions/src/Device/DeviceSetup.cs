@@ -89,7 +89,7 @@ namespace Elravo.Functions.Device
             
             try
             {
-                statusCallback(new FunctionSetupStage(SetupStage.Preparing));
+                statusCallback(new FunctionSetupStage(SetupStage.Initialize));
 
                 bool isAlreadySetup = false;
                 

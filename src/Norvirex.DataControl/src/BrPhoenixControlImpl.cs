@@ -1,4 +1,4 @@
-// Norvirex.DataControl: IBrPhoenixControl over HTTP(S) to the device's Phoenix service (XML bodies, Basic account, session header).
+// Norvirex.DataControl: the Serio transport (BrSerioControlImpl) and IBrPhoenixControl (BrPhoenixControlImpl) over HTTP(S) to the device's Phoenix service (XML bodies, Basic account, session header).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -119,6 +119,11 @@ namespace Norvirex.DataControl
             }
             catch (HttpRequestException ex)
             {
+                throw new BrSerioIOException(0, ex.Message, ex);
+            }
+            catch (TaskCanceledException ex) when (!token.IsCancellationRequested)
+            {
+                // The device did not answer in time.
                 throw new BrSerioIOException(0, ex.Message, ex);
             }
             if (!response.IsSuccessStatusCode)

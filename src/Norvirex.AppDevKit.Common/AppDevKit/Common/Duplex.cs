@@ -2,20 +2,22 @@
 namespace Norvirex.AppDevKit.Common
 {
     /// <summary>
-    /// One- or two-sided operation. The members are the names the kit's callers use.
+    /// One- or two-sided operation. The parts spell one setting several ways: OFF, NoDuplex, OneSided,
+    /// Simplex and None are Off; TwoSidedPortrait is LongEdge; TwoSidedLandscape is ShortEdge
+    /// (same values). Duplex is two-sided with the binding edge left open.
     /// </summary>
     public enum Duplex
     {
-        Simplex,
-        OneSided,
-        TwoSidedLandscape,
-        TwoSidedPortrait,
-        Duplex,
-        None,
-        LongEdge,
-        NoDuplex,
         Off,
+        LongEdge,
         ShortEdge,
-        OFF
+        Duplex,
+        OFF = Off,
+        NoDuplex = Off,
+        OneSided = Off,
+        Simplex = Off,
+        None = Off,
+        TwoSidedPortrait = LongEdge,
+        TwoSidedLandscape = ShortEdge
     }
 }

@@ -243,7 +243,7 @@ namespace Elravo.Functions.WF.Job.Filter
 		private FileNameRule CreateFileNameRule(string extension)
 		{
 			// A new GUID per run keeps output names from colliding in the shared cache directory.
-			var numberBlock = NameBlock.CreateBuilder().SetBody(Guid.NewGuid().ToString());
+			var numberBlock = NameBlock.CreateBuilder().SetNamingType(NameBlock.Types.NamingTypeEnum.Custom).SetBody(Guid.NewGuid().ToString()).SetPreSeparator(string.Empty).SetPostSeparator(string.Empty);
 
 			var fileNameRecord = FileNameRule.CreateBuilder();
 			fileNameRecord.AddNameBlock(numberBlock.Build());

@@ -58,26 +58,26 @@ namespace Elravo.Functions.WF.Job.Output
         protected override JobRequiredDataInfo DoGetJobRequiredDataInfo(WorkflowData workflowData)
 	    {
             // Layout types not listed here leave DataType and RequiredDataCount at their defaults.
-            // For example, LAYOUT_ONE_IN_FOUR asks for 4 images per page.
+            // For example, L4IN1 asks for 4 images per page.
             var layout = new JobRequiredDataInfo();
             switch (param.PrintParam.DefaultTicket.LayoutType)
 		    {
-			    case LayoutType.L1TO2:
+			    case LayoutType.L2IN1:
                     layout.DataType = JobRequiredDataInfo.JobDataExecutionType.DataCountSpecified;
 				    layout.RequiredDataCount = 2;
 				    break;
 
-			    case LayoutType.L1TO4:
+			    case LayoutType.L4IN1:
                     layout.DataType = JobRequiredDataInfo.JobDataExecutionType.DataCountSpecified;
 				    layout.RequiredDataCount = 4;
 				    break;
 
-			    case LayoutType.L1TO9:
+			    case LayoutType.L9IN1:
                     layout.DataType = JobRequiredDataInfo.JobDataExecutionType.DataCountSpecified;
 				    layout.RequiredDataCount = 9;
 				    break;
 
-                case LayoutType.L1TO16:
+                case LayoutType.L16IN1:
                     layout.DataType = JobRequiredDataInfo.JobDataExecutionType.DataCountSpecified;
 				    layout.RequiredDataCount = 16;
 				    break;

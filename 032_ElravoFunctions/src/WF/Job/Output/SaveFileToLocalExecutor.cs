@@ -402,7 +402,7 @@ namespace Elravo.Functions.WF.Job.Output
 			}
 			// This checks the configured rule, not the expanded one. A Sequence block replaces
 			// numbering with a "(#)" duplicate suffix.
-			if (fileActionParam.FileSaveSetting.FileNameRule.NameBlockList.Count(nb => nb.NamingType == NameBlock.Types.NamingTypeEnum.Number) > 0) {
+			if (fileActionParam.FileSaveSetting.FileNameRule.NameBlockList.Count(nb => nb.NamingType == NameBlock.Types.NamingTypeEnum.Macro) > 0) {
 				fileNameRule = RemoveNumberBlock(fileNameRule);
 				fileNameRule  = SetNameDuplicateSuffix(fileNameRule);
 				imageFormatConvertParamBuilder.SetOutputFileNameRule(fileNameRule);
@@ -515,8 +515,8 @@ namespace Elravo.Functions.WF.Job.Output
 			// When any Sequence block exists, the result holds only the first Sequence block; Text
 			// and Date blocks are dropped. With a macro service, single-image types get the body
 			// macro-replaced. Multi-page types keep the unreplaced body as a Text block.
-			if (fileNameRule.NameBlockList.Count(nb => nb.NamingType == NameBlock.Types.NamingTypeEnum.Number) > 0) {
-				foreach (var nameBlock in fileNameRule.NameBlockList.Where(nb => nb.NamingType == NameBlock.Types.NamingTypeEnum.Number)) {
+			if (fileNameRule.NameBlockList.Count(nb => nb.NamingType == NameBlock.Types.NamingTypeEnum.Macro) > 0) {
+				foreach (var nameBlock in fileNameRule.NameBlockList.Where(nb => nb.NamingType == NameBlock.Types.NamingTypeEnum.Macro)) {
 					if (macroReplaceService != null) {
 						// The page argument to the macro is 1 when saving locally and the execute
 						// count otherwise.
