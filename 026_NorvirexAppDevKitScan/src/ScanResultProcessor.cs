@@ -369,9 +369,9 @@ namespace Norvirex.AppDevKit.Scan
                     if (brImage != null)
                     {
                         bool isBackPage = false;
-                        // In duplex scanning, even page indexes are taken as back sides and turned
-                        // 180 degrees in AdjustImage; for example page 2 is the back of page 1.
-                        if (ticket.ScanDuplex == Duplex.Duplex
+                        // In short-edge duplex scanning, even page indexes are taken as back sides and
+                        // turned 180 degrees in AdjustImage; for example page 2 is the back of page 1.
+                        if (ticket.ScanDuplex == Duplex.TwoSidedLandscape
                             && pageIndex % 2 == 0)
                         {
                             isBackPage = true;

@@ -27,8 +27,8 @@ namespace Norvirex.DataBuilder
     }
 
     /// <summary>
-    /// A PJL fax job: the addresses and settings, then each page as 1-bit rows ("FAXRAW", a set bit is black,
-    /// rows padded to whole bytes) or, with a Compressor, as the bytes it makes ("FAXG3").
+    /// A PJL fax job: the addresses and settings, then each page as G3 lines of 1728 pixels, 1 bit each ("FAXRAW", a set
+    /// bit is black) or, with a Compressor, as the bytes it makes of them ("FAXG3").
     /// </summary>
     public class BrFaxPDLBuilder : BrPDLBuilderBase
     {
@@ -79,9 +79,9 @@ namespace Norvirex.DataBuilder
                 using (var page = creator.CreateFaxImage(ImageFiles[i], ip, pageHeader))
                 {
                     var bits = ToBits(page);
-                    var data = Compressor != null ? Compressor(page.Width, page.Height, bits) : bits;
+                    var data = Compressor != null ? Compressor(LineWidth, page.Height, bits) : bits;
                     string language = Compressor != null ? "FAXG3" : "FAXRAW";
-                    blocks.Add(Concat(Ascii($"@PJL ENTER LANGUAGE={language} WIDTH={page.Width} HEIGHT={page.Height} SIZE={data.Length}\r\n"), data, Uel), i);
+                    blocks.Add(Concat(Ascii($"@PJL ENTER LANGUAGE={language} WIDTH={LineWidth} HEIGHT={page.Height} SIZE={data.Length}\r\n"), data, Uel), i);
                 }
 
                 _callback?.OnUpdateProcessProgress((i + 1) * 100 / ImageFiles.Count, i);
@@ -90,18 +90,28 @@ namespace Norvirex.DataBuilder
             blocks.Add(Concat(Ascii("@PJL EOJ NAME=\"PC-FAX\"\r\n"), Uel));
         }
 
+        /// <summary>
+        /// Pixels of a G3 fax line (216 bytes).
+        /// </summary>
+        private const int LineWidth = 1728;
+
+        /// <summary>
+        /// The page as G3 lines: 1-bit rows of 1728 pixels, the page centred on the line (white either side) or, when wider,
+        /// its middle 1728 pixels.
+        /// </summary>
         private static byte[] ToBits(IBrImage page)
         {
             var gray = page.CreateGray8Pixels();
-            int rowBytes = (gray.Width + 7) / 8;
+            const int rowBytes = LineWidth / 8;
+            int offset = (LineWidth - gray.Width) / 2;
             var bits = new byte[rowBytes * gray.Height];
             for (int y = 0; y < gray.Height; y++)
             {
-                for (int x = 0; x < gray.Width; x++)
+                for (int lx = Math.Max(0, offset); lx < Math.Min(LineWidth, offset + gray.Width); lx++)
                 {
-                    if (gray.PixelsData[y * gray.BytesPerRow + x] < 128)
+                    if (gray.PixelsData[(y * gray.BytesPerRow) + (lx - offset)] < 128)
                     {
-                        bits[y * rowBytes + (x >> 3)] |= (byte)(0x80 >> (x & 7));
+                        bits[(y * rowBytes) + (lx >> 3)] |= (byte)(0x80 >> (lx & 7));
                     }
                 }
             }

@@ -97,6 +97,8 @@ namespace Norvirex.AppDevKit.FaxTx.Tests
 
             Assert.True(callback.Last.State == FaxTxState.Success, callback.Last.Detail + callback.Last.ErrorLocation);
             Assert.Equal(2, callback.TotalPages);
+            // The device files the job once the connection is closed.
+            for (int i = 0; i < 100 && device.RawJobs.Count == 0; i++) await Task.Delay(50);
             var sent = Encoding.ASCII.GetString(Assert.Single(device.RawJobs));
             // The device's prefix number is put in front of the address (BrDeviceDialPrefixMode.Always).
             Assert.Contains("@PJL SET FAXADDRESS=\"90311112222\"", sent);
@@ -127,8 +129,48 @@ namespace Norvirex.AppDevKit.FaxTx.Tests
             Assert.Empty(device.RawJobs);
         }
 
-        private class Results : FaxTxResultCallback
+        [Fact]
+        public async Task PreviewGivesOnePageImagePerSourceWithinTheMaximum()
         {
+            FaxTxCapabilities caps;
+            var service = CreateService(out caps);
+            var param = new FaxTxImageParams(cache) { SizeType = DocumentSize.A4 };
+            var callback = new Results();
+
+            await service.StartCreateFaxTxPreview(new List<FileInfo> { Page("p1.png"), Page("p2.png") }, param, 300, 400, callback).WaitAsync(TimeSpan.FromSeconds(60));
+
+            Assert.Equal(2, callback.TotalPages);
+            Assert.Equal(new[] { FaxTxState.InProcessing, FaxTxState.Success }, callback.Previews.Select(p => p.Item1.State));
+            Assert.Equal(new[] { 1, 2 }, callback.Previews.Select(p => p.Item2.PageIndex));
+            foreach (var preview in callback.Previews)
+            {
+                var info = Image.Identify(preview.Item2.PreviewImage.FullName);
+                Assert.True(info.Width <= 300 && info.Height <= 400, info.Width + "x" + info.Height);
+            }
+        }
+
+        [Fact]
+        public void ImagingInfoOfAStandardA4PageIsInMicrometresAt200x100Dpi()
+        {
+            FaxTxCapabilities caps;
+            var service = CreateService(out caps);
+            var param = new FaxTxImageParams(cache) { SizeType = DocumentSize.A4, Resolution = FaxTxResolution.Standard };
+
+            ImagingInfo info;
+            Assert.Equal(FaxTxState.Success, service.GetImagingInfo(param, out info).State);
+
+            Assert.Equal(210000, info.PaperSize.Width);
+            Assert.Equal(297000, info.PaperSize.Height);
+            Assert.Equal(100, info.Resolution.YDpi);
+            Assert.InRange(info.ImageableArea.Height, 1, 297 * 100 / 25.4);
+        }
+
+        private class Results : FaxTxResultCallback, FaxTxPreviewCallback
+        {
+            public List<Tuple<FaxTxServiceResult, FaxTxPreviewImage>> Previews = new List<Tuple<FaxTxServiceResult, FaxTxPreviewImage>>();
+
+            public void FaxTxPreviewCallback(FaxTxServiceResult result, FaxTxPreviewImage image) { Previews.Add(Tuple.Create(result, image)); }
+
             public FaxTxServiceResult Last;
             public int TotalPages;
 
