@@ -144,11 +144,22 @@ namespace Norvirex.AppDevKit.Print.Tests
             Assert.Equal(100, last.Progress);
             Assert.Equal(2, recorder.TotalPages);
             Assert.Equal(new[] { 0, 1 }, recorder.PagesSent.ToArray());
-            var job = Assert.Single(_device.LprJobs);
+            var job = Assert.Single(await LprJobsAsync());
             var data = Encoding.ASCII.GetString(Assert.Single(job.DataFiles));
             Assert.Equal(2, CountOf(data, "@PJL ENTER LANGUAGE=JPEG"));
             Assert.Contains("@PJL SET PAPER=A4", data);
             Assert.EndsWith("\x1b%-12345X", data);
+        }
+
+        // The stand-in files an LPR job when the client closes its connection, which may come
+        // just after the service reports the job done.
+        private async Task<IReadOnlyList<LprJob>> LprJobsAsync()
+        {
+            for (int i = 0; i < 50 && _device.LprJobs.Count == 0; i++)
+            {
+                await Task.Delay(100);
+            }
+            return _device.LprJobs;
         }
 
         [Fact]
@@ -165,7 +176,7 @@ namespace Norvirex.AppDevKit.Print.Tests
             await service.StartPrint(Job(Photos(1)), recorder).WaitAsync(System.TimeSpan.FromSeconds(60));
 
             Assert.True(recorder.Results.Last().State == PrintState.Success, string.Join(", ", recorder.Results));
-            Assert.Single(_device.LprJobs);
+            Assert.Single(await LprJobsAsync());
         }
 
         [Fact]
