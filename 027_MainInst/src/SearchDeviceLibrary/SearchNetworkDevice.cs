@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
 using MainInst.Common;
-using MainInst.Common.CrossPlatform;
 
 namespace MainInst.SearchDeviceLibrary
 {

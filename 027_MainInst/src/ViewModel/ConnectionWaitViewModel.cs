@@ -4,7 +4,6 @@ using MainInst.Common;
 using MainInst.SearchDeviceLibrary;
 using System.IO;
 using System.Reflection;
-using MainInst.Common.CrossPlatform;
 using System.ComponentModel;
 using System.Diagnostics;
 
