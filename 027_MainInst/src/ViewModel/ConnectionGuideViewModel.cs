@@ -89,7 +89,7 @@ namespace MainInst.ViewModel
                 else
                 {
                     //埋め込みイメージ ※画像が4.3を超えても4.3で表示される。
-                    img = Properties.Resources.connectionType_USB.GetHbitmap();
+                    img = Properties.Resources.connectionType_LAN.GetHbitmap();
                 }
 
                 UserGuideText = MainWindowViewModel.ResourceProvider.GetResource()["STR_CONNECTTYPE_LAN_TIPS"];
