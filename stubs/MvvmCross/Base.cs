@@ -67,6 +67,13 @@ namespace MvvmCross.Base
 
         public abstract bool RequestMainThreadAction(Action action, bool maskExceptions = true);
 
+        protected override void Dispose(bool isDisposing)
+        {
+            if (isDisposing && ReferenceEquals(MvxSingleton<global::MvvmCross.Platform.Core.IMvxMainThreadDispatcher>.Instance, this))
+                MvxSingleton<global::MvvmCross.Platform.Core.IMvxMainThreadDispatcher>.Instance = null;
+            base.Dispose(isDisposing);
+        }
+
         protected static void ExceptionMaskedAction(Action action, bool maskExceptions)
         {
             try

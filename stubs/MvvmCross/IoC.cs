@@ -17,11 +17,8 @@ namespace MvvmCross.IoC
         bool TryResolve<T>(out T resolved) where T : class;
         bool TryResolve(Type type, out object resolved);
         void RegisterType<TFrom, TTo>() where TFrom : class where TTo : class, TFrom;
-        void RegisterType<TInterface>(Func<TInterface> constructor) where TInterface : class;
-        void RegisterType(Type tFrom, Type tTo);
         void RegisterSingleton<TInterface>(TInterface theObject) where TInterface : class;
         void RegisterSingleton<TInterface>(Func<TInterface> theConstructor) where TInterface : class;
-        void RegisterSingleton(Type tInterface, object theObject);
         T IoCConstruct<T>() where T : class;
         object IoCConstruct(Type type);
     }
@@ -100,24 +97,20 @@ namespace MvvmCross.IoC
         }
 
         public void RegisterType<TFrom, TTo>() where TFrom : class where TTo : class, TFrom
-            => RegisterType(typeof(TFrom), typeof(TTo));
-
-        public void RegisterType<TInterface>(Func<TInterface> constructor) where TInterface : class
-            => SetResolver(typeof(TInterface), () => constructor());
-
-        public void RegisterType(Type tFrom, Type tTo)
-            => SetResolver(tFrom, () => IoCConstruct(tTo));
+            => SetResolver(typeof(TFrom), () => IoCConstruct(typeof(TTo)));
 
         public void RegisterSingleton<TInterface>(TInterface theObject) where TInterface : class
-            => RegisterSingleton(typeof(TInterface), theObject);
+            => SetResolver(typeof(TInterface), () => theObject);
 
-        public void RegisterSingleton(Type tInterface, object theObject)
-            => SetResolver(tInterface, () => theObject);
-
+        /// <summary>Built on the first Resolve, once; a constructor that fails is tried again on the next Resolve.</summary>
         public void RegisterSingleton<TInterface>(Func<TInterface> theConstructor) where TInterface : class
         {
-            var lazy = new Lazy<object>(() => theConstructor(), System.Threading.LazyThreadSafetyMode.ExecutionAndPublication);
-            SetResolver(typeof(TInterface), () => lazy.Value);
+            object built = null;
+            var buildLock = new object();
+            SetResolver(typeof(TInterface), () =>
+            {
+                lock (buildLock) return built ??= theConstructor();
+            });
         }
 
         public T IoCConstruct<T>() where T : class => (T)IoCConstruct(typeof(T));

@@ -11,16 +11,10 @@ namespace MvvmCross
         public static IMvxIoCProvider IoCProvider => MvxSingleton<IMvxIoCProvider>.Instance;
 
         public static bool CanResolve<TService>() where TService : class => IoCProvider.CanResolve<TService>();
-        public static bool CanResolve(Type serviceType) => IoCProvider.CanResolve(serviceType);
         public static TService Resolve<TService>() where TService : class => IoCProvider.Resolve<TService>();
-        public static object Resolve(Type serviceType) => IoCProvider.Resolve(serviceType);
-        public static bool TryResolve<TService>(out TService service) where TService : class => IoCProvider.TryResolve(out service);
 
         public static void RegisterType<TInterface, TType>() where TInterface : class where TType : class, TInterface
             => IoCProvider.RegisterType<TInterface, TType>();
-        public static void RegisterType<TInterface>(Func<TInterface> constructor) where TInterface : class
-            => IoCProvider.RegisterType(constructor);
-        public static void RegisterType(Type interfaceType, Type type) => IoCProvider.RegisterType(interfaceType, type);
 
         public static void RegisterSingleton<TInterface>(TInterface service) where TInterface : class
             => IoCProvider.RegisterSingleton(service);
@@ -38,7 +32,6 @@ namespace MvvmCross
             provider.RegisterSingleton<TInterface>(() => provider.IoCConstruct<TType>());
         }
 
-        public static T IocConstruct<T>() where T : class => IoCProvider.IoCConstruct<T>();
         public static object IocConstruct(Type type) => IoCProvider.IoCConstruct(type);
     }
 }

@@ -11,16 +11,10 @@ namespace MvvmCross.Platform
         public static global::MvvmCross.IoC.IMvxIoCProvider IoCProvider => global::MvvmCross.Mvx.IoCProvider;
 
         public static bool CanResolve<TService>() where TService : class => global::MvvmCross.Mvx.CanResolve<TService>();
-        public static bool CanResolve(Type serviceType) => global::MvvmCross.Mvx.CanResolve(serviceType);
         public static TService Resolve<TService>() where TService : class => global::MvvmCross.Mvx.Resolve<TService>();
-        public static object Resolve(Type serviceType) => global::MvvmCross.Mvx.Resolve(serviceType);
-        public static bool TryResolve<TService>(out TService service) where TService : class => global::MvvmCross.Mvx.TryResolve(out service);
 
         public static void RegisterType<TInterface, TType>() where TInterface : class where TType : class, TInterface
             => global::MvvmCross.Mvx.RegisterType<TInterface, TType>();
-        public static void RegisterType<TInterface>(Func<TInterface> constructor) where TInterface : class
-            => global::MvvmCross.Mvx.RegisterType(constructor);
-        public static void RegisterType(Type interfaceType, Type type) => global::MvvmCross.Mvx.RegisterType(interfaceType, type);
 
         public static void RegisterSingleton<TInterface>(TInterface service) where TInterface : class
             => global::MvvmCross.Mvx.RegisterSingleton(service);
@@ -31,7 +25,6 @@ namespace MvvmCross.Platform
         public static void LazyConstructAndRegisterSingleton<TInterface, TType>() where TInterface : class where TType : class, TInterface
             => global::MvvmCross.Mvx.LazyConstructAndRegisterSingleton<TInterface, TType>();
 
-        public static T IocConstruct<T>() where T : class => global::MvvmCross.Mvx.IocConstruct<T>();
         public static object IocConstruct(Type type) => global::MvvmCross.Mvx.IocConstruct(type);
     }
 }
