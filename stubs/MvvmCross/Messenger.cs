@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading.Tasks;
 using MvvmCross.Base;
 
 namespace MvvmCross.Plugin.Messenger
@@ -52,20 +51,18 @@ namespace MvvmCross.Plugin.Messenger
     {
         MvxSubscriptionToken Subscribe<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak, string tag = null) where TMessage : MvxMessage;
         MvxSubscriptionToken SubscribeOnMainThread<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak, string tag = null) where TMessage : MvxMessage;
-        MvxSubscriptionToken SubscribeOnThreadPool<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak, string tag = null) where TMessage : MvxMessage;
         void Unsubscribe<TMessage>(MvxSubscriptionToken mvxSubscriptionId) where TMessage : MvxMessage;
-        bool HasSubscriptionsFor<TMessage>() where TMessage : MvxMessage;
         void Publish<TMessage>(TMessage message) where TMessage : MvxMessage;
         void Publish(MvxMessage message);
     }
 
     /// <summary>
     /// Delivers each published message to the subscriptions for its runtime type: on the publishing
-    /// thread, on the main thread (through the dispatcher) or on the thread pool, as subscribed.
+    /// thread or on the main thread (through the dispatcher), as subscribed.
     /// </summary>
     public class MvxMessengerHub : IMvxMessenger
     {
-        private enum Delivery { Publisher, MainThread, ThreadPool }
+        private enum Delivery { Publisher, MainThread }
 
         private sealed class Subscription
         {
@@ -93,18 +90,9 @@ namespace MvvmCross.Plugin.Messenger
         public MvxSubscriptionToken SubscribeOnMainThread<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak, string tag = null) where TMessage : MvxMessage
             => Add(deliveryAction, reference, tag, Delivery.MainThread);
 
-        public MvxSubscriptionToken SubscribeOnThreadPool<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak, string tag = null) where TMessage : MvxMessage
-            => Add(deliveryAction, reference, tag, Delivery.ThreadPool);
-
         public void Unsubscribe<TMessage>(MvxSubscriptionToken mvxSubscriptionId) where TMessage : MvxMessage
         {
             if (mvxSubscriptionId != null) Remove(typeof(TMessage), mvxSubscriptionId.Id);
-        }
-
-        public bool HasSubscriptionsFor<TMessage>() where TMessage : MvxMessage
-        {
-            lock (subscriptions)
-                return subscriptions.TryGetValue(typeof(TMessage), out var forType) && forType.Values.Any(s => s.Action != null);
         }
 
         public void Publish<TMessage>(TMessage message) where TMessage : MvxMessage => Publish((MvxMessage)message);
@@ -126,7 +114,6 @@ namespace MvvmCross.Plugin.Messenger
                 switch (subscription.Delivery)
                 {
                     case Delivery.MainThread: MvxMainThread.Run(Deliver); break;
-                    case Delivery.ThreadPool: Task.Run(Deliver); break;
                     default: Deliver(); break;
                 }
             }

@@ -143,15 +143,9 @@ namespace MvvmCross.Core.ViewModels
 
         protected bool ShowViewModel(Type viewModelType, object parameterValuesObject = null)
             => MvxNavigation.Now(MvxNavigation.Show(viewModelType, parameterValuesObject));
-
-        protected bool ChangePresentation(global::MvvmCross.ViewModels.MvxPresentationHint hint)
-            => MvxNavigation.Now(MvxNavigation.ChangePresentation(hint));
-
-        protected bool Close(global::MvvmCross.ViewModels.IMvxViewModel viewModel)
-            => ChangePresentation(new global::MvvmCross.ViewModels.MvxClosePresentationHint(viewModel));
     }
 
-    /// <summary>The MvvmCross 5 view model: the newer one plus ShowViewModel and Close.</summary>
+    /// <summary>The MvvmCross 5 view model: the newer one plus ShowViewModel.</summary>
     public abstract class MvxViewModel : global::MvvmCross.ViewModels.MvxViewModel, IMvxViewModel
     {
         protected bool ShowViewModel<TViewModel>(object parameterValuesObject = null) where TViewModel : IMvxViewModel
@@ -159,12 +153,6 @@ namespace MvvmCross.Core.ViewModels
 
         protected bool ShowViewModel(Type viewModelType, object parameterValuesObject = null)
             => MvxNavigation.Now(MvxNavigation.Show(viewModelType, parameterValuesObject));
-
-        protected bool ChangePresentation(global::MvvmCross.ViewModels.MvxPresentationHint hint)
-            => MvxNavigation.Now(MvxNavigation.ChangePresentation(hint));
-
-        protected bool Close(global::MvvmCross.ViewModels.IMvxViewModel viewModel)
-            => ChangePresentation(new global::MvvmCross.ViewModels.MvxClosePresentationHint(viewModel));
     }
 
     public interface IMvxApplication : global::MvvmCross.ViewModels.IMvxApplication { }
@@ -229,7 +217,6 @@ namespace MvvmCross.Plugins.Messenger
     {
         new MvxSubscriptionToken Subscribe<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak, string tag = null) where TMessage : NewerMessage;
         new MvxSubscriptionToken SubscribeOnMainThread<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak, string tag = null) where TMessage : NewerMessage;
-        new MvxSubscriptionToken SubscribeOnThreadPool<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak, string tag = null) where TMessage : NewerMessage;
     }
 
     public class MvxMessengerHub : global::MvvmCross.Plugin.Messenger.MvxMessengerHub, IMvxMessenger
@@ -239,9 +226,6 @@ namespace MvvmCross.Plugins.Messenger
 
         public new MvxSubscriptionToken SubscribeOnMainThread<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak, string tag = null) where TMessage : NewerMessage
             => (MvxSubscriptionToken)base.SubscribeOnMainThread(deliveryAction, reference, tag);
-
-        public new MvxSubscriptionToken SubscribeOnThreadPool<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak, string tag = null) where TMessage : NewerMessage
-            => (MvxSubscriptionToken)base.SubscribeOnThreadPool(deliveryAction, reference, tag);
 
         protected override global::MvvmCross.Plugin.Messenger.MvxSubscriptionToken CreateToken(Guid id, Action disposeMe, object dependent)
             => new MvxSubscriptionToken(id, disposeMe, dependent);

@@ -67,23 +67,16 @@ namespace MvvmCross.ViewModels
 
     public interface IMvxViewModel : IMvxNotifyPropertyChanged
     {
-        void Prepare();
         void Start();
-        Task Initialize();
     }
 
     /// <summary>
     /// A view model. When a request loads it (MvxViewModelLoader) it is built through the IoC container,
-    /// then its public Init methods get the request's parameters (the MvvmCross 5 convention), then
-    /// Prepare, Start and Initialize run.
+    /// then its public Init methods get the request's parameters and Start runs (the MvvmCross 5 convention).
     /// </summary>
     public abstract class MvxViewModel : MvxNotifyPropertyChanged, IMvxViewModel
     {
-        public virtual void Prepare() { }
-
         public virtual void Start() { }
-
-        public virtual Task Initialize() => Task.CompletedTask;
     }
 
     public interface IMvxBundle
@@ -125,8 +118,6 @@ namespace MvvmCross.ViewModels
 
     public class MvxViewModelRequest
     {
-        public MvxViewModelRequest() { }
-
         public MvxViewModelRequest(Type viewModelType, IMvxBundle parameterBundle = null, IMvxBundle presentationBundle = null)
         {
             ViewModelType = viewModelType;
@@ -134,9 +125,9 @@ namespace MvvmCross.ViewModels
             PresentationValues = presentationBundle?.Data ?? new Dictionary<string, string>();
         }
 
-        public Type ViewModelType { get; set; }
-        public IDictionary<string, string> ParameterValues { get; set; } = new Dictionary<string, string>();
-        public IDictionary<string, string> PresentationValues { get; set; } = new Dictionary<string, string>();
+        public Type ViewModelType { get; }
+        public IDictionary<string, string> ParameterValues { get; }
+        public IDictionary<string, string> PresentationValues { get; }
 
         /// <summary>The request ShowViewModel makes from a parameter object (its properties as text, as MvvmCross 5 hands them on).</summary>
         public static MvxViewModelRequest For(Type viewModelType, object parameterValuesObject)
@@ -158,9 +149,7 @@ namespace MvvmCross.ViewModels
         {
             var viewModel = (IMvxViewModel)Mvx.IocConstruct(request.ViewModelType);
             CallInitMethods(viewModel, request.ParameterValues);
-            viewModel.Prepare();
             viewModel.Start();
-            _ = viewModel.Initialize();
             return viewModel;
         }
 
@@ -259,20 +248,5 @@ namespace MvvmCross.ViewModels
         {
             MvxNavigation.Show(typeof(TViewModel), hint);
         }
-    }
-
-    /// <summary>Base of the hints a view presenter acts on (closing a view model, ...).</summary>
-    public class MvxPresentationHint
-    {
-    }
-
-    public class MvxClosePresentationHint : MvxPresentationHint
-    {
-        public MvxClosePresentationHint(IMvxViewModel viewModelToClose)
-        {
-            ViewModelToClose = viewModelToClose;
-        }
-
-        public IMvxViewModel ViewModelToClose { get; }
     }
 }

@@ -7,18 +7,16 @@ using MvvmCross.ViewModels;
 
 namespace MvvmCross.Views
 {
-    /// <summary>Takes view model requests and presentation hints to the views (the front end implements it).</summary>
+    /// <summary>Takes view model requests to the views (the front end implements it).</summary>
     public interface IMvxViewDispatcher : IMvxMainThreadDispatcher
     {
         Task<bool> ShowViewModel(MvxViewModelRequest request);
-        Task<bool> ChangePresentation(MvxPresentationHint hint);
     }
 
-    /// <summary>Creates the view of a request (loading its view model through IMvxViewModelLoader) and acts on hints.</summary>
+    /// <summary>Creates and shows the view of a request, loading its view model through IMvxViewModelLoader.</summary>
     public interface IMvxViewPresenter
     {
         void Show(MvxViewModelRequest request);
-        void ChangePresentation(MvxPresentationHint hint);
     }
 
     /// <summary>
@@ -35,17 +33,11 @@ namespace MvvmCross.Views
         public IMvxViewPresenter Presenter { get; }
 
         public Task<bool> ShowViewModel(MvxViewModelRequest request)
-            => OnMainThread(() => Presenter.Show(request));
-
-        public Task<bool> ChangePresentation(MvxPresentationHint hint)
-            => OnMainThread(() => Presenter.ChangePresentation(hint));
-
-        private Task<bool> OnMainThread(Action action)
         {
             var done = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
             var requested = RequestMainThreadAction(() =>
             {
-                try { action(); done.TrySetResult(true); }
+                try { Presenter.Show(request); done.TrySetResult(true); }
                 catch (Exception exception) { done.TrySetException(exception); throw; }
             }, false);
             if (!requested) done.TrySetResult(false);
@@ -53,7 +45,7 @@ namespace MvvmCross.Views
         }
     }
 
-    /// <summary>What ShowViewModel and Close do: build the request or hint and hand it to the view dispatcher.</summary>
+    /// <summary>What ShowViewModel does: build the request and hand it to the view dispatcher.</summary>
     internal static class MvxNavigation
     {
         /// <summary>The dispatcher the front end made (its main-thread dispatcher, when it also dispatches views), else one registered in the IoC.</summary>
@@ -82,17 +74,6 @@ namespace MvvmCross.Views
             return dispatcher.ShowViewModel(request);
         }
 
-        internal static Task<bool> ChangePresentation(MvxPresentationHint hint)
-        {
-            var dispatcher = ViewDispatcher;
-            if (dispatcher == null)
-            {
-                MvxTrace.Warning("No view dispatcher: the hint {0} is not acted on", hint.GetType().Name);
-                return Task.FromResult(false);
-            }
-            return dispatcher.ChangePresentation(hint);
-        }
-
         /// <summary>The MvvmCross 5 calls answer at once: the result when the dispatcher finished already, else true (handed on).</summary>
         internal static bool Now(Task<bool> task)
             => task.IsCompleted ? task.Status == TaskStatus.RanToCompletion && task.Result : true;
@@ -105,18 +86,13 @@ namespace MvvmCross.Navigation
 
     public interface IMvxNavigationService
     {
-        Task<bool> Navigate<TViewModel>() where TViewModel : IMvxViewModel;
-        Task<bool> Navigate<TViewModel>(object parameterValuesObject) where TViewModel : IMvxViewModel;
-        Task<bool> Navigate(Type viewModelType, object parameterValuesObject = null);
-        Task<bool> Close(IMvxViewModel viewModel);
+        Task<bool> Navigate<TViewModel>(object parameterValuesObject = null) where TViewModel : IMvxViewModel;
     }
 
     /// <summary>Navigation for the newer callers; requests go the same way as ShowViewModel.</summary>
     public class MvxNavigationService : global::MvvmCross.Core.Navigation.IMvxNavigationService
     {
-        public Task<bool> Navigate<TViewModel>() where TViewModel : IMvxViewModel => Navigate(typeof(TViewModel));
-        public Task<bool> Navigate<TViewModel>(object parameterValuesObject) where TViewModel : IMvxViewModel => Navigate(typeof(TViewModel), parameterValuesObject);
-        public Task<bool> Navigate(Type viewModelType, object parameterValuesObject = null) => MvxNavigation.Show(viewModelType, parameterValuesObject);
-        public Task<bool> Close(IMvxViewModel viewModel) => MvxNavigation.ChangePresentation(new MvxClosePresentationHint(viewModel));
+        public Task<bool> Navigate<TViewModel>(object parameterValuesObject = null) where TViewModel : IMvxViewModel
+            => MvxNavigation.Show(typeof(TViewModel), parameterValuesObject);
     }
 }
