@@ -35,9 +35,9 @@ namespace MvvmCross.IoC
     }
 
     /// <summary>
-    /// Registrations map a type to a resolver: a type built anew on every Resolve, a factory, a singleton
-    /// object, or a lazy singleton built on first Resolve. Building a type takes its constructor with the
-    /// most parameters that can all be resolved (or have defaults).
+    /// Registrations map a type to a resolver: a type built anew on every Resolve, a singleton object, or a
+    /// lazy singleton built on the first Resolve. Building a type takes its public constructor with the most
+    /// parameters that can all be resolved (or have defaults). A newer container replaces the older as Instance.
     /// </summary>
     public class MvxIoCContainer : MvxSingleton<IMvxIoCProvider>, global::MvvmCross.Platform.IoC.IMvxIoCProvider
     {

@@ -139,13 +139,13 @@ namespace MvvmCross.ViewModels
 
     public interface IMvxViewModelLoader
     {
-        IMvxViewModel LoadViewModel(MvxViewModelRequest request, IMvxBundle savedState);
+        IMvxViewModel LoadViewModel(MvxViewModelRequest request);
     }
 
     /// <summary>What a view presenter calls to get the view model of a request.</summary>
     public class MvxViewModelLoader : IMvxViewModelLoader
     {
-        public IMvxViewModel LoadViewModel(MvxViewModelRequest request, IMvxBundle savedState)
+        public IMvxViewModel LoadViewModel(MvxViewModelRequest request)
         {
             var viewModel = (IMvxViewModel)Mvx.IocConstruct(request.ViewModelType);
             CallInitMethods(viewModel, request.ParameterValues);
@@ -159,7 +159,7 @@ namespace MvvmCross.ViewModels
         /// constructor is built from the values named like its properties (null when the request has none);
         /// anything else gets its default.
         /// </summary>
-        public static void CallInitMethods(object viewModel, IDictionary<string, string> values)
+        private static void CallInitMethods(object viewModel, IDictionary<string, string> values)
         {
             values ??= new Dictionary<string, string>();
             var byName = new Dictionary<string, string>(values, StringComparer.OrdinalIgnoreCase);
@@ -167,8 +167,7 @@ namespace MvvmCross.ViewModels
                          .Where(m => m.Name == "Init" && !m.IsGenericMethodDefinition))
             {
                 var arguments = method.GetParameters().Select(p => ReadParameter(p, byName)).ToArray();
-                var result = method.Invoke(viewModel, arguments);
-                (result as Task)?.GetAwaiter().GetResult();
+                method.Invoke(viewModel, arguments);
             }
         }
 
