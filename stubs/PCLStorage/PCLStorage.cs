@@ -1,5 +1,7 @@
 // Stand-in for PCLStorage (portable file system abstraction): the members CYROVIA calls, over System.IO.
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace PCLStorage
@@ -30,6 +32,10 @@ namespace PCLStorage
         string Path { get; }
 
         Task<IFile> CreateFileAsync(string desiredName, CreationCollisionOption option);
+
+        Task<IList<IFile>> GetFilesAsync();
+
+        Task<IList<IFolder>> GetFoldersAsync();
 
         Task DeleteAsync();
     }
@@ -106,6 +112,16 @@ namespace PCLStorage
                 new FileStream(path, FileMode.Create, System.IO.FileAccess.Write).Dispose();
             }
             return Task.FromResult<IFile>(new FileSystemFile(path));
+        }
+
+        public Task<IList<IFile>> GetFilesAsync()
+        {
+            return Task.FromResult<IList<IFile>>(Directory.GetFiles(Path).Select(f => (IFile)new FileSystemFile(f)).ToList());
+        }
+
+        public Task<IList<IFolder>> GetFoldersAsync()
+        {
+            return Task.FromResult<IList<IFolder>>(Directory.GetDirectories(Path).Select(d => (IFolder)new FileSystemFolder(d)).ToList());
         }
 
         public Task DeleteAsync()

@@ -25,7 +25,7 @@ namespace Elravo.Libraries.Cloud
             ElravoErrorInfo errorinfo = new ElravoErrorInfo(new ElravoCoreException(e, errorCode));
             // Exceptions are logged at level 2 with the error code wrapped in a
             // ElravoCoreException.
-            await LogOutput.LogWriteAsync(LogOutput.Event.Exception, "Exception", loglevel: 2, errorInfo: errorinfo
+            await LogOutput.LogWriteAsync(LogOutput.Event.Exception, "Exception", type: 2, errorInfo: errorinfo
                 ).ConfigureAwait(false);
         }
     }

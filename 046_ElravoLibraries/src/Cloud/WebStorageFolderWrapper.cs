@@ -78,7 +78,7 @@ namespace Elravo.Libraries.Cloud
             {
                 // Every failure, including cancellation, comes back as error info and is never
                 // thrown.
-                return new ElravoErrorInfo(new ElravoCoreException(ex));
+                return new ElravoErrorInfo(new ElravoCoreException(ex, ElravoCoreErrorCode.WebStorageService_Error));
             }
         }
 

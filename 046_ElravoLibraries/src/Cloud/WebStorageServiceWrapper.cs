@@ -7,7 +7,6 @@ using Elravo.Libraries.Common.Cloud;
 using Elravo.Common.Error;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Log;
-using Elravo.Libraries.Common.File;
 
 namespace Elravo.Libraries.Cloud
 {

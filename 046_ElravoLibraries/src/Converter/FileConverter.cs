@@ -5,7 +5,6 @@ using Elravo.Common.ExecutionEnvironment;
 using Elravo.Common.Error;
 using Elravo.Common.Base;
 using Elravo.Common.Descriptor.Converter;
-using Elravo.Common.Descriptor.Base;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Libraries.Common.Converter;
 

@@ -1,4 +1,3 @@
-using HttpToUsbBridge.NetFramework;
 using Kofax.OmniPageCSDK.Objects;
 using Kofax.OmniPageCSDK.RecPDF;
 using Elravo.Common.Descriptor.Converter;
@@ -6,9 +5,7 @@ using Elravo.Common.Descriptor.element;
 using Elravo.Common.Error;
 using Elravo.Common.Log;
 using Elravo.Libraries.Common.Converter;
-using Elravo.Libraries.Common.Utility.IO;
-using Elravo.Libraries.WinDesktop.Util.OCREngineWrapper;
-using Elravo.Libraries.WinDesktop.Wrapper;
+using static Elravo.Libraries.WinDesktop.Util.OCREngineWrapper;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using Elravo.Libraries.Common.Converter;
 using Elravo.Common.Error;
-using Elravo.Common.Cons;
 using Elravo.Common.Log;
 using System.Net.Http;
 using Elravo.Common.Descriptor.element;
@@ -14,7 +13,6 @@ using System.Threading.Tasks;
 using System.Linq;
 using Elravo.Common.Util;
 using Elravo.Common.DI;
-using Elravo.Libraries.Util.Converter;
 using Elravo.Common.ExecutionEnvironment;
 
 namespace Elravo.Libraries.Converter

@@ -15,7 +15,7 @@ using Elravo.Common.Error;
 using Elravo.Common.Log;
 using Elravo.Common.Util;
 using Elravo.Libraries.Common.Converter;
-using Elravo.Libraries.Common.Imprinter.BsAdditionalImageProcessing;
+using static Elravo.Libraries.Common.Imprinter.BsAdditionalImageProcessing;
 using Elravo.Libraries.Common.Util;
 using Elravo.Libraries.WinDesktop.Util;
 using RotateDegree = Elravo.Common.Descriptor.element.InputFileInfo.Types.RotateDegree;

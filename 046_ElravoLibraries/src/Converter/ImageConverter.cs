@@ -22,20 +22,14 @@ using Path = System.IO.Path;
 
 namespace Elravo.Libraries.Converter
 {
-    public class ImageConverter : Elravo.Common.Base.ErrorBase, IImageConverter
+    public partial class ImageConverter : Elravo.Common.Base.ErrorBase, IImageConverter
     {
-        public bool IsOCRAvailable { get => isOCRAvailable; }
+        // IsOCRAvailable, supportedInput, FormatTypeDic and FunctionCode stand in ImageConverter.4/.6/byCSDK.cs.
 
         internal bool isOCRAvailable;
         private static bool licenseRegistered;
         private CancellationTokenSource cancellationTokenSource;
         internal ImageConvertCapability capability;
-
-        private Dictionary<FileType, ImageFormat> FormatTypeDic;
-
-        public static readonly List<FileType> supportedInput = new List<FileType>() { FileType.JPEG, FileType.JPG, FileType.TIFF, FileType.PNG, FileType.BMP, FileType.TIF };
-
-        protected override FunctionCode FunctionCode => (FunctionCode)(EnumLibraryFunctionCode.SyogiRecordInfo);
 
         /// <summary>
         /// 変換元ファイルから形式を調べる

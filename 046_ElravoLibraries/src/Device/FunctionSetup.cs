@@ -64,13 +64,13 @@ namespace Elravo.Libraries.Device
                 IList<SupportFunction> supportFunctions = DeviceInfo.SupportedFunctionsList;
                 // Print is reported before Scan, and Finish is always reported last, even when
                 // neither function is supported.
-                if (supportFunctions.Contains(SupportFunction.Print))
+                if (supportFunctions.Contains(SupportFunction.PRINT))
                 {
                     currentStage = SetupStage.PrintFunction;
                     callback(currentStage);
                 }
 
-                if (supportFunctions.Contains(SupportFunction.Scan))
+                if (supportFunctions.Contains(SupportFunction.SCAN))
                 {
                     currentStage = SetupStage.ScanFunction;
                     callback(currentStage);

@@ -1,9 +1,7 @@
-using BrotherUpdateCheck.PCL.Util.ForWindows;
 using Elravo.Common.Error;
 using Elravo.Common.ExecutionEnvironment;
 using System;
 using System.Collections.Generic;
-using WebStorageService.Util;
 using static System.Environment;
 
 

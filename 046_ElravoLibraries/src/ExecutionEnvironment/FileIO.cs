@@ -2,7 +2,6 @@ using CYROVIA;
 using Elravo.Common.Error;
 using Elravo.Common.ExecutionEnvironment;
 using Elravo.Common.Log;
-using Elravo.Common.Serialization;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,6 +16,7 @@ using SystemFileAccess=System.IO.FileAccess;
 using FileOpenMode= Elravo.Common.ExecutionEnvironment.FileOpenMode;
 using FileAccessMode= Elravo.Common.ExecutionEnvironment.FileAccessMode;
 using Event = Elravo.Common.Log.LogOutput.Event;
+using LogOutput = Elravo.Common.Log.LogOutput;
 
 
 namespace Elravo.Libraries.ExecutionEnvironment
@@ -289,13 +289,12 @@ namespace Elravo.Libraries.ExecutionEnvironment
         private CYROVIA.FileIO.FileMode ConvertFileOpenModeToCYROVIAFileMode(FileOpenMode mode) {
             switch (mode) {
                 case FileOpenMode.OpenOrCreate:
-                    // OpenOrCreate maps to a mode that appends to an existing file rather than
-                    // truncating it.
-                    return CYROVIA.FileIO.FileMode.OpenOrCreateForAppending;
+                    // OpenOrCreate keeps an existing file rather than truncating it.
+                    return CYROVIA.FileIO.FileMode.OpenOrCreate;
                 case FileOpenMode.Create:
-                    // Create maps to CreateOrAppend. MoveorCopyFileProc rejects an existing
-                    // destination first, so on that path the file is always new.
-                    return CYROVIA.FileIO.FileMode.CreateOrAppend;
+                    // MoveorCopyFileProc rejects an existing destination first, so on that path the
+                    // file is always new.
+                    return CYROVIA.FileIO.FileMode.Create;
                 default: // Open, Append
                         // Any mode not named above, including Append, opens an existing file.
                         return CYROVIA.FileIO.FileMode.Open;
@@ -331,7 +330,7 @@ namespace Elravo.Libraries.ExecutionEnvironment
                         // Try WriteWith MoveFile
                         if (await MoveFile(destfilename, designatedFilePath)) {
                             await DeleteFile(designatedFilePath);
-                            await LogOutput.LogWriteAsync(Event.None, "Output Directory is writable", tmpfilename, designatedFilePath).ConfigureAwait(false);
+                            await LogOutput.LogWriteAsync(Event.None, "Output Directory is writable", objects: new object[] { tmpfilename, designatedFilePath }).ConfigureAwait(false);
                         }
                         designatedFilePath=null;
                     }
@@ -342,7 +341,7 @@ namespace Elravo.Libraries.ExecutionEnvironment
                     }
                 }
                 catch (Exception e) {
-                    await LogOutput.LogWriteAsync(Event.None, $"In FolderWriteAbility {e.Message}", folderpath, e).ConfigureAwait(false);
+                    await LogOutput.LogWriteAsync(Event.None, $"In FolderWriteAbility {e.Message}", objects: new object[] { folderpath, e }).ConfigureAwait(false);
                     throw ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode.Common_ElravoCore);
                 }
                 finally {
@@ -357,22 +356,22 @@ namespace Elravo.Libraries.ExecutionEnvironment
                 return true;
             }
             catch (Exception e) {
-                await LogOutput.LogWriteAsync(Event.None, $"In FolderWriteAbility {e.Message}", folderpath, e).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(Event.None, $"In FolderWriteAbility {e.Message}", objects: new object[] { folderpath, e }).ConfigureAwait(false);
 
                 // Check write permission with access rules.
                 try {
-                    var rules = Directory.GetAccessControl(folderpath).GetAccessRules(true, true, typeof(System.Security.Principal.NTAccount));
+                    var rules = new DirectoryInfo(folderpath).GetAccessControl().GetAccessRules(true, true, typeof(System.Security.Principal.NTAccount));
                     if( rules.Cast<System.Security.AccessControl.FileSystemAccessRule>().Any((rule) => rule.AccessControlType == System.Security.AccessControl.AccessControlType.Allow)) {
-                        await LogOutput.LogWriteAsync(Event.None, "Output Directory is writable by Access Rule", rules).ConfigureAwait(false);
+                        await LogOutput.LogWriteAsync(Event.None, "Output Directory is writable by Access Rule", objects: new object[] { rules }).ConfigureAwait(false);
                         return true;
                     }
                 }
                 catch (UnauthorizedAccessException ex1) {
-                    await LogOutput.LogWriteAsync(Event.None, $"In FolderWriteAbility with AccessControl {ex1.Message}", folderpath, ex1).ConfigureAwait(false);
+                    await LogOutput.LogWriteAsync(Event.None, $"In FolderWriteAbility with AccessControl {ex1.Message}", objects: new object[] { folderpath, ex1 }).ConfigureAwait(false);
                     return false;
                 }
                 catch (Exception e2) {
-                    await LogOutput.LogWriteAsync(Event.None, $"In FolderWriteAbility with AccessControl {e2.Message}", folderpath, e2).ConfigureAwait(false);
+                    await LogOutput.LogWriteAsync(Event.None, $"In FolderWriteAbility with AccessControl {e2.Message}", objects: new object[] { folderpath, e2 }).ConfigureAwait(false);
                     return false;
                 }
 

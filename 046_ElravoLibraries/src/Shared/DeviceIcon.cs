@@ -55,7 +55,7 @@ namespace Elravo.Libraries.Shared
             // each of the two possible requests.
             switch (deviceInfo.ConnectionInfo.Interface)
             {
-            case Elravo.Common.Descriptor.Element.ConnectionType.Network:
+            case Elravo.Common.Descriptor.Element.ConnectionType.IPV4_NETWORK:
                 {
                     HttpService httpService = new HttpService(timeout, null);
                     var result = await GetIconStream(deviceInfo.ConnectionInfo.IpAddress, httpService, iconSize).ConfigureAwait(false);
@@ -63,9 +63,9 @@ namespace Elravo.Libraries.Shared
                     // than throwing.
                     return result.Value as MemoryStream;
                 }
-            case Elravo.Common.Descriptor.Element.ConnectionType.Usb:
+            case Elravo.Common.Descriptor.Element.ConnectionType.USB:
                 return null;
-            case Elravo.Common.Descriptor.Element.ConnectionType.Bluetooth:
+            case Elravo.Common.Descriptor.Element.ConnectionType.BLUETOOTH:
             default:
                 return null;
             }

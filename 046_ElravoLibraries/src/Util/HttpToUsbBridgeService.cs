@@ -26,7 +26,7 @@ namespace Elravo.Libraries.Util
         /// Returns the device address only when the bridge is reachable; on any failure the address
         /// is an empty string alongside the converted error code.
         /// </summary>
-        public (ElravoCoreErrorCode errorCode, string deviceUrl) GetUrl(string vid, string pid)
+        public (ElravoCoreErrorCode ErrorCode, string bridgeUrl) GetUrl(string vid, string pid)
         {
             var wrapper = new BridgeClientWrapper("Brother");
             // GetDeviceUrl is tried only after a successful reachability check, so a down bridge

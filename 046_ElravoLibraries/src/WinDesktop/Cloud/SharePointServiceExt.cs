@@ -13,29 +13,18 @@ namespace Elravo.Libraries.WinDesktop.Cloud
     public static class SharePointServiceExt
     {
         /// <summary>
-        /// FileLock has no dedicated app code and maps to E_SP_UNDEFINED; every other listed
-        /// service code has its own app code.
+        /// The SharePointService codes (023) that have an app code; the others map to E_SP_UNDEFINED.
         /// </summary>
         private static readonly Dictionary<SharePointService.SharePointServiceException.SharePointServiceErrorCode, ElravoCoreErrorCode> errorCodeDic = new Dictionary<SharePointService.SharePointServiceException.SharePointServiceErrorCode, ElravoCoreErrorCode>
         {
-            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.LoginFail, ElravoCoreErrorCode.E_SP_LOGIN_FAIL},
-            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.FormDigestValueExpired,  ElravoCoreErrorCode.E_SP_FORMDIGESTVALUE_EXPIRED},
-            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.CancelFail,  ElravoCoreErrorCode.E_SP_CANCEL_FAIL},
-            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.FileLock,  ElravoCoreErrorCode.E_SP_UNDEFINED},
-            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.HashChecksumFail, ElravoCoreErrorCode.E_SP_HASH_CHECKSUM_FAIL},
-            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.InvalidCredential, ElravoCoreErrorCode.E_SP_INVALID_CREDENTIAL},
-            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.InvalidSID, ElravoCoreErrorCode.E_SP_INVALID_SID},
-            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.InvalidURL, ElravoCoreErrorCode.E_SP_INVALID_URL},
-            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.IOError, ElravoCoreErrorCode.E_SP_IO_ERROR},
-            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.DirectoryNotFound, ElravoCoreErrorCode.E_SP_DIRECTORY_NOT_FOUND},
-            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.ServerFull,  ElravoCoreErrorCode.E_SP_SERVER_FULL},
-            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.ServerError,  ElravoCoreErrorCode.E_SP_SERVER_ERROR},
-            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.RequestFailure, ElravoCoreErrorCode.E_SP_REQUEST_FAILURE},
-            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.AuthenticationMode,  ElravoCoreErrorCode.E_SP_AUTHENTICATION_MODE},
-            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.AdalError,  ElravoCoreErrorCode.E_SP_ADAL_ERROR},
-            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.LocationNotValid,  ElravoCoreErrorCode.E_SP_LOCATION_NOT_VALID},
-            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.UploadCancel, ElravoCoreErrorCode.E_SP_UPLOAD_CANCEL },
-            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.UploadHashChecksumFail, ElravoCoreErrorCode.E_SP_UPLOAD_HASH_CHECKSUM_FAIL}
+            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.AuthorizationFailed, ElravoCoreErrorCode.E_SP_LOGIN_FAIL},
+            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.TimeOut, ElravoCoreErrorCode.E_SP_REQUEST_FAILURE},
+            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.NetworkUnavailable, ElravoCoreErrorCode.E_SP_REQUEST_FAILURE},
+            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.ServerInternalError, ElravoCoreErrorCode.E_SP_SERVER_ERROR},
+            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.ServerErrorInsufficientSpace, ElravoCoreErrorCode.E_SP_SERVER_FULL},
+            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.UrlIsNotForSharePoint, ElravoCoreErrorCode.E_SP_INVALID_URL},
+            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.UrlIsRequired, ElravoCoreErrorCode.E_SP_LOCATION_NOT_VALID},
+            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.Cancelled, ElravoCoreErrorCode.E_SP_UPLOAD_CANCEL},
         };
         
         /// <summary>
@@ -46,11 +35,11 @@ namespace Elravo.Libraries.WinDesktop.Cloud
         {
             switch (loglevel)
             {
-                case SharePointService.LogLevel.NONE:
+                case SharePointService.LogLevel.None:
                     return LogLevelForSharePointService.NONE;
-                case SharePointService.LogLevel.DEBUG:
+                case SharePointService.LogLevel.Debug:
                     return LogLevelForSharePointService.DEBUG;
-                case SharePointService.LogLevel.ERROR:
+                case SharePointService.LogLevel.Error:
                     return LogLevelForSharePointService.ERROR;
                 default:
                     return LogLevelForSharePointService.INFO;

@@ -105,7 +105,7 @@ namespace Elravo.Libraries.WinDesktop.Cloud
                     sharePointURL,
                     filePathList,
                     progressCallback: progressCallback,
-                    shouldOverwrite: shouldOverwrite,
+                    isOverwrite: shouldOverwrite,
                     checkFileListFunc: (filelistOnServer, orignalfilePathList) =>
                     {
                         // With overwrite on, server names are ignored and the original paths go up
@@ -145,7 +145,7 @@ namespace Elravo.Libraries.WinDesktop.Cloud
                         }
 
                         LogOutput.LogWriteAsync(LogOutput.Event.DEV_ERROR_STOP, $"CheckFileListFunc", 2, null,
-                            filelistOnServer, orignalfilePathList, newFilePaths);
+                            objects: new object[] { filelistOnServer, orignalfilePathList, newFilePaths });
                         return newFilePaths;
                     });
             }

@@ -14,7 +14,7 @@ namespace Elravo.Libraries.WinDesktop.Editor {
   /// </summary>
   public class ImageProcessing : IImageProcessing {
 
-    public List<ImageFileType> SupportedFileType { get { return new List<ImageFileType> { ImageFileType.Tiff, ImageFileType.Jpeg }; } }
+    public List<ImageFileType> SupportedFileType { get { return new List<ImageFileType> { ImageFileType.TIFF, ImageFileType.JPG }; } }
 
     /// <summary>
     /// Places the overlay at the same absolute pixel offset on every source; returns destination
@@ -87,15 +87,15 @@ namespace Elravo.Libraries.WinDesktop.Editor {
 
       var x = 0;
       switch (position.HorizontalDirection) {
-        case CompositingPosition.Types.HorizontalDirection.Left:
+        case CompositingPosition.Types.HorizontalDirection.HORIZONTAL_LEFT:
           x += position.LeftMargin;
           break;
-        case CompositingPosition.Types.HorizontalDirection.Right:
+        case CompositingPosition.Types.HorizontalDirection.HORIZONTAL_RIGHT:
           // Right edge alignment; for example a 1000 px source, a 200 px overlay and a 10 px
           // margin give x = 790. An overlay wider than the source gives a negative x.
           x = srcWidth - compWidth - position.RightMargin;
           break;
-        case CompositingPosition.Types.HorizontalDirection.Center: // No Change is also treated as default (Center) setting because it does not have the option.
+        case CompositingPosition.Types.HorizontalDirection.HORIZONTAL_CENTER: // No Change is also treated as default (Center) setting because it does not have the option.
         default:
           // Centering uses integer division, so an odd leftover pixel goes to the right side: 1000
           // and 201 give x = 399.
@@ -105,14 +105,14 @@ namespace Elravo.Libraries.WinDesktop.Editor {
 
       var y = 0;
       switch (position.VerticalDirection) {
-        case CompositingPosition.Types.VerticalDirection.Up:
+        case CompositingPosition.Types.VerticalDirection.VERTICAL_TOP:
           y += position.TopMargin;
           break;
-        case CompositingPosition.Types.VerticalDirection.Down:
+        case CompositingPosition.Types.VerticalDirection.VERTICAL_BOTTOM:
           // Same arithmetic as the horizontal Right case, measured from the bottom edge.
           y = srcHeight - compHeight - position.BottomMargin;
           break;
-        case CompositingPosition.Types.VerticalDirection.Middle: // No Change is also treated is default (Middle) setting because it does not have the option.
+        case CompositingPosition.Types.VerticalDirection.VERTICAL_CENTER: // No Change is also treated is default (Middle) setting because it does not have the option.
         default:
           y = (srcHeight - compHeight) / 2;
           break;

@@ -7,27 +7,12 @@ using FluentFTP.Exceptions;
 using MailKit.Net.Smtp;
 using System.Collections.Generic;
 using System.Threading;
-using Elravo.Common.Api.Storage.Model;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.DI;
 using Elravo.Common.Error;
 using Elravo.Common.Log;
-using Elravo.Libraries.Common.Application;
 using Elravo.Libraries.Common.Util;
-using Elravo.Libraries.Common.Util.Validation;
-using Elravo.Libraries.Common.Validation;
-using Elravo.Libraries.WinDesktop.Api.Storage;
-using Elravo.Libraries.WinDesktop.Api.Storage.Model;
-using Elravo.Libraries.WinDesktop.Common;
-using Elravo.Libraries.WinDesktop.Common.Service;
 using Elravo.Libraries.WinDesktop.Util;
-using WebStorageService.WinDesktop.Api;
-using WebStorageService.WinDesktop.Api.Data;
-using WebStorageService.WinDesktop.Api.Data.Impl;
-using WebStorageService.WinDesktop.Api.Impl;
-using WebStorageService.WinDesktop.Api.Model;
-using WebStorageService.WinDesktop.Api.Model.FileInfos;
-using WebStorageService.WinDesktop.Constants;
 
 namespace Elravo.Libraries.WinDesktop.FTP
 {

@@ -9,7 +9,7 @@ namespace Elravo.Libraries.WinDesktop.FTP
         {
             // The FTPS service type gets SFTPServiceWrapper, and every other type gets
             // FTPServiceWrapper.
-            return ftpServerSetting.FtpServiceType == FtpServerSetting.Types.FtpServiceType.FTPS
+            return ftpServerSetting.FtpServiceType == FtpServerSetting.Types.FtpServiceType.Ftps
                        ? new SFTPServiceWrapper(ftpServerSetting)
                        : new FTPServiceWrapper(ftpServerSetting);
         }

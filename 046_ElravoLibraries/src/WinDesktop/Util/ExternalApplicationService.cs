@@ -26,7 +26,7 @@ public class ExternalApplicationService : IExternalApplicationService
         catch (Exception e)
         {
             isSuccessful = false;
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, args: LogOutput.ObjectContainer(e)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, LogOutput.ObjectContainer(e)).Wait();
         }
         finally
         {
@@ -61,7 +61,7 @@ public class ExternalApplicationService : IExternalApplicationService
         }
         catch (Exception e)
         {
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, args: LogOutput.ObjectContainer(e)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, LogOutput.ObjectContainer(e)).Wait();
         }
         finally
         {

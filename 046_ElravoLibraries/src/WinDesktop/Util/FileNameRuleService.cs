@@ -15,10 +15,10 @@ namespace Elravo.Libraries.WinDesktop.Util
 
             // Any naming type other than a sequence number is replaced with "_" followed by a
             // three-digit counter.
-            if (!nameDuplicateSuffix.NamingType.Equals(NameBlock.Types.NamingTypeEnum.SEQUENCENUMBER))
+            if (!nameDuplicateSuffix.NamingType.Equals(NameBlock.Types.NamingTypeEnum.Number))
             {
                 nameDuplicateSuffix = NameBlock.CreateBuilder()
-                    .SetNamingType(NameBlock.Types.NamingTypeEnum.SEQUENCENUMBER)
+                    .SetNamingType(NameBlock.Types.NamingTypeEnum.Number)
                     .SetPreSeparator("_")
                     .SetBody("000")
                     .SetPostSeparator("")

@@ -1,6 +1,5 @@
 using Elravo.Libraries.Common.Util;
 using Elravo.Common.Util;
-using Elravo.Common.Util.LoggerUtil;
 using Elravo.Common.DI;
 using System.Drawing;
 

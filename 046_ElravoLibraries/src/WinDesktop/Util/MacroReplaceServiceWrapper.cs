@@ -19,7 +19,7 @@ namespace Elravo.Libraries.WinDesktop.Util
         MacroReplaceService macroReplaceService;
 
         public bool HasCCMacro(FileNameRule fileNameRule)
-            => fileNameRule.NameBlockList.Where(nb=>nb.NamingType == NameBlock.Types.NamingTypeEnum.IncrementingNumber).Where(m => macroReplaceService.HasCCMacro(m.Body)).Count() > 0 ? true : false;
+            => fileNameRule.NameBlockList.Where(nb=>nb.NamingType == NameBlock.Types.NamingTypeEnum.Number).Where(m => macroReplaceService.HasCCMacro(m.Body)).Count() > 0 ? true : false;
 
         public IEnumerable<string> GetReplacedString(string inputString, Predicate<long> timesToBeProcessed, DateTime timestamp, Func<long, long> CC_Counter, Func<long, long> RR_Counter)
             => macroReplaceService.GetReplacedString(inputString, timesToBeProcessed, timestamp, CC_Counter, RR_Counter);

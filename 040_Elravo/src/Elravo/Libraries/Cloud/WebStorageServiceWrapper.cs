@@ -316,9 +316,9 @@ namespace Elravo.Libraries.Cloud
 	{
 		private static readonly Dictionary<CloudServiceType, StorageServiceKind> dict = new Dictionary<CloudServiceType, StorageServiceKind>()
 		{
-			{CloudServiceType.Dropbox, StorageServiceKind.Dropbox},
-			{CloudServiceType.GoogleDrive, StorageServiceKind.GoogleDrive},
-			{CloudServiceType.OneDrive, StorageServiceKind.OneDrive},
+			{CloudServiceType.DROPBOX, StorageServiceKind.Dropbox},
+			{CloudServiceType.GOOGLE_DRIVE, StorageServiceKind.GoogleDrive},
+			{CloudServiceType.ONE_DRIVE, StorageServiceKind.OneDrive},
 		};
 
 		/// <summary>
