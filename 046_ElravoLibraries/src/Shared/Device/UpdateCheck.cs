@@ -35,9 +35,9 @@ namespace Elravo.Libraries.Shared.Device
                     var info = new FirmwareVersionUpdateInfo();
                     info.FirmID = fw.Key.FirmID;
                     info.currentVersion = fw.Key.Version;
-                    // newVersion is filled only when the result is UpToDate; for every other
-                    // result it is an empty string.
-                    info.newVersion = fw.Value.Result == UpdateCheckResultType.UpToDate
+                    // newVersion is filled only when an update exists; for every other result it
+                    // is an empty string.
+                    info.newVersion = fw.Value.Result == UpdateCheckResultType.UpdateExists
                         ? fw.Value.NewVersion : string.Empty;
                     ret.Add(info);
                 }

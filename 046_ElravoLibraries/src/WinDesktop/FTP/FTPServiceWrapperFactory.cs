@@ -7,9 +7,9 @@ namespace Elravo.Libraries.WinDesktop.FTP
     {
         public IFTPServiceWrapper Create(FtpServerSetting ftpServerSetting)
         {
-            // The FTPS service type gets SFTPServiceWrapper, and every other type gets
+            // The SFTP service type gets SFTPServiceWrapper, and every other type (FTP, FTPS) gets
             // FTPServiceWrapper.
-            return ftpServerSetting.FtpServiceType == FtpServerSetting.Types.FtpServiceType.Ftps
+            return ftpServerSetting.FtpServiceType == FtpServerSetting.Types.FtpServiceType.SFTP
                        ? new SFTPServiceWrapper(ftpServerSetting)
                        : new FTPServiceWrapper(ftpServerSetting);
         }
