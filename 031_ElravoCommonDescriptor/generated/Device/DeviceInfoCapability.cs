@@ -56,6 +56,9 @@ namespace Elravo.Common.Descriptor.Device {
         SupportScanToPc = 16,
         SupportFaxSend = 17,
         Boc = 18,
+        CardFileV3 = 19,
+        CardFileV2 = 20,
+        FreeString = 21,
       }
 
       public enum DeviceCategory {
@@ -66,6 +69,8 @@ namespace Elravo.Common.Descriptor.Device {
         UNCLASSIFIED = 4,
         DEMONSTRATION = 5,
         Peripheral = 6,
+        Printer = 7,
+        MultiFunction = 8,
       }
 
       public enum DeviceState {

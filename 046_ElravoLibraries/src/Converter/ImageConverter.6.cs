@@ -321,6 +321,7 @@ namespace Elravo.Libraries.Converter
             }
         }
 
+#if IMAGECONVERTER_OTHER_VERSION // another version of DigitalImprinter (ImageConverter.10.cs holds the built one); it needs a DigitalImprinter class that exists nowhere
         /// <summary>
         /// This function adds an imprinter to the TIFF-format image document.
         /// </summary>
@@ -552,6 +553,7 @@ namespace Elravo.Libraries.Converter
             return true;
 
         }
+#endif
 
         /// <summary>
         /// The bytes are wrapped as an 8-bit grey WPF bitmap source. The array must be pinned by

@@ -27,7 +27,7 @@ namespace Elravo.Libraries.Converter
 	{
 		async Task InternalConvertToOCRedFileByCSDK(ImageFormatConvertParam param, DateTime dateTime, string fileBody, string tempOPDfile,
 			ImageConvertCallbackResult result, Action<ImageConvertCallbackResult> callback,
-			CsdkKeyDescripter sd, CancellationToken token)
+			ImageConverter sd, CancellationToken token)
 		{
 			int totalPages = 0;
 

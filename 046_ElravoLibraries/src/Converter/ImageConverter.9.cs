@@ -33,7 +33,6 @@ using Point = System.Drawing.Point;
 using Rectangle = System.Drawing.Rectangle;
 using Size = System.Drawing.Size;
 using Newtonsoft.Json;
-using Comment = Aspose.Imaging.FileFormats.Tiff.Comment;
 using EmfAsposeImage = Aspose.Imaging.Image;
 
 // ReSharper disable InconsistentNaming

@@ -6,6 +6,8 @@ using System;
 using System.IO;
 using System.Runtime.InteropServices;
 using static Elravo.Libraries.Converter.ImageConverter;
+using ConvertError = Elravo.Libraries.Converter.ConvertError;
+using FileImage = Elravo.Libraries.Converter.FileImage;
 
 namespace Elravo.Libraries.WinDesktop.Converter {
     /// <summary>

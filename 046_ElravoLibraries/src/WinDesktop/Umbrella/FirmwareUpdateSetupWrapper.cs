@@ -29,7 +29,7 @@ namespace Elravo.Libraries.WinDesktop.Umbrella
             // DaysOfWeek is cast directly, so both enums must share the same underlying values.
             var firmwareUpdateSetupData = new global::Umbrella.Common.Data.FirmwareUpdateSetup.FirmwareUpdateSetupData(
                 setup.Method,
-                (global::Umbrella.Common.Data.FirmwareUpdateSetup.DaysOfWeek)setup.DaysOfWeek,
+                (global::Umbrella.Common.Data.FirmwareUpdateSetup.DaysOfWeek)(byte)setup.DaysOfWeek,
                 (global::Umbrella.Common.Data.FirmwareUpdateSetup.Time)(byte[])setup.TimeFrom,
                 (global::Umbrella.Common.Data.FirmwareUpdateSetup.Time)(byte[])setup.TimeTo);
             // ConfigureAwait(false) lets the continuation run without the caller's synchronization

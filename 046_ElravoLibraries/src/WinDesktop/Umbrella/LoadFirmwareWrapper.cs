@@ -9,34 +9,14 @@ using Elravo.Common.Descriptor;
 using Elravo.Common.Descriptor.Application;
 using Elravo.Common.DI;
 using Elravo.Common.Error;
-using Elravo.Common.Event;
 using Elravo.Common.Log;
-using Elravo.Common.Update;
 using Elravo.Libraries.Common.Device;
-using Elravo.Libraries.Common.Setting;
 using Elravo.Libraries.Common.Umbrella;
-using Elravo.Libraries.Common.Update;
-using Elravo.Libraries.WinDesktop.Common;
-using Elravo.Libraries.WinDesktop.Event;
 using Elravo.Libraries.WinDesktop.Util;
 using Umbrella.Common.Data.Device;
 using Umbrella.Common.Data.Result;
 using Umbrella.Common.Data.Snmp;
-using Umbrella.PF.BusinessLogic.BackupRestore;
-using Umbrella.PF.BusinessLogic.Device;
-using Umbrella.PF.BusinessLogic.Enum;
-using Umbrella.PF.BusinessLogic.EventLog;
-using Umbrella.PF.BusinessLogic.FlushPrint;
 using Umbrella.PF.BusinessLogic.LoadFirmware;
-using Umbrella.PF.BusinessLogic.Log;
-using Umbrella.PF.BusinessLogic.OrderScanTo;
-using Umbrella.PF.BusinessLogic.Other;
-using Umbrella.PF.BusinessLogic.PrintJobActivation;
-using Umbrella.PF.BusinessLogic.PrintSettings;
-using Umbrella.PF.BusinessLogic.PrintVolume;
-using Umbrella.PF.BusinessLogic.ScanData;
-using Umbrella.PF.BusinessLogic.Snmp;
-using Umbrella.PF.BusinessLogic.WorkFlowFilter;
 
 namespace Elravo.Libraries.WinDesktop.Umbrella
 {
@@ -79,7 +59,7 @@ namespace Elravo.Libraries.WinDesktop.Umbrella
 			var res1 = await global::Umbrella.PF.BusinessLogic.LoadFirmware.LoadFirmware.UpdateFirmInfo(dev, WebProxyCreater.CreateDefault(), new SnmpConfig(), false);
 			if (res1.Item1 != CallbackResult.SUCCESS)
 			{
-				LogOutput.LogWriteAsync(LogOutput.Event.ERROR, "Method Error",element:LogOutput.ObjectContainer(res1));
+				LogOutput.LogWriteAsync(LogOutput.Event.ERROR, "Method Error",objects:LogOutput.ObjectContainer(res1));
 				return UmbrellaUtil.FirmwareUpdateCodeUmbrellaToElravoCore(res1.Item1);
 			}
 			var ret = await _loadFirmware.DoCheckFirmwareUpdate(action => { }, devList, WebProxyCreater.CreateDefault(), new SnmpConfig(), default(CancellationToken), false, 1, null);
@@ -104,7 +84,7 @@ namespace Elravo.Libraries.WinDesktop.Umbrella
 			var res1 = await global::Umbrella.PF.BusinessLogic.LoadFirmware.LoadFirmware.UpdateFirmInfoForiPs(devList, WebProxyCreater.CreateDefault(), new SnmpConfig(), false, 1);
 			if (!res1.Item1)
 			{
-				LogOutput.LogWriteAsync(LogOutput.Event.ERROR, "Method Error ", element: LogOutput.ObjectContainer(res1));
+				LogOutput.LogWriteAsync(LogOutput.Event.ERROR, "Method Error ", objects: LogOutput.ObjectContainer(res1));
 				return null;
 			}
 			var ret = await _loadFirmware.DoCheckFirmwareUpdate(action => { }, devList, WebProxyCreater.CreateDefault(), new SnmpConfig(), default(CancellationToken), false, 1, null);

@@ -1,5 +1,4 @@
 using Kofax.OmniPageCSDK.ArgTypes;
-using Kofax.OmniPageCSDK.DocProps;
 using Kofax.OmniPageCSDK.Objects;
 using Elravo.Common.DI;
 using Elravo.Common.Log;
