@@ -1,7 +1,5 @@
-// Missing log helpers that the Windows wrappers call: the start/end messages of a method and the log category
-// EncryptionService passes as the log type.
+// Missing log helper that the Windows wrappers call: the start/end messages of a method.
 using System.Runtime.CompilerServices;
-using Elravo.Common.Log;
 
 namespace Elravo.Libraries.WinDesktop
 {
@@ -10,10 +8,5 @@ namespace Elravo.Libraries.WinDesktop
         internal static string GetStartMessage([CallerMemberName] string method = "") => method + " Method Start";
 
         internal static string GetEndMessage([CallerMemberName] string method = "") => method + " Method End";
-    }
-
-    internal static class LogInfoCategory
-    {
-        internal const uint COMMON = LogOutput.TypeDebug;
     }
 }

@@ -169,7 +169,7 @@ namespace Elravo.Libraries.Converter
 			await LogOutput.LogWriteAsync(LogOutput.Event.ProcessStart, "RemoveUnsupportedFormatFile", 1, null, LogOutput.getVarString(param)).ConfigureAwait(false);
 			var paramForValidImagesBuilder = param.ToBuilder();
 			paramForValidImagesBuilder.InputFilesList.Clear();
-			if (param.OutputFileType == FileType.Pdf)
+			if (param.OutputFileType == FileType.PDF)
 			{
 				// For PDF output, high compression is always switched off here, so the check below
 				// applies only to other output types.
@@ -228,7 +228,7 @@ namespace Elravo.Libraries.Converter
 			// tuple item is that folder, which the caller owns.
 			var outputFileNameRule = param.OutputFileNameRule.ToBuilder().ClearExtension().SetExtension("tiff");
 			var convertToTiffParamBuilder = param
-				.ToBuilder().SetOutputFileType(FileType.Tiff).SetOutputDirectory(TiffTemppath).SetOutputFileNameRule(outputFileNameRule.Build());
+				.ToBuilder().SetOutputFileType(FileType.TIFF).SetOutputDirectory(TiffTemppath).SetOutputFileNameRule(outputFileNameRule.Build());
 			if (colorDepth == 1)
 			{
 
@@ -286,13 +286,13 @@ namespace Elravo.Libraries.Converter
 		{
 			var JpegTemppath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
 			// Mixed colour depths going to PDF take a separate path, in the same temporary folder.
-			if (param.OutputFileType == FileType.Pdf && HasMixedColorDepth(param.InputFilesList.ToList()))
+			if (param.OutputFileType == FileType.PDF && HasMixedColorDepth(param.InputFilesList.ToList()))
 			{
 				return ConvertToJpegImagesForBrImgPDF(param, token, callback, JpegTemppath);
 			}
 			var JpegFileList = new List<InputFileInfo>();
 			var outputFileNameRule = param.OutputFileNameRule.ToBuilder().ClearExtension().SetExtension("jpg");
-			var convertToJpegParamBuilder = param.ToBuilder().SetOutputFileType(FileType.Jpeg).SetOutputDirectory(JpegTemppath).SetOutputFileNameRule(outputFileNameRule.Build());
+			var convertToJpegParamBuilder = param.ToBuilder().SetOutputFileType(FileType.JPEG).SetOutputDirectory(JpegTemppath).SetOutputFileNameRule(outputFileNameRule.Build());
 			// Both high-compression PDF and TIFF output set the level to 0 for the intermediate
 			// JPEGs.
 			if (param.UseHighCompressionModeForPdf)
@@ -300,7 +300,7 @@ namespace Elravo.Libraries.Converter
 				convertToJpegParamBuilder.SetCompressionLevel(0);
 			}
 
-			if (param.OutputFileType == FileType.Tiff)
+			if (param.OutputFileType == FileType.TIFF)
 			{
 				convertToJpegParamBuilder.SetCompressionLevel(0);
 			}
@@ -339,7 +339,7 @@ namespace Elravo.Libraries.Converter
 			var tmpTempDirectory = GetFirstValidImageFilePath(param);
 			if (param.OutputFileNameRule.NameBlockCount == 0)
 			{
-				_ = NameRuleUtility.CreateFileNameRule(NameRuleUtility.CreateTypicalNameBlockList(null, Path.GetFileNameWithoutExtension(tmpTempDirectory), null), param.OutputFileType != FileType.Pdf ? GetExtension(param.OutputFileType) : GetExtension(FileType.Jpg));
+				_ = NameRuleUtility.CreateFileNameRule(NameRuleUtility.CreateTypicalNameBlockList(null, Path.GetFileNameWithoutExtension(tmpTempDirectory), null), param.OutputFileType != FileType.PDF ? GetExtension(param.OutputFileType) : GetExtension(FileType.JPEG));
 			}
 			var processedFilesCountExceptBlankImage = 0;
 			var convertedTotalPagesCount = 0;

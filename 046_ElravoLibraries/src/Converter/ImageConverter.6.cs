@@ -32,11 +32,11 @@ namespace Elravo.Libraries.Converter
         /// </summary>
         public static readonly List<FileType> supportedInput = new List<FileType>
         {
-            FileType.Bmp,
-            FileType.Gif,
-            FileType.Jpg,
-            FileType.Png,
-            FileType.Tif
+            FileType.BMP,
+            FileType.GIF,
+            FileType.JPEG,
+            FileType.PNG,
+            FileType.TIFF
         };
 
         /// <summary>
@@ -44,11 +44,11 @@ namespace Elravo.Libraries.Converter
         /// </summary>
         public static readonly List<FileType> supportedOutput = new List<FileType>
         {
-            FileType.Bmp,
-            FileType.Jpg,
-            FileType.Png,
-            FileType.Tif,
-            FileType.Pdf
+            FileType.BMP,
+            FileType.JPEG,
+            FileType.PNG,
+            FileType.TIFF,
+            FileType.PDF
         };
 
         /// <summary>
@@ -56,15 +56,15 @@ namespace Elravo.Libraries.Converter
         /// </summary>
         public static readonly List<FileType> supportedOutputWithCSDK = new List<FileType>
         {
-            FileType.Bmp,
-            FileType.Jpg,
-            FileType.Png,
-            FileType.Tif,
-            FileType.Pdf,
-            FileType.Text,
-            FileType.Html,
-            FileType.Rtf,
-            FileType.PdfA
+            FileType.BMP,
+            FileType.JPEG,
+            FileType.PNG,
+            FileType.TIFF,
+            FileType.PDF,
+            FileType.TXT,
+            FileType.HTML,
+            FileType.RTF,
+            FileType.PDFA
         };
 
         /// <summary>
@@ -72,11 +72,11 @@ namespace Elravo.Libraries.Converter
         /// </summary>
         public static readonly List<FileType> supportedInputWithCSDK = new List<FileType>
         {
-            FileType.Bmp,
-            FileType.Gif,
-            FileType.Jpg,
-            FileType.Png,
-            FileType.Tif
+            FileType.BMP,
+            FileType.GIF,
+            FileType.JPEG,
+            FileType.PNG,
+            FileType.TIFF
         };
 
         /// <summary>
@@ -605,15 +605,15 @@ namespace Elravo.Libraries.Converter
         private static Dictionary<FileType, string> ImageFileExtensionDic =
             new Dictionary<FileType, string>()
             {
-                { FileType.Bmp, "bmp" },
-                { FileType.Jpg, "jpg" },
-                { FileType.Gif, "gif" },
-                { FileType.Pdf, "pdf" },
-                { FileType.Png, "png" },
-                { FileType.Tif, "tif" },
-                { FileType.Text, "txt" },
-                { FileType.Rtf, "rtf" },
-                { FileType.Html, "htm" },
+                { FileType.BMP, "bmp" },
+                { FileType.JPEG, "jpg" },
+                { FileType.GIF, "gif" },
+                { FileType.PDF, "pdf" },
+                { FileType.PNG, "png" },
+                { FileType.TIFF, "tif" },
+                { FileType.TXT, "txt" },
+                { FileType.RTF, "rtf" },
+                { FileType.HTML, "htm" },
             };
         #endregion
 
@@ -684,7 +684,7 @@ namespace Elravo.Libraries.Converter
                     // name. PDF/A takes the plain PDF extension.
                     var nameRule = param.OutputFileNameRule.NameBlockCount == 0 ? NameRuleUtility.CreateFileNameRule(NameRuleUtility.CreateTypicalNameBlockList(null,
                             Path.GetFileNameWithoutExtension(firstValidImageFilePath)),
-                            param.OutputFileType == FileType.PdfA ? Elravo.Libraries.Converter.ImageConverter.GetExtension(FileType.Pdf) : Elravo.Libraries.Converter.ImageConverter.GetExtension(param.OutputFileType)) : param.OutputFileNameRule;
+                            param.OutputFileType == FileType.PDFA ? Elravo.Libraries.Converter.ImageConverter.GetExtension(FileType.PDF) : Elravo.Libraries.Converter.ImageConverter.GetExtension(param.OutputFileType)) : param.OutputFileNameRule;
 
                     var loop = 0;
                     var pdfPath = @"";
@@ -740,7 +740,7 @@ namespace Elravo.Libraries.Converter
                             }
                             else
                             {
-                                if (param.OutputFileType == FileType.Pdf)
+                                if (param.OutputFileType == FileType.PDF)
                                 {
                                     if (param.UseHighCompressionModeForPdf && IsCheckHighCompMode == true)
                                     {
@@ -755,7 +755,7 @@ namespace Elravo.Libraries.Converter
                                             !param.CsdkParameter.IsSearchable && param.CreateBarcodeUtilitySupportedPdf);
                                     }
                                 }
-                                else if (param.OutputFileType == FileType.PdfA)
+                                else if (param.OutputFileType == FileType.PDFA)
                                 {
                                     // PDF/A is set up only when both colour profiles are present;
                                     // otherwise a normal PDF is produced.

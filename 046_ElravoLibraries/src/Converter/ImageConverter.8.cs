@@ -50,7 +50,7 @@ namespace Elravo.Libraries.Converter
 						// PDF still gets the plain PDF extension.
 						outputFileNameRule = NameRuleUtility.CreateFileNameRule( // 拡張子を対象ファイルから決める
 							NameRuleUtility.CreateTypicalNameBlockList(null, fileBody, null),
-							(param.OutputFileType != FileType.PdfOptimized) ? GetExtension(param.OutputFileType) : GetExtension(FileType.Pdf),
+							(param.OutputFileType != FileType.PDF_COMPACT) ? GetExtension(param.OutputFileType) : GetExtension(FileType.PDF),
 							null);
 					}
 					else
@@ -78,20 +78,20 @@ namespace Elravo.Libraries.Converter
 					// Define formate Parameter
 					switch (param.OutputFileType)
 					{
-						case FileType.Pdf:
-						case FileType.PdfOptimized:
+						case FileType.PDF:
+						case FileType.PDF_COMPACT:
 							settings.SetPdfParameters(param);
 							break;
 
-						case FileType.Text:
+						case FileType.TXT:
 							settings.SetTxtParameters(param);
 							break;
 
-						case FileType.Rtf:
+						case FileType.RTF:
 							settings.SetRtfParameters(param, OUTPUTLEVEL.WORD);
 							break;
 
-						case FileType.Html:
+						case FileType.HTML:
 							settings.SetHtmlParameters(param);
 							break;
 
@@ -134,7 +134,7 @@ namespace Elravo.Libraries.Converter
 					await LogOutput.LogWriteAsync(LogOutput.Event.Info, "Document convert is done", 1, null, param, callback, token, settings).ConfigureAwait(false);
 
 					// OutputFormatを複数ファイル作成するのがPDFと決まっているので、pdf化のみ考慮する。
-					if ((param.OutputFileType == FileType.Pdf || param.OutputFileType == FileType.PdfOptimized) && param.PagesPerFile != int.MaxValue)
+					if ((param.OutputFileType == FileType.PDF || param.OutputFileType == FileType.PDF_COMPACT) && param.PagesPerFile != int.MaxValue)
 					{
 						// Get the number of output files.
 						var outputFileCount = (totalPages / param.PagesPerFile)
@@ -193,7 +193,7 @@ namespace Elravo.Libraries.Converter
 							// RTF alone gets a second pass: the temporary OPD and RTF files from
 							// the word-level run are removed, then conversion runs again at file
 							// level.
-							if (param.OutputFileType == FileType.Rtf)
+							if (param.OutputFileType == FileType.RTF)
 							{
 								// ①opdを削除する。
 								File.Delete(tempOPDfile);

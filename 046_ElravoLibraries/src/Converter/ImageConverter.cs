@@ -188,14 +188,13 @@ namespace Elravo.Libraries.Converter
                     return await ConvertToSingleJpegImages(param, callback, token).ConfigureAwait(false);
 
                 case FileType.TIFF:
-                case FileType.TIF:
                 case FileType.PNG:
                     return await ConvertToSingleCommonImages(param, callback, token, true).ConfigureAwait(false);
 
-                case FileType.MultiTIFF:
+                case FileType.MULTI_TIFF:
                     return await ConvertToMultipageTiffImage(param, callback, token).ConfigureAwait(false);
 
-                case FileType.PDF_I:
+                case FileType.Pdf_I:
                 case FileType.PDF_IS:
                     result = await ConvertToPDF(param, isFirstSaveFileExecutor, isLastData, callback, token)
                         .ConfigureAwait(false);
@@ -287,7 +286,7 @@ namespace Elravo.Libraries.Converter
                                 Path.GetFileNameWithoutExtension(firstValidImageFilePath), null
                                 ),
                             (param.OutputFileType != FileType.PDF_IS) ? GetExtension(param.OutputFileType)
-                                : GetExtension(FileType.PDF_I), null);
+                                : GetExtension(FileType.Pdf_I), null);
 
                     //メタ情報ひも付き対応
                     string outputFileName = Path.Combine(

@@ -403,33 +403,33 @@ namespace Elravo.Libraries.Converter
             switch (param.DstFileType)
             {
                 case ImageFileType.BMPImage:
-                    builder.SetOutputFileType(FileType.ImageBitmap);
+                    builder.SetOutputFileType(FileType.BMP);
                     builder.SetPagesPerFile(1);
                     break;
                 case ImageFileType.GIF:
-                    builder.SetOutputFileType(FileType.ImageGif);
+                    builder.SetOutputFileType(FileType.GIF);
                     builder.SetPagesPerFile(1);
                     break;
                 case ImageFileType.JPEG:
-                    builder.SetOutputFileType(FileType.ImageJpg);
+                    builder.SetOutputFileType(FileType.JPEG);
                     builder.SetPagesPerFile(1);
                     break;
                 case ImageFileType.PDFImage:
-                    builder.SetOutputFileType(FileType.ImagePdf);
+                    builder.SetOutputFileType(FileType.PDF);
                     break;
                 case ImageFileType.PNG:
-                    builder.SetOutputFileType(FileType.ImagePng);
+                    builder.SetOutputFileType(FileType.PNG);
                     builder.SetPagesPerFile(1);
                     break;
                 case ImageFileType.TIFF:
-                    builder.SetOutputFileType(FileType.ImageTiff);
+                    builder.SetOutputFileType(FileType.TIFF);
                     break;
                 case ImageFileType.SinglePagePDF:
-                    builder.SetOutputFileType(FileType.ImagePdf);
+                    builder.SetOutputFileType(FileType.PDF);
                     builder.SetPagesPerFile(1);
                     break;
                 case ImageFileType.SinglePageTIFF:
-                    builder.SetOutputFileType(FileType.ImageTiff);
+                    builder.SetOutputFileType(FileType.TIFF);
                     builder.SetPagesPerFile(1);
                     break;
             }
@@ -442,11 +442,11 @@ namespace Elravo.Libraries.Converter
         /// </summary>
         private Dictionary<FileType, System.Drawing.Imaging.ImageFormat> FormatTypeDic = new Dictionary<FileType, System.Drawing.Imaging.ImageFormat>()
         {
-            {FileType.ImageBitmap,ImageFormat.Bmp },
-            {FileType.ImageGif,ImageFormat.Gif },
-            {FileType.ImageJpg,ImageFormat.Jpeg },
-            {FileType.ImagePng,ImageFormat.Png },
-            {FileType.ImageTiff,ImageFormat.Tiff }
+            {FileType.BMP,ImageFormat.Bmp },
+            {FileType.GIF,ImageFormat.Gif },
+            {FileType.JPEG,ImageFormat.Jpeg },
+            {FileType.PNG,ImageFormat.Png },
+            {FileType.TIFF,ImageFormat.Tiff }
         };
 
         public async Task<List<string>> AutoRotateFiles(List<string> inputFiles, List<string> languagesForDetection, Action<string> callback)

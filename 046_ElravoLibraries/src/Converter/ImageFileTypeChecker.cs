@@ -37,7 +37,7 @@ namespace Elravo.Libraries.Converter
                         LogWriteAsync(Event.DEBUG,
                                      "Out GetImageFileType " + imageType,
                                      LogInfoCategory.COMMON,
-                                     args: LogOutput.oc(imageType, BitConverter.ToString(bytes).Replace("-", " "))).ConfigureAwait(false);
+                                     objects: LogOutput.oc(imageType, BitConverter.ToString(bytes).Replace("-", " "))).ConfigureAwait(false);
                     if (imageType.HasValue)
                     {
                         return imageType;
@@ -51,7 +51,7 @@ namespace Elravo.Libraries.Converter
                         LogWriteAsync(Event.DEBUG,
                                       "by System.Drawing.Image ",
                                       LogInfoCategory.ERROR,
-                                      args: LogOutput.oc(ret, srcPath)).Wait();
+                                      objects: LogOutput.oc(ret, srcPath)).Wait();
                     if (ret.RawFormat.Equals(ImageFormat.Jpeg))
                     {
                         return ImageFileType.JPEG;
@@ -70,18 +70,18 @@ namespace Elravo.Libraries.Converter
                     }
                     else if (ret.RawFormat.Equals(ImageFormat.Tiff))
                     {
-                        return ImageFileType.TIF;
+                        return ImageFileType.TIFF;
                     }
                     else {
                         LogOutput.
                               LogWriteAsync(Event.DEBUG,
                                             "System.Drawing.Image is unknown ",
                                             LogInfoCategory.COMMON,
-                                            args: LogOutput.oc(ret, srcPath)).ConfigureAwait(false);
+                                            objects: LogOutput.oc(ret, srcPath)).ConfigureAwait(false);
 
-                        // Any format other than the five above becomes TIF when ".tif" appears
+                        // Any format other than the five above becomes TIFF when ".tif" appears
                         // anywhere in the lower-cased path (".tiff" too), and JPEG otherwise.
-                        return srcPath.ToLower().Contains(".tif") ? ImageFileType.TIF : ImageFileType.JPEG;
+                        return srcPath.ToLower().Contains(".tif") ? ImageFileType.TIFF : ImageFileType.JPEG;
                     }
                 }
             }
@@ -91,7 +91,7 @@ namespace Elravo.Libraries.Converter
                      LogWriteAsync(Event.ERROR,
                                    "Exception in GetImageFileType " + e.Message,
                                    LogInfoCategory.COMMON,
-                                   args: LogOutput.oc(e)).ConfigureAwait(false);
+                                   objects: LogOutput.oc(e)).ConfigureAwait(false);
                 return null;
             }
         }
