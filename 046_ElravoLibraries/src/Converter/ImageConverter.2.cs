@@ -48,19 +48,19 @@ namespace Elravo.Libraries.Converter
                     switch (param.TiffCompressionType)
                     {
                         // MH圧縮
-                        case TiffCompressionType.ModifiedHuffman:
+                        case TiffCompressionType.G3:
                             // CCITT3 and CCITT4 accept only 1bpp images, so these two choices also
                             // require binarizing the page.
                             encoderValue = EncoderValue.CompressionCCITT3;
                             binarizeImage = true;
                             break;
                         // MMR圧縮
-                        case TiffCompressionType.ModifiedModifiedRead:
+                        case TiffCompressionType.G4:
                             encoderValue = EncoderValue.CompressionCCITT4;
                             binarizeImage = true;
                             break;
                         // LZW圧縮
-                        case TiffCompressionType.Lzw:
+                        case TiffCompressionType.LZW:
                             encoderValue = EncoderValue.CompressionLZW;
                             break;
                         // An unknown type falls back to LZW, which keeps colour and needs no
@@ -283,7 +283,7 @@ namespace Elravo.Libraries.Converter
                                     }
                                 }
                                 else if (src.image.RawFormat.Guid.Equals(jpegImageFormat.Guid) && src.image.PixelFormat == PixelFormat.Format24bppRgb &&
-                                    src.originalFileInfo.RotageDegree == InputFileInfo.Types.RotateDegree.None && compRatio == 100)
+                                    src.originalFileInfo.RotageDegree == InputFileInfo.Types.RotateDegree.RotateDegree0 && compRatio == 100)
                                 {
                                     // File.Copy without overwrite throws if dist already exists;
                                     // the name rule is expected to give a fresh name.

@@ -80,7 +80,7 @@ namespace Elravo.Libraries.Converter
                                 // compression level 0 and no rotation, so the source is never
                                 // re-encoded. File.Copy throws if dist already exists, which
                                 // relies on the name rule producing a free name.
-                                if (format == ImageFormat.Jpeg && param.CompressionLevel == 0 && imageSrc.originalFileInfo.RotageDegree == InputFileInfo.Types.RotateDegree.NoneRotate)
+                                if (format == ImageFormat.Jpeg && param.CompressionLevel == 0 && imageSrc.originalFileInfo.RotageDegree == InputFileInfo.Types.RotateDegree.RotateDegree0)
                                 {
                                     File.Copy(imageSrc.originalFileInfo.FilePath, dist);
                                 }

@@ -1,5 +1,4 @@
 using Kofax.OmniPageCSDK.Objects;
-using Kofax.OmniPageCSDK.RecPDF;
 using Elravo.Common.Descriptor.Converter;
 using Elravo.Common.Descriptor.element;
 using Elravo.Common.Error;
@@ -36,7 +35,7 @@ namespace Elravo.Libraries.Converter
             }
             catch (Exception ex)
             {
-                _ = LogOutput.LogWriteAsync(LogOutput.Event.Error, "CleanupCSDK failed", digit: 8, values: ex).ConfigureAwait(false);
+                _ = LogOutput.LogWriteAsync(LogOutput.Event.Error, "CleanupCSDK failed", 8, null, LogOutput.oc(ex)).ConfigureAwait(false);
             }
         }
 
@@ -47,7 +46,7 @@ namespace Elravo.Libraries.Converter
         {
             // Kept for compatibility; it does nothing and always reports success, so it cannot be
             // used to enable OCR.
-            await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "EnableOCR is called but nothing happend.", digit: 1, values: new object?[] { licenseFile, companyName, productName, Engine.RECERR }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "EnableOCR is called but nothing happend.", 1, null, new object?[] { licenseFile, companyName, productName, Engine.RECERR }).ConfigureAwait(false);
             return true;
         }
 
@@ -80,7 +79,7 @@ namespace Elravo.Libraries.Converter
                         }
                         else
                         {
-                            await LogOutput.LogWriteAsync(LogOutput.Event.Warning, "ICSDKLicenseHandler is not registerd. OCR isn't available now.", digit: 2).ConfigureAwait(false);
+                            await LogOutput.LogWriteAsync(LogOutput.Event.Warning, "ICSDKLicenseHandler is not registerd. OCR isn't available now.", 2).ConfigureAwait(false);
                             isOCRAvailable = false;
                             return false;
                         }
@@ -88,7 +87,7 @@ namespace Elravo.Libraries.Converter
                         if (!licenseRegistered)
                         {
                             Engine.SetLicenseKey(licenseFile, key);
-                            await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "CSDK SetLicenseKey is called", digit: 1, values: Engine.RECERR).ConfigureAwait(false);
+                            await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "CSDK SetLicenseKey is called", 1, null, LogOutput.oc(Engine.RECERR)).ConfigureAwait(false);
                             if (Engine.RECERR != 0)
                             {
                                 CleanupCSDK();
@@ -110,13 +109,13 @@ namespace Elravo.Libraries.Converter
                         }
                         else
                         {
-                            await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "CSDK SetLicenseKey is already called", digit: 1, values: Engine.RECERR).ConfigureAwait(false);
+                            await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "CSDK SetLicenseKey is already called", 1, null, LogOutput.oc(Engine.RECERR)).ConfigureAwait(false);
                         }
 
                         // Initialize platform SDK
                         var assembly = Assembly.GetExecutingAssembly();
                         string CSDKPath = Path.Combine(Path.GetDirectoryName(assembly.Location), @"Converter\lib\CSDK");
-                        await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "CSDK Path : " + CSDKPath, digit: 1).ConfigureAwait(false);
+                        await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "CSDK Path : " + CSDKPath, 1).ConfigureAwait(false);
                         // Engine files are looked up under Converter\lib\CSDK beside this
                         // assembly, not the working directory.
                         Engine.Init(companyName, productName, true, CSDKPath);
@@ -126,7 +125,7 @@ namespace Elravo.Libraries.Converter
                             throw new Exception("CSDK Initialization is failed " + Engine.RECERR.ToString());
                         }
                         isOCRAvailable = true;
-                        await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "OCR is enabled", digit: 1, values: Engine.RECERR).ConfigureAwait(false);
+                        await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "OCR is enabled", 1, null, LogOutput.oc(Engine.RECERR)).ConfigureAwait(false);
                     }
                 }
                 catch (CSDKException csdkEx)
@@ -134,13 +133,13 @@ namespace Elravo.Libraries.Converter
                     // Any failure is logged and swallowed; callers see only the false result.
                     isOCRAvailable = false;
                     CleanupCSDK();
-                    await LogOutput.LogWriteAsync(LogOutput.Event.Error, "CSDK exception", digit: 8, values: new object?[] { csdkEx, SafeRecerr() }).ConfigureAwait(false);
+                    await LogOutput.LogWriteAsync(LogOutput.Event.Error, "CSDK exception", 8, null, new object?[] { csdkEx, SafeRecerr() }).ConfigureAwait(false);
                 }
                 catch (Exception ex)
                 {
                     isOCRAvailable = false;
                     CleanupCSDK();
-                    await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Exception", digit: 8, values: new object?[] { ex, SafeRecerr() }).ConfigureAwait(false);
+                    await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Exception", 8, null, new object?[] { ex, SafeRecerr() }).ConfigureAwait(false);
                 }
                 finally
                 {
@@ -205,7 +204,7 @@ namespace Elravo.Libraries.Converter
 
         internal async Task<bool> EncryptPDF(string srcPDFFilePath, string destPDFFilePath, ImageFormatConvertParam param)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.Method, "EncryptPDF", digit: 1, values: new object?[] { srcPDFFilePath, destPDFFilePath }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.Method, "EncryptPDF", 1, null, new object?[] { srcPDFFilePath, destPDFFilePath }).ConfigureAwait(false);
             // 暗号化されたPDF のダウンロードが暗号化パスワードで再度暗号化できない不具合が見つかったので、Exceptionをどうにかハンドリングする。
             try
             {
@@ -229,7 +228,7 @@ namespace Elravo.Libraries.Converter
             {
                 // A source that cannot be opened for lack of a password is treated as already
                 // protected: it is copied through unchanged and counted as success.
-                await LogOutput.LogWriteAsync(LogOutput.Event.Error, "PDF is already encripted", digit: 8, values: new object?[] { srcPDFFilePath, destPDFFilePath, param, ex }).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.Error, "PDF is already encripted", 8, null, new object?[] { srcPDFFilePath, destPDFFilePath, param, ex }).ConfigureAwait(false);
                 // File.Copy without overwrite throws if the destination already exists, and that
                 // exception is not caught here.
                 File.Copy(srcPDFFilePath, destPDFFilePath);
@@ -237,7 +236,7 @@ namespace Elravo.Libraries.Converter
             }
             catch (Exception ex)
             {
-                await LogOutput.LogWriteAsync(LogOutput.Event.Error, "PDF encription is failed", digit: 8, values: new object?[] { srcPDFFilePath, destPDFFilePath, param, ex }).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.Error, "PDF encription is failed", 8, null, new object?[] { srcPDFFilePath, destPDFFilePath, param, ex }).ConfigureAwait(false);
                 return false;
             }
             return true;
@@ -250,7 +249,7 @@ namespace Elravo.Libraries.Converter
         /// <returns>Image Convert 結果</returns>
         private async Task<ImageConvertResult> ConvertToOCRedFileByCSDK(ImageFormatConvertParam param, Action<ImageConvertCallbackResult>? callback, CancellationToken token)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.Method, "ConvertToOCRedFileByCSDK", digit: 1, values: new object?[] { param, callback, token }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.Method, "ConvertToOCRedFileByCSDK", 1, null, new object?[] { param, callback, token }).ConfigureAwait(false);
             var firstValidImageFilePath = GetFirstValidImageFilePath(param);
             var dateTime = GetFirstFileCreationOrScannedDate(param, firstValidImageFilePath);
             var result = new ImageConvertResult() { ErrorInfo = new ElravoErrorInfo(ElravoCoreErrorCode.OK, null) };
@@ -602,7 +601,7 @@ namespace Elravo.Libraries.Converter
                     #endregion
                 }
             }).ConfigureAwait(false);
-            await LogOutput.LogWriteAsync(LogOutput.Event.MethodEnd, "ConvertToOCRedFileByCSDK", digit: 1, values: new object?[] { param, callback, token }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.MethodEnd, "ConvertToOCRedFileByCSDK", 1, null, new object?[] { param, callback, token }).ConfigureAwait(false);
             return result;
         }
 
@@ -626,7 +625,7 @@ namespace Elravo.Libraries.Converter
                 foreach (InputFileInfo inputFileInfo in param.InputFilesList.Where(ifi => !ifi.IsBlank))
                 {
                     var rotatedFilePath = inputFileInfo.FilePath;
-                    if (inputFileInfo.RotageDegree != InputFileInfo.Types.RotateDegree.Deg000)
+                    if (inputFileInfo.RotageDegree != InputFileInfo.Types.RotateDegree.RotateDegree0)
                     {
                         using (var targetImage = System.Drawing.Image.FromFile(inputFileInfo.FilePath))
                         {
@@ -638,14 +637,14 @@ namespace Elravo.Libraries.Converter
                             targetImage.RotateFlip(rotateDictionary[inputFileInfo.RotageDegree]);
                             targetImage.Save(rotatedFilePath);
                         }
-                        await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "Done image rotate", digit: 1, values: inputFileInfo).ConfigureAwait(false);
+                        await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "Done image rotate", 1, null, LogOutput.oc(inputFileInfo)).ConfigureAwait(false);
                     }
                     // 画像ファイルを読み込む
                     using (ImageFile imagefile = new ImageFile(rotatedFilePath, Kofax.OmniPageCSDK.ArgTypes.FILEOPENMODE.FILEOPENMODE_READONLY, Kofax.OmniPageCSDK.ArgTypes.IMF_FORMAT.FF_BMP, settings))
                     {
                         for (var pageNum = 0; pageNum < imagefile.PageCount; pageNum++)
                         {
-                            await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "Now converting", digit: 1, values: new object?[] { imagefile, pageNum }).ConfigureAwait(false);
+                            await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "Now converting", 1, null, new object?[] { imagefile, pageNum }).ConfigureAwait(false);
                             // ページを作成する
                             using (Page page = new Page(imagefile, pageNum, settings, false))
                             {
@@ -737,7 +736,7 @@ namespace Elravo.Libraries.Converter
             string imgFilePath;
             ImageInfo imgInfo;
             // 白黒かつ、0度以外の回転であればAspose.Imagingを使用して回転圧縮を行う。
-            if (asposeRotateDictionary.ContainsKey(inputFileInfo.RotageDegree) && inputFileInfo.RotageDegree != InputFileInfo.Types.RotateDegree.Deg000 && inputFileInfo.ColorDepth == 1)
+            if (asposeRotateDictionary.ContainsKey(inputFileInfo.RotageDegree) && inputFileInfo.RotageDegree != InputFileInfo.Types.RotateDegree.RotateDegree0 && inputFileInfo.ColorDepth == 1)
             {
                 using (var clsImage = (Aspose.Imaging.FileFormats.Tiff.TiffImage)Aspose.Imaging.Image.Load(inputFileInfo.FilePath))
                 {
@@ -819,8 +818,8 @@ namespace Elravo.Libraries.Converter
             if (param.ScanParam.ScanAdvancedSettings.HasImprinter && param.ScanParam.ScanAdvancedSettings.Imprinter)
             {
                 // Apply Imprinter
-                if ((param.ScanParam.ScanAdvancedSettings.ImprinterPrintPage == Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.PrintPage.First && pageIndex == 0)
-                    || (param.ScanParam.ScanAdvancedSettings.ImprinterPrintPage == Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.PrintPage.Each))
+                if ((param.ScanParam.ScanAdvancedSettings.ImprinterPrintPage == Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.PrintPage.FIRST_PAGE_ONLY && pageIndex == 0)
+                    || (param.ScanParam.ScanAdvancedSettings.ImprinterPrintPage == Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.PrintPage.ALL_PAGES))
                 {
                     var imprinterSetting = Common.Imprinter.ImprinterSetting.CreateImprinterSetting(param.ScanParam);
                     var param4Imprinter = imprinterSetting.GetParam(param.ScanParam.ScanAdvancedSettings, inputFileInfo.Metadata.ScanBarcodeAreaList.ToList(), inputFileInfo.Metadata.BarcodeAreaSettingList.ToList(), inputFileInfo.Metadata.ZonalOcrAreaSettingList.ToList(), pageIndex + 1);

@@ -238,7 +238,7 @@ namespace Elravo.Libraries.Converter
 			else
 			{
 				convertToTiffParamBuilder.SetCompressionLevel(100);
-				convertToTiffParamBuilder.SetTiffCompressionType(TiffCompressionType.None);
+				convertToTiffParamBuilder.SetTiffCompressionType(TiffCompressionType.TIFF_COMPRESSION_NONE);
 			}
 			foreach (var item in param.InputFilesList)
 			{

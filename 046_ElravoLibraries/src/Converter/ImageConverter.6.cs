@@ -213,7 +213,7 @@ namespace Elravo.Libraries.Converter
                 }
 
 #pragma warning disable IDE0066 // Disable "can use switch"
-                if (compareType == StringCompareType.ExactMatch)
+                if (compareType == StringCompareType.FULL_MATCH)
                 {
                     // Ordinal comparison ignores the current culture, so results do not change
                     // with the user's locale.
@@ -582,10 +582,10 @@ namespace Elravo.Libraries.Converter
         /// </summary>
         private static readonly Dictionary<RotateDegree, System.Drawing.RotateFlipType> rotateDictionary = new Dictionary<RotateDegree, System.Drawing.RotateFlipType>
         {
-            {RotateDegree.Degree0, System.Drawing.RotateFlipType.RotateNoneFlipNone},
-            {RotateDegree.Degree90, System.Drawing.RotateFlipType.Rotate90FlipNone},
-            {RotateDegree.Degree180, System.Drawing.RotateFlipType.Rotate180FlipNone},
-            {RotateDegree.Degree270, System.Drawing.RotateFlipType.Rotate270FlipNone}
+            {RotateDegree.RotateDegree0, System.Drawing.RotateFlipType.RotateNoneFlipNone},
+            {RotateDegree.RotateDegree90, System.Drawing.RotateFlipType.Rotate90FlipNone},
+            {RotateDegree.RotateDegree180, System.Drawing.RotateFlipType.Rotate180FlipNone},
+            {RotateDegree.RotateDegree270, System.Drawing.RotateFlipType.Rotate270FlipNone}
         };
 
         /// <summary>
@@ -593,10 +593,10 @@ namespace Elravo.Libraries.Converter
         /// </summary>
         private static readonly Dictionary<RotateDegree, Aspose.Imaging.RotateFlipType> asposeRotateDictionary = new Dictionary<RotateDegree, Aspose.Imaging.RotateFlipType>
         {
-            {RotateDegree.Degree0, Aspose.Imaging.RotateFlipType.RotateNoneFlipNone},
-            {RotateDegree.Degree90, Aspose.Imaging.RotateFlipType.Rotate90FlipNone},
-            {RotateDegree.Degree180, Aspose.Imaging.RotateFlipType.Rotate180FlipNone},
-            {RotateDegree.Degree270, Aspose.Imaging.RotateFlipType.Rotate270FlipNone}
+            {RotateDegree.RotateDegree0, Aspose.Imaging.RotateFlipType.RotateNoneFlipNone},
+            {RotateDegree.RotateDegree90, Aspose.Imaging.RotateFlipType.Rotate90FlipNone},
+            {RotateDegree.RotateDegree180, Aspose.Imaging.RotateFlipType.Rotate180FlipNone},
+            {RotateDegree.RotateDegree270, Aspose.Imaging.RotateFlipType.Rotate270FlipNone}
         };
         #region Private Method
         /// <summary>

@@ -12,7 +12,6 @@ using Aspose.Imaging.FileFormats.Tiff;
 using Aspose.Imaging.FileFormats.Tiff.Enums;
 using Aspose.Imaging.ImageOptions;
 using Google.ProtocolBuffers.FieldAccess;
-using Microsoft.Identity.Client;
 using Elravo.Common.Base;
 using Elravo.Common.Descriptor.Converter;
 using Elravo.Common.Descriptor.Element;
@@ -70,7 +69,7 @@ namespace Elravo.Libraries.Converter
             SeparationSetting separationSetting =
                 param.SeparationSetting ??
                 SeparationSetting.CreateBuilder()
-                    .SetType(SeparationType.NOT_SEPARATE)
+                    .SetType(SeparationType.OFF)
                     .Build();
 
             var convertedPagesCount = 0;
@@ -106,7 +105,7 @@ namespace Elravo.Libraries.Converter
 
                 switch (separationSetting.Type)
                 {
-                    case SeparationType.NOT_SEPARATE:
+                    case SeparationType.OFF:
                         // Count() is evaluated on every page. If srcInputFiles is a lazy sequence,
                         // it is re-enumerated each time.
                         isSourceImageCreated = currentPage == srcInputFiles.Count();
@@ -127,7 +126,7 @@ namespace Elravo.Libraries.Converter
                             : src.IsBlank) ||
                             currentPage == srcInputFiles.Count();
                         break;
-                    case SeparationType.PAGE_COUNT:
+                    case SeparationType.PAGE_NUMBER:
                         // When blank pages count, they advance the limit without being added to
                         // the output. For example, with PagesPerFile = 3, pages A, blank, B close
                         // a file holding only A and B.
@@ -139,7 +138,7 @@ namespace Elravo.Libraries.Converter
                     // The page added above is taken back out until we know whether it is a
                     // separator. It is re-added below if it is not a separator, or if separators
                     // are kept.
-                    case SeparationType.ZONAL_OCR:
+                    case SeparationType.SPLIT_ZONAL_OCR:
                         if (!src.IsBlank)
                         {
                             imageSourceData.intputFiles.Remove(src);
@@ -161,7 +160,7 @@ namespace Elravo.Libraries.Converter
                             CompareValue(ocrValue, separationSetting.ZonalOcrSetting.CompareValue,
                                 separationSetting.ZonalOcrSetting.CompareType, true);
                         break;
-                    case SeparationType.BARCODE:
+                    case SeparationType.SPLIT_BARCODE:
                         if (!src.IsBlank)
                         {
                             imageSourceData.intputFiles.Remove(src);
@@ -203,10 +202,10 @@ namespace Elravo.Libraries.Converter
                 // If the page is not a separator, it is appended to the current group. If it is a
                 // kept separator, the group has just been flushed, so it becomes the first page of
                 // the next group.
-                if ((separationSetting.Type == SeparationType.ZONAL_OCR &&
+                if ((separationSetting.Type == SeparationType.SPLIT_ZONAL_OCR &&
                         (!isSourceImageCreated ||
                         !separationSetting.ZonalOcrSetting.ShouldRemoveSeparatorPage)) ||
-                    (separationSetting.Type == SeparationType.BARCODE &&
+                    (separationSetting.Type == SeparationType.SPLIT_BARCODE &&
                         (!isSourceImageCreated ||
                         !separationSetting.BarcodeSetting.ShouldRemoveSeparatorPage))
                    )
@@ -232,10 +231,10 @@ namespace Elravo.Libraries.Converter
                         yield return ImageFormatConvert(imageSourceData.intputFiles);
                     }
                 }
-                else if ((((separationSetting.Type == SeparationType.ZONAL_OCR &&
+                else if ((((separationSetting.Type == SeparationType.SPLIT_ZONAL_OCR &&
                         isSourceImageCreated) &&
                         separationSetting.ZonalOcrSetting.ShouldRemoveSeparatorPage)
-                        || ((separationSetting.Type == SeparationType.BARCODE &&
+                        || ((separationSetting.Type == SeparationType.SPLIT_BARCODE &&
                         isSourceImageCreated) &&
                         separationSetting.BarcodeSetting.ShouldRemoveSeparatorPage))
                        )

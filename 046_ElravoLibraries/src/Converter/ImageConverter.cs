@@ -311,7 +311,7 @@ namespace Elravo.Libraries.Converter
                     // if outputFileName already exists.
                     if ((GetImageFormat(currentFile.FilePath) == FileType.JPEG)
                         && param.CompressionLevel == 0
-                        && currentFile.RotageDegree == InputFileInfo.Types.RotateDegree.None
+                        && currentFile.RotageDegree == InputFileInfo.Types.RotateDegree.RotateDegree0
                         )
                     {
                         File.Copy(currentFile.FilePath, outputFileName);
@@ -386,21 +386,21 @@ namespace Elravo.Libraries.Converter
 
                 switch (f.RotageDegree)
                 {
-                    case InputFileInfo.Types.RotateDegree.None:
+                    case InputFileInfo.Types.RotateDegree.RotateDegree0:
                         rotationDegree = 0;
                         break;
 
-                    case InputFileInfo.Types.RotateDegree.Clock:
+                    case InputFileInfo.Types.RotateDegree.RotateDegree90:
                         rotationDegree = 90;
                         break;
 
-                    case InputFileInfo.Types.RotateDegree.Clock180:
+                    case InputFileInfo.Types.RotateDegree.RotateDegree180:
                         rotationDegree = 180;
                         break;
 
                     // ClockMinus is a quarter turn counter-clockwise, which is the same as 270
                     // degrees clockwise.
-                    case InputFileInfo.Types.RotateDegree.ClockMinus:
+                    case InputFileInfo.Types.RotateDegree.RotateDegree270:
                         rotationDegree = 270;
                         break;
                     default:

@@ -402,7 +402,7 @@ namespace Elravo.Libraries.Converter
             // and TIFF keep the builder default so that pages can be combined.
             switch (param.DstFileType)
             {
-                case ImageFileType.BMPImage:
+                case ImageFileType.BMP:
                     builder.SetOutputFileType(FileType.BMP);
                     builder.SetPagesPerFile(1);
                     break;
@@ -414,7 +414,7 @@ namespace Elravo.Libraries.Converter
                     builder.SetOutputFileType(FileType.JPEG);
                     builder.SetPagesPerFile(1);
                     break;
-                case ImageFileType.PDFImage:
+                case ImageFileType.PDF:
                     builder.SetOutputFileType(FileType.PDF);
                     break;
                 case ImageFileType.PNG:
@@ -481,7 +481,7 @@ namespace Elravo.Libraries.Converter
                             case ImageFileType.TIFF:
                                 imfFormat = IMF_FORMAT.IMF_TIF;
                                 break;
-                            case ImageFileType.BMPImage:
+                            case ImageFileType.BMP:
                                 imfFormat = IMF_FORMAT.IMF_BMP;
                                 break;
                             case ImageFileType.GIF:

@@ -32,11 +32,11 @@ namespace Elravo.Libraries.Converter {
         public static void SetRtfParameters(this SettingCollection settings, ImageFormatConvertParam param,
             OUTPUTLEVEL ol = OUTPUTLEVEL.OUTPUTLEVEL_FLOW) {
             switch (param.CsdkParameter.RtfCompatibility) {
-                case Elravo.Common.Descriptor.Element.RTFCompatibility.RtfText:
+                case Elravo.Common.Descriptor.Element.RTFCompatibility.DOCX:
                     settings.OutputFormats.Current = "Converters.Text.DOCX";
                     settings["Converters.Text.DOCX.OutputMode"].EnumValue = ol;
                     break;
-                case Elravo.Common.Descriptor.Element.RTFCompatibility.WordML:
+                case Elravo.Common.Descriptor.Element.RTFCompatibility.WORDML:
                     settings.OutputFormats.Current = "Converters.Text.WordML";
                     settings["Converters.Text.WordML.OutputMode"].EnumValue = ol;
                     break;
@@ -103,7 +103,7 @@ namespace Elravo.Libraries.Converter {
                     case Elravo.Common.Descriptor.Element.PDFCompatibility.Cipher128BitsAES_RM:
                         cipherType = IMF_PDFENCRYPTION.IMF_PDFENCRYPTION_AES_WIN;
                         break;
-                    case Elravo.Common.Descriptor.Element.PDFCompatibility.PdfA3b:
+                    case Elravo.Common.Descriptor.Element.PDFCompatibility.PDFA3B:
                     default:
                         cipherType = IMF_PDFENCRYPTION.IMF_PDFENCRYPTION_NONE;
                         break;
@@ -136,20 +136,20 @@ namespace Elravo.Libraries.Converter {
             // PDF/A 変換のときは標準のPDF 1.7、またはPDF/A互換が対象
             if (param.OutputFileType == Elravo.Common.Descriptor.Element.FileType.PDFA) {
                 switch (param.CsdkParameter.PdfCompatibility) {
-                    case Elravo.Common.Descriptor.Element.PDFCompatibility.Pdf17:
-                    case Elravo.Common.Descriptor.Element.PDFCompatibility.PdfA1a:
-                    case Elravo.Common.Descriptor.Element.PDFCompatibility.PdfA1b:
-                    case Elravo.Common.Descriptor.Element.PDFCompatibility.PdfA2a:
-                    case Elravo.Common.Descriptor.Element.PDFCompatibility.PdfA2b:
-                    case Elravo.Common.Descriptor.Element.PDFCompatibility.PdfA2u:
-                    case Elravo.Common.Descriptor.Element.PDFCompatibility.PdfA3a:
-                    case Elravo.Common.Descriptor.Element.PDFCompatibility.PdfA3b:
+                    case Elravo.Common.Descriptor.Element.PDFCompatibility.PDF17:
+                    case Elravo.Common.Descriptor.Element.PDFCompatibility.PDFA1A:
+                    case Elravo.Common.Descriptor.Element.PDFCompatibility.PDFA_:
+                    case Elravo.Common.Descriptor.Element.PDFCompatibility.PDFA2A:
+                    case Elravo.Common.Descriptor.Element.PDFCompatibility.PDFA2B:
+                    case Elravo.Common.Descriptor.Element.PDFCompatibility.PDFA2U:
+                    case Elravo.Common.Descriptor.Element.PDFCompatibility.PDFA3A:
+                    case Elravo.Common.Descriptor.Element.PDFCompatibility.PDFA3B:
                         break;
                     default:
                         var builder = param.ToBuilder();
                         builder.SetPassword(string.Empty);
                         var csdkBuilder = builder.CsdkParameter.ToBuilder();
-                        csdkBuilder.SetPdfCompatibility(Elravo.Common.Descriptor.Element.PDFCompatibility.Pdf17);
+                        csdkBuilder.SetPdfCompatibility(Elravo.Common.Descriptor.Element.PDFCompatibility.PDF17);
                         builder.SetCsdkParameter(csdkBuilder.Build());
                         param = builder.Build();
                         break;

@@ -6,8 +6,8 @@ using System;
 using System.IO;
 using System.Runtime.InteropServices;
 using static Elravo.Libraries.Converter.ImageConverter;
-using ConvertError = Elravo.Libraries.Converter.ConvertError;
-using FileImage = Elravo.Libraries.Converter.FileImage;
+using ConvertError = Elravo.Libraries.Converter.ImageConverter.ConvertError;
+using FileImage = Elravo.Libraries.Converter.ImageConverter.FileImage;
 
 namespace Elravo.Libraries.WinDesktop.Converter {
     /// <summary>

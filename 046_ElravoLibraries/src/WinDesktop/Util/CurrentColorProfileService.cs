@@ -20,7 +20,7 @@ namespace Elravo.Libraries.WinDesktop.Util
         /// </summary>
         public static byte[] GetFromTiff(string path)
         {
-            if (ImageFileTypeChecker.GetImageFileType(path) != ImageFileType.Tiff)
+            if (ImageFileTypeChecker.GetImageFileType(path) != ImageFileType.TIFF)
                 return null;
 
             using var imgOriginalTiff = (TiffImage)Image.Load(path);

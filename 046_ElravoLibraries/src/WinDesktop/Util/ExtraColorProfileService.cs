@@ -37,9 +37,9 @@ namespace Elravo.Libraries.WinDesktop.Util
         {
             switch (ImageFileTypeChecker.GetImageFileType(path))
             {
-                case ImageFileType.Jpeg:
+                case ImageFileType.JPG:
                     return GetFromJpeg(path);
-                case ImageFileType.Tiff:
+                case ImageFileType.TIFF:
                     return GetFromTiff(path);
                 default:
                     return null;
