@@ -28,7 +28,15 @@ namespace CYROVIA {
             /// <summary>
             /// Opens an existing file or creates a new file.
             /// </summary>
-            OpenOrCreate
+            OpenOrCreate,
+            /// <summary>
+            /// Opens an existing file or creates a new file; writes go to its end.
+            /// </summary>
+            OpenOrCreateForAppending,
+            /// <summary>
+            /// Creates a new file, or opens an existing one; writes go to its end.
+            /// </summary>
+            CreateOrAppend
         }
         #endregion
 
@@ -65,6 +73,8 @@ namespace CYROVIA {
 
                     break;
                 case FileMode.OpenOrCreate:
+                case FileMode.OpenOrCreateForAppending:
+                case FileMode.CreateOrAppend:
                     // A lookup that throws is reported as FileNotFoundException, even in
                     // OpenOrCreate mode. Only a null result falls through to creating the file.
                     try {
@@ -89,7 +99,11 @@ namespace CYROVIA {
             }
 
             // open file and return the Stream
-            return await file.OpenAsync(fileAccess).ConfigureAwait(false);
+            var stream = await file.OpenAsync(fileAccess).ConfigureAwait(false);
+            if (mode == FileMode.OpenOrCreateForAppending || mode == FileMode.CreateOrAppend) {
+                stream.Seek(0, SeekOrigin.End);
+            }
+            return stream;
         }
 
         /// <summary>

@@ -289,12 +289,13 @@ namespace Elravo.Libraries.ExecutionEnvironment
         private CYROVIA.FileIO.FileMode ConvertFileOpenModeToCYROVIAFileMode(FileOpenMode mode) {
             switch (mode) {
                 case FileOpenMode.OpenOrCreate:
-                    // OpenOrCreate keeps an existing file rather than truncating it.
-                    return CYROVIA.FileIO.FileMode.OpenOrCreate;
+                    // OpenOrCreate maps to a mode that appends to an existing file rather than
+                    // truncating it.
+                    return CYROVIA.FileIO.FileMode.OpenOrCreateForAppending;
                 case FileOpenMode.Create:
-                    // MoveorCopyFileProc rejects an existing destination first, so on that path the
-                    // file is always new.
-                    return CYROVIA.FileIO.FileMode.Create;
+                    // Create maps to CreateOrAppend. MoveorCopyFileProc rejects an existing
+                    // destination first, so on that path the file is always new.
+                    return CYROVIA.FileIO.FileMode.CreateOrAppend;
                 default: // Open, Append
                         // Any mode not named above, including Append, opens an existing file.
                         return CYROVIA.FileIO.FileMode.Open;
