@@ -15,7 +15,7 @@ using Elravo.Common.Error;
 using Elravo.Common.Log;
 using Elravo.Common.Util;
 using Elravo.Libraries.Common.Converter;
-using Elravo.Libraries.Common.Imprinter.BsAdditionalImageProcessing;
+using static Elravo.Libraries.Common.Imprinter.BsAdditionalImageProcessing;
 using Elravo.Libraries.Common.Util;
 using Elravo.Libraries.WinDesktop.Util;
 using RotateDegree = Elravo.Common.Descriptor.element.InputFileInfo.Types.RotateDegree;
@@ -32,11 +32,11 @@ namespace Elravo.Libraries.Converter
         /// </summary>
         public static readonly List<FileType> supportedInput = new List<FileType>
         {
-            FileType.Bmp,
-            FileType.Gif,
-            FileType.Jpg,
-            FileType.Png,
-            FileType.Tif
+            FileType.BMP,
+            FileType.GIF,
+            FileType.JPEG,
+            FileType.PNG,
+            FileType.TIFF
         };
 
         /// <summary>
@@ -44,11 +44,11 @@ namespace Elravo.Libraries.Converter
         /// </summary>
         public static readonly List<FileType> supportedOutput = new List<FileType>
         {
-            FileType.Bmp,
-            FileType.Jpg,
-            FileType.Png,
-            FileType.Tif,
-            FileType.Pdf
+            FileType.BMP,
+            FileType.JPEG,
+            FileType.PNG,
+            FileType.TIFF,
+            FileType.PDF
         };
 
         /// <summary>
@@ -56,15 +56,15 @@ namespace Elravo.Libraries.Converter
         /// </summary>
         public static readonly List<FileType> supportedOutputWithCSDK = new List<FileType>
         {
-            FileType.Bmp,
-            FileType.Jpg,
-            FileType.Png,
-            FileType.Tif,
-            FileType.Pdf,
-            FileType.Text,
-            FileType.Html,
-            FileType.Rtf,
-            FileType.PdfA
+            FileType.BMP,
+            FileType.JPEG,
+            FileType.PNG,
+            FileType.TIFF,
+            FileType.PDF,
+            FileType.TXT,
+            FileType.HTML,
+            FileType.RTF,
+            FileType.PDFA
         };
 
         /// <summary>
@@ -72,11 +72,11 @@ namespace Elravo.Libraries.Converter
         /// </summary>
         public static readonly List<FileType> supportedInputWithCSDK = new List<FileType>
         {
-            FileType.Bmp,
-            FileType.Gif,
-            FileType.Jpg,
-            FileType.Png,
-            FileType.Tif
+            FileType.BMP,
+            FileType.GIF,
+            FileType.JPEG,
+            FileType.PNG,
+            FileType.TIFF
         };
 
         /// <summary>
@@ -213,7 +213,7 @@ namespace Elravo.Libraries.Converter
                 }
 
 #pragma warning disable IDE0066 // Disable "can use switch"
-                if (compareType == StringCompareType.ExactMatch)
+                if (compareType == StringCompareType.FULL_MATCH)
                 {
                     // Ordinal comparison ignores the current culture, so results do not change
                     // with the user's locale.
@@ -321,6 +321,7 @@ namespace Elravo.Libraries.Converter
             }
         }
 
+#if IMAGECONVERTER_OTHER_VERSION // another version of DigitalImprinter (ImageConverter.10.cs holds the built one); it needs a DigitalImprinter class that exists nowhere
         /// <summary>
         /// This function adds an imprinter to the TIFF-format image document.
         /// </summary>
@@ -552,6 +553,7 @@ namespace Elravo.Libraries.Converter
             return true;
 
         }
+#endif
 
         /// <summary>
         /// The bytes are wrapped as an 8-bit grey WPF bitmap source. The array must be pinned by
@@ -580,10 +582,10 @@ namespace Elravo.Libraries.Converter
         /// </summary>
         private static readonly Dictionary<RotateDegree, System.Drawing.RotateFlipType> rotateDictionary = new Dictionary<RotateDegree, System.Drawing.RotateFlipType>
         {
-            {RotateDegree.Degree0, System.Drawing.RotateFlipType.RotateNoneFlipNone},
-            {RotateDegree.Degree90, System.Drawing.RotateFlipType.Rotate90FlipNone},
-            {RotateDegree.Degree180, System.Drawing.RotateFlipType.Rotate180FlipNone},
-            {RotateDegree.Degree270, System.Drawing.RotateFlipType.Rotate270FlipNone}
+            {RotateDegree.RotateDegree0, System.Drawing.RotateFlipType.RotateNoneFlipNone},
+            {RotateDegree.RotateDegree90, System.Drawing.RotateFlipType.Rotate90FlipNone},
+            {RotateDegree.RotateDegree180, System.Drawing.RotateFlipType.Rotate180FlipNone},
+            {RotateDegree.RotateDegree270, System.Drawing.RotateFlipType.Rotate270FlipNone}
         };
 
         /// <summary>
@@ -591,10 +593,10 @@ namespace Elravo.Libraries.Converter
         /// </summary>
         private static readonly Dictionary<RotateDegree, Aspose.Imaging.RotateFlipType> asposeRotateDictionary = new Dictionary<RotateDegree, Aspose.Imaging.RotateFlipType>
         {
-            {RotateDegree.Degree0, Aspose.Imaging.RotateFlipType.RotateNoneFlipNone},
-            {RotateDegree.Degree90, Aspose.Imaging.RotateFlipType.Rotate90FlipNone},
-            {RotateDegree.Degree180, Aspose.Imaging.RotateFlipType.Rotate180FlipNone},
-            {RotateDegree.Degree270, Aspose.Imaging.RotateFlipType.Rotate270FlipNone}
+            {RotateDegree.RotateDegree0, Aspose.Imaging.RotateFlipType.RotateNoneFlipNone},
+            {RotateDegree.RotateDegree90, Aspose.Imaging.RotateFlipType.Rotate90FlipNone},
+            {RotateDegree.RotateDegree180, Aspose.Imaging.RotateFlipType.Rotate180FlipNone},
+            {RotateDegree.RotateDegree270, Aspose.Imaging.RotateFlipType.Rotate270FlipNone}
         };
         #region Private Method
         /// <summary>
@@ -603,15 +605,15 @@ namespace Elravo.Libraries.Converter
         private static Dictionary<FileType, string> ImageFileExtensionDic =
             new Dictionary<FileType, string>()
             {
-                { FileType.Bmp, "bmp" },
-                { FileType.Jpg, "jpg" },
-                { FileType.Gif, "gif" },
-                { FileType.Pdf, "pdf" },
-                { FileType.Png, "png" },
-                { FileType.Tif, "tif" },
-                { FileType.Text, "txt" },
-                { FileType.Rtf, "rtf" },
-                { FileType.Html, "htm" },
+                { FileType.BMP, "bmp" },
+                { FileType.JPEG, "jpg" },
+                { FileType.GIF, "gif" },
+                { FileType.PDF, "pdf" },
+                { FileType.PNG, "png" },
+                { FileType.TIFF, "tif" },
+                { FileType.TXT, "txt" },
+                { FileType.RTF, "rtf" },
+                { FileType.HTML, "htm" },
             };
         #endregion
 
@@ -682,7 +684,7 @@ namespace Elravo.Libraries.Converter
                     // name. PDF/A takes the plain PDF extension.
                     var nameRule = param.OutputFileNameRule.NameBlockCount == 0 ? NameRuleUtility.CreateFileNameRule(NameRuleUtility.CreateTypicalNameBlockList(null,
                             Path.GetFileNameWithoutExtension(firstValidImageFilePath)),
-                            param.OutputFileType == FileType.PdfA ? Elravo.Libraries.Converter.ImageConverter.GetExtension(FileType.Pdf) : Elravo.Libraries.Converter.ImageConverter.GetExtension(param.OutputFileType)) : param.OutputFileNameRule;
+                            param.OutputFileType == FileType.PDFA ? Elravo.Libraries.Converter.ImageConverter.GetExtension(FileType.PDF) : Elravo.Libraries.Converter.ImageConverter.GetExtension(param.OutputFileType)) : param.OutputFileNameRule;
 
                     var loop = 0;
                     var pdfPath = @"";
@@ -738,7 +740,7 @@ namespace Elravo.Libraries.Converter
                             }
                             else
                             {
-                                if (param.OutputFileType == FileType.Pdf)
+                                if (param.OutputFileType == FileType.PDF)
                                 {
                                     if (param.UseHighCompressionModeForPdf && IsCheckHighCompMode == true)
                                     {
@@ -753,7 +755,7 @@ namespace Elravo.Libraries.Converter
                                             !param.CsdkParameter.IsSearchable && param.CreateBarcodeUtilitySupportedPdf);
                                     }
                                 }
-                                else if (param.OutputFileType == FileType.PdfA)
+                                else if (param.OutputFileType == FileType.PDFA)
                                 {
                                     // PDF/A is set up only when both colour profiles are present;
                                     // otherwise a normal PDF is produced.

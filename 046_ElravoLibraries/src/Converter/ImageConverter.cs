@@ -22,20 +22,14 @@ using Path = System.IO.Path;
 
 namespace Elravo.Libraries.Converter
 {
-    public class ImageConverter : Elravo.Common.Base.ErrorBase, IImageConverter
+    public partial class ImageConverter : Elravo.Common.Base.ErrorBase, IImageConverter
     {
-        public bool IsOCRAvailable { get => isOCRAvailable; }
+        // IsOCRAvailable, supportedInput, FormatTypeDic and FunctionCode stand in ImageConverter.4/.6/byCSDK.cs.
 
         internal bool isOCRAvailable;
         private static bool licenseRegistered;
         private CancellationTokenSource cancellationTokenSource;
         internal ImageConvertCapability capability;
-
-        private Dictionary<FileType, ImageFormat> FormatTypeDic;
-
-        public static readonly List<FileType> supportedInput = new List<FileType>() { FileType.JPEG, FileType.JPG, FileType.TIFF, FileType.PNG, FileType.BMP, FileType.TIF };
-
-        protected override FunctionCode FunctionCode => (FunctionCode)(EnumLibraryFunctionCode.SyogiRecordInfo);
 
         /// <summary>
         /// 変換元ファイルから形式を調べる
@@ -194,14 +188,13 @@ namespace Elravo.Libraries.Converter
                     return await ConvertToSingleJpegImages(param, callback, token).ConfigureAwait(false);
 
                 case FileType.TIFF:
-                case FileType.TIF:
                 case FileType.PNG:
                     return await ConvertToSingleCommonImages(param, callback, token, true).ConfigureAwait(false);
 
-                case FileType.MultiTIFF:
+                case FileType.MULTI_TIFF:
                     return await ConvertToMultipageTiffImage(param, callback, token).ConfigureAwait(false);
 
-                case FileType.PDF_I:
+                case FileType.Pdf_I:
                 case FileType.PDF_IS:
                     result = await ConvertToPDF(param, isFirstSaveFileExecutor, isLastData, callback, token)
                         .ConfigureAwait(false);
@@ -293,7 +286,7 @@ namespace Elravo.Libraries.Converter
                                 Path.GetFileNameWithoutExtension(firstValidImageFilePath), null
                                 ),
                             (param.OutputFileType != FileType.PDF_IS) ? GetExtension(param.OutputFileType)
-                                : GetExtension(FileType.PDF_I), null);
+                                : GetExtension(FileType.Pdf_I), null);
 
                     //メタ情報ひも付き対応
                     string outputFileName = Path.Combine(
@@ -318,7 +311,7 @@ namespace Elravo.Libraries.Converter
                     // if outputFileName already exists.
                     if ((GetImageFormat(currentFile.FilePath) == FileType.JPEG)
                         && param.CompressionLevel == 0
-                        && currentFile.RotageDegree == InputFileInfo.Types.RotateDegree.None
+                        && currentFile.RotageDegree == InputFileInfo.Types.RotateDegree.RotateDegree0
                         )
                     {
                         File.Copy(currentFile.FilePath, outputFileName);
@@ -393,21 +386,21 @@ namespace Elravo.Libraries.Converter
 
                 switch (f.RotageDegree)
                 {
-                    case InputFileInfo.Types.RotateDegree.None:
+                    case InputFileInfo.Types.RotateDegree.RotateDegree0:
                         rotationDegree = 0;
                         break;
 
-                    case InputFileInfo.Types.RotateDegree.Clock:
+                    case InputFileInfo.Types.RotateDegree.RotateDegree90:
                         rotationDegree = 90;
                         break;
 
-                    case InputFileInfo.Types.RotateDegree.Clock180:
+                    case InputFileInfo.Types.RotateDegree.RotateDegree180:
                         rotationDegree = 180;
                         break;
 
                     // ClockMinus is a quarter turn counter-clockwise, which is the same as 270
                     // degrees clockwise.
-                    case InputFileInfo.Types.RotateDegree.ClockMinus:
+                    case InputFileInfo.Types.RotateDegree.RotateDegree270:
                         rotationDegree = 270;
                         break;
                     default:
