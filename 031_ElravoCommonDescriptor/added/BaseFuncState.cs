@@ -8,5 +8,11 @@ namespace Elravo.Functions.BaseFunc
         Finished,
         Error,
         Cancel,
+        Abort = 5,
+        Completed = 6,
+        IDLE = 7,
+        NG = 8,
+        Processing = 9,
+        SUCCESS = 10,
     }
 }

@@ -16,6 +16,7 @@ namespace Google.ProtocolBuffers
 
         public static ByteString Empty { get { return empty; } }
         public int Length { get { return bytes.Length; } }
+        public bool IsEmpty { get { return bytes.Length == 0; } }
 
         public static ByteString CopyFrom(params byte[] data) { return new ByteString((byte[])data.Clone()); }
 

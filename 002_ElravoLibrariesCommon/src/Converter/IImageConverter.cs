@@ -37,6 +37,7 @@ namespace Elravo.Libraries.Common.Converter
         Debug,
         Test,
         Development,
+        Usb,
     }
 
     /// <summary>

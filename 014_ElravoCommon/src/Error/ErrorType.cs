@@ -1970,6 +1970,9 @@ namespace Elravo.Common.Error
         WebStorageService_Error = WebStorageServiceError,
         WebStorageService_Success = WebStorageServiceSuccess,
         #endregion
+        ERROR_SCAN_SUCCESS = 0xFE149E,
+        ERROR_SCAN_DEVICE_NOT_REACHED = 0xFE149F,
+        PreviewCanceled = 0xFE14A0,
     }
 
     /// <summary>

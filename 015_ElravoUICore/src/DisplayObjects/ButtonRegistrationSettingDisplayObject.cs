@@ -90,17 +90,17 @@ namespace Elravo.UI.Core.DisplayObjects
             {
                 switch (this.ServiceType)
                 {
-                    case CloudServiceType.CLOUDSERVICETYPE_DROPBOX:
+                    case CloudServiceType.DROPBOX:
                         return "ListBox_CloudService_Item_DropBox";
-                    case CloudServiceType.CLOUDSERVICETYPE_EVERNOTE:
+                    case CloudServiceType.EVERNOTE:
                         return "ListBox_CloudService_Item_EverNote";
-                    case CloudServiceType.CLOUDSERVICETYPE_GOOGLEDRIVE:
+                    case CloudServiceType.GOOGLE_DRIVE:
                         return "ListBox_CloudService_Item_GoogleDrive";
-                    case CloudServiceType.CLOUDSERVICETYPE_ONEDRIVE:
+                    case CloudServiceType.ONE_DRIVE:
                         return "ListBox_CloudService_Item_OneDrive";
-                    case CloudServiceType.CLOUDSERVICETYPE_OUTLOOK:
+                    case CloudServiceType.OUTLOOK:
                         return "ListBox_CloudService_Item_Outlook";
-                    case CloudServiceType.CLOUDSERVICETYPE_SHAREPOINTONLINE:
+                    case CloudServiceType.SHAREPOINT_ONLINE:
                         return "ListBox_CloudService_Item_SharePointOnline";
                 }
 
@@ -114,17 +114,17 @@ namespace Elravo.UI.Core.DisplayObjects
             {
                 switch (this.ServiceType)
                 {
-                    case CloudServiceType.CLOUDSERVICETYPE_DROPBOX:
+                    case CloudServiceType.DROPBOX:
                         return "CloudService_DropBox_Button_Login";
-                    case CloudServiceType.CLOUDSERVICETYPE_EVERNOTE:
+                    case CloudServiceType.EVERNOTE:
                         return "CloudService_EverNote_Button_Login";
-                    case CloudServiceType.CLOUDSERVICETYPE_GOOGLEDRIVE:
+                    case CloudServiceType.GOOGLE_DRIVE:
                         return "CloudService_GoogleDrive_Button_Login";
-                    case CloudServiceType.CLOUDSERVICETYPE_ONEDRIVE:
+                    case CloudServiceType.ONE_DRIVE:
                         return "CloudService_OneDrive_Button_Login";
-                    case CloudServiceType.CLOUDSERVICETYPE_OUTLOOK:
+                    case CloudServiceType.OUTLOOK:
                         return "CloudService_Outlook_Button_Login";
-                    case CloudServiceType.CLOUDSERVICETYPE_SHAREPOINTONLINE:
+                    case CloudServiceType.SHAREPOINT_ONLINE:
                         return "CloudService_SharePointOnline_Button_Login";
                 }
 
@@ -138,17 +138,17 @@ namespace Elravo.UI.Core.DisplayObjects
             {
                 switch (this.ServiceType)
                 {
-                    case CloudServiceType.CLOUDSERVICETYPE_DROPBOX:
+                    case CloudServiceType.DROPBOX:
                        return "CloudService_DropBox_Button_Logout";
-                    case CloudServiceType.CLOUDSERVICETYPE_EVERNOTE:
+                    case CloudServiceType.EVERNOTE:
                         return "CloudService_EverNote_Button_Logout";
-                    case CloudServiceType.CLOUDSERVICETYPE_GOOGLEDRIVE:
+                    case CloudServiceType.GOOGLE_DRIVE:
                         return "CloudService_GoogleDrive_Button_Logout";
-                    case CloudServiceType.CLOUDSERVICETYPE_ONEDRIVE:
+                    case CloudServiceType.ONE_DRIVE:
                         return "CloudService_OneDrive_Button_Logout";
-                    case CloudServiceType.CLOUDSERVICETYPE_OUTLOOK:
+                    case CloudServiceType.OUTLOOK:
                         return "CloudService_Outlook_Button_Logout";
-                    case CloudServiceType.CLOUDSERVICETYPE_SHAREPOINTONLINE:
+                    case CloudServiceType.SHAREPOINT_ONLINE:
                         return "CloudService_SharePointOnline_Button_Logout";
                 }
 
@@ -162,17 +162,17 @@ namespace Elravo.UI.Core.DisplayObjects
             {
                 switch (this.ServiceType)
                 {
-                    case CloudServiceType.CLOUDSERVICETYPE_DROPBOX:
+                    case CloudServiceType.DROPBOX:
                         return "CloudService_DropBox_Text_Status";
-                    case CloudServiceType.CLOUDSERVICETYPE_EVERNOTE:
+                    case CloudServiceType.EVERNOTE:
                         return "CloudService_EverNote_Text_Status";
-                    case CloudServiceType.CLOUDSERVICETYPE_GOOGLEDRIVE:
+                    case CloudServiceType.GOOGLE_DRIVE:
                         return "CloudService_GoogleDrive_Text_Status";
-                    case CloudServiceType.CLOUDSERVICETYPE_ONEDRIVE:
+                    case CloudServiceType.ONE_DRIVE:
                         return "CloudService_OneDrive_Text_Status";
-                    case CloudServiceType.CLOUDSERVICETYPE_OUTLOOK:
+                    case CloudServiceType.OUTLOOK:
                         return "CloudService_Outlook_Text_Status";
-                    case CloudServiceType.CLOUDSERVICETYPE_SHAREPOINTONLINE:
+                    case CloudServiceType.SHAREPOINT_ONLINE:
                         return "CloudService_SharePointOnline_Text_Status";
                 }
 

@@ -238,9 +238,9 @@ namespace Elravo.UI.Core.DisplayObjects
                 {
                     case ConnectionType.USB:
                         return DeviceSelectState.Usb;
-                    case ConnectionType.Bluetooth:
+                    case ConnectionType.BLUETOOTH:
                         return DeviceSelectState.Bluetooth;
-                    case ConnectionType.Network:
+                    case ConnectionType.IPV4_NETWORK:
                         return DeviceSelectState.Network;
                     default:
                         return DeviceSelectState.None;

@@ -18,6 +18,7 @@ using static Elravo.UI.Core.DisplayObjects.DeviceInfoDisplayObject;
 using static Elravo.UI.Core.ValueObjects.DeviceStatusType;
 using Elravo.Functions;
 using static Elravo.Common.Log.LogOutput;
+using StringResource = Elravo.UI.Resources.PCL.Strings.Resources;
 
 namespace Elravo.UI.Core.DisplayObjects
 {
@@ -100,7 +101,7 @@ namespace Elravo.UI.Core.DisplayObjects
                     // The index moves before the hook runs, so the view shows the new device at
                     // once and is reverted only if the change fails.
                     currentDeviceIdx = index;
-                    string deviceImagePath = TopViewModel.GetDeviceImage(value.DeviceInfo);
+                    string deviceImagePath = DeviceImageUtil.GetDeviceImage(value.DeviceInfo);
                     RollbackCurrentDeviceIfChangeFailed(value.DeviceInfo, deviceImagePath, old_deviceInfo);
                 }
             }
@@ -177,7 +178,7 @@ namespace Elravo.UI.Core.DisplayObjects
                     }
                     // Sorted by ShortDeviceName, so positions shift when the list is rebuilt, and
                     // any index into it must be recomputed.
-                    deviceList = allDevies.Select(d => new DeviceInfoDisplayObject(d) { DeviceInfo = d.DeviceInfoCapability }).OrderBy(d => d.ShortDeviceName).ToList();
+                    deviceList = allDevies.Select(d => new DeviceInfoDisplayObject(d, null) { DeviceInfo = d.DeviceInfoCapability }).OrderBy(d => d.ShortDeviceName).ToList();
                 }
                 return deviceList;
             }
@@ -460,7 +461,7 @@ namespace Elravo.UI.Core.DisplayObjects
                 PrintCapability printCapability = CurrentDevice?.DeviceContext?.PrintCapability;
                 if (printCapability != null)
                 {
-                    return printCapability.SupplyType == PrintSupplyType.Tank;
+                    return printCapability.SupplyType == PrintSupplyType.TANK;
                 }
                 return SuppliesMethodType == SuppliesMethodType.Tank;
             }

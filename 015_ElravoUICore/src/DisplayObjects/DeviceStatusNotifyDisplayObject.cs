@@ -49,7 +49,7 @@ namespace Elravo.UI.Core.DisplayObjects
                 if (deviceImage != null)
                     return deviceImage;
 
-                var path = TopViewModel.GetDeviceImage(CurrentDevice?.DeviceInfo);
+                var path = DeviceImageUtil.GetDeviceImage(CurrentDevice?.DeviceInfo);
                 if (string.IsNullOrEmpty(path))
                     return null;
 
@@ -74,7 +74,7 @@ namespace Elravo.UI.Core.DisplayObjects
                 // short name.
                 deviceList = ApplicationService.Instance.DeviceManager.DeviceHistoryList
                     .Where(d => d.IsWatching)
-                    .Select(d => new DeviceInfoDisplayObject(d)
+                    .Select(d => new DeviceInfoDisplayObject(d, null)
                                   {
                                       StatusIcon = GetStatusIcon(d)
                                   })

@@ -20,7 +20,7 @@ namespace Elravo.UI.Core.DisplayObjects
             this.DeviceInfo = deviceInfo;
             // The shown name is the model name passed through RemoveCompanyNameIfNeeded, not the
             // raw model name.
-            this.DeviceName = deviceInfo.ModelName.RemoveCompanyNameIfNeeded();
+            this.DeviceName = CompanyUtil.RemoveCompanyNameIfNeeded(deviceInfo.ModelName);
             this.ConnectionType = deviceInfo.ConnectionInfo.Interface;
             this.IsSelectedDevice = isSelectedDevice;
             this.IsSupportedDevice = isSupportedDevice;

@@ -116,14 +116,14 @@ namespace Elravo.UI.Core.DisplayObjects
                 {
                     var subService = Mvx.Resolve<ISubscriptionService>();
                     var icon = subService.GetSubscriptionServiceIcon(this.deviceInfoCapability, this.subscriptionServiceCapability);
-                    return new LayeredIconDisplayObject("", icon);
+                    return new LayeredIconDisplayObject("", icon, null, null);
                 }
 
                 if (this.function == Function.BPlus)
                 {
                     var subService = Mvx.Resolve<ISubscriptionService>();
                     var icon = subService.GetBplusServiceIcon(this.deviceInfoCapability, this.bplusServiceCapability);
-                    return new LayeredIconDisplayObject("", icon);
+                    return new LayeredIconDisplayObject("", icon, null, null);
                 }
 
                 return this.PressedIcon;
@@ -150,7 +150,7 @@ namespace Elravo.UI.Core.DisplayObjects
                     highlightName = this.functionDisplayService.GetNormalIconName(this.function);
                 }
 
-                return new LayeredIconDisplayObject("", highlightName);
+                return new LayeredIconDisplayObject("", highlightName, null, null);
             }
         }
 

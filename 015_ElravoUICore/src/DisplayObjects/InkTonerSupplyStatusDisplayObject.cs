@@ -2,7 +2,7 @@ namespace Elravo.UI.Core.DisplayObjects
 {
     using MvvmCross.Core.ViewModels;
     using MvvmCross.Platform;
-    using Elravo.Functions.Device.DeviceStatus;
+    using static Elravo.Functions.Device.DeviceStatus;
     using Elravo.UI.Core.Services;
 
     /// <summary>

@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 using Elravo.Common.Descriptor.Element;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
-using Elravo.UI.Core.ViewModels.ScanParametersPanelViewModel;
+using static Elravo.UI.Core.ViewModels.ScanParametersPanelViewModel;
 using MvvmCross.Platform;
 using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog;
 using System;

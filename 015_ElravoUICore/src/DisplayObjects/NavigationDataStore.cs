@@ -13,7 +13,7 @@ namespace Elravo.UI.Core.DisplayObjects
 	/// Shared store for what the user picked between screens. Every screen reads and writes the
 	/// same instance, so values stay until cleared.
 	/// </summary>
-	public class NavigationDataStore
+	public partial class NavigationDataStore
 	{
 		static NavigationDataStore navigatinoDataStore;
 

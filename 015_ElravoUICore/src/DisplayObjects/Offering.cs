@@ -96,7 +96,7 @@ namespace Elravo.UI.Core.DisplayObjects
             // Only the exact modal-web display string gives ModalWeb; any other value, including
             // null, falls back to Banner.
             Display = offering.Display == OfferingString.DISPLAY_MODAL_WEB
-                ? OfferingDisplayType.ModalWeb : OfferingDisplayType.Banner;
+                ? OfferingDisplayType.Modal_web : OfferingDisplayType.Banner;
             ContentUrl = offering.ContentUrl;
             ActionTitle = offering.ActionTitle;
             MessageId = offering.MessageId;

@@ -1,5 +1,5 @@
 using MvvmCross.Core.ViewModels;
-using Elravo.Functions.Device.DeviceStatus;
+using static Elravo.Functions.Device.DeviceStatus;
 
 namespace Elravo.UI.Core.DisplayObjects
 {

@@ -8,11 +8,10 @@ using MvvmCross.Platform;
 using Elravo.Common.Base;
 using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Functions.BaseFunc;
-using Elravo.ProtocolBuffers.Core;
-using Elravo.ProtocolBuffers.Mapper.Common.Printer;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ViewModels;
+using Elravo.Common.Error;
 
 namespace Elravo.UI.Core.DisplayObjects
 {
@@ -175,9 +174,9 @@ namespace Elravo.UI.Core.DisplayObjects
 									{
 										// A cancel status clears the pages already shown. Any
 										// other failure shows an error dialog.
-										if (status.ErrorInfo.ElravoCoreErrorCode != ElravoCoreError.Success)
+										if (status.ErrorInfo.ElravoCoreErrorCode != ElravoCoreErrorCode.Success)
 										{
-											if (status.ErrorInfo.ElravoCoreErrorCode == ElravoCoreError.PreviewCanceled)
+											if (status.ErrorInfo.ElravoCoreErrorCode == ElravoCoreErrorCode.PreviewCanceled)
 											{
 												// キャンセル
 												this.ImageCollection.Clear();

@@ -1,7 +1,7 @@
 namespace Elravo.UI.Core.DisplayObjects
 {
 	using MvvmCross.Platform;
-	using Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types;
+	using static Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types;
 	using Elravo.UI.Core.Services;
 
 	public class RotateDegreeDisplayObject

@@ -1,6 +1,5 @@
 namespace Elravo.UI.Core.DisplayObjects
 {
-	using Capabilities;
 	using Services;
 
 	public class ScanKeySettingDeviceDisplayObject

@@ -23,6 +23,11 @@ namespace Elravo.UI.Core.DisplayObjects
         /// <summary>
         /// ボタン登録モード
         /// </summary>
-        ButtonRegistration
+        ButtonRegistration,
+        Default = 4,
+        Execute = 5,
+        ExecuteView = 6,
+        Regist = 7,
+        View = 8,
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Elravo.Common.Descriptor.Workflow;
-using Elravo.Common.Utility;
 using Elravo.UI.Core.Services;
 using MvvmCross.Platform;
 

@@ -28,6 +28,7 @@ namespace Elravo.UI.Core.Log
         /// <summary>
         /// close (save setting due to app closure)
         /// </summary>
-        Close = 4
+        Close = 4,
+        Unknown = 5,
     }
 }

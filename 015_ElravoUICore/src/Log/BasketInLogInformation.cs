@@ -1,6 +1,6 @@
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Log;
-using Elravo.Functions.Device.DeviceStatus;
+using static Elravo.Functions.Device.DeviceStatus;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using System;

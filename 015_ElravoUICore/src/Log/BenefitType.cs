@@ -9,6 +9,7 @@ namespace Elravo.UI.Core.Log
         /// Explicit values are fixed because they are written to analytics log records.
         /// </summary>
         Single = 0,
-        Multiple = 1
+        Multiple = 1,
+        None = 2,
     }
 }

@@ -13,6 +13,7 @@ namespace Elravo.UI.Core.Log
         /// <summary>
         /// Close the app without closing connected wifi settings when connecting wifi.
         /// </summary>
-        Forcequit = 2
+        Forcequit = 2,
+        Unknown = 3,
     }
 }

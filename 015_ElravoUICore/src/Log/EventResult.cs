@@ -12,6 +12,7 @@ namespace Elravo.UI.Core.Log
         Skip = 1, // no display condition
         Excute = 2, // execute
         AlreadyExcuted = 3,
-        Reserved = 4
+        Reserved = 4,
+        Unknown = 5,
     }
 }

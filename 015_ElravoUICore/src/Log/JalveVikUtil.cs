@@ -8,6 +8,7 @@ using Elravo.Common.Descriptor.Element;
 using Elravo.Functions.Log;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
+using FileType = Elravo.Common.Descriptor.Element.FileType;
 
 namespace Elravo.UI.Core.Log
 {
@@ -233,7 +234,7 @@ namespace Elravo.UI.Core.Log
             try
             {
                 data.Add(JalveVikConstant.Function.Type,
-                    Enum.GetName(typeof (JalveVikConstant.Function.FunctionType), JalveVikConstant.Function.FunctionType.Print));
+                    Enum.GetName(typeof (JalveVikConstant.Function.FunctionType), JalveVikConstant.Function.FunctionType.NormalPrint));
                 data.Add(JalveVikConstant.Print.PrintSource, Enum.GetName(typeof (PrintSource), printSource));
                 data.Add(JalveVikConstant.Print.MediaType, Enum.GetName(typeof (PrintMediaType), setting.MediaType));
                 data.Add(JalveVikConstant.Print.PaperSize, Enum.GetName(typeof (MediaSize), setting.MediaSize));

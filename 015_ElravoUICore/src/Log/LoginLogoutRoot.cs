@@ -7,6 +7,7 @@ namespace Elravo.UI.Core.Log
         /// </summary>
         Initial = 0,
         Launch = 1,
-        Account = 2
+        Account = 2,
+        Unknown = 3,
     }
 }

@@ -12,6 +12,8 @@ namespace Elravo.UI.Core.Log
         None,
         ExistUnknown, // Exists but unknown validity != setting completed (account setting during offer handling due to network un-connect)
         ExistInvalid, // Setting completed, invalid account
-        ExistValid // Setting completed, valid account
+        ExistValid, // Setting completed, valid account
+        NewIssued = 4,
+        NotExist = 5,
     }
 }

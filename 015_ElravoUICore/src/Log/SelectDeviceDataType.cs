@@ -14,6 +14,16 @@ namespace Elravo.UI.Core.Log
         ConnectionResult = 6,
         Reserved7 = 7,
         Reserved8 = 8,
-        Reserved9 = 9
+        Reserved9 = 9,
+        Connection = 10,
+        DeviceInterface = 11,
+        ForceOnSetupLog = 12,
+        InitialLoginResult = 13,
+        OperationResult = 14,
+        OperationType = 15,
+        ServiceType = 16,
+        SetupListType = 17,
+        SetupRouteType = 18,
+        VersionCode = 19,
     }
 }

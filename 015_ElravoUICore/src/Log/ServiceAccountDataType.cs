@@ -9,6 +9,10 @@ namespace Elravo.UI.Core.Log
         Event = 1,
         TypeRoute = 2,
         InitialLoginState = 3,
-        LoginResult = 4
+        LoginResult = 4,
+        AccountResult = 5,
+        InitialLoginResult = 6,
+        LoginLogoutRoot = 7,
+        VersionCode = 8,
     }
 }

@@ -9,6 +9,11 @@ namespace Elravo.UI.Core.Log
         TypeInit = 1,
         TypeRoute = 2,
         InitialLogin = 3,
-        TypeBenefit = 4
+        TypeBenefit = 4,
+        BenefitType = 5,
+        InitialLoginResult = 6,
+        ServiceType = 7,
+        SetupRouteType = 8,
+        VersionCode = 9,
     }
 }

@@ -17,6 +17,19 @@ namespace Elravo.UI.Core.Log
         BolLink = 9,
         Reserved10 = 10,
         BpssApi = 11,
-        RedirectPage = 12
+        RedirectPage = 12,
+        ApprovalResult = 13,
+        BenefitResult = 14,
+        BenefitType = 15,
+        BocRegistResult = 16,
+        BolLinkResult = 17,
+        BpssApiResult = 18,
+        FirmwareUpdateResult = 19,
+        InitialLoginResult = 20,
+        LoginResult = 21,
+        OpenRedirectPageResult = 22,
+        ServiceType = 23,
+        SetupRouteType = 24,
+        VersionCode = 25,
     }
 }

@@ -1,13 +1,9 @@
-using Elravo.UI.Core.Models.Account;
-using Elravo.UI.Core.Presentation.Setup;
 using System;
 using System.Linq;
 using System.Text;
 using Elravo.Common.Log;
 using System.Threading.Tasks;
 using Elravo.Common.Descriptor.Device;
-using BfLogger.Lib.Dto.StringDefine;
-using Elravo.Common.Report;
 using Elravo.UI.Core.Services;
 
 namespace Elravo.UI.Core.Log
@@ -42,10 +38,10 @@ namespace Elravo.UI.Core.Log
 		public LoginLogoutRoot AuthRoot{ set; get;} = LoginLogoutRoot.Unknown;
 		public bool ShouldUploadLog{ set; get;}
 		public bool LoginEvent{ set; get;} = false;
-		public AccountResult AccountResult{ set; get;} = AccountResult.Unknown;
+		public AccountResult AccountResult{ set; get;} = AccountResult.None;
 		public BenefitType BenefitType { set; get; } = BenefitType.None;
 
-		public LoginStatus InitialLoginResult {set;get;} = LoginStatus.Unknown;
+		public LoginStatus InitialLoginResult {set;get;} = LoginStatus.ExistUnknown;
 
 		public bool EnrollBplus{set;get;} = false;
 

@@ -8,6 +8,7 @@ namespace Elravo.UI.Core.Log
         /// <summary>
         /// Plus service status
         /// </summary>
-        Bplus = 0
+        Bplus = 0,
+        DiscoverNewDevice = 1,
     }
 }

@@ -1,12 +1,9 @@
-using Elravo.UI.Core.Models.Account;
-using Elravo.UI.Core.Presentation.Setup;
 using System;
 using System.Linq;
 using System.Text;
 using Elravo.Common.Log;
 using System.Threading.Tasks;
 using Elravo.Common.Descriptor.Device;
-using BfLogger.Lib.Dto.StringDefine;
 
 namespace Elravo.UI.Core.Log
 {

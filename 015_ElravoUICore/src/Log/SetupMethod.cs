@@ -8,6 +8,7 @@ namespace Elravo.UI.Core.Log
         None = 0,
         Network = 1,
         Reserved2 = 2,
-        USB = 3
+        USB = 3,
+        Unknown = 4,
     }
 }

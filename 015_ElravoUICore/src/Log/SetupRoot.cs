@@ -11,6 +11,9 @@ namespace Elravo.UI.Core.Log
         Home = 0,
         DeviceSetup = 1,
         Offering = 2,
-        Banner = 3
+        Banner = 3,
+        FromDeviceSelect = 4,
+        FromSettingPanel = 5,
+        Unknown = 6,
     }
 }

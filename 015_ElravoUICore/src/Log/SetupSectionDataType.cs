@@ -11,6 +11,13 @@ namespace Elravo.UI.Core.Log
         Reserved3 = 3,
         EULA = 4,
         ImportStatusMonitor = 5,
-        Reserved6 = 6
+        Reserved6 = 6,
+        ConnectionResult = 7,
+        EULAResult = 8,
+        InitialLoginResult = 9,
+        ServiceType = 10,
+        SetupRouteType = 11,
+        StatusMonitorResult = 12,
+        VersionCode = 13,
     }
 }

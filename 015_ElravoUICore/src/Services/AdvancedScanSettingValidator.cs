@@ -365,7 +365,7 @@ namespace Elravo.UI.Core.Services {
                 // Long paper already has its own items added above, so those two values are
                 // skipped to keep exactly one item per DocumentSize value.
                 foreach (DocumentSize size in Enum.GetValues(typeof(DocumentSize))) {
-                    if (size == DocumentSize.LongPaperNarrow || size == DocumentSize.LongPaperWide) {
+                    if (size == DocumentSize.LONGPAPER_NARROW || size == DocumentSize.LONGPAPER_WIDE) {
                         continue;
                     }
 
@@ -592,7 +592,7 @@ namespace Elravo.UI.Core.Services {
                 => null;
 
             protected override bool GetIsSet() {
-                return validationSetting.BaseSetting.ScanColorType == ScanColorType.Color;
+                return validationSetting.BaseSetting.ScanColorType == ScanColorType.COLORTYPE_COLOR;
             }
         }
         class TrueGray : ValidationItemBase {
@@ -623,7 +623,7 @@ namespace Elravo.UI.Core.Services {
                 => null;
 
             protected override bool GetIsSet() {
-                return validationSetting.BaseSetting.ScanColorType == ScanColorType.TrueGray;
+                return validationSetting.BaseSetting.ScanColorType == ScanColorType.COLORTYPE_TRUE_GRAY;
             }
         }
         class Gray : ValidationItemBase {
@@ -694,7 +694,7 @@ namespace Elravo.UI.Core.Services {
                 => null;
 
             protected override bool GetIsSet() {
-                return validationSetting.BaseSetting.ScanColorType == ScanColorType.BlackAndWhite;
+                return validationSetting.BaseSetting.ScanColorType == ScanColorType.COLORTYPE_BLACK_AND_WHITE;
             }
         }
 
@@ -729,26 +729,26 @@ namespace Elravo.UI.Core.Services {
                         SetForceUpdateSetting();
                     }
                     if (validationSetting.AdfAutoDeskew.IsSet
-                        && !ValidatesForAdvancedFunctionBasedOnDeviceCapability(ScanAdvancedFunction.AdfAutoDeskew)) {
+                        && !ValidatesForAdvancedFunctionBasedOnDeviceCapability(ScanAdvancedFunction.ADVANCEDFUNC_ADF_AUTO_DESKEW)) {
                         result.Add(validationSetting.AdfAutoDeskew);
                         SetForceUpdateSetting();
                     }
                     if (validationSetting.MoireRemoval.IsSet
-                        && !ValidatesForAdvancedFunctionBasedOnDeviceCapability(ScanAdvancedFunction.MoireRemoval)) {
+                        && !ValidatesForAdvancedFunctionBasedOnDeviceCapability(ScanAdvancedFunction.ADVANCEDFUNC_MOIRE_REMOVAL)) {
                         // No resolution is proposed for this conflict.
                         result.Add(validationSetting.MoireRemoval);
                     }
                     if (validationSetting.MoireFilter.IsSet
-                        && !ValidatesForAdvancedFunctionBasedOnDeviceCapability(ScanAdvancedFunction.MoireFilter)) {
+                        && !ValidatesForAdvancedFunctionBasedOnDeviceCapability(ScanAdvancedFunction.ADVANCEDFUNC_MOIRE_FILTER)) {
                         result.Add(validationSetting.MoireFilter);
                     }
                     if (validationSetting.LongPaperNarrow.IsSet
-                        && !ValidatesForDocumentSizeBasedOnDeviceCapability(DocumentSize.LongPaperNarrow)) {
+                        && !ValidatesForDocumentSizeBasedOnDeviceCapability(DocumentSize.LONGPAPER_NARROW)) {
                         result.Add(validationSetting.LongPaperNarrow);
                         SetForceUpdateSetting();
                     }
                     if (validationSetting.LongPaperWide.IsSet
-                        && !ValidatesForDocumentSizeBasedOnDeviceCapability(DocumentSize.LongPaperWide)) {
+                        && !ValidatesForDocumentSizeBasedOnDeviceCapability(DocumentSize.LONGPAPER_WIDE)) {
                         result.Add(validationSetting.LongPaperWide);
                         SetForceUpdateSetting();
                     }
@@ -916,7 +916,7 @@ namespace Elravo.UI.Core.Services {
             }
 
             private bool ValidatesForResolutionBasedOnDeviceCapability() {
-                IList<Resolution> list = validationSetting.UIScanDisplayCapability.ScanUnavailableResolutionForAdvancedFunctionList.FirstOrDefault(e => e.AdvancedFunction == ScanAdvancedFunction.MoireRemoval)?.ResolutionList;
+                IList<Resolution> list = validationSetting.UIScanDisplayCapability.ScanUnavailableResolutionForAdvancedFunctionList.FirstOrDefault(e => e.AdvancedFunction == ScanAdvancedFunction.ADVANCEDFUNC_MOIRE_REMOVAL)?.ResolutionList;
                 return list == null || !list.Contains(validationSetting.BaseSetting.Resolution);
             }
         }
@@ -955,7 +955,7 @@ namespace Elravo.UI.Core.Services {
             }
 
             private bool ValidatesForResolutionBasedOnDeviceCapability() {
-                IList<Resolution> list = validationSetting.UIScanDisplayCapability.ScanUnavailableResolutionForAdvancedFunctionList.FirstOrDefault(e => e.AdvancedFunction == ScanAdvancedFunction.MoireFilter)?.ResolutionList;
+                IList<Resolution> list = validationSetting.UIScanDisplayCapability.ScanUnavailableResolutionForAdvancedFunctionList.FirstOrDefault(e => e.AdvancedFunction == ScanAdvancedFunction.ADVANCEDFUNC_MOIRE_FILTER)?.ResolutionList;
                 return list == null || !list.Contains(validationSetting.BaseSetting.Resolution);
             }
         }
@@ -987,7 +987,7 @@ namespace Elravo.UI.Core.Services {
                 if (IsSet) {
                     if (validationSetting.CarrierSheet.IsSet) {
                         if (deviceTableService.ShouldExclusiveCarrierSheetAndSpecifiedFucntion(this.validationSetting.DeviceInfoCapability.ModelName) ||
-                            ValidatesForAdvancedFunctionBasedOnDeviceCapability(ScanAdvancedFunction.CarrierSheet, ScanAdvancedFunction.AdfAutoDeskew) == false) {
+                            ValidatesForAdvancedFunctionBasedOnDeviceCapability(ScanAdvancedFunction.CarrierSheet, ScanAdvancedFunction.ADVANCEDFUNC_ADF_AUTO_DESKEW) == false) {
                             result.Add(validationSetting.CarrierSheet);
                         }
                     }
@@ -1015,7 +1015,7 @@ namespace Elravo.UI.Core.Services {
             }
 
             private bool ValidatesForResolutionBasedOnDeviceCapability() {
-                IList<Resolution> list = validationSetting.UIScanDisplayCapability.ScanUnavailableResolutionForAdvancedFunctionList.FirstOrDefault(e => e.AdvancedFunction == ScanAdvancedFunction.AdfAutoDeskew)?.ResolutionList;
+                IList<Resolution> list = validationSetting.UIScanDisplayCapability.ScanUnavailableResolutionForAdvancedFunctionList.FirstOrDefault(e => e.AdvancedFunction == ScanAdvancedFunction.ADVANCEDFUNC_ADF_AUTO_DESKEW)?.ResolutionList;
                 return list == null || !list.Contains(validationSetting.BaseSetting.Resolution);
             }
         }
@@ -1095,7 +1095,7 @@ namespace Elravo.UI.Core.Services {
                         }
                     }
                     if (validationSetting.EdgeCut.IsSet 
-                        && ValidatesForAdvancedFunctionBasedOnDeviceCapability(ScanAdvancedFunction.EdgeCut, ScanAdvancedFunction.IsAutoDetection) == false) {
+                        && ValidatesForAdvancedFunctionBasedOnDeviceCapability(ScanAdvancedFunction.ADVANCEDFUNC_EDGE_CUT, ScanAdvancedFunction.IsAutoDetection) == false) {
                         result.Add(validationSetting.EdgeCut);
                     }
                     if (ValidatesForResolutionBasedOnDeviceCapability() == false) {
@@ -1152,7 +1152,7 @@ namespace Elravo.UI.Core.Services {
 
                 if (IsSet) {
                     if (validationSetting.EdgeCut.IsSet
-                        && ValidatesForAdvancedFunctionBasedOnDeviceCapability(ScanAdvancedFunction.EdgeCut) == false) {
+                        && ValidatesForAdvancedFunctionBasedOnDeviceCapability(ScanAdvancedFunction.ADVANCEDFUNC_EDGE_CUT) == false) {
                         result.Add(validationSetting.EdgeCut);
                     }
                 }
@@ -1246,10 +1246,10 @@ namespace Elravo.UI.Core.Services {
             }
         }
         class LongPaperNarrow : LongPaperBase {
-            public LongPaperNarrow(ValidationScanSetting setting, IDisplayNameService service) : base(setting, service, DocumentSize.LongPaperNarrow) { }
+            public LongPaperNarrow(ValidationScanSetting setting, IDisplayNameService service) : base(setting, service, DocumentSize.LONGPAPER_NARROW) { }
         }
         class LongPaperWide : LongPaperBase {
-            public LongPaperWide(ValidationScanSetting setting, IDisplayNameService service) : base(setting, service, DocumentSize.LongPaperWide) { }
+            public LongPaperWide(ValidationScanSetting setting, IDisplayNameService service) : base(setting, service, DocumentSize.LONGPAPER_WIDE) { }
         }
         /// <summary>
         /// The conflict rules here must match those in IsAutoDetection, AdfAutoDeskew, EdgeCut,
@@ -1276,12 +1276,12 @@ namespace Elravo.UI.Core.Services {
                     }
                     if (validationSetting.AdfAutoDeskew.IsSet) {
                         if (deviceTableService.ShouldExclusiveCarrierSheetAndSpecifiedFucntion(this.validationSetting.DeviceInfoCapability.ModelName) ||
-                            ValidatesForAdvancedFunctionBasedOnDeviceCapability(ScanAdvancedFunction.CarrierSheet, ScanAdvancedFunction.AdfAutoDeskew) == false) {
+                            ValidatesForAdvancedFunctionBasedOnDeviceCapability(ScanAdvancedFunction.CarrierSheet, ScanAdvancedFunction.ADVANCEDFUNC_ADF_AUTO_DESKEW) == false) {
                             result.Add(validationSetting.AdfAutoDeskew);
                         }
                     }
                     if (validationSetting.EdgeCut.IsSet
-                        && ValidatesForAdvancedFunctionBasedOnDeviceCapability(ScanAdvancedFunction.CarrierSheet, ScanAdvancedFunction.EdgeCut) == false) {
+                        && ValidatesForAdvancedFunctionBasedOnDeviceCapability(ScanAdvancedFunction.CarrierSheet, ScanAdvancedFunction.ADVANCEDFUNC_EDGE_CUT) == false) {
                         result.Add(validationSetting.EdgeCut);
                     }
                     if (validationSetting.LongPaperWide.IsSet) { result.Add(validationSetting.LongPaperWide); }
@@ -1388,11 +1388,11 @@ namespace Elravo.UI.Core.Services {
                         }
                     }
                     if (validationSetting.IsAutoDetection.IsSet
-                        && ValidatesForAdvancedFunctionBasedOnDeviceCapability(ScanAdvancedFunction.EdgeCut, ScanAdvancedFunction.IsAutoDetection) == false) {
+                        && ValidatesForAdvancedFunctionBasedOnDeviceCapability(ScanAdvancedFunction.ADVANCEDFUNC_EDGE_CUT, ScanAdvancedFunction.IsAutoDetection) == false) {
                         result.Add(validationSetting.IsAutoDetection);
                     }
                     if (validationSetting.CarrierSheet.IsSet
-                        && ValidatesForAdvancedFunctionBasedOnDeviceCapability(ScanAdvancedFunction.CarrierSheet, ScanAdvancedFunction.EdgeCut) == false) {
+                        && ValidatesForAdvancedFunctionBasedOnDeviceCapability(ScanAdvancedFunction.CarrierSheet, ScanAdvancedFunction.ADVANCEDFUNC_EDGE_CUT) == false) {
                         result.Add(validationSetting.CarrierSheet);
                     }
                 }
@@ -1412,7 +1412,7 @@ namespace Elravo.UI.Core.Services {
             }
 
             bool ValidatesForAdvancedFunctionBasedOnDeviceCapability() {
-                IList<DocumentSize> list = validationSetting.UIScanDisplayCapability.ScanUnavailableDocumentSizeForAdvancedFunctionList.FirstOrDefault(e => e.AdvancedFunction == ScanAdvancedFunction.EdgeCut)?.DocumentSizesList;
+                IList<DocumentSize> list = validationSetting.UIScanDisplayCapability.ScanUnavailableDocumentSizeForAdvancedFunctionList.FirstOrDefault(e => e.AdvancedFunction == ScanAdvancedFunction.ADVANCEDFUNC_EDGE_CUT)?.DocumentSizesList;
                 return list == null || !list.Any(d => d == validationSetting.BaseSetting.UIDocumentSize.DocumentSize);
             }
         }
@@ -1593,8 +1593,8 @@ namespace Elravo.UI.Core.Services {
             /// are treated as unable to use duplex here.
             /// </summary>
             private bool ValidatesForLongPaperBasedOnDeviceCapability() {
-                if (validationSetting.UIScanDisplayCapability.DocumentSizeNotSupportedDuplexList.Contains(DocumentSize.LongPaperNarrow)
-                    || validationSetting.UIScanDisplayCapability.DocumentSizeNotSupportedDuplexList.Contains(DocumentSize.LongPaperWide)) {
+                if (validationSetting.UIScanDisplayCapability.DocumentSizeNotSupportedDuplexList.Contains(DocumentSize.LONGPAPER_NARROW)
+                    || validationSetting.UIScanDisplayCapability.DocumentSizeNotSupportedDuplexList.Contains(DocumentSize.LONGPAPER_WIDE)) {
                     return false;
                 }
 

@@ -2,14 +2,11 @@ using Elravo.Common;
 using Elravo.Common.Descriptor.Application;
 using Elravo.Common.DI;
 using Elravo.Common.Log;
-using Elravo.Common.Message;
-using Elravo.Common.ProtocolBuffers.Factory;
 using Elravo.Libraries.Common.Email;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.Services.Cloud;
 using Elravo.UI.Core.Services.Email;
 using Elravo.UI.Core.ValueObjects;
-using Elravo.UI.Core.ValueObjects.Scan;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -641,7 +638,7 @@ namespace Elravo.UI.Core.Services
                     // 保存上限数を超えていないかを履歴から算出する
                     var deviceContextHistoryList = LoadDeviceContextHistory();
 
-                    if (deviceContext.DeviceInfoCapability.ConnectionInfo.Interface == Elravo.Common.Descriptor.Element.ConnectionType.Network)
+                    if (deviceContext.DeviceInfoCapability.ConnectionInfo.Interface == Elravo.Common.Descriptor.Element.ConnectionType.IPV4_NETWORK)
                     {
                         string[] macAddresses = deviceContext.DeviceInfoCapability.UniqueId.Split(new char[] { '_' });
                         var exceptions = deviceContextHistoryList.Where(d => macAddresses.Any(macAddress => !string.IsNullOrEmpty(macAddress) && d.DeviceInfoCapability.UniqueId.Contains(macAddress))).ToList();
@@ -793,7 +790,7 @@ namespace Elravo.UI.Core.Services
                             deviceContext.DeviceInfoCapability.SerialNumber.Equals(deviceInfoCapability.SerialNumber))
                         {
                             retval.ExistDevMgrDataViaNetOrUsb = true;
-                            if (deviceContext.DeviceInfoCapability.ConnectionInfo.Interface == Common.Descriptor.Element.ConnectionType.Network)
+                            if (deviceContext.DeviceInfoCapability.ConnectionInfo.Interface == Common.Descriptor.Element.ConnectionType.IPV4_NETWORK)
                             {
                                 retval.ExistDevMgrDataViaNet = true;
                                 break;

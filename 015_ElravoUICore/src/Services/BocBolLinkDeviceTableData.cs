@@ -2,21 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Elravo.Common.Descriptor.Device;
-using Elravo.Common.Descriptor.Device.Core;
-using Elravo.Common.Dto;
-using Elravo.Common.Extension;
-using Elravo.Common.Model.UiModel.Network;
-using Elravo.Functions.Manager.Shared;
-using Elravo.UI.Core.Extends;
-using Elravo.UI.Core.Extends.Events;
-using Elravo.UI.Core.Functions.Common;
 using Elravo.UI.Core.Services;
-using Elravo.UI.Core.Services.Message;
-using Elravo.UI.Core.ViewModels.Device;
-using Elravo.UI.Core.ViewModels.DeviceController;
-using Elravo.UI.Core.ViewModels.Wizard;
-using Elravo.UI.Core.Functions.Common.StateTaskQueue.TaskObject;
-using Elravo.UI.Core.Functions.Common.ProtocolFactory;
 
 namespace Elravo.UI.Core.Services
 {

@@ -3,13 +3,9 @@ using Elravo.Common.Descriptor.Application;
 using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Element;
-using Elravo.Common.Descriptor.Service;
 using Elravo.Common.Descriptor.Workflow;
 using Elravo.Common.Log;
-using Elravo.UI.Core.Services.Scan;
 using Elravo.UI.Core.ValueObjects;
-using Elravo.UI.Core.ValueObjects.ButtonRegistration;
-using Elravo.UI.Core.ValueObjects.UIService;
 using Elravo.UI.Core.ValueObjects.WorkflowHandling;
 using System;
 using System.Linq;
@@ -82,7 +78,7 @@ namespace Elravo.UI.Core.Services
 
             // The workflow is named from the localized button label plus the number. For example,
             // button 2 gets the label followed by " 2".
-            return WorkflowManager.CreateWorkflow(WorkflowManager.CreatePartialWorkflow(WorkflowManager.CreatePartialWorkflow(Workflow.Types.WorkflowType.Partial, uiScanSerializedJob, jobs.Item1, jobs.Item2), overrideWorkflowName: displayStringService.GetString("APP_BUTTON_NAME") + " " + buttonNumber));
+            return WorkflowManager.CreateWorkflow(WorkflowManager.CreatePartialWorkflow(WorkflowManager.CreatePartialWorkflow(Workflow.Types.WorkflowType.Partial, uiScanSerializedJob, jobs.Item1, jobs.Item2), false, displayStringService.GetString("APP_BUTTON_NAME") + " " + buttonNumber));
         }
 
         /// <summary>
@@ -156,7 +152,7 @@ namespace Elravo.UI.Core.Services
                     filterAndSaveJobs = settingContainer.GetFilterAndOutputJobs(null, ScanAction.OpenInApp);
                     break;
                 case WorkflowActionType.SendEmail:
-                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SendEmail, ScanMode.ButtonRegistration);
+                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SEND_EMAIL, ScanMode.ButtonRegistration);
                     filterAndSaveJobs = settingContainer.GetFilterAndOutputJobs(null, ScanAction.SendEmail);
                     break;
                 // The cloud, SharePoint and FTP cases pair a save-to-local job with the upload
@@ -205,7 +201,7 @@ namespace Elravo.UI.Core.Services
             }
 
             // The error is logged on a background task so this call never waits on the log write.
-            Task.Run(() => { LogOutput.GetInstance().WriteAsync(LogOutput.Event.error, "Unexpected error filterAndSaveJobs is not exist", (uint)LogOutput.EventId.untouched, null, LogOutput.ObjectContainer(outputActionType)).Wait(); });
+            Task.Run(() => { LogOutput.GetInstance().WriteAsync(LogOutput.Event.error, "Unexpected error filterAndSaveJobs is not exist", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(outputActionType)).Wait(); });
 
             return null;
         }

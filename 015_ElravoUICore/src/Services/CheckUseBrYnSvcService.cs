@@ -16,7 +16,7 @@ namespace Elravo.UI.Core.Services
             try
             {
                 ///if interface is usb and device category is BHScanner , we should not use brynscv.dll for getting model bitmap
-                if (deviceInfo.ConnectionInfo.Interface == Elravo.Common.Descriptor.Element.ConnectionType.Usb &&
+                if (deviceInfo.ConnectionInfo.Interface == Elravo.Common.Descriptor.Element.ConnectionType.USB &&
                         deviceInfo.Category == DeviceInfoCapability.Types.DeviceCategory.BhScanner)
                 {
                     // This check must come before the next one, because a USB BhScanner gets false
@@ -25,7 +25,7 @@ namespace Elravo.UI.Core.Services
                 }
 
                 // if use usb, and not support  getting model bitmap, we should use brynsvc
-                if (deviceInfo.ConnectionInfo.Interface == Elravo.Common.Descriptor.Element.ConnectionType.Usb &&
+                if (deviceInfo.ConnectionInfo.Interface == Elravo.Common.Descriptor.Element.ConnectionType.USB &&
                     deviceInfo.SupportedFunctionsList.Contains(DeviceInfoCapability.Types.SupportFunction.GetModelBitmap) == false)
                 {
                     return true;

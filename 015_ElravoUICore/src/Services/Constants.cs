@@ -81,6 +81,11 @@ namespace Elravo.UI.Core.Services
         Push,               //プッシュスキャン
         Workflow,           //ワークフロースキャン
         ButtonRegistration, //スキャンボタン登録アプリ
+        Button = 4,
+        Function = 5,
+        OneClick = 6,
+        SetToDevice = 7,
+        SetToPC = 8,
     }
 
     /// <summary>
@@ -127,6 +132,8 @@ namespace Elravo.UI.Core.Services
         /// 失敗
         /// </summary>
         NG,
+        AgreeUsePrivacyPolicy = 2,
+        DisagreeUsePrivacyPolicy = 3,
     }
     /// <summary>
     /// Win32 INI file P/Invokes from KERNEL32.DLL used to read and write the offering settings

@@ -46,11 +46,11 @@ namespace Elravo.UI.Core.Services
             foreach (var copyLayout in uiCopyCapability.UICopyLayoutsList)
             {
                 yield return new SettingParameterDisplayObject(
-                                                               title: displayNameService.Get(copyLayout.CustomCopyLayout, copyLayout.CustomLayoutOrientation),
-                                                               displayIcon: displayIconService.Get(copyLayout.CustomCopyLayout, copyLayout.CustomLayoutOrientation),
-                                                               settingObj: copyLayout,
-                                                               settingType: SettingType.CopyLayout,
-                                                               effect: "");
+                                                               text: displayNameService.Get(copyLayout.CustomCopyLayout, copyLayout.CustomLayoutOrientation),
+                                                               iconUrl: displayIconService.Get(copyLayout.CustomCopyLayout, copyLayout.CustomLayoutOrientation),
+                                                               parameter: copyLayout,
+                                                               type: SettingType.CopyLayout,
+                                                               automationId: "");
             }
         }
 
@@ -64,11 +64,11 @@ namespace Elravo.UI.Core.Services
             {
                 // The effect is always an empty string for every category in this class.
                 yield return new SettingParameterDisplayObject(
-                                                               title: displayNameService.Get(copyRemoveBackgroundMono),
-                                                               displayIcon: displayIconService.Get(copyRemoveBackgroundMono),
-                                                               settingObj: copyRemoveBackgroundMono,
-                                                               settingType: SettingType.CopyRemoveBackgroundMono,
-                                                               effect: "");
+                                                               text: displayNameService.Get(copyRemoveBackgroundMono),
+                                                               iconUrl: displayIconService.Get(copyRemoveBackgroundMono),
+                                                               parameter: copyRemoveBackgroundMono,
+                                                               type: SettingType.CopyRemoveBackgroundMono,
+                                                               automationId: "");
             }
         }
 
@@ -77,11 +77,11 @@ namespace Elravo.UI.Core.Services
             foreach (var copyRemoveBackgroundColor in uiCopyCapability.RemoveBackgroundColorList)
             {
                 yield return new SettingParameterDisplayObject(
-                                                               title: displayNameService.Get(copyRemoveBackgroundColor),
-                                                               displayIcon: displayIconService.Get(copyRemoveBackgroundColor),
-                                                               settingObj: copyRemoveBackgroundColor,
-                                                               settingType: SettingType.CopyRemoveBackgroundColor,
-                                                               effect: "");
+                                                               text: displayNameService.Get(copyRemoveBackgroundColor),
+                                                               iconUrl: displayIconService.Get(copyRemoveBackgroundColor),
+                                                               parameter: copyRemoveBackgroundColor,
+                                                               type: SettingType.CopyRemoveBackgroundColor,
+                                                               automationId: "");
             }
         }
 
@@ -94,11 +94,11 @@ namespace Elravo.UI.Core.Services
             foreach (var density in uiCopyCapability.DensityList)
             {
                 yield return new SettingParameterDisplayObject(
-                                                               title: displayNameService.Get(density),
-                                                               displayIcon: displayIconService.Get(density),
-                                                               settingObj: density,
-                                                               settingType: SettingType.CopyDensity,
-                                                               effect: "");
+                                                               text: displayNameService.Get(density),
+                                                               iconUrl: displayIconService.Get(density),
+                                                               parameter: density,
+                                                               type: SettingType.CopyDensity,
+                                                               automationId: "");
             }
         }
 
@@ -107,11 +107,11 @@ namespace Elravo.UI.Core.Services
             foreach (var quality in uiCopyCapability.QualityList)
             {
                 yield return new SettingParameterDisplayObject(
-                                                               title: displayNameService.Get(quality),
-                                                               displayIcon: displayIconService.Get(quality),
-                                                               settingObj: quality,
-                                                               settingType: SettingType.CopyQuality,
-                                                               effect: "");
+                                                               text: displayNameService.Get(quality),
+                                                               iconUrl: displayIconService.Get(quality),
+                                                               parameter: quality,
+                                                               type: SettingType.CopyQuality,
+                                                               automationId: "");
             }
         }
 
@@ -120,11 +120,11 @@ namespace Elravo.UI.Core.Services
             foreach (var paperType in uiCopyCapability.PaperTypeList)
             {
                 yield return new SettingParameterDisplayObject(
-                                                               title: displayNameService.Get(paperType),
-                                                               displayIcon: displayIconService.Get(paperType),
-                                                               settingObj: paperType,
-                                                               settingType: SettingType.CopyPaperType,
-                                                               effect: "");
+                                                               text: displayNameService.Get(paperType),
+                                                               iconUrl: displayIconService.Get(paperType),
+                                                               parameter: paperType,
+                                                               type: SettingType.CopyPaperType,
+                                                               automationId: "");
             }
         }
 
@@ -136,11 +136,11 @@ namespace Elravo.UI.Core.Services
             foreach (var papersize in uiCopyCapability.PaperSizeList)
             {
                 yield return new SettingParameterDisplayObject(
-                                                               title: displayNameService.Get(papersize, localizeService),
-                                                               displayIcon: displayIconService.Get(papersize),
-                                                               settingObj: papersize,
-                                                               settingType: SettingType.CopyPaperSize,
-                                                               effect: "");
+                                                               text: displayNameService.Get(papersize, localizeService),
+                                                               iconUrl: displayIconService.Get(papersize),
+                                                               parameter: papersize,
+                                                               type: SettingType.CopyPaperSize,
+                                                               automationId: "");
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Elravo.Common.Descriptor;
 using Elravo.UI.Core.ValueObjects;
+using BaseFunc = Elravo.Common.Descriptor.BaseFunc;
 
 namespace Elravo.UI.Core.Services
 {
@@ -96,13 +97,13 @@ namespace Elravo.UI.Core.Services
                 if (userCopySetting.EnlargeReduce != null)
                 {
                     EnlargeReduceType enlargeReduceType;
-                    if (userCopySetting.EnlargeReduce.EnlargeReduceType == Common.Descriptor.Element.CopyEnlargeReduceType.CopEnlaRedRatio)
+                    if (userCopySetting.EnlargeReduce.EnlargeReduceType == Common.Descriptor.Element.CopyEnlargeReduceType.COPYENLARGEREDUCETYPE_RATIO)
                     {
                         enlargeReduceType = EnlargeReduceType.COPYENLARGEREDUCETYPE_RATIO;
-                    } else if (userCopySetting.EnlargeReduce.EnlargeReduceType == Common.Descriptor.Element.CopyEnlargeReduceType.CopEnlaRedFit)
+                    } else if (userCopySetting.EnlargeReduce.EnlargeReduceType == Common.Descriptor.Element.CopyEnlargeReduceType.COPYENLARGEREDUCETYPE_FITTOPAGE)
                     {
                         enlargeReduceType = EnlargeReduceType.COPYENLARGEREDUCETYPE_FITTOPAGE;
-                    } else if (userCopySetting.EnlargeReduce.PaperSizeScale == Common.Descriptor.Element.CopyPaperSizeScale.CopScaFix)
+                    } else if (userCopySetting.EnlargeReduce.PaperSizeScale == Common.Descriptor.Element.CopyPaperSizeScale.PAPERSIZESCALE_100)
                     {
                         enlargeReduceType = EnlargeReduceType.COPYENLARGEREDUCETYPE_EQUAL;
                     } else
@@ -232,18 +233,18 @@ namespace Elravo.UI.Core.Services
                 // RATIO is preset so that an unmatched device default type still yields a value.
                 // The type comes from the capability's defaults, not from the parameter.
                 EnlargeReduceType enlargeReduceType = EnlargeReduceType.COPYENLARGEREDUCETYPE_RATIO;
-                if (capability.EnlargeReduce.DefaultValue.EnlargeReduceType == Common.Descriptor.Element.CopyEnlargeReduceType.CopEnlaRedRatio)
+                if (capability.EnlargeReduce.DefaultValue.EnlargeReduceType == Common.Descriptor.Element.CopyEnlargeReduceType.COPYENLARGEREDUCETYPE_RATIO)
                 {
                     enlargeReduceType = EnlargeReduceType.COPYENLARGEREDUCETYPE_RATIO;
-                } else if (capability.EnlargeReduce.DefaultValue.EnlargeReduceType == Common.Descriptor.Element.CopyEnlargeReduceType.CopEnlaRedFit)
+                } else if (capability.EnlargeReduce.DefaultValue.EnlargeReduceType == Common.Descriptor.Element.CopyEnlargeReduceType.COPYENLARGEREDUCETYPE_FITTOPAGE)
                 {
                     enlargeReduceType = EnlargeReduceType.COPYENLARGEREDUCETYPE_FITTOPAGE;
-                } else if (capability.EnlargeReduce.DefaultValue.EnlargeReduceType == Common.Descriptor.Element.CopyEnlargeReduceType.CopEnlaRedPaperSizeScale
-                    && capability.EnlargeReduce.PaperSizeScaleCapability.DefaultValue == Common.Descriptor.Element.CopyPaperSizeScale.CopScaFix)
+                } else if (capability.EnlargeReduce.DefaultValue.EnlargeReduceType == Common.Descriptor.Element.CopyEnlargeReduceType.COPYENLARGEREDUCETYPE_PAPERSIZESCALE
+                    && capability.EnlargeReduce.PaperSizeScaleCapability.DefaultValue == Common.Descriptor.Element.CopyPaperSizeScale.PAPERSIZESCALE_100)
                 {
                     enlargeReduceType = EnlargeReduceType.COPYENLARGEREDUCETYPE_EQUAL;
-                } else if (capability.EnlargeReduce.DefaultValue.EnlargeReduceType == Common.Descriptor.Element.CopyEnlargeReduceType.CopEnlaRedPaperSizeScale
-                    && capability.EnlargeReduce.PaperSizeScaleCapability.DefaultValue != Common.Descriptor.Element.CopyPaperSizeScale.CopScaFix)
+                } else if (capability.EnlargeReduce.DefaultValue.EnlargeReduceType == Common.Descriptor.Element.CopyEnlargeReduceType.COPYENLARGEREDUCETYPE_PAPERSIZESCALE
+                    && capability.EnlargeReduce.PaperSizeScaleCapability.DefaultValue != Common.Descriptor.Element.CopyPaperSizeScale.PAPERSIZESCALE_100)
                 {
                     enlargeReduceType = EnlargeReduceType.COPYENLARGEREDUCETYPE_PAPERSIZESCALE;
                 }

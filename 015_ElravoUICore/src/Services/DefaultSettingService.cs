@@ -19,6 +19,8 @@ using Elravo.Libraries.Common.Email;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Util;
 using Elravo.UI.Core.ValueObjects;
+using FileType = Elravo.Common.Descriptor.Element.FileType;
+using FileSaveSetting = Elravo.Common.Descriptor.Application.FileSaveSetting;
 
 namespace Elravo.UI.Core.Services
 {
@@ -125,7 +127,7 @@ namespace Elravo.UI.Core.Services
             }
             else if (region == Region.US || region == Region.Canada)
             {
-                returnMediaSize = MediaSize.Letter;
+                returnMediaSize = MediaSize.MEDIASIZE_NA_LETTER;
             }
             else
             {
@@ -193,7 +195,7 @@ namespace Elravo.UI.Core.Services
             // This is the fallback when no capability is known: a plain 100% ratio with
             // fit-to-page and paper-size scaling off.
             return CopyEnlargeReduce.CreateBuilder()
-                .SetEnlargeReduceType(CopyEnlargeReduceType.Ratio)
+                .SetEnlargeReduceType(CopyEnlargeReduceType.COPYENLARGEREDUCETYPE_RATIO)
                 .SetRatio(100)
                 .SetFitToPage(false)
                 .SetPaperSizeScale(CopyPaperSizeScale.PaperSizeScaleOff)
@@ -260,11 +262,11 @@ namespace Elravo.UI.Core.Services
             // otherwise.
             if (region == Region.US || region == Region.Canada)
             {
-                returnCopyPaperSize = CopyPaperSize.PaperSizeLetter;
+                returnCopyPaperSize = CopyPaperSize.PAPERSIZE_LETTER;
             }
             else
             {
-                returnCopyPaperSize = CopyPaperSize.PaperSizeA4;
+                returnCopyPaperSize = CopyPaperSize.PAPERSIZE_A4;
             }
 
             return returnCopyPaperSize;
@@ -316,7 +318,7 @@ namespace Elravo.UI.Core.Services
                 .Build();
             // Auto-rotate uses the same region-based OCR language as file conversion.
             Common.Descriptor.Element.ScanAdvancedOption.Builder builderScanAdvancedOption = Common.Descriptor.Element.ScanAdvancedOption.CreateBuilder()
-                .SetScanDropColor(Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.None)
+                .SetScanDropColor(Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.DROPCOLOR_NONE)
                 .SetDropOutCustomColor(builderDropOutCustomColor)
                 .SetAutoRotate(false)
                 .AddAutoRotateLanguages(this.DefaultOCRLanguage(localizeService))
@@ -332,14 +334,14 @@ namespace Elravo.UI.Core.Services
                 .SetEdgeEnhanceFlag(false)
                 .SetEdgeEnhanceLevel(1)
                 .SetMoireFilterFlag(false)
-                .SetMoireFilterLevel(scanCapability?.HasMoireFilterDefault ?? false ? scanCapability.MoireFilterDefault.Default : (uint)2)
+                .SetMoireFilterLevel(scanCapability?.HasMoireFilterDefault ?? false ? scanCapability.MoireFilterDefault.Default : 2)
                 .SetReduceNoiseFlag(false)
                 .SetEdgeCutFlag(false)
                 .SetEdgeCutRect(this.GetDefaultEdgeCutRect(scanCapability, localizeService))
                 .SetEdgeFillFlag(false)
                 .SetEdgeFillRect(builderEdgeRectSize)
                 .SetEdgeFillColor(Common.Descriptor.Element.ScanAdvancedOption.Types.FillColor.ColorWhite)
-                .SetScan2In1Method(Common.Descriptor.Element.ScanAdvancedOption.Types.Scan2in1Method.None)
+                .SetScan2In1Method(Common.Descriptor.Element.ScanAdvancedOption.Types.Scan2in1Method.NONE)
                 .SetCompletion1To2(false)
                 .SetCopyColorScan(false)
                 .SetPlasticCardInvertBack(false)
@@ -437,7 +439,7 @@ namespace Elravo.UI.Core.Services
                 // This is false when scanCapability is null. Both the FeatherParticleReduction
                 // function and a command version of at least 269 are required before auto deskew
                 // is on for non-ADF devices.
-                bool supportedFeatherParticleReduction = scanCapability != null && scanCapability.AdvancedFunctionsList.Contains(ScanAdvancedFunction.FeatherParticleReduction) && scanCapability.CommandVersion >= 269;
+                bool supportedFeatherParticleReduction = scanCapability != null && scanCapability.AdvancedFunctionsList.Contains(ScanAdvancedFunction.FeatherParticleReduction) && (int)scanCapability.CommandVersion >= 269;
 
                 builderScanAdvancedOption.SetAutoSizeDetection(false)
                 .SetAutoDeskew(supportedFeatherParticleReduction) // follow Elravo
@@ -452,8 +454,8 @@ namespace Elravo.UI.Core.Services
                 .SetScanDocument(scanDocumentBuilder.Build())
                 .SetScanPages(scanPages)
                 .SetDuplex(duplex)
-                .SetScanColorType(Common.Descriptor.Element.ScanColorType.Color) // follow Elravo
-                .SetScanPaperSource(Common.Descriptor.Element.ScanPaperSource.Auto); // follow Elravo
+                .SetScanColorType(Common.Descriptor.Element.ScanColorType.COLORTYPE_COLOR) // follow Elravo
+                .SetScanPaperSource(Common.Descriptor.Element.ScanPaperSource.PAPERSOURCE_AUTO); // follow Elravo
 
             // The override service's result is then validated against the capability, preset and
             // device. The print and save overrides are returned without such a check.
@@ -510,7 +512,7 @@ namespace Elravo.UI.Core.Services
             // The scan document size uses the same region split as copy, with no photo case.
             if (region == Region.US || region == Region.Canada)
             {
-                returnDocumentSize = Common.Descriptor.Element.DocumentSize.Letter;
+                returnDocumentSize = Common.Descriptor.Element.DocumentSize.NA_LETTER;
             }
             else
             {
@@ -650,8 +652,8 @@ namespace Elravo.UI.Core.Services
                     bool shouldUseAdvancedRule;
                     switch (fileType)
                     {
-                        case Common.Descriptor.Element.FileType.Tiff:
-                        case Common.Descriptor.Element.FileType.Pdf:
+                        case Common.Descriptor.Element.FileType.TIFF:
+                        case Common.Descriptor.Element.FileType.PDF:
                         case Common.Descriptor.Element.FileType.SecurePdf:
                             shouldUseAdvancedRule = false;
                             break;
@@ -715,8 +717,8 @@ namespace Elravo.UI.Core.Services
                     case Common.Descriptor.Element.FileType.Ppsx:
                         csdkSettingBuilder.SetIsSearchable(true);
                         break;
-                    case Common.Descriptor.Element.FileType.Pdf:
-                        csdkSettingBuilder.SetPdfCompatibility(Elravo.Common.Descriptor.Element.PDFCompatibility.Pdfa);
+                    case Common.Descriptor.Element.FileType.PDF:
+                        csdkSettingBuilder.SetPdfCompatibility(Elravo.Common.Descriptor.Element.PDFCompatibility.PDFA_);
                         // Nullable Equals is false when scanKeyType is null, so a searchable PDF
                         // is set here only for the ScanToImage key. In every other case
                         // IsSearchable keeps its value from earlier passes, which starts as false.
@@ -743,10 +745,10 @@ namespace Elravo.UI.Core.Services
                         csdkSettingBuilder.SetIsSearchable(false);
                         setting.SetCompressionLevel(30);
                         break;
-                    case Common.Descriptor.Element.FileType.Jpeg:
+                    case Common.Descriptor.Element.FileType.JPEG:
                         setting.SetCompressionLevel(30);
                         break;
-                    case Common.Descriptor.Element.FileType.Tiff:
+                    case Common.Descriptor.Element.FileType.TIFF:
                         setting.SetCompressionLevel(100);
                         setting.SetTiffCompressionType(Elravo.Common.Descriptor.Element.TiffCompressionType.Packbits);
                         break;
@@ -772,7 +774,7 @@ namespace Elravo.UI.Core.Services
                 fileActionSettingBuilder.SetShouldOpenDirectory(true);
             }
 
-            if (fileActionType == Common.Descriptor.Application.FileActionSetting.Types.FileActionType.Cloud)
+            if (fileActionType == Common.Descriptor.Application.FileActionSetting.Types.FileActionType.SAVE_TO_CLOUD)
             {
                 fileActionSettingBuilder.SetShouldOpenCloudPage(true);
             }

@@ -540,7 +540,7 @@ namespace Elravo.UI.Core.Services
                 {
                     return false;
                 }
-                return this.DeviceInfoCapability.SupportedFunctionsList.Contains(DeviceInfoCapability.Types.SupportFunction.ButtonRegistration);
+                return this.DeviceInfoCapability.SupportedFunctionsList.Contains(DeviceInfoCapability.Types.SupportFunction.BUTTONREGISTRATION);
             }
         }
 
@@ -742,7 +742,7 @@ namespace Elravo.UI.Core.Services
             // ArgumentException, not ArgumentNullException. USB devices only need to keep the part
             // of the stored UniqueId before the first underscore. Every other connection needs an
             // exact UniqueId match.
-            if (deviceInfo?.ConnectionInfo.Interface == ConnectionType.Usb)
+            if (deviceInfo?.ConnectionInfo.Interface == ConnectionType.USB)
             {
                 // For example, a stored id "X_1" gives "X", so any incoming id containing "X" is
                 // accepted. An id with no underscore is used whole.
@@ -1062,7 +1062,7 @@ namespace Elravo.UI.Core.Services
         public async Task<List<Tuple<Function, ElravoErrorInfo>>> EvaluateFunctionAvailabilityAsync(List<Function> funcs)
         {
             //集約ログ
-            LogOutput.LogWriteAsync(LogOutput.Event.Trace, "In DeviceContext.EvaluateFunctionAvailabilityAsync", LogOutput.ToSerial(funcs));
+            LogOutput.LogWriteAsync(LogOutput.Event.Trace, "In DeviceContext.EvaluateFunctionAvailabilityAsync", objects: LogOutput.ObjectContainer(funcs));
 
             //集約ログ
             List<Tuple<Function, ElravoErrorInfo>> tuples = new List<Tuple<Function, ElravoErrorInfo>>();
@@ -1146,7 +1146,7 @@ namespace Elravo.UI.Core.Services
             }
 
             //集約ログ
-            LogOutput.LogWriteAsync(LogOutput.Event.Trace, "Out DeviceContext.EvaluateFunctionAvailabilityAsync", LogOutput.ToSerial(tuples));
+            LogOutput.LogWriteAsync(LogOutput.Event.Trace, "Out DeviceContext.EvaluateFunctionAvailabilityAsync", objects: LogOutput.ObjectContainer(tuples));
 
             return tuples;
         }

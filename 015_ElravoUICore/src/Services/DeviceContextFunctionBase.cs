@@ -50,7 +50,7 @@ namespace Elravo.UI.Core.Services
 
 					// A minor code of 0xFFFF also counts as success, so ErrorInfo can be non-null
 					// when Succeed is true.
-					if(ErrorInfo.ElravoCoreErrorCode.GetMinorCode() == 0xFFFF) {
+					if((int)ErrorInfo.ElravoCoreErrorCode.GetMinorCode() == 0xFFFF) {
 						return true;
 					}
 					return false;

@@ -11,8 +11,6 @@ using Elravo.Common.Error;
 using Elravo.Common.Log;
 using Elravo.Functions.ADK;
 using Elravo.Functions.Device;
-using Elravo.UI.Core.ADK.Descriptor;
-using Elravo.UI.Core.Resources;
 using Elravo.UI.Core.ValueObjects;
 
 namespace Elravo.UI.Core.Services

@@ -117,7 +117,16 @@ namespace Elravo.UI.Core.Services
         /// <summary>
         /// デバイスリストのキーリスト
         /// </summary>
-        DeviceList
+        DeviceList,
+        AutoProcessReceivedData = 11,
+        CommunicationInformation = 12,
+        Copyright = 13,
+        DeviceConnectionSetting = 14,
+        InitializeSetting = 15,
+        InkTonerSupplyStatus = 16,
+        JobHistory = 17,
+        PrivacyPolicy = 18,
+        VersionNumber = 19,
     }
 
     /// <summary>

@@ -19,6 +19,7 @@ namespace Elravo.UI.Core.Services
         IDirectory GetScanToCloudSettingDirectory();
         IDirectory GetTempDirectory();
         IDirectory GetCacheDirectory();
+        IDirectory GetPrintDirectory();
         IDirectory GetWarningNotificationDirectory();
 
         /// <summary>

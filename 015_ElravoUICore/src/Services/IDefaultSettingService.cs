@@ -1,6 +1,5 @@
 using Elravo.Common.Descriptor.Application;
 using Elravo.Common.Descriptor.BaseFunc;
-using Elravo.Common.Descriptor.Common;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Element;
 

@@ -3,6 +3,7 @@ using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Element;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ViewModels;
+using WorkflowHandling = Elravo.UI.Core.ValueObjects.WorkflowHandling;
 
 namespace Elravo.UI.Core.Services
 {

@@ -3,6 +3,8 @@ using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Element;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ViewModels;
+using WorkflowHandling = Elravo.UI.Core.ValueObjects.WorkflowHandling;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 
 namespace Elravo.UI.Core.Services
 {
@@ -113,6 +115,9 @@ namespace Elravo.UI.Core.Services
         /// This is a separate member from Get for the same action type. Use it for button labels.
         /// </summary>
         string GetWorkflowActionButtonName(WorkflowHandling.WorkflowActionType type);
+
+        /// <summary>The prefix of a registered scan button's name ("Button" in "Button 3").</summary>
+        string GetButtonRegistration();
         string Get(CloudServiceType serviceType);
         string Get(ScanAdvancedOption.Types.RotateDegree degree);
 

@@ -14,6 +14,7 @@ namespace Elravo.UI.Core.Services
         /// Takes only the device and returns nothing, so callers get no result back.
         /// </summary>
         void NotifyIfNeed(DeviceInfoDisplayObject obj);
+        void Dismiss();
         /// <summary>
         /// Write-only, so the password can be set here but never read back through this interface.
         /// </summary>

@@ -8,6 +8,6 @@ namespace Elravo.UI.Core.Services
 		/// <summary>
 		/// parameterValuesObject is typed as object, so the target page must know its actual type.
 		/// </summary>
-		void MoveTo(Pages nextPage, object parameterValuesObject);
+		void MoveTo(Pages nextPage, object parameterValuesObject = null);
 	}
 }

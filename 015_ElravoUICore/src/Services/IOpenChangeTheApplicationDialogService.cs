@@ -1,4 +1,5 @@
 using Elravo.UI.Core.ViewModels;
+using FileActionSettingViewModel = Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
 
 namespace Elravo.UI.Core.Services
 {

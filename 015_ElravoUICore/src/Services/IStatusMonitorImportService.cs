@@ -65,7 +65,7 @@ namespace Elravo.UI.Core.Services
 
         bool HasDriver(string modelName);
 
-        (bool result, string modelName, string connectionMethod, string connectionStatus) GetDiscoverConditionByFriendlyName(
+        (bool net, string ipaddress, string nodeName, string modelname) GetDiscoverConditionByFriendlyName(
             string friendlyName);
 
         /// <summary>

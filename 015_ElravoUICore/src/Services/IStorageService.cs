@@ -101,6 +101,10 @@ namespace Elravo.UI.Core.Services
         /// <summary>
         /// 文字解像度不足
         /// </summary>
-        TooLowDPI
+        TooLowDPI,
+        NoError = 13,
+        OK = 14,
+        SUCCESS = 15,
+        Success = 16,
     }
 }

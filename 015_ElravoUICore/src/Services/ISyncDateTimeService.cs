@@ -1,5 +1,4 @@
 using Elravo.Common.Descriptor.Device;
-using Elravo.ProtocolBuffers.Service;
 
 namespace Elravo.UI.Core.Services
 {

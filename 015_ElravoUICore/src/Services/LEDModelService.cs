@@ -20,15 +20,15 @@ namespace Elravo.UI.Core.Services
                 return false;
             }
 
-            if (deviceInfo.PanelType != DeviceInfoCapability.Types.PanelType.Led)
+            if (deviceInfo.PanelType != DeviceInfoCapability.Types.PanelType.LED)
             {
                 return false;
             }
             switch (deviceInfo.ConnectionInfo.Interface)
             {
-                case ConnectionType.Network:
+                case ConnectionType.IPV4_NETWORK:
                     return true;
-                case ConnectionType.Usb:
+                case ConnectionType.USB:
                     return ShouldShowEWSGuidanceForUsbSupportDevice(deviceInfo);
                 default:
                     return false;

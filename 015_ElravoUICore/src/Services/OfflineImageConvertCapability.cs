@@ -12,8 +12,8 @@ namespace Elravo.UI.Core.Services
             var colorSpace = new List<ImageFileType>() { };
             var monoDepth = new List<ImageFileType>()
             {
-                ImageFileType.Jpeg,
-                ImageFileType.Pdf,
+                ImageFileType.JPEG,
+                ImageFileType.PDF,
             };
             // Only Jpeg and Pdf are listed, both in the second list.
             var fileType = new SupportedImageConvertFileType(colorSpace, monoDepth);

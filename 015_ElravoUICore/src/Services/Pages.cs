@@ -55,8 +55,11 @@ namespace Elravo.UI.Core.Services
         /// <summary>
         /// CopyView
         /// </summary>
-        Copy
-
+        Copy,
+        HomeButton = 12,
+        MacDocumentSelect = 13,
+        ThankyouOfferingBOCSelect = 14,
+        WorkflowHandlingSetting = 15,
     }
 
     #endregion 

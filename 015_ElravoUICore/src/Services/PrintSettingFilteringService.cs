@@ -24,7 +24,7 @@ namespace Elravo.UI.Core.Services
             PrintMediaType.Plain,
             PrintMediaType.PhotoPaperGlossy,
             PrintMediaType.PhotoPaperMatte,
-            PrintMediaType.InkjetPaper,
+            PrintMediaType.INKJET_PAPER,
             PrintMediaType.CdR
         };
 
@@ -33,14 +33,14 @@ namespace Elravo.UI.Core.Services
         /// </summary>
         private static readonly MediaSize[] mediaSizeTemplate =
         {
-            MediaSize.Unknown,
-            MediaSize.IsoA4,
-            MediaSize.IsoA5,
-            MediaSize.IsoA6,
-            MediaSize.NaLetter,
+            MediaSize.MEDIASIZE_UNKNOWN,
+            MediaSize.MEDIASIZE_ISO_A4,
+            MediaSize.MEDIASIZE_ISO_A5,
+            MediaSize.MEDIASIZE_ISO_A6,
+            MediaSize.MEDIASIZE_NA_LETTER,
             MediaSize.CustomA4203x297mm,
             MediaSize.Size2l,
-            MediaSize.Hagaki,
+            MediaSize.MEDIASIZE_JP_HAGAKI,
             MediaSize.OufukuHagaki,
             MediaSize.Size4x5,
             MediaSize.CustomW100xH148mm,
@@ -50,10 +50,10 @@ namespace Elravo.UI.Core.Services
 
             MediaSize.JapaneseQuaterPostcard,
             MediaSize.NaGovtLetter,
-            MediaSize.NaLegal,
+            MediaSize.MEDIASIZE_NA_LEGAL,
             MediaSize.JapaneseEnvChouNo3,
             MediaSize.JapaneseEnvChouNo4,
-            MediaSize.IsoC5,
+            MediaSize.MEDIASIZE_ISO_C5,
             MediaSize.IsoDl,
         };
 
@@ -93,9 +93,9 @@ namespace Elravo.UI.Core.Services
         /// </summary>
         private static readonly PrintColor[] printColorTypeTemplate =
         {
-            PrintColor.Color,
+            PrintColor.FULL_COLOR,
             PrintColor.Monochrome,
-            PrintColor.Grayscale,
+            PrintColor.GRAY_SCALE,
         };
 
         /// <summary>
@@ -114,8 +114,8 @@ namespace Elravo.UI.Core.Services
         private static readonly PrintInputTray[] printInputTrayTemplate =
         {
             PrintInputTray.Auto,
-            PrintInputTray.Tray1,
-            PrintInputTray.Tray2,
+            PrintInputTray.TRAY1,
+            PrintInputTray.TRAY2,
             PrintInputTray.Mp
         };
 
@@ -383,19 +383,19 @@ namespace Elravo.UI.Core.Services
                 switch (size)
                 {
                     // On Mfp devices, A4 and Letter are shown for every source and region.
-                    case MediaSize.IsoA4:
-                    case MediaSize.NaLetter:
+                    case MediaSize.MEDIASIZE_ISO_A4:
+                    case MediaSize.MEDIASIZE_NA_LETTER:
                         ret = true;
                         break;
                     case MediaSize.CustomA4203x297mm:
                     case MediaSize.NaGovtLetter:
-                    case MediaSize.NaLegal:
-                    case MediaSize.IsoC5:
+                    case MediaSize.MEDIASIZE_NA_LEGAL:
+                    case MediaSize.MEDIASIZE_ISO_C5:
                     case MediaSize.IsoDl:
                         // These sizes are for non-photo printing only.
                         ret = printSource != PrintSource.Photo;
                         break;
-                    case MediaSize.IsoA5:
+                    case MediaSize.MEDIASIZE_ISO_A5:
                         // Whether A5 appears depends on the model name, not on the print source.
                         ret = table.ShouldShowA5Print(deviceInfo.ModelName);
                         break;
@@ -431,13 +431,13 @@ namespace Elravo.UI.Core.Services
                 // listed, not No. 4.
                 switch (size)
                 {
-                    case MediaSize.IsoA4:
-                    case MediaSize.NaLetter:
+                    case MediaSize.MEDIASIZE_ISO_A4:
+                    case MediaSize.MEDIASIZE_NA_LETTER:
                         ret = true;
                         break;
                     case MediaSize.NaGovtLetter:
-                    case MediaSize.NaLegal:
-                    case MediaSize.IsoC5:
+                    case MediaSize.MEDIASIZE_NA_LEGAL:
+                    case MediaSize.MEDIASIZE_ISO_C5:
                         ret = printSource != PrintSource.Photo;
                         break;
                     case MediaSize.JapaneseEnvChouNo3:

@@ -208,7 +208,7 @@ namespace Elravo.UI.Core.Services
 				var ds = displayNameService;
 				// The message lists both duplex modes, e.g. "Long Edge/Short Edge", whichever one
 				// is actually set.
-				string duplex = $"{ds.Get(Duplex.LONG_EDGE)}/{ds.Get(Duplex.SHORT_EDGE)}";
+				string duplex = $"{ds.Get(Duplex.FLIP_ON_LONG_EDGE)}/{ds.Get(Duplex.FLIP_ON_SHORT_EDGE)}";
 				var list = new List<List<KeyValuePair<string, string>>>();
 				list.Add(new List<KeyValuePair<string, string>>()
 				{
@@ -236,7 +236,7 @@ namespace Elravo.UI.Core.Services
 			var list = new List<List<KeyValuePair<string, string>>>();
 
 			if (setting.Duplex != Duplex.NONE) {
-				string duplex = $"{ds.Get(Duplex.LONG_EDGE)}/{ds.Get(Duplex.SHORT_EDGE)}";
+				string duplex = $"{ds.Get(Duplex.FLIP_ON_LONG_EDGE)}/{ds.Get(Duplex.FLIP_ON_SHORT_EDGE)}";
 
 				// While duplex is on, any media type other than Unknown conflicts with it.
 				if (setting.MediaType != PrintMediaType.Unknown) {

@@ -1,4 +1,3 @@
-using Google.ProtocolBuffers.DescriptorProtos;
 using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Element;
@@ -6,7 +5,6 @@ using Elravo.Common.Error;
 using Elravo.Functions.ADK;
 using Elravo.Functions.BaseFunc;
 using Elravo.Libraries.Common.Device;
-using Elravo.Libraries.Common.Types.BaseType;
 using Elravo.UI.Core.ValueObjects;
 using System;
 using System.Collections.Generic;
@@ -58,7 +56,7 @@ namespace Elravo.UI.Core.Services
             // result instead of dereferencing it.
             if ( !this.isDeviceReady )
             {
-                return new ScanResult(BaseFuncState.Error, null, new ElravoErrorInfo(ScanErrorCode.ERROR_SCAN_DEVICE_NOT_REACHED));
+                return new ScanResult(BaseFuncState.Error, null, new ElravoErrorInfo(ElravoCoreErrorCode.ERROR_SCAN_DEVICE_NOT_REACHED));
             }
 
             // The provider writes scanned files into this directory, so it must exist before
@@ -113,7 +111,7 @@ namespace Elravo.UI.Core.Services
             if ( this.isDeviceReady )
             {
                 this.provider = new ScanProvider( this.deviceInfo, this.ScanCapability );
-                return new FuncitonResult( new ElravoErrorInfo( ScanErrorCode.ERROR_SCAN_SUCCESS ) );
+                return new FuncitonResult( new ElravoErrorInfo( ElravoCoreErrorCode.ERROR_SCAN_SUCCESS ) );
             }
 
             // On failure the tuple still holds the provider that made the query, so its last error
@@ -124,7 +122,7 @@ namespace Elravo.UI.Core.Services
                 this.ScanCapability = tuple.Item1;
                 this.provider = tuple.Item2;
                 this.isDeviceReady = true;
-                return new FuncitonResult( new ElravoErrorInfo( ScanErrorCode.ERROR_SCAN_SUCCESS ) );
+                return new FuncitonResult( new ElravoErrorInfo( ElravoCoreErrorCode.ERROR_SCAN_SUCCESS ) );
             }
             else
             {
@@ -153,7 +151,7 @@ namespace Elravo.UI.Core.Services
                 return new CancelResult( false, this.provider.GetLastErrorInfo() );
             }
 
-            return new CancelResult( false, new ElravoErrorInfo( ScanErrorCode.ERROR_SCAN_DEVICE_NOT_REACHED ) );
+            return new CancelResult( false, new ElravoErrorInfo( ElravoCoreErrorCode.ERROR_SCAN_DEVICE_NOT_REACHED ) );
         }
 
 

@@ -1,4 +1,4 @@
-using Elravo.Common.Descriptor.Application.PushScanSettingInfo.Types;
+using static Elravo.Common.Descriptor.Application.PushScanSettingInfo.Types;
 
 namespace Elravo.UI.Core.Services {
   /// <summary>

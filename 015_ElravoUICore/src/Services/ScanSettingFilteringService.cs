@@ -5,6 +5,7 @@ using Elravo.Common.Descriptor;
 using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Element;
 using Elravo.UI.Core.ValueObjects;
+using FileType = Elravo.Common.Descriptor.Element.FileType;
 
 namespace Elravo.UI.Core.Services
 {
@@ -34,7 +35,7 @@ namespace Elravo.UI.Core.Services
                 DocumentSize.A4,
                 DocumentSize.A4_APAISEE,
                 DocumentSize.A3,
-                DocumentSize.Custom,
+                DocumentSize.CUSTOM,
             };
 
         private static readonly ScanColorType[] scanColorTypeTemplate

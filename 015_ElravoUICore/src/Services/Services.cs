@@ -1,22 +1,19 @@
-using Elravo.Common.Descriptor.BaseFunc;
+﻿using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Descriptor.Workflow;
 using System.Collections.Generic;
 using Elravo.Common.Descriptor.Application;
-using Elravo.Common.Platform;
 using Elravo.Functions.Device;
-using Elravo.Libraries.Common.FileSystem;
-using Elravo.Libraries.Common.Results;
-using Elravo.UI.Core.Commons;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ValueObjects.WorkflowHandling;
 using System;
 using System.Threading.Tasks;
-using Elravo.Common.Descriptor.Application.PushScanSettingInfo.Types;
+using static Elravo.Common.Descriptor.Application.PushScanSettingInfo.Types;
 using Elravo.UI.Core.ViewModels;
-using ScanKeySettingDisplayInfo = Elravo.UI.Core.Models.ScanKeySettingDisplayInfo;
+using ScanKeySettingDisplayInfo = Elravo.UI.Core.Services.ScanKeySettingDisplayInfo;
+using FileType = Elravo.Common.Descriptor.Element.FileType;
 
 namespace Elravo.UI.Core.Services
 {
@@ -657,7 +654,20 @@ namespace Elravo.UI.Core.Services
         /// <summary>
         /// 確認表示
         /// </summary>
-        Question
+        Question,
+        Accent = 3,
+        Alert = 4,
+        Confirm = 5,
+        Confirmation = 6,
+        Error = 7,
+        Info = 8,
+        NNN = 9,
+        Notify = 10,
+        OK = 11,
+        Retry = 12,
+        UX1 = 13,
+        YesNo = 14,
+        Yes_No = 15,
     }
     /// <summary>
     /// メッセージ表示ダイアログのボタンタイプ
@@ -723,7 +733,7 @@ namespace Elravo.UI.Core.Services
         /// <param name="cancelButtonTitle">キャンセルボタンタイトル</param>
         /// <param name="message">メッセージ</param>
         /// <param name="subMessage">サブメッセージ</param>
-        void Show(IProgressDialogListener listener, string title, string cancelButtonTitle, string message, string subMessage);
+        void Show(IProgressDialogListener listener, string title, string cancelButtonTitle, string message, string subMessage = "");
 
         /// <summary>
         /// 进度对话框显示
@@ -1072,7 +1082,7 @@ namespace Elravo.UI.Core.Services
         /// <summary>
         /// Returns one display entry per scan key for the given device context. The element type
         /// resolves, through the using alias at the top of this file, to the
-        /// ScanKeySettingDisplayInfo in Elravo.UI.Core.Models, so implementations must build and
+        /// ScanKeySettingDisplayInfo in Elravo.UI.Core.Services, so implementations must build and
         /// return that type. When this is called after OnSettingFinished, pass the DeviceContext
         /// fetched again by the caller. The event's own description says its arguments still hold
         /// the values from before the change, so reusing the context given to Show would show the

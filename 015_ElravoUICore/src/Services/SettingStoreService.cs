@@ -8,7 +8,6 @@ using Elravo.Common.Descriptor.Application;
 using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Workflow;
-using Elravo.Common.Values;
 using Elravo.Libraries.Common;
 using Elravo.UI.Core.ValueObjects;
 

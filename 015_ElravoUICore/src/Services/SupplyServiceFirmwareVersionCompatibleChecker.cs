@@ -83,10 +83,10 @@ namespace Elravo.UI.Core.Services
 
             // Check Connection
             var checker = DeviceStatusProvider2.Create(
-                          deviceInfo: deviceInfoCapability,
-                          culture: System.Globalization.CultureInfo.CurrentCulture,
-                          fetchDataTimeout: TimeSpan.FromMilliseconds(6000d),
-                          checkUseBrYnSvc: needUseBrYnSvc).Result
+                          deviceInfoCapability: deviceInfoCapability,
+                          cultureInfo: System.Globalization.CultureInfo.CurrentCulture,
+                          timeSpan: TimeSpan.FromMilliseconds(6000d),
+                          useBrYNSvc: needUseBrYnSvc).Result
                       .Item2;
             // Returns null when no status provider could be created, so callers must handle null
             // as well as the status result.
@@ -136,10 +136,10 @@ namespace Elravo.UI.Core.Services
 
                     // Get firmware info 
                     firmwareInfo = (await DeviceStatusProvider2.Create(
-                                   deviceInfo: deviceInfoCapability,
-                                   culture: System.Globalization.CultureInfo.CurrentCulture,
-                                   fetchDataTimeout: TimeSpan.FromMilliseconds(6000d),
-                                   checkUseBrYnSvc: needUseBrYnSvc)
+                                   deviceInfoCapability: deviceInfoCapability,
+                                   cultureInfo: System.Globalization.CultureInfo.CurrentCulture,
+                                   timeSpan: TimeSpan.FromMilliseconds(6000d),
+                                   useBrYNSvc: needUseBrYnSvc)
             .Result.Item2.GetFirmwareInformation(true))?.FirmwareInfo;
                     // The flag is cleared only after a successful fetch; if the fetch throws, the
                     // flag stays set and the next call tries again.

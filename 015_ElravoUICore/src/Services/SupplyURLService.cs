@@ -6,7 +6,6 @@ using MvvmCross.Platform;
 using MvvmCross.Core.ViewModels;
 using System.Text.RegularExpressions;
 using MvvmCross.Plugins.Messenger;
-using Elravo.UI.Core.Message;
 
 namespace Elravo.UI.Core.Services
 {

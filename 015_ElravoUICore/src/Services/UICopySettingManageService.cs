@@ -1,5 +1,6 @@
 using Elravo.Common.Descriptor;
 using Elravo.UI.Core.ValueObjects;
+using BaseFunc = Elravo.Common.Descriptor.BaseFunc;
 
 namespace Elravo.UI.Core.Services
 {

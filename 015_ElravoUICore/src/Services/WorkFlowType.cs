@@ -1,4 +1,3 @@
-using Elravo.UI.Core.Properties;
 using Elravo.UI.Core.ValueObjects.WorkflowHandling;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Error;

@@ -8,12 +8,9 @@ using Elravo.Functions.WF.Job;
 using Elravo.Functions.WF;
 using Elravo.Functions.WF.Job.Output;
 using Elravo.Libraries.Common.Util;
-using Elravo.UI.Core.Model;
 using Elravo.UI.Core.Services.Email;
-using Elravo.UI.Core.Services.WorkflowHandling;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Core.ViewModels.WorkflowHandling;
-using Elravo.UI.Core.ApplicationContexts;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ValueObjects.WorkflowHandling;
 using MvvmCross.Platform;
@@ -258,7 +255,7 @@ namespace Elravo.UI.Core.Services
             {
                 return;
             }
-            if (SaveFileToCloudHelper.GetSaveFileToEmailConfirmType(workflowProgress.JobEvent.Metadata) != SaveFileToEmailExecutor.ConfirmType.Preview)
+            if (SaveFileToCloudHelper.GetSaveFileToEmailConfirmType(workflowProgress.JobEvent.Metadata) != SaveFileToEmailExecutor.ConfirmType.OpenPreview)
             {
                 return;
             }
@@ -545,7 +542,7 @@ namespace Elravo.UI.Core.Services
             }
             if (sharepointOnlineJob != null)
             {
-                return CloudServiceType.OneDrive;
+                return CloudServiceType.ONE_DRIVE;
             }
             return CloudServiceType.Unknown;
         }

@@ -13,6 +13,8 @@ namespace Elravo.UI.Core.Services
         /// <summary>
         /// Shortcut type
         /// </summary>
-        Shortcut
+        Shortcut,
+        OneTouch = 2,
+        Selectable = 3,
     }
 }

@@ -10,6 +10,8 @@ namespace Elravo.UI.Core.Services
         /// </summary>
         Normal = 0,
         PushWorkflow = 1,
-        DisabledPushWorkflow = 2
+        DisabledPushWorkflow = 2,
+        None = 3,
+        Push = 4,
     }
 }

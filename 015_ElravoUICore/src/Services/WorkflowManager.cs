@@ -11,6 +11,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using static Elravo.Common.Descriptor.Workflow.Workflow.Types;
+using FileSaveSetting = Elravo.Common.Descriptor.Application.FileSaveSetting;
 
 namespace Elravo.UI.Core.Services
 {
@@ -180,7 +181,7 @@ namespace Elravo.UI.Core.Services
 			}
 
 			// save new Workflow.setting file
-			if (settingStoreToXMLService.SaveWorkflowSetting(workflowSetting) != SaveFileResult.Success) {
+			if (settingStoreToXMLService.SaveWorkflowSetting(workflowSetting) != FileSystemError.None) {
 				if (fileService.FileExists(workflowSettingFilePath)) {
 					fileService.Delete(workflowSettingFilePath);
 				}
@@ -241,7 +242,7 @@ namespace Elravo.UI.Core.Services
 
 			// This writes the settings directly, without the backup and restore used in
 			// SaveWorkflowSetting.
-			if (settingStoreToXMLService.SaveWorkflowSetting(workflowSetting) != SaveFileResult.Success) {
+			if (settingStoreToXMLService.SaveWorkflowSetting(workflowSetting) != FileSystemError.None) {
 				return false;
 			}
 

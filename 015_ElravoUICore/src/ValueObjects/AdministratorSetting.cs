@@ -1,4 +1,3 @@
-using Elravo.Functions.SendSetting.Email;
 
 namespace Elravo.UI.Core.ValueObjects
 {

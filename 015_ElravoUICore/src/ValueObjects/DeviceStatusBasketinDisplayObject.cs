@@ -1,8 +1,6 @@
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Util;
 using Elravo.Functions.Device;
-using Elravo.UI.Core.Common.Util;
-using Elravo.UI.Core.Cross.Bundle;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.ViewModels;
 

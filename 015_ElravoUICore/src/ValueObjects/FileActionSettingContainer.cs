@@ -22,7 +22,7 @@ namespace Elravo.UI.Core.ValueObjects
 	public class FileActionSettingContainer
 	{
 		private FileActionSetting fileActionSetting;
-		private FileSaveSetting fileSaveSetting;
+		private Common.Descriptor.Application.FileSaveSetting fileSaveSetting;
 		private CSDKParam fileConvertOption;
 		private EmailSetting emailOption;
 		private ExternalAppSetting launchApplicationOption;
@@ -43,7 +43,7 @@ namespace Elravo.UI.Core.ValueObjects
 			get { return fileActionSetting.ParamsByFileTypeList.FirstOrDefault(e => e.FileSaveSetting.FileTypeOption == fileActionSetting.CurrentFileType); }
 		}
 
-		public FileSaveSetting FileSaveSetting
+		public Common.Descriptor.Application.FileSaveSetting FileSaveSetting
 		{
 			get { return fileSaveSetting; }
 			set
@@ -327,7 +327,7 @@ namespace Elravo.UI.Core.ValueObjects
             // Changes only the current file type's entry.
             FileNameRule fileNameRule = new FileNameRule(FileSaveSetting.FileNameRule, isAdvancedMode);
             fileNameRule.BaseName = baseFileName;
-            FileSaveSetting.Builder fileSaveSettingBuilder = FileSaveSetting.CreateBuilder(FileSaveSetting);
+            Common.Descriptor.Application.FileSaveSetting.Builder fileSaveSettingBuilder = Common.Descriptor.Application.FileSaveSetting.CreateBuilder(FileSaveSetting);
             fileSaveSettingBuilder.SetFileNameRule(fileNameRule.ConvertFileNameRule());
             FileSaveSetting = fileSaveSettingBuilder.Build();
         }
@@ -341,7 +341,7 @@ namespace Elravo.UI.Core.ValueObjects
 			{
 				FileNameRule fileNameRule = new FileNameRule(indexedParam.v.FileSaveSetting.FileNameRule, isAdvancedMode);
 				fileNameRule.BaseName = baseFileName;
-				FileSaveSetting.Builder fileSaveSettingBuilder = FileSaveSetting.CreateBuilder(indexedParam.v.FileSaveSetting);
+				Common.Descriptor.Application.FileSaveSetting.Builder fileSaveSettingBuilder = Common.Descriptor.Application.FileSaveSetting.CreateBuilder(indexedParam.v.FileSaveSetting);
 				fileSaveSettingBuilder.SetFileNameRule(fileNameRule.ConvertFileNameRule());
 				FileActionParam.Builder fileActionParamBuilder = FileActionParam.CreateBuilder(indexedParam.v);
 				fileActionParamBuilder.SetFileSaveSetting(fileSaveSettingBuilder.Build());
@@ -354,7 +354,7 @@ namespace Elravo.UI.Core.ValueObjects
 		{
 			FileNameRule fileNameRule = new FileNameRule(FileSaveSetting.FileNameRule, isAdvancedMode);
 			fileNameRule.IncludesInvariantDateTime = includesInvariantDateTime;
-			FileSaveSetting.Builder fileSaveSettingBuilder = FileSaveSetting.CreateBuilder(FileSaveSetting);
+			Common.Descriptor.Application.FileSaveSetting.Builder fileSaveSettingBuilder = Common.Descriptor.Application.FileSaveSetting.CreateBuilder(FileSaveSetting);
 			fileSaveSettingBuilder.SetFileNameRule(fileNameRule.ConvertFileNameRule());
 			FileSaveSetting = fileSaveSettingBuilder.Build();
 		}
@@ -368,7 +368,7 @@ namespace Elravo.UI.Core.ValueObjects
 			{
 				FileNameRule fileNameRule = new FileNameRule(indexedParam.v.FileSaveSetting.FileNameRule, isAdvancedMode);
 				fileNameRule.IncludesInvariantDateTime = includesInvariantDateTime;
-				FileSaveSetting.Builder fileSaveSettingBuilder = FileSaveSetting.CreateBuilder(indexedParam.v.FileSaveSetting);
+				Common.Descriptor.Application.FileSaveSetting.Builder fileSaveSettingBuilder = Common.Descriptor.Application.FileSaveSetting.CreateBuilder(indexedParam.v.FileSaveSetting);
 				fileSaveSettingBuilder.SetFileNameRule(fileNameRule.ConvertFileNameRule());
 				FileActionParam.Builder fileActionParamBuilder = FileActionParam.CreateBuilder(indexedParam.v);
 				fileActionParamBuilder.SetFileSaveSetting(fileSaveSettingBuilder.Build());
@@ -381,20 +381,20 @@ namespace Elravo.UI.Core.ValueObjects
         {
             FileNameRule fileNameRule = new FileNameRule(FileSaveSetting.FileNameRule, isAdvancedMode);
             fileNameRule.IncludesSuffixNumber = includesSuffixNumber;
-            FileSaveSetting.Builder fileSaveSettingBuilder = FileSaveSetting.CreateBuilder(FileSaveSetting);
+            Common.Descriptor.Application.FileSaveSetting.Builder fileSaveSettingBuilder = Common.Descriptor.Application.FileSaveSetting.CreateBuilder(FileSaveSetting);
             fileSaveSettingBuilder.SetFileNameRule(fileNameRule.ConvertFileNameRule());
             FileSaveSetting = fileSaveSettingBuilder.Build();
         }
 
 	    public void UpdateFileSaveSettingCompressionLevel(int compressionLevel)
 	    {
-	        FileSaveSetting.Builder fileSaveSettingBuilder = FileSaveSetting.CreateBuilder(FileSaveSetting);
+	        Common.Descriptor.Application.FileSaveSetting.Builder fileSaveSettingBuilder = Common.Descriptor.Application.FileSaveSetting.CreateBuilder(FileSaveSetting);
 	        // The level is stored as given, and no range is checked here.
 	        fileSaveSettingBuilder.SetCompressionLevel(compressionLevel);
 	        FileSaveSetting = fileSaveSettingBuilder.Build();
 	    }
 
-        public void UpdateFileSaveSettingFileTypeOption(FileType fileType, bool includesSuffixNumber, bool isAdvancedMode = false)
+        public void UpdateFileSaveSettingFileTypeOption(Common.Descriptor.Element.FileType fileType, bool includesSuffixNumber, bool isAdvancedMode = false)
         {
             // The name and date flag are read from the old type's rule before the current type
             // switches. After the switch, CurrentActionParam points to the new entry.
@@ -410,7 +410,7 @@ namespace Elravo.UI.Core.ValueObjects
             // Conversion, e-mail and launch options come from the new entry as they were stored.
             // The FileSaveSetting assignment needs an entry for fileType.
             FileActionParam actionParam = CurrentActionParam;
-            FileSaveSetting.Builder fileSaveSettingBuilder = FileSaveSetting.CreateBuilder(actionParam?.FileSaveSetting);
+            Common.Descriptor.Application.FileSaveSetting.Builder fileSaveSettingBuilder = Common.Descriptor.Application.FileSaveSetting.CreateBuilder(actionParam?.FileSaveSetting);
             FileNameRule fileNameRule = new FileNameRule(actionParam?.FileSaveSetting.FileNameRule, isAdvancedMode);
             fileNameRule.BaseName = fileName;
             fileNameRule.IncludesSuffixNumber = includesSuffixNumber;
@@ -430,7 +430,7 @@ namespace Elravo.UI.Core.ValueObjects
             // Each split edit changes one field and keeps the others in the existing split option.
             FileSaveSplit.Builder splitBuilder = FileSaveSplit.CreateBuilder(FileSaveSetting.SplitOption);
             splitBuilder.SetType(splitType);
-            FileSaveSetting.Builder fileSaveSettingBuilder = FileSaveSetting.CreateBuilder(FileSaveSetting);
+            Common.Descriptor.Application.FileSaveSetting.Builder fileSaveSettingBuilder = Common.Descriptor.Application.FileSaveSetting.CreateBuilder(FileSaveSetting);
             fileSaveSettingBuilder.SetSplitOption(splitBuilder.Build());
             FileSaveSetting = fileSaveSettingBuilder.Build();
         }
@@ -439,7 +439,7 @@ namespace Elravo.UI.Core.ValueObjects
         {
             FileSaveSplit.Builder splitBuilder = FileSaveSplit.CreateBuilder(FileSaveSetting.SplitOption);
             splitBuilder.SetEnabled(enable);
-            FileSaveSetting.Builder fileSaveSettingBuilder = FileSaveSetting.CreateBuilder(FileSaveSetting);
+            Common.Descriptor.Application.FileSaveSetting.Builder fileSaveSettingBuilder = Common.Descriptor.Application.FileSaveSetting.CreateBuilder(FileSaveSetting);
             fileSaveSettingBuilder.SetSplitOption(splitBuilder.Build());
             FileSaveSetting = fileSaveSettingBuilder.Build();
         }
@@ -449,7 +449,7 @@ namespace Elravo.UI.Core.ValueObjects
             FileSaveSplit.Builder splitBuilder = FileSaveSplit.CreateBuilder(FileSaveSetting.SplitOption);
             // The count is stored as given, and no range is checked here.
             splitBuilder.SetPagesCount(pagesCount);
-            FileSaveSetting.Builder fileSaveSettingBuilder = FileSaveSetting.CreateBuilder(FileSaveSetting);
+            Common.Descriptor.Application.FileSaveSetting.Builder fileSaveSettingBuilder = Common.Descriptor.Application.FileSaveSetting.CreateBuilder(FileSaveSetting);
             fileSaveSettingBuilder.SetSplitOption(splitBuilder.Build());
             FileSaveSetting = fileSaveSettingBuilder.Build();
         }
@@ -458,21 +458,21 @@ namespace Elravo.UI.Core.ValueObjects
         {
             FileSaveSplit.Builder splitBuilder = FileSaveSplit.CreateBuilder(FileSaveSetting.SplitOption);
             splitBuilder.SetDocumentsCount(documentCount);
-            FileSaveSetting.Builder fileSaveSettingBuilder = FileSaveSetting.CreateBuilder(FileSaveSetting);
+            Common.Descriptor.Application.FileSaveSetting.Builder fileSaveSettingBuilder = Common.Descriptor.Application.FileSaveSetting.CreateBuilder(FileSaveSetting);
             fileSaveSettingBuilder.SetSplitOption(splitBuilder.Build());
             FileSaveSetting = fileSaveSettingBuilder.Build();
         }
 
 		public void UpdateFileSaveSettingTiffCompressiontType(TiffCompressionType type)
 		{
-			FileSaveSetting.Builder fileSaveSettingBuilder = FileSaveSetting.CreateBuilder(FileSaveSetting);
+			Common.Descriptor.Application.FileSaveSetting.Builder fileSaveSettingBuilder = Common.Descriptor.Application.FileSaveSetting.CreateBuilder(FileSaveSetting);
 			fileSaveSettingBuilder.SetTiffCompressionType(type);
 			FileSaveSetting = fileSaveSettingBuilder.Build();
 		}
 
 		public void UpdateFileSaveSettingOutputDirectory(string directoryPath)
         {
-            FileSaveSetting.Builder fileSaveSettingBuilder = FileSaveSetting.CreateBuilder(FileSaveSetting);
+            Common.Descriptor.Application.FileSaveSetting.Builder fileSaveSettingBuilder = Common.Descriptor.Application.FileSaveSetting.CreateBuilder(FileSaveSetting);
             fileSaveSettingBuilder.SetOutputDirectory(directoryPath);
             FileSaveSetting = fileSaveSettingBuilder.Build();
         }
@@ -482,7 +482,7 @@ namespace Elravo.UI.Core.ValueObjects
 			var container = FileActionSetting.CreateBuilder(fileActionSetting);
 			foreach (var indexedParam in fileActionSetting.ParamsByFileTypeList.Select((v, i) => new { v = v, i = i }))
 			{
-				FileSaveSetting.Builder fileSaveSettingBuilder = FileSaveSetting.CreateBuilder(indexedParam.v.FileSaveSetting);
+				Common.Descriptor.Application.FileSaveSetting.Builder fileSaveSettingBuilder = Common.Descriptor.Application.FileSaveSetting.CreateBuilder(indexedParam.v.FileSaveSetting);
 				fileSaveSettingBuilder.SetOutputDirectory(directoryPath);
 				FileActionParam.Builder fileActionParamBuilder = FileActionParam.CreateBuilder(indexedParam.v);
 				fileActionParamBuilder.SetFileSaveSetting(fileSaveSettingBuilder.Build());
@@ -497,14 +497,14 @@ namespace Elravo.UI.Core.ValueObjects
 
 		public void UpdateFileSaveSettingIsPassword(bool isPassword)
         {
-            FileSaveSetting.Builder fileSaveSettingBuilder = FileSaveSetting.CreateBuilder(FileSaveSetting);
+            Common.Descriptor.Application.FileSaveSetting.Builder fileSaveSettingBuilder = Common.Descriptor.Application.FileSaveSetting.CreateBuilder(FileSaveSetting);
             fileSaveSettingBuilder.SetIsPassword(isPassword);
             FileSaveSetting = fileSaveSettingBuilder.Build();
         }
 
         public void UpdateFileSaveSettingPassword(string password)
         {
-            FileSaveSetting.Builder fileSaveSettingBuilder = FileSaveSetting.CreateBuilder(FileSaveSetting);
+            Common.Descriptor.Application.FileSaveSetting.Builder fileSaveSettingBuilder = Common.Descriptor.Application.FileSaveSetting.CreateBuilder(FileSaveSetting);
             fileSaveSettingBuilder.SetPassword(password);
             FileSaveSetting = fileSaveSettingBuilder.Build();
         }
@@ -658,32 +658,32 @@ namespace Elravo.UI.Core.ValueObjects
 		/// <summary>
 		/// Returns null for any type not listed, so callers must handle null.
 		/// </summary>
-		public static string GetExtensionString(FileType fileType)
+		public static string GetExtensionString(Common.Descriptor.Element.FileType fileType)
 		{
 			switch (fileType)
 			{
-				case FileType.BMP:
+				case Common.Descriptor.Element.FileType.BMP:
 					return ".bmp";
-				case FileType.GIF:
+				case Common.Descriptor.Element.FileType.GIF:
 					return ".gif";
-				case FileType.HTML:
+				case Common.Descriptor.Element.FileType.HTML:
 					return ".html";
-				case FileType.JPEG:
+				case Common.Descriptor.Element.FileType.JPEG:
 					// JPEG and TIFF use the three-letter extensions.
 					return ".jpg";
 				// This type maps to the PDF extension, like plain PDF.
-				case FileType.OfficeOpenXML_Searchable:
-				case FileType.PDF:
+				case Common.Descriptor.Element.FileType.OfficeOpenXML_Searchable:
+				case Common.Descriptor.Element.FileType.PDF:
 					return ".pdf";
-				case FileType.PNG:
+				case Common.Descriptor.Element.FileType.PNG:
 					return ".png";
-				case FileType.RTF:
+				case Common.Descriptor.Element.FileType.RTF:
 					return ".rtf";
-				case FileType.TIFF:
+				case Common.Descriptor.Element.FileType.TIFF:
 					return ".tif";
-				case FileType.TXT:
+				case Common.Descriptor.Element.FileType.TXT:
 					return ".txt";
-				case FileType.XML:
+				case Common.Descriptor.Element.FileType.XML:
 					return ".xml";
 				default:
 					return null;

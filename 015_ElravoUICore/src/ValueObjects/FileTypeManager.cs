@@ -225,21 +225,21 @@ namespace Elravo.UI.Core.ValueObjects
 			switch (fileType)
 			{
 				case FileType.Pdf:
-					return Common.Descriptor.Element.FileType.Pdf;
+					return Common.Descriptor.Element.FileType.PDF;
 				case FileType.Pdfa:
-					return Common.Descriptor.Element.FileType.PdfA;
+					return Common.Descriptor.Element.FileType.PDFA;
 				case FileType.Jpeg:
-					return Common.Descriptor.Element.FileType.Jpeg;
+					return Common.Descriptor.Element.FileType.JPEG;
 				case FileType.Bmp:
-					return Common.Descriptor.Element.FileType.Bmp;
+					return Common.Descriptor.Element.FileType.BMP;
 				case FileType.Png:
-					return Common.Descriptor.Element.FileType.Png;
+					return Common.Descriptor.Element.FileType.PNG;
 				case FileType.Text:
-					return Common.Descriptor.Element.FileType.Text;
+					return Common.Descriptor.Element.FileType.TXT;
 				case FileType.Tiff:
-					return Common.Descriptor.Element.FileType.Tiff;
+					return Common.Descriptor.Element.FileType.TIFF;
 				case FileType.Rtf:
-					return Common.Descriptor.Element.FileType.Rtf;
+					return Common.Descriptor.Element.FileType.RTF;
 			}
 			throw new System.ArgumentException("Unexpected FileType.");
 		}
@@ -252,21 +252,21 @@ namespace Elravo.UI.Core.ValueObjects
 		{
 			switch (fileType)
 			{
-				case Common.Descriptor.Element.FileType.Pdf:
+				case Common.Descriptor.Element.FileType.PDF:
 					return FileType.Pdf;
-				case Common.Descriptor.Element.FileType.PdfA:
+				case Common.Descriptor.Element.FileType.PDFA:
 					return FileType.Pdfa;
-				case Common.Descriptor.Element.FileType.Jpeg:
+				case Common.Descriptor.Element.FileType.JPEG:
 					return FileType.Jpeg;
-				case Common.Descriptor.Element.FileType.Bmp:
+				case Common.Descriptor.Element.FileType.BMP:
 					return FileType.Bmp;
-				case Common.Descriptor.Element.FileType.Png:
+				case Common.Descriptor.Element.FileType.PNG:
 					return FileType.Png;
-				case Common.Descriptor.Element.FileType.Tiff:
+				case Common.Descriptor.Element.FileType.TIFF:
 					return FileType.Tiff;
-				case Common.Descriptor.Element.FileType.Text:
+				case Common.Descriptor.Element.FileType.TXT:
 					return FileType.Text;
-				case Common.Descriptor.Element.FileType.Rtf:
+				case Common.Descriptor.Element.FileType.RTF:
 					return FileType.Rtf;
 			}
 			throw new System.ArgumentException("Unexpected FileType.");

@@ -1,9 +1,6 @@
 using System;
 using MvvmCross.Platform;
 using Elravo.Libraries.Common.Util;
-using Elravo.Libraries.Common.Resource;
-using Elravo.UI.Core.Common.DependencyInjection;
-using Elravo.UI.Core.Common.Util;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;

@@ -38,6 +38,8 @@ namespace Elravo.UI.Core.ValueObjects
             /// Push only depending on situation
             /// </summary>
             ShowIfNeed,
+            Off = 2,
+            On = 3,
         }
         #endregion
     }

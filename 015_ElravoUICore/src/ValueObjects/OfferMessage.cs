@@ -305,7 +305,7 @@ namespace Elravo.UI.Core.ValueObjects
             ShowModel = checkedOffering.ShowModel;
             ShowUrl = checkedOffering.ShowUrl;
             // Any Display value other than the modal-web constant, including null, becomes NORMAL.
-            Display = checkedOffering.Display == OfferingString.DISPLAY_MODAL_WEB ? OfferingDisplayType.MODAL_WEB : OfferingDisplayType.NORMAL;
+            Display = checkedOffering.Display == OfferingString.DISPLAY_MODAL_WEB ? OfferingDisplayType.Modal_web : OfferingDisplayType.NORMAL;
             ContentUrl = checkedOffering.ContentUrl;
             ActionTitle = checkedOffering.ActionTitle;
             // SendDate keeps the raw, unformatted show-time string, while ShowTime holds the

@@ -15,6 +15,7 @@ namespace Elravo.UI.Core.ValueObjects
         /// <summary>
         /// Display modal web window.
         /// </summary>
-        Modal_web
+        Modal_web,
+        NORMAL = 2,
     }
 }

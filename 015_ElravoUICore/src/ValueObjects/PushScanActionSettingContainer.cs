@@ -1,7 +1,5 @@
 using Elravo.Common.Descriptor.Application;
 using Elravo.Common.Descriptor.Element;
-using Elravo.Common.Descriptor.SettingsDescriptor;
-using Elravo.Functions.Descriptor.PushScan;
 using Elravo.UI.Core.Services;
 using System.Linq;
 using MvvmCross.Platform;

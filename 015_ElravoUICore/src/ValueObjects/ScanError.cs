@@ -174,5 +174,9 @@ namespace Elravo.UI.Core.ValueObjects
         /// Unsupported OS error.
         /// </summary>
         UnsupportedOS,
+        ConnectionOff = 34,
+        RegisterConsoleUserNaviationFailedByNet = 35,
+        RegisterConsoleUserNaviationFailedByUsb = 36,
+        TargetOffline = 37,
     }
 }

@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
 using Elravo.UI.Core.DisplayObjects;
-using Elravo.UI.Core.Utils;
 
 namespace Elravo.UI.Core.ValueObjects
 {

@@ -48,7 +48,7 @@ namespace Elravo.UI.Core.ValueObjects
 			return param.BuildPartial();
 		}
 
-		public FileNameRule GetFileNameRule(bool includesDateTime = true)
+		public Common.Descriptor.Element.FileNameRule GetFileNameRule(bool includesDateTime = true)
 		{
 			// The extension falls back to the first JPEG extension and becomes the first extension
 			// of FileType when that list is not empty.

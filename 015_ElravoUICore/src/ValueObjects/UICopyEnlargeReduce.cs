@@ -1,5 +1,5 @@
 using Elravo.Common.Descriptor.Element;
-using Elravo.UI.Core.Services.CopySettingValidator;
+using static Elravo.UI.Core.Services.CopySettingValidator;
 
 namespace Elravo.UI.Core.ValueObjects
 {

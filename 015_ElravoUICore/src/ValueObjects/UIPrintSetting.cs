@@ -4,7 +4,6 @@ using Google.ProtocolBuffers.Collections;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.UI.Core.Services;
-using Elravo.ProtocolBuffers.Descriptor.Media;
 using MvvmCross.Platform;
 namespace Elravo.UI.Core.ValueObjects
 {
@@ -83,7 +82,7 @@ namespace Elravo.UI.Core.ValueObjects
 			// For borderless previews, an unknown media size is rendered as ISO 4x6 and direct
 			// paper as ISO A6. Only the preview request is altered; GetPrintParam keeps the chosen
 			// size.
-			if (media ==  MediaSize.MediaSizeUnknown && borderless)
+			if (media ==  MediaSize.MEDIASIZE_UNKNOWN && borderless)
 			{
 				// Protocol buffer messages are immutable, so changing one field means rebuilding
 				// the ticket, the PrintParam and the provider param from copies.
@@ -95,7 +94,7 @@ namespace Elravo.UI.Core.ValueObjects
 
 			if (media == MediaSize.MediaDirectPaper && borderless)
 			{
-				var replacedTicket = PrintTicket.CreateBuilder(printProviderParam.PrintParam.DefaultTicket).SetMediaSize(MediaSize.MediaSizeIsoA6).Build();
+				var replacedTicket = PrintTicket.CreateBuilder(printProviderParam.PrintParam.DefaultTicket).SetMediaSize(MediaSize.MEDIASIZE_ISO_A6).Build();
 				var replacedPrintPara = PrintParam.CreateBuilder(printProviderParam.PrintParam).SetDefaultTicket(replacedTicket);
 				var replacedPrintProviderPara = PrintProviderParam.CreateBuilder(printProviderParam).SetPrintParam(replacedPrintPara);
 				return replacedPrintProviderPara.Build();
@@ -224,16 +223,16 @@ namespace Elravo.UI.Core.ValueObjects
 		{
 			if (files == null || files.ToList().Count == 0)
 			{
-				return PrintPageOrientation.PrintPageOrientationPortrait;
+				return PrintPageOrientation.PORTRAIT;
 			}
 
 			var orientation = Mvx.Resolve<IBitmapService>().GetOrientationFromFile(files.ToList()[0]);
 			if (orientation != Orientation.Portrait && orientation == Orientation.Landscape)
 			{
-				return PrintPageOrientation.PrintPageOrientationLandscape;
+				return PrintPageOrientation.LANDSCAPE;
 			}
 
-			return PrintPageOrientation.PrintPageOrientationPortrait;
+			return PrintPageOrientation.PORTRAIT;
 		}
 	}
 }

@@ -212,7 +212,7 @@ namespace Elravo.UI.Core.ValueObjects
             }
             if (coreCapability.AvailableDocumentSizesAutoCount > 0)
             {
-                paperSources.Add(ScanPaperSource.Auto);
+                paperSources.Add(ScanPaperSource.PAPERSOURCE_AUTO);
             }
 
             // Advanced functions
@@ -241,10 +241,10 @@ namespace Elravo.UI.Core.ValueObjects
 
                 // Image Quality - Correction Settings
                 imageQualityFunctions.Contains(ScanImageQualityFunction.Brightness),
-                imageQualityFunctions.Contains(ScanImageQualityFunction.Contrast),
+                imageQualityFunctions.Contains(ScanImageQualityFunction.IMAGEQUALITYFUNC_ADJUST_CONTRAST),
                 imageQualityFunctions.Contains(ScanImageQualityFunction.ShadowBalance),
                 imageQualityFunctions.Contains(ScanImageQualityFunction.HighlightBalance),
-                imageQualityFunctions.Contains(ScanImageQualityFunction.Gamma),
+                imageQualityFunctions.Contains(ScanImageQualityFunction.IMAGEQUALITYFUNC_ADJUST_GAMMA),
                 imageQualityFunctions.Contains(ScanImageQualityFunction.BlackWhiteThreshold),
 
                 // Image Quality - Image Processing Settings
@@ -254,7 +254,7 @@ namespace Elravo.UI.Core.ValueObjects
                 advancedFunctions.Contains(ScanAdvancedFunction.MergingTextMultipleTonesContinuousTone),
                 advancedFunctions.Contains(ScanAdvancedFunction.EmphasizingOutlines),
                 advancedFunctions.Contains(ScanAdvancedFunction.RemovingMoiré),
-                advancedFunctions.Contains(ScanAdvancedFunction.MoireFilter),
+                advancedFunctions.Contains(ScanAdvancedFunction.ADVANCEDFUNC_MOIRE_FILTER),
                 coreCapability.MoireFilterDefault,
                 advancedFunctions.Contains(ScanAdvancedFunction.PunchHoleRemoving),
                 advancedFunctions.Contains(ScanAdvancedFunction.ApplyYogaNoiseFilter),
@@ -271,7 +271,7 @@ namespace Elravo.UI.Core.ValueObjects
                 advancedFunctions.Contains(ScanAdvancedFunction.CarrierSheets),
                 advancedFunctions.Contains(ScanAdvancedFunction.PlasticCard),
                 advancedFunctions.Contains(ScanAdvancedFunction.PlasticCardScanFromCardSlotET16),
-                advancedFunctions.Contains(ScanAdvancedFunction.ContinuousScan),
+                advancedFunctions.Contains(ScanAdvancedFunction.ADVANCEDFUNC_CONTINUOUS_SCAN),
                 advancedFunctions.Contains(ScanAdvancedFunction.PlasticCardScanAt600DpiADF),
                 advancedFunctions.Contains(ScanAdvancedFunction.ChangeSpeedWhenScanFromADF),
 

@@ -1,11 +1,9 @@
 using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Element;
-using Elravo.UI.Core.Functions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Elravo.Libraries.Common;
-using Elravo.Libraries.Common.Extensions;
 
 namespace Elravo.UI.Core.ValueObjects
 {
@@ -262,10 +260,10 @@ namespace Elravo.UI.Core.ValueObjects
                 var right = capability.EdgeCutDefault.RightMm.Max < 0 ? capability.EdgeCutDefault.RightMm.Max : 0;
                 var top = capability.EdgeCutDefault.TopMm.Max < 0 ? capability.EdgeCutDefault.TopMm.Max : 0;
                 var bottom = capability.EdgeCutDefault.BottomMm.Max < 0 ? capability.EdgeCutDefault.BottomMm.Max : 0;
-                return new LetterLegalMixFixedSetting() { EdgeCut = !disableEdgecutSetting, EdgeRectSize = EdgeRectSize.CreateBuilder().SetLeft(left).SetRight(right).SetTop(top).SetBottom(bottom).SetUnit(new Elravo.UI.Core.Services.LocalizeService().IsInchNotationArea() ? EdgeRectSize.Types.Unit.INCH : EdgeRectSize.Types.Unit.MM).Build() };
+                return new LetterLegalMixFixedSetting() { EdgeCut = !disableEdgecutSetting, EdgeRectSize = EdgeRectSize.CreateBuilder().SetLeft(left).SetRight(right).SetTop(top).SetBottom(bottom).SetUnit(new Elravo.UI.Core.Services.LocalizeService().IsInchNotationArea() ? EdgeRectSize.Types.Unit.Inch : EdgeRectSize.Types.Unit.Mm).Build() };
             }
 
-            return new LetterLegalMixFixedSetting() { EdgeCut = !disableEdgecutSetting, EdgeRectSize = EdgeRectSize.CreateBuilder().SetLeft(0).SetRight(0).SetTop(0).SetBottom(0).SetUnit(new Elravo.UI.Core.Services.LocalizeService().IsInchNotationArea() ? EdgeRectSize.Types.Unit.INCH : EdgeRectSize.Types.Unit.MM).Build() };
+            return new LetterLegalMixFixedSetting() { EdgeCut = !disableEdgecutSetting, EdgeRectSize = EdgeRectSize.CreateBuilder().SetLeft(0).SetRight(0).SetTop(0).SetBottom(0).SetUnit(new Elravo.UI.Core.Services.LocalizeService().IsInchNotationArea() ? EdgeRectSize.Types.Unit.Inch : EdgeRectSize.Types.Unit.Mm).Build() };
         }
 
         /// <summary>
@@ -312,7 +310,7 @@ namespace Elravo.UI.Core.ValueObjects
         public struct CardSlotPlasticCardFixedSetting
         {
             public UIDocumentSize UIDocumentSize { get { return UIDocumentSize.CreateAutoDetectionSize(); } }
-            public Duplex Duplex { get { return Duplex.DUPLEX_OFF; } }
+            public Duplex Duplex { get { return Duplex.Off; } }
             public bool AdfAutoDeskew { get { return true; } }
             public bool AutoImageRotation { get { return false; } }
             public bool LetterLegalMix { get { return false; } }

@@ -18,7 +18,7 @@ namespace Elravo.UI.Core.ValueObjects
         {
             // Only the first entry whose function is EdgeCut is read; with no such entry, ?.
             // yields null and the result is false.
-            var edgeCutFunctions = capability.ScanUnavailableFunctionsForAdvancedFunctionList.FirstOrDefault(e => e.AdvancedFunction == ScanAdvancedFunction.EdgeCut)?.AdvancedFunctionsList;
+            var edgeCutFunctions = capability.ScanUnavailableFunctionsForAdvancedFunctionList.FirstOrDefault(e => e.AdvancedFunction == ScanAdvancedFunction.ADVANCEDFUNC_EDGE_CUT)?.AdvancedFunctionsList;
             // True only when EdgeCut lists AutoSize among the functions it cannot be combined
             // with.
             return edgeCutFunctions != null && edgeCutFunctions.Any(f => f == ScanAdvancedFunction.AutoSize);

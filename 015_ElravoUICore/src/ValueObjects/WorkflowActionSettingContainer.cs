@@ -95,7 +95,7 @@ namespace Elravo.UI.Core.ValueObjects
         /// <summary>
         /// A null fileNameRule leaves the rule unset; see CreateJobCommon.
         /// </summary>
-        public SerializedJob GetSaveFileToCloudJob(string currentJobUuid, CloudServiceType serviceType, string outputDirectoryName, bool openPage, FileNameRule fileNameRule, bool overwrite)
+        public SerializedJob GetSaveFileToCloudJob(string currentJobUuid, CloudServiceType serviceType, string outputDirectoryName, bool openPage, Common.Descriptor.Element.FileNameRule fileNameRule, bool overwrite)
         {
             var saveFileToCloudJobParam = SaveFileToCloudJobParam.CreateBuilder()
                                                                  .SetJobCommon(CreateJobCommon(currentJobUuid, fileNameRule, overwrite))
@@ -107,7 +107,7 @@ namespace Elravo.UI.Core.ValueObjects
             return SerializedJob.CreateBuilder().SetJobId(WorkflowJobHelper.GetJobId(ScanAction.SaveToCloud)).SetJobData(saveFileToCloudJobParam.ToByteString()).Build();
         }
 
-        public SerializedJob GetSaveFileToSharePointJob(string currentJobUuid, string sharePointURL, bool openPage, FileNameRule fileNameRule, bool shouldOverwrite)
+        public SerializedJob GetSaveFileToSharePointJob(string currentJobUuid, string sharePointURL, bool openPage, Common.Descriptor.Element.FileNameRule fileNameRule, bool shouldOverwrite)
         {
             SaveFileToSharePointJobParam saveFileToSharePointJobParam = SaveFileToSharePointJobParam.CreateBuilder()
                                                                                        .SetJobCommon(CreateJobCommon(currentJobUuid, fileNameRule, shouldOverwrite))
@@ -132,7 +132,7 @@ namespace Elravo.UI.Core.ValueObjects
             return SerializedJob.CreateBuilder().SetJobId(WorkflowJobHelper.GetJobId(ScanAction.SendToEmail)).SetJobData(saveFileToEmailJobParam.ToByteString()).Build();
         }
 
-        public SerializedJob GetSaveFileToFTPJob(string currentJobUuid, FtpServerSetting ftpServerSetting, FileNameRule fileNameRule, bool shouldOverwrite)
+        public SerializedJob GetSaveFileToFTPJob(string currentJobUuid, FtpServerSetting ftpServerSetting, Common.Descriptor.Element.FileNameRule fileNameRule, bool shouldOverwrite)
         {
             SaveFileToFTPJobParam saveFileToFtpJobParam = SaveFileToFTPJobParam.CreateBuilder()
                                                                                .SetJobCommon(CreateJobCommon(currentJobUuid, fileNameRule, shouldOverwrite))
@@ -145,7 +145,7 @@ namespace Elravo.UI.Core.ValueObjects
         /// <summary>
         /// Both tokens are written into the serialized job data along with the server URL.
         /// </summary>
-        public SerializedJob GetSaveFileToSharePointOnlineJob(string currentJobUuid, string sharePointOnlineURL, bool openPage, string refreshToken, string accessToken, FileNameRule fileNameRule, bool shouldOverwrite)
+        public SerializedJob GetSaveFileToSharePointOnlineJob(string currentJobUuid, string sharePointOnlineURL, bool openPage, string refreshToken, string accessToken, Common.Descriptor.Element.FileNameRule fileNameRule, bool shouldOverwrite)
         {
             var saveFileToSharePointOnlineJobParam = SaveFileToSharePointOnlineJobParam.CreateBuilder()
                                                                                        .SetJobCommon(CreateJobCommon(currentJobUuid, fileNameRule, shouldOverwrite))
@@ -164,7 +164,7 @@ namespace Elravo.UI.Core.ValueObjects
         /// so jobs built with null do not share a uuid. Overwrite is true unless the caller says
         /// otherwise.
         /// </summary>
-        private JobCommon CreateJobCommon(string jobUuid, FileNameRule fileNameRule = null, bool overwrite = true)
+        private JobCommon CreateJobCommon(string jobUuid, Common.Descriptor.Element.FileNameRule fileNameRule = null, bool overwrite = true)
         {
             JobCommon.Builder jobCommonBuilder = JobCommon.CreateBuilder()
                                                           .SetJobId(Guid.NewGuid().ToString())

@@ -8,7 +8,7 @@ using Elravo.UI.Core.Log;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.Common.Descriptor.Device;
 using Elravo.UI.Core.Util;
-using Elravo.Functions.Device.DeviceStatus;
+using static Elravo.Functions.Device.DeviceStatus;
 using System.Windows;
 
 namespace Elravo.UI.Core.ViewModels

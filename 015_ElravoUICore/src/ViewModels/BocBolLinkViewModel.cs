@@ -201,7 +201,7 @@ namespace Elravo.UI.Core.ViewModels
                 var panelType = BocBolLinkDeviceTableData.GetBolAuthPanelType(context.DeviceInfoCapability);
                 switch (panelType)
                 {
-                    case DeviceInfoCapability.Types.BolAuthPanelType.Tp:
+                    case DeviceInfoCapability.Types.BolAuthPanelType.TP:
                         this.Message = ds.GetString("APP_AUTH_MACHINE_MESSAGE_LCD");
                         this.Image = "pack://application:,,,/Resources/Image/25_Service/gif/machine_authentication_tp.gif";
                         this.ButtonName = ds.GetString("APP_AUTH_MACHINE_TABLE_OPERATION_BUTTON_TP");
@@ -211,7 +211,7 @@ namespace Elravo.UI.Core.ViewModels
                         this.Image = "pack://application:,,,/Resources/Image/25_Service/gif/machine_authentication_1.8_lcd.gif";
                         this.ButtonName = ds.GetString("APP_AUTH_MACHINE_TABLE_OPERATION_BUTTON_CUR");
                         break;
-                    case DeviceInfoCapability.Types.BolAuthPanelType.Line:
+                    case DeviceInfoCapability.Types.BolAuthPanelType.ONE_LINE:
                         this.Message = ds.GetString("APP_AUTH_MACHINE_MESSAGE_LINE");
                         this.Image = "pack://application:,,,/Resources/Image/25_Service/gif/machine_authentication_common_line.gif";
                         this.ButtonName = ds.GetString("APP_AUTH_MACHINE_TABLE_OPERATION_BUTTON_LINE");
@@ -238,7 +238,7 @@ namespace Elravo.UI.Core.ViewModels
                 }
                 // Only the touch panel uses the PANEL keys; every other panel type uses the BUTTON
                 // keys for both the operation and press text.
-                var suffix = panelType == DeviceInfoCapability.Types.BolAuthPanelType.Tp ? "PANEL" : "BUTTON";
+                var suffix = panelType == DeviceInfoCapability.Types.BolAuthPanelType.TP ? "PANEL" : "BUTTON";
                 this.Operation = ds.GetString("APP_AUTH_MACHINE_TABLE_OPERATION_TYPE_" + suffix);
                 this.Press = ds.GetString("APP_AUTH_MACHINE_TABLE_PRESS_TYPE_" + suffix);
             }

@@ -114,7 +114,7 @@ namespace Elravo.UI.Core.ViewModels
                         this.dialogService.Dismiss();
 
                         // ケース① 端末がETHERNETの場合はイーサネットガイド案内Dialogを表示する
-                        if (this.context.DeviceInfoCapability.ConnectionInfo.Interface == Descriptor.Element.ConnectionType.ETHERNET)
+                        if (this.context.DeviceInfoCapability.ConnectionInfo.Interface == Elravo.Common.Descriptor.Element.ConnectionType.IPV4_NETWORK)
                         {
                             Mvx.Resolve<IEWSGuidanceDialogService>().Show(this.context);
                         }

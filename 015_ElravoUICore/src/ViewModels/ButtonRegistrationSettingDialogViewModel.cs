@@ -321,7 +321,7 @@ namespace Elravo.UI.Core.ViewModels
                 {
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkFlow,
                                "Unexpected error Matching buttonRegistrationSetting is not exist",
-                               (uint)ConciergeErrorCode.UnexpectedException,
+                               LogOutput.TypeCritical,
                                null,
                                LogOutput.ObjectContainer(copyButtonRegistarationSettingInfo, SelectedButton.ButtonNumber)).Wait();
                 });
@@ -397,7 +397,7 @@ namespace Elravo.UI.Core.ViewModels
             };
             MessageDialogButton noButton = new MessageDialogButton { Title = displayStringService.GetString("APP_CANCEL_FUNCTION") };
 
-            messageDialogService.Show(this, MessageDialogType.Yes_No, title, message, new List<MessageDialogButton> { yesButton, noButton }, completedAction:
+            messageDialogService.Show(this, MessageDialogType.Yes_No, title, message, new List<MessageDialogButton> { yesButton, noButton }, dialogClosedAciton:
                 new Action(() =>
                 {
                     // On cancel the previous button is restored on the main thread and the view is
@@ -487,7 +487,7 @@ namespace Elravo.UI.Core.ViewModels
                 {
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkFlow,
                                                        "Unexpected exception WorkflowActionType is not found",
-                                                       (uint)ConciergeErrorCode.UnexpectedException,
+                                                       LogOutput.TypeCritical,
                                                        null,
                                                        LogOutput.ObjectContainer(e)).Wait();
                 });

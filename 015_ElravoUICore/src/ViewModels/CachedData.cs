@@ -77,7 +77,7 @@ namespace Elravo.UI.Core.ViewModels
             var files = MvvmCross.Platform.Mvx.Resolve<IFileVisitService>().EnumerateFiles(dir);
 
             // A failed enumeration gives no pages but leaves Error as copied from the cache.
-            if (files.Error != FileSystemOperationError.None)
+            if (files.Error != FileSystemError.None)
             {
                 return new List<IFile>();
             }

@@ -5,9 +5,7 @@ using System.ComponentModel;
 using System.Threading.Tasks;
 using System.Windows;
 
-using Elravo.Common.Cloud;
 using Elravo.Common.Descriptor.Element;
-using Elravo.Functions.Constant;
 using Elravo.Libraries.Common.Cloud;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Services;

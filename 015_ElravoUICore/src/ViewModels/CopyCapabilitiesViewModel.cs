@@ -1305,7 +1305,7 @@ namespace Elravo.UI.Core.ViewModels
                             // The OK button and closing the dialog both cancel the job and delete
                             // the session, so either way the device is left without an open
                             // session.
-                            this.messageDialogService.Show(this, MessageDialogType.Warning, errorMessageService.GetCopyErrorInfo(exceptionError, deviceInfo).Title, errorMessageService.GetCopyErrorInfo(exceptionError, deviceInfo).Message, exceptionViewButtonList, dismissAction: delegate
+                            this.messageDialogService.Show(this, MessageDialogType.Warning, errorMessageService.GetCopyErrorInfo(exceptionError, deviceInfo).Title, errorMessageService.GetCopyErrorInfo(exceptionError, deviceInfo).Message, exceptionViewButtonList, dialogClosedAciton: delegate
                             {
                                 Task.Run(async () =>
                                 {
@@ -1330,7 +1330,7 @@ namespace Elravo.UI.Core.ViewModels
                     {
                         this.InvokeOnMainThread(() =>
                         {
-                            this.messageDialogService.Show(this, MessageDialogType.Warning, displayStringService.GetString("CPY_JOB_CANCELED_ERROR_TITLE"), displayStringService.GetString("CPY_JOB_CANCELED_ERROR_MESSAGE"), cancelByDeviceViewButtonList, dismissAction: delegate
+                            this.messageDialogService.Show(this, MessageDialogType.Warning, displayStringService.GetString("CPY_JOB_CANCELED_ERROR_TITLE"), displayStringService.GetString("CPY_JOB_CANCELED_ERROR_MESSAGE"), cancelByDeviceViewButtonList, dialogClosedAciton: delegate
                             {
                                 // The OK button always deletes the session. Closing the dialog any
                                 // other way deletes it only when the last event does not need the

@@ -1,16 +1,11 @@
 namespace Elravo.UI.Core.ViewModels
 {
-    using Plugin.Messenger;
     using Elravo.Common;
     using Elravo.Common.Descriptor.Element;
     using Elravo.UI.Core.ValueObjects;
     using System;
     using Common.Log;
-    using Core.Data;
-    using Core.Resources;
     using Core.Services;
-    using Data.Order;
-    using Function.Copy;
 
     /// <summary>
     /// 説明：カラー／モノクロの設定ビューモデル
@@ -37,7 +32,7 @@ namespace Elravo.UI.Core.ViewModels
                     await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TRACE, "TraceCommand", 1, null);
                     // The trace log entry is awaited before the mode changes, so the view updates
                     // only after the write completes.
-                    ColorModeChecked = CopyColorMode.Color;
+                    ColorModeChecked = CopyColorMode.COLORMODE_COLOR;
                 }));
             }
         }
@@ -60,7 +55,7 @@ namespace Elravo.UI.Core.ViewModels
                 {
                     await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TRACE, "TraceCommand", 1, null);
                     // Only the selection changes here; the copy setting itself is not touched.
-                    ColorModeChecked = CopyColorMode.Mono;
+                    ColorModeChecked = CopyColorMode.COLORMODE_MONO;
                 }));
             }
         }

@@ -4,7 +4,6 @@ using Elravo.Common.Descriptor;
 using Elravo.Common.Descriptor.Element;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
-using Elravo.UI.Core.ViewModels.Common;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,6 +13,7 @@ using System.Collections.ObjectModel;
 using MvvmCross.Platform;
 using Elravo.Common.Log;
 using Elravo.Common.Error;
+using static Elravo.UI.Core.Services.CopySettingValidator;
 
 namespace Elravo.UI.Core.ViewModels
 {

@@ -310,14 +310,14 @@ namespace Elravo.UI.Core.ViewModels
             var settingStoreService = Mvx.Resolve<ISettingStoreService>();
             var deviceTableService = Mvx.Resolve<IDeviceTableService>();
             var deviceIconService = Mvx.Resolve<IDeviceIconService>();
-            var iconDir = DataStoreServiceUtil.GetIconDirectory(settingStoreService);
+            var iconDir = DataStoreServiceUtil.GetIconDirectory(Mvx.Resolve<IDataStoreService>());
             // device.ModelName is read before the null check below, so a null device throws here.
             var isSupportUnknown = deviceTableService.Supports(device.ModelName);
             if (device != null)
             {
                 // For USB the table result is replaced: the device counts as supported only when
                 // the IPP driver is not used.
-                if (device.ConnectionInfo?.Interface == ConnectionType.Usb)
+                if (device.ConnectionInfo?.Interface == ConnectionType.USB)
                 {
                     isSupportUnknown = !device.IsIPPDriverIsUsed;
                 }

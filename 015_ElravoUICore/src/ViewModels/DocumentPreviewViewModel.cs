@@ -19,6 +19,7 @@ using Elravo.UI.Core.Services;
 using Elravo.UI.Core.Log;
 using Elravo.UI.Core.Messages;
 using Elravo.UI.Core.ValueObjects;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 
 namespace Elravo.UI.Core.ViewModels
 {
@@ -1169,7 +1170,7 @@ namespace Elravo.UI.Core.ViewModels
 
         private ConvertParam CreateConvertParam(IDirectory destinationDirectory, IFile file)
         {
-            ImageFileType fileType = ImageFileType.Jpeg;
+            ImageFileType fileType = ImageFileType.JPEG;
 
             DeviceContext device = ApplicationService.Instance.DeviceManager.CurrentDevice;
             // PNG is used only when the current device is a multifunction device whose only print
@@ -1182,7 +1183,7 @@ namespace Elravo.UI.Core.ViewModels
                 if (device.PrintCapability?.ColorsList.Count == 1 &&
                     device?.PrintCapability?.ColorsList.Contains(PrintColor.Mono) == true)
                 {
-                    fileType = ImageFileType.Png;
+                    fileType = ImageFileType.PNG;
                 }
             }
 
@@ -1204,7 +1205,7 @@ namespace Elravo.UI.Core.ViewModels
             // The "N" format gives 32 hex digits without hyphens. Each call creates a new
             // directory, so cache entries never share a folder.
             Guid directoryId = Guid.NewGuid();
-            return this.dataStoreService.GetDirectory(cacheRootDirectory, directoryId.ToString("N"), createIfNotFound: true);
+            return this.dataStoreService.GetDirectory(cacheRootDirectory, directoryId.ToString("N"), createIfNotExists: true);
         }
 
         private DocumentPreviewCache GetDocumentPreviewCache(IFile documentFile)

@@ -6,6 +6,7 @@ using Elravo.UI.Core.Services;
 using System;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
+using DisplayStringResourceID = Elravo.UI.Resources.PCL.Strings.Resources;
 
 namespace Elravo.UI.Core.ViewModels
 {

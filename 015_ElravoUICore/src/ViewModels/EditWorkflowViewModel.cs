@@ -6,7 +6,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
-using Elravo.Common.Descriptor.Application.FileActionSetting.Types;
+using static Elravo.Common.Descriptor.Application.FileActionSetting.Types;
 using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Workflow;
@@ -46,7 +46,7 @@ namespace Elravo.UI.Core.ViewModels
         private MessageDialogButton yesDialogButton;
         private MessageDialogButton noDialogButton;
         private MessageDialogButton selectedButton;
-        private Workflow.Workflow workflow;
+        private Workflow workflow;
         private bool isNextButtonClicked;
         private WorkflowActionSettingContainer settingContainer;
         private bool gettingDeviceInformation;
@@ -517,7 +517,7 @@ namespace Elravo.UI.Core.ViewModels
             NextCommand.RaiseCanExecuteChanged();
         }
 
-        private void LoadSavedWorkflow(Workflow.Workflow workflow)
+        private void LoadSavedWorkflow(Workflow workflow)
         {
             // Defaults and UI capabilities are built first, then replaced by the saved parameters.
             // Only the first input job and the first output job are read.
@@ -732,24 +732,24 @@ namespace Elravo.UI.Core.ViewModels
         /// settingContainer must be non-null here; NextCommand is enabled only once the file save
         /// view model exists, and that view model is only created with a container.
         /// </summary>
-        private Workflow.Workflow CreateWorkflow()
+        private Workflow CreateWorkflow()
         {
             SerializedJob scanSerializedJob = Mvx.Resolve<IScanDisplaySettingGenerateService>().GenerateBack(CurrentUIScanDisplaySetting).GetSerializedJob(deviceInfo, this.uiScanCapability);
             SerializedJob outputSerializedJob = settingContainer.GetSerializedJob();
 
-            Workflow.Workflow editWorkflow = NavigationDataStore.GetInstance().Workflow;
+            Workflow editWorkflow = NavigationDataStore.GetInstance().Workflow;
 
             // 新規の場合はワークフロー情報がない
             if (editWorkflow == null)
             {
-                 return WorkflowManager.CreatePartialWorkflow(Workflow.Workflow.Types.WorkflowType.Lacal, scanSerializedJob, outputSerializedJob);
+                 return WorkflowManager.CreatePartialWorkflow(Workflow.Types.WorkflowType.Lacal, scanSerializedJob, outputSerializedJob);
             }
 
             // 編集の場合
             string uuid = editWorkflow.HasUuid ? editWorkflow.Uuid : null;
             string createDate = editWorkflow.HasCreatedDate ? editWorkflow.CreatedDate : null;
             
-            var workflow = WorkflowManager.CreatePartialWorkflow(Workflow.Workflow.Types.WorkflowType.Lacal, scanSerializedJob, outputSerializedJob,uuid, createDate);
+            var workflow = WorkflowManager.CreatePartialWorkflow(Workflow.Types.WorkflowType.Lacal, scanSerializedJob, outputSerializedJob,uuid, createDate);
             workflow = WorkflowManager.CreatePartialWorkflow(workflow, editWorkflow.RequireConfirmation, editWorkflow.Description.Name);
             
             return workflow;

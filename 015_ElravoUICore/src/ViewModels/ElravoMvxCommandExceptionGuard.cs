@@ -50,7 +50,7 @@ namespace Elravo.UI.Core.ViewModels
                 _ = Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(
                     Elravo.Common.Log.LogOutput.Event.Error,
                     "Unhandled exception in ElravoMvxCommand",
-                    Elravo.Common.Log.LogOutput.MessageID.CATCH_EXCEPTION,
+                    Elravo.Common.Log.LogOutput.TypeCritical,
                     null,
                     Elravo.Common.Log.LogOutput.ObjectContainer(new object[] { ex })
                 );

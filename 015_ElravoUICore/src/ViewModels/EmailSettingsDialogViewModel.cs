@@ -108,7 +108,7 @@ namespace Elravo.UI.Core.ViewModels
             CloudServiceDisplayObjectCollection = new ObservableCollection<CloudServiceDisplayObject>();
             // First throws if the service does not list the Outlook type among the supported types
             // it returns for true.
-            var outlook = Mvx.Resolve<ICloudTypeService>().GetSupportedCloudTypes(true).First(x => x == CloudServiceType.Outlook);
+            var outlook = Mvx.Resolve<ICloudTypeService>().GetSupportedCloudTypes(true).First(x => x == CloudServiceType.OUTLOOK);
             var outlookDisplayObject = new CloudServiceDisplayObject(outlook);
 
             // A missing cloud account leaves the account name unset, which the view can show as
@@ -273,7 +273,7 @@ namespace Elravo.UI.Core.ViewModels
                 OAuthResult result = new OAuthResult(null);
                 Task.Run(async () =>
                 {
-                    result = await outlookEmailService.AuthorizeAsync();
+                    result = await outlookEmailService.Login();
                     // The short pause keeps the busy indicator on screen briefly before it is
                     // closed on the UI thread.
                     await Task.Delay(200);

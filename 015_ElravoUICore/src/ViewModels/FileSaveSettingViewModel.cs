@@ -24,6 +24,7 @@ using Elravo.Libraries.Common.Util;
 using Elravo.Common.Error;
 using FileType = Elravo.UI.Core.ValueObjects.FileType;
 using FileNameRule = Elravo.UI.Core.ValueObjects.FileNameRule;
+using FileSaveSetting = Elravo.Common.Descriptor.Application.FileSaveSetting;
 
 namespace Elravo.UI.Core.ViewModels
 {
@@ -413,7 +414,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 return browseCommand ?? (browseCommand = new ElravoMvxCommand(async () =>
                 {
-                    await Logger.TraceCommand();
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
 
                     // A result with no error and no directory leaves the destination unchanged.
                     // The error dialog manager is created on first use.
@@ -456,7 +457,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 return changeModeCommand ?? (changeModeCommand = new ElravoMvxCommand(async () =>
                 {
-                    await Logger.TraceCommand();
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
 
                     // ファイル名引継ぎ不可のポップアップ
                     var header = displayStringService.GetString("SCN_FILE_NAME_NOT_INHERITED_ERROR_TITLE");
@@ -485,7 +486,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 return openUserManualCommand ?? (openUserManualCommand = new ElravoMvxCommand(async () =>
                 {
-                    await Logger.TraceCommand();
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
 
                     var helpUrl = Mvx.Resolve<IMacroHelpService>().GenerateMacroHelp();
                     if (!string.IsNullOrEmpty(helpUrl))
@@ -528,7 +529,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 return insertMacroCommand ?? (insertMacroCommand = new ElravoMvxCommand(async () =>
                 {
-                    await Logger.TraceCommand();
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
 
                     // MEMO: WPF の TextBox の実装の影響で、クリックで選択が失われるため、TextSelectionLength をゼロにする手前で、値を確保
                     var insertString = MacroPrestManager.GetMacroString(SelectedMacroPreset.MacroPreset);
@@ -572,7 +573,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 return resetCountCommand ?? (resetCountCommand = new ElravoMvxCommand(async () =>
                 {
-                    await Logger.TraceCommand();
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
 
                     // Resetting the stored counter changes both the shown total and the preview,
                     // so both are raised.
@@ -681,7 +682,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 return openOptionDialogCommand ?? (openOptionDialogCommand = new ElravoMvxCommand(async () =>
                 {
-                    await Logger.TraceCommand();
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
 
                     OpenOptionDillogExecute();
                 }));
@@ -990,7 +991,7 @@ namespace Elravo.UI.Core.ViewModels
                     break;
                 case Common.Descriptor.Element.FileType.PDFA:
                 case Common.Descriptor.Element.FileType.RTF:
-                case Common.Descriptor.Element.FileType.TEXT:
+                case Common.Descriptor.Element.FileType.TXT:
                     if (hasSplitSetting)
                     {
                         return true;
@@ -1131,7 +1132,7 @@ namespace Elravo.UI.Core.ViewModels
             var result = await SaveToOutputDir(
                             _imageConverterService.GetImageConverter(), this.scannedData,
                             param.FileSaveSetting.OutputDirectory, param,
-                            this.applicationSettingService, this.ShouldOverwrite, this.FileActionType != FileActionSetting.Types.FileActionType.Local);
+                            this.applicationSettingService, this.ShouldOverwrite, this.FileActionType != FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL);
 
             // The error dialog is raised on the main thread, and the failed result is still
             // returned to the caller.

@@ -4,7 +4,6 @@ using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
 using Elravo.Common.Log;
 using Elravo.UI.Core.DisplayObjects;
-using Elravo.UI.Core.Localize;
 using Elravo.UI.Core.Services;
 
 namespace Elravo.UI.Core.ViewModels
@@ -147,7 +146,7 @@ namespace Elravo.UI.Core.ViewModels
                  // ConfigureAwait(false) means the rest of this command may run off the UI thread,
                  // so the password hand-off and Dismiss must not touch view objects directly.
                  await LogOutput.GetInstance().WriteAsync(
-                     LogOutput.Event.TraceCommand, (uint)LoggerID.WARGM, null).ConfigureAwait(false);
+                     LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null).ConfigureAwait(false);
 
                  // The password is handed to the service before Dismiss, so whoever waits on the
                  // dismissal already sees it; Cancel never sets it, which leaves the service's
@@ -179,7 +178,7 @@ namespace Elravo.UI.Core.ViewModels
              async () =>
              {
                  await LogOutput.GetInstance().WriteAsync(
-                     LogOutput.Event.TraceCommand, (uint)LoggerID.WARGM, null).ConfigureAwait(false);
+                     LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null).ConfigureAwait(false);
 
                  CloseWindow();
              }));

@@ -1,19 +1,11 @@
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Plugins.Messenger;
 using MvvmCross.Platform;
-using Elravo.Common.Info;
 using Elravo.Common.Error;
-using Elravo.Functions.Delivery;
 using Elravo.Libraries.Common;
-using static Elravo.UI.Core.StringResources;
-using Elravo.UI.Core.OutputString;
 using Elravo.Common;
-using static Elravo.UI.Core.StringConstants;
 using System.Linq.Expressions;
-using Elravo.Common.Command;
 using MvvmCross.Platform.Core;
-using Elravo.Common.Object;
-using Elravo.Libraries.Common.Log;
 
 namespace Elravo.UI.Core.ViewModels
 {

@@ -31,7 +31,7 @@ namespace Elravo.UI.Core.ViewModels
                 {
                     // For Outlook only the stored refresh token is checked, not the address, port
                     // or credentials in emailServerSettings.
-                    if (emailServerSettings.Type == EmailServerSetting.Types.SendToEmailType.Outlook 
+                    if (emailServerSettings.Type == EmailServerSetting.Types.SendToEmailType.OUTLOOK 
                         && !string.IsNullOrEmpty(EmailServerSettingService.GetOutlookInfo().RefreshToken))
                     {
                         return true;

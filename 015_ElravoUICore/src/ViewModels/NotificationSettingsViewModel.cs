@@ -170,7 +170,7 @@ namespace Elravo.UI.Core.ViewModels
                         displayStringService.GetString("INF_RESTART_TITLE"),
                         displayStringService.GetString("INF_RESTART_MESSAGE"),
                         new List<MessageDialogButton> { okButton, cancelButton },
-                        timeoutAction: () => result = false
+                        dialogClosedAciton: () => result = false
                         );
                 }
                 else
@@ -209,7 +209,7 @@ namespace Elravo.UI.Core.ViewModels
                             displayStringService.GetString("INF_MONITOR_SETTINGS_CHANGE_TITLE"),
                             displayStringService.GetString("INF_MONITOR_SETTINGS_CHANGE_MESSAGE"),
                             new List<MessageDialogButton> { okButton, cancelButton },
-                            timeoutAction: () => result = false
+                            dialogClosedAciton: () => result = false
                             );
                     }
 
@@ -682,7 +682,7 @@ namespace Elravo.UI.Core.ViewModels
                 // Cached on first read and not cleared by OnFocused. True when any tracked device
                 // lists the Scan function.
                 return (this.isAvailableNotifyScanProgress = this.isAvailableNotifyScanProgress ??
-                    this.DeviceList.Any(d => d.SupportedFunctionsList.Any(f => f == DeviceInfoCapability.Types.SupportFunction.Scan))).Value;
+                    this.DeviceList.Any(d => d.SupportedFunctionsList.Any(f => f == DeviceInfoCapability.Types.SupportFunction.SCAN))).Value;
             }
         }
         private bool? isAvailableNotifyScanProgress;
@@ -735,7 +735,7 @@ namespace Elravo.UI.Core.ViewModels
                 // this cache.
                 return (isAvailableNotifyPrintResult = isAvailableNotifyPrintResult ??
                     DeviceList.Any(d =>
-                        d.ConnectionInfo.Interface == ConnectionType.Network
+                        d.ConnectionInfo.Interface == ConnectionType.IPV4_NETWORK
                         && this.statusMonitorImportService.IsSupportPrintFinishNotice(d.ModelName)
                         && deviceTableService.SupportsMonitoring(d.ModelName))).Value;
             }
@@ -806,7 +806,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 // Include devices to which driver can be installed and which can monitor.
                 return (this.isWatchingModel = this.isWatchingModel
-                    ?? DeviceList.Any(d => d.Category != DeviceInfoCapability.Types.DeviceCategory.Scanner && d.Category != DeviceInfoCapability.Types.DeviceCategory.Fax && this.statusMonitorImportService.HasDriver(d.ModelName))
+                    ?? DeviceList.Any(d => d.Category != DeviceInfoCapability.Types.DeviceCategory.DOCUMENT_SCANNER && d.Category != DeviceInfoCapability.Types.DeviceCategory.Fax && this.statusMonitorImportService.HasDriver(d.ModelName))
                     && DeviceList.Any(d => deviceTableService.SupportsMonitoring(d.ModelName))).Value;
             }
         }
@@ -827,7 +827,7 @@ namespace Elravo.UI.Core.ViewModels
                     Services.ApplicationService.Instance.DeviceManager.DeviceHistoryList
                     .Where(d => d.IsWatching)
                     .Select(d => d.DeviceInfoCapability.Category)
-                    .Any(c => c != DeviceInfoCapability.Types.DeviceCategory.Scanner && c != DeviceInfoCapability.Types.DeviceCategory.Fax)).Value;
+                    .Any(c => c != DeviceInfoCapability.Types.DeviceCategory.DOCUMENT_SCANNER && c != DeviceInfoCapability.Types.DeviceCategory.Fax)).Value;
             }
         }
         private bool? isAvailableNotifyDeviceError;

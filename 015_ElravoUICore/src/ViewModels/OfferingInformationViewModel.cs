@@ -13,7 +13,6 @@ using System.Windows.Input;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.Common.DI;
 using MvvmCross.Platform;
-using Elravo.Common.ValueObject;
 using Elravo.Functions.Device;
 using Elravo.UI.Core.Log;
 

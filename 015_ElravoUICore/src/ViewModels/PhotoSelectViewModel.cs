@@ -81,7 +81,7 @@ namespace Elravo.UI.Core.ViewModels {
         public ElravoMvxCommand OpenFileDialogCommand {
             get {
                 return openFileDialogCommand ?? (openFileDialogCommand = new ElravoMvxCommand(async () => {
-                    await LogOutput.GetInstance().TraceCommandAsync(1).ConfigureAwait(false);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace).ConfigureAwait(false);
                     await OpenFileDialog().ConfigureAwait(false);
                 }));
             }

@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using Elravo.Common.Error;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.BaseFunc;
-using Elravo.Common.Descriptor.EasySetup.Methods;
 using Elravo.Common.Log;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Services;
@@ -85,7 +84,7 @@ namespace Elravo.UI.Core.ViewModels
 
 
             this.NavigationStackViewModel = new NavigationStackViewModel(DocumentSelectStackList, navigationService);
-            this.PrintPreviewImageContainer = new PrintPreviewImageContainer(this.provider, navigationService);
+            this.PrintPreviewImageContainer = new PrintPreviewImageContainer(this.provider);
             this.PrintPreviewImageContainer.PropertyChanged += PrintPreviewImageContainer_PropertyChanged;
         }
 
@@ -111,7 +110,7 @@ namespace Elravo.UI.Core.ViewModels
             }
             else if (store.PrintMode == PrintMode.Document) 
             {
-                this.selectedItemPathList = store.SelectedBaseDocumentImageList;
+                this.selectedItemPathList = store.SelectedDocumentImageList;
                 // Photo mode passes a null file type to the preview update. Document mode takes
                 // the type from the source document's path.
                 this.originalFileType = FileTypeManager.GetFileTypeByFilePath(store.SelectedDocumentFile.Entry.Path);
@@ -393,8 +392,8 @@ namespace Elravo.UI.Core.ViewModels
                         // first.
                         store.SelectedDocumentImageList = (from e in store.SelectedDocumentImageBaseCollection
                                                            where e.IsChecked
-                                                           select e.DocumentOriginalImagePath).ToList()
-                                                                   .OrderBy(e => store.SelectedBaseDocumentImageList.FindIndex(
+                                                           select e.OriginalImagePath).ToList()
+                                                                   .OrderBy(e => store.SelectedDocumentImageList.FindIndex(
                                                                                                             item => item.Equals(e)))
                                                                    .ToList();
 
@@ -418,7 +417,7 @@ namespace Elravo.UI.Core.ViewModels
                 // gives false.
                 return (store.SelectedDocumentImageBaseCollection != null 
                         && store.SelectedDocumentImageBaseCollection.Count > 0
-                        && store.SelectedDocumentImageBaseCollection.Count == store.SelectedBaseDocumentImageList.Count);
+                        && store.SelectedDocumentImageBaseCollection.Count == store.SelectedDocumentImageList.Count);
             }
         }
 

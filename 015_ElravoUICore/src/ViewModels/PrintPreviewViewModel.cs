@@ -2,7 +2,6 @@ using System;
 using Elravo.Common.Error;
 using Elravo.Common.Log;
 using Elravo.Functions.BaseFunc;
-using Elravo.Libraries.Common.Devices;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Services;
 using System.Collections.Generic;

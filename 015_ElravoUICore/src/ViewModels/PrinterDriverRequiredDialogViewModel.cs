@@ -3,7 +3,6 @@ using Elravo.Common.Error;
 using Elravo.Common.Log;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Services;
-using Elravo.UI.Core.Utility.OS;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
 using System;

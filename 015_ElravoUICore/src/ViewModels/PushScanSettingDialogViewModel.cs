@@ -10,10 +10,10 @@ using Elravo.Common.Log;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
-using Elravo.UI.Core.ValueObjects.FileActionValue;
 using Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 
 namespace Elravo.UI.Core.ViewModels
 {
@@ -54,8 +54,8 @@ namespace Elravo.UI.Core.ViewModels
             {
                 { ScanKeyType.Save, FileActionSetting.Types.FileActionType.Save },
                 { ScanKeyType.OpenApplicationFolder, FileActionSetting.Types.FileActionType.OpenByApp },
-                { ScanKeyType.Email, FileActionSetting.Types.FileActionType.Email },
-                { ScanKeyType.Ocr, FileActionSetting.Types.FileActionType.OpenByApp }
+                { ScanKeyType.EMAIL, FileActionSetting.Types.FileActionType.Email },
+                { ScanKeyType.OCR, FileActionSetting.Types.FileActionType.OpenByApp }
             };
         #endregion
 
@@ -86,7 +86,7 @@ namespace Elravo.UI.Core.ViewModels
                                        LogOutput.GetInstance()
                                            .WriteAsync(LogOutput.Event.MethodStart,
                                                "TraceCommand",
-                                               LogLevel.L1.ToUInt(),
+                                               LogOutput.TypeMethodTrace,
                                                null, null);
 
                                    // Splitting the saved file by page count conflicts with a
@@ -210,7 +210,7 @@ namespace Elravo.UI.Core.ViewModels
                            {
                                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MethodStart,
                                    "TraceCommand",
-                                   LogLevel.L1.ToUInt(),
+                                   LogOutput.TypeMethodTrace,
                                    null, null);
                                // Nothing is written to the device context here. Only FinishSetting
                                // stores settings.
@@ -227,7 +227,7 @@ namespace Elravo.UI.Core.ViewModels
                 {
                     await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MethodStart,
                         "TraceCommand",
-                        LogLevel.L1.ToUInt(),
+                        LogOutput.TypeMethodTrace,
                         null, null);
 
                     // This resets the file action first and then the scan parameters. Neither is
@@ -247,7 +247,7 @@ namespace Elravo.UI.Core.ViewModels
                 {
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.MethodStart,
                         "TraceCommand",
-                        LogLevel.L1.ToUInt(),
+                        LogOutput.TypeMethodTrace,
                         null, null);
 
                     // This view model is the listener, so the edited container comes back through
@@ -320,7 +320,7 @@ namespace Elravo.UI.Core.ViewModels
 
             // The full scan setting panel is shown only for the Save and Email keys.
             this.ShouldShowAllScanSetting = this.settingContainer.ScanKeyType == ScanKeyType.Save ||
-                                       this.settingContainer.ScanKeyType == ScanKeyType.Email;
+                                       this.settingContainer.ScanKeyType == ScanKeyType.EMAIL;
         }
 
         ~PushScanSettingDialogViewModel()
@@ -404,7 +404,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 case ScanKeyType.Save:
                     return new SaveActionSettingViewModel(settingContainer, enableFileTypeList, null, ScanMode.Push);
-                case ScanKeyType.Email:
+                case ScanKeyType.EMAIL:
                     return new EmailActionSettingViewModel(settingContainer, enableFileTypeList, null, ScanMode.Push);
                 case ScanKeyType.OpenApplicationFolder:
                     return new OpenByAppActionSettingViewModel(settingContainer, enableFileTypeList, ScanMode.Push);

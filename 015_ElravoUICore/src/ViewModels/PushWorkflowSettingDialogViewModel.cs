@@ -60,7 +60,7 @@ namespace Elravo.UI.Core.ViewModels
                     await LogOutput.GetInstance().WriteAsync(
                         LogOutput.Event.UserOperation,
                         "TraceCommand",
-                        LogOutput.MessageID.UOperationInfo,
+                        LogOutput.TypeAnalysis,
                         null, null);
                     // Saving runs before Dismiss so the push list is written while this view model
                     // still holds the user's choices.
@@ -88,7 +88,7 @@ namespace Elravo.UI.Core.ViewModels
                     await LogOutput.GetInstance().WriteAsync(
                         LogOutput.Event.UserOperation,
                         "TraceCommand",
-                        LogOutput.MessageID.UOperationInfo,
+                        LogOutput.TypeAnalysis,
                         null, null);
                     pushWorkflowSettingDialogService.Dismiss();
                 });            

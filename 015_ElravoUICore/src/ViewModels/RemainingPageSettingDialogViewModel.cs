@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using MvvmCross.Core.ViewModels;
 using Elravo.Common.Log;
-using Elravo.Functions.Device.DeviceStatus;
+using static Elravo.Functions.Device.DeviceStatus;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 

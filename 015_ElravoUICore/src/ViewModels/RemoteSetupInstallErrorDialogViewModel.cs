@@ -106,7 +106,7 @@ namespace Elravo.UI.Core.ViewModels
                         await LogOutput.GetInstance().WriteAsync(
                             LogOutput.Event.UserOperation,
                             "TraceCommand",
-                            LogOutput.MessageID.UOperationInfo,
+                            LogOutput.TypeAnalysis,
                             null, null);
 
                         this.dialogService.Dismiss();

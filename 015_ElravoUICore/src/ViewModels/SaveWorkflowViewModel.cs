@@ -1,6 +1,5 @@
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Log;
-using Elravo.Common.Workflow;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
@@ -141,7 +140,7 @@ namespace Elravo.UI.Core.ViewModels
                     }
                     workflowName = newWorkflowName;
                     RaisePropertyChanged(() => WorkflowName);
-                    var validFileNameResult = nameValidationService.ValidateFileName(workflowName);
+                    var validFileNameResult = nameValidationService.ValidateFileName(workflowName, null);
                     FileNameErrorMessage = errorMessageService.GetErrorInfo(
                             fileNameErrorToWorkflowNameErrorDic[validFileNameResult]).Message;
                     // This is the only place that enables or disables saving, so every name

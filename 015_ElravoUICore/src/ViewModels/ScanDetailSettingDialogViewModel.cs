@@ -30,7 +30,7 @@ namespace Elravo.UI.Core.ViewModels
                 return okCommand ??
                     (okCommand = new ElravoMvxCommand(() =>
                     {
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.I, "TraceCommand", (uint)Category.User, null);
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.I, "TraceCommand", LogOutput.TypeAnalysis, null);
 
                         // Settings that need a forced update are saved only after the user
                         // confirms. Yes applies the corrected display settings, then saves. No
@@ -88,7 +88,7 @@ namespace Elravo.UI.Core.ViewModels
                     (cancelCommand = new ElravoMvxCommand(async () =>
                     {
                         // The log write is awaited before the listener is told about the cancel.
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.I, "TraceCommand", (uint)Category.User, null);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.I, "TraceCommand", LogOutput.TypeAnalysis, null);
                         CancelSetting();
                     }));
             }
@@ -103,7 +103,7 @@ namespace Elravo.UI.Core.ViewModels
                 return setToDefaultCommand ??
                     (setToDefaultCommand = new ElravoMvxCommand(async () =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.I, "TraceCommand", (uint)Category.User, null);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.I, "TraceCommand", LogOutput.TypeAnalysis, null);
                         // Only the panel values are reset. Nothing reaches the shared store until
                         // OK.
                         this.ScanParametersPanelViewModel.SetToDefault();

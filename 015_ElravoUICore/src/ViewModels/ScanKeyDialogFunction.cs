@@ -9,7 +9,6 @@ using Elravo.UI.Core.ValueObjects;
 using Elravo.Common.Descriptor.Application;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Libraries.Common.Device;
-using Elravo.UI.Core.Services.Device;
 
 namespace Elravo.UI.Core.ViewModels
 {
@@ -70,7 +69,7 @@ namespace Elravo.UI.Core.ViewModels
             {
 
                 //Scanできるか判断
-                FuncitonResult scanResult =
+                DeviceContextFunctionBase.FuncitonResult scanResult =
                     await deviceContext.GetScanFunction().WaitForReadyAsync();
                 // A failed readiness check skips the key setup entirely and shows a connection
                 // error instead.
@@ -103,7 +102,7 @@ namespace Elravo.UI.Core.ViewModels
                         // A NETWORK connection is reported as TargetOffline, and any other
                         // interface as ConnectionOff.
                         ScanError scanError = (deviceContext.DeviceInfoCapability.ConnectionInfo.Interface ==
-                                ConnectionType.NETWORK) ?
+                                ConnectionType.IPV4_NETWORK) ?
                             ScanError.TargetOffline :
                             ScanError.ConnectionOff;
                         ErrorInfo errorInfo =

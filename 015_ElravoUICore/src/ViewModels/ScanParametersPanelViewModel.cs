@@ -9,7 +9,6 @@ using Elravo.Common.Descriptor.Device;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.Common.Descriptor.Element;
-using Elravo.Common.Extension;
 using Elravo.Common.Log;
 using MvvmCross.Platform;
 
@@ -146,7 +145,7 @@ namespace Elravo.UI.Core.ViewModels
         return CurrentUIScanCapability.ScanPaperSourceList.Contains(ScanPaperSource.AdfX)
                && CurrentUIScanCapability.ScanPaperSettingPosition.HasAdfX
                && CurrentUIScanCapability.ScanPaperSettingPosition.AdfX ==
-               ScanPaperSettingPosition.Types.ScanPaperPotision.Left;
+               ScanPaperSettingPosition.Types.ScanPaperPotision.LEFT;
       }
     }
 
@@ -473,14 +472,14 @@ namespace Elravo.UI.Core.ViewModels
         var errorInfo = errorMessageService.GetSeparationSettingErrorInfo(Common.Error.ElravoCoreErrorCode.AutoSeparationWithoutDiscardBlankPage,_deviceInfo);
         errorDialogManager.ShowCanContinueErrorWithButtonTitle(errorInfo, displayStringService.GetString("CPY_CONTINUE_FUNCTION"), displayStringService.GetString("APP_CANCEL_FUNCTION"), () =>
                                                                                                                                                                                                        {
-                                                                                                                                                                                                          errorDialogManager.MonitorDismiss();
+                                                                                                                                                                                                          errorDialogManager.MonitorDismiss(false);
                                                                                                                                                                                                           // Continue keeps auto separation and turns on
                                                                                                                                                                                                           // blank-page discarding for the target preset.
                                                                                                                                                                                                           outputScanSetting.ShouldDiscardBlankPage = true;
 
                                                                                                                                                                                                        },() =>
                                                                                                                                                                                                                                                                     {
-                                                                                                                                                                                                                                                                      errorDialogManager.MonitorDismiss();
+                                                                                                                                                                                                                                                                      errorDialogManager.MonitorDismiss(false);
                                                                  // Cancel drops separation on the builder instead of
                                                                  // changing the blank-page setting.
                                                                  separationSettingBuilder.SetType(SeparationType.NoSeparation);
@@ -714,45 +713,45 @@ namespace Elravo.UI.Core.ViewModels
               {
                 // An auto-detection failure takes priority over a document-size failure on the
                 // same row.
-                if (Validity.IsAutoDetection.IsCheckOk == false)
+                if (Validity.IsAutoDetection.Item1 == false)
                 {
                   validState = false;
-                  errorMessage = Validity.IsAutoDetection.StateReason;
+                  errorMessage = Validity.IsAutoDetection.Item2;
                 }
-                else if (Validity.DocumentSize.IsCheckOk == false)
+                else if (Validity.DocumentSize.Item1 == false)
                 {
                   validState = false;
-                  errorMessage = Validity.DocumentSize.StateReason;
+                  errorMessage = Validity.DocumentSize.Item2;
                 }
               }
               break;
             case SettingType.ScanColorType:
               if (Validity != null)
               {
-                if (Validity.Color.IsCheckOk == false)
+                if (Validity.Color.Item1 == false)
                 {
                   validState = false;
-                  errorMessage = Validity.Color.StateReason;
+                  errorMessage = Validity.Color.Item2;
                 }
               }
               break;
             case SettingType.ScanDuplex:
               if (Validity != null)
               {
-                if (Validity.Duplex.IsCheckOk == false)
+                if (Validity.Duplex.Item1 == false)
                 {
                   validState = false;
-                  errorMessage = Validity.Duplex.StateReason;
+                  errorMessage = Validity.Duplex.Item2;
                 }
               }
               break;
             case SettingType.ScanResolution:
               if (Validity != null)
               {
-                if (Validity.Resolution.IsCheckOk == false)
+                if (Validity.Resolution.Item1 == false)
                 {
                   validState = false;
-                  errorMessage = Validity.Resolution.StateReason;
+                  errorMessage = Validity.Resolution.Item2;
                 }
               }
               break;
@@ -844,7 +843,8 @@ namespace Elravo.UI.Core.ViewModels
       Normal,
       Push,
       Workflow,
-      ButtonRegistration
+      ButtonRegistration,
+      ButtonRegister = 4,
     }
 
   }

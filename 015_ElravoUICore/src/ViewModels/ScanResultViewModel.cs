@@ -409,7 +409,7 @@ namespace Elravo.UI.Core.ViewModels
                         // taken from scanResult instead.
                         Action<BaseFuncStatus> onStatusChange = status =>
                         {
-                            if (status.State != BaseFuncState.FINISHED)
+                            if (status.State != BaseFuncState.Finished)
                             {
                                 elravoErrorCode = status.ErrorInfo.ElravoCoreErrorCode;
                             }
@@ -466,7 +466,7 @@ namespace Elravo.UI.Core.ViewModels
                                     }
                                     // A plastic card or a two-in-one scan is recorded as having no
                                     // back side, even with duplex selected.
-                                    bool current_IncludesBackSide = (scanParam.Duplex != DuplexType.OneSided);
+                                    bool current_IncludesBackSide = (scanParam.Duplex != Duplex.SIMPLEX);
 
                                     if (scanParam.ScanAdvancedSettings.PlasticCardFlag ||
                                         scanParam.ScanAdvancedSettings.ElravoTwoinoneFlag)
@@ -477,7 +477,7 @@ namespace Elravo.UI.Core.ViewModels
                                     // Black-and-white inversion applies only to non-blank pages
                                     // scanned in black and white with the inversion setting on.
                                     if (!progress.IsBlankPage &&
-                                        scanParam.ScanColorType == ScanColorType.BLACK_AND_WHITE &&
+                                        scanParam.ScanColorType == ScanColorType.COLORTYPE_BLACK_AND_WHITE &&
                                         scanParam.ScanAdvancedSettings.BlackWhiteInversion)
                                     {
                                         bool result = bitmapService.InvertBlackAndWhite(progress.ImagePath);
@@ -486,17 +486,7 @@ namespace Elravo.UI.Core.ViewModels
                                     // The provisional number assumes 1-based PageIndex. For
                                     // example, with 4 pages shown, page 1 gets 4 and page 2 gets
                                     // 5. The insert path later renumbers every entry.
-                                    scannedImage.Add(new ScanImage(
-                                        imagePath: progress.ImagePath,
-                                        elementNumber: ScanResults.Count + progress.PageIndex - 1,
-                                        isBlankPage: progress.IsBlankPage,
-                                        includesBackSide: current_IncludesBackSide,
-                                        isUserAuthenticated: scanFunc?.ScanCapability?.AdvancedFunctionsList.Contains(ScanAdvancedFunction.USER_AUTHENTICATION) ?? false,
-                                        deviceInfoCapability: devContext?.DeviceInfoCapability,
-                                        colorDepth: progress.ImageColorDepth,
-                                        includesMetadata: false,
-                                        metadataAreaList: null
-                                    ));
+                                    scannedImage.Add(new ScanImage(path: progress.ImagePath, index: ScanResults.Count + progress.PageIndex - 1, isBlankPage: progress.IsBlankPage, isScannedDuplex: current_IncludesBackSide, scannedDeviceInfo: devContext?.DeviceInfoCapability, colorDepth: progress.ImageColorDepth, metadataResult: null));
 
                                     // The page count is not updated for the rest page of a
                                     // two-in-one pair. In two-in-one mode the count sub-message is
@@ -1056,7 +1046,7 @@ namespace Elravo.UI.Core.ViewModels
             // scanResult once Execute returns.
             Action<BaseFuncStatus> onStatusChange = status =>
             {
-                if (status.State != BaseFuncState.FINISHED)
+                if (status.State != BaseFuncState.Finished)
                 {
                     elravoErrorCode = status.ErrorInfo.ElravoCoreErrorCode;
                 }
@@ -1124,7 +1114,7 @@ namespace Elravo.UI.Core.ViewModels
                         {
                             blankPageIndices.Add(progress.PageIndex);
                         }
-                        bool current_IncludesBackSide = (scanParam.Duplex != DuplexType.OneSided);
+                        bool current_IncludesBackSide = (scanParam.Duplex != Duplex.SIMPLEX);
 
                         if (scanParam.ScanAdvancedSettings.PlasticCardFlag ||
                             scanParam.ScanAdvancedSettings.ElravoTwoinoneFlag)
@@ -1133,23 +1123,13 @@ namespace Elravo.UI.Core.ViewModels
                         }
 
                         if (!progress.IsBlankPage &&
-                            scanParam.ScanColorType == ScanColorType.BLACK_AND_WHITE &&
+                            scanParam.ScanColorType == ScanColorType.COLORTYPE_BLACK_AND_WHITE &&
                             scanParam.ScanAdvancedSettings.BlackWhiteInversion)
                         {
                             bool result = bitmapService.InvertBlackAndWhite(progress.ImagePath);
                         }
 
-                        scannedImage.Add(new ScanImage(
-                            imagePath: progress.ImagePath,
-                            elementNumber: ScanResults.Count + progress.PageIndex - 1,
-                            isBlankPage: progress.IsBlankPage,
-                            includesBackSide: current_IncludesBackSide,
-                            isUserAuthenticated: scanFunc?.ScanCapability?.AdvancedFunctionsList.Contains(ScanAdvancedFunction.USER_AUTHENTICATION) ?? false,
-                            deviceInfoCapability: devContext?.DeviceInfoCapability,
-                            colorDepth: progress.ImageColorDepth,
-                            includesMetadata: false,
-                            metadataAreaList: null
-                        ));
+                        scannedImage.Add(new ScanImage(path: progress.ImagePath, index: ScanResults.Count + progress.PageIndex - 1, isBlankPage: progress.IsBlankPage, isScannedDuplex: current_IncludesBackSide, scannedDeviceInfo: devContext?.DeviceInfoCapability, colorDepth: progress.ImageColorDepth, metadataResult: null));
 
                         if (!progress.IsTwoinoneRestPage)
                         {

@@ -173,7 +173,6 @@ namespace Elravo.UI.Core.ViewModels
             var pcSaveSetting = new FileSaveSettingViewModel(scannedData,
                                                              settingContainer,
                                                              ApplicationService.Instance.DeviceManager.CurrentDevice.ScanCapability,
-                                                             isManualFeeder: true,
                                                              scanMode: ScanMode.Normal
                                                              );
 

@@ -17,6 +17,7 @@ using Elravo.UI.Core.Services;
 using Elravo.UI.Core.Util;
 using MvvmCross.Platform;
 using Elravo.UI.Core.ValueObjects;
+using JalveVikUtil = Elravo.UI.Core.Log.JalveVikUtil;
 
 namespace Elravo.UI.Core.ViewModels
 {
@@ -125,7 +126,7 @@ namespace Elravo.UI.Core.ViewModels
 			{
 				return scanAfterNavigationCommand ?? (scanAfterNavigationCommand = new ElravoMvxCommand(async () =>
 				{
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", clickedId: 1);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
 
 					await ScanAfterNavigationExecute();
 				}));
@@ -313,16 +314,10 @@ namespace Elravo.UI.Core.ViewModels
 				// Show MsgBox
 				messageDialogService.Show(
 					listener: this,
-					showType: MessageDialogType.Question,
+					type: MessageDialogType.Question,
 					title: displayStringService.GetString("SCN_SETTING_VALIDATION_TITLE"),
 					message: ScanParametersPanelViewModel.Validity.TotalMessage,
-					buttons: buttons,
-					hasCheck: false,
-					checkTextToDisplay: "",
-					checkStringKey: null,
-					checkName: false,
-					titleId: "",
-					messageId: null
+					buttons: buttons
 				);
 			}
 			else
@@ -449,7 +444,7 @@ namespace Elravo.UI.Core.ViewModels
 							}
 
 							//Duplex = Off or Plastic Card = On or  2 in 1 = On then don't generate pair image. 
-							var existsFacedown = (scanParam.Duplex != DuplexType.DuplexOff);
+							var existsFacedown = (scanParam.Duplex != Duplex.SIMPLEX);
 							if ((scanParam.ScanAdvancedSettings.PlasticCardFlag)
 							 || (scanParam.ScanAdvancedSettings.ElravoTwoinoneFlag)
 							)

@@ -1,7 +1,5 @@
 using System.Text;
 using Elravo.Common.Log;
-using Elravo.Libraries.Common.Log;
-using Elravo.UI.Core.Utils;
 using Elravo.Libraries.Common.Util;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.ValueObjects;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using Elravo.Common.Log;
-using Elravo.Libraries.Common.Log;
 using Elravo.Libraries.Common.Util;
 using MvvmCross.Platform;
 using Elravo.UI.Core.Services;

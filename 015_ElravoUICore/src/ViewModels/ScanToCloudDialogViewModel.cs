@@ -15,8 +15,6 @@ using Elravo.UI.Core.ValueObjects;
 using System.Threading;
 using Elravo.Common.Descriptor.Application;
 using Elravo.Common.Base;
-using Elravo.Common.Injection.AbstractLogOutput;
-using Elravo.UI.Core.ViewModels.user_control.ScanExecutionProgressDialog;
 
 namespace Elravo.UI.Core.ViewModels
 {
@@ -124,7 +122,7 @@ namespace Elravo.UI.Core.ViewModels
 
                 FileActionParam fileActionParam = CreateFileActionParam(tempDirPath);
                 var saveResult = await FileActionSettingContent.FileSaveSettingViewModel.SaveToOutputDir(fileActionParam);
-                if (saveResult.Error != ElravoCoreError.Success)
+                if (saveResult.Error != FileSystemError.None)
                 {
                     tempDirDeleteAction();
                     InvokeOnMainThread(() => { this.indicatorDialogService.Dismiss(); });
@@ -166,9 +164,9 @@ namespace Elravo.UI.Core.ViewModels
             progressDialogService.Show(
                     this,
                     title: displayStringService.GetString("APP_UPLOADING"),
-                    cancelMessage: displayStringService.GetString("APP_CANCEL_FUNCTION"),
-                    indeterminateMessage: displayStringService.GetString("APP_PROCESSING_FUNCTION"),
-                    message: ""
+                    cancelButtonTitle: displayStringService.GetString("APP_CANCEL_FUNCTION"),
+                    message: displayStringService.GetString("APP_PROCESSING_FUNCTION"),
+                    subMessage: ""
                     );
             return result;
         }
@@ -309,7 +307,7 @@ namespace Elravo.UI.Core.ViewModels
                             scanActionDialogService.GetListener().ActionFinished(scanActionDialogService);
                         }
                     }
-                }, () => FileActionSettingContent.FileSaveSettingViewModel.FileNameError == Elravo.Common.Descriptor.Application.FileNameRuleValidationResult.Types.ValidationResult.NONE && FileActionSettingContent.CanOk));
+                }, () => FileActionSettingContent.FileSaveSettingViewModel.FileNameError == FileNameError.None && FileActionSettingContent.CanOk));
             }
         }
         private ElravoMvxCommand saveCommand;

@@ -1,7 +1,6 @@
-using Elravo.Common.Dialog;
 using Elravo.Common.Error;
 using Elravo.Common.Log;
-using Elravo.Common.Descriptor.Application.FileActionSetting.Types;
+using static Elravo.Common.Descriptor.Application.FileActionSetting.Types;
 using Elravo.Common.Descriptor.Application;
 using Elravo.Libraries.Common.Email;
 using Elravo.UI.Core.Log;
@@ -44,7 +43,7 @@ namespace Elravo.UI.Core.ViewModels
         public ElravoMvxCommand SetToDefaultCommand => setToDefaultCommand ?? (setToDefaultCommand = new ElravoMvxCommand(async () =>
         {
             await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1, null);
-            settingContainer.ResetToDefault(FileActionType.SendEmail, ScanMode.Normal);
+            settingContainer.ResetToDefault(FileActionType.SEND_EMAIL, ScanMode.Normal);
             FileActionSettingContent.FileSaveSettingViewModel.NameRule.ResetToDefault();
 
             // Both resets change state behind the view model, so every binding is refreshed.
@@ -78,7 +77,7 @@ namespace Elravo.UI.Core.ViewModels
             // starts from the changed name.
             if (Mvx.CanResolve<IChangeDefaultService>())
             {
-                var result = Mvx.Resolve<IChangeDefaultService>().GetChangedDefaultStandardFileNameForNormalScan(FileActionType.SendEmail);
+                var result = Mvx.Resolve<IChangeDefaultService>().GetChangedDefaultStandardFileNameForNormalScan(FileActionType.SEND_EMAIL);
                 shouldChangeDefaultFileName = result.Item1;
                 if (shouldChangeDefaultFileName)
                 {

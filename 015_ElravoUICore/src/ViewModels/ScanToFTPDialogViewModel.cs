@@ -1,11 +1,8 @@
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
-using Elravo.Common.Config;
-using Elravo.Common.Db;
 using Elravo.Common.Descriptor.Application;
 using Elravo.Common.Error;
 using Elravo.Common.Log;
-using Elravo.Common.Services;
 using Elravo.Libraries.Common.FTP;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
@@ -143,7 +140,7 @@ namespace Elravo.UI.Core.ViewModels
 			// that a change applies; both name settings get the same new base name.
 			if (Mvx.CanResolve<IChangeDefaultService>())
 			{
-				var changedDefault = Mvx.Resolve<IChangeDefaultService>().GetChangedDefaultStandardFileNameForNormalScan(Common.Descriptor.Application.FileActionSetting.Types.FileActionType.SaveToFtp);
+				var changedDefault = Mvx.Resolve<IChangeDefaultService>().GetChangedDefaultStandardFileNameForNormalScan(Common.Descriptor.Application.FileActionSetting.Types.FileActionType.SAVE_TO_FTP);
 				shouldChangeDefaultFileName = changedDefault.Item1;
 				if (shouldChangeDefaultFileName)
 				{
@@ -208,12 +205,12 @@ namespace Elravo.UI.Core.ViewModels
 						{
 							if (await fileIO.DirectoryExists(tempDirPath).ConfigureAwait(false))
 							{
-								await fileIO.DeleteDirectory(tempDirPath, deleteAllSubDirectories: true).ConfigureAwait(false);
+								await fileIO.DeleteDirectory(tempDirPath, recursive: true).ConfigureAwait(false);
 							}
 						}
 						catch (Exception e)
 						{
-							LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Exception in tempDirDeleteAction", objects: LogOutput.ObjectContainer(e)).ConfigureAwait(false);
+							LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Exception in tempDirDeleteAction", 8u, objects: LogOutput.ObjectContainer(e)).ConfigureAwait(false);
 						}
 					};
 
@@ -232,7 +229,7 @@ namespace Elravo.UI.Core.ViewModels
 					}
 					var param = this.CreateFileActionParam(tempDirPath);
 					var saveResult = await FileActionSettingContent.FileSaveSettingViewModel.SaveToOutputDir(param);
-					if (saveResult.Error != Common.Device.ErrorCode.NoError)
+					if (saveResult.Error != FileSystemError.None)
 					{
 						mainThreadService.InvokeOnMainThreadSynchronously(async () =>
 						{
@@ -303,7 +300,7 @@ namespace Elravo.UI.Core.ViewModels
 				{
 					// Any exception leaves errorCode at its initial non-success value, so the
 					// caller shows an error unless cancellation was requested.
-					await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "Exception scind in uploadFile.", objects: LogOutput.ObjectContainer(e));
+					await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "Exception scind in uploadFile.", 8u, objects: LogOutput.ObjectContainer(e));
 					return;
 				}
 			});

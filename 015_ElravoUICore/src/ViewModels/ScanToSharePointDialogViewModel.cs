@@ -10,12 +10,9 @@ using MvvmCross.Platform;
 using Elravo.Common.Log;
 using Elravo.Common.Descriptor.Application;
 using Elravo.Common.Error;
-using Elravo.Common.Setting;
 using MvvmCross.Core.ViewModels;
-using Elravo.Common.SharePoint;
-using Elravo.Libraries.Common.File;
 using Elravo.Libraries.Common;
-using static Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
+using Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
 using static Elravo.Common.Descriptor.Application.FileActionSetting.Types;
 
 namespace Elravo.UI.Core.ViewModels
@@ -60,7 +57,7 @@ namespace Elravo.UI.Core.ViewModels
             var fileSaveSettingViewModel =
                 new FileSaveSettingViewModel(scannedData, settingContainer, 
                     ApplicationService.Instance.DeviceManager.CurrentDevice.ScanCapability,
-                    isFixedFileType: true, ScanMode.Normal);
+                    true, ScanMode.Normal);
             this.FileActionSettingContent =
                 new SaveSharePointActionSettingViewModel(settingContainer, fileSaveSettingViewModel);
             this.FileActionSettingContent.CanOkChanged += this.FileActionSettingContent_CanOkChanged;
@@ -114,7 +111,7 @@ namespace Elravo.UI.Core.ViewModels
                         // context update has completed.
                         this.mainThreadService.InvokeOnMainThreadSynchronously(() => listener.ActionFinished(this.scanActionDialogService));
                     }
-                }, () => this.FileActionSettingContent.FileSaveSettingViewModel.FileNameError == FilenameError.NoError
+                }, () => this.FileActionSettingContent.FileSaveSettingViewModel.FileNameError == FileNameError.None
                             && this.FileActionSettingContent.CanOk));
             }
         }
@@ -176,7 +173,7 @@ namespace Elravo.UI.Core.ViewModels
                 var saveResult = await this.FileActionSettingContent.FileSaveSettingViewModel.SaveToOutputDir(fileActionParam);
                 // If the local save fails, the progress dialog is closed and the upload is
                 // skipped. The result stays false, and no error dialog is shown here.
-                if (saveResult.Error != ElravoCoreErrorCode.SUCCESS)
+                if (saveResult.Error != FileSystemError.None)
                 {
                     this.mainThreadService.InvokeOnMainThreadSynchronously(() => this.progressDialogService.Dismiss());
                     return;
@@ -196,8 +193,8 @@ namespace Elravo.UI.Core.ViewModels
                 await this.sharePointServiceProvider.UploadAsync(
                         sharePointUrl,
                         saveResult.Value,
-                        overWrite: this.FileActionSettingContent.SettingContainer.FileActionSetting.ShouldOverwrite,
-                        interupt: (currentNum, totalCount) =>
+                        shouldOverwrite: this.FileActionSettingContent.SettingContainer.FileActionSetting.ShouldOverwrite,
+                        progressCallback: (currentNum, totalCount) =>
                         {
                             // The callback reports files already uploaded, so the dialog shows the
                             // next file's number. For example, after file 2 of 5 it shows 3 / 5.
@@ -232,7 +229,7 @@ namespace Elravo.UI.Core.ViewModels
                 else
                 {
                     var errorMessageService = Mvx.Resolve<IErrorMessageService>();
-                    var errorInfo = errorMessageService.GetSharePointError(resultCode, isUploading: true, currentDevice: ApplicationService.Instance.CurrentDevice);
+                    var errorInfo = errorMessageService.GetSharePointError(resultCode, isUpload: true, deviceInfo: ApplicationService.Instance.CurrentDevice);
                     ErrorDialogManager errorDialogManager = new ErrorDialogManager();
                     this.mainThreadService.InvokeOnMainThreadSynchronously(() => errorDialogManager.ShowError(errorInfo, null));
                     result = false;

@@ -5,7 +5,7 @@ using Elravo.Common.Log;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using static Elravo.Common.Descriptor.Application.FileActionSetting.Types;
-using static Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
+using Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
 
 namespace Elravo.UI.Core.ViewModels
 {

@@ -1,12 +1,12 @@
 using MvvmCross.ViewModels;
 using Elravo.Common.Error;
 using Elravo.UI.Core.Services;
-using Elravo.UI.Core.Utils.InternalNotification;
 using Elravo.UI.Resources.PCL.OEM.Strings;
 using System;
 
 namespace Elravo.UI.Core.ViewModels
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     /// <summary>
     /// Login dialog for secure scanning. The caller reads IsCertificateCancelled after the dialog
     /// closes to tell a confirmed login from a dismissal.

@@ -63,7 +63,7 @@ namespace Elravo.UI.Core.ViewModels
                 return closeCommand ??
                   (closeCommand = new ElravoMvxCommand(async () =>
                   {
-                      await ElravoLogger.LogTraceAsync().ConfigureAwait(false);
+                      await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace).ConfigureAwait(false);
 
                       this.CloseSelected();
 

@@ -74,7 +74,7 @@ namespace Elravo.UI.Core.ViewModels
                     this.searchCommand ?? (this.searchCommand = new ElravoMvxCommand(
                     async () =>
                     {
-                        await ElravoLogger.LogTraceAsync().ConfigureAwait(false);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace).ConfigureAwait(false);
                         // Both lists stop before the service starts a new search, the same as in
                         // the discover-condition handler.
                         StopSearch();
@@ -93,7 +93,7 @@ namespace Elravo.UI.Core.ViewModels
                     this.closedByCloseButtonCommand ?? (this.closedByCloseButtonCommand = new ElravoMvxCommand(
                     async () =>
                     {
-                        await ElravoLogger.LogTraceAsync().ConfigureAwait(false);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace).ConfigureAwait(false);
 
                         // Clear Setup log
                         SetupLogInformation.Instance.Clear();
@@ -139,7 +139,7 @@ namespace Elravo.UI.Core.ViewModels
             // （Fix to USB only)
             if( UsbDeviceSearchResultViewModel.FoundDevicePool.Count > 0 )
             {
-                this.UnderSelectedConnectionType = ConnectionType.Usb;
+                this.UnderSelectedConnectionType = ConnectionType.USB;
             }
         }
 
@@ -157,12 +157,12 @@ namespace Elravo.UI.Core.ViewModels
             this.UsbDeviceSearchResultViewModel = new UsbDeviceSearchResultViewModel(service);
             this.NetworkDeviceSearchResultViewModel.DiscoverConditionChanged += this.NetworkDeviceSearchResultViewModel_DiscoverConditionChanged;
 
-            this.NetworkConnectionType = new ConnectionTypeDisplayObject(displayStringService.GetString("DEV_SELECT_DEVICE_NETWORK_FUNCTION"));
-            this.UsbConnectionType = new ConnectionTypeDisplayObject(displayStringService.GetString("DEV_SELECT_DEVICE_USB_FUNCTION"));
+            this.NetworkConnectionType = new ConnectionTypeDisplayObject(displayStringService.GetString("DEV_SELECT_DEVICE_NETWORK_FUNCTION"), null);
+            this.UsbConnectionType = new ConnectionTypeDisplayObject(displayStringService.GetString("DEV_SELECT_DEVICE_USB_FUNCTION"), null);
 
             this.isAfterFirstSearch = false;
             // Network is the default until the first USB check switches the list.
-            this.UnderSelectedConnectionType = ConnectionType.Network;
+            this.UnderSelectedConnectionType = ConnectionType.IPV4_NETWORK;
             
             this.Title = displayStringService.GetString("DEV_SELECT_DEVICE_WINDOWTITLE");
         }

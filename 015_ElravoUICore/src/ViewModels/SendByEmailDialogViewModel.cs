@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Elravo.Libraries.Common.Email;
 using Elravo.UI.Core.Services;
-using Elravo.UI.Core.Services.Messaging;
 using Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
 using Elravo.UI.Core.ValueObjects;
 
@@ -40,7 +39,7 @@ namespace Elravo.UI.Core.ViewModels
             if (MvvmCross.Platform.Mvx.CanResolve<IChangeDefaultService>())
             {
                 string changedDefaultBaseName;
-                (shouldChangeDefaultFileName, changedDefaultBaseName) = MvvmCross.Platform.Mvx.Resolve<IChangeDefaultService>().GetChangedDefaultStandardFileNameForNormalScan(Elravo.Common.Descriptor.Application.FileActionSetting.Types.FileActionType.SendToEmail);
+                (shouldChangeDefaultFileName, changedDefaultBaseName) = MvvmCross.Platform.Mvx.Resolve<IChangeDefaultService>().GetChangedDefaultStandardFileNameForNormalScan(Elravo.Common.Descriptor.Application.FileActionSetting.Types.FileActionType.SEND_TO_EMAIL);
                 // Both the per-file-type names and the shared base name are updated, so every file
                 // type starts from the changed default.
                 if (shouldChangeDefaultFileName)
@@ -52,7 +51,7 @@ namespace Elravo.UI.Core.ViewModels
 
             // Built after the default name change so that it reads the updated base name from the
             // container.
-            this.FileSaveSettingViewModel = new FileSaveSettingViewModel(scannedData, settingContainer, ApplicationService.Instance.DeviceManager.CurrentDevice.ScanCapability, isRequiredMultipageSetting: true, scanMode: ScanMode.Normal);
+            this.FileSaveSettingViewModel = new FileSaveSettingViewModel(scannedData, settingContainer, ApplicationService.Instance.DeviceManager.CurrentDevice.ScanCapability, scanMode: ScanMode.Normal);
             this.FileSaveSettingViewModel.FileNameErrorChanged += FileSaveSettingViewModel_FileNameErrorChanged;
             // Shares this FileSaveSettingViewModel, so file name errors seen here match the
             // settings the send uses.
@@ -98,7 +97,7 @@ namespace Elravo.UI.Core.ViewModels
                     Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(Elravo.Common.Log.LogOutput.Event.Trace, "TraceCommand");//Trace-OutputLog
                     // The container is reset first, so the context and name rule reload from
                     // default values before the UI is refreshed.
-                    this.settingContainer.ResetToDefault(Elravo.Common.Descriptor.Application.FileActionSetting.Types.FileActionType.SendToEmail, ScanMode.Normal);
+                    this.settingContainer.ResetToDefault(Elravo.Common.Descriptor.Application.FileActionSetting.Types.FileActionType.SEND_TO_EMAIL, ScanMode.Normal);
                     this.SendToEmailContext.SetToDefaultSettings();
                     this.SendToEmailContext.FileSaveSettingViewModel.NameRule.ResetToDefault();
                     // The inner view model is refreshed before the outer context, whose bindings

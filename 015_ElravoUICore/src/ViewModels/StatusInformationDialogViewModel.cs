@@ -571,7 +571,7 @@ namespace Elravo.UI.Core.ViewModels
                         var result = bocProvider.GetCurrentBOCLogSettingAsync().Result;
                         (bool success, bool isBOCLogEnabled) = result;
                         Mvx.Resolve<IOperationLogInformationManagementService>()
-                           .SetDeviceBOCStatus(this.DeviceStatusDisplayObject.CurrentDevice.DeviceInfo, isBOCLogEnabled);
+                           .SetDeviceBOCStatus(this.DeviceStatusDisplayObject.CurrentDevice.DeviceInfo, isBOCLogEnabled, null);
                         return (success: success, isBOCLogEnabled: isBOCLogEnabled);
                     });
 

@@ -4,7 +4,6 @@ using MvvmCross.Core.ViewModels;
 
 using Elravo.Common.Log;
 using Elravo.UI.Core.Services;
-using Elravo.UI.Core.System;
 using Elravo.Common.Error;
 namespace Elravo.UI.Core.ViewModels
 {

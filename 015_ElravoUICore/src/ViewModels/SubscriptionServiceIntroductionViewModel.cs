@@ -10,7 +10,6 @@ using Elravo.Common.Log;
 using Elravo.UI.Core.Log;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.Util;
-using Elravo.UI.Core.System;
 
 namespace Elravo.UI.Core.ViewModels
 {

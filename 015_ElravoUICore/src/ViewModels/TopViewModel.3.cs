@@ -14,17 +14,14 @@ namespace Elravo.UI.Core.ViewModels
   using Elravo.Common.Log;
   using Elravo.Functions.BaseFunc;
   using Elravo.Functions.Device;
-  using Elravo.Functions.Device.DeviceStatus;
+  using static Elravo.Functions.Device.DeviceStatus;
   using Elravo.Libraries.Common;
   using Elravo.UI.Core.DisplayObjects;
-  using Elravo.UI.Core.Libraries;
   using Elravo.UI.Core.Services;
-  using Elravo.UI.Core.Services.AuthorityCareServices;
   using Elravo.UI.Core.ValueObjects;
   using Elravo.UI.Core.ValueObjects.WorkflowHandling;
 
   using MvxPlugins_Messenger = MvvmCross.Plugins.Messenger;
-  using RoDiscoverableDevice = Common.RoRestMessages.DeviceDiscovery.Device;
 
   public partial class TopViewModel : DeviceStatusPollingViewModelBase, IPrintSourceDialogListener, IMessageDialogListener, ISelectDeviceDialogListener, ISelectWorkflowTemplateDialogListener, IWorkflowGuidanceDialogListener
   {
@@ -149,21 +146,21 @@ namespace Elravo.UI.Core.ViewModels
 
       // 端末が機器直結接続の場合、設定ボタンが無効
       if (obj.CurrentDevice.DeviceInfo.Category == Common.Descriptor.Device.DeviceInfoCapability.Types.DeviceCategory.Osc
-       && obj.CurrentDevice.DeviceInfo.ConnectionInfo.Interface != Common.Descriptor.Element.ConnectionType.Network)
+       && obj.CurrentDevice.DeviceInfo.ConnectionInfo.Interface != Common.Descriptor.Element.ConnectionType.IPV4_NETWORK)
       {
         return false;
       }
 
       // 端末機能が FAX の場合、設定ボタンが無効
       if (obj.CurrentDevice.DeviceInfo.Category == Common.Descriptor.Device.DeviceInfoCapability.Types.DeviceCategory.Osc
-       && !obj.CurrentDevice.DeviceInfo.SupportedFunctionsList.Contains(Common.Descriptor.Device.DeviceInfoCapability.Types.SupportFunction.Fax))
+       && !obj.CurrentDevice.DeviceInfo.SupportedFunctionsList.Contains(Common.Descriptor.Device.DeviceInfoCapability.Types.SupportFunction.FAX))
       {
         return false;
       }
 
       // 端末機能が FAX とプリンターのみの端末の場合、設定ボタンが無効
       if (obj.CurrentDevice.DeviceInfo.Category == Common.Descriptor.Device.DeviceInfoCapability.Types.DeviceCategory.Mfp
-       && !obj.CurrentDevice.DeviceInfo.SupportedFunctionsList.Contains(Common.Descriptor.Device.DeviceInfoCapability.Types.SupportFunction.Fax)
+       && !obj.CurrentDevice.DeviceInfo.SupportedFunctionsList.Contains(Common.Descriptor.Device.DeviceInfoCapability.Types.SupportFunction.FAX)
        && obj.InkTonerSupplyStatusDisplayObjectCollection.Count == 0)
       {
         return false;
@@ -511,7 +508,7 @@ namespace Elravo.UI.Core.ViewModels
     {
       try
       {
-        return context.DeviceInfoCapability.SupportedFunctionsList.Contains(Common.Descriptor.Device.DeviceInfoCapability.Types.SupportFunction.Copy);
+        return context.DeviceInfoCapability.SupportedFunctionsList.Contains(Common.Descriptor.Device.DeviceInfoCapability.Types.SupportFunction.REMOTECOPY);
       }
       catch
       {
@@ -527,7 +524,7 @@ namespace Elravo.UI.Core.ViewModels
     public static DiscoverCondition CreateDiscoverCondition(bool network, string ip, string nodeName = null)
     {
       var builder = DiscoverCondition.CreateBuilder();
-      builder.AddInterface(network ? Common.Descriptor.Element.ConnectionType.Network : Common.Descriptor.Element.ConnectionType.Usb);
+      builder.AddInterface(network ? Common.Descriptor.Element.ConnectionType.IPV4_NETWORK : Common.Descriptor.Element.ConnectionType.USB);
 
       if (network)
       {
@@ -600,7 +597,7 @@ namespace Elravo.UI.Core.ViewModels
                   {
                     // The icon fetch runs inside the callback and can block it for up to 3
                     // seconds.
-                    iconPath = GetDeviceImage(searchCallbackResult.DeviceInfoCapability);
+                    iconPath = DeviceImageUtil.GetDeviceImage(searchCallbackResult.DeviceInfoCapability);
                     foundDeviceInfoCapability = searchCallbackResult.DeviceInfoCapability;
                     isDeviceFound = true;
                   }
@@ -653,37 +650,6 @@ namespace Elravo.UI.Core.ViewModels
       }
 
       return (deviceInfo, iconPath);
-    }
-
-    /// <summary>
-    /// This blocks for up to 3 seconds. It returns an empty string if the icon callback has not
-    /// arrived by then or if any exception is thrown.
-    /// </summary>
-    internal static string GetDeviceImage(Common.Descriptor.Device.DeviceInfoCapability device)
-    {
-      var ds = Mvx.Resolve<IDataStoreService>();
-      var dic = Mvx.Resolve<IDeviceIconService>();
-      var dir = DataStoreServiceUtil.GetIconDirectory(ds);
-      string path = string.Empty;
-
-      try
-      {
-        using (var mre = new ManualResetEventSlim(false))
-        {
-          dic.GetDeviceIcon(
-            device,
-            dir,
-            (string iconPath) =>
-            {
-              path = iconPath;
-              mre.Set();
-            });
-            mre.Wait(3000);
-          }
-      }
-      catch { }
-
-      return path;
     }
 
     /// <summary>

@@ -6,34 +6,16 @@ using MvvmCross.Plugins.Messenger;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
 using Elravo.UI.Core.Services;
-using Elravo.UI.Core.Services.Preference;
-using Elravo.UI.Core.Services.Accounts;
-using Elravo.UI.Core.Reports;
-using Elravo.UI.Core.ViewModels.Printers;
-using Elravo.UI.Core.ViewModels.Scanners;
-using Elravo.UI.Core.ViewModels.Workflow;
-using Elravo.Common.Descriptor.Printer;
-using Elravo.Common.Descriptor.Property;
-using Elravo.Common.Descriptor.Scanner;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor;
-using Elravo.Common.Descriptor.Wims2.Workflow;
 using Elravo.Common.Descriptor.Element;
-using Elravo.Common.Descriptor.WebAccount;
-using Elravo.Common.Types;
-using Elravo.Common.CommunicationExecuter;
 using Elravo.Common.Error;
-using Elravo.Common.Service;
-using Elravo.Common.RestResource.V11;
-using Elravo.Common.RestResource.V11.Parameters;
-using Elravo.Common.RestResource.V11.Results;
 using Elravo.UI.Core.ValueObjects;
 using System.Net.Sockets;
 using Elravo.UI.Core.Log;
 using Elravo.Common.Log;
 using System.Net.Http;
 using MvvmCross.Platform.Converters;
-using Elravo.UI.Core.ViewModels.Common;
 
 namespace Elravo.UI.Core.ViewModels
 {

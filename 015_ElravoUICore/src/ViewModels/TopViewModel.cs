@@ -11,13 +11,10 @@ using BfLogger;
 using Elravo.Common.DI;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Log;
-using Elravo.Functions.Device.DeviceStatus;
+using static Elravo.Functions.Device.DeviceStatus;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Services;
-using Elravo.UI.Core.Services.Cache;
-using Elravo.UI.Core.Services.CommandLineOptions;
-using Elravo.UI.Core.Services.Information;
-using Elravo.UI.Core.Services.SubscriptionService;
+using static Elravo.UI.Core.Services.CommandLineOptions;
 using Elravo.UI.Core.Util;
 using Elravo.UI.Core.ValueObjects;
 using static Elravo.Common.Descriptor.Device.DeviceInfoCapability.Types;
@@ -394,7 +391,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 // A device name without an interface cannot be searched for. The user gets the
                 // unreachable error and nothing is switched.
-                if (commandLineOptions.Interface == Interfaces.none)
+                if (commandLineOptions.Interface == Interfaces.None)
                 {
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, $"No interface is specified {commandLineOptions.Interface}");
                     new ErrorDialogManager().ShowError(new ErrorInfo(displayStringService.GetString("DEV_SETUP_DEVICE_UNREACHABLE_ERROR_MESSAGE"),
@@ -418,7 +415,7 @@ namespace Elravo.UI.Core.ViewModels
                                 return (null, null);
                             }
                             break;
-                        case Common.Descriptor.Element.ConnectionType.usb:
+                        case Common.Descriptor.Element.ConnectionType.USB:
                             // A USB device counts as the same device when its model name contains
                             // the given name as a substring.
                             if (commandLineOptions.Interface == Interfaces.usb
@@ -495,7 +492,7 @@ namespace Elravo.UI.Core.ViewModels
                                 return (null, null);
                             }
                             break;
-                        case Common.Descriptor.Element.ConnectionType.usb:
+                        case Common.Descriptor.Element.ConnectionType.USB:
                             // For USB, the model names must be equal, not just contained.
                             if (info.modelname == currentDevice.ModelName)
                             {

@@ -1,7 +1,6 @@
 using Elravo.Common.DI;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Functions.Device;
-using Elravo.UI.Core.Functions.Commands;
 using Elravo.UI.Core.Services;
 
 namespace Elravo.UI.Core.ViewModels

@@ -62,7 +62,7 @@ namespace Elravo.UI.Core.ViewModels
             ?? (closeWindowCommand = new ElravoMvxCommand(async () =>
             {
                 // The log write is awaited, so the dialog closes only after it completes.
-                await ElravoCommon.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, nameof(LogId.TraceCommand), (uint)LogId.TraceCommand);
+                await ElravoCommon.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                 CloseWindow();
             }));
 

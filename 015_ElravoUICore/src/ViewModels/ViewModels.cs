@@ -1,18 +1,10 @@
-using BfLogger.Common;
-using BfLogger.Common.Enumerations;
 using Google.ProtocolBuffers;
-using Elravo.Libraries.Common.Logger;
 using MvvmCross.Plugins.Messenger;
-using Elravo.UI.Core.Utils;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Descriptor.Workflow;
-using Elravo.Common.Descriptor.Enums;
 using Elravo.Libraries.Common.Email;
-using Elravo.Libraries.Common.Localization;
-using Elravo.Libraries.Common.Utils;
-using Elravo.Shared.ValueObjects;
 using Elravo.UI.Core.Services;
 
 namespace Elravo.UI.Core.ViewModels
@@ -57,5 +49,6 @@ namespace Elravo.UI.Core.ViewModels
         /// 消耗品残量確認（Coverage）
         /// </summary>
         Coverage,
+        Jis = 3,
     }
 }

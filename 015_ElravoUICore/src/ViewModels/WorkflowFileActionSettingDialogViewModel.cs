@@ -125,14 +125,14 @@ namespace Elravo.UI.Core.ViewModels
             ?? (okCommand = new ElravoMvxCommand(
                 async () =>
                 {
-                    await ElravoCommon.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, nameof(LogId.TraceCommand), (uint)LogId.TraceCommand);
+                    await ElravoCommon.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                     Apply();
                 },
                 () =>
                 {
                     // OK is allowed only when the file name has no error and the content itself
                     // reports that it can finish.
-                    return ActionSettingContent.FileSaveSettingViewModel.FileNameError == FileActionNameError.None 
+                    return ActionSettingContent.FileSaveSettingViewModel.FileNameError == FileNameError.None 
                         && ActionSettingContent.CanOk;
                 }));
 
@@ -155,7 +155,7 @@ namespace Elravo.UI.Core.ViewModels
         public ElravoMvxCommand CancelCommand => cancelCommand 
             ?? (cancelCommand = new ElravoMvxCommand(async () =>
             {
-                await ElravoCommon.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, nameof(LogId.TraceCommand), (uint)LogId.TraceCommand);
+                await ElravoCommon.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                 // Cancel closes without notifying the listener or building a setting container.
                 dialogService.Dismiss();
             }));
@@ -166,7 +166,7 @@ namespace Elravo.UI.Core.ViewModels
         private ElravoMvxCommand setToDefaultCommand;
         public ElravoMvxCommand SetToDefaultCommand => setToDefaultCommand ?? (setToDefaultCommand = new ElravoMvxCommand(async () =>
         {
-            await ElravoCommon.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, nameof(LogId.TraceCommand), (uint)LogId.TraceCommand);
+            await ElravoCommon.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
             // Button registration mode resets to button-scan defaults, and every other mode uses
             // workflow defaults.
             actionSettingContent.SetToDefault(mode == WorkflowMode.ButtonRegistration ? ScanMode.Button : ScanMode.Workflow);

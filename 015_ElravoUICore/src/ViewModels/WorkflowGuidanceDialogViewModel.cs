@@ -1,4 +1,4 @@
-using Elravo.Common.Descriptor.Device.DeviceInfoCapability.Types;
+using static Elravo.Common.Descriptor.Device.DeviceInfoCapability.Types;
 using Elravo.Common.Error;
 using Elravo.Common.Log;
 using Elravo.UI.Core.Services;
@@ -394,7 +394,7 @@ namespace Elravo.UI.Core.ViewModels
             // With no current device, both support flags end up false, so there is no second page.
             var supportedFunctions = Core.Services.ApplicationService.Instance.CurrentDevice?.SupportedFunctionsList;
             isSupportPushWorkflow = supportedFunctions?.Contains(SupportFunction.SupportPushWorkflow) ?? false;
-            isSupportButtonRegistration = supportedFunctions?.Contains(SupportFunction.ButtonRegistration) ?? false;
+            isSupportButtonRegistration = supportedFunctions?.Contains(SupportFunction.BUTTONREGISTRATION) ?? false;
             // The high-end page is only the starting page when there is no second page. When a
             // second page exists, it is reached through Next instead.
             if (isSupportPushWorkflow || isSupportButtonRegistration)

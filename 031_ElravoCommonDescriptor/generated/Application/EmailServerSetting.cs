@@ -40,6 +40,10 @@ namespace Elravo.Common.Descriptor.Application {
         OUTLOOK = 1,
         SMTP = 2,
         NoChange = 3,
+        Other = 4,
+        Outlook365 = 5,
+        OutlookServer = 6,
+        StmpServer = 7,
       }
 
     }

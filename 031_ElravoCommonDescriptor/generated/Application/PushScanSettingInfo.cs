@@ -41,6 +41,14 @@ namespace Elravo.Common.Descriptor.Application {
         EMAIL = 1,
         OCR = 2,
         IMAGE = 3,
+        OpenApplicationFolder = 4,
+        SCAN_BACK = 5,
+        SCAN_COPY = 6,
+        SCAN_EMAIL = 7,
+        SCAN_FOLDER = 8,
+        Save = 9,
+        ScanToImage = 10,
+        ScanToJpeg = 11,
       }
 
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -41,6 +41,14 @@ namespace Elravo.Common.Descriptor.Element {
         Date = 2,
         Number = 3,
         Macro = 4,
+        DateCreated = 5,
+        LEADING_ZEROES = 6,
+        MULTIPLE_FILE = 7,
+        PLAIN_TEXT = 8,
+        SourceFileName = 9,
+        SuffixNumber = 10,
+        TIME_INDICATED = 11,
+        WithPageNumber = 12,
       }
 
     }

@@ -39,6 +39,16 @@ namespace Elravo.Common.Descriptor.Element {
       public enum SplitType {
         PagesCountSpecified = 1,
         DocumentsCountSpecified = 2,
+        ByNumberOfFile = 3,
+        Documents = 4,
+        OnCount = 5,
+        OnDocument = 6,
+        Page = 7,
+        Pages = 8,
+        Pages_CustomCount = 9,
+        SeparateByPageCount = 10,
+        SplitByCount = 11,
+        SPLIT_TYPE_PAGE_COUNT = 12,
       }
 
     }

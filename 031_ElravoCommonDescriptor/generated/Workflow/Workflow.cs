@@ -726,8 +726,8 @@ namespace Elravo.Common.Descriptor.Workflow {
   public sealed partial class Workflow : pb::GeneratedMessage<Workflow, Workflow.Builder> {
     private Workflow() { }
     private static readonly Workflow defaultInstance = new Workflow().MakeReadOnly();
-    private static readonly string[] _workflowFieldNames = new string[] { "access_rights", "application_version_when_export", "created_date", "description", "filter_jobs", "icon_data", "icon_uri", "input_jobs", "is_export_workflow", "is_push_workflow_for_import", "log_dictionaly", "output_jobs", "require_confirmation", "updated_date", "uuid", "uuid_when_export", "workflow_type" };
-    private static readonly uint[] _workflowFieldTags = new uint[] { 58, 130, 18, 66, 90, 50, 42, 82, 112, 104, 138, 98, 32, 26, 10, 122, 72 };
+    private static readonly string[] _workflowFieldNames = new string[] { "access_rights", "application_version_when_export", "created_date", "description", "filter_jobs", "icon_data", "icon_uri", "input_jobs", "is_export_workflow", "is_push_workflow_for_import", "log_dictionaly", "output_jobs", "require_confirmation", "updated_date", "uuid", "uuid_when_export", "workflow_type", "application_version_when_last_save" };
+    private static readonly uint[] _workflowFieldTags = new uint[] { 58, 130, 18, 66, 90, 50, 42, 82, 112, 104, 138, 98, 32, 26, 10, 122, 72, 146 };
     public static Workflow DefaultInstance {
       get { return defaultInstance; }
     }
@@ -1250,6 +1250,16 @@ namespace Elravo.Common.Descriptor.Workflow {
       get { return applicationVersionWhenExport_; }
     }
 
+    public const int ApplicationVersionWhenLastSaveFieldNumber = 18;
+    private bool hasApplicationVersionWhenLastSave;
+    private string applicationVersionWhenLastSave_ = "";
+    public bool HasApplicationVersionWhenLastSave {
+      get { return hasApplicationVersionWhenLastSave; }
+    }
+    public string ApplicationVersionWhenLastSave {
+      get { return applicationVersionWhenLastSave_; }
+    }
+
     public const int LogDictionalyFieldNumber = 17;
     private pbc::PopsicleList<global::Elravo.Common.Descriptor.Workflow.Workflow.Types.LogEntry> logDictionaly_ = new pbc::PopsicleList<global::Elravo.Common.Descriptor.Workflow.Workflow.Types.LogEntry>();
     public scg::IList<global::Elravo.Common.Descriptor.Workflow.Workflow.Types.LogEntry> LogDictionalyList {
@@ -1337,6 +1347,9 @@ namespace Elravo.Common.Descriptor.Workflow {
       if (logDictionaly_.Count > 0) {
         output.WriteMessageArray(17, field_names[10], logDictionaly_);
       }
+      if (hasApplicationVersionWhenLastSave) {
+        output.WriteString(18, field_names[17], ApplicationVersionWhenLastSave);
+      }
       UnknownFields.WriteTo(output);
     }
 
@@ -1401,6 +1414,9 @@ namespace Elravo.Common.Descriptor.Workflow {
       }
       if (hasApplicationVersionWhenExport) {
         size += pb::CodedOutputStream.ComputeStringSize(16, ApplicationVersionWhenExport);
+      }
+      if (hasApplicationVersionWhenLastSave) {
+        size += pb::CodedOutputStream.ComputeStringSize(18, ApplicationVersionWhenLastSave);
       }
       foreach (global::Elravo.Common.Descriptor.Workflow.Workflow.Types.LogEntry element in LogDictionalyList) {
         size += pb::CodedOutputStream.ComputeMessageSize(17, element);
@@ -1579,6 +1595,9 @@ namespace Elravo.Common.Descriptor.Workflow {
         if (other.HasApplicationVersionWhenExport) {
           ApplicationVersionWhenExport = other.ApplicationVersionWhenExport;
         }
+        if (other.HasApplicationVersionWhenLastSave) {
+          ApplicationVersionWhenLastSave = other.ApplicationVersionWhenLastSave;
+        }
         if (other.logDictionaly_.Count != 0) {
           result.logDictionaly_.Add(other.logDictionaly_);
         }
@@ -1700,6 +1719,10 @@ namespace Elravo.Common.Descriptor.Workflow {
             }
             case 130: {
               result.hasApplicationVersionWhenExport = input.ReadString(ref result.applicationVersionWhenExport_);
+              break;
+            }
+            case 146: {
+              result.hasApplicationVersionWhenLastSave = input.ReadString(ref result.applicationVersionWhenLastSave_);
               break;
             }
             case 138: {
@@ -2132,6 +2155,21 @@ namespace Elravo.Common.Descriptor.Workflow {
         PrepareBuilder();
         result.hasApplicationVersionWhenExport = false;
         result.applicationVersionWhenExport_ = "";
+        return this;
+      }
+
+      public bool HasApplicationVersionWhenLastSave {
+        get { return result.hasApplicationVersionWhenLastSave; }
+      }
+      public string ApplicationVersionWhenLastSave {
+        get { return result.ApplicationVersionWhenLastSave; }
+        set { SetApplicationVersionWhenLastSave(value); }
+      }
+      public Builder SetApplicationVersionWhenLastSave(string value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasApplicationVersionWhenLastSave = true;
+        result.applicationVersionWhenLastSave_ = value;
         return this;
       }
 

@@ -15,6 +15,8 @@ namespace Elravo.Common.Descriptor.BaseFunc {
   public enum ScanColorToneMode {
     COLORTONEMODE_DOCUMENT = 0,
     COLORTONEMODE_PHOTO = 1,
+    ColorMode = 2,
+    Highlight = 3,
   }
   
   #endregion

@@ -22,6 +22,15 @@ namespace Elravo.Common.Descriptor.Element {
     UNDEFINED_CLOUD_SERVICE = 10,
     Box = 11,
     SharePoint = 12,
+    AdobeCm = 13,
+    CloudServiceSharePoint2016OnPremise = 14,
+    EmailMyself = 15,
+    Google = 16,
+    None = 17,
+    OutlookEmail = 18,
+    Unavailable = 19,
+    Undefined = 20,
+    Unknown = 21,
   }
   
   #endregion

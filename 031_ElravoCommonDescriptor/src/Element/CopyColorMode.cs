@@ -14,6 +14,9 @@ namespace Elravo.Common.Descriptor.Element {
   public enum CopyColorMode {
     COLORMODE_COLOR = 1,
     COLORMODE_MONO = 2,
+    AutoDetect = 3,
+    Black = 4,
+    FullColor = 5,
   }
   
   #endregion

@@ -19,6 +19,9 @@ namespace Elravo.Common.Descriptor.Element {
     LAYOUT_2IN1ID_LR = 4,
     LAYOUT_4IN1 = 5,
     LAYOUT_POSTER1TO3X3 = 6,
+    Layout1 = 7,
+    SingleSide_3in1 = 8,
+    SingleSide_4in1 = 9,
   }
   
   #endregion

@@ -8,6 +8,7 @@ namespace Elravo.Common.Descriptor.Element
         PAPERTYPE_PLAIN = 1,
         PAPERTYPE_INKJET,
         PAPERTYPE_BP71,
-        PAPERTYPE_OTHER
+        PAPERTYPE_OTHER,
+        PlainPaper = 5,
     }
 }

@@ -6,6 +6,7 @@ namespace Elravo.Common.Descriptor.Element
     public enum CopyQuality
     {
         COPYQUALITY_NORMAL,
-        COPYQUALITY_BEST
+        COPYQUALITY_BEST,
+        Fast = 2,
     }
 }

@@ -8,6 +8,7 @@ namespace Elravo.Common.Descriptor.Element
         REMOVEBACKGROUNDCOLOR_OFF = 1,
         REMOVEBACKGROUNDCOLOR_LOW,
         REMOVEBACKGROUNDCOLOR_NORMAL,
-        REMOVEBACKGROUNDCOLOR_HIGH
+        REMOVEBACKGROUNDCOLOR_HIGH,
+        ColorLevel3 = 5,
     }
 }

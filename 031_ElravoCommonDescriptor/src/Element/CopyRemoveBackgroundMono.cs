@@ -9,6 +9,7 @@ namespace Elravo.Common.Descriptor.Element
         REMOVEBACKGROUNDMONO_AUTO,
         REMOVEBACKGROUNDMONO_LOW,
         REMOVEBACKGROUNDMONO_MEDIUM,
-        REMOVEBACKGROUNDMONO_HIGH
+        REMOVEBACKGROUNDMONO_HIGH,
+        WhiteLevel3 = 6,
     }
 }

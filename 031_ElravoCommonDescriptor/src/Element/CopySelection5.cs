@@ -9,6 +9,7 @@ namespace Elravo.Common.Descriptor.Element
         SELECTION5_HIGHER,
         SELECTION5_NORMAL,
         SELECTION5_LOWER,
-        SELECTION5_LOWEST
+        SELECTION5_LOWEST,
+        Middle = 6,
     }
 }

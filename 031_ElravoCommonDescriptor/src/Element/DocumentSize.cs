@@ -91,6 +91,20 @@ namespace Elravo.Common.Descriptor.Element
         LONGPAPER_WIDE,
         LongLong,
         MaxLongLong,
-        SIZE_OPTIMUM
+        SIZE_OPTIMUM,
+        A3 = 70,
+        A4 = 71,
+        A4_APAISEE = 72,
+        A5 = 73,
+        A5Rotated = 74,
+        Automatic = 75,
+        DocumentSizeA4 = 76,
+        Inch11X17 = 77,
+        Inch14X17 = 78,
+        Inch8AndHalfX11AndHalf = 79,
+        Inch8AndHalfX14 = 80,
+        Letter_Legal = 81,
+        LongSizeDocument = 82,
+        DocumentSizeAutoDetection = 83,
     }
 }

@@ -33,6 +33,10 @@ namespace Elravo.Common.Descriptor.Element
         PushScanXPS,
         SepTiff,
         SepCompTiff,
-        MultiPageBmp
+        MultiPageBmp,
+        SecurePdf,
+        Ppt,
+        Ppsx,
+        OfficeOpenXML_Searchable,
     }
 }

@@ -51,6 +51,8 @@ namespace Elravo.Common.Descriptor.Element {
         FTP = 1,
         SFTP = 2,
         Ftps = 3,
+        Auto = 4,
+        Pasv = 5,
       }
       
     }

@@ -71,22 +71,47 @@ namespace Elravo.Common.Descriptor.Element {
         ZONALOCR = 19,
         STRING1 = 20,
         STRING2 = 21,
+        BARCODE_RESULTS = 22,
+        DATE_AND_TIME = 23,
+        IMAGE_BIT_DEPTH = 24,
+        IMAGE_DPI = 25,
+        IO_NAME = 26,
+        NAME_OF_OUTPUT_FILE = 27,
+        PAGES_REMOVED = 28,
+        PAGES_TOTAL_PLACED = 29,
+        PAGES_TOTAL_SCANNED = 30,
+        PAGE_COUNT_OF_DOCUMENT = 31,
+        PAGE_COUNT_SINCE_LAST_SCAN = 32,
+        PATH_OF_OUTPUT_FILE = 33,
+        PC_NAME = 34,
+        PC_USER_NAME = 35,
+        USER_STRING1 = 36,
+        USER_STRING2 = 37,
+        WORKFLOW_NAME = 38,
+        ZONAL_OCR_RESULTS = 39,
+        FreeMetadata = 40,
+        Metadata3 = 41,
+        Metadata4 = 42,
       }
       
       public enum FolderPathType {
         SAME_DIRECTORY = 1,
         OTHER_DIRECTORY = 2,
+        Selection = 3,
+        Text = 4,
       }
       
       public enum OutputSettingsType {
         EVERY_FILE = 1,
         EVERY_WORKFLOW = 2,
+        Combine = 3,
       }
       
       public enum IndexFileType {
         TEXT = 1,
         CSV = 2,
         XML = 3,
+        ITCSV = 4,
       }
       
     }

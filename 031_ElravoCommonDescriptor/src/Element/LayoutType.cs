@@ -13,6 +13,14 @@ namespace Elravo.Common.Descriptor.Element
         L1TO2,
         L1TO4,
         L1TO9,
-        L1TO16
+        L1TO16,
+        N16Up = 9,
+        N2Up = 10,
+        N4Up = 11,
+        N6Up = 12,
+        N9Up = 13,
+        NUp1 = 14,
+        Off = 15,
+        LayoutTypeNormal = 16,
     }
 }

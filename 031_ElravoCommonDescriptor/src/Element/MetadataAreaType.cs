@@ -7,6 +7,9 @@ namespace Elravo.Common.Descriptor.Element
 	{
 		BARCODE=1,
 		OCR,
-		SCANBARCODE
+		SCANBARCODE,
+		QR_CODE = 4,
+		ZONALOCR = 5,
+		ZONAL_OCR = 6,
 	}
 }

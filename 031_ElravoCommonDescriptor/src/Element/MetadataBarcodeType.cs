@@ -19,5 +19,6 @@ namespace Elravo.Common.Descriptor.Element
      CODE93,
      DATAMATRIX,
      ITF,
+     NONE = 14,
 	}
 }

@@ -21,5 +21,6 @@ namespace Elravo.Common.Descriptor.Element
 		PDFA3B,
 		PDFA3U,
 		PDFA3A,
+		SecurePdf = 18,
 	}
 }

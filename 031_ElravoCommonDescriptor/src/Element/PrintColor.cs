@@ -8,6 +8,9 @@ namespace Elravo.Common.Descriptor.Element
 		BLACK_AND_WHITE,
 		ERROR_DIFFUSION,
 		GRAY_SCALE,
-		FULL_COLOR
+		FULL_COLOR,
+		ColorMonochromeMix = 4,
+		Mono = 5,
+		Monochrome = 6,
 	}
 }

@@ -13,6 +13,9 @@ namespace Elravo.Common.Descriptor.Element
 		MP_TRAY,
 		MANUAL_TRAY,
 		TRAY5,
-		AUTO_TRAY
+		AUTO_TRAY,
+		Auto = 9,
+		AutoSelect = 10,
+		Mp = 11,
 	}
 }

@@ -12,6 +12,13 @@ namespace Elravo.Common.Descriptor.Element
 		ENVELOPE, 
 		PRINTALBE_LABEL,
 		MediaWeightType_WeakestLow,
-		MediaWeightType_WeakestHigh
+		MediaWeightType_WeakestHigh,
+		CdR = 8,
+		MediaNone = 9,
+		MediaPhoto = 10,
+		PhotoPaperGlossy = 11,
+		PhotoPaperMatte = 12,
+		Plain = 13,
+		Unknown = 14,
 	}
 }

@@ -13,6 +13,10 @@ MAILBOX_1,
 MAILBOX_2,
 MAILBOX_3,
 MAILBOX_4,
-MAILBOX_5
+MAILBOX_5,
+Auto = 10,
+Bin1 = 11,
+Bin2 = 12,
+FaceDown = 13,
 	}
 }

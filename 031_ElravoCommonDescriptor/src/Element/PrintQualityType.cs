@@ -10,6 +10,15 @@ namespace Elravo.Common.Descriptor.Element
 		PHOTO_QUALITY,
 		NORMAL_QUALITY,
 		HIGH_QUALITY,
-		ECO_QUALITY
+		ECO_QUALITY,
+		Fast = 6,
+		High = 7,
+		Monochrome600 = 8,
+		MonochromeHighQuality = 9,
+		Normal = 10,
+		PQBestPhoto = 11,
+		PQStandard = 12,
+		PRINT_QUALITY_FINE = 13,
+		PRINT_QUALITY_HIGH = 14,
 	}
 }

@@ -591,6 +591,12 @@ namespace Elravo.Common.Descriptor.Element {
         UNIFORM_FILL_IMAGEABLE_AREA_WITH_AUTO_ROTATION = 6,
         UNIFORM_FIT_TO_PHYSICAL_AREA = 7,
         UNIFORM_FIT_TO_PHYSICAL_AREA_WITH_AUTO_ROTATION = 8,
+        ScalingTypeAutoFit = 9,
+        ScalingTypeAutoFitBorderless = 10,
+        ScalingTypeFillPage = 11,
+        ScalingTypeFillPageBorderless = 12,
+        ScalingTypeWrapPageW1 = 13,
+        ScalingTypeWrapPageW3 = 14,
       }
       
       public enum HorizontalAlignment {

@@ -41,6 +41,7 @@ namespace Elravo.Common.Descriptor.Element {
         UNDER_LINE = 1,
         BOLD = 2,
         Italic = 3,
+        NORMAL = 4,
       }
       
       public enum RotateDegree {
@@ -50,6 +51,16 @@ namespace Elravo.Common.Descriptor.Element {
         ROTATE_CLOCKWISE_270 = 3,
         ROTATE_CLOCKWISE_45 = 4,
         ROTATE_CLOCKWISE_315 = 5,
+        DEG270 = 6,
+        DEG315 = 7,
+        DEG45 = 8,
+        DEG90 = 9,
+        NORMAL = 10,
+        REVERSE = 11,
+        ROTATE_0 = 12,
+        ROTATE_DEGREE_AUTO = 13,
+        ROTATE_DEGREE_AUTO_TEXT = 14,
+        Type0 = 15,
       }
       
       public enum ScanDoubleFeedDetection {
@@ -58,6 +69,8 @@ namespace Elravo.Common.Descriptor.Element {
         DOUBLEFEED_DETECTION_ULTRASONIC = 2,
         DOUBLEFEED_DETECTION_BY_LENGTH = 3,
         DOUBLEFEED_DETECTION_INFRARED = 4,
+        Hardware = 5,
+        HardwareAndSkipping = 6,
       }
       
       public enum DropColor {
@@ -73,29 +86,37 @@ namespace Elravo.Common.Descriptor.Element {
         DROPCOLOR_CHROMATIC_COLOR = 9,
         DROPCOLOR_UNKNOWN = 10,
         DROPCOLOR_CUSTOM = 11,
+        DROP_CUSTOM = 12,
+        DROP_OUT_CUSTOM_COLOR = 13,
       }
       
       public enum FillColor {
         WHITE = 0,
         BLACK = 1,
         NEARBYCOLOR = 2,
+        ColorWhite = 3,
       }
       
       public enum SmoothingType {
         BLEEDTHROUGH_REMOVAL = 0,
         BACKGROUND_AND_BLEEDTHROGH_REMOVAL = 1,
+        SMOOTHING_BLEED = 2,
+        SMOOTHING_BOTH = 3,
+        Type1 = 4,
       }
       
       public enum Scan2in1Method {
         NONE = 0,
         FRONT_ON_LEFT = 1,
         FRONT_ON_TOP = 2,
+        MethodRotate180 = 3,
       }
       
       public enum Scan1to2Method {
         SPLIT_NONE = 0,
         SPLIT_VERTICAL = 1,
         SPLIT_HORIZONTAL = 2,
+        MethodRotate180 = 3,
       }
       
       public enum PrintPage {

@@ -53,6 +53,13 @@ namespace Elravo.Common.Descriptor.Element
 		FC = 278,
 		ESL = 279,
 		BHMS21 = 280,
-		Version_1_11 = 281
+		Version_1_11 = 281,
+		Ads1120 = 282,
+		Ads1500P = 283,
+		Ads1520P = 284,
+		Ads1600P = 285,
+		Ads4X00S = 286,
+		EllePw = 287,
+		FclChampionP = 288,
     }
 }

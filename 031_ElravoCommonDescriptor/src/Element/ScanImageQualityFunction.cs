@@ -16,6 +16,10 @@ namespace Elravo.Common.Descriptor.Element
 		IMAGEQUALITYFUNC_ADJUST_SHADOW ,
 		IMAGEQUALITYFUNC_ADJUST_GAMMA,
 		Lighter,
-		Darker
+		Darker,
+		BlackWhiteThreshold = 13,
+		Brightness = 14,
+		HighlightBalance = 15,
+		ShadowBalance = 16,
 	}
 }

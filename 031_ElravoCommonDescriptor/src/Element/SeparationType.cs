@@ -13,6 +13,15 @@ namespace Elravo.Common.Descriptor.Element
 		PhotoAndDocument,
 		DocumentOnly,
 		PerDocument,
-		PerSheet
+		PerSheet,
+		Auto = 9,
+		DOCUMENT_COUNT = 10,
+		NONE = 11,
+		NO_SEPARATION = 12,
+		NoSeparation = 13,
+		OCRTypesettingNum = 14,
+		PROBLEM_PAGE = 15,
+		PageCountEveryPageNo1 = 16,
+		SeparateByDocument = 17,
 	}
 }

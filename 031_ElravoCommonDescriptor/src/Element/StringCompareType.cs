@@ -6,6 +6,7 @@ namespace Elravo.Common.Descriptor.Element
 	public enum StringCompareType
 	{
 		FULL_MATCH = 1,
-		PARTIAL_MATCH
+		PARTIAL_MATCH,
+		ExactMatching = 3,
 	}
 }

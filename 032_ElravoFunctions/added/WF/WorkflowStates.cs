@@ -8,6 +8,8 @@ namespace Elravo.Functions.WF
         Complete,
         Error,
         Cancel,
+        Completed = 4,
+        MustCancel = 5,
     }
 
     /// <summary>Step of a run that WorkflowProgress reports.</summary>
@@ -16,6 +18,7 @@ namespace Elravo.Functions.WF
         PreExecute,
         Execute,
         PostExecute,
+        Running = 3,
     }
 
     /// <summary>State of one job within a step (WorkflowProgress.JobState).</summary>
@@ -26,6 +29,10 @@ namespace Elravo.Functions.WF
         Error,
         Cancel,
         NotifyEvent,
+        OpenUI = 5,
+        Prepare = 6,
+        Success = 7,
+        Uploading = 8,
     }
 
     /// <summary>Kind of event a job raises through WorkflowProgress.JobEvent.</summary>

@@ -10,6 +10,11 @@ namespace Elravo.Functions.ADK
         WaitOperation = 2,
         CanceledByUser = 3,
         AbortBySystem = 4,
-        Unknown = 5
+        Unknown = 5,
+        Cancel = 6,
+        Done = 7,
+        Print = 8,
+        Stop = 9,
+        WaitForContinue = 10,
     }
 }

@@ -34,6 +34,8 @@ namespace Elravo.Functions.ADK
         SessionTimeOut = 18, // Timeout waiting for same Job's GetJobInfo has issued continuously: USCANWARE-2223.
         UITimeOut = 19, // The screen was not changed within the time limit: USCANWARE-2223.
         SetUpError = 20, // Printer registration failed: USCANWARE-646
-        OtherError = 21
+        OtherError = 21,
+        CommandAlreadyComplete = 22,
+        CommandDeleteSession = 23,
     };
 }

@@ -474,6 +474,9 @@ namespace Elravo.Functions.BaseFunc
             /// 障害発生時に再開指示を出す
             /// </summary>
             ErrorRestart = 3,
+            CNTSTATUS_CONTCOMPLETE = 4,
+            CNTSTATUS_CONTCONT = 5,
+            CNTSTATUS_CONTRESET = 6,
         }
 
     }

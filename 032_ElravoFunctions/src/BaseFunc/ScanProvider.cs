@@ -112,6 +112,9 @@ namespace Elravo.Functions.BaseFunc
             /// 原稿自動判定不可(ADK4.2)
             /// </summary>
             NonSeparableMode,
+            FEEDER_SLIP_NEAR_EMPTY = 7,
+            Jam = 8,
+            ScanAdfStateBusy = 9,
         }
 
         /// <summary>

@@ -43,7 +43,13 @@ namespace Elravo.Functions.Device
             SuccessDeviceStatusUpdated, 
             ErrorDeviceNotFound, 
             ErrorConnectionInterfaceNotFound, 
-            ErrorSystemInterfaceAccessFailure
+            ErrorSystemInterfaceAccessFailure,
+            CloseError = 5,
+            Discovered = 6,
+            Found = 7,
+            FoundIp6 = 8,
+            OpenError = 9,
+            UnAvailable = 10,
         }
     }
 }

@@ -108,7 +108,10 @@ namespace Elravo.Functions.Log
                 Workflow,
                 NormalPrint,
                 FileAction,
-                RemoteCopy
+                RemoteCopy,
+                FastCopyFromADF = 6,
+                OffLine = 7,
+                Scan = 8,
             };
         }
 
@@ -265,7 +268,10 @@ namespace Elravo.Functions.Log
                 ScanToFTPSFTP,
                 ScanToSharePointOnline,
                 ScanToCloud,
-                ScanToSharePoint
+                ScanToSharePoint,
+                FolderSend = 8,
+                MailSend = 9,
+                OtherSend = 10,
             };
         }
 

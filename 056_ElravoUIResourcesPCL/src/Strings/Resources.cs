@@ -3850,5 +3850,34 @@ namespace Elravo.UI.Resources.PCL.Strings {
                 return ResourceManager.GetString("WFL_DELETE_WORKFLOW_ERROR_MESSAGE", resourceCulture);
             }
         }
+            public static string APP_CONNECT_SUCCEED_MESSAGE {
+            get {
+                return ResourceManager.GetString("APP_CONNECT_SUCCEED_MESSAGE", resourceCulture);
+            }
+        }
+        
+        public static string APP_CONNECT_SUCCEED_TITLE {
+            get {
+                return ResourceManager.GetString("APP_CONNECT_SUCCEED_TITLE", resourceCulture);
+            }
+        }
+        
+        public static string INF_EWS_GUIDANCE_MESSAGE {
+            get {
+                return ResourceManager.GetString("INF_EWS_GUIDANCE_MESSAGE", resourceCulture);
+            }
+        }
+        
+        public static string INF_EWS_GUIDANCE_TITLE {
+            get {
+                return ResourceManager.GetString("INF_EWS_GUIDANCE_TITLE", resourceCulture);
+            }
+        }
+        
+        public static string SCN_SAVE_CONNECTING {
+            get {
+                return ResourceManager.GetString("SCN_SAVE_CONNECTING", resourceCulture);
+            }
+        }
     }
 }

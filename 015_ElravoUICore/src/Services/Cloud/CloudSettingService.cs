@@ -29,7 +29,7 @@ namespace Elravo.UI.Core.Services.Cloud
 			public static async Task Exception( Exception e, ElravoCoreErrorCode errorCode )
 			{
 				var info = new ElravoErrorInfo( new ElravoCoreException( e, errorCode ) );
-				await global::Elravo.Common.Log.LogOutput.LogWriteAsync( LogOutput.Event.ExceptionError, info ).ConfigureAwait( false );
+				await global::Elravo.Common.Log.LogOutput.LogWriteAsync( LogOutput.Event.ExceptionError, null, errorInfo: info ).ConfigureAwait( false );
 			}
 		}
 
@@ -116,7 +116,7 @@ namespace Elravo.UI.Core.Services.Cloud
 		private static List<ValueObjects.CloudServiceInfo> GetValidatedServiceInfo( List<ValueObjects.CloudServiceInfo> infos = null )
 		{
 			var results = new List<ValueObjects.CloudServiceInfo>();
-			var supportCloudTypes = Mvx.Resolve<ICloudTypeService>().GetSupportedCloudTypes( isUploadable: true );
+			var supportCloudTypes = Mvx.Resolve<ICloudTypeService>().GetSupportedCloudTypes();
 			foreach ( var supportCloudType in supportCloudTypes )
 			{
 				// If duplicates of a type exist, only the first one is kept.

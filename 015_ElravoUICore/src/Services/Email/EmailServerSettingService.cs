@@ -5,13 +5,11 @@ using Elravo.Common.Descriptor.Application;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Error;
 using Elravo.Common.Log;
-using Elravo.Functions.Email.OutLook;
 using Elravo.Functions.WF.Metadata;
 using Elravo.Libraries.Common.Cloud;
 using Elravo.Libraries.Common.Email;
 using Elravo.Libraries.Common.Util;
 using Elravo.UI.Core.Services.Cloud;
-using Elravo.UI.Core.Services.Crypto;
 using Elravo.UI.Core.ValueObjects;
 using System;
 using System.IO;
@@ -72,7 +70,7 @@ namespace Elravo.UI.Core.Services.Email {
                     return new EmailServerInfo(info.Type, info.Address, info.Port,
                      info.UserName, encryption.Decrypt(info.Password.ToByteArray()),
                      info.ShouldUseAuth, info.ShouldUseCertificate,
-                     ss.Find(x => x.Type == CloudServiceType.OutLook)?.RefreshToken
+                     ss.Find(x => x.Type == CloudServiceType.OUTLOOK)?.RefreshToken
                      );
                 }
             }
@@ -143,7 +141,7 @@ namespace Elravo.UI.Core.Services.Email {
         /// </summary>
         public static OutLookServiceinfo LoadOutlookServerInfo() {
             foreach (var cloudInfo in ApplicationService.Instance.GetCloudSetting()) {
-                if (cloudInfo.Type == CloudServiceType.OutLook) {
+                if (cloudInfo.Type == CloudServiceType.OUTLOOK) {
                     return ConvertToOutLookServiceinfo(cloudInfo);
                 }
             }
@@ -173,11 +171,11 @@ namespace Elravo.UI.Core.Services.Email {
         public static CloudServiceInfo GetOutlookInfo() {
             // A new empty CloudServiceInfo stands in when no Outlook entry exists, so callers
             // never get null.
-            return ApplicationService.Instance.GetCloudSetting().Find(x => x.Type == CloudServiceType.OutLook) ?? new CloudServiceInfo();
+            return ApplicationService.Instance.GetCloudSetting().Find(x => x.Type == CloudServiceType.OUTLOOK) ?? new CloudServiceInfo();
         }
 
         public static OutLookServiceinfo ConvertToOutLookServiceinfo(CloudServiceInfo info) {
-            return new OutLookServiceinfo(CloudServiceType.OutLook, info.DisplayName, info.RefreshToken, info.AccessToken, info.IsSignIn);
+            return new OutLookServiceinfo(CloudServiceType.OUTLOOK, info.DisplayName, info.RefreshToken, info.AccessToken, info.IsSignIn);
         }
 
         /// <summary>
@@ -190,12 +188,12 @@ namespace Elravo.UI.Core.Services.Email {
                 AccessToken = outLookLoginResult.AccessToken,
                 RefreshToken = outLookLoginResult.RefreshToken,
                 DisplayName = outLookLoginResult.DisplayName,
-                Type = CloudServiceType.OutLook
+                Type = CloudServiceType.OUTLOOK
             };
             var cloudInfoList = ApplicationService.Instance.GetCloudSetting();
             // Replaces the existing Outlook entry in place, or appends one, so the list keeps at
             // most one entry of this type.
-            int index = cloudInfoList.FindIndex(x => x.Type == CloudServiceType.OutLook);
+            int index = cloudInfoList.FindIndex(x => x.Type == CloudServiceType.OUTLOOK);
             if (index >= 0) {
                 cloudInfoList[index] = info;
             } else {
@@ -216,7 +214,7 @@ namespace Elravo.UI.Core.Services.Email {
             /// The error code defaults to UIPanel when none is given.
             /// </summary>
             public static async Task Exception(Exception e, Common.Error.ElravoCoreErrorCode errorCode = UIPanel) {
-                var re = new Common.Error.ElravoErrorInfo(new ElravoCoreException(e, errorCode: errorCode));
+                var re = new Common.Error.ElravoErrorInfo(new ElravoCoreException(e, errorCode));
                 await LogOutput.LogWriteAsync(LogOutput.Event.error, nameof(Exception), 2u, re).ConfigureAwait(false);
             }
         }

@@ -1,6 +1,5 @@
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.ValueObjects;
-using Elravo.UI.Core.ViewModels.PushFunctionSetting.StepViewModel;
 
 namespace Elravo.UI.Core.Services.PushFunctionSetting
 {

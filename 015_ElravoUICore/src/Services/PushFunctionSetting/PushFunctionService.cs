@@ -5,13 +5,9 @@ using Elravo.Common.Descriptor.Device;
 using Elravo.UI.Core.ValueObjects;
 using MvvmCross.Plugins.Messenger;
 using Elravo.UI.Core.ViewModels;
-using Elravo.ProtocolBuffers.Service;
 using Elravo.Common.Log;
-using Elravo.Messages.Request;
 using Elravo.Common.DI;
-using Elravo.Common.Utils;
 using Elravo.UI.Core.Messages;
-using Elravo.Messages.Models;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Descriptor.Application;
 
@@ -91,7 +87,7 @@ namespace Elravo.UI.Core.Services.PushFunctionSetting
                       {
                           var currentDevice = context.DeviceInfoCapability;
                           // console user naviation 用のデバイス登録
-                          Mvx.Resolve<IRegisterDeviceService>().RegisterDevice(currentDevice);
+                          Mvx.Resolve<IRegisterDeviceService>().RegisterDevice(currentDevice, null);
 
                           // ButtonRegistration と同時にボタン押下時の Workflow を Default Workflow に置き換える
                           result = await context.SetDefaultButtonRegistrationSettingListAsync().ConfigureAwait(false);
@@ -238,13 +234,13 @@ namespace Elravo.UI.Core.Services.PushFunctionSetting
             {
                 try
                 {
-                    registerDeviceService.RegisterDevice(currentDevice);
+                    registerDeviceService.RegisterDevice(currentDevice, null);
                     LogOutput.LogWriteAsync(LogOutput.Event.None, $"In {nameof(RegisterPushWorkflowDevice)} -- {nameof(registerDeviceService.RegisterDevice)} is requested.").ConfigureAwait(false);
                     return;
                 }
                 catch (Exception ex)
                 {
-                    LogOutput.LogWriteAsync(LogOutput.Event.Exception, "In " + nameof(RegisterPushWorkflowDevice) + " -- RegisterDevice failed : " + ex.Message, 8u, objs: LogOutput.ObjectContainer(ex)).ConfigureAwait(false);
+                    LogOutput.LogWriteAsync(LogOutput.Event.Exception, "In " + nameof(RegisterPushWorkflowDevice) + " -- RegisterDevice failed : " + ex.Message, 8u, objects: LogOutput.ObjectContainer(ex)).ConfigureAwait(false);
                 }
                 finally
                 {

@@ -20,6 +20,13 @@ namespace Elravo.UI.Core.ValueObjects.WorkflowHandling
         SaveToSharePoint = 6,
         SendToEmail = 7,
         SaveToFTP = 8,
-        SaveToSharePointOnline = 9
+        SaveToSharePointOnline = 9,
+        Card = 10,
+        Debug = 11,
+        Fax = 12,
+        File = 13,
+        FolderFTP = 14,
+        FolderSMB = 15,
+        Mail = 16,
     }
 }

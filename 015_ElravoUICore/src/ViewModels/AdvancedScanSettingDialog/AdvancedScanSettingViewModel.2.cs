@@ -90,7 +90,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
         public bool HasAutoColorDetectCapability
         {
             // This is true when Color is among the scanner's color types.
-            get { return CurrentUIScanDisplayCapability.ScanColorTypeList.Contains(ScanColorType.Color); }
+            get { return CurrentUIScanDisplayCapability.ScanColorTypeList.Contains(ScanColorType.COLORTYPE_COLOR); }
         }
 
         public AdfAutoDeskewViewModel AdfAutoDeskewViewModel { get; private set; }

@@ -527,7 +527,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
             {
                 // applogに出力する内容を作る
                 var documentSeparatorTypeDictionnary = new Dictionary<SeparationType, string>();
-                documentSeparatorTypeDictionnary.Add(SeparationType.Off, "OFF");
+                documentSeparatorTypeDictionnary.Add(SeparationType.OFF, "OFF");
 
                 var displayNameService = MvvmCross.Platform.Mvx.Resolve<IDisplayNameService>();
                 Dictionary<string, string> applogToAdd = new Dictionary<string, string>();
@@ -836,7 +836,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
                 SeparationMetadataParam zonalOcrSetting = separationSetting.ZonalOcrSetting;
                 // Barcode or zonal OCR separation needs a metadata item chosen as separator.
                 // Without one, the user must confirm saving anyway.
-                if ((separationSetting.Type == SeparationType.Barcode && string.IsNullOrEmpty(barcodeSetting.SelectedId)) || (separationSetting.Type == SeparationType.OCRTypesettingNum && string.IsNullOrEmpty(zonalOcrSetting.SelectedId)))
+                if ((separationSetting.Type == SeparationType.SPLIT_BARCODE && string.IsNullOrEmpty(barcodeSetting.SelectedId)) || (separationSetting.Type == SeparationType.OCRTypesettingNum && string.IsNullOrEmpty(zonalOcrSetting.SelectedId)))
                 {
                     var isCanceled = true;
                     messageDialogService.Show(this,
@@ -870,7 +870,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
                 // A blank or whitespace-only compare value triggers the warning once a metadata
                 // item is selected. For barcode this applies only when ShouldUseCompareValue is
                 // on; for zonal OCR it always applies.
-                if ((separationSetting.Type == SeparationType.Barcode
+                if ((separationSetting.Type == SeparationType.SPLIT_BARCODE
                      && !string.IsNullOrEmpty(barcodeSetting.SelectedId) && barcodeSetting.ShouldUseCompareValue
                      && (string.IsNullOrEmpty(barcodeSetting.CompareValue.Trim())))
                 || (separationSetting.Type == SeparationType.OCRTypesettingNum
@@ -1106,7 +1106,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
                 if (indexSettingViewModel?.ShouldSaveIndex == true)
                 {
                     // When an index file is saved, any file name error disables OK.
-                    if (indexSettingViewModel?.FileNameError != IndexSettingViewModel.FilenameErrors.NoError)
+                    if (indexSettingViewModel?.FileNameError != FileNameError.None)
                         return false;
                 }
             }
@@ -1167,7 +1167,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
                 return true;
             }
             // Barcode and zonal OCR separation always count as using metadata.
-            if (newUIScanDisplaySetting.SeparationSetting.Type == Common.Descriptor.Element.SeparationType.Barcode ||
+            if (newUIScanDisplaySetting.SeparationSetting.Type == Common.Descriptor.Element.SeparationType.SPLIT_BARCODE ||
                 newUIScanDisplaySetting.SeparationSetting.Type == Common.Descriptor.Element.SeparationType.OCRTypesettingNum)
             {
                 return true;
@@ -1224,7 +1224,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
 
             switch (separationSetting.Type)
             {
-                case SeparationType.Barcode:
+                case SeparationType.SPLIT_BARCODE:
                     if (metadataSetting.IsAutoDiscovery) return false;
                     if (metadataSetting.BarcodeAreaSettingCount > 0)
                     {

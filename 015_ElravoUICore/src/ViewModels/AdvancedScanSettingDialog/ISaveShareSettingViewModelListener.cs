@@ -1,8 +1,5 @@
 using Elravo.Libraries.Common.Email;
-using Elravo.Libraries.Common.Logger;
-using Elravo.Shared.ValueObjects;
 using Elravo.UI.Core.Services.Cloud;
-using Elravo.UI.Core.Utils;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ValueObjects.WorkflowHandling;
 

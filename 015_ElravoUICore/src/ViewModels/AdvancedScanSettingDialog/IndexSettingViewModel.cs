@@ -5,13 +5,10 @@ using Elravo.Libraries.Common.Util;
 using Elravo.Common.DI;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Log;
-using Elravo.Functions.Destination;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using MvvmCross.Platform;
 using Newtonsoft.Json.Linq;
-using Elravo.Common.PanelContext;
-using Elravo.UI.Core.ViewModels.Dialogs;
 using Elravo.Common.Error;
 
 namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
@@ -50,9 +47,9 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
 
             IndexFileTypeCollection = new ObservableCollection<IndexFileTypeDisplayObject>
             {
-                new IndexFileTypeDisplayObject(IndexFileSetting.Types.IndexFileType.Text, "TEXT (*.txt)", ".txt"),
-                new IndexFileTypeDisplayObject(IndexFileSetting.Types.IndexFileType.Csv, "CSV (*.csv)", ".csv"),
-                new IndexFileTypeDisplayObject(IndexFileSetting.Types.IndexFileType.Xml, "XML (*.xml)", ".xml")
+                new IndexFileTypeDisplayObject(IndexFileSetting.Types.IndexFileType.TEXT, "TEXT (*.txt)", ".txt"),
+                new IndexFileTypeDisplayObject(IndexFileSetting.Types.IndexFileType.CSV, "CSV (*.csv)", ".csv"),
+                new IndexFileTypeDisplayObject(IndexFileSetting.Types.IndexFileType.XML, "XML (*.xml)", ".xml")
             };
             // The rule is given this view model, so it must be created after the settings and file
             // types are set.
@@ -272,7 +269,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.Command, "TraceCommand", 1U);
                         var result = directoryOpenService.GetSelectDirectory(CurrentUIScanDisplaySetting.IndexFileSetting.FolderPath);
                         // A read error shows a dialog and leaves FolderPath unchanged.
-                        if (result.Error != FileSystemResult.Errors.None)
+                        if (result.Error != FileSystemError.None)
                         {
                             errorDialogManager = errorDialogManager ?? new ErrorDialogManager();
                             errorDialogManager.ShowReadError(result.Error);

@@ -1,10 +1,8 @@
-using Elravo.Functions.Descriptor.Element.MetadataSetting;
-using Elravo.ProtocolBuffers;
 using MvvmCross.Core.ViewModels;
 using Newtonsoft.Json;
-using Elravo.Common.Parameter;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts;
+using Elravo.UI.Core.Services;
 
 namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
 {

@@ -12,8 +12,9 @@ using Elravo.UI.Core.ValueObjects.WorkflowHandling;
 using MvvmCross.Platform;
 using Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
 using Elravo.UI.Core.ViewModels.WorkflowHandling;
-using Elravo.Common.Descriptor.Application.FileActionSetting.Types;
+using static Elravo.Common.Descriptor.Application.FileActionSetting.Types;
 using Elravo.Common.Descriptor.BaseFunc;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 
 namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
 {
@@ -150,10 +151,10 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
                         newFileActionType = FileActionType.SaveToSharePointOnline;
                         break;
                     case WorkflowActionType.SaveToFTP:
-                        newFileActionType = FileActionType.SaveToFTP;
+                        newFileActionType = FileActionType.SAVE_TO_FTP;
                         break;
                     case WorkflowActionType.SendToEmail:
-                        newFileActionType = FileActionType.SendToEmail;
+                        newFileActionType = FileActionType.SEND_TO_EMAIL;
                         break;
                     case WorkflowActionType.SaveToSharePoint:
                         newFileActionType = FileActionType.SaveToSharePoint;
@@ -162,10 +163,10 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
                         newFileActionType = FileActionType.SaveCloud;
                         break;
                     case WorkflowActionType.SendEmail:
-                        newFileActionType = FileActionType.SendEmail;
+                        newFileActionType = FileActionType.SEND_EMAIL;
                         break;
                     case WorkflowActionType.OpenApplication:
-                        newFileActionType = FileActionType.OpenApplication;
+                        newFileActionType = FileActionType.OPEN_APPLICATION;
                         break;
                     case WorkflowActionType.SaveLocal:
                         newFileActionType = FileActionType.SaveLocal;
@@ -228,17 +229,17 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
             {
                 case FileActionType.SaveLocal:
                     return _saveActionSettingViewModel ?? (_saveActionSettingViewModel = new SaveActionSettingViewModel(settingContainer, constrainedFileTypes, metaDataSetting, _scanMode));
-                case FileActionType.OpenApplication:
+                case FileActionType.OPEN_APPLICATION:
                     return _openByAppActionSettingViewModel ?? (_openByAppActionSettingViewModel = new OpenByAppActionSettingViewModel(settingContainer, constrainedFileTypes, _scanMode));
-                case FileActionType.SendEmail:
+                case FileActionType.SEND_EMAIL:
                     return _emailActionSettingViewModel ?? (_emailActionSettingViewModel = new EmailActionSettingViewModel(settingContainer, constrainedFileTypes, metaDataSetting, _scanMode));
                 case FileActionType.SaveCloud:
                     return _saveCloudActionSettingViewModel ?? (_saveCloudActionSettingViewModel = new SaveCloudActionSettingViewModel(settingContainer, constrainedFileTypes, metaDataSetting));
                 case FileActionType.SaveToSharePoint:
                     return _saveSharePointActionSettingViewModel ?? (_saveSharePointActionSettingViewModel = new SaveSharePointActionSettingViewModel(settingContainer, constrainedFileTypes, metaDataSetting));
-                case FileActionType.SendToEmail:
+                case FileActionType.SEND_TO_EMAIL:
                     return _sendByEmailActionSettingViewModel ?? (_sendByEmailActionSettingViewModel = new SendByEmailActionSettingViewModel(settingContainer, constrainedFileTypes, metaDataSetting));
-                case FileActionType.SaveToFTP:
+                case FileActionType.SAVE_TO_FTP:
                     return _saveFTPActionSettingViewModel ?? (_saveFTPActionSettingViewModel = new SaveFTPActionSettingViewModel(settingContainer, constrainedFileTypes, metaDataSetting));
                 case FileActionType.SaveToSharePointOnline:
                     return _saveSharePointOnlineActionViewModel ?? (_saveSharePointOnlineActionViewModel = new SaveSharePointOnlineActionViewModel(settingContainer, constrainedFileTypes, metaDataSetting));

@@ -59,7 +59,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
             this.PublishMessage(new UpdateAdvancedScanSettingViewModelMessage(this));
         }
 
-        public override void Reset(UIScanDisplaySetting newSetting)
+        public override void Reset(UIScanDisplaySetting newSetting, bool CurrentlySelected)
         {
             // Forwards to both parts with the same new setting.
             this.TextEnhancementViewModel.Reset(newSetting);

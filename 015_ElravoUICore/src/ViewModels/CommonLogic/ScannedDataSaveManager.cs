@@ -6,10 +6,11 @@ using Elravo.Common.Descriptor.element;
 using Elravo.Common.Error;
 using Elravo.Libraries.Common.Converter;
 using Elravo.UI.Core.Services;
-using Elravo.UI.Core.ValueObjects.ScannedData;
+using static Elravo.UI.Core.ValueObjects.ScannedData;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using FileType = Elravo.Common.Descriptor.Element.FileType;
 
 namespace Elravo.UI.Core.ViewModels.CommonLogic
 {
@@ -322,7 +323,7 @@ namespace Elravo.UI.Core.ViewModels.CommonLogic
         /// <returns>true:fileType is mutiple images document</returns>
         private static bool IsMutipleImagesDocument(FileType fileType)
         {
-            if (fileType == FileType.Jpeg || fileType == FileType.Pdf || fileType == FileType.Tiff || fileType == FileType.Rtf || fileType == FileType.Powerpoint || fileType == FileType.Word)
+            if (fileType == FileType.JPEG || fileType == FileType.PDF || fileType == FileType.TIFF || fileType == FileType.RTF || fileType == FileType.Pptx || fileType == FileType.Docx)
             {
                 return true;
             }

@@ -8,6 +8,7 @@ using Elravo.UI.Core.ValueObjects;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 
 namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
 {

@@ -14,6 +14,8 @@ using Elravo.Common.Error;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using Elravo.Libraries.Common.Util;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
+using DisplayStringResourceKey = Elravo.UI.Resources.PCL.Strings.Resources;
 
 namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
 {

@@ -5,6 +5,7 @@ using Elravo.UI.Core.ValueObjects;
 using System;
 using System.Collections.Generic;
 using Common = Elravo.Common;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 
 namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
 {

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using Elravo.Common.Descriptor.Element;
-using Elravo.Common.Resources;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 
 namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
 {

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 
 namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
 {

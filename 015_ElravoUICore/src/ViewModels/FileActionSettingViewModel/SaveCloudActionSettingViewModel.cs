@@ -14,6 +14,7 @@ using System.Windows;
 
 using Elravo.Libraries.Common.Cloud;
 using ElravoCoreErrorCode = Elravo.Common.Error.ElravoCoreErrorCode;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 
 namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
 {
@@ -192,7 +193,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
             CloudErrorDialogService.ShowErrorMessage(lastErrorCode,
               () =>
               {
-                if (dispObj.ServiceType == CloudServiceType.OneDrive)
+                if (dispObj.ServiceType == CloudServiceType.ONE_DRIVE)
                 {
                   // Example: if the error is acknowledged 3.4 seconds after the attempt ended, the
                   // indicator shows for another 10 - 3 = 7 seconds; at 10 seconds or more nothing
@@ -245,7 +246,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
 
       serverShutdownStartTime = DateTime.Now; // 2016.7.8 サーバーシャットダウン中はワイドバーを表示させる
       // Assumes LoginCommand has set loginSelectedDispObj before any sign-in can be cancelled.
-      if (loginSelectedDispObj.ServiceType == CloudServiceType.OneDrive)
+      if (loginSelectedDispObj.ServiceType == CloudServiceType.ONE_DRIVE)
       {
         WaitUsingIndicator("APP_PROCESSING_FUNCTION", this.waitSec);
       }
@@ -338,7 +339,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
         // wait to finish.
         if (serverShutdownStartTime != DateTime.MinValue) // WaitUsingIndicatorが起動中
         {
-          if (logoutSelectedDispObj?.ServiceType == CloudServiceType.OneDrive)
+          if (logoutSelectedDispObj?.ServiceType == CloudServiceType.ONE_DRIVE)
           {
             var todayTime = DateTime.Now;
 

@@ -7,6 +7,7 @@ using Elravo.Common.DI;
 using Elravo.Common.Log;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 
 namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
 {

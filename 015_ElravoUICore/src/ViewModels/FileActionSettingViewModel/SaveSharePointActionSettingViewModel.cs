@@ -7,10 +7,10 @@ using MvvmCross.Platform;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Error;
 using Elravo.Common.Log;
-using Elravo.Functions.ProtocolBuffers;
 using Elravo.Libraries.Common.Cloud;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 
 namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
 {

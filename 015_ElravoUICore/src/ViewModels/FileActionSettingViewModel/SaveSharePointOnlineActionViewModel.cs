@@ -19,6 +19,8 @@ using Elravo.UI.Core.Services.Email;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.Common.Error;
 using System.Threading;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
+using FileSaveSetting = Elravo.Common.Descriptor.Application.FileSaveSetting;
 
 namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
 {
@@ -108,7 +110,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
             CloudServiceDisplayObjectCollection = new ObservableCollection<CloudServiceDisplayObject>();
             // Yields the SharePoint Online type when it is in the supported list, or the enum
             // default otherwise.
-            var cloudTypeUi = cloudType.GetSupportedCloudTypes(true).FirstOrDefault(x => x == CloudServiceType.CLOUD_SERVICE_TYPE_SHAREPOINTONLINE);
+            var cloudTypeUi = cloudType.GetSupportedCloudTypes(true).FirstOrDefault(x => x == CloudServiceType.SHAREPOINT_ONLINE);
             var serviceObject = new CloudServiceDisplayObject(cloudTypeUi);
             var onlineInfo = sharePointServiceinfo;
             if (onlineInfo != null)
@@ -167,7 +169,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
                             LogOutput.LogWriteAsync(LogOutput.Event.ERROR, "Failed on Saving sharePointOnlineParam:" + e.Message, 2);
                         }
                     }
-                    else if (result.ErrorInfo.ElravoCoreErrorCode != (int)ElravoCoreErrorCode.ID_REFERENCE)
+                    else if (result.ErrorInfo.ElravoCoreErrorCode != ElravoCoreErrorCode.ID_REFERENCE)
                     {
                         mainThreadService.InvokeOnMainThreadSynchronously(() =>
                         {
@@ -251,12 +253,12 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
             var cloudSettings = ApplicationService.Instance.GetCloudSetting();
             foreach (var cloudSetting in cloudSettings)
             {
-                if (cloudSetting.Type == CloudServiceType.CLOUD_SERVICE_TYPE_SHAREPOINTONLINE)
+                if (cloudSetting.Type == CloudServiceType.SHAREPOINT_ONLINE)
                 {
                     return cloudSetting;
                 }
             }
-            return new CloudServiceInfo() { Type = CloudServiceType.CLOUD_SERVICE_TYPE_SHAREPOINTONLINE };
+            return new CloudServiceInfo() { Type = CloudServiceType.SHAREPOINT_ONLINE };
         }
 
 
@@ -302,7 +304,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
                     }
                     catch (Exception e)
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "Exception in tempDirDeleteAction", 8, objectList: LogOutput.ObjectContainer(e)).ConfigureAwait(false);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "Exception in tempDirDeleteAction", 8, objects: LogOutput.ObjectContainer(e)).ConfigureAwait(false);
                     }
                 };
 
@@ -370,7 +372,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
                     }
                 });
 
-                uploadResult = await sharePointOnlineService.Upload(sharePointUrl, filelist, cancelToken.Token, progress: progress, shouldOverwrite: this.FileSaveSettingViewModel.ShouldOverwrite, fileNameRule: this.SettingContainer.FileSaveSetting.FileNameRule);
+                uploadResult = await sharePointOnlineService.Upload(sharePointUrl, filelist, cancelToken.Token, progress: progress, overwrite: this.FileSaveSettingViewModel.ShouldOverwrite, fileNameRule: this.SettingContainer.FileSaveSetting.FileNameRule);
 
                 tempDirDeleteAction();
                 InvokeOnMainThread(() =>
@@ -409,7 +411,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
 
                 if (this.shouldOpenSharePointPage)
                 {
-                    RDI.Resolve<IProcessService>().Start(uploadResult.url);
+                    RDI.Resolve<IProcessService>().Start(uploadResult.url, null);
                 }
 
                 var listener = dialogService.GetListener();
@@ -450,12 +452,12 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
                 AccessToken = outLookLoginResult.AccessToken,
                 RefreshToken = outLookLoginResult.RefreshToken,
                 DisplayName = outLookLoginResult.DisplayName,
-                Type = CloudServiceType.CLOUD_SERVICE_TYPE_SHAREPOINTONLINE,
+                Type = CloudServiceType.SHAREPOINT_ONLINE,
                 LoginUrl = this.SharePointUrl
             };
 
             var cloudSettings = ApplicationService.Instance.GetCloudSetting();
-            var foundIndex = cloudSettings.FindIndex(x => x.Type == CloudServiceType.CLOUD_SERVICE_TYPE_SHAREPOINTONLINE);
+            var foundIndex = cloudSettings.FindIndex(x => x.Type == CloudServiceType.SHAREPOINT_ONLINE);
             if (foundIndex >= 0)
             {
                 cloudSettings[foundIndex] = tempOutLookCloudServiceInfoParam;

@@ -11,10 +11,10 @@ using Elravo.Common.Descriptor.Application;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Libraries.Common.Email;
 using Elravo.UI.Core.DisplayObjects;
-using Elravo.UI.Core.Models;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.Services.Email;
 using Elravo.UI.Core.ValueObjects;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 
 namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
 {
@@ -315,7 +315,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
                     var setting = this.SettingContainer.GetUpdatedResult();
                     var result = await this.FileSaveSettingViewModel.SaveToOutputDir(setting);
 
-                    filelist = result.Error == FileResultCode.Success ? result.Value : null;
+                    filelist = result.Error == FileSystemError.None ? result.Value : null;
                     // This check runs after the save, so a cancel made during saving stops the
                     // send before the preview opens.
                     if(cancelationToken.IsCancellationRequested)

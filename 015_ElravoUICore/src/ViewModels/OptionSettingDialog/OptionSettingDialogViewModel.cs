@@ -1,5 +1,4 @@
 using MvvmCross.Core.ViewModels;
-using Elravo.UI.Core.ResourceObjects.Constants.Kernel.UIIdx;
 using Elravo.UI.Core.Services;
 
 namespace Elravo.UI.Core.ViewModels.OptionSettingDialog

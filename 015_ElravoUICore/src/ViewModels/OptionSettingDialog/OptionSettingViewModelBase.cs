@@ -5,7 +5,6 @@ using MvvmCross.Core.ViewModels;
 using Elravo.UI.Core.Services;
 using Elravo.Common.Descriptor.Element;
 using Elravo.UI.Core.DisplayObjects;
-using Elravo.Common.Kernel;
 
 namespace Elravo.UI.Core.ViewModels.OptionSettingDialog
 {

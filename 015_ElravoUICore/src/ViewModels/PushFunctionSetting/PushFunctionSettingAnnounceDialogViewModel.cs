@@ -2,7 +2,6 @@ using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Functions.BaseFunc;
-using Elravo.UI.Core.Resources;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.Services.PushFunctionSetting;
 using Elravo.UI.Core.ValueObjects;

@@ -2,7 +2,6 @@ using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
 using Elravo.Common.Descriptor;
 using Elravo.Common.Descriptor.Element;
-using Elravo.UI.Core.Resources;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.Services.PushFunctionSetting;
 

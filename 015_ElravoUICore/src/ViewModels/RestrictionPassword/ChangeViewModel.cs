@@ -1,4 +1,3 @@
-using Elravo.UI.Core.ViewModels.MfpSetting;
 using Elravo.UI.Core.Services;
 
 namespace Elravo.UI.Core.ViewModels.RestrictionPassword

@@ -1,18 +1,10 @@
 using System;
-using Elravo.Libraries.Common.Logger;
-using Elravo.Shared.ValueObjects;
-using Elravo.UI.Core.Views;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Descriptor.Workflow;
-using Elravo.Libraries.Common.Localization;
-using Elravo.Shared.ValueObjects.Element;
-using Elravo.UI.Core.Functions;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog;
 using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts;
 using Elravo.UI.Core.ViewModels.WorkflowHandling;
-using Elravo.Resources;
-using Elravo.Common.Descriptor.Workflow.Conditional;
 using Elravo.UI.Core.ValueObjects.WorkflowHandling;
 
 namespace Elravo.UI.Core.ViewModels.WorkflowHandling

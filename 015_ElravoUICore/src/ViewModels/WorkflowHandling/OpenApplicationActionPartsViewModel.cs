@@ -8,11 +8,9 @@ using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ValueObjects.WorkflowHandling;
 using Elravo.UI.Core.ViewModels.WorkflowHandling.ConfiguredParameter;
-using Elravo.Common.Utility;
-using Elravo.Common.Policies;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Descriptor.Workflow;
-using Elravo.Common.Descriptor.SettingValue.Types;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 
 namespace Elravo.UI.Core.ViewModels.WorkflowHandling
 {
@@ -216,7 +214,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
                 }
             }
             else if (this.FileSaveSettingViewModel.SelectedFileType.FileType == FileType.Tiff
-                        && this.FileSaveSettingViewModel.FileActionSettingContainer.FileSaveSetting.CompressionLevel != TiffCompressionLevel.NoCompression)
+                        && this.FileSaveSettingViewModel.FileActionSettingContainer.FileSaveSetting.TiffCompressionType != Elravo.Common.Descriptor.Element.TiffCompressionType.TIFF_COMPRESSION_NONE)
             {
                 AddParameter(
                     this.displayNameService.Get(SettingType.TiffCompressionType),
@@ -322,7 +320,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
             // The workflow is validated again before and after running so the stored workflow is
             // refreshed with the result of the run.
             this.navigationDataStore.WorkflowInfo = WorkflowUIInfo.CreateWorkflowUIInfo(
-                WorkflowManager.CreateValidatedWorkflow(this.navigationDataStore.WorkflowInfo.Workflow, isPreConfiguredJobsIncluded: false));
+                WorkflowManager.CreateValidatedWorkflow(this.navigationDataStore.WorkflowInfo.Workflow));
             var workflowExecutor = new WorkflowExecutor(this.InvokeOnMainThread, this.displayStringService, progressService);
             workflowExecutor.Start(this.navigationDataStore.WorkflowInfo.Workflow);
             // Discarded blank pages are reported only when the run had no error.
@@ -331,7 +329,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
                 ScanResultViewModel.ShowDiscardedBlankPagesCountByWorkflowIfNeeded(this, this.navigationDataStore.ScanParam.ScanAdvancedSettings);
             }
             this.navigationDataStore.WorkflowInfo = WorkflowUIInfo.CreateWorkflowUIInfo(
-                WorkflowManager.CreateValidatedWorkflow(this.navigationDataStore.WorkflowInfo.Workflow, isPreConfiguredJobsIncluded: false));
+                WorkflowManager.CreateValidatedWorkflow(this.navigationDataStore.WorkflowInfo.Workflow));
 
             // 保存先のSaveSettingContainerを実行後のものへ更新する
             var cloudViewModel = this.OutputActionViewModelCollection.FirstOrDefault(e => e.ActionType == WorkflowActionType.SaveCloud) as SaveCloudActionPartsViewModel;
@@ -385,10 +383,8 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
             NavigationDataStore.GetInstance().WorkflowMode = WorkflowMode.Edit;
             // Keeps a separate validated copy so CheckWorkflowUIInfo can restore the workflow if
             // the edit dialog leaves it null.
-            WorkflowUIInfoEditCache = WorkflowUIInfo.CreateWorkflowUIInfo(WorkflowManager.CreateValidatedWorkflow(workflow,
-                isPreConfiguredJobsIncluded : false));
-            NavigationDataStore.GetInstance().WorkflowInfo = WorkflowUIInfo.CreateWorkflowUIInfo(WorkflowManager.CreateValidatedWorkflow(workflow,
-                isPreConfiguredJobsIncluded: false));
+            WorkflowUIInfoEditCache = WorkflowUIInfo.CreateWorkflowUIInfo(WorkflowManager.CreateValidatedWorkflow(workflow));
+            NavigationDataStore.GetInstance().WorkflowInfo = WorkflowUIInfo.CreateWorkflowUIInfo(WorkflowManager.CreateValidatedWorkflow(workflow));
 
             NavigationDataStore.GetInstance().EditWorkflowDeviceInfoCapability = this.DeviceInfo?.DeviceInfo;
 
@@ -406,8 +402,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
             {
                 if (this.navigationDataStore.WorkflowInfo == null)
                 {
-                    this.navigationDataStore.WorkflowInfo = WorkflowUIInfo.CreateWorkflowUIInfo(WorkflowManager.CreateValidatedWorkflow(WorkflowUIInfoEditCache.Workflow,
-                        isPreConfiguredJobsIncluded: false));
+                    this.navigationDataStore.WorkflowInfo = WorkflowUIInfo.CreateWorkflowUIInfo(WorkflowManager.CreateValidatedWorkflow(WorkflowUIInfoEditCache.Workflow));
                 }
                 WorkflowUIInfoEditCache = null;
             }

@@ -11,10 +11,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using FileActionType = Elravo.Common.Descriptor.Application.FileActionSetting.Types.FileActionType;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 
 namespace Elravo.UI.Core.ViewModels.WorkflowHandling
 {
-    public class SaveCloudActionPartsViewModel : WorkflowActionPartsBaseViewModel, IWorkflowFileActionSettingDialogListener, IWorkflowOutputActionParts
+    public partial class SaveCloudActionPartsViewModel : WorkflowActionPartsBaseViewModel, IWorkflowFileActionSettingDialogListener, IWorkflowOutputActionParts
     {
         public WorkflowActionSettingContainer WorkflowActionSettingContainer { get; private set; }
 
@@ -62,7 +63,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
         public async override Task OnViewLoaded(WorkflowMode mode, bool isReloadOutput = false)
         {
             // 入力データ
-            State? state = navigationDataStore.GetState(this.EnumActionType, this.mode);
+            State? state = navigationDataStore.GetState(this.ActionType, this.Mode);
 
             switch(mode)
             {
@@ -299,7 +300,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
         #endregion
     }
 
-    public class SaveSharePointOnlineActionPartsViewModel : WorkflowActionPartsBaseViewModel, IWorkflowFileActionSettingDialogListener, IWorkflowOutputActionParts
+    public partial class SaveSharePointOnlineActionPartsViewModel : WorkflowActionPartsBaseViewModel, IWorkflowFileActionSettingDialogListener, IWorkflowOutputActionParts
     {
         public WorkflowActionSettingContainer WorkflowActionSettingContainer { get; private set; }
 
@@ -347,7 +348,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
         public async override Task OnViewLoaded(WorkflowMode mode, bool isReloadOutput = false)
         {
             // 入力データ
-            State? state = navigationDataStore.GetState(this.EnumActionType, this.mode);
+            State? state = navigationDataStore.GetState(this.ActionType, this.Mode);
 
             switch(mode)
             {
@@ -545,7 +546,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
             // this step's container. With no such entry, both tokens become empty strings rather
             // than null, so the job is still built.
             var information = ApplicationService.Instance.GetCloudSetting()
-                .FirstOrDefault(p => p.Type == CloudServiceType.SharePointOnline);
+                .FirstOrDefault(p => p.Type == CloudServiceType.SHAREPOINT_ONLINE);
 
             string refTokenString = information?.RefreshToken ?? string.Empty;            
             string accTokenString = information?.AccessToken ?? string.Empty;

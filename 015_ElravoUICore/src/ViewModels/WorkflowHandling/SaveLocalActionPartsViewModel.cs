@@ -2,15 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Elravo.Common.Descriptor.Application.FileActionSetting.Types;
+using static Elravo.Common.Descriptor.Application.FileActionSetting.Types;
 using Elravo.Common.Descriptor.Element;
 using Elravo.UI.Core.DisplayObjects;
-using Elravo.UI.Core.Impl;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ValueObjects.WorkflowHandling;
 using Elravo.UI.Core.ViewModels.WorkflowHandling.ConfiguredParameter;
 using Tuple = System.Tuple;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 
 namespace Elravo.UI.Core.ViewModels.WorkflowHandling
 {

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 
-using Elravo.Common.Descriptor.Application.FileActionSetting.Types;
+using static Elravo.Common.Descriptor.Application.FileActionSetting.Types;
 using Elravo.Common.Descriptor.Workflow;
-using Elravo.Common.Descriptor.Workflow.JobCommon;
-using Elravo.Common.Descriptor.Workflow.SaveFileToLocal;
-using Elravo.Common.Descriptor.Workflow.SaveSharePoint;
+using static Elravo.Common.Descriptor.Workflow.JobCommon;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
@@ -183,7 +181,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
                 }
             }
             else if (FileSaveSettingViewModel.SelectedFileType.FileType == FileType.Tiff &&
-                     FileSaveSettingViewModel.FileActionSettingContainer.FileSaveSetting.CompressionLevel != CompressionLevel.None)
+                     FileSaveSettingViewModel.FileActionSettingContainer.FileSaveSetting.TiffCompressionType != Elravo.Common.Descriptor.Element.TiffCompressionType.TIFF_COMPRESSION_NONE)
             {
                 AddConfiguredParameters(displayNameService.Get(SettingType.TiffCompressionType), displayNameService.Get(FileSaveSettingViewModel.FileActionSettingContainer.FileSaveSetting.TiffCompressionType));
             }

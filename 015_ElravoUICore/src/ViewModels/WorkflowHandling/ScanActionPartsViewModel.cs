@@ -6,7 +6,6 @@ using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Descriptor.Workflow;
 using Elravo.Common.Error;
 using Elravo.Common.Log;
-using Elravo.Common.Utility;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ValueObjects.WorkflowHandling;
@@ -257,7 +256,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
 		public SerializedJob GetSerializedJob(Elravo.Common.Descriptor.Workflow.Workflow currentWorkflow)
 		{
 			var uiScanSetting = scanDisplaySettingGenerateService.GenerateBack(CurrentUIDisplaySetting);
-			LogOutput.GetInstance().WriteAsync(LogOutput.Event.On, "UIScanSetting to create workflow", LogOutput.TraceLevel.Inform, null, LogOutput.ObjectContainer(uiScanSetting)).Wait();
+			LogOutput.GetInstance().WriteAsync(LogOutput.Event.On, "UIScanSetting to create workflow", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(uiScanSetting)).Wait();
 			return uiScanSetting.GetSerializedJob(DeviceContext.DeviceInfoCapability, UICapability,
 				GetScanJobParamUuid(currentWorkflow), CurrentPresetSettingType);
 		}

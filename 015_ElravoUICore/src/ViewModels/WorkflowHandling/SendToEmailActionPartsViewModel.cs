@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using Elravo.Common.Descriptor.Application.FileActionSetting.Types;
+using static Elravo.Common.Descriptor.Application.FileActionSetting.Types;
 using Elravo.Functions.WF.Job.Output;
 using Elravo.Libraries.Common.Util;
 using Elravo.UI.Core.DisplayObjects;
@@ -281,7 +281,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
             else if (this.FileSaveSettingViewModel.SelectedFileType.FileType == FileType.Tiff)
             {
                 // TIFF圧縮形式
-                if (this.FileSaveSettingViewModel.FileActionSettingContainer.FileSaveSetting.CompressionLevel != (int)TiffCompressionLevel.None)
+                if (this.FileSaveSettingViewModel.FileActionSettingContainer.FileSaveSetting.TiffCompressionType != Elravo.Common.Descriptor.Element.TiffCompressionType.TIFF_COMPRESSION_NONE)
                 {
                     addParameter(
                         this.displayNameService.Get(SettingType.TiffCompressionType),

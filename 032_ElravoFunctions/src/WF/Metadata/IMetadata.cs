@@ -36,6 +36,11 @@ namespace Elravo.Functions.WF.Metadata
         StartCount,
         MultiPageFile, //Pdfとそれ以外を選択してメール送信しているときのログ。
         CcCounter,
+        CloudLogInAccessToken = 19,
+        CloudLogInLoginURL = 20,
+        CloudLogInRefreshToken = 21,
+        CloudLogInUserInfo = 22,
+        ConfirmType = 23,
     }
 
     /// <summary>

@@ -176,7 +176,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             // Stamps the region's unit onto the rectangle so that a later load sees a unit
             // matching the stored scale and skips conversion.
             var builder = EdgeRectSize.CreateBuilder(CurrentUIScanDisplaySetting.EdgeFillRect);
-            var unitValue = IsInchNotationArea ? EdgeRectSize.Types.Unit.INCH : EdgeRectSize.Types.Unit.MILLIMETER;
+            var unitValue = IsInchNotationArea ? EdgeRectSize.Types.Unit.Inch : EdgeRectSize.Types.Unit.MILLIMETER;
             builder.SetUnit(unitValue);
             CurrentUIScanDisplaySetting.EdgeFillRect = builder.Build();
             return CurrentUIScanDisplaySetting;
@@ -219,13 +219,13 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
         {
             if (IsInchNotationArea && CurrentUIScanDisplaySetting.EdgeFillRect.Unit == EdgeRectSize.Types.Unit.MILLIMETER)
             {
-                return value.ConvertMmToInch(2);
+                return UnitUtil.ConvertMmToInch(value, 2);
             }
-            else if (IsInchNotationArea == false && CurrentUIScanDisplaySetting.EdgeFillRect.Unit == EdgeRectSize.Types.Unit.INCH)
+            else if (IsInchNotationArea == false && CurrentUIScanDisplaySetting.EdgeFillRect.Unit == EdgeRectSize.Types.Unit.Inch)
             {
                 // Stored inch values are thousandths, so 120 becomes 0.12 inch before conversion,
                 // about 3 mm, which the setter then caps at 3.
-                return (value / 1000).ConvertInchToMm(1);
+                return UnitUtil.ConvertInchToMm(value / 1000, 1);
             }
             // Units already match, so only the storage scale is removed.
             return IsInchNotationArea ? value / 1000 : value;

@@ -99,7 +99,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             this.StyleCollection = new StyleDisplayObject[]
                 {
                     new StyleDisplayObject(Common.Descriptor.Element.ScanAdvancedOption.Types.Style.NORMAL, this.displayStringService.GetString("CPY_QUALITY_NORMAL")),
-                    new StyleDisplayObject(Common.Descriptor.Element.ScanAdvancedOption.Types.Style.UNDERLINE, this.displayStringService.GetString("SCN_FONT_STYLE_UNDERLINE")),
+                    new StyleDisplayObject(Common.Descriptor.Element.ScanAdvancedOption.Types.Style.UNDER_LINE, this.displayStringService.GetString("SCN_FONT_STYLE_UNDERLINE")),
                     new StyleDisplayObject(Common.Descriptor.Element.ScanAdvancedOption.Types.Style.BOLD, this.displayStringService.GetString("SCN_FONT_STYLE_BOLD")),
                 };
             // Built last because it receives this view model.

@@ -9,14 +9,10 @@ using Elravo.Common.Log;
 using Elravo.Functions.BaseFunc;
 using Elravo.Libraries.Common.Converter;
 using Elravo.Libraries.Common.Util;
-using Elravo.UI.Core.CustomData;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.DisplayObjects.OptionSettingDialog;
 using Elravo.UI.Core.Log;
-using Elravo.UI.Core.Log.ValueObjects;
-using Elravo.UI.Core.Resources;
 using Elravo.UI.Core.Services;
-using Elravo.UI.Core.Services.ExceptionHandling;
 using Elravo.UI.Core.Util;
 using Elravo.UI.Core.ValueObjects;
 using System;
@@ -28,6 +24,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Application = System.Windows.Application;
+using FileOpenMode = Elravo.UI.Core.Services.FileOpenMode;
 
 namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
 {
@@ -1364,11 +1361,11 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
                             }
                             // Inverted black-and-white output is turned into an inverted image
                             // file here, page by page, before it is used.
-                            if (!progress.IsBlankPage && scanParam.ScanColorType == ScanColorType.BLACK_AND_WHITE && scanParam.ScanAdvancedSettings.BlackWhiteInversion)
+                            if (!progress.IsBlankPage && scanParam.ScanColorType == ScanColorType.COLORTYPE_BLACK_AND_WHITE && scanParam.ScanAdvancedSettings.BlackWhiteInversion)
                             {
                                 this.bitmapService.InvertBlackAndWhite(progress.ImagePath);
                             }
-                            scannedImage.Add(new ScanImage(progress.ImagePath, progress.PageIndex - 1, progress.IsBlankPage, false, this._scanFunc?.ScanCapability?.AdvancedFunctionsList?.Contains(Elravo.Common.Descriptor.Element.ScanAdvancedFunction.ENCRYPT_DELETE) ?? false, deviceInfo, progress.ImageColorDepth, barcodeList: progress.BarcodeList));
+                            scannedImage.Add(new ScanImage(progress.ImagePath, progress.PageIndex - 1, progress.IsBlankPage, false, this._scanFunc?.ScanCapability?.AdvancedFunctionsList?.Contains(Elravo.Common.Descriptor.Element.ScanAdvancedFunction.ENCRYPT_DELETE) ?? false, deviceInfo, progress.ImageColorDepth, metadataResult: progress.BarcodeList));
                             this.InvokeOnMainThread(() =>
                             {
                                 this.progressDialogService.SetNormalScanMode();
@@ -1982,7 +1979,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             }, ()=>
             {
                 this.CancelActionIfNoEvent(e);
-            }, null, true, true, cancelActonTask:()=>
+            }, null, true, true, formClosedAction:()=>
             {
                 this.CancelEventIfExists(e);
             }, messageDialogType: MessageDialogType.Warning);

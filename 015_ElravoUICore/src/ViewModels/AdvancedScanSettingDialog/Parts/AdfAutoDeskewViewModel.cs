@@ -1,11 +1,6 @@
 using Google.ProtocolBuffers;
-using Elravo.Common.Descriptor.Element.BasicType;
-using Elravo.Common.Descriptor.Functionality;
-using Elravo.UI.Core.Command;
 using Elravo.UI.Core.Services;
-using Elravo.UI.Core.Utilities;
 using Elravo.UI.Core.ValueObjects;
-using Elravo.UI.Core.ValueObjects.Level;
 using System.Collections.Generic;
 
 namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts

@@ -1,5 +1,6 @@
 using Elravo.UI.Core.ValueObjects;
 using Elravo.Common.Descriptor.Element;
+using Elravo.UI.Core.Services;
 
 namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
 {

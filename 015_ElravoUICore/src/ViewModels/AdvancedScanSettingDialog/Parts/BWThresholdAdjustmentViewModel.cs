@@ -82,7 +82,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
         public BWThresholdAdjustmentViewModel(UIScanDisplayCapability uiScanDisplayCapability, UIScanDisplaySetting currentUIScanDisplaySetting, UIScanDisplaySetting defaultUIScanDisplaySetting)
             : base(uiScanDisplayCapability, currentUIScanDisplaySetting, defaultUIScanDisplaySetting)
         {
-            _isEnabled = _currentUIScanDisplaySetting.ScanColorType == ScanColorType.BlackAndWhite;
+            _isEnabled = _currentUIScanDisplaySetting.ScanColorType == ScanColorType.COLORTYPE_BLACK_AND_WHITE;
         }
 
         public override UIScanDisplaySetting GetUIScanDisplaySetting(UIScanDisplaySetting uiScanDisplaySetting)
@@ -116,7 +116,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
 
         public override void Update(AdvancedScanSettingValidity validity, UIScanDisplaySetting newSetting)
         {
-            _isEnabled = newSetting.ScanColorType == ScanColorType.BlackAndWhite;
+            _isEnabled = newSetting.ScanColorType == ScanColorType.COLORTYPE_BLACK_AND_WHITE;
             base.Update(validity, newSetting);
         }
     }

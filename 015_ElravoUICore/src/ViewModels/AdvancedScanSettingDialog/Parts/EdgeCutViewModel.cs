@@ -28,7 +28,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
                 // once mix is turned off.
                 if (_currentUIScanDisplaySetting.ShouldLetterLegalMix)
                 {
-                    UIScanDisplaySetting setting = UIScanDisplaySetting.GetLetterLegalMixFixedSetting(_uiScanDisplayCapability);
+                    var setting = UIScanDisplaySetting.GetLetterLegalMixFixedSetting(_uiScanDisplayCapability);
                     return setting.EdgeCut;
                 }
                 return _currentUIScanDisplaySetting.EdgeCutFlag;

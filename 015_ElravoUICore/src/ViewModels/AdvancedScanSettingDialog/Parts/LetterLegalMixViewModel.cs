@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using Elravo.Common.Descriptor.Device;
-using Elravo.UI.Core.Factoryies;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 

@@ -1,14 +1,12 @@
 using System.Collections.ObjectModel;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Element;
-using Elravo.Functions.Common;
 using Elravo.UI.Core.ValueObjects;
 using MvvmCross.Plugins.Messenger;
 using MvvmCross.Platform;
 using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog;
 using Elravo.Common.DI;
 using Elravo.Common.Log;
-using Elravo.Common.Resource;
 using Elravo.UI.Core.Services;
 using System;
 
@@ -194,7 +192,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
                 return this.openCommand ?? (this.openCommand = new ElravoMvxCommand(async () =>
                 {
                     await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand,
-                        LogLevel.Debug, ErrorCode.Success, null);
+                        "TraceCommand", LogOutput.TypeDebug, null);
 
                     // Notify runs before the dialog opens, so listeners have the latest values
                     // when the dialog view model is built from the current setting.
@@ -279,7 +277,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
                     new ElravoMvxCommand<MetadataAreaSetting>(async (areaSetting) =>
                     {
                         await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand,
-                            LogLevel.Debug, ErrorCode.Success, null);
+                            "TraceCommand", LogOutput.TypeDebug, null);
 
                         // An area whose type is neither BARCODE nor ZONALOCR is removed from
                         // neither list, but Notify still runs.

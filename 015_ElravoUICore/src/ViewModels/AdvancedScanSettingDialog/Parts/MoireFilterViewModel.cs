@@ -1,5 +1,4 @@
 using System.Linq.Expressions;
-using Elravo.UI.Core.Factoryies;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog;

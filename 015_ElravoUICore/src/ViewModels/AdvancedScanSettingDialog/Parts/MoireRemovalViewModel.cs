@@ -1,6 +1,5 @@
 using Elravo.UI.Core.Services;
 using System.Linq.Expressions;
-using Elravo.UI.Core.Factoryies;
 using Elravo.UI.Core.ValueObjects;
 
 namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts

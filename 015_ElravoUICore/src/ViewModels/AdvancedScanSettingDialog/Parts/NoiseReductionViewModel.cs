@@ -1,4 +1,5 @@
 using Elravo.UI.Core.ValueObjects;
+using Elravo.UI.Core.Services;
 
 namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
 {

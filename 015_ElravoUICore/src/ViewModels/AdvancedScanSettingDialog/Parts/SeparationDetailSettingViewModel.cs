@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 
 using MvvmCross.Platform;
 using Elravo.UI.Core.ValueObjects;
-using Elravo.Common.Quality;
 using Elravo.Common.Descriptor.Device;
 using Google.ProtocolBuffers;
 using Elravo.Common;
@@ -14,7 +13,7 @@ using Elravo.UI.Core.Services;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog;
 using Elravo.Common.Descriptor.Element;
-using Elravo.Common.Descriptor.Element.FileSaveSplit.Types;
+using static Elravo.Common.Descriptor.Element.FileSaveSplit.Types;
 using Elravo.Common.DI;
 
 namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
@@ -273,7 +272,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
             }
             if (this.deviceInfo?.IsHighEndModel ?? false)
             {
-                separationTypes.AddRange(new SeparationType[] { SeparationType.BARCODE, SeparationType.ZONAL_OCR });
+                separationTypes.AddRange(new SeparationType[] { SeparationType.SPLIT_BARCODE, SeparationType.SPLIT_ZONAL_OCR });
             }
             this.SpearationTypeCollection = new ObservableCollection<SeparationTypeDisplayObject>(separationTypes.Select(t => new SeparationTypeDisplayObject(t)));
             

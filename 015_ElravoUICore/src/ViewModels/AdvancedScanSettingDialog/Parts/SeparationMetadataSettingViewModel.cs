@@ -124,6 +124,8 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
 
         #region プロパティ
 
+        public override bool ShouldSet { get; set; }
+
         /// <summary>
         /// 区切りサンプル　説明文取得
         /// </summary>
@@ -415,7 +417,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
             {
                 return getMetadataValueCommand ?? (getMetadataValueCommand = new ElravoMvxCommand(() =>
                 {
-                    Log.TraceCommand();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                     var metadataSetting = _currentUIScanDisplaySetting.MetadataSetting;
                     if (metadataSetting == null || !metadataSetting.ShouldUseMetadata)
                     {

@@ -45,6 +45,9 @@ namespace Elravo.Functions.WF.Job.Output
          /// Start Sign In
          /// </summary>      
          StartSignIn = 1,
+         AlwaysConfirm = 2,
+         Login = 3,
+         WaitForLogout = 4,
       }
 
       //--------------------------

@@ -23,6 +23,7 @@ namespace Elravo.Functions.WF.Job.Output
             Undefined,
             StartSignIn,
             OpenPreview,
+            AlwaysConfirm = 3,
         }
 
         /// <summary>

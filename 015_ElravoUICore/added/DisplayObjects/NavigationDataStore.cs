@@ -1,0 +1,22 @@
+// Written from its callers (the cloud action pages read the navigation state of their action in Create mode;
+// PrintPageSelectedViewModel keeps the selected document's pages).
+using Elravo.UI.Core.ValueObjects.WorkflowHandling;
+using Elravo.UI.Core.ViewModels.WorkflowHandling;
+
+namespace Elravo.UI.Core.DisplayObjects
+{
+    public partial class NavigationDataStore
+    {
+        /// <summary>The pages of the selected document, each with its print check (PrintPageSelectedViewModel).</summary>
+        public System.Collections.ObjectModel.ObservableCollection<PrintImage> SelectedDocumentImageBaseCollection { get; set; }
+
+        /// <summary>
+        /// The navigation state recorded for the action page. No screen of this version records one, so this is null
+        /// and the page decides from the settings it holds (SaveCloudActionPartsViewModel.GetState).
+        /// </summary>
+        public State? GetState(WorkflowActionType actionType, WorkflowMode mode)
+        {
+            return null;
+        }
+    }
+}
