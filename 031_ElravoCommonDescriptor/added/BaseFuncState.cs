@@ -9,10 +9,8 @@ namespace Elravo.Functions.BaseFunc
         Error,
         Cancel,
         Abort = 5,
-        Completed = 6,
         IDLE = 7,
         NG = 8,
         Processing = 9,
-        SUCCESS = 10,
     }
 }

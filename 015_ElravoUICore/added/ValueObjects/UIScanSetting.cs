@@ -274,7 +274,7 @@ namespace Elravo.UI.Core.ValueObjects
             this.ThickTextLevel = o.ThickTextLevel;
             this.ShouldDotTextCombine = o.DotTextCombine;
             this.ShouldAdjustRotatedPage = o.AutoRotate || o.ManualRotate;
-            this.ShouldBackgroundRemoval = o.SmoothingType == ScanAdvancedOption.Types.SmoothingType.SMOOTHING_BOTH;
+            this.ShouldBackgroundRemoval = o.SmoothingType == ScanAdvancedOption.Types.SmoothingType.BACKGROUND_AND_BLEEDTHROGH_REMOVAL;
             var q = p.ScanImageQualityOption;
             this.Brightness = q.Brightness;
             this.Contrast = q.Contrast;
@@ -399,11 +399,11 @@ namespace Elravo.UI.Core.ValueObjects
             optionBuilder.SetThickTextFlag(this.ShouldThickText);
             optionBuilder.SetThickTextLevel(this.ThickTextLevel);
             optionBuilder.SetDotTextCombine(this.ShouldDotTextCombine);
-            optionBuilder.SetAutoRotate(this.ShouldAdjustRotatedPage && this.ManualRotateDegree == ScanAdvancedOption.Types.RotateDegree.ROTATE_0);
-            optionBuilder.SetManualRotate(this.ShouldAdjustRotatedPage && this.ManualRotateDegree != ScanAdvancedOption.Types.RotateDegree.ROTATE_0);
+            optionBuilder.SetAutoRotate(this.ShouldAdjustRotatedPage && this.ManualRotateDegree == ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_0);
+            optionBuilder.SetManualRotate(this.ShouldAdjustRotatedPage && this.ManualRotateDegree != ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_0);
             if (this.ShouldBleedThroughRemoval)
             {
-                optionBuilder.SetSmoothingType(this.ShouldBackgroundRemoval ? ScanAdvancedOption.Types.SmoothingType.SMOOTHING_BOTH : ScanAdvancedOption.Types.SmoothingType.SMOOTHING_BLEED);
+                optionBuilder.SetSmoothingType(this.ShouldBackgroundRemoval ? ScanAdvancedOption.Types.SmoothingType.BACKGROUND_AND_BLEEDTHROGH_REMOVAL : ScanAdvancedOption.Types.SmoothingType.BLEEDTHROUGH_REMOVAL);
             }
             optionBuilder.SetDetectPageEnd(this.DetectPageEnd);
             optionBuilder.SetAutoDiscardBlank(this.ShouldDiscardBlankPage);

@@ -29,7 +29,7 @@ namespace Elravo.UI.Core.DisplayObjects
             {
                 // Supported IP devices show their IP address, or the node name when the address is
                 // null or empty. Supported devices on other interfaces show an empty description.
-                if (deviceInfo.ConnectionInfo.Interface == ConnectionType.IP)
+                if (deviceInfo.ConnectionInfo.Interface == ConnectionType.IPV4_NETWORK)
                 {
                     this.DeviceDescription = !string.IsNullOrEmpty(deviceInfo.ConnectionInfo.IpAddress) ? deviceInfo.ConnectionInfo.IpAddress : deviceInfo.ConnectionInfo.NodeName;
                 }

@@ -57,7 +57,7 @@ namespace Elravo.UI.Core.Services {
             else {
                 result.Resolution = new Tuple<bool, string>(true, string.Empty);
             }
-            // Only the two flip modes have items, so Duplex.None always reports valid here.
+            // Only the two flip modes have items, so Duplex.SIMPLEX always reports valid here.
             var duplexSetting = validationSetting.DuplexList.Where(e => e.IsSet)?.FirstOrDefault();
             if (duplexSetting != null) {
                 result.Duplex = new Tuple<bool, string>(duplexSetting.IsValid, validationSetting.GetValidationMessage(duplexSetting));
@@ -561,7 +561,7 @@ namespace Elravo.UI.Core.Services {
                 => null;
 
             protected override bool GetIsSet() {
-                return validationSetting.BaseSetting.ScanColorType == ScanColorType.ColorAuto;
+                return validationSetting.BaseSetting.ScanColorType == ScanColorType.COLORTYPE_AUTO;
             }
         }
         class Color : ValidationItemBase {
@@ -660,7 +660,7 @@ namespace Elravo.UI.Core.Services {
                 => null;
 
             protected override bool GetIsSet() {
-                return validationSetting.BaseSetting.ScanColorType == ScanColorType.Gray;
+                return validationSetting.BaseSetting.ScanColorType == ScanColorType.COLORTYPE_GRAY;
             }
         }
         class BlackAndWhite : ValidationItemBase {
@@ -1554,13 +1554,13 @@ namespace Elravo.UI.Core.Services {
                     if (ValidatesForLongPaperBasedOnDeviceCapability() == false) {
                         if (validationSetting.LongPaperNarrow.IsSet) { result.Add(validationSetting.LongPaperNarrow); }
                         if (validationSetting.LongPaperWide.IsSet) { result.Add(validationSetting.LongPaperWide); }
-                        // Duplex.None is proposed only when a long-paper size is set and the
+                        // Duplex.SIMPLEX is proposed only when a long-paper size is set and the
                         // device offers None. Otherwise the conflict is reported without any
                         // correction.
                         if (validationSetting.LongPaperNarrow.IsSet || validationSetting.LongPaperWide.IsSet) {
-                            if (validationSetting.UIScanDisplayCapability.DuplexList.Contains(Duplex.None)) {
-                                validationSetting.ValidSetting.Duplex = Duplex.None;
-                                forceUpdatedText = GetSettingValueText(Duplex.None);
+                            if (validationSetting.UIScanDisplayCapability.DuplexList.Contains(Duplex.SIMPLEX)) {
+                                validationSetting.ValidSetting.Duplex = Duplex.SIMPLEX;
+                                forceUpdatedText = GetSettingValueText(Duplex.SIMPLEX);
                             }
                         }
                     }
@@ -1606,10 +1606,10 @@ namespace Elravo.UI.Core.Services {
             }
         }
         class FlipOnLongEdge : DuplexBase {
-            public FlipOnLongEdge(ValidationScanSetting setting, IDisplayNameService service) : base(setting, service, Duplex.FlipOnLeftRight) { }
+            public FlipOnLongEdge(ValidationScanSetting setting, IDisplayNameService service) : base(setting, service, Duplex.FLIP_ON_LONG_EDGE) { }
         }
         class FlipOnShortEdge : DuplexBase {
-            public FlipOnShortEdge(ValidationScanSetting setting, IDisplayNameService service) : base(setting, service, Duplex.FlipOnTopBottom) { }
+            public FlipOnShortEdge(ValidationScanSetting setting, IDisplayNameService service) : base(setting, service, Duplex.FLIP_ON_SHORT_EDGE) { }
         }
 
         #endregion

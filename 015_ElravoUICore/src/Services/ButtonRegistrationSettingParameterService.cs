@@ -71,7 +71,7 @@ namespace Elravo.UI.Core.Services
                                     .GetSerializedJob(deviceInfoCapability, UIScanCapability.CreateUIScanCapability(scanCapability), null,  PresetSettingType.ValueAsDefaultSetting);
 
             /// Get default file action setting
-            WorkflowActionSettingContainer settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SaveLocal, ScanMode.ButtonRegistration);
+            WorkflowActionSettingContainer settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL, ScanMode.ButtonRegistration);
             // Item1 is the filter job and Item2 is the output job, and they are passed on in that
             // order.
             var jobs = settingContainer.GetFilterAndOutputJobs(null, ScanAction.SaveToLocal);
@@ -144,11 +144,11 @@ namespace Elravo.UI.Core.Services
             switch (outputActionType)
             {
                 case WorkflowActionType.SaveLocal:
-                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SaveLocal, ScanMode.ButtonRegistration);
+                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL, ScanMode.ButtonRegistration);
                     filterAndSaveJobs = settingContainer.GetFilterAndOutputJobs(null, ScanAction.SaveToLocal);
                     break;
                 case WorkflowActionType.OpenApplication:
-                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.OpenInApp, ScanMode.ButtonRegistration);
+                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.OPEN_APPLICATION, ScanMode.ButtonRegistration);
                     filterAndSaveJobs = settingContainer.GetFilterAndOutputJobs(null, ScanAction.OpenInApp);
                     break;
                 case WorkflowActionType.SendEmail:
@@ -158,7 +158,7 @@ namespace Elravo.UI.Core.Services
                 // The cloud, SharePoint and FTP cases pair a save-to-local job with the upload
                 // job, where the other cases use GetFilterAndOutputJobs.
                 case WorkflowActionType.SaveCloud:
-                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SaveCloud, ScanMode.ButtonRegistration);
+                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SAVE_TO_CLOUD, ScanMode.ButtonRegistration);
                     var localJob = settingContainer.GetSaveFileToLocalJob(null);
                     saveJob = settingContainer.
                                 GetSaveFileToCloudJob(null,
@@ -171,7 +171,7 @@ namespace Elravo.UI.Core.Services
                     filterAndSaveJobs = new Tuple<SerializedJob, SerializedJob>(localJob, saveJob);
                     break;
                 case WorkflowActionType.SaveToSharePoint:
-                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SaveSharepoint, ScanMode.ButtonRegistration);
+                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SAVE_TO_SHARERPOINT, ScanMode.ButtonRegistration);
                     var localJob1 = settingContainer.GetSaveFileToLocalJob(null);
                     saveJob = settingContainer.
                                 GetSaveFileToSharePointJob(null,
@@ -183,7 +183,7 @@ namespace Elravo.UI.Core.Services
                     filterAndSaveJobs = new Tuple<SerializedJob, SerializedJob>(localJob1, saveJob);
                     break;
                 case WorkflowActionType.SaveToFTP:
-                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SaveFtp, ScanMode.ButtonRegistration);
+                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SAVE_TO_FTP, ScanMode.ButtonRegistration);
                     var localJob2 = settingContainer.GetSaveFileToLocalJob(null);
                     saveJob = settingContainer.
                                 GetSaveFileToFTPJob(null,

@@ -52,7 +52,7 @@ namespace Elravo.UI.Core.Services
             printParamBuilder.SetDefaultTicket(defaultTicket);
             printParamBuilder.SetCopyCount(1);
             printParamBuilder.SetCollate(true);
-            printParamBuilder.SetDuplex(Duplex.OneSide);
+            printParamBuilder.SetDuplex(Duplex.SIMPLEX);
             printParamBuilder.SetOutputBin(PrintOutputBin.FaceDown);
             var providerParam = PrintProviderParam.CreateBuilder().SetPrintParam(printParamBuilder.BuildPartial()).BuildPartial();
 
@@ -232,7 +232,7 @@ namespace Elravo.UI.Core.Services
             else
             {
                 copyParamBuilder = CopyParam.CreateBuilder()
-                    .SetColorMode(CopyColorMode.Black)
+                    .SetColorMode(CopyColorMode.COLORMODE_MONO)
                     .SetNumCopies(1)
                     .SetLayout(CopyLayout.Layout1)
                     .SetEnlargeReduce(this.GetDefaultEnlargeReduce())
@@ -340,13 +340,13 @@ namespace Elravo.UI.Core.Services
                 .SetEdgeCutRect(this.GetDefaultEdgeCutRect(scanCapability, localizeService))
                 .SetEdgeFillFlag(false)
                 .SetEdgeFillRect(builderEdgeRectSize)
-                .SetEdgeFillColor(Common.Descriptor.Element.ScanAdvancedOption.Types.FillColor.ColorWhite)
+                .SetEdgeFillColor(Common.Descriptor.Element.ScanAdvancedOption.Types.FillColor.WHITE)
                 .SetScan2In1Method(Common.Descriptor.Element.ScanAdvancedOption.Types.Scan2in1Method.NONE)
                 .SetCompletion1To2(false)
                 .SetCopyColorScan(false)
                 .SetPlasticCardInvertBack(false)
                 .SetPlasticCard2In1Method(Common.Descriptor.Element.ScanAdvancedOption.Types.Scan2in1Method.MethodRotate180)
-                .SetPlasticCardRotageDegree(Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.Type0)
+                .SetPlasticCardRotageDegree(Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_0)
                 .SetElravoTwoinoneFlag(false)
                 .SetElravoTwoinoneMethod(Common.Descriptor.Element.ScanAdvancedOption.Types.Scan2in1Method.MethodRotate180)
                 .SetLetterLegalMixMode(false)
@@ -408,7 +408,7 @@ namespace Elravo.UI.Core.Services
             // 0 is passed as the page count for a default scan.
             int scanPages = 0;
 
-            Duplex duplex = Duplex.OneSide;
+            Duplex duplex = Duplex.SIMPLEX;
             // ADF devices start with auto size detection, deskew, blank-page discard and
             // double-feed detection with skipping. Other devices start with hardware double-feed
             // detection only.
@@ -424,13 +424,13 @@ namespace Elravo.UI.Core.Services
                 // and push scans. A connected device without duplex support stays one-sided.
                 if ((ApplicationService.Instance?.DeviceManager?.CurrentDevice?.ScanCapability?.DuplexSupport ?? false))
                 {
-                    duplex = Duplex.TwoSide;
+                    duplex = Duplex.FLIP_ON_LONG_EDGE;
                 }
                 else if (ApplicationService.Instance?.DeviceManager?.CurrentDevice == null)
                 {
                     if (scanMode == ScanMode.ButtonRegistration || scanMode == ScanMode.Push)
                     {
-                        duplex = Duplex.TwoSide;
+                        duplex = Duplex.FLIP_ON_LONG_EDGE;
                     }
                 }
             }
@@ -786,7 +786,7 @@ namespace Elravo.UI.Core.Services
 
             // FTP defaults to the standard port 21 with 60-second connect and upload timeouts. The
             // timeouts are not applied unless the timeout setting is turned on.
-            if (fileActionType == FileActionSetting.Types.FileActionType.FTP)
+            if (fileActionType == FileActionSetting.Types.FileActionType.SAVE_TO_FTP)
             {
                 var info = FtpServerSetting.CreateBuilder()
                     .SetFtpAddress(string.Empty)

@@ -116,7 +116,7 @@ namespace Elravo.UI.Core.Services
             get
             {
                 return this._container.HasPresetType
-                    ? this._container.PresetType : PresetSettingType.Undefined;
+                    ? this._container.PresetType : PresetSettingType.NULL;
             }
             set
             {
@@ -391,9 +391,9 @@ namespace Elravo.UI.Core.Services
                     // color-tone default and no preset type has been chosen yet. An existing
                     // preset type is never overwritten, and clearing the capability leaves the
                     // preset type as it is.
-                    if (value.ColorToneDefaultCount > 1 && this.PresetSettingType == PresetSettingType.Undefined)
+                    if (value.ColorToneDefaultCount > 1 && this.PresetSettingType == PresetSettingType.NULL)
                     {
-                        builder.SetPresetType(PresetSettingType.Photo);
+                        builder.SetPresetType(PresetSettingType.IMAGE);
                     }
                 }
                 else

@@ -448,7 +448,7 @@ namespace Elravo.UI.Core.Services
         /// </summary>
         public static bool ShouldGetStatus(DeviceInfoCapability deviceInfo)
         {
-            if (deviceInfo == null || deviceInfo.ConnectionInfo.Interface == Common.Descriptor.Element.ConnectionType.IP)
+            if (deviceInfo == null || deviceInfo.ConnectionInfo.Interface == Common.Descriptor.Element.ConnectionType.IPV4_NETWORK)
             {
                 return false;
             }

@@ -84,8 +84,8 @@ namespace Elravo.UI.Core.Services
         /// </summary>
         private static readonly Duplex[] duplexTemplate =
         {
-            Duplex.Off,
-            Duplex.On
+            Duplex.SIMPLEX,
+            Duplex.FLIP_ON_LONG_EDGE
         };
 
         /// <summary>

@@ -67,7 +67,7 @@ namespace Elravo.UI.Core.Services
 				if (!capabilities.DuplexList.Contains(defaultSetting.PrintParam.Duplex) && capabilities.DuplexList.Count > 0) {
                     ret.Duplex = capabilities.DuplexList[0];
 				} else if (capabilities.DuplexList.Count == 0) {
-					ret.Duplex = Duplex.NONE;
+					ret.Duplex = Duplex.SIMPLEX;
 				} else {
 					ret.Duplex = defaultSetting.PrintParam.Duplex;
 				}
@@ -150,7 +150,7 @@ namespace Elravo.UI.Core.Services
 			if (!capabilities.DuplexList.Contains(defaultSetting.PrintParam.Duplex) && capabilities.DuplexList.Count > 0) {
 				ret.Duplex = capabilities.DuplexList[0];
 			} else if (capabilities.DuplexList.Count == 0) {
-				ret.Duplex = Duplex.NONE;
+				ret.Duplex = Duplex.SIMPLEX;
 			}
 
 			if (!capabilities.PrintColorTypeList.Contains(defaultSetting.PrintParam.DefaultTicket.Color) && capabilities.PrintColorTypeList.Count > 0) {
@@ -198,7 +198,7 @@ namespace Elravo.UI.Core.Services
         {
 			// On laser printers, duplex is accepted only with the rotated sizes listed here. Any
 			// other size produces a single duplex/size conflict.
-			if (setting.Duplex != Duplex.NONE &&
+			if (setting.Duplex != Duplex.SIMPLEX &&
 				setting.MediaSize != MediaSize.A5Rotated &&
 				setting.MediaSize != MediaSize.U45Rotated &&
 				setting.MediaSize != MediaSize.Postcard2Rotated &&
@@ -235,7 +235,7 @@ namespace Elravo.UI.Core.Services
             var ds = displayNameService;
 			var list = new List<List<KeyValuePair<string, string>>>();
 
-			if (setting.Duplex != Duplex.NONE) {
+			if (setting.Duplex != Duplex.SIMPLEX) {
 				string duplex = $"{ds.Get(Duplex.FLIP_ON_LONG_EDGE)}/{ds.Get(Duplex.FLIP_ON_SHORT_EDGE)}";
 
 				// While duplex is on, any media type other than Unknown conflicts with it.

@@ -64,11 +64,11 @@ namespace Elravo.UI.Core.Services
                     // also copied into the entry's current scan parameters.
                     if (scanCapability.ColorToneDefaultCount > 1)   // Photo
                     {
-                        var photoScanParam = defaultSettingService.GetDefaultScanSettings(deviceInfoCapability, localizeService, scanCapability, PresetSettingType.PST_PHOTO, ScanMode.Push);
-                        var docScanParam = defaultSettingService.GetDefaultScanSettings(deviceInfoCapability, localizeService, scanCapability, PresetSettingType.PST_DOCUMENT, ScanMode.Push);
+                        var photoScanParam = defaultSettingService.GetDefaultScanSettings(deviceInfoCapability, localizeService, scanCapability, PresetSettingType.IMAGE, ScanMode.Push);
+                        var docScanParam = defaultSettingService.GetDefaultScanSettings(deviceInfoCapability, localizeService, scanCapability, PresetSettingType.TEXT, ScanMode.Push);
                         scanSetting.SetDocumentScanParam(docScanParam);
                         scanSetting.SetPhotoScanParam(photoScanParam);
-                        scanSetting.SetCurrentPresetType(PresetSettingType.PST_DOCUMENT);
+                        scanSetting.SetCurrentPresetType(PresetSettingType.TEXT);
                         scanSetting.SetScanParam(docScanParam);
                     }
                     else

@@ -41,16 +41,16 @@ namespace Elravo.UI.Core.Services
         private static readonly ScanColorType[] scanColorTypeTemplate
             = new ScanColorType[]
             {
-                ScanColorType.BlackAndWhite_1Bit,
-                ScanColorType.Grayscale_8Bit,
-                ScanColorType.Color_24Bit,
+                ScanColorType.COLORTYPE_BLACK_AND_WHITE,
+                ScanColorType.COLORTYPE_GRAY,
+                ScanColorType.COLORTYPE_COLOR,
             };
 
         private static readonly Duplex[] duplexTemplate
             = new Duplex[]
             {
-                Duplex.Off,
-                Duplex.On,
+                Duplex.SIMPLEX,
+                Duplex.FLIP_ON_LONG_EDGE,
             };
 
         /// <summary>

@@ -73,7 +73,7 @@ namespace Elravo.UI.Core.Services
                 string automationID = null;
                 switch (p)
                 {
-                    case Duplex.On:
+                    case Duplex.FLIP_ON_LONG_EDGE:
                     case Duplex.CardSlotPlasticCardDuplexON:
                         {
                             displayName = forceDisplayOnCardSlotPlasticCard ? displayNameService.GetCardSlotDuplexON() : displayNameService.Get(p);

@@ -52,7 +52,7 @@ namespace Elravo.UI.Core.Services
 			}
 			else
 			{
-				validatedUIScanSetting.Duplex = Common.Descriptor.Element.Duplex.Single;
+				validatedUIScanSetting.Duplex = Common.Descriptor.Element.Duplex.SIMPLEX;
 			}
 
 			//解像度
@@ -276,7 +276,7 @@ namespace Elravo.UI.Core.Services
 
 			//片面・両面
 			if (!capability.DuplexList.Contains(validatedUIScanSetting.Duplex) && capability.DuplexList.Count > 0) validatedUIScanSetting.Duplex = capability.DuplexList[0];
-			else if (capability.DuplexList.Count == 0) validatedUIScanSetting.Duplex = Common.Descriptor.Element.Duplex.Single;
+			else if (capability.DuplexList.Count == 0) validatedUIScanSetting.Duplex = Common.Descriptor.Element.Duplex.SIMPLEX;
 
 			//解像度
 			if (!capability.ResolutionList.Contains(validatedUIScanSetting.Resolution) && capability.ResolutionList.Count > 0) validatedUIScanSetting.Resolution = capability.ResolutionList[0];

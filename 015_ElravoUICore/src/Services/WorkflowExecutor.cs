@@ -83,9 +83,9 @@ namespace Elravo.UI.Core.Services
                 (result) =>
                 {
                     var state = result.State;
-                    if (state == WorkflowState.Completed || state == WorkflowState.Error || state == WorkflowState.MustCancel)
+                    if (state == WorkflowState.Complete || state == WorkflowState.Error || state == WorkflowState.MustCancel)
                     {
-                        if (state == WorkflowState.Completed)
+                        if (state == WorkflowState.Complete)
                         {
                             // The success message appears only when no job error was recorded. It
                             // is based on the first output job only.
@@ -186,7 +186,7 @@ namespace Elravo.UI.Core.Services
                         }
                         // The scan count is updated only for completed workflows, and only when a
                         // counter service is registered.
-                        if (RDI.IsRegistered<ICcCounterService>() && result.State == WorkflowState.Completed)
+                        if (RDI.IsRegistered<ICcCounterService>() && result.State == WorkflowState.Complete)
                         {
                             var ccCount = RDI.Resolve<ICcCounterService>().GetCcCount();
                             applicationSettingService.UpdateScanTotalCountForMacro(ccCount);
@@ -324,7 +324,7 @@ namespace Elravo.UI.Core.Services
             }
 
             int percentage;
-            if (wp.JobState == JobState.Success)
+            if (wp.JobState == JobState.Complete)
             {
                 // A successful job counts as fully done. For example, job 2 of 4 gives 2 * 100 / 4
                 // = 50.
@@ -538,13 +538,13 @@ namespace Elravo.UI.Core.Services
             }
             if (emailJob != null)
             {
-                return CloudServiceType.Google;
+                return CloudServiceType.GOOGLE_DRIVE;
             }
             if (sharepointOnlineJob != null)
             {
                 return CloudServiceType.ONE_DRIVE;
             }
-            return CloudServiceType.Unknown;
+            return CloudServiceType.UNDEFINED_CLOUD_SERVICE;
         }
 
         private bool SaveClearedCloudServiceInfo(CloudServiceType targetCloudServiceType)
@@ -673,7 +673,7 @@ namespace Elravo.UI.Core.Services
 
                 // # In order to have a little delay after the Scan job is completed,
                 // # don't switch the screen too fast.
-                if (wp.Stage == WorkflowStage.Running && wp.JobState == JobState.Success)
+                if (wp.Stage == WorkflowStage.Running && wp.JobState == JobState.Complete)
                 {
                     InitState();
                     // # so have a little delay

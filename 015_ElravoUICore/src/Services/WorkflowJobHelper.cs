@@ -179,10 +179,10 @@ namespace Elravo.UI.Core.Services
                         gen.LaunchApplicationOption = fileActionParam.LaunchAppOption;
                         gen.UseOSDefaultApp = fileActionParam.UseOsDefaultOpenApp;
                         break;
-                    case FileActionSetting.Types.FileActionType.Email:
+                    case FileActionSetting.Types.FileActionType.SEND_EMAIL:
                         gen.EmailOption = fileActionParam.EmailOption;
                         break;
-                    case FileActionSetting.Types.FileActionType.CloudService:
+                    case FileActionSetting.Types.FileActionType.SAVE_TO_CLOUD:
                         gen.SelectedCloudServiceType = saveFileToLocalJobParam.FileActionSetting.CloudServiceType;
                         break;
                 }

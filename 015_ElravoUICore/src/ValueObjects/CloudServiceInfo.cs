@@ -26,7 +26,7 @@ namespace Elravo.UI.Core.ValueObjects
         /// <summary>
         /// クラウドサービスのタイプ。
         /// </summary>
-        public CloudServiceType Type { get; set; } = CloudServiceType.None;
+        public CloudServiceType Type { get; set; } = CloudServiceType.UNDEFINED_CLOUD_SERVICE;
 
         /// <summary>
         /// サービス名。

@@ -204,11 +204,11 @@ namespace Elravo.UI.Core.ValueObjects
             // Auto count 2 give [Adf, Auto].
             if (coreCapability.AvailableDocumentSizesADFCount > 0)
             {
-                paperSources.Add(ScanPaperSource.Adf);
+                paperSources.Add(ScanPaperSource.PAPERSOURCE_ADF);
             }
             if (coreCapability.AvailableDocumentSizesFBCount > 0)
             {
-                paperSources.Add(ScanPaperSource.Fb);
+                paperSources.Add(ScanPaperSource.PAPERSOURCE_FB);
             }
             if (coreCapability.AvailableDocumentSizesAutoCount > 0)
             {

@@ -130,7 +130,7 @@ namespace Elravo.UI.Core.ValueObjects
             optionBuilder.SetAutoDiscardBlankLevel(this.AutoDiscardBlankLevel);
             // Auto and manual rotation are exclusive: both need ShouldAdjustRotatedPage, auto
             // applies only at ROTATE_0, and manual applies at any other degree.
-            optionBuilder.SetAutoRotate(this.ShouldAdjustRotatedPage && (this.ManualRotateDegree == ScanAdvancedOption.Types.RotateDegree.ROTATE_0));
+            optionBuilder.SetAutoRotate(this.ShouldAdjustRotatedPage && (this.ManualRotateDegree == ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_0));
             optionBuilder.SetAutoDeskew(this.ShouldAdjustSkewedPage);
             optionBuilder.SetSmoothingFlag(this.ShouldBleedThroughRemoval);
             optionBuilder.SetSmoothingLevel(this.BleedThroughRemovalLevel);
@@ -138,14 +138,14 @@ namespace Elravo.UI.Core.ValueObjects
             // background removal is also on.
             if (this.ShouldBleedThroughRemoval)
             {
-                optionBuilder.SetSmoothingType(this.ShouldBackgroundRemoval ? ScanAdvancedOption.Types.SmoothingType.SMOOTHING_BOTH : ScanAdvancedOption.Types.SmoothingType.SMOOTHING_BLEED);
+                optionBuilder.SetSmoothingType(this.ShouldBackgroundRemoval ? ScanAdvancedOption.Types.SmoothingType.BACKGROUND_AND_BLEEDTHROGH_REMOVAL : ScanAdvancedOption.Types.SmoothingType.BLEEDTHROUGH_REMOVAL);
             }
             // Device-side background removal is always sent off, with level 0.
             optionBuilder.SetDeviceBackGroundRemovalFlag(false);
             optionBuilder.SetDeviceBackGroundRemovalLevel(0);
             optionBuilder.SetScanDropColor(this.DropColor);
             // The custom color is sent only for DROP_CUSTOM.
-            if (this.DropColor == ScanAdvancedOption.Types.DropColor.DROP_CUSTOM)
+            if (this.DropColor == ScanAdvancedOption.Types.DropColor.DROPCOLOR_CUSTOM)
             {
                 optionBuilder.SetDropOutCustomColor(this.DropOutCustmColor);
             }
@@ -177,7 +177,7 @@ namespace Elravo.UI.Core.ValueObjects
             optionBuilder.SetLetterLegalMixMode(this.ShouldLetterLegalMix);
             optionBuilder.SetLowSpeedMode(this.ShouldLowSpeed);
             optionBuilder.SetLowSpeedModeDelayTime(this.LowSpeedModeDelayTime);
-            optionBuilder.SetManualRotate(this.ShouldAdjustRotatedPage && (this.ManualRotateDegree != ScanAdvancedOption.Types.RotateDegree.ROTATE_0));
+            optionBuilder.SetManualRotate(this.ShouldAdjustRotatedPage && (this.ManualRotateDegree != ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_0));
             optionBuilder.SetManualRotateDegree(this.ManualRotateDegree);
             optionBuilder.SetPunchHoleRemoval(this.ShouldPunchHoleRemoval);
             optionBuilder.SetPunchHoleRemovalFillColor(this.PunchHoleRemovalFillColor);
@@ -294,7 +294,7 @@ namespace Elravo.UI.Core.ValueObjects
         public struct PlasticCardFixedSetting
         {
             public UIDocumentSize UIDocumentSize { get { return UIDocumentSize.CreateAutoDetectionSize(); } }
-            public Duplex Duplex { get { return Duplex.DUPLEX_BOTH; } }
+            public Duplex Duplex { get { return Duplex.FLIP_ON_LONG_EDGE; } }
             public Resolution Resolution { get { return Resolution.CreateBuilder().SetXdpi(600).SetYdpi(600).Build(); } }
             public bool AdfAutoDeskew { get { return true; } }
             public bool AutoImageRotation { get { return false; } }
@@ -310,7 +310,7 @@ namespace Elravo.UI.Core.ValueObjects
         public struct CardSlotPlasticCardFixedSetting
         {
             public UIDocumentSize UIDocumentSize { get { return UIDocumentSize.CreateAutoDetectionSize(); } }
-            public Duplex Duplex { get { return Duplex.Off; } }
+            public Duplex Duplex { get { return Duplex.SIMPLEX; } }
             public bool AdfAutoDeskew { get { return true; } }
             public bool AutoImageRotation { get { return false; } }
             public bool LetterLegalMix { get { return false; } }

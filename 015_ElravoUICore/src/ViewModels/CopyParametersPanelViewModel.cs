@@ -194,7 +194,7 @@ namespace Elravo.UI.Core.ViewModels
                         // Mono background removal stays selectable only in FullColor mode, and
                         // color removal only in AutoDetect mode. Any other mode makes the entry
                         // non-selectable but still lists it.
-                        if(this.CurrentUICopySetting.ColorMode != CopyColorMode.FullColor)
+                        if(this.CurrentUICopySetting.ColorMode != CopyColorMode.COLORMODE_COLOR)
                             isSelectedEd = false;
                         break;
                     case SettingType.CopyRemoveBackgroundColor:

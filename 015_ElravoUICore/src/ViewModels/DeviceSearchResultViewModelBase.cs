@@ -475,7 +475,7 @@ namespace Elravo.UI.Core.ViewModels
                 {
                     switch (searchCallbackResult.State)
                     {
-                        case SearchCallbackResult.SearchState.Found:
+                        case SearchCallbackResult.SearchState.Success:
                             this.UpdateFoundDeviceInfoCollectionIfNeeded(searchCallbackResult.DeviceInfoCapability);
                             break;
                         case SearchCallbackResult.SearchState.UnAvailable:

@@ -52,7 +52,7 @@ namespace Elravo.UI.Core.ViewModels
             _listener = listener;
             messageService = Mvx.Resolve<IMessageDialogService>();
             displayStringService = Mvx.Resolve<IDisplayStringService>();
-            var outlookCloudServiceDispalyInfo = new CloudServiceDisplayObject(CloudServiceType.OutlookEmail);
+            var outlookCloudServiceDispalyInfo = new CloudServiceDisplayObject(CloudServiceType.OUTLOOK);
             outlookEmailService = outlookEmailServiceProvider;
             smtpEmailService = sMTPEmailServiceProvider;
             SetEmailSettingDisplayinfo();

@@ -35,7 +35,7 @@ namespace Elravo.UI.Core.ViewModels
                     networkSearchOptionSettingDialogService.Show(this);
                 }));
 
-        protected override ConnectionType ConnectionType => ConnectionType.TCPIP;
+        protected override ConnectionType ConnectionType => ConnectionType.IPV4_NETWORK;
 
         /// <summary>
         /// Reading this property consumes the option addresses: they are added once, then cleared,

@@ -53,9 +53,9 @@ namespace Elravo.UI.Core.ViewModels
             new Dictionary<ScanKeyType, FileActionSetting.Types.FileActionType>
             {
                 { ScanKeyType.Save, FileActionSetting.Types.FileActionType.Save },
-                { ScanKeyType.OpenApplicationFolder, FileActionSetting.Types.FileActionType.OpenByApp },
-                { ScanKeyType.EMAIL, FileActionSetting.Types.FileActionType.Email },
-                { ScanKeyType.OCR, FileActionSetting.Types.FileActionType.OpenByApp }
+                { ScanKeyType.OpenApplicationFolder, FileActionSetting.Types.FileActionType.OPEN_APPLICATION },
+                { ScanKeyType.EMAIL, FileActionSetting.Types.FileActionType.SEND_EMAIL },
+                { ScanKeyType.OCR, FileActionSetting.Types.FileActionType.OPEN_APPLICATION }
             };
         #endregion
 

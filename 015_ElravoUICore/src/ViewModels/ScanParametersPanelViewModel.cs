@@ -208,7 +208,7 @@ namespace Elravo.UI.Core.ViewModels
         RaisePropertyChanged(() => HasCardSlot);
         RaisePropertyChanged(() => ShouldShowPhotoPresetGuidance);
         RaisePropertyChanged(() => ShouldShowDocumentPresetGuidance);
-        if (selectedPreset != null && (selectedPreset.PresetSettingType != PresetSettingType.PresetSettingTypeUnknown))
+        if (selectedPreset != null && (selectedPreset.PresetSettingType != PresetSettingType.NULL))
         {
           ChangePreset();
         }
@@ -219,7 +219,7 @@ namespace Elravo.UI.Core.ViewModels
     {
       get
       {
-        if (SelectedPreset != null && SelectedPreset.PresetSettingType == PresetSettingType.Photo)
+        if (SelectedPreset != null && SelectedPreset.PresetSettingType == PresetSettingType.IMAGE)
         {
           return true;
         }
@@ -231,7 +231,7 @@ namespace Elravo.UI.Core.ViewModels
     {
       get
       {
-        if (SelectedPreset != null && SelectedPreset.PresetSettingType == PresetSettingType.Document)
+        if (SelectedPreset != null && SelectedPreset.PresetSettingType == PresetSettingType.TEXT)
         {
           return true;
         }
@@ -308,15 +308,15 @@ namespace Elravo.UI.Core.ViewModels
       // CurrentScanParam is filled.
       if (CanShowPreset)
       {
-        if (SelectedPreset.PresetSettingType == PresetSettingType.Photo)
+        if (SelectedPreset.PresetSettingType == PresetSettingType.IMAGE)
         {
-          resultParam.PhotoPresetScanParam = CurrentUIScanSetting.GetScanParam(CurrentUIScanCapability, PresetSettingType.Photo);
-          resultParam.DocumentPresetScanParam = DocumentPresetUIScanSetting.GetScanParam(CurrentUIScanCapability, PresetSettingType.Document);
+          resultParam.PhotoPresetScanParam = CurrentUIScanSetting.GetScanParam(CurrentUIScanCapability, PresetSettingType.IMAGE);
+          resultParam.DocumentPresetScanParam = DocumentPresetUIScanSetting.GetScanParam(CurrentUIScanCapability, PresetSettingType.TEXT);
         }
         else
         {
-          resultParam.PhotoPresetScanParam = PhotoPresetUIScanSetting.GetScanParam(CurrentUIScanCapability, PresetSettingType.Photo);
-          resultParam.DocumentPresetScanParam = CurrentUIScanSetting.GetScanParam(CurrentUIScanCapability, PresetSettingType.Document);
+          resultParam.PhotoPresetScanParam = PhotoPresetUIScanSetting.GetScanParam(CurrentUIScanCapability, PresetSettingType.IMAGE);
+          resultParam.DocumentPresetScanParam = CurrentUIScanSetting.GetScanParam(CurrentUIScanCapability, PresetSettingType.TEXT);
         }
         
         resultParam.CurrentPresetSettingType = SelectedPreset.PresetSettingType;
@@ -337,13 +337,13 @@ namespace Elravo.UI.Core.ViewModels
       var uiSettingManageService = new UIScanSettingManageService();
       CurrentUIScanCapability = UIScanCapability.CreateUIScanCapability(_scanCapability);
       CurrentUIScanDisplayCapability = UIScanDisplayCapability.CreateUIScanDisplayCapability(_scanCapability, _deviceInfo,_paramForPushScan);
-      CanShowPreset = (presetSettingType != PresetSettingType.PresetSettingTypeUnknown);
+      CanShowPreset = (presetSettingType != PresetSettingType.NULL);
 
       if (CanShowPreset)
       {
         PresetDisplayObjectCollection.Clear();
-        PresetDisplayObjectCollection.Add(new PresetDisplayObject(PresetSettingType.Document));
-        PresetDisplayObjectCollection.Add(new PresetDisplayObject(PresetSettingType.Photo));
+        PresetDisplayObjectCollection.Add(new PresetDisplayObject(PresetSettingType.TEXT));
+        PresetDisplayObjectCollection.Add(new PresetDisplayObject(PresetSettingType.IMAGE));
 
         RaisePropertyChanged(()=>PresetDisplayObjectCollection);
 
@@ -362,29 +362,29 @@ namespace Elravo.UI.Core.ViewModels
           case ScanSettingMode.ButtonRegistration:
 
           
-            if (presetSettingType == PresetSettingType.Document)
+            if (presetSettingType == PresetSettingType.TEXT)
             {
               DocumentPresetUIScanSetting = uiSettingManageService.GetUserSavedUIScanSetting(_deviceInfo, documentPresetScanParam, CurrentUIScanCapability, _localizeService, _settingStoreService, _defaultSettingService, presetSettingType, _scanCapability,GetScanMode());
               CurrentUIScanSetting = DocumentPresetUIScanSetting;
-              PhotoPresetUIScanSetting = uiSettingManageService.GetUserSavedUIScanSetting(_deviceInfo, photoPresetScanParam, CurrentUIScanCapability, _localizeService, _settingStoreService, _defaultSettingService, PresetSettingType.Photo, _scanCapability, GetScanMode());
+              PhotoPresetUIScanSetting = uiSettingManageService.GetUserSavedUIScanSetting(_deviceInfo, photoPresetScanParam, CurrentUIScanCapability, _localizeService, _settingStoreService, _defaultSettingService, PresetSettingType.IMAGE, _scanCapability, GetScanMode());
             }
-            else if (presetSettingType == PresetSettingType.Photo)
+            else if (presetSettingType == PresetSettingType.IMAGE)
             {
               PhotoPresetUIScanSetting = uiSettingManageService.GetUserSavedUIScanSetting(_deviceInfo, photoPresetScanParam, CurrentUIScanCapability, _localizeService, _settingStoreService, _defaultSettingService, presetSettingType, _scanCapability, GetScanMode());
               CurrentUIScanSetting = PhotoPresetUIScanSetting;
-              DocumentPresetUIScanSetting = uiSettingManageService.GetUserSavedUIScanSetting(_deviceInfo, documentPresetScanParam, CurrentUIScanCapability, _localizeService, _settingStoreService, _defaultSettingService, PresetSettingType.Document, _scanCapability,GetScanMode());
+              DocumentPresetUIScanSetting = uiSettingManageService.GetUserSavedUIScanSetting(_deviceInfo, documentPresetScanParam, CurrentUIScanCapability, _localizeService, _settingStoreService, _defaultSettingService, PresetSettingType.TEXT, _scanCapability,GetScanMode());
             }
             
             break;
        
           default:
 
-            PhotoPresetUIScanSetting = uiSettingManageService.GetUserSavedUIScanSetting(_deviceInfo, photoPresetScanParam, CurrentUIScanCapability, _localizeService, _settingStoreService, _defaultSettingService,PresetSettingType.Photo, _scanCapability,GetScanMode());
-            DocumentPresetUIScanSetting = uiSettingManageService.GetUserSavedUIScanSetting(_deviceInfo, documentPresetScanParam, CurrentUIScanCapability, _localizeService, _settingStoreService, _defaultSettingService, PresetSettingType.Document, _scanCapability,GetScanMode());
+            PhotoPresetUIScanSetting = uiSettingManageService.GetUserSavedUIScanSetting(_deviceInfo, photoPresetScanParam, CurrentUIScanCapability, _localizeService, _settingStoreService, _defaultSettingService,PresetSettingType.IMAGE, _scanCapability,GetScanMode());
+            DocumentPresetUIScanSetting = uiSettingManageService.GetUserSavedUIScanSetting(_deviceInfo, documentPresetScanParam, CurrentUIScanCapability, _localizeService, _settingStoreService, _defaultSettingService, PresetSettingType.TEXT, _scanCapability,GetScanMode());
 
             switch (SelectedPreset.PresetSettingType)
             {
-              case PresetSettingType.Photo:
+              case PresetSettingType.IMAGE:
                 CurrentUIScanSetting = PhotoPresetUIScanSetting;
                 break;
               default:
@@ -399,9 +399,9 @@ namespace Elravo.UI.Core.ViewModels
         // Without presets, a preset of unknown type is still selected so that code reading
         // SelectedPreset.PresetSettingType or DisplayName always has an object. The unknown type
         // does not trigger ChangePreset.
-        SelectedPreset = new PresetDisplayObject(PresetSettingType.PresetSettingTypeUnknown);
+        SelectedPreset = new PresetDisplayObject(PresetSettingType.NULL);
 
-        CurrentUIScanSetting = uiSettingManageService.GetUserSavedUIScanSetting(_deviceInfo, userSavedSettings, CurrentUIScanCapability, _localizeService, _settingStoreService, _defaultSettingService, PresetSettingType.PresetSettingTypeUnknown, _scanCapability, GetScanMode());
+        CurrentUIScanSetting = uiSettingManageService.GetUserSavedUIScanSetting(_deviceInfo, userSavedSettings, CurrentUIScanCapability, _localizeService, _settingStoreService, _defaultSettingService, PresetSettingType.NULL, _scanCapability, GetScanMode());
       }
 
       // The display setting must be generated before the rows are built, because
@@ -429,7 +429,7 @@ namespace Elravo.UI.Core.ViewModels
       {
         switch (SelectedPreset.PresetSettingType)
         {
-          case PresetSettingType.Photo:
+          case PresetSettingType.IMAGE:
 
             DocumentPresetUIScanSetting = _scanDisplaySettingGenerateService.GenerateBack(CurrentUIScanDisplaySetting);
             // Separation, index-file and metadata settings are carried from the preset being left
@@ -482,7 +482,7 @@ namespace Elravo.UI.Core.ViewModels
                                                                                                                                                                                                                                                                       errorDialogManager.MonitorDismiss(false);
                                                                  // Cancel drops separation on the builder instead of
                                                                  // changing the blank-page setting.
-                                                                 separationSettingBuilder.SetType(SeparationType.NoSeparation);
+                                                                 separationSettingBuilder.SetType(SeparationType.OFF);
 
                                                                                                                                                                                                                                                                     },null,false,false,null,MessageDialogType.Question);
       }
@@ -519,18 +519,18 @@ namespace Elravo.UI.Core.ViewModels
     /// </summary>
     public void SetToDefault()
     {
-      var defaultProductPresetScanParam = _defaultSettingService.GetDefaultScanSettings(_deviceInfo, _localizeService, _scanCapability, PresetSettingType.PresetSettingTypeUnknown, GetScanMode());
+      var defaultProductPresetScanParam = _defaultSettingService.GetDefaultScanSettings(_deviceInfo, _localizeService, _scanCapability, PresetSettingType.NULL, GetScanMode());
       
       if (CanShowPreset)
       {
-        var defaultPhotoPresetScanParam = _defaultSettingService.GetDefaultScanSettings(_deviceInfo, _localizeService, _scanCapability, PresetSettingType.Photo, GetScanMode());
-        var defaultDocumentPresetScanParam = _defaultSettingService.GetDefaultScanSettings(_deviceInfo, _localizeService, _scanCapability, PresetSettingType.Document, GetScanMode());
+        var defaultPhotoPresetScanParam = _defaultSettingService.GetDefaultScanSettings(_deviceInfo, _localizeService, _scanCapability, PresetSettingType.IMAGE, GetScanMode());
+        var defaultDocumentPresetScanParam = _defaultSettingService.GetDefaultScanSettings(_deviceInfo, _localizeService, _scanCapability, PresetSettingType.TEXT, GetScanMode());
 
-        Initialize(defaultProductPresetScanParam, defaultPhotoPresetScanParam, defaultDocumentPresetScanParam, PresetSettingType.Document);
+        Initialize(defaultProductPresetScanParam, defaultPhotoPresetScanParam, defaultDocumentPresetScanParam, PresetSettingType.TEXT);
       }
       else
       {
-        Initialize(defaultProductPresetScanParam, null, null, PresetSettingType.PresetSettingTypeUnknown);
+        Initialize(defaultProductPresetScanParam, null, null, PresetSettingType.NULL);
       }
     }
 
@@ -820,9 +820,9 @@ namespace Elravo.UI.Core.ViewModels
           // Only Photo and Document have icons; other types return null.
           switch (PresetSettingType)
           {
-            case PresetSettingType.Photo:
+            case PresetSettingType.IMAGE:
               return "pack://application:,,,/Resources/Image/06_PrintGeneral_WorkFlow_Cloud/png/print_photo.png";
-            case PresetSettingType.Document:
+            case PresetSettingType.TEXT:
               return "pack://application:,,,/Resources/Image/06_PrintGeneral_WorkFlow_Cloud/png/print_document.png";
             default:
               return null;

@@ -132,7 +132,7 @@ namespace Elravo.UI.Core.ViewModels
                         // The container is reset before the name rule. Raising all properties
                         // afterwards refreshes every bound value, since the reset bypasses the
                         // individual setters.
-                        this.settingContainer.ResetToDefault(FileActionSetting.Types.FileActionType.PCSave, ScanMode.Normal);
+                        this.settingContainer.ResetToDefault(FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL, ScanMode.Normal);
                         this.FileActionSettingContent.FileSaveSettingViewModel.NameRule.ResetToDefault();
                         this.FileActionSettingContent.FileSaveSettingViewModel.RaiseAllPropertiesChanged();
                     })
@@ -154,7 +154,7 @@ namespace Elravo.UI.Core.ViewModels
             if (Mvx.CanResolve<IChangeDefaultService>())
             {
                 var result = Mvx.Resolve<IChangeDefaultService>()
-                             .GetChangedDefaultStandardFileNameForNormalScan(FileActionSetting.Types.FileActionType.PCSave);
+                             .GetChangedDefaultStandardFileNameForNormalScan(FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL);
 
                 shouldChangeDefaultFileName
                     = result.Item1;

@@ -265,7 +265,7 @@ namespace Elravo.UI.Core.ViewModels
 
 			// With no preset selected, the stored photo and document preset parameters keep their
 			// previous values, and only the current parameters are replaced.
-			if (ScanParametersPanelViewModel.SelectedPreset.PresetSettingType != PresetSettingType.None)
+			if (ScanParametersPanelViewModel.SelectedPreset.PresetSettingType != PresetSettingType.NULL)
 			{
 				dc.PresetPhotoScanParam = scanParams.PhotoPresetScanParam;
 				dc.PresetDocumentScanParam = scanParams.DocumentPresetScanParam;
@@ -387,7 +387,7 @@ namespace Elravo.UI.Core.ViewModels
 					 && new ApplicationSettingService(Mvx.Resolve<ISettingStoreToXMLService>()).AppSetting.ShouldShowConfirmNonSeparationModeDialog)
 					{
 						// Get document status
-                        ScanProvider.ScanAdfState adfStatus = await _scanFunc.CheckDocument(ScanPaperSource.Adf);
+                        ScanProvider.ScanAdfState adfStatus = await _scanFunc.CheckDocument(ScanPaperSource.PAPERSOURCE_ADF);
 
 						// The non-separation confirmation is offered only when the ADF reports a
 						// jam. Unless the user has chosen Scan, the scan stops here.
@@ -455,7 +455,7 @@ namespace Elravo.UI.Core.ViewModels
 							// ScanParameter Completion1To2 is backed up uselessly.
 							var existsCompletion1To2 = scanParam.ScanAdvancedSettings.Completion1To2;
 							if ((!progress.IsBlankPage)
-							 && (scanParam.ScanColorType == ScanColorType.ScanColorBW)
+							 && (scanParam.ScanColorType == ScanColorType.COLORTYPE_BLACK_AND_WHITE)
 							 && (scanParam.ScanAdvancedSettings.BlackWhiteInversion == true)
 							)
 							{
@@ -764,7 +764,7 @@ namespace Elravo.UI.Core.ViewModels
 						// With only blank pages, the inappropriate-document message is shown for a
 						// completed scan or for manual continuous scanning that found blanks.
 						// Otherwise nothing more is shown.
-						if (scanResult.State == BaseFuncState.Completed
+						if (scanResult.State == BaseFuncState.Complete
 						 || (scanParam.ScanAdvancedSettings.ContinuousScanFlag && !scanParam.ScanAdvancedSettings.ContinuousScanResumeTimingIsAuto && blankPageIndices.Count != 0))
 						{
 							ShowScanError(ElravoCoreErrorCode.BFR_ERROR_SCANED_DOCUMENT_IS_INAPPROPRIATE);

@@ -583,7 +583,7 @@ namespace Elravo.UI.Core.ViewModels
                   break;
 
                 // 端末機器が見つかりました
-                case SearchCallbackResult.SearchState.Discovered:
+                case SearchCallbackResult.SearchState.Success:
                   // A device whose model name differs is ignored without releasing the wait, so
                   // the search goes on until another device or the timeout.
                   if (modelName != null && modelName != searchCallbackResult.DeviceInfoCapability.ModelName)

@@ -405,7 +405,7 @@ namespace Elravo.UI.Core.ViewModels
                     switch (currentDevice.ConnectionInfo.Interface)
                     {
 
-                        case Common.Descriptor.Element.ConnectionType.net:
+                        case Common.Descriptor.Element.ConnectionType.IPV4_NETWORK:
                             // A network device counts as the same device when the interface is
                             // network and either the IP address or the node name matches.
                             if (commandLineOptions.Interface == Interfaces.net
@@ -483,7 +483,7 @@ namespace Elravo.UI.Core.ViewModels
                     switch (currentDevice.ConnectionInfo.Interface)
                     {
 
-                        case Common.Descriptor.Element.ConnectionType.net:
+                        case Common.Descriptor.Element.ConnectionType.IPV4_NETWORK:
                             // Unlike the device-name branch, this check does not compare the
                             // interface kind. A matching IP address or node name is enough.
                             if (info.ipaddress == currentDevice.ConnectionInfo.IpAddress || info.nodeName == currentDevice.ConnectionInfo.NodeName)

@@ -81,7 +81,6 @@ namespace Elravo.Common.Descriptor.Element {
         Ratio = 2,
         UNIT_POINT = 3,
         Pix = 4,
-        MILLIMETER = 5,
         UNIT_X1_1000_INCH = 6,
         UNIT_X2_1EXP1_MM = 7,
       }

@@ -25,12 +25,7 @@ namespace Elravo.Common.Descriptor.Element {
     AdobeCm = 13,
     CloudServiceSharePoint2016OnPremise = 14,
     EmailMyself = 15,
-    Google = 16,
-    None = 17,
-    OutlookEmail = 18,
     Unavailable = 19,
-    Undefined = 20,
-    Unknown = 21,
   }
   
   #endregion

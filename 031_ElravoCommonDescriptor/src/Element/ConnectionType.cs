@@ -18,13 +18,8 @@ namespace Elravo.Common.Descriptor.Element {
     BLUETOOTH = 2,
     NFC = 3,
     REMOTE_GCP = 4,
-    ConTypeNet = 5,
-    ConTypeUsb = 6,
     Ews = 7,
-    IP = 8,
     USB_DIRECT = 9,
-    net = 10,
-    TCPIP = 11,
   }
   
   #endregion

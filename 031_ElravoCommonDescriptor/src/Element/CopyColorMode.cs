@@ -15,8 +15,6 @@ namespace Elravo.Common.Descriptor.Element {
     COLORMODE_COLOR = 1,
     COLORMODE_MONO = 2,
     AutoDetect = 3,
-    Black = 4,
-    FullColor = 5,
   }
   
   #endregion

@@ -9,15 +9,5 @@ namespace Elravo.Common.Descriptor.Element
         FLIP_ON_LONG_EDGE,
         FLIP_ON_SHORT_EDGE,
         CardSlotPlasticCardDuplexON = 3,
-        FlipOnLeftRight = 4,
-        FlipOnTopBottom = 5,
-        NONE = 6,
-        None = 7,
-        Off = 8,
-        On = 9,
-        OneSide = 10,
-        Single = 11,
-        TwoSide = 12,
-        DUPLEX_BOTH = 13,
     }
 }

@@ -9,7 +9,5 @@ namespace Elravo.Common.Descriptor.Element
 		OCR,
 		SCANBARCODE,
 		QR_CODE = 4,
-		ZONALOCR = 5,
-		ZONAL_OCR = 6,
 	}
 }

@@ -51,16 +51,8 @@ namespace Elravo.Common.Descriptor.Element {
         ROTATE_CLOCKWISE_270 = 3,
         ROTATE_CLOCKWISE_45 = 4,
         ROTATE_CLOCKWISE_315 = 5,
-        DEG270 = 6,
-        DEG315 = 7,
-        DEG45 = 8,
-        DEG90 = 9,
-        NORMAL = 10,
-        REVERSE = 11,
-        ROTATE_0 = 12,
         ROTATE_DEGREE_AUTO = 13,
         ROTATE_DEGREE_AUTO_TEXT = 14,
-        Type0 = 15,
       }
       
       public enum ScanDoubleFeedDetection {
@@ -86,22 +78,17 @@ namespace Elravo.Common.Descriptor.Element {
         DROPCOLOR_CHROMATIC_COLOR = 9,
         DROPCOLOR_UNKNOWN = 10,
         DROPCOLOR_CUSTOM = 11,
-        DROP_CUSTOM = 12,
-        DROP_OUT_CUSTOM_COLOR = 13,
       }
       
       public enum FillColor {
         WHITE = 0,
         BLACK = 1,
         NEARBYCOLOR = 2,
-        ColorWhite = 3,
       }
       
       public enum SmoothingType {
         BLEEDTHROUGH_REMOVAL = 0,
         BACKGROUND_AND_BLEEDTHROGH_REMOVAL = 1,
-        SMOOTHING_BLEED = 2,
-        SMOOTHING_BOTH = 3,
         Type1 = 4,
       }
       

@@ -10,12 +10,5 @@ namespace Elravo.Common.Descriptor.Element
 		COLORTYPE_TRUE_GRAY,
 		COLORTYPE_COLOR,
 		COLORTYPE_AUTO,
-		AUTOCOLORDETECT = 5,
-		BlackAndWhite_1Bit = 6,
-		ColorAuto = 7,
-		Color_24Bit = 8,
-		Gray = 9,
-		Grayscale_8Bit = 10,
-		ScanColorBW = 11,
 	}
 }

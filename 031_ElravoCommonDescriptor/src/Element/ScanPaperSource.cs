@@ -10,9 +10,6 @@ namespace Elravo.Common.Descriptor.Element
 		PAPERSOURCE_AUTO,
 		PAPERSOURCE_ADF_DUPLEX,
 		PAPERSOURCE_CARD_SLOT,
-		Adf = 6,
 		AdfX = 7,
-		FEEDER = 8,
-		Fb = 9,
 	}
 }

@@ -7,6 +7,5 @@ namespace Elravo.Common.Descriptor.Element
 	{
 		FULL_MATCH = 1,
 		PARTIAL_MATCH,
-		ExactMatching = 3,
 	}
 }

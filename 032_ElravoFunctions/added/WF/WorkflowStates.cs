@@ -8,7 +8,6 @@ namespace Elravo.Functions.WF
         Complete,
         Error,
         Cancel,
-        Completed = 4,
         MustCancel = 5,
     }
 
@@ -31,7 +30,6 @@ namespace Elravo.Functions.WF
         NotifyEvent,
         OpenUI = 5,
         Prepare = 6,
-        Success = 7,
         Uploading = 8,
     }
 

@@ -45,8 +45,6 @@ namespace Elravo.Functions.Device
             ErrorConnectionInterfaceNotFound, 
             ErrorSystemInterfaceAccessFailure,
             CloseError = 5,
-            Discovered = 6,
-            Found = 7,
             FoundIp6 = 8,
             OpenError = 9,
             UnAvailable = 10,

@@ -113,7 +113,7 @@ namespace Elravo.UI.Core.Services.PushFunctionSetting
 
                     // The error type depends on the connection interface. USB maps to the USB
                     // error, and every other interface maps to the network error.
-                    var errType = context.DeviceInfoCapability.ConnectionInfo.Interface == ConnectionType.ConTypeUsb ?
+                    var errType = context.DeviceInfoCapability.ConnectionInfo.Interface == ConnectionType.USB ?
                         ScanError.RegisterConsoleUserNaviationFailedByUsb :
                         ScanError.RegisterConsoleUserNaviationFailedByNet;
 
@@ -282,7 +282,7 @@ namespace Elravo.UI.Core.Services.PushFunctionSetting
             {
                 Mvx.Resolve<IButtonRegistrationGuidanceDialogService>().Show(context);
             }
-            else if(context.DeviceInfoCapability.ConnectionInfo.Interface == ConnectionType.ConTypeNet)
+            else if(context.DeviceInfoCapability.ConnectionInfo.Interface == ConnectionType.IPV4_NETWORK)
             {
                 Mvx.Resolve<IEWSGuidanceDialogService>().Show(context);
             }

@@ -160,7 +160,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
                         newFileActionType = FileActionType.SaveToSharePoint;
                         break;
                     case WorkflowActionType.SaveCloud:
-                        newFileActionType = FileActionType.SaveCloud;
+                        newFileActionType = FileActionType.SAVE_TO_CLOUD;
                         break;
                     case WorkflowActionType.SendEmail:
                         newFileActionType = FileActionType.SEND_EMAIL;
@@ -169,12 +169,12 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
                         newFileActionType = FileActionType.OPEN_APPLICATION;
                         break;
                     case WorkflowActionType.SaveLocal:
-                        newFileActionType = FileActionType.SaveLocal;
+                        newFileActionType = FileActionType.SAVE_TO_LOCAL;
                         break;
                     // Any type not listed falls back to save-local so there is always a container
                     // to build from.
                     default:
-                        newFileActionType = FileActionType.SaveLocal;
+                        newFileActionType = FileActionType.SAVE_TO_LOCAL;
                         break;
                 }
                 // On the first selection the container already in the navigation store is kept,
@@ -227,13 +227,13 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
 
             switch (settingContainer.FileActionSetting.FileActionType)
             {
-                case FileActionType.SaveLocal:
+                case FileActionType.SAVE_TO_LOCAL:
                     return _saveActionSettingViewModel ?? (_saveActionSettingViewModel = new SaveActionSettingViewModel(settingContainer, constrainedFileTypes, metaDataSetting, _scanMode));
                 case FileActionType.OPEN_APPLICATION:
                     return _openByAppActionSettingViewModel ?? (_openByAppActionSettingViewModel = new OpenByAppActionSettingViewModel(settingContainer, constrainedFileTypes, _scanMode));
                 case FileActionType.SEND_EMAIL:
                     return _emailActionSettingViewModel ?? (_emailActionSettingViewModel = new EmailActionSettingViewModel(settingContainer, constrainedFileTypes, metaDataSetting, _scanMode));
-                case FileActionType.SaveCloud:
+                case FileActionType.SAVE_TO_CLOUD:
                     return _saveCloudActionSettingViewModel ?? (_saveCloudActionSettingViewModel = new SaveCloudActionSettingViewModel(settingContainer, constrainedFileTypes, metaDataSetting));
                 case FileActionType.SaveToSharePoint:
                     return _saveSharePointActionSettingViewModel ?? (_saveSharePointActionSettingViewModel = new SaveSharePointActionSettingViewModel(settingContainer, constrainedFileTypes, metaDataSetting));

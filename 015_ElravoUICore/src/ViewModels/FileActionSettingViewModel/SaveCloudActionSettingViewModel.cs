@@ -391,7 +391,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
           // A null value clears the selection to Undefined and disables OK, and also drops the
           // extra file name characters.
           ResetAdditionalInvalidCharsForFileName();
-          SettingContainer.SelectedCloudServiceType = CloudServiceType.Undefined;
+          SettingContainer.SelectedCloudServiceType = CloudServiceType.UNDEFINED_CLOUD_SERVICE;
           CanOk = false;
           return;
         }
@@ -449,7 +449,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
 
             SelectedService = key;
 
-            var info = GetCloudServiceInfo(key?.ServiceType ?? CloudServiceType.Undefined);
+            var info = GetCloudServiceInfo(key?.ServiceType ?? CloudServiceType.UNDEFINED_CLOUD_SERVICE);
 
             if (info == null || !info.IsSignIn)
             {

@@ -86,7 +86,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
                     else
                     {
                         this.WorkflowActionSettingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(
-                            Elravo.Common.Descriptor.Application.FileActionSetting.Types.FileActionType.OpenApp,
+                            Elravo.Common.Descriptor.Application.FileActionSetting.Types.FileActionType.OPEN_APPLICATION,
                             ScanMode.Workflow);
                     }
                     break;
@@ -99,7 +99,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
                     else
                     {
                         this.WorkflowActionSettingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(
-                            Elravo.Common.Descriptor.Application.FileActionSetting.Types.FileActionType.OpenApp,
+                            Elravo.Common.Descriptor.Application.FileActionSetting.Types.FileActionType.OPEN_APPLICATION,
                             ScanMode.Workflow);
                     }
                     this.UpdateFileSaveSettingViewModel();
@@ -112,7 +112,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
                     else
                     {
                         this.WorkflowActionSettingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(
-                            Elravo.Common.Descriptor.Application.FileActionSetting.Types.FileActionType.OpenApp,
+                            Elravo.Common.Descriptor.Application.FileActionSetting.Types.FileActionType.OPEN_APPLICATION,
                             ScanMode.Workflow);
                     }
                     // When only the output is reloaded during button registration, the existing

@@ -27,7 +27,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
             // taken from the selected cloud service type.
             if (WorkflowActionSettingContainer == null)
             {
-                WorkflowActionSettingContainer = ValueObjects.WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionType.SaveCloud);
+                WorkflowActionSettingContainer = ValueObjects.WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionType.SAVE_TO_CLOUD);
             }
             else
             {

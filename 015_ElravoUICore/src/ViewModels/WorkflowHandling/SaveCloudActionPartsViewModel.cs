@@ -90,7 +90,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
                         case State.Continue:
                         default:
                             this.WorkflowActionSettingContainer =
-                                WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionType.SaveCloud, ScanMode.Workflow);
+                                WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionType.SAVE_TO_CLOUD, ScanMode.Workflow);
                             break;
                     }
                     break;
@@ -104,7 +104,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
                     else
                     {
                         this.WorkflowActionSettingContainer =
-                            WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionType.SaveCloud, ScanMode.Workflow);
+                            WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionType.SAVE_TO_CLOUD, ScanMode.Workflow);
                     }
                     this.UpdateFileSaveSettingViewModel();
                     break;
@@ -117,7 +117,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
                     else
                     {
                         this.WorkflowActionSettingContainer =
-                            WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionType.SaveCloud, ScanMode.Workflow);
+                            WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionType.SAVE_TO_CLOUD, ScanMode.Workflow);
                     }
                     this.ActionImagePath = this.displayIconService.GetCloudLargeIcon(this.WorkflowActionSettingContainer.SelectedCloudServiceType);
                     // On an output reload the existing file-save view model and its display list

@@ -92,7 +92,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
                     }
                     else
                     {
-                        WorkflowActionSettingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionType.SaveAsFtp, ScanMode.Workflow);
+                        WorkflowActionSettingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionType.SAVE_TO_FTP, ScanMode.Workflow);
                     }
 
                     break;
@@ -103,7 +103,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
                     }
                     else
                     {
-                        WorkflowActionSettingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionType.SaveAsFtp, ScanMode.Workflow);
+                        WorkflowActionSettingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionType.SAVE_TO_FTP, ScanMode.Workflow);
                     }
 
                     // Edit mode always builds the sub view model, whether the settings were loaded

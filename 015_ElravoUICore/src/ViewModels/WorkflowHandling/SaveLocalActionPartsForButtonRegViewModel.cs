@@ -28,7 +28,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
                 // Unlike the other output parts, the default container gets
                 // navigationDataStore.DefaultOutputDir as its output directory for every file
                 // type.
-                WorkflowActionSettingContainer = CreateDefaultWorkFlowActionSettingWithOutputDir(FileActionType.SaveLocal);
+                WorkflowActionSettingContainer = CreateDefaultWorkFlowActionSettingWithOutputDir(FileActionType.SAVE_TO_LOCAL);
             }
             // Runs for both new and existing containers, so the view model always reflects the
             // container.

@@ -29,7 +29,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
             UIDisplayCapability = UIScanDisplayCapability.CreateUIScanDisplayCapability(DeviceContext.ScanCapability, DeviceContext.DeviceInfoCapability, false);
             // An undefined preset becomes Color only when the device reports more than one default
             // colour tone. Otherwise it stays NotDefine.
-            if ((this.PresetSettingType == PresetSettingType.NotDefine) && (DeviceContext.ScanCapability.ColorToneDefaultCount > 1))
+            if ((this.PresetSettingType == PresetSettingType.NULL) && (DeviceContext.ScanCapability.ColorToneDefaultCount > 1))
             {
                 PresetSettingType = PresetSettingType.Color;
             }

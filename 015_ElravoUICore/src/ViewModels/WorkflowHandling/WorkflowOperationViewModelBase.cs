@@ -366,7 +366,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
                 SetupScanParam(scanJobParam);
                 // For save-local the setting container is built from the output job, since this
                 // layout has no filter job.
-                navigationDataStore.WorkflowActionSettingContainer = WorkflowJobHelper.CreateWorkflowActionSettingContainer(saveJob, FileActionType.SAVE_LOCAL);
+                navigationDataStore.WorkflowActionSettingContainer = WorkflowJobHelper.CreateWorkflowActionSettingContainer(saveJob, FileActionType.SAVE_TO_LOCAL);
                 // Builds panels from the action type lists set just above. If any step throws, the
                 // catch shows the error, but store fields assigned before the throw keep their new
                 // values.
@@ -457,7 +457,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
                 navigationDataStore.WorkflowInputActionTypes = new System.Collections.Generic.List<WorkflowActionType> { WorkflowActionType.Scan };
                 navigationDataStore.WorkflowOutputActionTypes = new System.Collections.Generic.List<WorkflowActionType> { WorkflowActionType.SaveToSharePoint };
                 SetupScanParam(scanJobParam);
-                navigationDataStore.WorkflowActionSettingContainer = WorkflowJobHelper.CreateWorkflowActionSettingContainer(filterJob, FileActionType.SAVE_TO_SHAREPOINT);
+                navigationDataStore.WorkflowActionSettingContainer = WorkflowJobHelper.CreateWorkflowActionSettingContainer(filterJob, FileActionType.SAVE_TO_SHARERPOINT);
                 UpdateActionPartsViewModels();
             } catch {
                 ShowUnreadableWorkflowDataError();
@@ -508,7 +508,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
                 navigationDataStore.WorkflowInputActionTypes = new System.Collections.Generic.List<WorkflowActionType> { WorkflowActionType.Scan };
                 navigationDataStore.WorkflowOutputActionTypes = new System.Collections.Generic.List<WorkflowActionType> { WorkflowActionType.SaveToSharePointOnline };
                 SetupScanParam(scanJobParam);
-                navigationDataStore.WorkflowActionSettingContainer = WorkflowJobHelper.CreateWorkflowActionSettingContainer(filterJob, FileActionType.SAVE_TO_SHAREPOINT_ONLINE);
+                navigationDataStore.WorkflowActionSettingContainer = WorkflowJobHelper.CreateWorkflowActionSettingContainer(filterJob, FileActionType.SAVE_TO_SHARERPOINT_ONLINE);
                 UpdateActionPartsViewModels();
             } catch {
                 ShowUnreadableWorkflowDataError();

@@ -76,7 +76,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
                     // receives ColorSelected or Canceled.
                     this._colorDialogService.ShowDialog(this.DropOutCustomColor ?? Common.Descriptor.Element.DropOutCustomColor.CreateBuilder().Build(), this);
                 },
-                () => this.DropColor == Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.DROP_OUT_CUSTOM_COLOR);
+                () => this.DropColor == Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.DROPCOLOR_CUSTOM);
 
                 return this._settingCommand;
             }

@@ -176,7 +176,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             // Stamps the region's unit onto the rectangle so that a later load sees a unit
             // matching the stored scale and skips conversion.
             var builder = EdgeRectSize.CreateBuilder(CurrentUIScanDisplaySetting.EdgeFillRect);
-            var unitValue = IsInchNotationArea ? EdgeRectSize.Types.Unit.Inch : EdgeRectSize.Types.Unit.MILLIMETER;
+            var unitValue = IsInchNotationArea ? EdgeRectSize.Types.Unit.Inch : EdgeRectSize.Types.Unit.Mm;
             builder.SetUnit(unitValue);
             CurrentUIScanDisplaySetting.EdgeFillRect = builder.Build();
             return CurrentUIScanDisplaySetting;
@@ -217,7 +217,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
         /// </summary>
         float ConvertValue(float value)
         {
-            if (IsInchNotationArea && CurrentUIScanDisplaySetting.EdgeFillRect.Unit == EdgeRectSize.Types.Unit.MILLIMETER)
+            if (IsInchNotationArea && CurrentUIScanDisplaySetting.EdgeFillRect.Unit == EdgeRectSize.Types.Unit.Mm)
             {
                 return UnitUtil.ConvertMmToInch(value, 2);
             }

@@ -79,12 +79,12 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             this.displayStringService = MvvmCross.Platform.Mvx.Resolve<Services.IDisplayStringService>();
             this.RotateDegreeCollection = new RotateDegreeDisplayObject[]
                 {
-                    new RotateDegreeDisplayObject(Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.NORMAL, this.displayStringService.GetString("CPY_QUALITY_NORMAL")),
-                    new RotateDegreeDisplayObject(Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.REVERSE, this.displayStringService.GetString("SCN_ROTATE_TEXT_DIRECTION_180")),
-                    new RotateDegreeDisplayObject(Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.DEG90, this.displayStringService.GetString("SCN_ROTATE_TEXT_DIRECTION_90")),
-                    new RotateDegreeDisplayObject(Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.DEG270, this.displayStringService.GetString("SCN_ROTATE_TEXT_DIRECTION_270")),
-                    new RotateDegreeDisplayObject(Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.DEG45, this.displayStringService.GetString("SCN_ROTATE_TEXT_DIRECTION_45")),
-                    new RotateDegreeDisplayObject(Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.DEG315, this.displayStringService.GetString("SCN_ROTATE_TEXT_DIRECTION_315")),
+                    new RotateDegreeDisplayObject(Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_0, this.displayStringService.GetString("CPY_QUALITY_NORMAL")),
+                    new RotateDegreeDisplayObject(Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_180, this.displayStringService.GetString("SCN_ROTATE_TEXT_DIRECTION_180")),
+                    new RotateDegreeDisplayObject(Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_90, this.displayStringService.GetString("SCN_ROTATE_TEXT_DIRECTION_90")),
+                    new RotateDegreeDisplayObject(Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_270, this.displayStringService.GetString("SCN_ROTATE_TEXT_DIRECTION_270")),
+                    new RotateDegreeDisplayObject(Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_45, this.displayStringService.GetString("SCN_ROTATE_TEXT_DIRECTION_45")),
+                    new RotateDegreeDisplayObject(Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_315, this.displayStringService.GetString("SCN_ROTATE_TEXT_DIRECTION_315")),
                 };
             // Font list is sorted by display name so the list reads in the user's language order.
             this.FontCollection = Fonts.SystemFontFamilies.Select(f =>

@@ -792,7 +792,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
                             // and the binding.
                             this.BarcodeAreaInfoList = new System.Collections.ObjectModel.ObservableCollection<MetadataAreaDisplayObject>(this.BarcodeAreaInfoList);
                             break;
-                        case MetadataAreaType.ZONAL_OCR:
+                        case MetadataAreaType.OCR:
                             // Leaves resize mode first so the removed area does not stay as
                             // _SelectedRectangle with live handles.
                             if (areaSetting.IsInResizeMode)
@@ -1179,7 +1179,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
                                     contentarea.CurrentName = csetting;
                                     contentarea.PreviousName = csetting;
                                     contentarea.BarcodeType = MetadataBarcodeType.NONE;
-                                    contentarea.AreaType = MetadataAreaType.ZONAL_OCR;
+                                    contentarea.AreaType = MetadataAreaType.OCR;
                                     // While OCR runs, _IsOCRRecognising makes mouse down and move
                                     // do nothing. The rectangle is converted to image pixels
                                     // because recognition works on the full-resolution image
@@ -1320,7 +1320,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
                     // the application setting asks for it.
                     if (MvvmCross.Platform.Mvx.Resolve<IDeviceTableService>().IsADS4(this.deviceInfo.HasModelName ? this.deviceInfo.ModelName : string.Empty) && new ApplicationSettingService(MvvmCross.Platform.Mvx.Resolve<ISettingStoreToXMLService>()).AppSetting.ShouldShowConfirmNonSeparationModeDialog)
                     {
-                        var paperStatus = await this._scanFunc.CheckDocument(ScanPaperSource.FEEDER);
+                        var paperStatus = await this._scanFunc.CheckDocument(ScanPaperSource.PAPERSOURCE_ADF);
                         if (paperStatus == ScanProvider.ScanAdfState.FEEDER_SLIP_NEAR_EMPTY)
                         {
                             this.InvokeOnMainThread(() =>
@@ -1349,7 +1349,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
                         scanParam,
                         (status) =>
                         {
-                            if (status.State != BaseFuncState.SUCCESS)
+                            if (status.State != BaseFuncState.Complete)
                             {
                                 elravoErrorCode = status.ErrorInfo.ElravoCoreErrorCode;
                             }

@@ -16,7 +16,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
         {
             // Enablement is worked out once here and again on each Update; it does not follow
             // later colour changes on its own.
-            this.isEnabled = this._currentUIScanDisplaySetting.ScanColorType == ScanColorType.AUTOCOLORDETECT;
+            this.isEnabled = this._currentUIScanDisplaySetting.ScanColorType == ScanColorType.COLORTYPE_AUTO;
         }
 
         public override bool IsEnabled
@@ -97,7 +97,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
 
         public override void Update(AdvancedScanSettingValidity validity, UIScanDisplaySetting newSetting)
         {
-            this.isEnabled = newSetting.ScanColorType == ScanColorType.AUTOCOLORDETECT;
+            this.isEnabled = newSetting.ScanColorType == ScanColorType.COLORTYPE_AUTO;
             base.Update(validity, newSetting);
         }
     }

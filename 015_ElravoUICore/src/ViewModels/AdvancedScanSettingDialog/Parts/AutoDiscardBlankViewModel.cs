@@ -54,7 +54,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
                                 // The separation change is kept in the field rather than in the
                                 // current setting. It reaches the result only through
                                 // GetUIScanDisplayLinkedSetting.
-                                separationSetting = SeparationSetting.CreateBuilder(_currentUIScanDisplaySetting.SeparationSetting).SetType(SeparationType.NONE).Build();
+                                separationSetting = SeparationSetting.CreateBuilder(_currentUIScanDisplaySetting.SeparationSetting).SetType(SeparationType.OFF).Build();
                             },
                             () =>
                             {
@@ -130,7 +130,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
         {
             // Only a NONE type is pushed into the linked setting. A null or any other type leaves
             // the given separation setting as it is.
-            if (separationSetting?.Type == SeparationType.NONE)
+            if (separationSetting?.Type == SeparationType.OFF)
                 uiScanDisplaySetting.SeparationSetting = separationSetting;
 
             return uiScanDisplaySetting;

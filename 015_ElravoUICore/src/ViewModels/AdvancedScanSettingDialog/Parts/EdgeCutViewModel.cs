@@ -77,7 +77,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
 
                 // The flatbed-only message is used only when the flatbed is listed and the ADF is
                 // not. Every other combination, including an empty list, gets the general message.
-                if(!list.Contains(ScanPaperSource.Adf) && list.Contains(ScanPaperSource.Fb))
+                if(!list.Contains(ScanPaperSource.PAPERSOURCE_ADF) && list.Contains(ScanPaperSource.PAPERSOURCE_FB))
                 {
                     return displayStr.GetString("SCN_EDGE_CUT_MESSAGE_FOR_FB_ONLY");
                 }

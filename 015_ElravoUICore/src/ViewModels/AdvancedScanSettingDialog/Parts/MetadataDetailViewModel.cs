@@ -289,7 +289,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
                                 // match, nothing changes.
                                 this.BarcodeAreaInfoList.Remove(areaSetting);
                                 break;
-                            case MetadataAreaType.ZONALOCR:
+                            case MetadataAreaType.OCR:
                                 this.ZonalOcrAreaInfoList.Remove(areaSetting);
                                 break;
                         }

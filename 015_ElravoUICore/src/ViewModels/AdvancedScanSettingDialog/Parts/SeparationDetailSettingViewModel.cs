@@ -261,14 +261,14 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
             // discarded, document count, then barcode and zonal OCR on high-end models only.
             var separationTypes = new List<SeparationType>()
             {
-                SeparationType.NO_SEPARATION,
+                SeparationType.OFF,
                 SeparationType.DOCUMENT_COUNT
             };
             if (_uiScanDisplayCapability.CanDiscardBlankPage)
             {
                 // Inserted right after no separation, so problem page is always second when it is
                 // offered.
-                separationTypes.Insert(separationTypes.IndexOf(SeparationType.NO_SEPARATION) + 1, SeparationType.PROBLEM_PAGE);
+                separationTypes.Insert(separationTypes.IndexOf(SeparationType.OFF) + 1, SeparationType.PROBLEM_PAGE);
             }
             if (this.deviceInfo?.IsHighEndModel ?? false)
             {

@@ -95,7 +95,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
         /// <summary>
         /// 射影パターンマッチ種別
         /// </summary>
-        private StringCompareType compareType = StringCompareType.ExactMatching;
+        private StringCompareType compareType = StringCompareType.FULL_MATCH;
 
         /// <summary>
         /// メタデータ領域情報リスト
@@ -134,10 +134,10 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
             get
             {
                 var displayString = _type == SeparationMetadataType.Barcode ?
-                    CompareType == Common.Descriptor.Element.StringCompareType.ExactMatching ?
+                    CompareType == Common.Descriptor.Element.StringCompareType.FULL_MATCH ?
                     _displayStringService.GetString("WFL_SEPARATOR_BARCODE_EXACT_MATCH_MESSAGE") :
                     _displayStringService.GetString("WFL_SEPARATOR_BARCODE_PARTIAL_MATCH_MESSAGE") :
-                    CompareType == Common.Descriptor.Element.StringCompareType.ExactMatching ?
+                    CompareType == Common.Descriptor.Element.StringCompareType.FULL_MATCH ?
                     _displayStringService.GetString("WFL_SEPARATOR_ZONALOCR_EXACT_MATCH_MESSAGE") :
                     _displayStringService.GetString("WFL_SEPARATOR_ZONALOCR_PARTIAL_MATCH_MESSAGE");
 

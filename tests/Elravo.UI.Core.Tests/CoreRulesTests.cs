@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Elravo.Common.DI;
+using Elravo.Common.Descriptor.BaseFunc;
+using Elravo.Common.Descriptor.Device;
+using Elravo.Common.Descriptor.Element;
+using Elravo.Common.Descriptor.Workflow;
+using Elravo.Libraries.Common.Util;
+using Elravo.UI.Core.DisplayObjects;
+using Elravo.UI.Core.Services;
+using Elravo.UI.Core.ValueObjects;
+using Elravo.UI.Core.ViewModels;
+using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog;
+using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts;
+using MvvmCross.Platform;
+using Xunit;
+
+namespace Elravo.UI.Core.Tests
+{
+    /// <summary>The tests that use the process-wide MvvmCross container run one after another.</summary>
+    [CollectionDefinition("MvvmCross IoC")]
+    public class MvvmCrossIoCCollection
+    {
+    }
+
+    [Collection("MvvmCross IoC")]
+    public class MessengerTests
+    {
+        [Fact]
+        public void ChangedSettingPartTellsTheDialogThroughTheMessengerAndAnUnchangedOneDoesNot()
+        {
+            var messenger = TestIoC.Reset();
+            TestIoC.RegisterDouble<IAdvancedScanOptionSettingDialogService>();
+            var received = new List<UpdateAdvancedScanSettingViewModelMessage>();
+            var token = messenger.Subscribe<UpdateAdvancedScanSettingViewModelMessage>(received.Add);
+            var setting = new UIScanDisplaySetting { ShouldSingleScan = false };
+            var part = new SingleScanViewModel(null, setting, new UIScanDisplaySetting());
+
+            part.ShouldSet = true;
+            part.ShouldSet = true;
+
+            Assert.Single(received);
+            Assert.Same(part, received[0].Sender);
+            Assert.True(setting.ShouldSingleScan);
+            GC.KeepAlive(token);
+        }
+    }
+
+    [Collection("MvvmCross IoC")]
+    public class ScanSettingValidationTests
+    {
+        internal static UIScanCapability Capability()
+        {
+            TestIoC.Reset();
+            Mvx.RegisterSingleton<ILocalizeService>(new LocalizeService());
+            Mvx.RegisterSingleton<IScanSettingFilteringService>(new ScanSettingFilteringService());
+            RDI.RegisterInstance<IGeoInfoService>(new FixedRegion());
+            var scanCapability = ScanCapability.CreateBuilder()
+                .AddScanColorTypes(ScanColorType.COLORTYPE_GRAY)
+                .AddScanColorTypes(ScanColorType.COLORTYPE_COLOR)
+                .AddResolutions(Resolution.CreateBuilder().SetXdpi(300).SetYdpi(300).Build())
+                .SetDuplexSupport(false)
+                .Build();
+            return UIScanCapability.CreateUIScanCapability(scanCapability);
+        }
+
+        private static ScanParam Param(ScanColorType color, Duplex duplex)
+        {
+            return ScanParam.CreateBuilder()
+                .SetScanColorType(color)
+                .SetDuplex(duplex)
+                .SetResolution(Resolution.CreateBuilder().SetXdpi(300).SetYdpi(300).Build())
+                .SetScanDocument(ScanDocument.CreateBuilder().SetDocumentSize(DocumentSize.DocumentSizeA4).Build())
+                .SetScanAdvancedSettings(ScanAdvancedOption.CreateBuilder().Build())
+                .SetScanImageQualityOption(ScanImageQualityOption.CreateBuilder().Build())
+                .Build();
+        }
+
+        [Fact]
+        public void SupportedUserSettingIsKept()
+        {
+            var capability = Capability();
+
+            var result = new ScanSettingValidator().Validate(
+                Param(ScanColorType.COLORTYPE_COLOR, Duplex.SIMPLEX), Param(ScanColorType.COLORTYPE_GRAY, Duplex.SIMPLEX), capability);
+
+            Assert.Equal(ScanColorType.COLORTYPE_COLOR, result.ScanColorType);
+        }
+
+        [Fact]
+        public void UnsupportedColourFallsBackToTheDefaultAndDuplexToSimplex()
+        {
+            var capability = Capability();
+
+            var result = new ScanSettingValidator().Validate(
+                Param(ScanColorType.COLORTYPE_BLACK_AND_WHITE, Duplex.FLIP_ON_LONG_EDGE), Param(ScanColorType.COLORTYPE_GRAY, Duplex.SIMPLEX), capability);
+
+            Assert.Equal(ScanColorType.COLORTYPE_GRAY, result.ScanColorType);
+            Assert.Equal(Duplex.SIMPLEX, result.Duplex);
+        }
+
+        private class FixedRegion : IGeoInfoService
+        {
+            public string GetGeoInfoISO2()
+            {
+                return "DE";
+            }
+        }
+    }
+
+    [Collection("MvvmCross IoC")]
+    public class WorkflowEditTests
+    {
+        [Fact]
+        public void ScanJobOfAWorkflowGivesBackItsScanParameters()
+        {
+            var setting = new UIScanSetting { ScanColorType = ScanColorType.COLORTYPE_GRAY, Duplex = Duplex.SIMPLEX };
+            var job = setting.GetSerializedJob(DeviceInfoCapability.CreateBuilder().Build(), ScanSettingValidationTests.Capability(), "scan-job-uuid");
+
+            var param = WorkflowJobHelper.CreateScanJobParam(job);
+
+            Assert.Equal("scan-job-uuid", param.JobCommon.Uuid);
+            Assert.Equal(ScanColorType.COLORTYPE_GRAY, param.ScanParam.ScanColorType);
+        }
+
+        [Fact]
+        public void JobOfAnotherExecutorIsNoScanJob()
+        {
+            var job = new ScanSaveSetting().GetSerializedJob();
+
+            Assert.Null(WorkflowJobHelper.CreateScanJobParam(job));
+        }
+    }
+
+    [Collection("MvvmCross IoC")]
+    public class DeviceListTests
+    {
+        private static DeviceInfoCapability Device(string ipAddress)
+        {
+            return DeviceInfoCapability.CreateBuilder()
+                .SetModelName("Contoso MFC-100")
+                .SetConnectionInfo(DeviceConnectionInfo.CreateBuilder().SetInterface(ConnectionType.IPV4_NETWORK).SetIpAddress(ipAddress).SetNodeName("NODE1").Build())
+                .Build();
+        }
+
+        [Fact]
+        public void SupportedNetworkDeviceShowsItsAddressWithoutTheCompanyName()
+        {
+            var row = new FoundDeviceInfoDisplayObject(Device("127.0.0.1"), isSelectedDevice: true, isSupportedDevice: true);
+
+            Assert.Equal("MFC-100", row.DeviceName);
+            Assert.Equal("127.0.0.1", row.DeviceDescription);
+            Assert.True(row.IsSelectedDevice);
+        }
+
+        [Fact]
+        public void DeviceWithoutAddressShowsItsNodeNameAndUnsupportedOneTheNotSupportedText()
+        {
+            TestIoC.Reset();
+            Mvx.RegisterSingleton(System.Reflection.DispatchProxy.Create<IDisplayStringService, KeyEcho>());
+
+            Assert.Equal("NODE1", new FoundDeviceInfoDisplayObject(Device(""), false, true).DeviceDescription);
+            Assert.Equal("DEV_SELECT_DEVICE_NOTSUPPORTED", new FoundDeviceInfoDisplayObject(Device("127.0.0.1"), false, false).DeviceDescription);
+        }
+
+        /// <summary>A display string service that returns the key it is asked for.</summary>
+        private class KeyEcho : System.Reflection.DispatchProxy
+        {
+            protected override object Invoke(System.Reflection.MethodInfo targetMethod, object[] args)
+            {
+                return targetMethod.Name == "GetString" ? args[0] : null;
+            }
+        }
+    }
+}
