@@ -67,23 +67,16 @@ namespace MvvmCross.ViewModels
 
     public interface IMvxViewModel : IMvxNotifyPropertyChanged
     {
-        void Prepare();
         void Start();
-        Task Initialize();
     }
 
     /// <summary>
     /// A view model. When a request loads it (MvxViewModelLoader) it is built through the IoC container,
-    /// then its public Init methods get the request's parameters (the MvvmCross 5 convention), then
-    /// Prepare, Start and Initialize run.
+    /// then its public Init methods get the request's parameters and Start runs (the MvvmCross 5 convention).
     /// </summary>
     public abstract class MvxViewModel : MvxNotifyPropertyChanged, IMvxViewModel
     {
-        public virtual void Prepare() { }
-
         public virtual void Start() { }
-
-        public virtual Task Initialize() => Task.CompletedTask;
     }
 
     public interface IMvxBundle
@@ -125,8 +118,6 @@ namespace MvvmCross.ViewModels
 
     public class MvxViewModelRequest
     {
-        public MvxViewModelRequest() { }
-
         public MvxViewModelRequest(Type viewModelType, IMvxBundle parameterBundle = null, IMvxBundle presentationBundle = null)
         {
             ViewModelType = viewModelType;
@@ -134,9 +125,9 @@ namespace MvvmCross.ViewModels
             PresentationValues = presentationBundle?.Data ?? new Dictionary<string, string>();
         }
 
-        public Type ViewModelType { get; set; }
-        public IDictionary<string, string> ParameterValues { get; set; } = new Dictionary<string, string>();
-        public IDictionary<string, string> PresentationValues { get; set; } = new Dictionary<string, string>();
+        public Type ViewModelType { get; }
+        public IDictionary<string, string> ParameterValues { get; }
+        public IDictionary<string, string> PresentationValues { get; }
 
         /// <summary>The request ShowViewModel makes from a parameter object (its properties as text, as MvvmCross 5 hands them on).</summary>
         public static MvxViewModelRequest For(Type viewModelType, object parameterValuesObject)
@@ -148,19 +139,17 @@ namespace MvvmCross.ViewModels
 
     public interface IMvxViewModelLoader
     {
-        IMvxViewModel LoadViewModel(MvxViewModelRequest request, IMvxBundle savedState);
+        IMvxViewModel LoadViewModel(MvxViewModelRequest request);
     }
 
     /// <summary>What a view presenter calls to get the view model of a request.</summary>
     public class MvxViewModelLoader : IMvxViewModelLoader
     {
-        public IMvxViewModel LoadViewModel(MvxViewModelRequest request, IMvxBundle savedState)
+        public IMvxViewModel LoadViewModel(MvxViewModelRequest request)
         {
             var viewModel = (IMvxViewModel)Mvx.IocConstruct(request.ViewModelType);
             CallInitMethods(viewModel, request.ParameterValues);
-            viewModel.Prepare();
             viewModel.Start();
-            _ = viewModel.Initialize();
             return viewModel;
         }
 
@@ -170,7 +159,7 @@ namespace MvvmCross.ViewModels
         /// constructor is built from the values named like its properties (null when the request has none);
         /// anything else gets its default.
         /// </summary>
-        public static void CallInitMethods(object viewModel, IDictionary<string, string> values)
+        private static void CallInitMethods(object viewModel, IDictionary<string, string> values)
         {
             values ??= new Dictionary<string, string>();
             var byName = new Dictionary<string, string>(values, StringComparer.OrdinalIgnoreCase);
@@ -178,8 +167,7 @@ namespace MvvmCross.ViewModels
                          .Where(m => m.Name == "Init" && !m.IsGenericMethodDefinition))
             {
                 var arguments = method.GetParameters().Select(p => ReadParameter(p, byName)).ToArray();
-                var result = method.Invoke(viewModel, arguments);
-                (result as Task)?.GetAwaiter().GetResult();
+                method.Invoke(viewModel, arguments);
             }
         }
 
@@ -259,20 +247,5 @@ namespace MvvmCross.ViewModels
         {
             MvxNavigation.Show(typeof(TViewModel), hint);
         }
-    }
-
-    /// <summary>Base of the hints a view presenter acts on (closing a view model, ...).</summary>
-    public class MvxPresentationHint
-    {
-    }
-
-    public class MvxClosePresentationHint : MvxPresentationHint
-    {
-        public MvxClosePresentationHint(IMvxViewModel viewModelToClose)
-        {
-            ViewModelToClose = viewModelToClose;
-        }
-
-        public IMvxViewModel ViewModelToClose { get; }
     }
 }
