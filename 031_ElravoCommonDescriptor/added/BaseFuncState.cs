@@ -8,5 +8,9 @@ namespace Elravo.Functions.BaseFunc
         Finished,
         Error,
         Cancel,
+        Abort = 5,
+        IDLE = 7,
+        NG = 8,
+        Processing = 9,
     }
 }

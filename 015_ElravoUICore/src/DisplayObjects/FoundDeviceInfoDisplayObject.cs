@@ -20,7 +20,7 @@ namespace Elravo.UI.Core.DisplayObjects
             this.DeviceInfo = deviceInfo;
             // The shown name is the model name passed through RemoveCompanyNameIfNeeded, not the
             // raw model name.
-            this.DeviceName = deviceInfo.ModelName.RemoveCompanyNameIfNeeded();
+            this.DeviceName = CompanyUtil.RemoveCompanyNameIfNeeded(deviceInfo.ModelName);
             this.ConnectionType = deviceInfo.ConnectionInfo.Interface;
             this.IsSelectedDevice = isSelectedDevice;
             this.IsSupportedDevice = isSupportedDevice;
@@ -29,7 +29,7 @@ namespace Elravo.UI.Core.DisplayObjects
             {
                 // Supported IP devices show their IP address, or the node name when the address is
                 // null or empty. Supported devices on other interfaces show an empty description.
-                if (deviceInfo.ConnectionInfo.Interface == ConnectionType.IP)
+                if (deviceInfo.ConnectionInfo.Interface == ConnectionType.IPV4_NETWORK)
                 {
                     this.DeviceDescription = !string.IsNullOrEmpty(deviceInfo.ConnectionInfo.IpAddress) ? deviceInfo.ConnectionInfo.IpAddress : deviceInfo.ConnectionInfo.NodeName;
                 }

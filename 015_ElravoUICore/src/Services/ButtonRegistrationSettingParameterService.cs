@@ -3,13 +3,9 @@ using Elravo.Common.Descriptor.Application;
 using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Element;
-using Elravo.Common.Descriptor.Service;
 using Elravo.Common.Descriptor.Workflow;
 using Elravo.Common.Log;
-using Elravo.UI.Core.Services.Scan;
 using Elravo.UI.Core.ValueObjects;
-using Elravo.UI.Core.ValueObjects.ButtonRegistration;
-using Elravo.UI.Core.ValueObjects.UIService;
 using Elravo.UI.Core.ValueObjects.WorkflowHandling;
 using System;
 using System.Linq;
@@ -75,14 +71,14 @@ namespace Elravo.UI.Core.Services
                                     .GetSerializedJob(deviceInfoCapability, UIScanCapability.CreateUIScanCapability(scanCapability), null,  PresetSettingType.ValueAsDefaultSetting);
 
             /// Get default file action setting
-            WorkflowActionSettingContainer settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SaveLocal, ScanMode.ButtonRegistration);
+            WorkflowActionSettingContainer settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL, ScanMode.ButtonRegistration);
             // Item1 is the filter job and Item2 is the output job, and they are passed on in that
             // order.
             var jobs = settingContainer.GetFilterAndOutputJobs(null, ScanAction.SaveToLocal);
 
             // The workflow is named from the localized button label plus the number. For example,
             // button 2 gets the label followed by " 2".
-            return WorkflowManager.CreateWorkflow(WorkflowManager.CreatePartialWorkflow(WorkflowManager.CreatePartialWorkflow(Workflow.Types.WorkflowType.Partial, uiScanSerializedJob, jobs.Item1, jobs.Item2), overrideWorkflowName: displayStringService.GetString("APP_BUTTON_NAME") + " " + buttonNumber));
+            return WorkflowManager.CreateWorkflow(WorkflowManager.CreatePartialWorkflow(WorkflowManager.CreatePartialWorkflow(Workflow.Types.WorkflowType.Partial, uiScanSerializedJob, jobs.Item1, jobs.Item2), false, displayStringService.GetString("APP_BUTTON_NAME") + " " + buttonNumber));
         }
 
         /// <summary>
@@ -148,21 +144,21 @@ namespace Elravo.UI.Core.Services
             switch (outputActionType)
             {
                 case WorkflowActionType.SaveLocal:
-                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SaveLocal, ScanMode.ButtonRegistration);
+                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL, ScanMode.ButtonRegistration);
                     filterAndSaveJobs = settingContainer.GetFilterAndOutputJobs(null, ScanAction.SaveToLocal);
                     break;
                 case WorkflowActionType.OpenApplication:
-                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.OpenInApp, ScanMode.ButtonRegistration);
+                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.OPEN_APPLICATION, ScanMode.ButtonRegistration);
                     filterAndSaveJobs = settingContainer.GetFilterAndOutputJobs(null, ScanAction.OpenInApp);
                     break;
                 case WorkflowActionType.SendEmail:
-                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SendEmail, ScanMode.ButtonRegistration);
+                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SEND_EMAIL, ScanMode.ButtonRegistration);
                     filterAndSaveJobs = settingContainer.GetFilterAndOutputJobs(null, ScanAction.SendEmail);
                     break;
                 // The cloud, SharePoint and FTP cases pair a save-to-local job with the upload
                 // job, where the other cases use GetFilterAndOutputJobs.
                 case WorkflowActionType.SaveCloud:
-                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SaveCloud, ScanMode.ButtonRegistration);
+                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SAVE_TO_CLOUD, ScanMode.ButtonRegistration);
                     var localJob = settingContainer.GetSaveFileToLocalJob(null);
                     saveJob = settingContainer.
                                 GetSaveFileToCloudJob(null,
@@ -175,7 +171,7 @@ namespace Elravo.UI.Core.Services
                     filterAndSaveJobs = new Tuple<SerializedJob, SerializedJob>(localJob, saveJob);
                     break;
                 case WorkflowActionType.SaveToSharePoint:
-                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SaveSharepoint, ScanMode.ButtonRegistration);
+                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SAVE_TO_SHARERPOINT, ScanMode.ButtonRegistration);
                     var localJob1 = settingContainer.GetSaveFileToLocalJob(null);
                     saveJob = settingContainer.
                                 GetSaveFileToSharePointJob(null,
@@ -187,7 +183,7 @@ namespace Elravo.UI.Core.Services
                     filterAndSaveJobs = new Tuple<SerializedJob, SerializedJob>(localJob1, saveJob);
                     break;
                 case WorkflowActionType.SaveToFTP:
-                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SaveFtp, ScanMode.ButtonRegistration);
+                    settingContainer = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SAVE_TO_FTP, ScanMode.ButtonRegistration);
                     var localJob2 = settingContainer.GetSaveFileToLocalJob(null);
                     saveJob = settingContainer.
                                 GetSaveFileToFTPJob(null,
@@ -205,7 +201,7 @@ namespace Elravo.UI.Core.Services
             }
 
             // The error is logged on a background task so this call never waits on the log write.
-            Task.Run(() => { LogOutput.GetInstance().WriteAsync(LogOutput.Event.error, "Unexpected error filterAndSaveJobs is not exist", (uint)LogOutput.EventId.untouched, null, LogOutput.ObjectContainer(outputActionType)).Wait(); });
+            Task.Run(() => { LogOutput.GetInstance().WriteAsync(LogOutput.Event.error, "Unexpected error filterAndSaveJobs is not exist", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(outputActionType)).Wait(); });
 
             return null;
         }

@@ -11,8 +11,6 @@ using Elravo.Common.Error;
 using Elravo.Common.Log;
 using Elravo.Functions.ADK;
 using Elravo.Functions.Device;
-using Elravo.UI.Core.ADK.Descriptor;
-using Elravo.UI.Core.Resources;
 using Elravo.UI.Core.ValueObjects;
 
 namespace Elravo.UI.Core.Services
@@ -450,7 +448,7 @@ namespace Elravo.UI.Core.Services
         /// </summary>
         public static bool ShouldGetStatus(DeviceInfoCapability deviceInfo)
         {
-            if (deviceInfo == null || deviceInfo.ConnectionInfo.Interface == Common.Descriptor.Element.ConnectionType.IP)
+            if (deviceInfo == null || deviceInfo.ConnectionInfo.Interface == Common.Descriptor.Element.ConnectionType.IPV4_NETWORK)
             {
                 return false;
             }

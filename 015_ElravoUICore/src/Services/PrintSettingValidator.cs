@@ -67,7 +67,7 @@ namespace Elravo.UI.Core.Services
 				if (!capabilities.DuplexList.Contains(defaultSetting.PrintParam.Duplex) && capabilities.DuplexList.Count > 0) {
                     ret.Duplex = capabilities.DuplexList[0];
 				} else if (capabilities.DuplexList.Count == 0) {
-					ret.Duplex = Duplex.NONE;
+					ret.Duplex = Duplex.SIMPLEX;
 				} else {
 					ret.Duplex = defaultSetting.PrintParam.Duplex;
 				}
@@ -150,7 +150,7 @@ namespace Elravo.UI.Core.Services
 			if (!capabilities.DuplexList.Contains(defaultSetting.PrintParam.Duplex) && capabilities.DuplexList.Count > 0) {
 				ret.Duplex = capabilities.DuplexList[0];
 			} else if (capabilities.DuplexList.Count == 0) {
-				ret.Duplex = Duplex.NONE;
+				ret.Duplex = Duplex.SIMPLEX;
 			}
 
 			if (!capabilities.PrintColorTypeList.Contains(defaultSetting.PrintParam.DefaultTicket.Color) && capabilities.PrintColorTypeList.Count > 0) {
@@ -198,7 +198,7 @@ namespace Elravo.UI.Core.Services
         {
 			// On laser printers, duplex is accepted only with the rotated sizes listed here. Any
 			// other size produces a single duplex/size conflict.
-			if (setting.Duplex != Duplex.NONE &&
+			if (setting.Duplex != Duplex.SIMPLEX &&
 				setting.MediaSize != MediaSize.A5Rotated &&
 				setting.MediaSize != MediaSize.U45Rotated &&
 				setting.MediaSize != MediaSize.Postcard2Rotated &&
@@ -208,7 +208,7 @@ namespace Elravo.UI.Core.Services
 				var ds = displayNameService;
 				// The message lists both duplex modes, e.g. "Long Edge/Short Edge", whichever one
 				// is actually set.
-				string duplex = $"{ds.Get(Duplex.LONG_EDGE)}/{ds.Get(Duplex.SHORT_EDGE)}";
+				string duplex = $"{ds.Get(Duplex.FLIP_ON_LONG_EDGE)}/{ds.Get(Duplex.FLIP_ON_SHORT_EDGE)}";
 				var list = new List<List<KeyValuePair<string, string>>>();
 				list.Add(new List<KeyValuePair<string, string>>()
 				{
@@ -235,8 +235,8 @@ namespace Elravo.UI.Core.Services
             var ds = displayNameService;
 			var list = new List<List<KeyValuePair<string, string>>>();
 
-			if (setting.Duplex != Duplex.NONE) {
-				string duplex = $"{ds.Get(Duplex.LONG_EDGE)}/{ds.Get(Duplex.SHORT_EDGE)}";
+			if (setting.Duplex != Duplex.SIMPLEX) {
+				string duplex = $"{ds.Get(Duplex.FLIP_ON_LONG_EDGE)}/{ds.Get(Duplex.FLIP_ON_SHORT_EDGE)}";
 
 				// While duplex is on, any media type other than Unknown conflicts with it.
 				if (setting.MediaType != PrintMediaType.Unknown) {

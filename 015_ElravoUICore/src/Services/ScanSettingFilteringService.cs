@@ -5,6 +5,7 @@ using Elravo.Common.Descriptor;
 using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Element;
 using Elravo.UI.Core.ValueObjects;
+using FileType = Elravo.Common.Descriptor.Element.FileType;
 
 namespace Elravo.UI.Core.Services
 {
@@ -34,22 +35,22 @@ namespace Elravo.UI.Core.Services
                 DocumentSize.A4,
                 DocumentSize.A4_APAISEE,
                 DocumentSize.A3,
-                DocumentSize.Custom,
+                DocumentSize.CUSTOM,
             };
 
         private static readonly ScanColorType[] scanColorTypeTemplate
             = new ScanColorType[]
             {
-                ScanColorType.BlackAndWhite_1Bit,
-                ScanColorType.Grayscale_8Bit,
-                ScanColorType.Color_24Bit,
+                ScanColorType.COLORTYPE_BLACK_AND_WHITE,
+                ScanColorType.COLORTYPE_GRAY,
+                ScanColorType.COLORTYPE_COLOR,
             };
 
         private static readonly Duplex[] duplexTemplate
             = new Duplex[]
             {
-                Duplex.Off,
-                Duplex.On,
+                Duplex.SIMPLEX,
+                Duplex.FLIP_ON_LONG_EDGE,
             };
 
         /// <summary>

@@ -1,11 +1,9 @@
 using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Element;
-using Elravo.UI.Core.Functions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Elravo.Libraries.Common;
-using Elravo.Libraries.Common.Extensions;
 
 namespace Elravo.UI.Core.ValueObjects
 {
@@ -132,7 +130,7 @@ namespace Elravo.UI.Core.ValueObjects
             optionBuilder.SetAutoDiscardBlankLevel(this.AutoDiscardBlankLevel);
             // Auto and manual rotation are exclusive: both need ShouldAdjustRotatedPage, auto
             // applies only at ROTATE_0, and manual applies at any other degree.
-            optionBuilder.SetAutoRotate(this.ShouldAdjustRotatedPage && (this.ManualRotateDegree == ScanAdvancedOption.Types.RotateDegree.ROTATE_0));
+            optionBuilder.SetAutoRotate(this.ShouldAdjustRotatedPage && (this.ManualRotateDegree == ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_0));
             optionBuilder.SetAutoDeskew(this.ShouldAdjustSkewedPage);
             optionBuilder.SetSmoothingFlag(this.ShouldBleedThroughRemoval);
             optionBuilder.SetSmoothingLevel(this.BleedThroughRemovalLevel);
@@ -140,14 +138,14 @@ namespace Elravo.UI.Core.ValueObjects
             // background removal is also on.
             if (this.ShouldBleedThroughRemoval)
             {
-                optionBuilder.SetSmoothingType(this.ShouldBackgroundRemoval ? ScanAdvancedOption.Types.SmoothingType.SMOOTHING_BOTH : ScanAdvancedOption.Types.SmoothingType.SMOOTHING_BLEED);
+                optionBuilder.SetSmoothingType(this.ShouldBackgroundRemoval ? ScanAdvancedOption.Types.SmoothingType.BACKGROUND_AND_BLEEDTHROGH_REMOVAL : ScanAdvancedOption.Types.SmoothingType.BLEEDTHROUGH_REMOVAL);
             }
             // Device-side background removal is always sent off, with level 0.
             optionBuilder.SetDeviceBackGroundRemovalFlag(false);
             optionBuilder.SetDeviceBackGroundRemovalLevel(0);
             optionBuilder.SetScanDropColor(this.DropColor);
             // The custom color is sent only for DROP_CUSTOM.
-            if (this.DropColor == ScanAdvancedOption.Types.DropColor.DROP_CUSTOM)
+            if (this.DropColor == ScanAdvancedOption.Types.DropColor.DROPCOLOR_CUSTOM)
             {
                 optionBuilder.SetDropOutCustomColor(this.DropOutCustmColor);
             }
@@ -179,7 +177,7 @@ namespace Elravo.UI.Core.ValueObjects
             optionBuilder.SetLetterLegalMixMode(this.ShouldLetterLegalMix);
             optionBuilder.SetLowSpeedMode(this.ShouldLowSpeed);
             optionBuilder.SetLowSpeedModeDelayTime(this.LowSpeedModeDelayTime);
-            optionBuilder.SetManualRotate(this.ShouldAdjustRotatedPage && (this.ManualRotateDegree != ScanAdvancedOption.Types.RotateDegree.ROTATE_0));
+            optionBuilder.SetManualRotate(this.ShouldAdjustRotatedPage && (this.ManualRotateDegree != ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_0));
             optionBuilder.SetManualRotateDegree(this.ManualRotateDegree);
             optionBuilder.SetPunchHoleRemoval(this.ShouldPunchHoleRemoval);
             optionBuilder.SetPunchHoleRemovalFillColor(this.PunchHoleRemovalFillColor);
@@ -262,10 +260,10 @@ namespace Elravo.UI.Core.ValueObjects
                 var right = capability.EdgeCutDefault.RightMm.Max < 0 ? capability.EdgeCutDefault.RightMm.Max : 0;
                 var top = capability.EdgeCutDefault.TopMm.Max < 0 ? capability.EdgeCutDefault.TopMm.Max : 0;
                 var bottom = capability.EdgeCutDefault.BottomMm.Max < 0 ? capability.EdgeCutDefault.BottomMm.Max : 0;
-                return new LetterLegalMixFixedSetting() { EdgeCut = !disableEdgecutSetting, EdgeRectSize = EdgeRectSize.CreateBuilder().SetLeft(left).SetRight(right).SetTop(top).SetBottom(bottom).SetUnit(new Elravo.UI.Core.Services.LocalizeService().IsInchNotationArea() ? EdgeRectSize.Types.Unit.INCH : EdgeRectSize.Types.Unit.MM).Build() };
+                return new LetterLegalMixFixedSetting() { EdgeCut = !disableEdgecutSetting, EdgeRectSize = EdgeRectSize.CreateBuilder().SetLeft(left).SetRight(right).SetTop(top).SetBottom(bottom).SetUnit(new Elravo.UI.Core.Services.LocalizeService().IsInchNotationArea() ? EdgeRectSize.Types.Unit.Inch : EdgeRectSize.Types.Unit.Mm).Build() };
             }
 
-            return new LetterLegalMixFixedSetting() { EdgeCut = !disableEdgecutSetting, EdgeRectSize = EdgeRectSize.CreateBuilder().SetLeft(0).SetRight(0).SetTop(0).SetBottom(0).SetUnit(new Elravo.UI.Core.Services.LocalizeService().IsInchNotationArea() ? EdgeRectSize.Types.Unit.INCH : EdgeRectSize.Types.Unit.MM).Build() };
+            return new LetterLegalMixFixedSetting() { EdgeCut = !disableEdgecutSetting, EdgeRectSize = EdgeRectSize.CreateBuilder().SetLeft(0).SetRight(0).SetTop(0).SetBottom(0).SetUnit(new Elravo.UI.Core.Services.LocalizeService().IsInchNotationArea() ? EdgeRectSize.Types.Unit.Inch : EdgeRectSize.Types.Unit.Mm).Build() };
         }
 
         /// <summary>
@@ -296,7 +294,7 @@ namespace Elravo.UI.Core.ValueObjects
         public struct PlasticCardFixedSetting
         {
             public UIDocumentSize UIDocumentSize { get { return UIDocumentSize.CreateAutoDetectionSize(); } }
-            public Duplex Duplex { get { return Duplex.DUPLEX_BOTH; } }
+            public Duplex Duplex { get { return Duplex.FLIP_ON_LONG_EDGE; } }
             public Resolution Resolution { get { return Resolution.CreateBuilder().SetXdpi(600).SetYdpi(600).Build(); } }
             public bool AdfAutoDeskew { get { return true; } }
             public bool AutoImageRotation { get { return false; } }
@@ -312,7 +310,7 @@ namespace Elravo.UI.Core.ValueObjects
         public struct CardSlotPlasticCardFixedSetting
         {
             public UIDocumentSize UIDocumentSize { get { return UIDocumentSize.CreateAutoDetectionSize(); } }
-            public Duplex Duplex { get { return Duplex.DUPLEX_OFF; } }
+            public Duplex Duplex { get { return Duplex.SIMPLEX; } }
             public bool AdfAutoDeskew { get { return true; } }
             public bool AutoImageRotation { get { return false; } }
             public bool LetterLegalMix { get { return false; } }

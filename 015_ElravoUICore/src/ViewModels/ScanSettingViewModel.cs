@@ -17,6 +17,7 @@ using Elravo.UI.Core.Services;
 using Elravo.UI.Core.Util;
 using MvvmCross.Platform;
 using Elravo.UI.Core.ValueObjects;
+using JalveVikUtil = Elravo.UI.Core.Log.JalveVikUtil;
 
 namespace Elravo.UI.Core.ViewModels
 {
@@ -125,7 +126,7 @@ namespace Elravo.UI.Core.ViewModels
 			{
 				return scanAfterNavigationCommand ?? (scanAfterNavigationCommand = new ElravoMvxCommand(async () =>
 				{
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", clickedId: 1);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
 
 					await ScanAfterNavigationExecute();
 				}));
@@ -264,7 +265,7 @@ namespace Elravo.UI.Core.ViewModels
 
 			// With no preset selected, the stored photo and document preset parameters keep their
 			// previous values, and only the current parameters are replaced.
-			if (ScanParametersPanelViewModel.SelectedPreset.PresetSettingType != PresetSettingType.None)
+			if (ScanParametersPanelViewModel.SelectedPreset.PresetSettingType != PresetSettingType.NULL)
 			{
 				dc.PresetPhotoScanParam = scanParams.PhotoPresetScanParam;
 				dc.PresetDocumentScanParam = scanParams.DocumentPresetScanParam;
@@ -313,16 +314,10 @@ namespace Elravo.UI.Core.ViewModels
 				// Show MsgBox
 				messageDialogService.Show(
 					listener: this,
-					showType: MessageDialogType.Question,
+					type: MessageDialogType.Question,
 					title: displayStringService.GetString("SCN_SETTING_VALIDATION_TITLE"),
 					message: ScanParametersPanelViewModel.Validity.TotalMessage,
-					buttons: buttons,
-					hasCheck: false,
-					checkTextToDisplay: "",
-					checkStringKey: null,
-					checkName: false,
-					titleId: "",
-					messageId: null
+					buttons: buttons
 				);
 			}
 			else
@@ -392,7 +387,7 @@ namespace Elravo.UI.Core.ViewModels
 					 && new ApplicationSettingService(Mvx.Resolve<ISettingStoreToXMLService>()).AppSetting.ShouldShowConfirmNonSeparationModeDialog)
 					{
 						// Get document status
-                        ScanProvider.ScanAdfState adfStatus = await _scanFunc.CheckDocument(ScanPaperSource.Adf);
+                        ScanProvider.ScanAdfState adfStatus = await _scanFunc.CheckDocument(ScanPaperSource.PAPERSOURCE_ADF);
 
 						// The non-separation confirmation is offered only when the ADF reports a
 						// jam. Unless the user has chosen Scan, the scan stops here.
@@ -449,7 +444,7 @@ namespace Elravo.UI.Core.ViewModels
 							}
 
 							//Duplex = Off or Plastic Card = On or  2 in 1 = On then don't generate pair image. 
-							var existsFacedown = (scanParam.Duplex != DuplexType.DuplexOff);
+							var existsFacedown = (scanParam.Duplex != Duplex.SIMPLEX);
 							if ((scanParam.ScanAdvancedSettings.PlasticCardFlag)
 							 || (scanParam.ScanAdvancedSettings.ElravoTwoinoneFlag)
 							)
@@ -460,7 +455,7 @@ namespace Elravo.UI.Core.ViewModels
 							// ScanParameter Completion1To2 is backed up uselessly.
 							var existsCompletion1To2 = scanParam.ScanAdvancedSettings.Completion1To2;
 							if ((!progress.IsBlankPage)
-							 && (scanParam.ScanColorType == ScanColorType.ScanColorBW)
+							 && (scanParam.ScanColorType == ScanColorType.COLORTYPE_BLACK_AND_WHITE)
 							 && (scanParam.ScanAdvancedSettings.BlackWhiteInversion == true)
 							)
 							{
@@ -769,7 +764,7 @@ namespace Elravo.UI.Core.ViewModels
 						// With only blank pages, the inappropriate-document message is shown for a
 						// completed scan or for manual continuous scanning that found blanks.
 						// Otherwise nothing more is shown.
-						if (scanResult.State == BaseFuncState.Completed
+						if (scanResult.State == BaseFuncState.Complete
 						 || (scanParam.ScanAdvancedSettings.ContinuousScanFlag && !scanParam.ScanAdvancedSettings.ContinuousScanResumeTimingIsAuto && blankPageIndices.Count != 0))
 						{
 							ShowScanError(ElravoCoreErrorCode.BFR_ERROR_SCANED_DOCUMENT_IS_INAPPROPRIATE);

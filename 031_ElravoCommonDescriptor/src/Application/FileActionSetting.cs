@@ -141,6 +141,23 @@ namespace Elravo.Common.Descriptor.Application {
         SAVE_TO_FTP = 6,
         SAVE_TO_SHARERPOINT_ONLINE = 7,
         Overwrite = 8,
+        Copy = 10,
+        FAT_COPY = 12,
+        FAT_EMAIL = 13,
+        FAT_PRINT = 14,
+        FileOutput = 16,
+        Printer = 21,
+        SEND_TO_OTHER_EMAIL_APP = 25,
+        Save = 26,
+        SaveOnlyAsFile = 32,
+        SaveToPcOrNetworkFolderOrSendToCloudStorage = 35,
+        SaveToSharePoint = 36,
+        SaveToSharePointOnline = 37,
+        SendLocal = 38,
+        SendMail = 39,
+        Sharepoint = 40,
+        UPLOAD_CLOUD = 41,
+        UploadFTPServer = 42,
       }
       
     }

@@ -22,6 +22,10 @@ namespace Elravo.Common.Descriptor.Element {
     UNDEFINED_CLOUD_SERVICE = 10,
     Box = 11,
     SharePoint = 12,
+    AdobeCm = 13,
+    CloudServiceSharePoint2016OnPremise = 14,
+    EmailMyself = 15,
+    Unavailable = 19,
   }
   
   #endregion

@@ -18,6 +18,8 @@ namespace Elravo.Common.Descriptor.Element {
     BLUETOOTH = 2,
     NFC = 3,
     REMOTE_GCP = 4,
+    Ews = 7,
+    USB_DIRECT = 9,
   }
   
   #endregion

@@ -14,6 +14,7 @@ namespace Elravo.Common.Descriptor.Element {
   public enum CopyColorMode {
     COLORMODE_COLOR = 1,
     COLORMODE_MONO = 2,
+    AutoDetect = 3,
   }
   
   #endregion

@@ -7,6 +7,7 @@ namespace Elravo.Common.Descriptor.Element
     {
         SIMPLEX,
         FLIP_ON_LONG_EDGE,
-        FLIP_ON_SHORT_EDGE
+        FLIP_ON_SHORT_EDGE,
+        CardSlotPlasticCardDuplexON = 3,
     }
 }

@@ -7,6 +7,20 @@ namespace Elravo.Common.Descriptor.Element
 	{
 		NULL,
 		IMAGE,
-		TEXT
+		TEXT,
+		UserSetting,
+		ManufacturingRecommendation,
+		BUSINESSCARD = 5,
+		COPY = 6,
+		Color = 7,
+		Default = 8,
+		Monochrome = 10,
+		NORMAL = 11,
+		NotSetted = 13,
+		PHOTOALBUM = 14,
+		PST_OTHER = 16,
+		Selectable = 20,
+		User = 21,
+		ValueAsDefaultSetting = 22,
 	}
 }

@@ -41,6 +41,7 @@ namespace Elravo.Common.Descriptor.Element {
         UNDER_LINE = 1,
         BOLD = 2,
         Italic = 3,
+        NORMAL = 4,
       }
       
       public enum RotateDegree {
@@ -50,6 +51,8 @@ namespace Elravo.Common.Descriptor.Element {
         ROTATE_CLOCKWISE_270 = 3,
         ROTATE_CLOCKWISE_45 = 4,
         ROTATE_CLOCKWISE_315 = 5,
+        ROTATE_DEGREE_AUTO = 13,
+        ROTATE_DEGREE_AUTO_TEXT = 14,
       }
       
       public enum ScanDoubleFeedDetection {
@@ -58,6 +61,8 @@ namespace Elravo.Common.Descriptor.Element {
         DOUBLEFEED_DETECTION_ULTRASONIC = 2,
         DOUBLEFEED_DETECTION_BY_LENGTH = 3,
         DOUBLEFEED_DETECTION_INFRARED = 4,
+        Hardware = 5,
+        HardwareAndSkipping = 6,
       }
       
       public enum DropColor {
@@ -84,18 +89,21 @@ namespace Elravo.Common.Descriptor.Element {
       public enum SmoothingType {
         BLEEDTHROUGH_REMOVAL = 0,
         BACKGROUND_AND_BLEEDTHROGH_REMOVAL = 1,
+        Type1 = 4,
       }
       
       public enum Scan2in1Method {
         NONE = 0,
         FRONT_ON_LEFT = 1,
         FRONT_ON_TOP = 2,
+        MethodRotate180 = 3,
       }
       
       public enum Scan1to2Method {
         SPLIT_NONE = 0,
         SPLIT_VERTICAL = 1,
         SPLIT_HORIZONTAL = 2,
+        MethodRotate180 = 3,
       }
       
       public enum PrintPage {

@@ -9,6 +9,6 @@ namespace Elravo.Common.Descriptor.Element
 		COLORTYPE_GRAY,
 		COLORTYPE_TRUE_GRAY,
 		COLORTYPE_COLOR,
-		COLORTYPE_AUTO
+		COLORTYPE_AUTO,
 	}
 }

@@ -9,6 +9,7 @@ namespace Elravo.Common.Descriptor.Element
 		PAPERSOURCE_ADF,
 		PAPERSOURCE_AUTO,
 		PAPERSOURCE_ADF_DUPLEX,
-		PAPERSOURCE_CARD_SLOT
+		PAPERSOURCE_CARD_SLOT,
+		AdfX = 7,
 	}
 }

@@ -43,7 +43,11 @@ namespace Elravo.Functions.Device
             SuccessDeviceStatusUpdated, 
             ErrorDeviceNotFound, 
             ErrorConnectionInterfaceNotFound, 
-            ErrorSystemInterfaceAccessFailure
+            ErrorSystemInterfaceAccessFailure,
+            CloseError = 5,
+            FoundIp6 = 8,
+            OpenError = 9,
+            UnAvailable = 10,
         }
     }
 }

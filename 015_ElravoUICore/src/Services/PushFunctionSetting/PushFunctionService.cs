@@ -5,13 +5,9 @@ using Elravo.Common.Descriptor.Device;
 using Elravo.UI.Core.ValueObjects;
 using MvvmCross.Plugins.Messenger;
 using Elravo.UI.Core.ViewModels;
-using Elravo.ProtocolBuffers.Service;
 using Elravo.Common.Log;
-using Elravo.Messages.Request;
 using Elravo.Common.DI;
-using Elravo.Common.Utils;
 using Elravo.UI.Core.Messages;
-using Elravo.Messages.Models;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Descriptor.Application;
 
@@ -91,7 +87,7 @@ namespace Elravo.UI.Core.Services.PushFunctionSetting
                       {
                           var currentDevice = context.DeviceInfoCapability;
                           // console user naviation 用のデバイス登録
-                          Mvx.Resolve<IRegisterDeviceService>().RegisterDevice(currentDevice);
+                          Mvx.Resolve<IRegisterDeviceService>().RegisterDevice(currentDevice, null);
 
                           // ButtonRegistration と同時にボタン押下時の Workflow を Default Workflow に置き換える
                           result = await context.SetDefaultButtonRegistrationSettingListAsync().ConfigureAwait(false);
@@ -117,7 +113,7 @@ namespace Elravo.UI.Core.Services.PushFunctionSetting
 
                     // The error type depends on the connection interface. USB maps to the USB
                     // error, and every other interface maps to the network error.
-                    var errType = context.DeviceInfoCapability.ConnectionInfo.Interface == ConnectionType.ConTypeUsb ?
+                    var errType = context.DeviceInfoCapability.ConnectionInfo.Interface == ConnectionType.USB ?
                         ScanError.RegisterConsoleUserNaviationFailedByUsb :
                         ScanError.RegisterConsoleUserNaviationFailedByNet;
 
@@ -238,13 +234,13 @@ namespace Elravo.UI.Core.Services.PushFunctionSetting
             {
                 try
                 {
-                    registerDeviceService.RegisterDevice(currentDevice);
+                    registerDeviceService.RegisterDevice(currentDevice, null);
                     LogOutput.LogWriteAsync(LogOutput.Event.None, $"In {nameof(RegisterPushWorkflowDevice)} -- {nameof(registerDeviceService.RegisterDevice)} is requested.").ConfigureAwait(false);
                     return;
                 }
                 catch (Exception ex)
                 {
-                    LogOutput.LogWriteAsync(LogOutput.Event.Exception, "In " + nameof(RegisterPushWorkflowDevice) + " -- RegisterDevice failed : " + ex.Message, 8u, objs: LogOutput.ObjectContainer(ex)).ConfigureAwait(false);
+                    LogOutput.LogWriteAsync(LogOutput.Event.Exception, "In " + nameof(RegisterPushWorkflowDevice) + " -- RegisterDevice failed : " + ex.Message, 8u, objects: LogOutput.ObjectContainer(ex)).ConfigureAwait(false);
                 }
                 finally
                 {
@@ -286,7 +282,7 @@ namespace Elravo.UI.Core.Services.PushFunctionSetting
             {
                 Mvx.Resolve<IButtonRegistrationGuidanceDialogService>().Show(context);
             }
-            else if(context.DeviceInfoCapability.ConnectionInfo.Interface == ConnectionType.ConTypeNet)
+            else if(context.DeviceInfoCapability.ConnectionInfo.Interface == ConnectionType.IPV4_NETWORK)
             {
                 Mvx.Resolve<IEWSGuidanceDialogService>().Show(context);
             }

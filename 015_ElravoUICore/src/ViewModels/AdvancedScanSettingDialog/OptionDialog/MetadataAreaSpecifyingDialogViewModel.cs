@@ -9,14 +9,10 @@ using Elravo.Common.Log;
 using Elravo.Functions.BaseFunc;
 using Elravo.Libraries.Common.Converter;
 using Elravo.Libraries.Common.Util;
-using Elravo.UI.Core.CustomData;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.DisplayObjects.OptionSettingDialog;
 using Elravo.UI.Core.Log;
-using Elravo.UI.Core.Log.ValueObjects;
-using Elravo.UI.Core.Resources;
 using Elravo.UI.Core.Services;
-using Elravo.UI.Core.Services.ExceptionHandling;
 using Elravo.UI.Core.Util;
 using Elravo.UI.Core.ValueObjects;
 using System;
@@ -28,6 +24,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Application = System.Windows.Application;
+using FileOpenMode = Elravo.UI.Core.Services.FileOpenMode;
 
 namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
 {
@@ -795,7 +792,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
                             // and the binding.
                             this.BarcodeAreaInfoList = new System.Collections.ObjectModel.ObservableCollection<MetadataAreaDisplayObject>(this.BarcodeAreaInfoList);
                             break;
-                        case MetadataAreaType.ZONAL_OCR:
+                        case MetadataAreaType.OCR:
                             // Leaves resize mode first so the removed area does not stay as
                             // _SelectedRectangle with live handles.
                             if (areaSetting.IsInResizeMode)
@@ -1182,7 +1179,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
                                     contentarea.CurrentName = csetting;
                                     contentarea.PreviousName = csetting;
                                     contentarea.BarcodeType = MetadataBarcodeType.NONE;
-                                    contentarea.AreaType = MetadataAreaType.ZONAL_OCR;
+                                    contentarea.AreaType = MetadataAreaType.OCR;
                                     // While OCR runs, _IsOCRRecognising makes mouse down and move
                                     // do nothing. The rectangle is converted to image pixels
                                     // because recognition works on the full-resolution image
@@ -1323,7 +1320,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
                     // the application setting asks for it.
                     if (MvvmCross.Platform.Mvx.Resolve<IDeviceTableService>().IsADS4(this.deviceInfo.HasModelName ? this.deviceInfo.ModelName : string.Empty) && new ApplicationSettingService(MvvmCross.Platform.Mvx.Resolve<ISettingStoreToXMLService>()).AppSetting.ShouldShowConfirmNonSeparationModeDialog)
                     {
-                        var paperStatus = await this._scanFunc.CheckDocument(ScanPaperSource.FEEDER);
+                        var paperStatus = await this._scanFunc.CheckDocument(ScanPaperSource.PAPERSOURCE_ADF);
                         if (paperStatus == ScanProvider.ScanAdfState.FEEDER_SLIP_NEAR_EMPTY)
                         {
                             this.InvokeOnMainThread(() =>
@@ -1352,7 +1349,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
                         scanParam,
                         (status) =>
                         {
-                            if (status.State != BaseFuncState.SUCCESS)
+                            if (status.State != BaseFuncState.Complete)
                             {
                                 elravoErrorCode = status.ErrorInfo.ElravoCoreErrorCode;
                             }
@@ -1364,11 +1361,11 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
                             }
                             // Inverted black-and-white output is turned into an inverted image
                             // file here, page by page, before it is used.
-                            if (!progress.IsBlankPage && scanParam.ScanColorType == ScanColorType.BLACK_AND_WHITE && scanParam.ScanAdvancedSettings.BlackWhiteInversion)
+                            if (!progress.IsBlankPage && scanParam.ScanColorType == ScanColorType.COLORTYPE_BLACK_AND_WHITE && scanParam.ScanAdvancedSettings.BlackWhiteInversion)
                             {
                                 this.bitmapService.InvertBlackAndWhite(progress.ImagePath);
                             }
-                            scannedImage.Add(new ScanImage(progress.ImagePath, progress.PageIndex - 1, progress.IsBlankPage, false, this._scanFunc?.ScanCapability?.AdvancedFunctionsList?.Contains(Elravo.Common.Descriptor.Element.ScanAdvancedFunction.ENCRYPT_DELETE) ?? false, deviceInfo, progress.ImageColorDepth, barcodeList: progress.BarcodeList));
+                            scannedImage.Add(new ScanImage(progress.ImagePath, progress.PageIndex - 1, progress.IsBlankPage, false, this._scanFunc?.ScanCapability?.AdvancedFunctionsList?.Contains(Elravo.Common.Descriptor.Element.ScanAdvancedFunction.ENCRYPT_DELETE) ?? false, deviceInfo, progress.ImageColorDepth, metadataResult: progress.BarcodeList));
                             this.InvokeOnMainThread(() =>
                             {
                                 this.progressDialogService.SetNormalScanMode();
@@ -1982,7 +1979,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             }, ()=>
             {
                 this.CancelActionIfNoEvent(e);
-            }, null, true, true, cancelActonTask:()=>
+            }, null, true, true, formClosedAction:()=>
             {
                 this.CancelEventIfExists(e);
             }, messageDialogType: MessageDialogType.Warning);

@@ -2,11 +2,7 @@ using Google.ProtocolBuffers;
 using MvvmCross.Platform;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Element;
-using Elravo.Common.Descriptor.Element.BasicType;
-using Elravo.Common.Descriptor.Element.ImageBasic;
-using Elravo.Common.Descriptor.Functionality;
 using Elravo.Common.Error;
-using Elravo.UI.Core.Command;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog;
@@ -58,7 +54,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
                                 // The separation change is kept in the field rather than in the
                                 // current setting. It reaches the result only through
                                 // GetUIScanDisplayLinkedSetting.
-                                separationSetting = SeparationSetting.CreateBuilder(_currentUIScanDisplaySetting.SeparationSetting).SetType(SeparationType.NONE).Build();
+                                separationSetting = SeparationSetting.CreateBuilder(_currentUIScanDisplaySetting.SeparationSetting).SetType(SeparationType.OFF).Build();
                             },
                             () =>
                             {
@@ -134,7 +130,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
         {
             // Only a NONE type is pushed into the linked setting. A null or any other type leaves
             // the given separation setting as it is.
-            if (separationSetting?.Type == SeparationType.NONE)
+            if (separationSetting?.Type == SeparationType.OFF)
                 uiScanDisplaySetting.SeparationSetting = separationSetting;
 
             return uiScanDisplaySetting;

@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 
 using MvvmCross.Platform;
 using Elravo.UI.Core.ValueObjects;
-using Elravo.Common.Quality;
 using Elravo.Common.Descriptor.Device;
 using Google.ProtocolBuffers;
 using Elravo.Common;
@@ -14,7 +13,7 @@ using Elravo.UI.Core.Services;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog;
 using Elravo.Common.Descriptor.Element;
-using Elravo.Common.Descriptor.Element.FileSaveSplit.Types;
+using static Elravo.Common.Descriptor.Element.FileSaveSplit.Types;
 using Elravo.Common.DI;
 
 namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
@@ -262,18 +261,18 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
             // discarded, document count, then barcode and zonal OCR on high-end models only.
             var separationTypes = new List<SeparationType>()
             {
-                SeparationType.NO_SEPARATION,
+                SeparationType.OFF,
                 SeparationType.DOCUMENT_COUNT
             };
             if (_uiScanDisplayCapability.CanDiscardBlankPage)
             {
                 // Inserted right after no separation, so problem page is always second when it is
                 // offered.
-                separationTypes.Insert(separationTypes.IndexOf(SeparationType.NO_SEPARATION) + 1, SeparationType.PROBLEM_PAGE);
+                separationTypes.Insert(separationTypes.IndexOf(SeparationType.OFF) + 1, SeparationType.PROBLEM_PAGE);
             }
             if (this.deviceInfo?.IsHighEndModel ?? false)
             {
-                separationTypes.AddRange(new SeparationType[] { SeparationType.BARCODE, SeparationType.ZONAL_OCR });
+                separationTypes.AddRange(new SeparationType[] { SeparationType.SPLIT_BARCODE, SeparationType.SPLIT_ZONAL_OCR });
             }
             this.SpearationTypeCollection = new ObservableCollection<SeparationTypeDisplayObject>(separationTypes.Select(t => new SeparationTypeDisplayObject(t)));
             

@@ -95,7 +95,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
         /// <summary>
         /// 射影パターンマッチ種別
         /// </summary>
-        private StringCompareType compareType = StringCompareType.ExactMatching;
+        private StringCompareType compareType = StringCompareType.FULL_MATCH;
 
         /// <summary>
         /// メタデータ領域情報リスト
@@ -124,6 +124,8 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
 
         #region プロパティ
 
+        public override bool ShouldSet { get; set; }
+
         /// <summary>
         /// 区切りサンプル　説明文取得
         /// </summary>
@@ -132,10 +134,10 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
             get
             {
                 var displayString = _type == SeparationMetadataType.Barcode ?
-                    CompareType == Common.Descriptor.Element.StringCompareType.ExactMatching ?
+                    CompareType == Common.Descriptor.Element.StringCompareType.FULL_MATCH ?
                     _displayStringService.GetString("WFL_SEPARATOR_BARCODE_EXACT_MATCH_MESSAGE") :
                     _displayStringService.GetString("WFL_SEPARATOR_BARCODE_PARTIAL_MATCH_MESSAGE") :
-                    CompareType == Common.Descriptor.Element.StringCompareType.ExactMatching ?
+                    CompareType == Common.Descriptor.Element.StringCompareType.FULL_MATCH ?
                     _displayStringService.GetString("WFL_SEPARATOR_ZONALOCR_EXACT_MATCH_MESSAGE") :
                     _displayStringService.GetString("WFL_SEPARATOR_ZONALOCR_PARTIAL_MATCH_MESSAGE");
 
@@ -415,7 +417,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
             {
                 return getMetadataValueCommand ?? (getMetadataValueCommand = new ElravoMvxCommand(() =>
                 {
-                    Log.TraceCommand();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                     var metadataSetting = _currentUIScanDisplaySetting.MetadataSetting;
                     if (metadataSetting == null || !metadataSetting.ShouldUseMetadata)
                     {
