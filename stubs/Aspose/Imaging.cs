@@ -239,6 +239,10 @@ namespace Aspose.Imaging
         {
             Pages.AddRange(pages);
         }
+
+        public double HorizontalResolution => Pages[0].Metadata.HorizontalResolution;
+
+        public double VerticalResolution => Pages[0].Metadata.VerticalResolution;
     }
 }
 

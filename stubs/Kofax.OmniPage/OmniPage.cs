@@ -214,3 +214,31 @@ namespace Kofax.OmniPageCSDK.RecPDF
     }
 }
 
+
+namespace Kofax.OmniPageCSDK.Objects
+{
+    // The engine's option names, as the callers address SettingCollection entries by their ToString().
+    public enum StandardRecognitionOptions
+    {
+        RecognitionOption_Language, RecognitionOption_LowResolution, RecognitionOption_SplitCJKCharacters, RecognitionOption_MinimalConfidence,
+        RecognitionOption_OnlyPrintedCharactersRejectThreshold, RecognitionOption_MinCharHeight, RecognitionOption_CompoundWordsHandling,
+        RecognitionOption_SymbolConfidenceThreshold, RecognitionOption_LineWidthThreshold, RecognitionOption_LinesNumberThreshold,
+        RecognitionOption_HeightContrast, RecognitionOption_WidthContrast, RecognitionOption_CodeCharactersNumberThreshold,
+        RecognitionOption_CodeCharactersPercentThreshold, RecognitionOption_HorizontalAbberrationConstant, RecognitionOption_VerticalAbberrationConstant,
+        RecognitionOption_SerifMode, RecognitionOption_Orientation, RecognitionOption_ConfidenceLetterCase,
+    }
+    public enum RecOptionDictionary { RecognitionOption_EnableOMRReco }
+    public enum StandardOutputFormatOptions
+    {
+        OutputFormatOption_ImagesResolutionX, OutputFormatOption_ImagesResolutionY, OutputFormatOption_FaxTryReconstructHalftone,
+        OutputFormatOption_DetectTables, OutputFormatOption_PDFPictureAsBits, OutputFormatOption_ColorMode,
+    }
+    public enum RTFOutputFormatOptions { RTFOutputFormatOption_RetainPictures }
+    public enum StandardMainOptions { MainOption_HighThreshold, MainOption_LowThreshold, MainOption_PreferredResolution }
+    public enum StandardPreprocessingOptions { PreprocessingOption_TilingMode, PreprocessingOption_PDFTilesApplyingArea }
+
+    public static class KFXFileFormats
+    {
+        public const string kPDFDescriptor = "PDF";
+    }
+}

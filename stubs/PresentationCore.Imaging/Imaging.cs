@@ -76,6 +76,54 @@ namespace System.Windows.Media.Imaging
         public void Freeze()
         {
         }
+
+        /// <summary>Decodes an image stream (any format ImageSharp reads).</summary>
+        internal static BitmapSource Load(Stream stream) => new BitmapSource(SixLabors.ImageSharp.Image.Load<Rgb24>(stream), PixelFormats.Rgb24);
+    }
+
+    [Flags]
+    public enum BitmapCreateOptions
+    {
+        None = 0,
+        PreservePixelFormat = 1,
+        DelayCreation = 2,
+        IgnoreColorProfile = 4,
+        IgnoreImageCache = 8,
+    }
+
+    public enum BitmapCacheOption
+    {
+        Default,
+        OnDemand,
+        OnLoad,
+        None,
+    }
+
+    /// <summary>A bitmap turned by a rotation in quarter turns.</summary>
+    public class TransformedBitmap : BitmapSource
+    {
+        public TransformedBitmap(BitmapSource source, Transform newTransform) : base(source)
+        {
+            if (newTransform is RotateTransform rotate && rotate.Angle % 360 != 0)
+            {
+                SixLabors.ImageSharp.Processing.ProcessingExtensions.Mutate(Image, x => SixLabors.ImageSharp.Processing.RotateExtensions.Rotate(x, (float)rotate.Angle));
+            }
+        }
+    }
+
+    public class BitmapDecoder
+    {
+        private BitmapDecoder(BitmapFrame frame)
+        {
+            Frames = new ReadOnlyCollection<BitmapFrame>(new[] { frame });
+        }
+
+        public ReadOnlyCollection<BitmapFrame> Frames { get; }
+
+        public static BitmapDecoder Create(Stream bitmapStream, BitmapCreateOptions createOptions, BitmapCacheOption cacheOption)
+        {
+            return new BitmapDecoder(BitmapFrame.Create(bitmapStream, createOptions, cacheOption));
+        }
     }
 
     public class WriteableBitmap : BitmapSource
@@ -100,6 +148,12 @@ namespace System.Windows.Media.Imaging
         {
             _queries[query] = value;
         }
+
+        /// <summary>The value set for the query, or null.</summary>
+        public object GetQuery(string query)
+        {
+            return _queries.TryGetValue(query, out var value) ? value : null;
+        }
     }
 
     public class BitmapFrame : BitmapSource
@@ -117,6 +171,21 @@ namespace System.Windows.Media.Imaging
         public static BitmapFrame Create(BitmapSource source, BitmapSource thumbnail, BitmapMetadata metadata, ReadOnlyCollection<ColorContext> colorContexts)
         {
             return new BitmapFrame(source, metadata, colorContexts);
+        }
+
+        public static BitmapFrame Create(BitmapSource source)
+        {
+            return new BitmapFrame(source, null, null);
+        }
+
+        public static BitmapFrame Create(Stream bitmapStream)
+        {
+            return Create(bitmapStream, BitmapCreateOptions.None, BitmapCacheOption.Default);
+        }
+
+        public static BitmapFrame Create(Stream bitmapStream, BitmapCreateOptions createOptions, BitmapCacheOption cacheOption)
+        {
+            return new BitmapFrame(Load(bitmapStream), new BitmapMetadata(string.Empty), null);
         }
     }
 

@@ -30,6 +30,20 @@ namespace System.Windows.Media
         public static PixelFormat BlackWhite { get; } = new PixelFormat("BlackWhite", 1);
     }
 
+    public abstract class Transform
+    {
+    }
+
+    public sealed class RotateTransform : Transform
+    {
+        public RotateTransform(double angle)
+        {
+            Angle = angle;
+        }
+
+        public double Angle { get; set; }
+    }
+
     public sealed class BitmapPalette
     {
     }

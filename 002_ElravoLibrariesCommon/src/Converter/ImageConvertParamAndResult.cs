@@ -27,6 +27,11 @@ namespace Elravo.Libraries.Common.Converter
         public List<string> FileList { get; set; }
 
         public ElravoErrorInfo ErrorInfo { get; set; }
+
+        /// <summary>The document file the OCR path writes, and whether it was written.</summary>
+        public string Output { get; set; }
+
+        public bool Successful { get; set; }
     }
 
     public class ImageConvertCallbackResult

@@ -41,6 +41,7 @@ namespace Elravo.Common.Descriptor.Element {
         Date = 2,
         Number = 3,
         Macro = 4,
+        OriginalFilename = 5,
       }
 
     }

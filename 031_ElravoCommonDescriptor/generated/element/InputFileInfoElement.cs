@@ -23,20 +23,21 @@ namespace Elravo.Common.Descriptor.element {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
             "ChpJbnB1dEZpbGVJbmZvRWxlbWVudC5wcm90bxIfUm9kZW0uQ29tbW9uLkRl", 
-            "c2NyaXB0b3IuZWxlbWVudCLCAgoNSW5wdXRGaWxlSW5mbxIRCglmaWxlX3Bh", 
+            "c2NyaXB0b3IuZWxlbWVudCL+AgoNSW5wdXRGaWxlSW5mbxIRCglmaWxlX3Bh", 
             "dGgYASABKAkSUgoNcm90YWdlX2RlZ3JlZRgCIAEoDjI7LlJvZGVtLkNvbW1v", 
             "bi5EZXNjcmlwdG9yLmVsZW1lbnQuSW5wdXRGaWxlSW5mby5Sb3RhdGVEZWdy", 
             "ZWUSEAoIaXNfYmxhbmsYAyABKAgSEwoLY29sb3JfZGVwdGgYBCABKA0SQgoI", 
             "bWV0YWRhdGEYBSABKAsyMC5Sb2RlbS5Db21tb24uRGVzY3JpcHRvci5FbGVt", 
-            "ZW50Lk1ldGFkYXRhU2V0dGluZyJfCgxSb3RhdGVEZWdyZWUSEQoNUm90YXRl", 
-            "RGVncmVlMBAAEhIKDlJvdGF0ZURlZ3JlZTkwEAESEwoPUm90YXRlRGVncmVl", 
-            "MTgwEAISEwoPUm90YXRlRGVncmVlMjcwEAM="));
+            "ZW50Lk1ldGFkYXRhU2V0dGluZxIdChVob3Jpem9udGFsX3Jlc29sdXRpb24Y", 
+            "BiABKA0SGwoTdmVydGljYWxfcmVzb2x1dGlvbhgHIAEoDSJfCgxSb3RhdGVE", 
+            "ZWdyZWUSEQoNUm90YXRlRGVncmVlMBAAEhIKDlJvdGF0ZURlZ3JlZTkwEAES", 
+            "EwoPUm90YXRlRGVncmVlMTgwEAISEwoPUm90YXRlRGVncmVlMjcwEAM="));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         internal__static_Elravo_Common_Descriptor_element_InputFileInfo__Descriptor = Descriptor.MessageTypes[0];
         internal__static_Elravo_Common_Descriptor_element_InputFileInfo__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::Elravo.Common.Descriptor.element.InputFileInfo, global::Elravo.Common.Descriptor.element.InputFileInfo.Builder>(internal__static_Elravo_Common_Descriptor_element_InputFileInfo__Descriptor,
-                new string[] { "FilePath", "RotageDegree", "IsBlank", "ColorDepth", "Metadata", });
+                new string[] { "FilePath", "RotageDegree", "IsBlank", "ColorDepth", "Metadata", "HorizontalResolution", "VerticalResolution", });
         pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();
         RegisterAllExtensions(registry);
         return registry;
@@ -53,8 +54,8 @@ namespace Elravo.Common.Descriptor.element {
   public sealed partial class InputFileInfo : pb::GeneratedMessage<InputFileInfo, InputFileInfo.Builder> {
     private InputFileInfo() { }
     private static readonly InputFileInfo defaultInstance = new InputFileInfo().MakeReadOnly();
-    private static readonly string[] _inputFileInfoFieldNames = new string[] { "color_depth", "file_path", "is_blank", "metadata", "rotage_degree" };
-    private static readonly uint[] _inputFileInfoFieldTags = new uint[] { 32, 10, 24, 42, 16 };
+    private static readonly string[] _inputFileInfoFieldNames = new string[] { "color_depth", "file_path", "horizontal_resolution", "is_blank", "metadata", "rotage_degree", "vertical_resolution" };
+    private static readonly uint[] _inputFileInfoFieldTags = new uint[] { 32, 10, 48, 24, 42, 16, 56 };
     public static InputFileInfo DefaultInstance {
       get { return defaultInstance; }
     }
@@ -128,6 +129,26 @@ namespace Elravo.Common.Descriptor.element {
       get { return colorDepth_; }
     }
 
+    public const int HorizontalResolutionFieldNumber = 6;
+    private bool hasHorizontalResolution;
+    private uint horizontalResolution_ = 0;
+    public bool HasHorizontalResolution {
+      get { return hasHorizontalResolution; }
+    }
+    public uint HorizontalResolution {
+      get { return horizontalResolution_; }
+    }
+
+    public const int VerticalResolutionFieldNumber = 7;
+    private bool hasVerticalResolution;
+    private uint verticalResolution_ = 0;
+    public bool HasVerticalResolution {
+      get { return hasVerticalResolution; }
+    }
+    public uint VerticalResolution {
+      get { return verticalResolution_; }
+    }
+
     public const int MetadataFieldNumber = 5;
     private bool hasMetadata;
     private global::Elravo.Common.Descriptor.Element.MetadataSetting metadata_;
@@ -154,16 +175,22 @@ namespace Elravo.Common.Descriptor.element {
         output.WriteString(1, field_names[1], FilePath);
       }
       if (hasRotageDegree) {
-        output.WriteEnum(2, field_names[4], (int) RotageDegree, RotageDegree);
+        output.WriteEnum(2, field_names[5], (int) RotageDegree, RotageDegree);
       }
       if (hasIsBlank) {
-        output.WriteBool(3, field_names[2], IsBlank);
+        output.WriteBool(3, field_names[3], IsBlank);
       }
       if (hasColorDepth) {
         output.WriteUInt32(4, field_names[0], ColorDepth);
       }
+      if (hasHorizontalResolution) {
+        output.WriteUInt32(6, field_names[2], HorizontalResolution);
+      }
+      if (hasVerticalResolution) {
+        output.WriteUInt32(7, field_names[6], VerticalResolution);
+      }
       if (hasMetadata) {
-        output.WriteMessage(5, field_names[3], Metadata);
+        output.WriteMessage(5, field_names[4], Metadata);
       }
       UnknownFields.WriteTo(output);
     }
@@ -193,6 +220,12 @@ namespace Elravo.Common.Descriptor.element {
       }
       if (hasColorDepth) {
         size += pb::CodedOutputStream.ComputeUInt32Size(4, ColorDepth);
+      }
+      if (hasHorizontalResolution) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(6, HorizontalResolution);
+      }
+      if (hasVerticalResolution) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(7, VerticalResolution);
       }
       if (hasMetadata) {
         size += pb::CodedOutputStream.ComputeMessageSize(5, Metadata);
@@ -331,6 +364,12 @@ namespace Elravo.Common.Descriptor.element {
         if (other.HasColorDepth) {
           ColorDepth = other.ColorDepth;
         }
+        if (other.HasHorizontalResolution) {
+          HorizontalResolution = other.HorizontalResolution;
+        }
+        if (other.HasVerticalResolution) {
+          VerticalResolution = other.VerticalResolution;
+        }
         if (other.HasMetadata) {
           MergeMetadata(other.Metadata);
         }
@@ -399,6 +438,14 @@ namespace Elravo.Common.Descriptor.element {
             }
             case 32: {
               result.hasColorDepth = input.ReadUInt32(ref result.colorDepth_);
+              break;
+            }
+            case 48: {
+              result.hasHorizontalResolution = input.ReadUInt32(ref result.horizontalResolution_);
+              break;
+            }
+            case 56: {
+              result.hasVerticalResolution = input.ReadUInt32(ref result.verticalResolution_);
               break;
             }
             case 42: {
@@ -497,6 +544,46 @@ namespace Elravo.Common.Descriptor.element {
         PrepareBuilder();
         result.hasColorDepth = false;
         result.colorDepth_ = 0;
+        return this;
+      }
+
+      public bool HasHorizontalResolution {
+        get { return result.hasHorizontalResolution; }
+      }
+      public uint HorizontalResolution {
+        get { return result.HorizontalResolution; }
+        set { SetHorizontalResolution(value); }
+      }
+      public Builder SetHorizontalResolution(uint value) {
+        PrepareBuilder();
+        result.hasHorizontalResolution = true;
+        result.horizontalResolution_ = value;
+        return this;
+      }
+      public Builder ClearHorizontalResolution() {
+        PrepareBuilder();
+        result.hasHorizontalResolution = false;
+        result.horizontalResolution_ = 0;
+        return this;
+      }
+
+      public bool HasVerticalResolution {
+        get { return result.hasVerticalResolution; }
+      }
+      public uint VerticalResolution {
+        get { return result.VerticalResolution; }
+        set { SetVerticalResolution(value); }
+      }
+      public Builder SetVerticalResolution(uint value) {
+        PrepareBuilder();
+        result.hasVerticalResolution = true;
+        result.verticalResolution_ = value;
+        return this;
+      }
+      public Builder ClearVerticalResolution() {
+        PrepareBuilder();
+        result.hasVerticalResolution = false;
+        result.verticalResolution_ = 0;
         return this;
       }
 

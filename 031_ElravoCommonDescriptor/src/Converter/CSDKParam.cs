@@ -5,7 +5,7 @@ using scg = global::System.Collections.Generic;
 
 namespace Elravo.Common.Descriptor.Converter {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public sealed class CSDKParam : pb::GeneratedMessage<CSDKParam, CSDKParam.Builder> {
+  public sealed partial class CSDKParam : pb::GeneratedMessage<CSDKParam, CSDKParam.Builder> {
     /// <summary>
     /// The shared default is frozen at type load, so builders can start from it without copying
     /// until their first write.

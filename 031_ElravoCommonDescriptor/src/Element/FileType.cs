@@ -33,6 +33,13 @@ namespace Elravo.Common.Descriptor.Element
         PushScanXPS,
         SepTiff,
         SepCompTiff,
-        MultiPageBmp
+        MultiPageBmp,
+        PDF_IS,
+        OCRedTIFF,
+        OCRedPDF_I,
+        OCRedPDF_IS,
+        MERGED_PDF,
+        OPDF,
+        SPDF
     }
 }

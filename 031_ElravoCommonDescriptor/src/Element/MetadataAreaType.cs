@@ -7,6 +7,7 @@ namespace Elravo.Common.Descriptor.Element
 	{
 		BARCODE=1,
 		OCR,
-		SCANBARCODE
+		SCANBARCODE,
+		MCRDBARCODE
 	}
 }

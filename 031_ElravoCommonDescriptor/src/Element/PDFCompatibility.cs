@@ -21,5 +21,13 @@ namespace Elravo.Common.Descriptor.Element
 		PDFA3B,
 		PDFA3U,
 		PDFA3A,
+		Cipher40Bits,
+		Cipher128Bits,
+		Cipher128AES,
+		Cipher256AES,
+		Cipher128BitsRC4_WM,
+		Cipher128BitsRC4_RM,
+		Cipher128BitsAES_WM,
+		Cipher128BitsAES_RM,
 	}
 }

@@ -8,6 +8,7 @@ namespace Elravo.Common.Descriptor.Element
 		LZW,
 		G3,
 		G4,
-		TIFF_COMPRESSION_NONE
+		TIFF_COMPRESSION_NONE,
+		Binary
 	};
 }

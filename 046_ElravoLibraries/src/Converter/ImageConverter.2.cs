@@ -119,7 +119,8 @@ namespace Elravo.Libraries.Converter
                                 var srcFileInfo = param.InputFilesList;
                                 // The TIFF pages are written inside this call; the loop below only
                                 // reports and collects the resulting paths.
-                                var savedFiles = ConvertImageStreamFileListToMultiPageFormatFile(srcFileInfo, param, token, (x) => { return GetTempImageFilePath(x, param.PostScanConversionMethod); }, callback);
+                                var tiffContext = new MultiPageTiffContext { rg = this, param = param, token = token, fileNameRule = fileNameRule, dateTime = dateTime, binarizeImage = binarizeImage, imageCodecInfo = imageCodecInfo, epsFor1stPage = epsFor1stPage, epsForOtherPages = epsForOtherPages, epsForEndofFile = epsForEndofFile };
+                                var savedFiles = ConvertImageStreamFileListToMultiPageFormatFile(srcFileInfo, param, token, tiffContext.SaveAsMultiPageTiff, callback);
                                 foreach (var savedFile in savedFiles)
                                 {
                                     // savedPageCount is never raised here, so every callback
@@ -194,7 +195,7 @@ namespace Elravo.Libraries.Converter
                     if (src.image != null)
                     {
                         var fnR = param.OutputFileNameRule.ToBuilder()
-                            .SetNameBlock(0, NameRuleUtility.CreateNameBlock(NameBlock.Types.NamingTypeEnum.OriginalFilename, Path.GetFileNameWithoutExtension(src.filename), "")) // パイプ仕様出ないと作れない
+                            .SetNameBlock(0, NameRuleUtility.CreateNameBlock(NameBlock.Types.NamingTypeEnum.OriginalFilename, Path.GetFileNameWithoutExtension(src.filename), "", "")) // パイプ仕様出ないと作れない
                             .ClearExtension().SetExtension("jpg")
                             .Build();
                         // savedPageCount rises only for pages that have an image, so page numbers

@@ -34,7 +34,7 @@ namespace Elravo.Libraries.Converter
         /// <returns></returns>
         private async Task<ImageConvertResult> ConvertToSingleCommonImages(ImageFormatConvertParam param, Action<ImageConvertCallbackResult> callback, CancellationToken token, bool ignoreBlank = true)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.IN, "ConvertToSingleCommonImages", 1, null, param, callback, token).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.IN, "ConvertToSingleCommonImages", 1, null, LogOutput.oc(param, callback, token)).ConfigureAwait(false);
             var result = new ImageConvertResult();
 
             try
@@ -88,7 +88,7 @@ namespace Elravo.Libraries.Converter
                                 {
                                     // The image count is passed and then incremented here only; it
                                     // advances just for JPEG pages that are re-encoded.
-                                    RotateAndSaveImageForJpeg(res => callback(new ImageConvertCallbackResult(res.File, result.FileList.Count(), param.InputFilesList.Count(), res.FileInfo)),
+                                    RotateAndSaveImageForJpeg(res => callback(new ImageConvertCallbackResult(res.FilePath, result.FileList.Count(), param.InputFilesList.Count(), res.inputFileInfo)),
                                         100 - param.CompressionLevel, imageCount++, imageSrc.originalFileInfo, dist, param.InputFilesCount);
                                 }
                                 else
@@ -117,7 +117,7 @@ namespace Elravo.Libraries.Converter
                     }
                 }
 
-                await LogOutput.LogWriteAsync(LogOutput.Event.OUT, "ConvertToSingleCommonImages", 1, null, param, callback, token).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.OUT, "ConvertToSingleCommonImages", 1, null, LogOutput.oc(param, callback, token)).ConfigureAwait(false);
                 return result;
             }
             catch (Exception ex)
@@ -127,7 +127,7 @@ namespace Elravo.Libraries.Converter
                 // On failure, FileList is set to null and not left partly filled, so callers test
                 // ErrorInfo and do not trust FileList.
                 result.FileList = null;
-                await LogOutput.LogWriteAsync(LogOutput.Event.ERR, "ConvertToSingleCommonImages", 8, null, param, callback, token);
+                await LogOutput.LogWriteAsync(LogOutput.Event.ERR, "ConvertToSingleCommonImages", 8, null, LogOutput.oc(param, callback, token));
                 return result;
             }
         }
@@ -215,7 +215,7 @@ namespace Elravo.Libraries.Converter
         /// <param name="format"></param>
         private async Task CommonSingleImageConverter(Image srcImage, string dstStr, ImageFormat format, int quality = 100)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.IN, "In CommonSingleImageConverter", 1, null, srcImage, dstStr, format, quality).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.IN, "In CommonSingleImageConverter", 1, null, LogOutput.oc(srcImage, dstStr, format, quality)).ConfigureAwait(false);
 
             await Task.Run(() =>
             {
@@ -276,7 +276,7 @@ namespace Elravo.Libraries.Converter
         /// <returns><c>ElravoErrorInfo.ErrorCode</c>がRodemCoreErrorCode.Noneの</returns>
         internal async Task<ImageConvertResult> ConvertToPDF(ImageFormatConvertParam param, bool isFirstPage, bool isLastData, Action<ImageConvertCallbackResult> callback, CancellationToken token)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.IN, "", 1, null, param, callback, token).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.IN, "", 1, null, LogOutput.oc(param, callback, token)).ConfigureAwait(false);
 
             var result = new ImageConvertResult();
             result.FileList = new List<string>();
@@ -456,7 +456,7 @@ namespace Elravo.Libraries.Converter
             catch (Exception ex)
             {
                 var rex = ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.None);
-                await LogOutput.LogWriteAsync(LogOutput.Event.ERR, "ConvertToPDF - " + ex.Message + " ", 8, null, ex, rex, param, callback, token);
+                await LogOutput.LogWriteAsync(LogOutput.Event.ERR, "ConvertToPDF - " + ex.Message + " ", 8, null, LogOutput.oc(ex, rex, param, callback, token));
                 // Any other exception is thrown to the caller as a ElravoCoreException, unlike the
                 // single-image path, which returns an error result instead.
                 throw rex; // 予期できない

@@ -1,9 +1,11 @@
+using Kofax.OmniPageCSDK.ArgTypes;
 using Kofax.OmniPageCSDK.Objects;
 using Elravo.Common.Descriptor.Converter;
 using Elravo.Common.Descriptor.element;
 using Elravo.Common.Error;
 using Elravo.Common.Log;
 using Elravo.Libraries.Common.Converter;
+using Elravo.Libraries.WinDesktop.Util;
 using static Elravo.Libraries.WinDesktop.Util.OCREngineWrapper;
 using System;
 using System.Collections.Generic;
@@ -94,7 +96,7 @@ namespace Elravo.Libraries.Converter
                                 throw new Exception("CSDK Set LicenseKey is  failed " + Engine.RECERR.ToString());
                             }
                             //Aspose.PDF
-                            using (var license = GetResourceAsMemoryStream("Aspose.Total.NET.zip"))
+                            using (var license = GetEmbeddedFontMemoryStream("Aspose.Total.NET.zip"))
                             {
                                 Aspose.Pdf.License licenseAsposePdf = new Aspose.Pdf.License();
                                 licenseAsposePdf.SetLicense(license);
@@ -282,7 +284,7 @@ namespace Elravo.Libraries.Converter
                     NativeMethods.IMAGEENHANCEMENT imageEnhacement = new() { bEnable = 0 };
                     imageEnhacement.lSize = Marshal.SizeOf(typeof(NativeMethods.IMAGEENHANCEMENT));
                     imageEnhacement.dwProcFlags = 1;
-                    imageEnhacement.bEnable = Convert.ToByte(param.CsdkParameter.QualityEnhance);
+                    imageEnhacement.bEnable = System.Convert.ToByte(param.CsdkParameter.QualityEnhance);
                     NativeMethods.ROTATEINFO rotateInfo = new NativeMethods.ROTATEINFO();
                     rotateInfo.wType = param.CsdkParameter.RotationType;
                     NativeMethods.EXCLUSIONINFO exclusionInfo = new();
@@ -352,7 +354,7 @@ namespace Elravo.Libraries.Converter
                     settings.OutputFormats.Current = KFXFileFormats.kPDFDescriptor;
                     settings[StandardOutputFormatOptions.OutputFormatOption_ImagesResolutionX.ToString()].IntValue = (int)param.CsdkParameter.ImagesResolutionX;
                     settings[StandardOutputFormatOptions.OutputFormatOption_ImagesResolutionY.ToString()].IntValue = (int)param.CsdkParameter.ImagesResolutionY;
-                    settings[StandardOutputFormatOptions.OutputFormatOption_FaxTryReconstructHalftone.ToString()].IntValue = Convert.ToInt32(param.CsdkParameter.IsFaxTryReconstructHalftone);
+                    settings[StandardOutputFormatOptions.OutputFormatOption_FaxTryReconstructHalftone.ToString()].IntValue = System.Convert.ToInt32(param.CsdkParameter.IsFaxTryReconstructHalftone);
 
                     // If the user does NOT want to OCR, use fast mode, ignore graphics and do not decompose tables.
                     if (param.CsdkParameter.IsSearchable == false)
@@ -390,7 +392,7 @@ namespace Elravo.Libraries.Converter
                     settings.RecognitionOptions[StandardRecognitionOptions.RecognitionOption_VerticalAbberrationConstant.ToString()].IntValue = param.CsdkParameter.VerticalDistortion;
 
                     settings.RecognitionOptions[RecOptionDictionary.RecognitionOption_EnableOMRReco.ToString()].Enabled = OPTENABLED.OPT_ENABLED;
-                    settings.RecognitionOptions[RecOptionDictionary.RecognitionOption_EnableOMRReco.ToString()].IntValue = Convert.ToInt32(param.CsdkParameter.IsBubbleRecognition);
+                    settings.RecognitionOptions[RecOptionDictionary.RecognitionOption_EnableOMRReco.ToString()].IntValue = System.Convert.ToInt32(param.CsdkParameter.IsBubbleRecognition);
 
                     settings.RecognitionOptions[StandardRecognitionOptions.RecognitionOption_SerifMode.ToString()].Enabled = OPTENABLED.OPT_ENABLED;
                     settings.RecognitionOptions[StandardRecognitionOptions.RecognitionOption_SerifMode.ToString()].IntValue = (int)param.CsdkParameter.FontProcessingMode;
@@ -592,7 +594,7 @@ namespace Elravo.Libraries.Converter
                         }
                         // Runs after all native memory is released, so an error raised here does
                         // not leak those buffers.
-                        OCREngineWrapper.Instance.CheckErrorCodeAfterAll();
+                        OCREngineWrapper.GetInstance.CheckErrorCodeAfterAll();
                     }
                     catch
                     {

@@ -30,7 +30,7 @@ namespace Elravo.Libraries.Converter
 			ImageConvertResult result;
 			try
 			{
-				await LogOutput.LogWriteAsync(LogOutput.Event.ProcessStart, "Convert", 1, null, LogOutput.getVarString(param, callback)).ConfigureAwait(false);
+				await LogOutput.LogWriteAsync(LogOutput.Event.ProcessStart, "Convert", 1, null, LogOutput.oc(param, callback)).ConfigureAwait(false);
 
 				if (capability == null)
 				{
@@ -46,7 +46,7 @@ namespace Elravo.Libraries.Converter
 				}
 				else
 				{
-					await LogOutput.LogWriteAsync(LogOutput.Event.ProcessExit , "IFileIO is not registerd, can not confirm folder", 2 , null , LogOutput.getVarString(param)).ConfigureAwait(false);
+					await LogOutput.LogWriteAsync(LogOutput.Event.ProcessExit , "IFileIO is not registerd, can not confirm folder", 2 , null , LogOutput.oc(param)).ConfigureAwait(false);
 				}
 				
 				if (param.InputFilesList.Count == 0)
@@ -166,7 +166,7 @@ namespace Elravo.Libraries.Converter
 		/// </summary>
 		internal async Task<Tuple<ImageFormatConvertParam, int>> ConfirmImageFormatConverterParam(ImageFormatConvertParam param)
 		{
-			await LogOutput.LogWriteAsync(LogOutput.Event.ProcessStart, "RemoveUnsupportedFormatFile", 1, null, LogOutput.getVarString(param)).ConfigureAwait(false);
+			await LogOutput.LogWriteAsync(LogOutput.Event.ProcessStart, "RemoveUnsupportedFormatFile", 1, null, LogOutput.oc(param)).ConfigureAwait(false);
 			var paramForValidImagesBuilder = param.ToBuilder();
 			paramForValidImagesBuilder.InputFilesList.Clear();
 			if (param.OutputFileType == FileType.PDF)
@@ -198,7 +198,7 @@ namespace Elravo.Libraries.Converter
 				}
 			}
 
-			await LogOutput.LogWriteAsync(LogOutput.Event.ProcessExit, "RemoveUnSupportedFormatFile", 1, null, LogOutput.getVarString(countOfInvalidImageFiles, paramForValidImagesBuilder)).ConfigureAwait(false);
+			await LogOutput.LogWriteAsync(LogOutput.Event.ProcessExit, "RemoveUnSupportedFormatFile", 1, null, LogOutput.oc(countOfInvalidImageFiles, paramForValidImagesBuilder)).ConfigureAwait(false);
 			return Tuple.Create(paramForValidImagesBuilder.Build(), countOfInvalidImageFiles);
 		}
 
@@ -315,7 +315,7 @@ namespace Elravo.Libraries.Converter
 				var inputfile = InputFileInfo.CreateBuilder().SetFilePath(cr.FilePath).SetIsBlank(cr.inputFileInfo.IsBlank).SetFilePath(cr.FilePath);
 
 				JpegFileList.Add(inputfile.Build());
-			}, token, isForConvertSubFunction: false).ConfigureAwait(false);
+			}, token, ignoreBlank: false).ConfigureAwait(false);
 			if (jpegConvertResult.ErrorInfo.ElravoCoreErrorCode != ElravoCoreErrorCode.Success)
 			{
 
@@ -335,7 +335,7 @@ namespace Elravo.Libraries.Converter
 		/// </summary>
 		internal IEnumerable<string> ConvertImageStreamFileListToMultiPageFormatFileByFileSaveSplit(IEnumerable<InputFileInfo> srcInputFiles, ImageFormatConvertParam param, CancellationToken token, Func<ImageFormatConvertParam, Tuple<ElravoCoreErrorCode, string>> convertFunc, Action<ImageConvertCallbackResult> callback = null)
 		{
-			LogOutput.LogWriteAsync(LogOutput.Event.ProcessStart, string.Empty, 1, null, LogOutput.getVarString(srcInputFiles, param, token, convertFunc)).Wait();
+			LogOutput.LogWriteAsync(LogOutput.Event.ProcessStart, string.Empty, 1, null, LogOutput.oc(srcInputFiles, param, token, convertFunc)).Wait();
 			var tmpTempDirectory = GetFirstValidImageFilePath(param);
 			if (param.OutputFileNameRule.NameBlockCount == 0)
 			{
@@ -358,7 +358,7 @@ namespace Elravo.Libraries.Converter
 				token.ThrowIfCancellationRequested();
 				if (!file.IsBlank)
 				{
-					_ = container.intputFiles.Add(file);
+					container.intputFiles.Add(file);
 					processedFilesCountExceptBlankImage++;
 					convertedTotalPagesCount++;
 				}
@@ -399,7 +399,7 @@ namespace Elravo.Libraries.Converter
 					processedFilesCountExceptBlankImage = 0;
 				}
 			}
-			LogOutput.LogWriteAsync(LogOutput.Event.ProcessExit, "End of all files", 1, null, LogOutput.getVarString(srcInputFiles)).Wait();
+			LogOutput.LogWriteAsync(LogOutput.Event.ProcessExit, "End of all files", 1, null, LogOutput.oc(srcInputFiles)).Wait();
 		}
 
 		internal IEnumerable<string> ConvertImageStreamFileListToMultiPageFormatFile(IEnumerable<InputFileInfo> srcInputFiles, ImageFormatConvertParam param, CancellationToken token, Func<ImageFormatConvertParam, Tuple<ElravoCoreErrorCode, string>> convertFunc, Action<ImageConvertCallbackResult> callback = null)

@@ -26,7 +26,7 @@ namespace Elravo.Libraries.Converter
 	public partial class ImageConverter : ErrorBase, IImageConverter
 	{
 		async Task InternalConvertToOCRedFileByCSDK(ImageFormatConvertParam param, DateTime dateTime, string fileBody, string tempOPDfile,
-			ImageConvertCallbackResult result, Action<ImageConvertCallbackResult> callback,
+			ImageConvertResult result, Action<ImageConvertCallbackResult> callback,
 			ImageConverter sd, CancellationToken token)
 		{
 			int totalPages = 0;
@@ -131,7 +131,7 @@ namespace Elravo.Libraries.Converter
 					// Convert for a selected image file tempOPDfile and the result is saved tempOPDfile *.opd
 					totalPages = await sd.ConvertByCSDKProc(settings, param, outputFile, tempOPDfile, tempRtfFileList, callback, token).ConfigureAwait(false);
 
-					await LogOutput.LogWriteAsync(LogOutput.Event.Info, "Document convert is done", 1, null, param, callback, token, settings).ConfigureAwait(false);
+					await LogOutput.LogWriteAsync(LogOutput.Event.Info, "Document convert is done", 1, null, LogOutput.oc(param, callback, token, settings)).ConfigureAwait(false);
 
 					// OutputFormatを複数ファイル作成するのがPDFと決まっているので、pdf化のみ考慮する。
 					if ((param.OutputFileType == FileType.PDF || param.OutputFileType == FileType.PDF_COMPACT) && param.PagesPerFile != int.MaxValue)

@@ -51,7 +51,7 @@ namespace Elravo.Libraries.Converter
             Action<ImageConvertCallbackResult> callback = null)
         {
             LogOutput.LogWriteAsync(LogOutput.Event.Info, "", 1, null,
-                LogOutput.CreateObjectInfo(srcInputFiles, param, token, convertFunc)).Wait();
+                LogOutput.oc(srcInputFiles, param, token, convertFunc)).Wait();
 
             string firstValidImagefile = GetFirstValidImageFilePath(param);
             string fileNameWithoutExt = Path.GetFileNameWithoutExtension(firstValidImagefile);
@@ -113,7 +113,7 @@ namespace Elravo.Libraries.Converter
                     case SeparationType.BLANK_PAGE:
                         LogOutput.LogWriteAsync(LogOutput.Event.Debug,
                             $"Separation page info: PageIndex: {currentPage} Is blank page: {src.IsBlank}", 4, null,
-                            LogOutput.CreateObjectInfo(srcInputFiles, param, token, convertFunc));
+                            LogOutput.oc(srcInputFiles, param, token, convertFunc));
 
                         // In duplex, a split happens only on the back side (even page) when both
                         // it and the front side are blank. fileIndex equals currentPage - 1 here,
@@ -153,11 +153,11 @@ namespace Elravo.Libraries.Converter
 
                         LogOutput.LogWriteAsync(LogOutput.Event.Debug,
                             $"Separation page info: PageIndex: {currentPage} OCR value: {ocrValue}", 4, null,
-                            LogOutput.CreateObjectInfo(srcInputFiles, param, token, convertFunc));
+                            LogOutput.oc(srcInputFiles, param, token, convertFunc));
                         // For OCR, the compare value is always applied. Barcode instead follows
                         // ShouldUseCompareValue.
                         isSourceImageCreated =
-                            CompareValue(ocrValue, separationSetting.ZonalOcrSetting.CompareValue,
+                            IsStringMatched(ocrValue, separationSetting.ZonalOcrSetting.CompareValue,
                                 separationSetting.ZonalOcrSetting.CompareType, true);
                         break;
                     case SeparationType.SPLIT_BARCODE:
@@ -179,8 +179,8 @@ namespace Elravo.Libraries.Converter
 
                         LogOutput.LogWriteAsync(LogOutput.Event.Debug,
                             $"Separation page info: PageIndex: {currentPage} Barcode value: {barcodeValue}", 4, null,
-                            LogOutput.CreateObjectInfo(srcInputFiles, param, token, convertFunc));
-                        isSourceImageCreated = CompareValue(barcodeValue,
+                            LogOutput.oc(srcInputFiles, param, token, convertFunc));
+                        isSourceImageCreated = IsStringMatched(barcodeValue,
                             separationSetting.BarcodeSetting.CompareValue,
                             separationSetting.BarcodeSetting.CompareType,
                             separationSetting.BarcodeSetting.ShouldUseCompareValue);
@@ -266,7 +266,7 @@ namespace Elravo.Libraries.Converter
             }
 
             LogOutput.LogWriteAsync(LogOutput.Event.End, "End of all files", 1, null,
-                LogOutput.CreateObjectInfo(srcInputFiles)).Wait();
+                LogOutput.oc(srcInputFiles)).Wait();
 
             // Local function to convert the collected pages into one output file
             string ImageFormatConvert(List<InputFileInfo> file)

@@ -62,7 +62,7 @@ namespace Elravo.Libraries.Converter
         }
         internal async Task<Tuple<bool, InputFileInfo>> IsValidImageFileAsync(InputFileInfo fileInfo)
         {
-            await LogOutput.LogOutputAsync<InputFileInfo>(LogOutput.Event.FunctionStarted, fileInfo).ConfigureAwait(false);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.FunctionStarted, fileInfo).ConfigureAwait(false);
 
             bool IsSupported = false;
             var fileInfoBuilder = fileInfo.ToBuilder();
@@ -108,7 +108,7 @@ namespace Elravo.Libraries.Converter
                 IsSupported = false;
             }
 
-            await LogOutput.LogOutputAsync<bool, InputFileInfo.Builder>(LogOutput.Event.FunctionEnded, IsSupported, fileInfoBuilder).ConfigureAwait(false);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.FunctionEnded, IsSupported, fileInfoBuilder).ConfigureAwait(false);
 
             return new Tuple<bool, InputFileInfo>(IsSupported, fileInfoBuilder.Build());
         }
@@ -133,7 +133,7 @@ namespace Elravo.Libraries.Converter
             catch (Exception ex)
             {
                 await LogOutput.LogWriteAsync(LogOutput.Event.Exception,
-                    $"Exception in WinDesktop convert , ignore {ex.Message}", 8, null, param, callback, token, ex).ConfigureAwait(false);
+                    $"Exception in WinDesktop convert , ignore {ex.Message}", 8, null, LogOutput.oc(param, callback, token, ex)).ConfigureAwait(false);
 
                 // If creating or checking the folder failed, the folder is only retried when an
                 // IFileIO service can confirm it is writable. Without one, the failure is logged
@@ -194,6 +194,7 @@ namespace Elravo.Libraries.Converter
                 case FileType.MULTI_TIFF:
                     return await ConvertToMultipageTiffImage(param, callback, token).ConfigureAwait(false);
 
+                case FileType.PDF:
                 case FileType.Pdf_I:
                 case FileType.PDF_IS:
                     result = await ConvertToPDF(param, isFirstSaveFileExecutor, isLastData, callback, token)
@@ -243,7 +244,7 @@ namespace Elravo.Libraries.Converter
         private async Task<Result> ConvertToSingleJpegImages(
             ImageFormatConvertParam param, Action<CallbackResult> callback, CancellationToken token)
         {
-            await LogOutput.LogOutputAsync(LogOutput.Event.FunctionStarted, param, callback, token);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.FunctionStarted, param, callback, token);
 
             var result = new Result() { FileList = new List<string>() };
 
@@ -335,12 +336,11 @@ namespace Elravo.Libraries.Converter
             }
             catch (Exception exception)
             {
-                var exceptionForWCF = ElravoCoreException.ConvertToElravoCoreException(
-                    exception);
+                var exceptionForWCF = ElravoCoreException.ConvertToElravoCoreException(exception, FunctionCode);
 
                 result.ErrorInfo = new ElravoErrorInfo(exceptionForWCF);
                 result.FileList = null;
-                await LogOutput.LogWriteAsync(LogOutput.Event.Exception, "ConvertToSingleJpegImages", 8, null, param, callback, token);
+                await LogOutput.LogWriteAsync(LogOutput.Event.Exception, "ConvertToSingleJpegImages", 8, null, LogOutput.oc(param, callback, token));
                 return result;
             }
 

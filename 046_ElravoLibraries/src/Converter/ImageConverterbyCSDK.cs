@@ -275,7 +275,7 @@ namespace Elravo.Libraries.Converter
         /// <returns></returns>
         public async Task<ImageConvertCapability> GetCapability()
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.Start).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.Start, string.Empty).ConfigureAwait(false);
             try
             {
                 // Capability is built once and cached. A later change in OCR availability is not
@@ -674,7 +674,7 @@ namespace Elravo.Libraries.Converter
 
         #region - parameter -
 
-        private IMetadataValueEncryptService metadataValueEncryptService = DI.RDI.Resolve<IMetadataValueEncryptService>();
+        private IMetadataValueEncryptService metadataValueEncryptService = Elravo.Common.DI.RDI.Resolve<IMetadataValueEncryptService>();
 
         #endregion
     }

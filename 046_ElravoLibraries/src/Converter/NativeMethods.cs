@@ -8,7 +8,7 @@ namespace Elravo.Libraries.Converter
     /// P/Invoke declarations for the native library that builds a PDF file from scanned image
     /// files; all calls use Cdecl and report success as bool.
     /// </summary>
-    internal static class NativeMethods
+    internal static partial class NativeMethods
     {
         //イメージファイル形式
         internal const int BRIMG_JPEG = 1;

@@ -1,4 +1,5 @@
 using Elravo.Libraries.Converter;
+using ImageFileTypeChecker = Elravo.Libraries.Converter.ImageFileTypeChecker;
 using Elravo.Common.Descriptor.Element;
 using Aspose.Imaging.FileFormats.Tiff;
 using Aspose.Imaging;

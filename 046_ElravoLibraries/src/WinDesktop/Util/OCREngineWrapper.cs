@@ -97,7 +97,7 @@ namespace Elravo.Libraries.WinDesktop.Util
             catch (Exception ex)
             {
                 // - Init 실패/예외 발생 시 reset(cleanup)하여 이후 재시도 가능하게
-                LogOutput.LogWriteAsync(LogOutput.Event.Error, "EnableOCR Exception", ex.GetType().Name, ex, SafeRecerr()).ConfigureAwait(false);
+                LogOutput.LogWriteAsync(LogOutput.Event.Error, "EnableOCR Exception " + ex.GetType().Name, 8, null, LogOutput.oc(ex, SafeRecerr())).ConfigureAwait(false);
                 // Clearing the flag and resetting the engine lets a later call run the license and
                 // Init steps again from the start, instead of leaving a half-initialized engine
                 // marked as available.
@@ -126,7 +126,16 @@ namespace Elravo.Libraries.WinDesktop.Util
             catch (Exception ex)
             {
                 // 강제 종료 중 예외가 나도 프로세스는 이어져야 함
-                LogOutput.LogWriteAsync(LogOutput.Event.Error, "CleanupCSDK failed", ex).ConfigureAwait(false);
+                LogOutput.LogWriteAsync(LogOutput.Event.Error, "CleanupCSDK failed", 8, null, LogOutput.oc(ex)).ConfigureAwait(false);
+            }
+        }
+
+        /// <summary>Reports an error the engine recorded during the last operation.</summary>
+        public void CheckErrorCodeAfterAll()
+        {
+            if (Engine.RECERR != RECERR.REC_OK)
+            {
+                throw new CSDKException(Engine.RECERR, 0, nameof(CheckErrorCodeAfterAll), string.Empty, string.Empty);
             }
         }
 

@@ -112,7 +112,7 @@ namespace Elravo.Libraries.WinDesktop.Util
                 var areaSettingBuilder = MetadataAreaSetting.CreateBuilder();
                 areaSettingBuilder.SetGuid(ocrSetting.Guid)
                     .SetCurrentName(ocrSetting.CurrentName)
-                    .SetAreaType(MetadataAreaType.ZONALOCR)
+                    .SetAreaType(MetadataAreaType.OCR)
                     .SetBarcodeType(ocrSetting.BarcodeType)
                     .SetValue(i < ocrTextList.Count ? ocrTextList[i].Replace("\n", " ") : string.Empty)
                     .SetLeft(ocrSetting.Left)
@@ -194,7 +194,7 @@ namespace Elravo.Libraries.WinDesktop.Util
                     metadataBarcodeType = MetadataBarcodeType.ITF;
                     break;
                 default:
-                    metadataBarcodeType = MetadataBarcodeType.UNDEFINED;
+                    metadataBarcodeType = MetadataBarcodeType.UNKNOWN_TYPE;
                     break;
             }
             return metadataBarcodeType;
