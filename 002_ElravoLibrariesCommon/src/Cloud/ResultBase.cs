@@ -32,5 +32,18 @@ namespace Elravo.Libraries.Common.Cloud
         public OAuthResult(ElravoCoreErrorCode? errorCode = null) : base(errorCode)
         {
         }
+
+        /// <summary>
+        /// The sign-in library's result (MSAL's AuthenticationResult for the Microsoft Graph wrappers); its token and
+        /// account name fill AccessToken and DisplayName.
+        /// </summary>
+        public OAuthResult(dynamic authenticationResult, ElravoCoreErrorCode? errorCode) : base(errorCode)
+        {
+            this.authenticationResult = authenticationResult;
+            AccessToken = authenticationResult?.AccessToken;
+            DisplayName = authenticationResult?.Account?.Username;
+        }
+
+        public dynamic authenticationResult { get; }
     }
 }
