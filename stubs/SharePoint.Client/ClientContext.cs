@@ -27,11 +27,25 @@ namespace Microsoft.SharePoint.Client
 
         public Web Web { get; }
 
+        /// <summary>Raised before each request is sent; handlers may add request headers.</summary>
+        public event EventHandler<WebRequestEventArgs> ExecutingWebRequest;
+
         public void Load<T>(T clientObject, params Expression<Func<T, object>>[] retrievals) where T : ClientObject
         {
-            var select = retrievals.Select(r => ((r.Body as UnaryExpression)?.Operand ?? r.Body) as MemberExpression)
-                .Where(m => m != null).Select(m => m.Member.Name).ToList();
-            _pending.Add(() => clientObject.Fill(Send(HttpMethod.Get, clientObject.Path + (select.Count > 0 ? "?$select=" + string.Join(",", select) : ""), null)));
+            var members = retrievals.Select(r => ((r.Body as UnaryExpression)?.Operand ?? r.Body) as MemberExpression)
+                .Where(m => m != null).ToList();
+            // A retrieval of a child object or collection (Files, Folders) loads that object itself.
+            var children = members.Where(m => m.Member is System.Reflection.PropertyInfo p && typeof(ClientObject).IsAssignableFrom(p.PropertyType)).ToList();
+            var select = members.Except(children).Select(m => m.Member.Name).ToList();
+            if (children.Count == 0 || select.Count > 0)
+            {
+                _pending.Add(() => clientObject.Fill(Send(HttpMethod.Get, clientObject.Path + (select.Count > 0 ? "?$select=" + string.Join(",", select) : ""), null)));
+            }
+            foreach (var child in children)
+            {
+                var childObject = (ClientObject)((System.Reflection.PropertyInfo)child.Member).GetValue(clientObject);
+                _pending.Add(() => childObject.Fill(Send(HttpMethod.Get, childObject.Path, null)));
+            }
         }
 
         public IEnumerable<T> LoadQuery<T>(IEnumerable<T> clientObjects) where T : ClientObject
@@ -60,10 +74,16 @@ namespace Microsoft.SharePoint.Client
             _pending.Add(action);
         }
 
-        internal JsonElement Send(HttpMethod method, string path, byte[] body)
+        internal JsonElement Send(HttpMethod method, string path, byte[] body, string contentType = null)
         {
             var request = new HttpRequestMessage(method, Url.TrimEnd('/') + "/_api/" + path);
             request.Headers.Add("Accept", "application/json;odata=nometadata");
+            var args = new WebRequestEventArgs();
+            ExecutingWebRequest?.Invoke(this, args);
+            foreach (string name in args.WebRequestExecutor.RequestHeaders.AllKeys)
+            {
+                request.Headers.TryAddWithoutValidation(name, args.WebRequestExecutor.RequestHeaders[name]);
+            }
             if (method == HttpMethod.Post)
             {
                 if (path != "contextinfo")
@@ -72,6 +92,10 @@ namespace Microsoft.SharePoint.Client
                     request.Headers.Add("X-RequestDigest", _formDigest);
                 }
                 request.Content = new ByteArrayContent(body ?? new byte[0]);
+                if (contentType != null)
+                {
+                    request.Content.Headers.TryAddWithoutValidation("Content-Type", contentType);
+                }
             }
             using (var response = _http.Send(request))
             {
@@ -102,5 +126,15 @@ namespace Microsoft.SharePoint.Client
         {
             _http.Dispose();
         }
+    }
+
+    public class WebRequestEventArgs : EventArgs
+    {
+        public WebRequestExecutor WebRequestExecutor { get; } = new WebRequestExecutor();
+    }
+
+    public class WebRequestExecutor
+    {
+        public System.Net.WebHeaderCollection RequestHeaders { get; } = new System.Net.WebHeaderCollection();
     }
 }

@@ -76,6 +76,21 @@ namespace Microsoft.SharePoint.Client
             return new List(Context, Path + "/GetByTitle(" + Quote(title) + ")");
         }
 
+        /// <summary>The list is created on the next ExecuteQuery.</summary>
+        public List Add(ListCreationInformation parameters)
+        {
+            var list = GetByTitle(parameters.Title);
+            var body = JsonSerializer.SerializeToUtf8Bytes(new Dictionary<string, object>
+            {
+                ["Title"] = parameters.Title,
+                ["Description"] = parameters.Description,
+                ["BaseTemplate"] = parameters.TemplateType,
+                ["OnQuickLaunch"] = parameters.QuickLaunchOption == QuickLaunchOptions.On,
+            });
+            Context.AddPending(() => list.Fill(Context.Send(HttpMethod.Post, Path, body, "application/json;odata=nometadata")));
+            return list;
+        }
+
         public IEnumerator<List> GetEnumerator()
         {
             var items = new List<List>();
@@ -111,6 +126,11 @@ namespace Microsoft.SharePoint.Client
 
         public Folder RootFolder { get; }
 
+        /// <summary>The list's properties go with its creation; there is nothing more to send.</summary>
+        public void Update()
+        {
+        }
+
         public BasePermissions EffectiveBasePermissions
         {
             get
@@ -126,9 +146,14 @@ namespace Microsoft.SharePoint.Client
         internal Folder(ClientContext context, string path) : base(context, path)
         {
             Files = new FileCollection(context, path + "/Files");
+            Folders = new FolderCollection(context, path + "/Folders");
         }
 
         public string ServerRelativeUrl => GetString(nameof(ServerRelativeUrl));
+
+        public string Name => GetString(nameof(Name));
+
+        public FolderCollection Folders { get; }
 
         public FileCollection Files { get; }
     }
@@ -158,8 +183,15 @@ namespace Microsoft.SharePoint.Client
         public File Add(FileCreationInformation parameters)
         {
             var file = new File(Context, Path + "(" + Quote(parameters.Url) + ")");
+            var content = parameters.Content;
+            if (content == null && parameters.ContentStream != null)
+            {
+                var buffer = new System.IO.MemoryStream();
+                parameters.ContentStream.CopyTo(buffer);
+                content = buffer.ToArray();
+            }
             Context.AddPending(() => file.Fill(Context.Send(HttpMethod.Post,
-                Path + "/add(url=" + Quote(parameters.Url) + ",overwrite=" + (parameters.Overwrite ? "true" : "false") + ")", parameters.Content)));
+                Path + "/add(url=" + Quote(parameters.Url) + ",overwrite=" + (parameters.Overwrite ? "true" : "false") + ")", content)));
             return file;
         }
 
@@ -183,10 +215,139 @@ namespace Microsoft.SharePoint.Client
         public string Name => GetString(nameof(Name));
 
         public string ServerRelativeUrl => GetString(nameof(ServerRelativeUrl));
+
+        /// <summary>Sends the first slice of a sliced upload; the value is the offset reached.</summary>
+        public ClientResult<long> StartUpload(Guid uploadId, System.IO.Stream stream)
+        {
+            return SendSlice("StartUpload(uploadId=guid'" + uploadId + "')", stream);
+        }
+
+        public ClientResult<long> ContinueUpload(Guid uploadId, long fileOffset, System.IO.Stream stream)
+        {
+            return SendSlice("ContinueUpload(uploadId=guid'" + uploadId + "',fileOffset=" + fileOffset + ")", stream);
+        }
+
+        /// <summary>Sends the last slice; the file is complete after the next ExecuteQuery.</summary>
+        public File FinishUpload(Guid uploadId, long fileOffset, System.IO.Stream stream)
+        {
+            var body = ReadAll(stream);
+            Context.AddPending(() => Fill(Context.Send(HttpMethod.Post, Path + "/FinishUpload(uploadId=guid'" + uploadId + "',fileOffset=" + fileOffset + ")", body)));
+            return this;
+        }
+
+        public void CancelUpload(Guid uploadId)
+        {
+            Context.AddPending(() => Context.Send(HttpMethod.Post, Path + "/CancelUpload(uploadId=guid'" + uploadId + "')", null));
+        }
+
+        public void DeleteObject()
+        {
+            Context.AddPending(() => Context.Send(HttpMethod.Delete, Path, null));
+        }
+
+        private ClientResult<long> SendSlice(string call, System.IO.Stream stream)
+        {
+            var result = new ClientResult<long>();
+            var body = ReadAll(stream);
+            Context.AddPending(() =>
+            {
+                var json = Context.Send(HttpMethod.Post, Path + "/" + call, body);
+                var value = json.GetProperty("value");
+                result.Value = value.ValueKind == JsonValueKind.String ? long.Parse(value.GetString()) : value.GetInt64();
+            });
+            return result;
+        }
+
+        private static byte[] ReadAll(System.IO.Stream stream)
+        {
+            var buffer = new System.IO.MemoryStream();
+            stream.CopyTo(buffer);
+            return buffer.ToArray();
+        }
+    }
+
+    /// <summary>A value that the server answers on the next ExecuteQuery.</summary>
+    public class ClientResult<T>
+    {
+        public T Value { get; internal set; }
+    }
+
+    public class FolderCollection : ClientObject, IEnumerable<Folder>
+    {
+        private List<Folder> _items;
+
+        internal FolderCollection(ClientContext context, string path) : base(context, path)
+        {
+        }
+
+        internal override void Fill(JsonElement json)
+        {
+            _items = new List<Folder>();
+            foreach (var item in json.GetProperty("value").EnumerateArray())
+            {
+                var folder = ByUrl(item.GetProperty("Name").GetString());
+                folder.Fill(item);
+                _items.Add(folder);
+            }
+        }
+
+        private Folder ByUrl(string name) => new Folder(Context, Path + "/GetByUrl(" + Quote(name) + ")");
+
+        /// <summary>The folder is created on the next ExecuteQuery.</summary>
+        public Folder Add(string url)
+        {
+            var folder = ByUrl(url);
+            Context.AddPending(() => folder.Fill(Context.Send(HttpMethod.Post, Path + "/add(url=" + Quote(url) + ")", null)));
+            return folder;
+        }
+
+        /// <summary>Not loaded yet: the folders are read from the server when enumerated (as a query's result is).</summary>
+        public IEnumerator<Folder> GetEnumerator()
+        {
+            if (_items == null)
+            {
+                Fill(Context.Send(HttpMethod.Get, Path, null));
+            }
+            return _items.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+    }
+
+    public static class ClientObjectQueryableExtension
+    {
+        /// <summary>The objects come with all their properties, so the retrievals need no separate request.</summary>
+        public static IQueryable<T> Include<T>(this IEnumerable<T> clientObjects, params System.Linq.Expressions.Expression<Func<T, object>>[] retrievals) where T : ClientObject
+        {
+            return clientObjects.AsQueryable();
+        }
+    }
+
+    public class ListCreationInformation
+    {
+        public string Title { get; set; }
+
+        public string Description { get; set; }
+
+        public int TemplateType { get; set; }
+
+        public QuickLaunchOptions QuickLaunchOption { get; set; }
+    }
+
+    public enum QuickLaunchOptions
+    {
+        Off,
+        On,
+        DefaultValue,
     }
 
     public class FileCreationInformation
     {
+        public System.IO.Stream ContentStream { get; set; }
+
         public string Url { get; set; }
 
         public byte[] Content { get; set; }

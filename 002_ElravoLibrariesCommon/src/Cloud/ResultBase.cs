@@ -45,5 +45,18 @@ namespace Elravo.Libraries.Common.Cloud
         }
 
         public dynamic authenticationResult { get; }
+
+        /// <summary>
+        /// A result told by flags: success, else cancelled by the user, else a failure with the description given.
+        /// </summary>
+        public OAuthResult(bool isSuccess, bool isCancelled, string accessToken, string description)
+            : base(isSuccess ? ElravoCoreErrorCode.Success : isCancelled ? ElravoCoreErrorCode.CANCELLED_BY_USER : ElravoCoreErrorCode.UnknownError)
+        {
+            AccessToken = accessToken;
+            if (!isSuccess)
+            {
+                ErrorInfo = new ElravoErrorInfo(ErrorInfo.ElravoCoreErrorCode, description);
+            }
+        }
     }
 }

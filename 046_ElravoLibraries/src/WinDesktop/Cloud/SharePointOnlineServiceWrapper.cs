@@ -24,7 +24,7 @@ namespace Elravo.Libraries.WinDesktop.Cloud
 
         public async Task<(ResultBase, string)> Upload(string sharepointurl, List<string> filePathList, CancellationToken cancellationToken, IProgress<(long, int)> progress, bool overwrite, FileNameRule fileNameRule)
         {   
-            var owsAuthResult = await GetAccessToken();
+            var owsAuthResult = await Signin();
 
             if (owsAuthResult.IsSuccess == false)
             {
