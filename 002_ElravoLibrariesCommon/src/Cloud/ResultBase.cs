@@ -32,5 +32,31 @@ namespace Elravo.Libraries.Common.Cloud
         public OAuthResult(ElravoCoreErrorCode? errorCode = null) : base(errorCode)
         {
         }
+
+        /// <summary>
+        /// The sign-in library's result (MSAL's AuthenticationResult for the Microsoft Graph wrappers); its token and
+        /// account name fill AccessToken and DisplayName.
+        /// </summary>
+        public OAuthResult(dynamic authenticationResult, ElravoCoreErrorCode? errorCode) : base(errorCode)
+        {
+            this.authenticationResult = authenticationResult;
+            AccessToken = authenticationResult?.AccessToken;
+            DisplayName = authenticationResult?.Account?.Username;
+        }
+
+        public dynamic authenticationResult { get; }
+
+        /// <summary>
+        /// A result told by flags: success, else cancelled by the user, else a failure with the description given.
+        /// </summary>
+        public OAuthResult(bool isSuccess, bool isCancelled, string accessToken, string description)
+            : base(isSuccess ? ElravoCoreErrorCode.Success : isCancelled ? ElravoCoreErrorCode.CANCELLED_BY_USER : ElravoCoreErrorCode.UnknownError)
+        {
+            AccessToken = accessToken;
+            if (!isSuccess)
+            {
+                ErrorInfo = new ElravoErrorInfo(ErrorInfo.ElravoCoreErrorCode, description);
+            }
+        }
     }
 }

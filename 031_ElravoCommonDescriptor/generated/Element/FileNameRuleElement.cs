@@ -49,6 +49,7 @@ namespace Elravo.Common.Descriptor.Element {
         SuffixNumber = 10,
         TIME_INDICATED = 11,
         WithPageNumber = 12,
+        OriginalFilename = 13,
       }
 
     }

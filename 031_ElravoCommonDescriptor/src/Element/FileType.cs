@@ -38,5 +38,12 @@ namespace Elravo.Common.Descriptor.Element
         Ppt,
         Ppsx,
         OfficeOpenXML_Searchable,
+        PDF_IS,
+        OCRedTIFF,
+        OCRedPDF_I,
+        OCRedPDF_IS,
+        MERGED_PDF,
+        OPDF,
+        SPDF
     }
 }

@@ -9,5 +9,6 @@ namespace Elravo.Common.Descriptor.Element
 		OCR,
 		SCANBARCODE,
 		QR_CODE = 4,
+		MCRDBARCODE
 	}
 }

@@ -10,5 +10,6 @@ namespace Elravo.Common.Descriptor.Element
 		G4,
 		TIFF_COMPRESSION_NONE,
 		Packbits = 4,
+		Binary
 	};
 }
