@@ -28,6 +28,11 @@ namespace Norvirex.AppDevKit.Print
       BorderlessPCPrint,
       /// <summary>CopyPrint</summary>
       CopyPrint,
+      // Named by Elravo.ADK (037/048) and not held above
+      Default,
+      Edge,
+      Off,
+
     }
 
     /// <summary>

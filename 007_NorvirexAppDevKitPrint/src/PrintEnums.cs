@@ -19,6 +19,14 @@ namespace Norvirex.AppDevKit.Print
         ErrorOthers,
         ErrorPrinterBusy,
         ErrorSystemInterfaceAccessFailure,
+        // Named by Elravo.ADK (037) and not held above
+        CANCELED_BY_OPERATOR,
+        DEVICE_UNSUPPORTED,
+        NOT_STARTED,
+        UNKNOWN,
+        UNSUPPORTED,
+        FREE_DISK_ERROR,
+        CANCELING,
     }
 
     public enum PrintMediaType
@@ -62,6 +70,18 @@ namespace Norvirex.AppDevKit.Print
         UniformFitToPhysicalAreaWithAutoRotation,
         CustomScaling,
         CUSTOM = CustomScaling,
+        // Named by Elravo.ADK (037/048) and not held above
+        Custom = CUSTOM,
+        Fifty = 9,
+        Fit = 10,
+        Max = 11,
+        OneHundred = 12,
+        OneHundredFifteen = 13,
+        OneHundredFifty = 14,
+        OneHundredTwentyFive = 15,
+        SeventyFive = 16,
+        TwoHundred = 17,
+
     }
 
     public enum PrintInputTray

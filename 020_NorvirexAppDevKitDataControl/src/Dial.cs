@@ -3,14 +3,23 @@ namespace Norvirex.AppDevKit.DataControl
 	public enum DialAddressType
 	{
 		DialNumber = 0,
-		MailAddress = 1
+		MailAddress = 1,
+		// Named by Elravo.ADK (037/048) and not held above
+		InternetFaxAddress = 2,
+		Notset = 3,
+
 	}
 
     public enum AddressReference
     {
         DialNumber1 = 0,
         DialNumber2 = 1,
-        MailAddress = 2
+        MailAddress = 2,
+        // Named by Elravo.ADK (037/048) and not held above
+        All = 3,
+        Fax = 4,
+        Ifax = 5,
+
     }
 
     /// <summary>

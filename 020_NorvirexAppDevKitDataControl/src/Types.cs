@@ -22,7 +22,25 @@ namespace Norvirex.AppDevKit.DataControl
         ErrorDeviceIsNotFound                   = 0x0C,       // デバイスが見つからない（MFPの電源が落ちている。または、ケーブルが抜けているなど）
         ErrorSystemInterfaceAccessFailure       = 0x0D,       // System Interface へのアクセス失敗
         InProcessing                            = 0x0E,       // 処理中
-        ErrorDeviceIsBusy                       = 0x0F        // デバイスがビジー状態
+        ErrorDeviceIsBusy                       = 0x0F,        // デバイスがビジー状態
+        // Named by Elravo.ADK (037/048) and not held above
+        AuthenticationFailure = ErrorAuthenticationFailure,
+        BusyError = 16,
+        FaxRxInfoListAccessAccessingFileError = 17,
+        FaxRxInfoListAccessCodecOpenError = 18,
+        FaxRxInfoListAccessFileFormatError = 19,
+        FaxRxInfoListAccessImageTransformError = 20,
+        FaxRxInfoListAccessInvalidParameter = 21,
+        FaxRxInfoListAccessIoFileError = 22,
+        FaxRxInfoListAccessNotEnoughMemory = 23,
+        FaxRxInfoListAccessNotFound = 24,
+        FaxRxInfoListAccessServerBusy = 25,
+        FaxRxInfoListAccessServerError = 26,
+        FaxRxInfoListAccessTargetNotFound = 27,
+        GroupDialAccessingDeviceFileErrorError = 28,
+        PersonalDialAccessingDeviceFileErrorError = 29,
+        Timeout = 30,
+
     };
 
     public enum DataControlFunction
@@ -31,14 +49,25 @@ namespace Norvirex.AppDevKit.DataControl
         GetReceivedFax,
         ChangeReceivedFaxState,
         GetPbxSymbol,
-        GetPauseSymbol
+        GetPauseSymbol,
+        // Named by Elravo.ADK (037/048) and not held above
+        Copy,
+        DocumentBox,
+        Fax = GetReceivedFax,
+        Ifax,
+        Unspecified,
+
     };
 
     public enum PhoneBookType
     {
         OneTouch,       // ワンタッチ単体
         Speed,          // 短縮単体
-        All             // ワンタッチ & 短縮一括
+        All,             // ワンタッチ & 短縮一括
+        // Named by Elravo.ADK (037/048) and not held above
+        Abbreviated,
+        Unknown,
+
     };
 
     /// <summary>
@@ -48,7 +77,10 @@ namespace Norvirex.AppDevKit.DataControl
 	{
         Unread = 0,
         Read = 1,
-        NotSupported = 2
+        NotSupported = 2,
+        // Named by Elravo.ADK (037/048) and not held above
+        Unknown = 3,
+
 	}
 
     public interface GetPersonalDialListCallback

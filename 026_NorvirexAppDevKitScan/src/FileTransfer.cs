@@ -16,6 +16,11 @@ namespace Norvirex.AppDevKit.Scan
             Unknown,
             SinglePageToOneFile,
             AllPagesToOneFile,
+            // Named by Elravo.ADK (037/048) and not held above
+            MultipleFile,
+            OneFile,
+            SingleFile,
+
         }
 
         public enum FileNameRule
@@ -25,6 +30,13 @@ namespace Norvirex.AppDevKit.Scan
             Date,
             Time,
             Serial,
+            // Named by Elravo.ADK (037/048) and not held above
+            ByDateTime = Time,
+            ByDateTimeNoSeconds,
+            ByDateTimeWithCounter,
+            ByFileName,
+            ByFileNameWithCounter,
+
         }
 
         public enum NameDuplicateRule
@@ -33,6 +45,11 @@ namespace Norvirex.AppDevKit.Scan
             NotSave,
             Overwrite,
             AutoSerial,
+            // Named by Elravo.ADK (037/048) and not held above
+            Append,
+            Cancel,
+            Numbering,
+
         }
 
         [DataMember]

@@ -33,6 +33,13 @@ namespace Norvirex.AppDevKit.Scan
             /// bottom.
             /// </summary>
             BOTTOM,
+            // Named by Elravo.ADK (037/048) and not held above
+            Bottom = BOTTOM,
+            Center = CENTER,
+            Left = LEFT,
+            Right = RIGHT,
+            Top = TOP,
+
         }
         /// <summary>
         /// Horizontal position on the flatbed

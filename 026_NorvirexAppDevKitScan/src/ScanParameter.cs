@@ -80,6 +80,15 @@ namespace Norvirex.AppDevKit.Scan
         /// user scans by linked mode
         /// </summary>
         NonSeparableMode,
+        // Named by Elravo.ADK (037/048) and not held above
+        Check,
+        Detached,
+        Empty,
+        ErrorDocReady,
+        Left,
+        NearEnd,
+        NotSet,
+
     }
 
     /// <summary>
@@ -92,7 +101,11 @@ namespace Norvirex.AppDevKit.Scan
         /// <summary>Color Tone for photos or images</summary>
         PhotoTone,
         /// <summary>Number of color tone modes which library can support</summary>
-        ColorToneModeNum
+        ColorToneModeNum,
+        // Named by Elravo.ADK (037/048) and not held above
+        TruenGray,
+        Undefined,
+
     }
 
 }

@@ -101,7 +101,47 @@ namespace Norvirex.AppDevKit.Scan
         /// Explicit 266 leaves 265 unused, matching COMMANDVERSION_ECL.
         /// </summary>
         ECL = 266,
-        CDS2 = 267
+        CDS2 = 267,
+        // Named by Elravo.ADK (037/048) and not held above
+        Ofm_2_10_0 = 268,
+        Ofm_2_11_0 = 269,
+        Ofm_2_13_0 = 270,
+        Ofm_2_14_0 = 271,
+        Ofm_2_15_0 = 272,
+        Ofm_2_16_0 = 273,
+        Ofm_2_17_0 = 274,
+        Ofm_2_18_0 = 275,
+        Ofm_2_19_0 = 276,
+        Ofm_2_1_0 = 277,
+        Ofm_2_20_0 = 278,
+        Ofm_2_21_0 = 279,
+        Ofm_2_22_0 = 280,
+        Ofm_2_23_0 = 281,
+        Ofm_2_24_0 = 282,
+        Ofm_2_25_0 = 283,
+        Ofm_2_2_0 = 284,
+        Ofm_2_3_0 = 285,
+        Ofm_2_4_0 = 286,
+        Ofm_2_6_0 = 287,
+        Ofm_2_6_5 = 288,
+        Ofm_2_7_0 = 289,
+        Ofm_2_8_0 = 290,
+        WMCS_1_10_0 = 291,
+        WMCS_1_11_0 = 292,
+        WMCS_1_12_0 = 293,
+        WMCS_1_13_0 = 294,
+        WMCS_1_16_0 = 295,
+        WMCS_1_1_0 = 296,
+        WMCS_1_1_5 = 297,
+        WMCS_1_1_7 = 298,
+        WMCS_1_1_8 = 299,
+        WMCS_1_2_0 = 300,
+        WMCS_1_3_0 = 301,
+        WMCS_1_6_0 = 302,
+        WMCS_1_7_0 = 303,
+        WMCS_1_8_0 = 304,
+        WMCS_1_9_0 = 305,
+
     }
 
     /// <summary>
@@ -113,7 +153,14 @@ namespace Norvirex.AppDevKit.Scan
         AC,
         BusPower,
         BusPowerWithCapacity,
-        Battery
+        Battery,
+        // Named by Elravo.ADK (037/048) and not held above
+        ACPower,
+        DrumBattery = Battery,
+        InternalBattery = Battery,
+        NonDRBattery = Battery,
+        OtherBattery = Battery,
+
     }
 
     /// <summary>
@@ -1357,7 +1404,11 @@ namespace Norvirex.AppDevKit.Scan
     public enum PunchHoleFillColor
     {
         White,
-        NearByColor
+        NearByColor,
+        // Named by Elravo.ADK (037/048) and not held above
+        black,
+        customColor,
+
     }
     /// <summary>
     /// Implicit 0 to 6. WHITE is 0, so zero-filled fill settings fill with white.
@@ -1464,7 +1515,13 @@ namespace Norvirex.AppDevKit.Scan
         Unknown,
         Native,
         Memory,
-        File
+        File,
+        // Named by Elravo.ADK (037/048) and not held above
+        AsynchronousMode,
+        ProgressiveMode,
+        SemiSynchronousMode,
+        SynchronousMode,
+
     }
     /// <summary>
     /// TYPE_T sits where a fourth-after-one would be, with value 5, and TYPE_6 is 6. PATCHCODE_NONE

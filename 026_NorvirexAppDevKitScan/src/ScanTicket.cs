@@ -18,6 +18,14 @@ namespace Norvirex.AppDevKit.Scan
         /// </summary>
         internal DirectoryInfo CacheDir { get; private set; }
 
+        // Named by Elravo.ADK (037): the requesting application, the pages already scanned and whether barcode/OCR metadata is read.
+        [DataMember]
+        public string ApplicationName { get; set; }
+        [DataMember]
+        public int ScannedCount { get; set; }
+        [DataMember]
+        public bool UseMetadata { get; set; }
+
         /// <summary>
         /// [Normal Setting] Scan resolution(Unit: DPI)
         /// </summary>
@@ -138,6 +146,9 @@ namespace Norvirex.AppDevKit.Scan
         {
             // The DirectoryInfo reference is shared with the source ticket, not duplicated.
             CacheDir = ticket.CacheDir;
+            ApplicationName = ticket.ApplicationName;
+            ScannedCount = ticket.ScannedCount;
+            UseMetadata = ticket.UseMetadata;
             // Rebuilt field by field so the copy has its own Resolution instance.
             ScanResolution = ticket.ScanResolution == null ? null :
                 new Resolution()

@@ -15,7 +15,11 @@ namespace Norvirex.AppDevKit.Scan
         /// None is zero, so a default-initialized setting means no detection.
         /// </summary>
         None,
-        UltraSonic
+        UltraSonic,
+        // Named by Elravo.ADK (037/048) and not held above
+        Off,
+        On,
+
     }
     public enum Scan2in1Method : int
     {
@@ -24,7 +28,12 @@ namespace Norvirex.AppDevKit.Scan
         /// </summary>
         None,
         FrontOnLeft,
-        FrontOnTop
+        FrontOnTop,
+        // Named by Elravo.ADK (037/048) and not held above
+        BottomToTop,
+        Off,
+        TopToBottom,
+
     }
     /// <summary>
     /// image scan color properties
@@ -50,7 +59,13 @@ namespace Norvirex.AppDevKit.Scan
         /// <summary>
         /// Auto is last, so adding a new bit depth before it would change Auto's integer value.
         /// </summary>
-        Auto
+        Auto,
+        // Named by Elravo.ADK (037/048) and not held above
+        BinaryA,
+        BinaryI,
+        Color,
+        Undefine,
+
     } // enum ScanColor
 
     public enum ScanDropColor : int
@@ -70,14 +85,33 @@ namespace Norvirex.AppDevKit.Scan
         Yellow,
         Black,
         Custom,
-        Chromatic
+        Chromatic,
+        // Named by Elravo.ADK (037/048) and not held above
+        CtmAe,
+        CtmAeCmg,
+        CtmAeRmg,
+        CtmCmg,
+        CtmRmg,
+        Eskom,
+        GreenEkom3 = Green,
+        Off,
+        Orange,
+
     } // enum ScanDropColor
 
     public enum ScanFillColor : int
     {
         White,
         Black,
-        NearByColor
+        NearByColor,
+        // Named by Elravo.ADK (037/048) and not held above
+        BLACK = Black,
+        MAGENTA,
+        WHITE = White,
+        black = Black,
+        customColor,
+        white = White,
+
     } // enum ScanFillColor
 
     public enum ScanApiStatus : int
@@ -121,7 +155,18 @@ namespace Norvirex.AppDevKit.Scan
         /// <summary>
         /// CardSlot
         /// </summary>
-        CardSlot
+        CardSlot,
+        // Named by Elravo.ADK (037/048) and not held above
+        Adf = ADF,
+        AdfADuplex = ADF,
+        AdfAuto,
+        AdfDuplex = ADFDuplex,
+        AdfSimplex = ADF,
+        AutoSetting = Auto,
+        Flatbed,
+        FrontGlass,
+        Undefined,
+
     } // enum ScanPaperSource
 
     /// <summary>
@@ -135,6 +180,13 @@ namespace Norvirex.AppDevKit.Scan
         ScanToOcr,
         ScanToEmail,
         ScanToFile,
+        // Named by Elravo.ADK (037/048) and not held above
+        ScanSKeyType1,
+        ScanSKeyType2,
+        ScanSKeyType3,
+        ScanSKeyType4,
+        ScanSKeyTypeDefine,
+
     } // enum ScanSKeyType
 
     /// <summary>
@@ -149,7 +201,11 @@ namespace Norvirex.AppDevKit.Scan
         /// <summary>
         /// background and bleed through removal
         /// </summary>
-        BackgroundandBleedThroughRemoval
+        BackgroundandBleedThroughRemoval,
+        // Named by Elravo.ADK (037/048) and not held above
+        Auto,
+        Camera,
+
     } // enum ScanSmoothingType
 
     /// <summary>
@@ -213,6 +269,53 @@ namespace Norvirex.AppDevKit.Scan
         ErrorInsertPaperIntoBoth,
         ErrorAutoStartScanMode,
         ErrorConnectionTimeout,
+        // Named by Elravo.ADK (037) and not held above
+        ACEngSuccess,
+        ActiveScanResult,
+        CancelBusy,
+        ErrorAccess,
+        ErrorFaxPhoneProcessing,
+        ErrorFileSystem,
+        ErrorFoldPathUnmount,
+        ErrorJamADFOpen,
+        ErrorJamClearCoverOpen,
+        ErrorJamClearDetached,
+        ErrorJamDPOS,
+        ErrorJamDenom,
+        ErrorJamFromADF,
+        ErrorJamFromBypass,
+        ErrorJamFromCoverOpen,
+        ErrorJamFromDetachedADF,
+        ErrorJamFromIntray,
+        ErrorJamFromLongDocs,
+        ErrorJamFromPass,
+        ErrorJamHolder,
+        ErrorJamSFPS,
+        ErrorJamSlider,
+        ErrorJamStack1Empty,
+        ErrorJamStack1U,
+        ErrorJamStack2Empty,
+        ErrorJamStack2U,
+        ErrorJamStack3U,
+        ErrorJamStack4U,
+        ErrorJamStackFull,
+        ErrorLongOriginalExists,
+        ErrorLongOriginalPath,
+        ErrorNoUsEntry,
+        ErrorNvm,
+        ErrorOtherDetail,
+        ErrorPassword,
+        ErrorPunch,
+        ErrorScan2BinFull,
+        ErrorStaple3Setup,
+        ErrorStaple4Setup,
+        ErrorStapleAction,
+        ErrorStapleActionNormal,
+        ErrorStapleActionUser,
+        ErrorStapleSetup,
+        ErrorTNSError,
+        ErrorThinOriginalMode,
+        ScanImageUpdate,
     } // enum ScanState
     #endregion
 

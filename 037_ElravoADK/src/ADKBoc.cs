@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Google.ProtocolBuffers;
-using Elravo.ADK.Common.ErrorManagement;
 using Elravo.ADK.Connector;
 using Elravo.ADK.Utility;
 using Elravo.Common.Descriptor.Device;

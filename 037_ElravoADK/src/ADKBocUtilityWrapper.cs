@@ -1,5 +1,4 @@
 using Elravo.ADK.Utility;
-using Elravo.ADK.Common.ErrorManagement;
 using Google.ProtocolBuffers;
 using Elravo.Common.Descriptor.Device;
 

@@ -5,7 +5,7 @@ using Elravo.ADK.Utility;
 using Elravo.Common.DI;
 using Elravo.Common.Error;
 using Elravo.Functions.ADK;
-using Elravo.Functions.BaseFunc.CopyProvider;
+using static Elravo.Functions.BaseFunc.CopyProvider;
 using Norvirex.DataControl;
 using Elravo.Common.Descriptor.BaseFunc;
 

@@ -9,7 +9,7 @@ using Elravo.Common.DI;
 using Elravo.Common.Error;
 using Elravo.Common.Log;
 using Elravo.Functions.ADK;
-using Elravo.Functions.ADK.ADKCommon;
+using static Elravo.Functions.ADK.ADKCommon;
 using Elravo.Functions.BaseFunc;
 using Elravo.Libraries.Common.Converter;
 using Elravo.Libraries.Converter;
@@ -136,7 +136,7 @@ namespace Elravo.ADK
                 // キャンセルチェック
                 CheckCancel();
                 // 状態確認
-                statusCallback(new ADKDataControlStatus(BaseFuncState.EXECUTING,null));
+                statusCallback(new ADKDataControlStatus(BaseFuncState.InProgress,null));
                 // Completes once the SDK call returns. The list and final status arrive through
                 // the callback object, possibly on another thread.
                 await dataControlServiceWrapper.StartGetReceivedFaxListAsync(dataControlGetReceivedFaxListCallbackImpl).ConfigureAwait(false);
@@ -146,10 +146,10 @@ namespace Elravo.ADK
                 // Raised by CheckCancel when Abort came before the SDK call. The status callback
                 // is still told ERROR with a cancelled code instead of the exception propagating.
                 ElravoErrorInfo errorInfo = new ElravoErrorInfo(Common.Error.ElravoCoreErrorCode.CORE_OPERATION_IS_CANCELLED);
-                ADKDataControlStatus status = new ADKDataControlStatus(BaseFuncState.ERROR, errorInfo);
+                ADKDataControlStatus status = new ADKDataControlStatus(BaseFuncState.Error, errorInfo);
                 if (dataControlGetReceivedFaxListCallbackImpl != null)
                 {
-                    dataControlGetReceivedFaxListCallbackImpl.CallStatusCallback(status, BaseFuncState.ERROR, true, "Cancel Operation Occurred while executing StartGetReceivedFaxList");
+                    dataControlGetReceivedFaxListCallbackImpl.CallStatusCallback(status, BaseFuncState.Error, true, "Cancel Operation Occurred while executing StartGetReceivedFaxList");
                     // Passing false avoids the cancel path of StopCallback, which would report a
                     // second, cancel-specific status after the error just sent.
                     dataControlGetReceivedFaxListCallbackImpl.StopCallback(false);
@@ -163,10 +163,10 @@ namespace Elravo.ADK
                 // Any other failure is converted to a core error code and reported through the
                 // status callback as ERROR.
                 ElravoErrorInfo errorInfo = new ElravoErrorInfo(ElravoCoreException.ConvertToElravoCoreException(e, functionCode));
-                ADKDataControlStatus status = new ADKDataControlStatus(BaseFuncState.ERROR, errorInfo);
+                ADKDataControlStatus status = new ADKDataControlStatus(BaseFuncState.Error, errorInfo);
                 if (dataControlGetReceivedFaxListCallbackImpl != null)
                 {
-                    dataControlGetReceivedFaxListCallbackImpl.CallStatusCallback(status, BaseFuncState.ERROR, true, "Error Occurred while executing StartGetReceivedFaxList");
+                    dataControlGetReceivedFaxListCallbackImpl.CallStatusCallback(status, BaseFuncState.Error, true, "Error Occurred while executing StartGetReceivedFaxList");
                     dataControlGetReceivedFaxListCallbackImpl.StopCallback(false);
                 }
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", "", errorInfo, e,status).ConfigureAwait(false);
@@ -224,7 +224,7 @@ namespace Elravo.ADK
                 // キャンセルチェック
                 CheckCancel();
                 // 状態確認
-                statusCallback(new ADKDataControlStatus(BaseFuncState.EXECUTING, null));
+                statusCallback(new ADKDataControlStatus(BaseFuncState.InProgress, null));
 
                 // ADK 層へのファイル形式指定は TIFF (FileType.TIFF) に固定
                 Norvirex.AppDevKit.Common.FileType outputADKFileType = Norvirex.AppDevKit.Common.FileType.TIFF;
@@ -235,10 +235,10 @@ namespace Elravo.ADK
             catch (OperationCanceledException e)
             {
                 ElravoErrorInfo errorInfo = new ElravoErrorInfo(Common.Error.ElravoCoreErrorCode.CORE_OPERATION_IS_CANCELLED);
-                ADKDataControlStatus status = new ADKDataControlStatus(BaseFuncState.ERROR, errorInfo);
+                ADKDataControlStatus status = new ADKDataControlStatus(BaseFuncState.Error, errorInfo);
                 if (dataControlGetFaxImageCallbackImpl != null)
                 {
-                    dataControlGetFaxImageCallbackImpl.CallStatusCallback(status, BaseFuncState.ERROR, true, "Cancel Operation Occurred while executing StartGetFaxImage");
+                    dataControlGetFaxImageCallbackImpl.CallStatusCallback(status, BaseFuncState.Error, true, "Cancel Operation Occurred while executing StartGetFaxImage");
                     dataControlGetFaxImageCallbackImpl.StopCallback(false);
                 }
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", "", errorInfo,e,status).ConfigureAwait(false);
@@ -246,10 +246,10 @@ namespace Elravo.ADK
             catch (Exception e)
             {
                 ElravoErrorInfo errorInfo = new ElravoErrorInfo(ElravoCoreException.ConvertToElravoCoreException(e, functionCode));
-                ADKDataControlStatus status = new ADKDataControlStatus(BaseFuncState.ERROR, errorInfo);
+                ADKDataControlStatus status = new ADKDataControlStatus(BaseFuncState.Error, errorInfo);
                 if (dataControlGetFaxImageCallbackImpl != null)
                 {
-                    dataControlGetFaxImageCallbackImpl.CallStatusCallback(status, BaseFuncState.ERROR, true, "Error Occurred while executing StartGetFaxImage");
+                    dataControlGetFaxImageCallbackImpl.CallStatusCallback(status, BaseFuncState.Error, true, "Error Occurred while executing StartGetFaxImage");
                     dataControlGetFaxImageCallbackImpl.StopCallback(false);
                 }
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", "", errorInfo,e,status).ConfigureAwait(false);
@@ -301,7 +301,7 @@ namespace Elravo.ADK
                 // キャンセルチェック
                 CheckCancel();
                 // 状態確認
-                statusCallback(new ADKDataControlStatus(BaseFuncState.EXECUTING, null));
+                statusCallback(new ADKDataControlStatus(BaseFuncState.InProgress, null));
                 // Each entry is unwrapped back to the SDK FaxRxInfo it was created from. The order
                 // of targets is kept.
                 List<Norvirex.AppDevKit.DataControl.FaxRxInfo> targetList = new List<Norvirex.AppDevKit.DataControl.FaxRxInfo>();
@@ -313,10 +313,10 @@ namespace Elravo.ADK
             catch (OperationCanceledException e)
             {
                 ElravoErrorInfo errorInfo = new ElravoErrorInfo(Common.Error.ElravoCoreErrorCode.CORE_OPERATION_IS_CANCELLED);
-                ADKDataControlStatus status = new ADKDataControlStatus(BaseFuncState.ERROR, errorInfo);
+                ADKDataControlStatus status = new ADKDataControlStatus(BaseFuncState.Error, errorInfo);
                 if (dataControlSetFaxReadStateCallbackImpl != null)
                 {
-                    dataControlSetFaxReadStateCallbackImpl.CallStatusCallback(status, BaseFuncState.ERROR, true, "Cancel Operation Occurred while executing StartSetFaxReadState");
+                    dataControlSetFaxReadStateCallbackImpl.CallStatusCallback(status, BaseFuncState.Error, true, "Cancel Operation Occurred while executing StartSetFaxReadState");
                     dataControlSetFaxReadStateCallbackImpl.StopCallback(false);
                 }
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", "", errorInfo,e,status).ConfigureAwait(false);
@@ -324,10 +324,10 @@ namespace Elravo.ADK
             catch (Exception e)
             {
                 ElravoErrorInfo errorInfo = new ElravoErrorInfo(ElravoCoreException.ConvertToElravoCoreException(e, functionCode));
-                ADKDataControlStatus status = new ADKDataControlStatus(BaseFuncState.ERROR, errorInfo);
+                ADKDataControlStatus status = new ADKDataControlStatus(BaseFuncState.Error, errorInfo);
                 if (dataControlSetFaxReadStateCallbackImpl != null)
                 {
-                    dataControlSetFaxReadStateCallbackImpl.CallStatusCallback(status, BaseFuncState.ERROR, true, "Error Occurred while executing StartSetFaxReadState");
+                    dataControlSetFaxReadStateCallbackImpl.CallStatusCallback(status, BaseFuncState.Error, true, "Error Occurred while executing StartSetFaxReadState");
                     dataControlSetFaxReadStateCallbackImpl.StopCallback(false);
                 }
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", "", errorInfo,e,status).ConfigureAwait(false);
@@ -374,17 +374,17 @@ namespace Elravo.ADK
                 // キャンセルチェック
                 CheckCancel();
                 // 状態確認
-                statusCallback(new ADKDataControlStatus(BaseFuncState.EXECUTING, null));
+                statusCallback(new ADKDataControlStatus(BaseFuncState.InProgress, null));
                 // 呼び出し
                 await dataControlServiceWrapper.StartGetPersonalDialListAsync(DataControlPhoneBookTypeConverter.Convert(bookType), dataControlGetPersonalDialListCallbackImpl).ConfigureAwait(false);
             }
             catch (OperationCanceledException e)
             {
                 ElravoErrorInfo errorInfo = new ElravoErrorInfo(Common.Error.ElravoCoreErrorCode.CORE_OPERATION_IS_CANCELLED);
-                ADKDataControlStatus status = new ADKDataControlStatus(BaseFuncState.ERROR, errorInfo);
+                ADKDataControlStatus status = new ADKDataControlStatus(BaseFuncState.Error, errorInfo);
                 if (dataControlGetPersonalDialListCallbackImpl != null)
                 {
-                    dataControlGetPersonalDialListCallbackImpl.CallStatusCallback(status, BaseFuncState.ERROR, true, "Cancel Operation Occurred while executing StartGetPersonalDialList");
+                    dataControlGetPersonalDialListCallbackImpl.CallStatusCallback(status, BaseFuncState.Error, true, "Cancel Operation Occurred while executing StartGetPersonalDialList");
                     dataControlGetPersonalDialListCallbackImpl.StopCallback(false);
                 }
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", "", errorInfo,e,status).ConfigureAwait(false);
@@ -392,10 +392,10 @@ namespace Elravo.ADK
             catch (Exception e)
             {
                 ElravoErrorInfo errorInfo = new ElravoErrorInfo(ElravoCoreException.ConvertToElravoCoreException(e, functionCode));
-                ADKDataControlStatus status = new ADKDataControlStatus(BaseFuncState.ERROR, errorInfo);
+                ADKDataControlStatus status = new ADKDataControlStatus(BaseFuncState.Error, errorInfo);
                 if (dataControlGetPersonalDialListCallbackImpl != null)
                 {
-                    dataControlGetPersonalDialListCallbackImpl.CallStatusCallback(status, BaseFuncState.ERROR, true, "Error Occurred while executing StartGetPersonalDialList");
+                    dataControlGetPersonalDialListCallbackImpl.CallStatusCallback(status, BaseFuncState.Error, true, "Error Occurred while executing StartGetPersonalDialList");
                     dataControlGetPersonalDialListCallbackImpl.StopCallback(false);
                 }
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", "", errorInfo,e,status).ConfigureAwait(false);
@@ -439,17 +439,17 @@ namespace Elravo.ADK
                 // キャンセルチェック
                 CheckCancel();
                 // 状態確認
-                statusCallback(new ADKDataControlStatus(BaseFuncState.EXECUTING, null));
+                statusCallback(new ADKDataControlStatus(BaseFuncState.InProgress, null));
                 // 呼び出し
                 await dataControlServiceWrapper.StartGetGroupDialListAsync(DataControlPhoneBookTypeConverter.Convert(bookType), dataControlGetGroupDialListCallbackImpl).ConfigureAwait(false);
             }
             catch (OperationCanceledException e)
             {
                 ElravoErrorInfo errorInfo = new ElravoErrorInfo(Common.Error.ElravoCoreErrorCode.CORE_OPERATION_IS_CANCELLED);
-                ADKDataControlStatus status = new ADKDataControlStatus(BaseFuncState.ERROR, errorInfo);
+                ADKDataControlStatus status = new ADKDataControlStatus(BaseFuncState.Error, errorInfo);
                 if (dataControlGetGroupDialListCallbackImpl != null)
                 {
-                    dataControlGetGroupDialListCallbackImpl.CallStatusCallback(status, BaseFuncState.ERROR, true, "Cancel Operation Occurred while executing StartGetGroupDialList");
+                    dataControlGetGroupDialListCallbackImpl.CallStatusCallback(status, BaseFuncState.Error, true, "Cancel Operation Occurred while executing StartGetGroupDialList");
                     dataControlGetGroupDialListCallbackImpl.StopCallback(false);
                 }
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", "", errorInfo,e,status).ConfigureAwait(false);
@@ -457,10 +457,10 @@ namespace Elravo.ADK
             catch (Exception e)
             {
                 ElravoErrorInfo errorInfo = new ElravoErrorInfo(ElravoCoreException.ConvertToElravoCoreException(e, functionCode));
-                ADKDataControlStatus status = new ADKDataControlStatus(BaseFuncState.ERROR, errorInfo);
+                ADKDataControlStatus status = new ADKDataControlStatus(BaseFuncState.Error, errorInfo);
                 if (dataControlGetGroupDialListCallbackImpl != null)
                 {
-                    dataControlGetGroupDialListCallbackImpl.CallStatusCallback(status, BaseFuncState.ERROR, true, "Error Occurred while executing StartGetGroupDialList");
+                    dataControlGetGroupDialListCallbackImpl.CallStatusCallback(status, BaseFuncState.Error, true, "Error Occurred while executing StartGetGroupDialList");
                     dataControlGetGroupDialListCallbackImpl.StopCallback(false);
                 }
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", "", errorInfo,e,status).ConfigureAwait(false);
@@ -487,8 +487,8 @@ namespace Elravo.ADK
             // logging.
             await LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNCTION_START).ConfigureAwait(false);
 
-            ADKDataControlStatus adkDataControlStatus = new ADKDataControlStatus(BaseFuncState.EXECUTING, null);
-            ADKDataControlResult result = new ADKDataControlResult(adkDataControlStatus, BaseFuncState.EXECUTING);
+            ADKDataControlStatus adkDataControlStatus = new ADKDataControlStatus(BaseFuncState.InProgress, null);
+            ADKDataControlResult result = new ADKDataControlResult(adkDataControlStatus, BaseFuncState.InProgress);
             // The outcome is returned as an ADKDataControlResult. SDK failures become an ERROR
             // state, not an exception.
             DataControlServiceResult adkResult = dataControlServiceWrapper.BeginSession();
@@ -497,11 +497,11 @@ namespace Elravo.ADK
             if (adkResult.State == DataControlState.SUCCESS)
             {
                 // ADKDataControlResultに処理結果を入れておく
-                adkDataControlStatus.State = BaseFuncState.COMPLETE;
+                adkDataControlStatus.State = BaseFuncState.Complete;
                 // On success the status object passed to the constructor is set to COMPLETE and
                 // reassigned, so result and status agree.
                 result.ADKFuncStatus = adkDataControlStatus;
-                result.State = BaseFuncState.COMPLETE;
+                result.State = BaseFuncState.Complete;
             }
             else
             {
@@ -514,11 +514,11 @@ namespace Elravo.ADK
                 // callers see it whichever one they read.
                 string detail = (adkResult == null) ? "Result from BeginSession() is null." : adkResult.Detail;
                 ElravoErrorInfo errorInfo = new ElravoErrorInfo(errorCode, detail);
-                adkDataControlStatus.State = BaseFuncState.ERROR;
+                adkDataControlStatus.State = BaseFuncState.Error;
                 adkDataControlStatus.ElravoErrorInfo = errorInfo;
                 adkDataControlStatus.Detail = detail;
                 result.ADKFuncStatus = adkDataControlStatus;
-                result.State = BaseFuncState.ERROR;
+                result.State = BaseFuncState.Error;
                 result.Detail = detail;
             }
             return result;
@@ -533,8 +533,8 @@ namespace Elravo.ADK
         {
             await LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNCTION_START).ConfigureAwait(false);
 
-            ADKDataControlStatus adkDataControlStatus = new ADKDataControlStatus(BaseFuncState.EXECUTING, null);
-            ADKDataControlResult result = new ADKDataControlResult(adkDataControlStatus, BaseFuncState.EXECUTING);
+            ADKDataControlStatus adkDataControlStatus = new ADKDataControlStatus(BaseFuncState.InProgress, null);
+            ADKDataControlResult result = new ADKDataControlResult(adkDataControlStatus, BaseFuncState.InProgress);
             // Mirrors BeginSession: the SDK session end is mapped to COMPLETE or ERROR in the
             // returned result.
             DataControlServiceResult adkResult = dataControlServiceWrapper.EndSession();
@@ -543,9 +543,9 @@ namespace Elravo.ADK
             if (adkResult.State == DataControlState.SUCCESS)
             {
                 // ADKDataControlResultに処理結果を入れておく
-                adkDataControlStatus.State = BaseFuncState.COMPLETE;
+                adkDataControlStatus.State = BaseFuncState.Complete;
                 result.ADKFuncStatus = adkDataControlStatus;
-                result.State = BaseFuncState.COMPLETE;
+                result.State = BaseFuncState.Complete;
             }
             else
             {
@@ -556,11 +556,11 @@ namespace Elravo.ADK
                 ElravoCoreErrorCode errorCode = (adkResult == null) ? ElravoCoreErrorCode.ADK_RESULT_IS_NULL : DataControlStateExtent.ConvertToElravoCoreErrorCode(adkResult.State);
                 string detail = (adkResult == null) ? "Result from EndSession() is null." : adkResult.Detail;
                 ElravoErrorInfo errorInfo = new ElravoErrorInfo(errorCode, detail);
-                adkDataControlStatus.State = BaseFuncState.ERROR;
+                adkDataControlStatus.State = BaseFuncState.Error;
                 adkDataControlStatus.ElravoErrorInfo = errorInfo;
                 adkDataControlStatus.Detail = detail;
                 result.ADKFuncStatus = adkDataControlStatus;
-                result.State = BaseFuncState.ERROR;
+                result.State = BaseFuncState.Error;
                 result.Detail = detail;
             }
             return result;
@@ -704,7 +704,7 @@ namespace Elravo.ADK
             /// This status object is shared with the result built in the constructor, so updating
             /// it through the result is visible to both.
             /// </summary>
-            private readonly ADKDataControlStatus adkDataControlStatus = new ADKDataControlStatus(BaseFuncState.EXECUTING, null);
+            private readonly ADKDataControlStatus adkDataControlStatus = new ADKDataControlStatus(BaseFuncState.InProgress, null);
 
             /// <summary>
             /// This list is the same instance placed in the result and passed to
@@ -722,7 +722,7 @@ namespace Elravo.ADK
                 this.statusCallback = statusCallback;
                 this.faxRxInfoListCallback = faxRxInfoListCallback;
 
-                this.adkDataControlGetReceivedFaxListResult = new ADKDataControlGetReceivedFaxListResult(adkDataControlStatus, faxRxInfoList, BaseFuncState.EXECUTING);
+                this.adkDataControlGetReceivedFaxListResult = new ADKDataControlGetReceivedFaxListResult(adkDataControlStatus, faxRxInfoList, BaseFuncState.InProgress);
                 // The out parameter receives the same object stored in the field, so later
                 // callback updates show in the caller's result.
                 adkDataControlGetReceivedFaxListResult = this.adkDataControlGetReceivedFaxListResult;
@@ -752,7 +752,7 @@ namespace Elravo.ADK
             public void GetReceivedFaxListCallback(DataControlServiceResult result, List<FaxRxInfo> faxLists)
             {
                 // ここのステータスの範囲変えちゃだめ！
-                BaseFuncState state = BaseFuncState.ERROR;
+                BaseFuncState state = BaseFuncState.Error;
                 bool lastCallbackFlag = false;
 
                 // DataControlStateの処理結果によって、ステータスを分ける
@@ -763,12 +763,12 @@ namespace Elravo.ADK
                         CallCompleteCallback(faxLists);
                         // SUCCESS converts and delivers the list before the COMPLETE status, so
                         // the caller has the data when it sees COMPLETE.
-                        state = BaseFuncState.COMPLETE;
+                        state = BaseFuncState.Complete;
                         lastCallbackFlag = true;
                         break;
                     case DataControlState.CANCEL_ALREADY:
                         // ADKから、キャンセルが完了という通知が来たので
-                        state = BaseFuncState.EXECUTING;
+                        state = BaseFuncState.InProgress;
                         lastCallbackFlag = false;
                         break;
                 }
@@ -829,11 +829,11 @@ namespace Elravo.ADK
                 {
                     // Cancel is reported as ERROR with the given code, and the result's status is
                     // replaced rather than updated.
-                    ADKDataControlStatus adkStatus = new ADKDataControlStatus(BaseFuncState.ERROR, new ElravoErrorInfo(errorCode));
+                    ADKDataControlStatus adkStatus = new ADKDataControlStatus(BaseFuncState.Error, new ElravoErrorInfo(errorCode));
                     // cancelのstateを入れて、statusCallBack
                     statusCallback(adkStatus);
                     adkDataControlGetReceivedFaxListResult.ADKFuncStatus = adkStatus;
-                    adkDataControlGetReceivedFaxListResult.State = BaseFuncState.ERROR;
+                    adkDataControlGetReceivedFaxListResult.State = BaseFuncState.Error;
                     // Cleared last, so this cancel notice is the final message the caller receives
                     // from this request.
                     noticeFlag = false;
@@ -865,7 +865,7 @@ namespace Elravo.ADK
 
             private readonly ADKDataControlGetFaxImageResult adkDataControlGetFaxImageResult;
 
-            private readonly ADKDataControlStatus adkDataControlStatus = new ADKDataControlStatus(BaseFuncState.EXECUTING, null);
+            private readonly ADKDataControlStatus adkDataControlStatus = new ADKDataControlStatus(BaseFuncState.InProgress, null);
 
             private readonly List<ElravoDataControlReceivedFaxImage> faxImageList = new List<ElravoDataControlReceivedFaxImage>();
 
@@ -876,13 +876,16 @@ namespace Elravo.ADK
                 this.faxImageProgressCallback = faxImageProgressCallback;
                 this.outputFolder = outputFolder;
                 this.outputFileType = outputFileType;
-                adkDataControlGetFaxImageResult = new ADKDataControlGetFaxImageResult(adkDataControlStatus, faxImageList, BaseFuncState.EXECUTING);
+                adkDataControlGetFaxImageResult = new ADKDataControlGetFaxImageResult(adkDataControlStatus, faxImageList, BaseFuncState.InProgress);
                 adkGetFaxImageResult = this.adkDataControlGetFaxImageResult;
             }
 
+            // 020's GetFaxImageCallback is synchronous: the kit's call waits for the page to be handed on.
+            public void GetFaxImageCallback(DataControlServiceResult result, ReceivedFaxImage image) => GetFaxImageCallbackAsync(result, image).GetAwaiter().GetResult();
+
             public async Task GetFaxImageCallbackAsync(DataControlServiceResult result, ReceivedFaxImage image)
             {
-                BaseFuncState state = BaseFuncState.ERROR;
+                BaseFuncState state = BaseFuncState.Error;
 
                 switch (result.State)
                 {
@@ -894,7 +897,7 @@ namespace Elravo.ADK
                         {
                             await CallProgressCallbackAsync(image);
                         }
-                        state = BaseFuncState.COMPLETE;
+                        state = BaseFuncState.Complete;
                         break;
                     // CANCEL_ALREADY still delivers the page but returns without a status, so no
                     // terminal notification is sent for it.
@@ -1006,11 +1009,11 @@ namespace Elravo.ADK
                 sem.Wait();
                 if (noticeFlag)
                 {
-                    ADKDataControlStatus adkStatus = new ADKDataControlStatus(BaseFuncState.ERROR, new ElravoErrorInfo(errorCode));
+                    ADKDataControlStatus adkStatus = new ADKDataControlStatus(BaseFuncState.Error, new ElravoErrorInfo(errorCode));
                     // cancelのstateを入れて、statusCallBack
                     statusCallback(adkStatus);
                     adkDataControlGetFaxImageResult.ADKFuncStatus = adkStatus;
-                    adkDataControlGetFaxImageResult.State = BaseFuncState.ERROR;
+                    adkDataControlGetFaxImageResult.State = BaseFuncState.Error;
                     noticeFlag = false;
                 }
                 sem.Release();
@@ -1056,7 +1059,7 @@ namespace Elravo.ADK
 
             private readonly ADKDataControlSetFaxReadStateResult adkDataControlSetFaxReadStateResult;
 
-            private readonly ADKDataControlStatus adkDataControlStatus = new ADKDataControlStatus(BaseFuncState.EXECUTING, null);
+            private readonly ADKDataControlStatus adkDataControlStatus = new ADKDataControlStatus(BaseFuncState.InProgress, null);
 
             /// <summary>
             /// Shared with the returned result and passed to updatedFaxInfoListCallback, so all
@@ -1071,7 +1074,7 @@ namespace Elravo.ADK
                 this.statusCallback = statusCallback;
                 this.updatedFaxInfoListCallback = updatedFaxInfoListCallback;
 
-                this.adkDataControlSetFaxReadStateResult = new ADKDataControlSetFaxReadStateResult(adkDataControlStatus, updatedFaxRxInfoList, BaseFuncState.EXECUTING);
+                this.adkDataControlSetFaxReadStateResult = new ADKDataControlSetFaxReadStateResult(adkDataControlStatus, updatedFaxRxInfoList, BaseFuncState.InProgress);
                 adkDataControlSetFaxReadStateResult = this.adkDataControlSetFaxReadStateResult;
             }
 
@@ -1083,7 +1086,7 @@ namespace Elravo.ADK
             public void SetFaxReadStateCallback(DataControlServiceResult result, List<FaxRxInfo> updatedFaxRxInfoList)
             {
                 // ここのステータスの範囲変えちゃだめ！
-                BaseFuncState state = BaseFuncState.ERROR;
+                BaseFuncState state = BaseFuncState.Error;
                 bool lastCallbackFlag = false;
 
                 switch (result.State)
@@ -1091,13 +1094,13 @@ namespace Elravo.ADK
                     case DataControlState.SUCCESS:
                         // faxListの作成と返却
                         CallCompleteCallback(updatedFaxRxInfoList);
-                        state = BaseFuncState.COMPLETE;
+                        state = BaseFuncState.Complete;
                         lastCallbackFlag = true;
                         break;
                     case DataControlState.CANCEL_ALREADY:
                         // CANCEL_ALREADY is not terminal here. The cancelled ERROR comes from the
                         // cancel path.
-                        state = BaseFuncState.EXECUTING;
+                        state = BaseFuncState.InProgress;
                         lastCallbackFlag = false;
                         break;
                 }
@@ -1166,13 +1169,13 @@ namespace Elravo.ADK
                 sem.Wait();
                 if (noticeFlag)
                 {
-                    ADKDataControlStatus adkStatus = new ADKDataControlStatus(BaseFuncState.ERROR, new ElravoErrorInfo(errorCode));
+                    ADKDataControlStatus adkStatus = new ADKDataControlStatus(BaseFuncState.Error, new ElravoErrorInfo(errorCode));
                     // cancelのstateを入れて、statusCallBack
                     statusCallback(adkStatus);
                     // The cancelled status replaces the result's status object, so the status
                     // shared through the constructor no longer mirrors the result afterwards.
                     adkDataControlSetFaxReadStateResult.ADKFuncStatus = adkStatus;
-                    adkDataControlSetFaxReadStateResult.State = BaseFuncState.ERROR;
+                    adkDataControlSetFaxReadStateResult.State = BaseFuncState.Error;
                     noticeFlag = false;
                 }
                 sem.Release();
@@ -1190,7 +1193,7 @@ namespace Elravo.ADK
 
             private readonly ADKDataControlGetPersonalDialListResult adkDataControlGetPersonalDialListResult;
 
-            private readonly ADKDataControlStatus adkDataControlStatus = new ADKDataControlStatus(BaseFuncState.EXECUTING, null);
+            private readonly ADKDataControlStatus adkDataControlStatus = new ADKDataControlStatus(BaseFuncState.InProgress, null);
 
             /// <summary>
             /// Shared with the returned result and handed to personalDialListCallback.
@@ -1210,7 +1213,7 @@ namespace Elravo.ADK
                 this.statusCallback = statusCallback;
                 this.personalDialListCallback = personalDialListCallback;
 
-                this.adkDataControlGetPersonalDialListResult = new ADKDataControlGetPersonalDialListResult(adkDataControlStatus, personalDialList, BaseFuncState.EXECUTING);
+                this.adkDataControlGetPersonalDialListResult = new ADKDataControlGetPersonalDialListResult(adkDataControlStatus, personalDialList, BaseFuncState.InProgress);
                 adkDataControlGetPersonalDialListResult = this.adkDataControlGetPersonalDialListResult;
             }
 
@@ -1226,7 +1229,7 @@ namespace Elravo.ADK
             public void GetPersonalDialListCallback(DataControlServiceResult result, List<Dial> personalDialList)
             {
                 // ここのステータスの範囲変えちゃだめ！
-                BaseFuncState state = BaseFuncState.ERROR;
+                BaseFuncState state = BaseFuncState.Error;
                 // Only SUCCESS is marked as the last callback. CANCEL_ALREADY reports EXECUTING
                 // and any other state reports ERROR.
                 bool lastCallbackFlag = false;
@@ -1237,12 +1240,12 @@ namespace Elravo.ADK
                     case DataControlState.SUCCESS:
                         // faxListの作成と返却
                         CallCompleteCallback(personalDialList);
-                        state = BaseFuncState.COMPLETE;
+                        state = BaseFuncState.Complete;
                         lastCallbackFlag = true;
                         break;
                     case DataControlState.CANCEL_ALREADY:
                         // ADKから、キャンセルが完了という通知が来たので
-                        state = BaseFuncState.EXECUTING;
+                        state = BaseFuncState.InProgress;
                         lastCallbackFlag = false;
                         break;
                 }
@@ -1310,11 +1313,11 @@ namespace Elravo.ADK
                 sem.Wait();
                 if (noticeFlag)
                 {
-                    ADKDataControlStatus adkStatus = new ADKDataControlStatus(BaseFuncState.ERROR, new ElravoErrorInfo(errorCode));
+                    ADKDataControlStatus adkStatus = new ADKDataControlStatus(BaseFuncState.Error, new ElravoErrorInfo(errorCode));
                     // cancelのstateを入れて、statusCallBack
                     statusCallback(adkStatus);
                     adkDataControlGetPersonalDialListResult.ADKFuncStatus = adkStatus;
-                    adkDataControlGetPersonalDialListResult.State = BaseFuncState.ERROR;
+                    adkDataControlGetPersonalDialListResult.State = BaseFuncState.Error;
                     noticeFlag = false;
                 }
                 sem.Release();
@@ -1355,7 +1358,7 @@ namespace Elravo.ADK
 
             private readonly ADKDataControlGetGroupDialListResult adkDataControlGetGroupDialListResult;
 
-            private readonly ADKDataControlStatus adkDataControlStatus = new ADKDataControlStatus(BaseFuncState.EXECUTING, null);
+            private readonly ADKDataControlStatus adkDataControlStatus = new ADKDataControlStatus(BaseFuncState.InProgress, null);
 
             private readonly List<DataControlGroupDial> groupDialList = new List<DataControlGroupDial>();
 
@@ -1372,7 +1375,7 @@ namespace Elravo.ADK
                 this.statusCallback = statusCallback;
                 this.groupDialListCallback = groupDialListCallback;
 
-                this.adkDataControlGetGroupDialListResult = new ADKDataControlGetGroupDialListResult(adkDataControlStatus, groupDialList, BaseFuncState.EXECUTING);
+                this.adkDataControlGetGroupDialListResult = new ADKDataControlGetGroupDialListResult(adkDataControlStatus, groupDialList, BaseFuncState.InProgress);
                 adkDataControlGetGroupDialListResult = this.adkDataControlGetGroupDialListResult;
             }
 
@@ -1405,7 +1408,7 @@ namespace Elravo.ADK
             public void GetGroupDialListCallback(DataControlServiceResult result, List<GroupDial> groupDialList)
             {
                 // ここのステータスの範囲変えちゃだめ！
-                BaseFuncState state = BaseFuncState.ERROR;
+                BaseFuncState state = BaseFuncState.Error;
                 // Only SUCCESS ends the request through this path with COMPLETE. CANCEL_ALREADY
                 // stays EXECUTING.
                 bool lastCallbackFlag = false;
@@ -1416,12 +1419,12 @@ namespace Elravo.ADK
                     case DataControlState.SUCCESS:
                         // faxListの作成と返却
                         CallCompleteCallback(groupDialList);
-                        state = BaseFuncState.COMPLETE;
+                        state = BaseFuncState.Complete;
                         lastCallbackFlag = true;
                         break;
                     case DataControlState.CANCEL_ALREADY:
                         // ADKから、キャンセルが完了という通知が来たので
-                        state = BaseFuncState.EXECUTING;
+                        state = BaseFuncState.InProgress;
                         lastCallbackFlag = false;
                         break;
                 }
@@ -1473,11 +1476,11 @@ namespace Elravo.ADK
                 sem.Wait();
                 if (noticeFlag)
                 {
-                    ADKDataControlStatus adkStatus = new ADKDataControlStatus(BaseFuncState.ERROR, new ElravoErrorInfo(errorCode));
+                    ADKDataControlStatus adkStatus = new ADKDataControlStatus(BaseFuncState.Error, new ElravoErrorInfo(errorCode));
                     // cancelのstateを入れて、statusCallBack
                     statusCallback(adkStatus);
                     adkDataControlGetGroupDialListResult.ADKFuncStatus = adkStatus;
-                    adkDataControlGetGroupDialListResult.State = BaseFuncState.ERROR;
+                    adkDataControlGetGroupDialListResult.State = BaseFuncState.Error;
                     noticeFlag = false;
                 }
                 sem.Release();

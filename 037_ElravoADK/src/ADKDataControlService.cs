@@ -4,7 +4,6 @@ using System.IO;
 using System.Threading.Tasks;
 using Elravo.Common.DI;
 using Elravo.Common.Error;
-using Elravo.WinDesktop;
 using Norvirex.AppDevKit.Common;
 using Norvirex.AppDevKit.DataControl;
 

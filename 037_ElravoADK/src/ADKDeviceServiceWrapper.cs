@@ -1,6 +1,5 @@
 using Elravo.Common.DI;
 using Elravo.Common.Error;
-using Elravo.WinDesktop;
 using Norvirex.AppDevKit.Common;
 
 namespace Elravo.ADK

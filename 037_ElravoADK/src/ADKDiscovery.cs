@@ -33,7 +33,7 @@ namespace Elravo.ADK
         /// <summary>
         /// FunctionCode
         /// </summary>
-        private FunctionCode functionCode = FunctionCodeCatalog.ADK.Discovery.DiscoverStart;
+        private FunctionCode functionCode = FunctionCode.ADK;
 
         /// <summary>The discovery wrapper.</summary>
         private IADKDiscoveryWrapper adkDiscoveryWrapper;
@@ -117,7 +117,7 @@ namespace Elravo.ADK
 
                 // Cancel check
                 this.CheckCancel();
-                this.deviceDiscoverCallbackImpl?.callStatusCallback(BaseFuncState.Start, new ElravoErrorInfo(ElravoCoreErrorCode.Success.Flag(this.functionCode)));
+                this.deviceDiscoverCallbackImpl?.callStatusCallback(BaseFuncState.InProgress, new ElravoErrorInfo(ElravoCoreErrorCode.Success.SetFunctionCode(this.functionCode)));
             }
             catch (Exception e)
             {
@@ -134,7 +134,7 @@ namespace Elravo.ADK
                     return;
                 }
 
-                this.deviceDiscoverCallbackImpl?.callStatusCallback(BaseFuncState.Abnormality, new ElravoErrorInfo(exception), true, "Error");
+                this.deviceDiscoverCallbackImpl?.callStatusCallback(BaseFuncState.Error, new ElravoErrorInfo(exception), true, "Error");
                 this.NullfyObject();
 
                 // Log
@@ -190,7 +190,7 @@ namespace Elravo.ADK
                                     {
                                         var exception = this.SetExceptionCode(e);
 
-                                        this.deviceDiscoverCallbackImpl?.callStatusCallback(BaseFuncState.Abnormality, new ElravoErrorInfo(exception), true, "Error");
+                                        this.deviceDiscoverCallbackImpl?.callStatusCallback(BaseFuncState.Error, new ElravoErrorInfo(exception), true, "Error");
                                         this.adkDiscoveryWrapper.Stop();
                                     }
                                 }
@@ -217,7 +217,7 @@ namespace Elravo.ADK
                         }
                         else
                         {
-                            this.deviceDiscoverCallbackImpl?.callStatusCallback(BaseFuncState.Abnormality, new ElravoErrorInfo(exception), true, "Error");
+                            this.deviceDiscoverCallbackImpl?.callStatusCallback(BaseFuncState.Error, new ElravoErrorInfo(exception), true, "Error");
                             this.CancelRequest = false;
                             this.NullfyObject();
                             this.adkDiscoveryWrapper.Stop();
@@ -257,7 +257,7 @@ namespace Elravo.ADK
                 return true;
             }
 
-            var exception = new ElravoCoreException("DiscoverStart:NetworkUnavailable", ElravoCoreErrorCode.TransportFail.Flag(FunctionCodeCatalog.ADK.Discovery.DiscoverStart));
+            var exception = new ElravoCoreException("DiscoverStart:NetworkUnavailable", ElravoCoreErrorCode.TransportFail.SetFunctionCode(FunctionCode.ADK));
             
             // Log
             LogOutput.GetInstance().WriteAsync(LogOutput.Event.Abend, string.Empty, (int)LogLevelController.Level.Error, null, LogOutput.ObjectContainer(exception), string.Empty, string.Empty, string.Empty, LogOutput.GetMemberName());
@@ -283,13 +283,13 @@ namespace Elravo.ADK
                 {
                     // Both branches send a Cancel marked last. Only the first one reaches the
                     // caller; the second finds the callback already disposed.
-                    this.deviceDiscoverCallbackImpl?.callStatusCallback(BaseFuncState.Cancel, new ElravoErrorInfo(ElravoCoreErrorCode.Success.Flag(this.functionCode)), true, "Discovery Stop is Called");
+                    this.deviceDiscoverCallbackImpl?.callStatusCallback(BaseFuncState.Cancel, new ElravoErrorInfo(ElravoCoreErrorCode.Success.SetFunctionCode(this.functionCode)), true, "Discovery Stop is Called");
                     this.adkDiscoveryWrapper.Stop();
                 }
 
                 if (this._adkDiscoveryES != null)
                 {
-                    this.deviceDiscoverCallbackImpl?.callStatusCallback(BaseFuncState.Cancel, new ElravoErrorInfo(ElravoCoreErrorCode.Success.Flag(this.functionCode)), true, "Discovery Stop is Called");
+                    this.deviceDiscoverCallbackImpl?.callStatusCallback(BaseFuncState.Cancel, new ElravoErrorInfo(ElravoCoreErrorCode.Success.SetFunctionCode(this.functionCode)), true, "Discovery Stop is Called");
                     this._adkDiscoveryES.Stop();
                 }
 
@@ -311,7 +311,7 @@ namespace Elravo.ADK
                 // no discovery is active.
                 if (this.deviceDiscoverCallbackImpl != null)
                 {
-                    this.deviceDiscoverCallbackImpl.callStatusCallback(BaseFuncState.Abnormality, new ElravoErrorInfo(convertedException), true, "Error");
+                    this.deviceDiscoverCallbackImpl.callStatusCallback(BaseFuncState.Error, new ElravoErrorInfo(convertedException), true, "Error");
                 }
                 else
                 {
@@ -437,8 +437,8 @@ namespace Elravo.ADK
                     Task.Run(
                         () =>
                         {
-                            var convertedException = ElravoCoreException.ConvertToElravoCoreException(e, FunctionCodeCatalog.ADK.Discovery.DiscoverStart);
-                            this.callStatusCallback(BaseFuncState.Abnormality, new ElravoErrorInfo(convertedException), true, "Error");
+                            var convertedException = ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode.ADK);
+                            this.callStatusCallback(BaseFuncState.Error, new ElravoErrorInfo(convertedException), true, "Error");
                         });
                 }
             }
@@ -457,7 +457,7 @@ namespace Elravo.ADK
                     }
                     catch (Exception e)
                     {
-                        callbackException = new ElravoCoreException(e, FunctionCodeCatalog.ADK.Common.CallbackWaitHandling, detail: "Error Occuerd in Callback Function");
+                        callbackException = ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode.ADK);
                     }
                 }
                 // The semaphore is released before the error report below, because
@@ -467,7 +467,7 @@ namespace Elravo.ADK
 
                 if (callbackException != null)
                 {
-                    this.callStatusCallback(BaseFuncState.Abnormality, new ElravoErrorInfo(callbackException), true, "Error");
+                    this.callStatusCallback(BaseFuncState.Error, new ElravoErrorInfo(callbackException), true, "Error");
                 }
             }
 
@@ -487,7 +487,7 @@ namespace Elravo.ADK
                     }
                     catch (Exception e)
                     {
-                        callbackException = new ElravoCoreException(e, FunctionCodeCatalog.ADK.Common.CallbackWaitHandling, detail: "Error Occuerd in Callback Function");
+                        callbackException = ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode.ADK);
                     }
 
                     // Once a callback marked last has been delivered, callbackFlg stays false, so
@@ -502,7 +502,7 @@ namespace Elravo.ADK
                 // endlessly.
                 if (callbackException != null)
                 {
-                    this.callStatusCallback(BaseFuncState.Abnormality, new ElravoErrorInfo(callbackException), true, "Error");
+                    this.callStatusCallback(BaseFuncState.Error, new ElravoErrorInfo(callbackException), true, "Error");
                 }
 
                 // A last callback disposes this object, and from then on both callback methods

@@ -57,7 +57,7 @@ namespace Elravo.ADK
             if(faxTxServiceWrapper == null)
             {
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(faxTxServiceWrapper));
-                throw new ElravoCoreException((ElravoCoreErrorCode)ErrorCode.FAXTX_ERROR_CODE_BASE);
+                throw new ElravoCoreException(ElravoCoreErrorCode.FAXTX_ERROR_CODE_BASE);
             }
             var adkConverter = new ElravoDeviceInfoCapabilityToADKDeviceInfo(deviceInfoCap);
             deviceInfo = adkConverter.GetDeviceInfo();
@@ -87,7 +87,7 @@ namespace Elravo.ADK
             if (result is null)
             {
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(result));
-                throw new ElravoCoreException((ElravoCoreErrorCode)ErrorCode.FAXTX_ERROR_CODE_BASE);
+                throw new ElravoCoreException(ElravoCoreErrorCode.FAXTX_ERROR_CODE_BASE);
             }
             else if(result.State != FaxTxState.OK)
             {
@@ -124,7 +124,7 @@ namespace Elravo.ADK
             if (result is null)
             {
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(result));
-                throw new ElravoCoreException((ElravoCoreErrorCode)ErrorCode.FAXTX_ERROR_CODE_BASE);
+                throw new ElravoCoreException(ElravoCoreErrorCode.FAXTX_ERROR_CODE_BASE);
             }
             else if (result.State != FaxTxState.OK)
             {
@@ -182,7 +182,7 @@ namespace Elravo.ADK
             if (param is null || statusCallback is null || progressCallback is null)
             {
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1).ConfigureAwait(false);
-                throw new ElravoCoreException((ElravoCoreErrorCode)ErrorCode.FAXTX_ERROR_CODE_BASE + 2);
+                throw new ElravoCoreException(ElravoCoreErrorCode.FAXTX_ERROR_CODE_BASE + 2);
             }
 
             ADKFaxTxPreviewResult adkFaxTxPreviewResult = null;
@@ -195,7 +195,7 @@ namespace Elravo.ADK
                 faxTxPreviewCallbackImpl = new FaxTxPreviewCallbackImpl(statusCallback, progressCallback, _sourceImagesCount, out adkFaxTxPreviewResult);
                 // IN_EXEC is reported before the ADK call, so the caller sees a running state even
                 // if the call fails at once.
-                statusCallback(new ADKFaxTxStatus(BaseFuncState.IN_EXEC, null));
+                statusCallback(new ADKFaxTxStatus(BaseFuncState.InProgress, null));
 
                 FaxTxJob _faxTxJob = new FaxTxProviderParamToFaxTxJob(param).GetFaxTxJob();
                 FaxTxImageParams _imageParams = _faxTxJob.ImageParams;
@@ -206,18 +206,18 @@ namespace Elravo.ADK
             }
             catch (OperationCanceledException ex)
             {
-                ElravoErrorInfo info = new ElravoErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, functionCode), message: null);
-                ADKFaxTxStatus status = new ADKFaxTxStatus(BaseFuncState.ERROR, info);
+                ElravoErrorInfo info = new ElravoErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, functionCode), description: null);
+                ADKFaxTxStatus status = new ADKFaxTxStatus(BaseFuncState.Error, info);
                 // A failure is turned into one final ERROR status. The result's status is updated
                 // to match, and the same object is still returned below.
-                faxTxPreviewCallbackImpl?.CallStatusCallback(status, BaseFuncState.ERROR, lastCallback: true, "Error Occurred while executing StartCreatePreview");
+                faxTxPreviewCallbackImpl?.CallStatusCallback(status, BaseFuncState.Error, lastCallback: true, "Error Occurred while executing StartCreatePreview");
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCESSED_ERROR, "", 8, info, LogOutput.ObjectContainer(ex, status)).ConfigureAwait(false);
             }
             catch (Exception ex2)
             {
-                ElravoErrorInfo info2 = new ElravoErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex2, functionCode), message: null);
-                ADKFaxTxStatus status2 = new ADKFaxTxStatus(BaseFuncState.ERROR, info2);
-                faxTxPreviewCallbackImpl?.CallStatusCallback(status2, BaseFuncState.ERROR, lastCallback: true, "Error Occurred while executing StartCreatePreview");
+                ElravoErrorInfo info2 = new ElravoErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex2, functionCode), description: null);
+                ADKFaxTxStatus status2 = new ADKFaxTxStatus(BaseFuncState.Error, info2);
+                faxTxPreviewCallbackImpl?.CallStatusCallback(status2, BaseFuncState.Error, lastCallback: true, "Error Occurred while executing StartCreatePreview");
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCESSED_ERROR, "", 8, info2, LogOutput.ObjectContainer(ex2, status2)).ConfigureAwait(false);
             }
 
@@ -243,7 +243,7 @@ namespace Elravo.ADK
             // code.
             if (result is null)
             {
-                throw new ElravoCoreException((ElravoCoreErrorCode)ErrorCode.FAXTX_ERROR_CODE_BASE + 2);
+                throw new ElravoCoreException(ElravoCoreErrorCode.FAXTX_ERROR_CODE_BASE + 2);
             }
             return new ElravoFaxTxServiceResult()
             {
@@ -273,7 +273,7 @@ namespace Elravo.ADK
             private readonly SemaphoreSlim sem = new SemaphoreSlim(1);
 
             /// <summary>処理中のプレビューのデフォルトの状態</summary>
-            private readonly ADKFaxTxStatus adkFaxTxStatus = new ADKFaxTxStatus(BaseFuncState.IN_EXEC, null);
+            private readonly ADKFaxTxStatus adkFaxTxStatus = new ADKFaxTxStatus(BaseFuncState.InProgress, null);
 
             /// <summary>Preview画像のリスト</summary>
             private readonly List<ElravoFaxTxPreviewImage> imageList = new List<ElravoFaxTxPreviewImage>();
@@ -289,7 +289,7 @@ namespace Elravo.ADK
                 // replaces it once the ADK reports the real page count.
                 this.totalPreviewImage = totalPreviewImage;
 
-                adFaxTxPreviewResult = new ADKFaxTxPreviewResult(adkFaxTxStatus, imageList, BaseFuncState.IN_EXEC, null);
+                adFaxTxPreviewResult = new ADKFaxTxPreviewResult(adkFaxTxStatus, imageList, BaseFuncState.InProgress, null);
                 adkFaxTxPreviewResult = adFaxTxPreviewResult;
             }
 
@@ -302,7 +302,7 @@ namespace Elravo.ADK
             {
                 // Any state other than OK or IN_PROGRESS ends in a final ERROR status. OK ends in
                 // a final SUCCESS status.
-                var tmpADKFuncState = BaseFuncState.ERROR;
+                var tmpADKFuncState = BaseFuncState.Error;
                 switch (result.State)
                 {
                     case FaxTxState.OK:
@@ -312,7 +312,7 @@ namespace Elravo.ADK
                         {
                             CallProgressCallback(preview);
                         }
-                        tmpADKFuncState = BaseFuncState.SUCCESS;
+                        tmpADKFuncState = BaseFuncState.Complete;
                         break;
                     // IN_PROGRESS delivers one page image. It sends progress only and returns, so
                     // no status callback is made for it.
@@ -410,7 +410,7 @@ namespace Elravo.ADK
             if (param is null || statusCallback is null || progressCallback is null)
             {
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1).ConfigureAwait(false);
-                throw new ElravoCoreException((ElravoCoreErrorCode)ErrorCode.FAXTX_ERROR_CODE_BASE + 2);
+                throw new ElravoCoreException(ElravoCoreErrorCode.FAXTX_ERROR_CODE_BASE + 2);
             }
 
             ADKFaxTxResult adkFaxTxResult = null;
@@ -547,7 +547,7 @@ namespace Elravo.ADK
 
                 // The result starts as SUCCESS, so it stays SUCCESS if the job ends without any
                 // error or cancel callback.
-                this.adkFaxTxResult = new ADKFaxTxResult(new ADKFaxTxStatus(BaseFuncState.SUCCESS), BaseFuncState.SUCCESS);
+                this.adkFaxTxResult = new ADKFaxTxResult(new ADKFaxTxStatus(BaseFuncState.Complete), BaseFuncState.Complete);
                 adkFaxTxResult = this.adkFaxTxResult;
             }
 
@@ -646,7 +646,7 @@ namespace Elravo.ADK
                 // report also replaces the result's status.
                 if (noticeFlag)
                 {
-                    status = new ADKFaxTxStatus(BaseFuncState.IN_EXEC, new ElravoErrorInfo(ElravoCoreErrorCode.BF_CANCEL_ERR_CODE));
+                    status = new ADKFaxTxStatus(BaseFuncState.InProgress, new ElravoErrorInfo(ElravoCoreErrorCode.BF_CANCEL_ERR_CODE));
                     statusCallback(status);
                     //アダプタ結果にもコールバックした内容を設定する
                     adkFaxTxResult.ADKFuncStatus = status;
@@ -666,11 +666,11 @@ namespace Elravo.ADK
                 // of them reaches the caller.
                 if (noticeFlag)
                 {
-                    ADKFaxTxStatus status = new ADKFaxTxStatus(BaseFuncState.SUCCESS, new ElravoErrorInfo(ElravoCoreErrorCode.BF_CANCEL_ERR_CODE));
+                    ADKFaxTxStatus status = new ADKFaxTxStatus(BaseFuncState.Complete, new ElravoErrorInfo(ElravoCoreErrorCode.BF_CANCEL_ERR_CODE));
                     statusCallback(status);
                     //アダプタ結果にもコールバックした内容を設定する
                     adkFaxTxResult.ADKFuncStatus = status;
-                    adkFaxTxResult.State = BaseFuncState.SUCCESS;
+                    adkFaxTxResult.State = BaseFuncState.Complete;
                     noticeFlag = false;
                 }
                 sem.Release();
@@ -687,11 +687,11 @@ namespace Elravo.ADK
                 {
                     // The default code marks a cancel before printing. The result's state becomes
                     // ERROR.
-                    ADKFaxTxStatus status = new ADKFaxTxStatus(BaseFuncState.ERROR, new ElravoErrorInfo(errorCode));
+                    ADKFaxTxStatus status = new ADKFaxTxStatus(BaseFuncState.Error, new ElravoErrorInfo(errorCode));
                     statusCallback(status);
                     //アダプタ結果にもコールバックした内容を設定する
                     adkFaxTxResult.ADKFuncStatus = status;
-                    adkFaxTxResult.State = BaseFuncState.ERROR;
+                    adkFaxTxResult.State = BaseFuncState.Error;
                     noticeFlag = false;
                 }
                 sem.Release();
@@ -715,16 +715,16 @@ namespace Elravo.ADK
                     if (re != null)
                     {
                         ElravoErrorInfo info = new ElravoErrorInfo(re, detail);
-                        status = new ADKFaxTxStatus(BaseFuncState.ERROR, info, detail: detail);
+                        status = new ADKFaxTxStatus(BaseFuncState.Error, info, Detail: detail);
                     }
                     else
                     {
-                        status = new ADKFaxTxStatus(BaseFuncState.ERROR, new ElravoErrorInfo(errorCode, detail));
+                        status = new ADKFaxTxStatus(BaseFuncState.Error, new ElravoErrorInfo(errorCode, detail));
                     }
                     statusCallback(status);
                     //アダプタ結果にもコールバックした内容を設定する
                     adkFaxTxResult.ADKFuncStatus = status;
-                    adkFaxTxResult.State = BaseFuncState.ERROR;
+                    adkFaxTxResult.State = BaseFuncState.Error;
                     noticeFlag = false;
                 }
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(adkFaxTxResult));

@@ -14,6 +14,8 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Threading;
 using static Elravo.Common.Error.ElravoCoreErrorCode;
+using PrintTicket = Elravo.Common.Descriptor.Element.PrintTicket;
+using PrintDocument = Elravo.Common.Descriptor.Element.PrintDocument;
 
 #region Issue Warning
 
@@ -34,14 +36,14 @@ namespace Elravo.ADK
 
         internal static Dictionary<PrintState, ElravoCoreErrorCode> printErrorDic = new Dictionary<PrintState, ElravoCoreErrorCode>()
         {
-            {PrintState.OK,                      FUNCTION_SUCCESS                            },
-            {PrintState.APP_USED,                MODULE_STATUS_APPLICATION_IN_USE            },
+            {PrintState.Success,                      FUNCTION_SUCCESS                            },
+            {PrintState.ErrorPrinterBusy,                MODULE_STATUS_APPLICATION_IN_USE            },
             {PrintState.CANCELED_BY_OPERATOR,    CANCELED_BY_OPERATOR                        },
-            {PrintState.CANCELED_BY_APPLICATION, FUNCTION_CANCELED_BY_APPLICATION            },
+            {PrintState.ErrorCancel, FUNCTION_CANCELED_BY_APPLICATION            },
             {PrintState.DEVICE_UNSUPPORTED,      FUNCTION_DEVICE_UNSUPPORTED_ERROR           },
-            {PrintState.INVALID_ARGUMENTS,       FUNCTION_INVALID_ARGUMENTS                  },
-            {PrintState.INTERNAL_ERROR,          FUNCTION_INTERNAL_ERROR                     },
-            {PrintState.NETWORK_ERROR,           STATUS_NETWORK_ERROR                        },
+            {PrintState.ErrorInvalidParam,       FUNCTION_INVALID_ARGUMENTS                  },
+            {PrintState.ErrorOthers,          FUNCTION_INTERNAL_ERROR                     },
+            {PrintState.ErrorConnectionFailure,           STATUS_NETWORK_ERROR                        },
             {PrintState.NOT_STARTED,             FUNCTION_NOT_STARTED                        },
             {PrintState.UNKNOWN,                 FUNCTION_UNKNOWN_ERROR                      },
             {PrintState.UNSUPPORTED,             FUNCTION_UNSUPPORTED_ERROR                  },
@@ -134,7 +136,7 @@ namespace Elravo.ADK
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.E002, adkResult);
                 throw new ElravoCoreException(ElravoCoreErrorCode.FUNCTION_INTERNAL_ERROR);
             }
-            else if (adkResult.State != PrintState.OK)
+            else if (adkResult.State != PrintState.Success)
             {
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.E002, adkResult);
                 // A state that is not OK becomes an exception carrying the device's detail text,
@@ -184,14 +186,14 @@ namespace Elravo.ADK
         {
             //Dictionary
             Dictionary<PrintState, ElravoPrintState> adkDic = new Dictionary<PrintState, ElravoPrintState>() {
-                { PrintState.OK, ElravoPrintState.OK },
-                { PrintState.APP_USED, ElravoPrintState.APP_USED },
+                { PrintState.Success, ElravoPrintState.OK },
+                { PrintState.ErrorPrinterBusy, ElravoPrintState.APP_USED },
                 { PrintState.CANCELED_BY_OPERATOR, ElravoPrintState.CANCELED_BY_OPERATOR},
-                { PrintState.CANCELED_BY_APPLICATION, ElravoPrintState.CANCELED_BY_APPLICATION},
+                { PrintState.ErrorCancel, ElravoPrintState.CANCELED_BY_APPLICATION},
                 { PrintState.DEVICE_UNSUPPORTED, ElravoPrintState.DEVICE_UNSUPPORTED},
-                { PrintState.INVALID_ARGUMENTS, ElravoPrintState.INVALID_ARGUMENTS},
-                { PrintState.INTERNAL_ERROR, ElravoPrintState.INTERNAL_ERROR},
-                { PrintState.NETWORK_ERROR, ElravoPrintState.NETWORK_ERROR},
+                { PrintState.ErrorInvalidParam, ElravoPrintState.INVALID_ARGUMENTS},
+                { PrintState.ErrorOthers, ElravoPrintState.INTERNAL_ERROR},
+                { PrintState.ErrorConnectionFailure, ElravoPrintState.NETWORK_ERROR},
                 { PrintState.NOT_STARTED, ElravoPrintState.NOT_STARTED},
                 { PrintState.UNKNOWN, ElravoPrintState.UNKNOWN},
                 { PrintState.UNSUPPORTED, ElravoPrintState.UNSUPPORTED},
@@ -252,22 +254,22 @@ namespace Elravo.ADK
             catch (OperationCanceledException cancel)
             {
                 ElravoErrorInfo elravoError = new ElravoErrorInfo(ElravoCoreException.ConvertToElravoCoreException(cancel, FunctionCode.ADK_PRINT, MajorCode.None, MinorCode.None));
-                ADKPrintStatus previewstatus = new ADKPrintStatus(BaseFuncState.Failure, elravoError);
+                ADKPrintStatus previewstatus = new ADKPrintStatus(BaseFuncState.Error, elravoError);
                 if (previewCallback != null)
                 {
                     // Reported as a final failure through the same gate as the device callbacks,
                     // so the app gets exactly one failure status from this path.
-                    previewCallback.CallStatusCallback(previewstatus, BaseFuncState.Failure, true, $"Error Occurred while executing StartCreatePreview");
+                    previewCallback.CallStatusCallback(previewstatus, BaseFuncState.Error, true, $"Error Occurred while executing StartCreatePreview");
                 }
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.E008, cancel, previewstatus);
             }
             catch (Exception e)
             {
                 ElravoErrorInfo elravoError = new ElravoErrorInfo(ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode.ADK_PRINT, MajorCode.None, MinorCode.None));
-                ADKPrintStatus previewstatus = new ADKPrintStatus(BaseFuncState.Failure, elravoError);
+                ADKPrintStatus previewstatus = new ADKPrintStatus(BaseFuncState.Error, elravoError);
                 if (previewCallback != null)
                 {
-                    previewCallback.CallStatusCallback(previewstatus, BaseFuncState.Failure, true, $"Error Occurred while executing StartCreatePreview");
+                    previewCallback.CallStatusCallback(previewstatus, BaseFuncState.Error, true, $"Error Occurred while executing StartCreatePreview");
                 }
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.E008, e, previewstatus);
             }
@@ -475,7 +477,7 @@ namespace Elravo.ADK
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.E002, adkResult);
                 throw new ElravoCoreException(ElravoCoreErrorCode.FUNCTION_INTERNAL_ERROR);
             }
-            else if (adkResult.State != PrintState.OK)
+            else if (adkResult.State != PrintState.Success)
             {
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.E002, adkResult);
                 // A state that is not OK becomes an exception carrying the device's detail text,
@@ -536,62 +538,62 @@ namespace Elravo.ADK
             public void PrintPreviewCallback(PrintServiceResult result, PrintPreviewImage preview)
             {
                 ADKPrintStatus sts = null;
-                BaseFuncState state = BaseFuncState.Failure;
+                BaseFuncState state = BaseFuncState.Error;
                 switch (result.State)
                 {
                     // APP_USED is treated as an in-progress image notice here, not as an error.
-                    case PrintState.APP_USED: // processing status
+                    case PrintState.ErrorPrinterBusy: // processing status
                         CallProgressCallback(preview);
                         return;
-                    case PrintState.OK: // success
+                    case PrintState.Success: // success
                         // A success notice may carry the last image. It is added to the list
                         // before the final status is sent.
                         if (preview != null)
                             CallProgressCallback(preview);
-                        sts = new ADKPrintStatus(BaseFuncState.Success, new ElravoErrorInfo(FUNCTION_SUCCESS, result.Detail));
-                        state = BaseFuncState.Success;
+                        sts = new ADKPrintStatus(BaseFuncState.Complete, new ElravoErrorInfo(FUNCTION_SUCCESS, result.Detail));
+                        state = BaseFuncState.Complete;
                         break;
 
-                    case PrintState.CANCELED_BY_APPLICATION: // error
-                        sts = new ADKPrintStatus(BaseFuncState.Failure, new ElravoErrorInfo(FUNCTION_CANCELED_BY_APPLICATION, result.Detail));
+                    case PrintState.ErrorCancel: // error
+                        sts = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(FUNCTION_CANCELED_BY_APPLICATION, result.Detail));
                         break;
                     case PrintState.CANCELED_BY_OPERATOR: // error
-                        sts = new ADKPrintStatus(BaseFuncState.Failure, new ElravoErrorInfo(CANCELED_BY_OPERATOR, result.Detail));
+                        sts = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(CANCELED_BY_OPERATOR, result.Detail));
                         break;
-                    case PrintState.NETWORK_ERROR: // error
-                        sts = new ADKPrintStatus(BaseFuncState.Failure, new ElravoErrorInfo(STATUS_NETWORK_ERROR, result.Detail));
+                    case PrintState.ErrorConnectionFailure: // error
+                        sts = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(STATUS_NETWORK_ERROR, result.Detail));
                         break;
                     case PrintState.NOT_STARTED: // error
-                        sts = new ADKPrintStatus(BaseFuncState.Failure, new ElravoErrorInfo(FUNCTION_NOT_STARTED, result.Detail));
+                        sts = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(FUNCTION_NOT_STARTED, result.Detail));
                         break;
                     case PrintState.DEVICE_UNSUPPORTED: // error
-                        sts = new ADKPrintStatus(BaseFuncState.Failure, new ElravoErrorInfo(FUNCTION_DEVICE_UNSUPPORTED_ERROR, result.Detail));
+                        sts = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(FUNCTION_DEVICE_UNSUPPORTED_ERROR, result.Detail));
                         break;
-                    case PrintState.INVALID_ARGUMENTS: // error
-                        sts = new ADKPrintStatus(BaseFuncState.Failure, new ElravoErrorInfo(FUNCTION_INVALID_ARGUMENTS, result.Detail));
+                    case PrintState.ErrorInvalidParam: // error
+                        sts = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(FUNCTION_INVALID_ARGUMENTS, result.Detail));
                         break;
-                    case PrintState.INTERNAL_ERROR: // error
-                        sts = new ADKPrintStatus(BaseFuncState.Failure, new ElravoErrorInfo(FUNCTION_INTERNAL_ERROR, result.Detail));
+                    case PrintState.ErrorOthers: // error
+                        sts = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(FUNCTION_INTERNAL_ERROR, result.Detail));
                         break;
                     case PrintState.UNSUPPORTED: // error
-                        sts = new ADKPrintStatus(BaseFuncState.Failure, new ElravoErrorInfo(FUNCTION_UNSUPPORTED_ERROR, result.Detail));
+                        sts = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(FUNCTION_UNSUPPORTED_ERROR, result.Detail));
                         break;
                     case PrintState.UNKNOWN: // error
-                        sts = new ADKPrintStatus(BaseFuncState.Failure, new ElravoErrorInfo(FUNCTION_UNKNOWN_ERROR, result.Detail));
+                        sts = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(FUNCTION_UNKNOWN_ERROR, result.Detail));
                         break;
                     case PrintState.FREE_DISK_ERROR: // error
-                        sts = new ADKPrintStatus(BaseFuncState.Failure, new ElravoErrorInfo(FUNCTION_NOT_ENOUGH_MEMORY_ERROR, result.Detail));
+                        sts = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(FUNCTION_NOT_ENOUGH_MEMORY_ERROR, result.Detail));
                         break;
                     // These states carry no preview data, so they are ignored and no status is
                     // sent.
-                    case PrintState.IN_PROGRESS:
+                    case PrintState.InProcessing:
                     case PrintState.CANCELING:
                         // Print Preview not support
                         return;
 
                     // A state not listed above is reported as an internal error.
                     default: // other
-                        sts = new ADKPrintStatus(BaseFuncState.Failure, new ElravoErrorInfo(FUNCTION_INTERNAL_ERROR, result.Detail));
+                        sts = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(FUNCTION_INTERNAL_ERROR, result.Detail));
                         break;
                 }
                 // final call back
@@ -719,7 +721,7 @@ namespace Elravo.ADK
                 this.progressCallback = progressCallback;
                 // Starts as Success, so a job that never gets a final notice is returned as
                 // successful.
-                this.adkPrintResult = new ADKPrintResult(new ADKPrintStatus(BaseFuncState.Success, null), BaseFuncState.Success);
+                this.adkPrintResult = new ADKPrintResult(new ADKPrintStatus(BaseFuncState.Complete, null), BaseFuncState.Complete);
                 adkPrintResult = this.adkPrintResult;
             }
 
@@ -752,30 +754,30 @@ namespace Elravo.ADK
                 ElravoCoreErrorCode cerr = 0;
                 switch (result.State)
                 {
-                    case PrintState.IN_PROGRESS: // processing status
+                    case PrintState.InProcessing: // processing status
                         // Device progress is passed on as a value out of 100.
                         CallbackProgress(ADKPrintJobState.RUNNING, progress, 100);
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.O002, result);
                         return;
-                    case PrintState.OK: // success
+                    case PrintState.Success: // success
                         // Records that the device itself reported success, as distinct from the
                         // default Success in the result.
                         adkSuccessFlag = true;
                         CallbackSuccess();
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.O002, result, adkSuccessFlag);
                         return;
-                    case PrintState.APP_USED:
+                    case PrintState.ErrorPrinterBusy:
                     // APP_USED and CANCELING are both reported as cancelling progress, not as
                     // final results.
                     case PrintState.CANCELING:
                         CallbackProgress(ADKPrintJobState.CANCELLING, progress, 100);
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.O002, result, progress, totalPageCount);
                         return;
-                    case PrintState.INTERNAL_ERROR: // error
+                    case PrintState.ErrorOthers: // error
                         cerr = FUNCTION_INTERNAL_ERROR;
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.O002, result);
                         break;
-                    case PrintState.CANCELED_BY_APPLICATION: // error
+                    case PrintState.ErrorCancel: // error
                         cerr = FUNCTION_CANCELED_BY_APPLICATION;
                         break;
                     case PrintState.CANCELED_BY_OPERATOR: // error
@@ -784,7 +786,7 @@ namespace Elravo.ADK
                     case PrintState.UNSUPPORTED: // error
                         cerr = FUNCTION_UNSUPPORTED_ERROR;
                         break;
-                    case PrintState.NETWORK_ERROR: // error
+                    case PrintState.ErrorConnectionFailure: // error
                         cerr = STATUS_NETWORK_ERROR;
                         break;
                     case PrintState.NOT_STARTED: // error
@@ -793,7 +795,7 @@ namespace Elravo.ADK
                     case PrintState.DEVICE_UNSUPPORTED: // error
                         cerr = FUNCTION_DEVICE_UNSUPPORTED_ERROR;
                         break;
-                    case PrintState.INVALID_ARGUMENTS: // error
+                    case PrintState.ErrorInvalidParam: // error
                         cerr = FUNCTION_INVALID_ARGUMENTS;
                         break;
                     case PrintState.UNKNOWN: // error
@@ -847,10 +849,10 @@ namespace Elravo.ADK
                 sem.Wait();
                 if (noticeFlag)
                 {
-                    ADKPrintStatus adkPrintStatus = new ADKPrintStatus(BaseFuncState.Success, new ElravoErrorInfo(FUNCTION_SUCCESS));
+                    ADKPrintStatus adkPrintStatus = new ADKPrintStatus(BaseFuncState.Complete, new ElravoErrorInfo(FUNCTION_SUCCESS));
                     statusCallback(adkPrintStatus);
                     adkPrintResult.ADKFuncStatus = adkPrintStatus;
-                    adkPrintResult.State = BaseFuncState.Success;
+                    adkPrintResult.State = BaseFuncState.Complete;
                     // Closes notices, so a later error or cancel from the device or from Abort
                     // cannot replace this success.
                     noticeFlag = false;
@@ -862,10 +864,10 @@ namespace Elravo.ADK
                 sem.Wait();
                 if (noticeFlag)
                 {
-                    ADKPrintStatus adkPrintStatus = new ADKPrintStatus(BaseFuncState.Failure, new ElravoErrorInfo(errorCode));
+                    ADKPrintStatus adkPrintStatus = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(errorCode));
                     statusCallback(adkPrintStatus);
                     adkPrintResult.ADKFuncStatus = adkPrintStatus;
-                    adkPrintResult.State = BaseFuncState.Failure;
+                    adkPrintResult.State = BaseFuncState.Error;
                     // Closes notices, so a late success from the device cannot overwrite the
                     // cancel.
                     noticeFlag = false;
@@ -885,17 +887,17 @@ namespace Elravo.ADK
                     if (re != null)
                     {
                         ElravoErrorInfo info = new ElravoErrorInfo(re, detail);
-                        adkPrintStatus = new ADKPrintStatus(BaseFuncState.Failure, info, detail);
+                        adkPrintStatus = new ADKPrintStatus(BaseFuncState.Error, info, detail);
 
                     }
                     else
                     {
-                        adkPrintStatus = new ADKPrintStatus(BaseFuncState.Failure, new ElravoErrorInfo(errorCode, detail));
+                        adkPrintStatus = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(errorCode, detail));
                     }
 
                     statusCallback(adkPrintStatus);
                     adkPrintResult.ADKFuncStatus = adkPrintStatus;
-                    adkPrintResult.State = BaseFuncState.Failure;
+                    adkPrintResult.State = BaseFuncState.Error;
                     // Closes notices so this error stays the final status.
                     noticeFlag = false;
                 }

@@ -75,6 +75,11 @@ namespace Elravo.ADK
         private Task serviceCreateTaskWaiter;
         private QueryState serviceCreateResult = QueryState.NO_ERR;
 
+        /// <summary>
+        /// True while the query service for the device set by SetDeviceInfo is still being created.
+        /// </summary>
+        public bool IsQueryRunning() => serviceCreateTaskWaiter != null && !serviceCreateTaskWaiter.IsCompleted;
+
         protected override void Dispose(bool disposing)
         {
             if (disposeFlg)
@@ -253,7 +258,7 @@ namespace Elravo.ADK
         /// <returns></returns>
         public async Task<ElravoCoreErrorCode> SetDeviceInfo(DeviceInfoCapability deviceInfoCapability, CultureInfo culture = null, CancellationToken? token = null, TimeSpan? connectionTimeout = null, bool useBrYNSvc = false)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.INFO, null, 1, null, deviceInfoCapability, culture, connectionTimeout);
+            await LogOutput.LogWriteAsync(LogOutput.Event.INFO, null, 1, null, LogOutput.ObjectContainer(deviceInfoCapability, culture, connectionTimeout));
             try
             {
                 ElravoDeviceInfoCapabilityToADKDeviceInfo deviceInfoConvertor = new ElravoDeviceInfoCapabilityToADKDeviceInfo(deviceInfoCapability);

@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using Norvirex.AppDevKit.Common;
 using Norvirex.AppDevKit.Query2.LibraryInterface;
 using Norvirex.Common;
-using Norvirex.Common.DeviceControl.BrOID;
+using static Norvirex.Common.DeviceControl.BrOID;
 using Elravo.Common.Error;
 using Elravo.Common.Log;
 using Elravo.Functions.ADK;
@@ -34,7 +34,7 @@ namespace Elravo.ADK
         /// </summary>
         /// <param name="devInfo">DeviceInfo object</param>
         /// <returns>List of (MIB name, enabled)</returns>
-        public List<(BocMibType mib, bool enable)> GetBocLogStatus(DeviceInfo devInfo)
+        public List<(BocMibType type, bool isOn)> GetBocLogStatus(DeviceInfo devInfo)
         {
             try
             {

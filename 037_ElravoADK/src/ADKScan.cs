@@ -35,7 +35,7 @@ namespace Elravo.ADK
         /// <summary>
         /// Retryable device busy condition.
         /// </summary>
-        internal static readonly ScanState RetryableScanState = ScanState.ErrorDeviceProcessing;
+        internal static readonly ScanState RetryableScanState = ScanState.ErrorDeviceBusy;
 
         /// <summary>
         /// Retryable device busy code.
@@ -68,25 +68,25 @@ namespace Elravo.ADK
         internal static Dictionary<ScanState, ElravoCoreErrorCode> scanErrorDic =
             new Dictionary<ScanState, ElravoCoreErrorCode>()
             {
-                                       { ScanState.ErrorOther, ElravoCoreErrorCode.ERROR_INTERNAL_OTHER },
+                                       { ScanState.ErrorOthers, ElravoCoreErrorCode.ERROR_INTERNAL_OTHER },
                             { ScanState.ErrorOtherDetail, ElravoCoreErrorCode.ERROR_INTERNAL_OTHER_DETAIL },
-                              { ScanState.ErrorDeviceProcessing, ElravoCoreErrorCode.ERROR_BUSY_CONNECTION_FAILURE },
-                                        { ScanState.ErrorParam, ElravoCoreErrorCode.ERROR_SCANFUNC_PARAM },
+                              { ScanState.ErrorDeviceBusy, ElravoCoreErrorCode.ERROR_BUSY_CONNECTION_FAILURE },
+                                        { ScanState.ErrorInvalidParam, ElravoCoreErrorCode.ERROR_SCANFUNC_PARAM },
                                       { ScanState.ErrorPassword, ElravoCoreErrorCode.ERROR_PASSWORD },
                                    { ScanState.ErrorFileSystem, ElravoCoreErrorCode.ERROR_INTERNAL_FAILURE },
                                         { ScanState.ErrorAccess, ElravoCoreErrorCode.ERROR_SCAN_ACCESS_DENIED },
-                               { ScanState.ErrorCommunication, ElravoCoreErrorCode.ERROR_SCAN_ACCESS_DENIED },
-                                     { ScanState.ErrorCanceled, ElravoCoreErrorCode.ERROR_SCAN_CANCELED },
+                               { ScanState.ErrorConnectionFailure, ElravoCoreErrorCode.ERROR_SCAN_ACCESS_DENIED },
+                                     { ScanState.ErrorCancel, ElravoCoreErrorCode.ERROR_SCAN_CANCELED },
                 { ScanState.ErrorFaxPhoneProcessing, ElravoCoreErrorCode.ERROR_FAXPHONE_BUSY_CONNECTION_FAILURE },
-                          { ScanState.ErrorUnavailable, ElravoCoreErrorCode.ERROR_SCAN_UNAVAILABLE },
-                           { ScanState.ErrorOutOfMemory, ElravoCoreErrorCode.ERROR_DEVICE_OUT_OF_MEMORY },
-                                   { ScanState.ErrorJamClear, ElravoCoreErrorCode.ERROR_SCAN_JAM_CLEAR },
+                          { ScanState.ErrorUnavailableFunction, ElravoCoreErrorCode.ERROR_SCAN_UNAVAILABLE },
+                           { ScanState.ErrorLowMemory, ElravoCoreErrorCode.ERROR_DEVICE_OUT_OF_MEMORY },
+                                   { ScanState.ErrorPaperJam, ElravoCoreErrorCode.ERROR_SCAN_JAM_CLEAR },
                              { ScanState.ErrorJamFromADF, ElravoCoreErrorCode.ERROR_SCAN_JAM_FROM_ADF },
                           { ScanState.ErrorJamFromIntray, ElravoCoreErrorCode.ERROR_SCAN_JAM_FROM_INTRAY },
                     { ScanState.ErrorThinOriginalMode, ElravoCoreErrorCode.ERROR_SCAN_THIN_ORIGIN_MODE },
                                  { ScanState.ErrorTNSError, ElravoCoreErrorCode.ERROR_TNS },
-                                   { ScanState.ErrorSecure, ElravoCoreErrorCode.ERROR_SCAN_SECURE },
-                               { ScanState.ErrorNoPaper, ElravoCoreErrorCode.ERROR_SCANTOFAX_PAPER },
+                                   { ScanState.ErrorSecureLock, ElravoCoreErrorCode.ERROR_SCAN_SECURE },
+                               { ScanState.ErrorNoPapers, ElravoCoreErrorCode.ERROR_SCANTOFAX_PAPER },
                     { ScanState.ErrorLongOriginalExists, ElravoCoreErrorCode.ERROR_DEVICE_PARAM },
                        { ScanState.ErrorLongOriginalPath, ElravoCoreErrorCode.ERROR_SCAN_THIN_INTRAY },
                         { ScanState.ErrorJamFromLongDocs, ElravoCoreErrorCode.ERROR_SCAN_THIN_JAM_CLEAR },
@@ -141,7 +141,7 @@ namespace Elravo.ADK
         /// <returns>Successful or not.</returns>
         public virtual bool SetDeviceInfo(DeviceInfoCapability deviceInfocap, ScanCapability capability = null)
         {
-            LogOutput.LogWriteAsync(LogOutput.Event.METHOD_INVOKE, string.Empty, 1, LogOutput.oc(deviceInfocap));
+            LogOutput.LogWriteAsync(LogOutput.Event.METHOD_INVOKE, string.Empty, 1, objects: LogOutput.oc(deviceInfocap));
             DeviceInfo deviceInfo = null;
 
             // This permits exactly one attempt, so the retry loops in GetScanCapabilities and
@@ -172,12 +172,12 @@ namespace Elravo.ADK
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, LogOutput.ObjectContainer(ex, scanServiceWrapper));
+                LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, objects: LogOutput.ObjectContainer(ex, scanServiceWrapper));
                 throw ElravoCoreException.ConvertToElravoCoreException(
                     ex, FunctionCode.DEFAULT_ADK, MajorCode.CONNECTOR_ADK_CORE_FUNCTION);
             }
 
-            LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, LogOutput.ObjectContainer(true));
+            LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, objects: LogOutput.ObjectContainer(true));
             return true;
         }
 
@@ -206,7 +206,7 @@ namespace Elravo.ADK
                         retryable = retryCount < this.maxRetryCount;
 
                         ScanServiceResult result = scanServiceWrapper.GetScanCapabilities(out capabilities);
-                        if (result.State == ScanState.Successful)
+                        if (result.State == ScanState.Success)
                         {
                             break;
                         }
@@ -231,12 +231,12 @@ namespace Elravo.ADK
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, LogOutput.ObjectContainer(ex, scanServiceWrapper));
+                LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, objects: LogOutput.ObjectContainer(ex, scanServiceWrapper));
                 throw ElravoCoreException.ConvertToElravoCoreException(
                     ex, FunctionCode.DEFAULT_ADK, MajorCode.CONNECTOR_ADK_CORE_FUNCTION);
             }
 
-            await LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, LogOutput.ObjectContainer(elravoCapability)).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, objects: LogOutput.ObjectContainer(elravoCapability)).ConfigureAwait(false);
             return elravoCapability;
         }
 
@@ -269,7 +269,7 @@ namespace Elravo.ADK
             Action<ADKScanPageProgress> pageProgressCallback,
             Action<ushort> waitTimeCallback)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.METHOD_INVOKE, string.Empty, 1, LogOutput.ObjectContainer(param)).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.METHOD_INVOKE, string.Empty, 1, objects: LogOutput.ObjectContainer(param)).ConfigureAwait(false);
 
             // The out parameter hands back the same result object the callback fills in. StartScan
             // returns it after the callback has updated its status.
@@ -278,7 +278,7 @@ namespace Elravo.ADK
 
             var adkScanStatus = new ADKScanStatus
             {
-                State = BaseFuncState.Active,
+                State = BaseFuncState.InProgress,
                 ErrorInfo = new ElravoErrorInfo(ElravoCoreErrorCode.COMMON_OK_STILL_IN_PROGRESS),
             };
             // The initial Active / still-in-progress status is what the caller first receives
@@ -298,10 +298,10 @@ namespace Elravo.ADK
             {
                 // If the parameters cannot be converted to a ticket, the method returns a
                 // terminated result instead of throwing. The device is never contacted.
-                adkScanResult.State = BaseFuncState.Terminated;
+                adkScanResult.State = BaseFuncState.Error;
                 var adkScanAborted = new ADKScanStatus
                 {
-                    State = BaseFuncState.Terminated,
+                    State = BaseFuncState.Error,
                 };
                 adkScanAborted.ErrorInfo = new ElravoErrorInfo(ElravoCoreException.ConvertToElravoCoreException(
                     ex, FunctionCode.DEFAULT_ADK, MajorCode.CONNECTOR_ADK_CORE_FUNCTION), $"{adkScanAborted.ErrorInfo}");
@@ -358,11 +358,11 @@ namespace Elravo.ADK
                 {
                     var exception = ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.DEFAULT_ADK, MajorCode.CONNECTOR_ADK_CORE_FUNCTION);
                     adkScanStatus.ErrorInfo = new ElravoErrorInfo(exception, ex.Message);
-                    adkScanStatus.State = BaseFuncState.Terminated;
+                    adkScanStatus.State = BaseFuncState.Error;
                     // lastFlag is set so the error status reaches the caller and noticeFlag
                     // suppresses any late device callbacks.
                     this.scanResultCallbackImpl.CallStatusCallback(adkScanStatus, true);
-                    LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, LogOutput.ObjectContainer(exception, adkScanStatus, scanServiceWrapper));
+                    LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, objects: LogOutput.ObjectContainer(exception, adkScanStatus, scanServiceWrapper));
                     throw exception;
                 }
                 finally
@@ -392,7 +392,7 @@ namespace Elravo.ADK
                 {
                     // The same status object is reset to Active before the next attempt, so the
                     // caller sees in-progress again if it is reported.
-                    adkScanStatus.State = BaseFuncState.Active;
+                    adkScanStatus.State = BaseFuncState.InProgress;
                     adkScanStatus.ErrorInfo = new ElravoErrorInfo(ElravoCoreErrorCode.COMMON_OK_STILL_IN_PROGRESS);
                     Thread.Sleep(ADKScan.RetryWaitTime);
                     continue;
@@ -401,7 +401,7 @@ namespace Elravo.ADK
                 retryable = false;
             } // retryable
 
-            await LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, LogOutput.ObjectContainer(adkScanResult, cancelRequest)).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, objects: LogOutput.ObjectContainer(adkScanResult, cancelRequest)).ConfigureAwait(false);
             return adkScanResult;
         }
 
@@ -411,7 +411,7 @@ namespace Elravo.ADK
         /// <param name="force">true - Force aborting. false - Normal aborting.</param>
         public void Abort(bool force = false)
         {
-            LogOutput.LogWriteAsync(LogOutput.Event.METHOD_INVOKE, string.Empty, 1, LogOutput.ObjectContainer(lockobj, scanServiceWrapper));
+            LogOutput.LogWriteAsync(LogOutput.Event.METHOD_INVOKE, string.Empty, 1, objects: LogOutput.ObjectContainer(lockobj, scanServiceWrapper));
             // Setting cancelRequest and aborting the device happen under one lock, so they cannot
             // interleave with StartScan's final cleanup.
             lock (this.lockobj)
@@ -425,7 +425,7 @@ namespace Elravo.ADK
                     scanServiceWrapper.Abort(force);
                 }
             }
-            LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, LogOutput.ObjectContainer(lockobj, scanServiceWrapper));
+            LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, objects: LogOutput.ObjectContainer(lockobj, scanServiceWrapper));
         }
 
         /// <summary>
@@ -435,7 +435,7 @@ namespace Elravo.ADK
         /// <returns>Result</returns>
         public async Task<ADKScanAdfState> CheckDocumentExistence(Elravo.Common.Descriptor.Element.ScanPaperSource source)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.METHOD_INVOKE, string.Empty, 1, LogOutput.ObjectContainer(source)).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.METHOD_INVOKE, string.Empty, 1, objects: LogOutput.ObjectContainer(source)).ConfigureAwait(false);
 
             var adkSource = ScanPaperSourceElementConverter.Convert(source);
             return await Task.Run(() =>
@@ -446,9 +446,9 @@ namespace Elravo.ADK
                     ScanServiceResult result = scanServiceWrapper.CheckDocumentExist(adkSource, out ScanAdfState state);
                     // Any unsuccessful check is reported as ERROR_DEVICE_PARAM whatever the device
                     // state was; the actual state is only logged.
-                    if (result.State != ScanState.Successful)
+                    if (result.State != ScanState.Success)
                     {
-                        LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, LogOutput.ObjectContainer(result));
+                        LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, objects: LogOutput.ObjectContainer(result));
                         throw new ElravoCoreException(ElravoCoreErrorCode.ERROR_DEVICE_PARAM);
                     }
 
@@ -456,11 +456,11 @@ namespace Elravo.ADK
                 }
                 catch (Exception ex)
                 {
-                    LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, LogOutput.ObjectContainer(ex, scanServiceWrapper));
+                    LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, objects: LogOutput.ObjectContainer(ex, scanServiceWrapper));
                     throw ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.DEFAULT_ADK, MajorCode.CONNECTOR_ADK_CORE_FUNCTION);
                 }
 
-                LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, LogOutput.ObjectContainer(adfState));
+                LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, objects: LogOutput.ObjectContainer(adfState));
                 return adfState;
             }).ConfigureAwait(false);
         }
@@ -547,12 +547,12 @@ namespace Elravo.ADK
                     var adkScanStatus = new ADKScanStatus
                     {
                         Detail = result.Detail,
-                        State = BaseFuncState.Terminated,
+                        State = BaseFuncState.Error,
                     };
 
                     // Any state other than Successful and ActiveScanResult is treated as the end
                     // of the scan with an error.
-                    if (result.State == ScanState.Successful)
+                    if (result.State == ScanState.Success)
                     {
                         if (image is not null)
                         {
@@ -580,7 +580,7 @@ namespace Elravo.ADK
                         }
 
                         adkScanStatus.ErrorInfo = new ElravoErrorInfo(ElravoCoreErrorCode.COMMON_OK, result.Detail);
-                        adkScanStatus.State = BaseFuncState.Completed;
+                        adkScanStatus.State = BaseFuncState.Complete;
                         adkScanStatus.PushScanInformation = result.PushScanInformation != null ?
                             new ADKPushScanInfoToElravoPushScanInfo(result.PushScanInformation).GetElravoPushScanInfo() : null;
 
@@ -697,7 +697,7 @@ namespace Elravo.ADK
             {
                 var adkCancelStatus = new ADKScanStatus
                 {
-                    State = BaseFuncState.Terminated,
+                    State = BaseFuncState.Error,
                     ErrorInfo = new ElravoErrorInfo(ElravoCoreErrorCode.ERROR_INTERNAL_OTHER),
                 };
                 this.adkScanResult.ADKScanStatus = adkCancelStatus;

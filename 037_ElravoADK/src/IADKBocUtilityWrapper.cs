@@ -1,5 +1,4 @@
 using Norvirex.AppDevKit.Common;
-using Norvirex.AppDevKit.Utility;
 using Elravo.Common.Descriptor.Device;
 
 namespace Elravo.ADK

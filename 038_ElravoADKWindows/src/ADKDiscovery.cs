@@ -135,7 +135,7 @@ namespace Elravo.ADK.Windows
                 CheckCancel();
                 // Started is reported synchronously, before the worker task exists, so the caller
                 // always sees Started before any device result.
-                deviceDiscoverCallbackImpl.callStatusCallback(BaseFuncState.Started, new ElravoErrorInfo(ElravoCoreErrorCode.Succeeded));
+                deviceDiscoverCallbackImpl.callStatusCallback(BaseFuncState.InProgress, new ElravoErrorInfo(ElravoCoreErrorCode.Succeeded));
             }
             catch (Exception e)
             {
@@ -147,7 +147,7 @@ namespace Elravo.ADK.Windows
                 {
                     if (deviceDiscoverCallbackImpl != null)
                     {
-                        deviceDiscoverCallbackImpl.callStatusCallback(BaseFuncState.Stopped, new ElravoErrorInfo(cvtExcep), true);
+                        deviceDiscoverCallbackImpl.callStatusCallback(BaseFuncState.Error, new ElravoErrorInfo(cvtExcep), true);
                     }
                     NullfyObject();
                     return;
@@ -277,7 +277,7 @@ namespace Elravo.ADK.Windows
                     {
                         // Stopped is sent as the last callback, so the wrapper ignores any later
                         // device result or status.
-                        deviceDiscoverCallbackImpl.callStatusCallback(BaseFuncState.Stopped, new ElravoErrorInfo(ElravoCoreErrorCode.Succeeded), true, "Discovery Stop is Called");
+                        deviceDiscoverCallbackImpl.callStatusCallback(BaseFuncState.Error, new ElravoErrorInfo(ElravoCoreErrorCode.Succeeded), true, "Discovery Stop is Called");
                     }
                     adkDiscovery.Stop();
                 }

@@ -351,7 +351,7 @@ namespace Elravo.ADK.Windows
                 // callbacks fill it in place, so the value returned at the end reflects the final
                 // status.
                 printPreviewCallbackImpl = new PrintPreviewCallbackImpl(statusCallback, progressCallback, totalImage, out adkPrintPreviewResult);
-                ADKPrintStatus adkStatus = new ADKPrintStatus(BaseFuncState.Running);
+                ADKPrintStatus adkStatus = new ADKPrintStatus(BaseFuncState.InProgress);
                 statusCallback(adkStatus);
 
                 //印刷設定バックアップ変換クラスのインスタンス生成
@@ -680,7 +680,7 @@ namespace Elravo.ADK.Windows
             private bool callbackFlg = true;
             private SemaphoreSlim sem = new SemaphoreSlim(1);
             private ManualResetEventSlim mre = new ManualResetEventSlim(initialState: false);
-            private ADKPrintStatus adkPrintStatus = new ADKPrintStatus(BaseFuncState.Running);
+            private ADKPrintStatus adkPrintStatus = new ADKPrintStatus(BaseFuncState.InProgress);
             private List<ElravoPrintPreviewImage> imageList = new List<ElravoPrintPreviewImage>();
 
             public PrintPreviewCallbackImpl(Action<ADKPrintStatus> statusCallback, Action<ADKPrintPreviewProgress> progressCallback, int totalPreviewImage, out ADKPrintPreviewResult adkPrintPreviewResult)
@@ -690,7 +690,7 @@ namespace Elravo.ADK.Windows
                 this.totalPreviewImage = totalPreviewImage;
                 // The status object stored here is the same one that CallStatusCallback updates,
                 // so the returned result always shows the latest status.
-                this.adkPrintPreviewResult = new ADKPrintPreviewResult(adkPrintStatus, imageList, BaseFuncState.Running);
+                this.adkPrintPreviewResult = new ADKPrintPreviewResult(adkPrintStatus, imageList, BaseFuncState.InProgress);
                 adkPrintPreviewResult = this.adkPrintPreviewResult;
                 this.mre.Reset();
             }
@@ -717,8 +717,8 @@ namespace Elravo.ADK.Windows
                         // Found may carry the last image, which is reported before the Done
                         // status.
                         if (preview != null) this.CallProgressCallback(preview);
-                        adkPrintStatus = new ADKPrintStatus(BaseFuncState.Done, new ElravoErrorInfo(ElravoCoreErrorCode.NoError, result.Detail));
-                        state = BaseFuncState.Done;
+                        adkPrintStatus = new ADKPrintStatus(BaseFuncState.Complete, new ElravoErrorInfo(ElravoCoreErrorCode.NoError, result.Detail));
+                        state = BaseFuncState.Complete;
                         break;
                     case PrintState.NotReachable:
                         adkPrintStatus = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(ElravoCoreErrorCode.ADKPrintError, result.Detail));
@@ -887,7 +887,7 @@ namespace Elravo.ADK.Windows
                 this.devinfo = devinfo;
                 // The result starts as Done. It changes only if a final callback reports
                 // otherwise.
-                this.adkPrintResult = new ADKPrintResult(new ADKPrintStatus(BaseFuncState.Done), BaseFuncState.Done);
+                this.adkPrintResult = new ADKPrintResult(new ADKPrintStatus(BaseFuncState.Complete), BaseFuncState.Complete);
                 adkPrintResult = this.adkPrintResult;
                 pollingThread = new Thread(new ThreadStart(()=>
                 {
@@ -1221,7 +1221,7 @@ namespace Elravo.ADK.Windows
 
                 if (this.noticeFlag == true)
                 {
-                    adkStatus = new ADKPrintStatus(BaseFuncState.Running, new ElravoErrorInfo(ElravoCoreErrorCode.NoError));
+                    adkStatus = new ADKPrintStatus(BaseFuncState.InProgress, new ElravoErrorInfo(ElravoCoreErrorCode.NoError));
 
                     // Caller callbacks run on the thread pool, outside the semaphore. Their order
                     // relative to each other is not guaranteed.
@@ -1243,7 +1243,7 @@ namespace Elravo.ADK.Windows
                 this.sem.Wait();
                 if (this.noticeFlag == true)
                 {
-                    ADKPrintStatus adkPrintStatus = new ADKPrintStatus(BaseFuncState.Done, new ElravoErrorInfo(ElravoCoreErrorCode.NoError));
+                    ADKPrintStatus adkPrintStatus = new ADKPrintStatus(BaseFuncState.Complete, new ElravoErrorInfo(ElravoCoreErrorCode.NoError));
 
                     Task.Run(() =>
                     {
@@ -1251,7 +1251,7 @@ namespace Elravo.ADK.Windows
                     });
 
                     adkPrintResult.ADKFuncStatus = adkPrintStatus;
-                    adkPrintResult.State = BaseFuncState.Done;
+                    adkPrintResult.State = BaseFuncState.Complete;
 
                     // After this, no further status or progress notice is sent.
                     this.noticeFlag = false;

@@ -183,7 +183,7 @@ namespace Elravo.ADK.Windows
 
 			ADKScanStatus adkScanStatus = new ADKScanStatus
 			{
-				State = BaseFuncState.PROCESSING,
+				State = BaseFuncState.InProgress,
 				ErrorInfo = new ElravoErrorInfo(ElravoCoreErrorCode.ACENGSCAN_SCAN_COMPLETE),
 			};
 			adkScanResult.ADKScanStatus = adkScanStatus;
@@ -203,10 +203,10 @@ namespace Elravo.ADK.Windows
 			}
 			catch (Exception ex)
 			{
-				adkScanResult.State = BaseFuncState.ERROR;
+				adkScanResult.State = BaseFuncState.Error;
 				ADKScanStatus scanstatus = new ADKScanStatus
 				{
-					State = BaseFuncState.ERROR,
+					State = BaseFuncState.Error,
 					ErrorInfo = new ElravoErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, (FunctionCode)function_code, 0, 0)),
 				};
 				adkScanResult.ADKScanStatus = scanstatus;
@@ -247,7 +247,7 @@ namespace Elravo.ADK.Windows
 			{
 				ElravoCoreException gfwex = ElravoCoreException.ConvertToElravoCoreException(ex, (FunctionCode)function_code, 0, 0);
 				adkScanStatus.ErrorInfo = new ElravoErrorInfo(gfwex, detail: ex.Message);
-				adkScanStatus.State = BaseFuncState.ERROR;
+				adkScanStatus.State = BaseFuncState.Error;
 				// lastFlag releases anyone waiting on the status and blocks later notices. If a
 				// final status was already delivered, this one is dropped.
 				scanResultCallbackImpl.CallStatusCallback(adkScanStatus, true);
@@ -424,7 +424,7 @@ namespace Elravo.ADK.Windows
 					ADKScanStatus adkScanStatus = new ADKScanStatus
 					{
 						Detail = result.Detail,
-						State = BaseFuncState.ERROR
+						State = BaseFuncState.Error
 					};
 
 					if (result.State == ScanState.ACEngSuccess)
@@ -445,7 +445,7 @@ namespace Elravo.ADK.Windows
 						}
 
 						adkScanStatus.ErrorInfo = new ElravoErrorInfo(ElravoCoreErrorCode.ACENGSCAN_SCAN_COMPLETE, detail: result.Detail);
-						adkScanStatus.State = BaseFuncState.COMPLETE;
+						adkScanStatus.State = BaseFuncState.Complete;
 
 						if (result.PushScanInformation != null)
 						{
@@ -542,7 +542,7 @@ namespace Elravo.ADK.Windows
 			{
 				ADKScanStatus status = new ADKScanStatus
 				{
-					State = BaseFuncState.ERROR,
+					State = BaseFuncState.Error,
 					ErrorInfo = new ElravoErrorInfo(ElravoCoreErrorCode.ENGINE_SCAN_ADF_SCANCANCELLED)
 				};
 				adkScanResult.ADKScanStatus = status;

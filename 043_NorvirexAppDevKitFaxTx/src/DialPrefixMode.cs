@@ -3,11 +3,24 @@ namespace Norvirex.AppDevKit.FaxTx
     /// <summary>
     /// The order sets each value's number; reordering changes what is serialized.
     /// </summary>
-    public enum FaxTxPageScaling { NoScalingAtOrigin, FitToPage, FitToPageWithAutoRotation, FitToPageRotate };
+    public enum FaxTxPageScaling { NoScalingAtOrigin, FitToPage, FitToPageWithAutoRotation, FitToPageRotate,
+    // Named by Elravo.ADK (037/048) and not held above
+    LargeOnly,
+    NotScaled,
+    Scaled,
+ };
 
     public enum FaxTxResolution { Standard, Fine };
 
-    public enum DialPrefixMode { NoPrefix, Auto };
+    public enum DialPrefixMode { NoPrefix, Auto,
+    // Named by Elravo.ADK (037/048) and not held above
+    DialPrefix1,
+    DialPrefix2,
+ };
 
-    public enum FaxImageBinarizationPattern { Simple, Halftone };
+    public enum FaxImageBinarizationPattern { Simple, Halftone,
+    // Named by Elravo.ADK (037/048) and not held above
+    Auto,
+    TextPriority,
+ };
 }

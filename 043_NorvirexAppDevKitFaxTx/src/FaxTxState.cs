@@ -21,5 +21,28 @@ namespace Norvirex.AppDevKit.FaxTx
         InProcessingPageSent,
         ErrorSendTimeout,
         ErrorCommunication,
+        // Named by Elravo.ADK (037/048) and not held above
+        AccessDeniedError,
+        AnyOtherError,
+        CANCEL = ErrorCancel,
+        CONNECT_FAILED,
+        CallFailed,
+        CommunicationError,
+        DocumentTransStop,
+        FatalError,
+        FaxDataConversionError,
+        HOLD_RETRY,
+        IN_PROGRESS,
+        LIMIT_EXCEEDED,
+        MemoryAcquisitionError,
+        NETWORK_PENDING,
+        OK,
+        OffLine,
+        PreventOfProtection,
+        RemoteError,
+        ResourceError,
+        T30T35T37Error,
+        TransmissionError,
+
     }
 }

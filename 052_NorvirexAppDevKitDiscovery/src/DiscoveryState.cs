@@ -14,6 +14,9 @@ namespace Norvirex.AppDevKit.Discovery
         Changed,
         Removed,
         BTCloseState,
-        BTOpenState
+        BTOpenState,
+        // Named by Elravo.ADK (037/048) and not held above
+        DeviceDiscovery,
+
     }
 }

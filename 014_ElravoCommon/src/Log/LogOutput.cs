@@ -1,4 +1,4 @@
-using Newtonsoft.Json;
+﻿using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -68,6 +68,21 @@ namespace Elravo.Common.Log
         /// Bit flag for external module log outputsetting
         /// </summary>
         public const uint TypeExternalModule = 0x00000010;
+
+        /// <summary>
+        /// Type for error logs (the ADK layer's spelling of TypeCritical)
+        /// </summary>
+        public const uint ERROR = TypeCritical;
+
+        /// <summary>
+        /// The name of the calling member, for the log's method field
+        /// </summary>
+        public static string GetMemberName([CallerMemberName] string memberName = "") => memberName;
+
+        /// <summary>
+        /// write debug log and wait until it is written
+        /// </summary>
+        public void Write(Event logEvent, params object[] objects) => WriteAsync(logEvent, objects).Wait();
 
         /// <summary>
         /// log event types which is used on WriteAsync

@@ -56,6 +56,23 @@ namespace Elravo.Common.Descriptor.Device {
         SupportScanToPc = 16,
         SupportFaxSend = 17,
         Boc = 18,
+        // Named by Elravo.ADK (037/048) and not held above
+        ButtonRegistrationForCenterUi = BUTTONREGISTRATION,
+        Common = 19,
+        CopyTx = 20,
+        DataControl = DATA_CONTROL,
+        Discovery = 21,
+        Ews = EWS,
+        FaxRx = FAX,
+        FaxTx = FAX,
+        PrintRx = PRINT,
+        PrintTx = PRINT,
+        SaveRx = 22,
+        SaveTx = 23,
+        ScanRx = SCAN,
+        ScanTx = SCAN,
+        SecurePrint = PRINT,
+
       }
 
       public enum DeviceCategory {
@@ -66,17 +83,37 @@ namespace Elravo.Common.Descriptor.Device {
         UNCLASSIFIED = 4,
         DEMONSTRATION = 5,
         Peripheral = 6,
+        // Named by Elravo.ADK (037/048) and not held above
+        FAX = 7,
+        MFP = 8,
+        NOT_CONNECT = 9,
+        PRINT = 10,
+        SCAN = 11,
+        UNAVAILABLE = 12,
+
       }
 
       public enum DeviceState {
         VALIDATION_COMPLETED = 0,
         UPDATABLE = 1,
+        // Named by Elravo.ADK (037/048) and not held above
+        BUSY = 2,
+        IDLE = 3,
+
       }
 
       public enum PanelType {
         UNKNOWN = 0,
         LED = 1,
         NOTLED = 2,
+        // Named by Elravo.ADK (037/048) and not held above
+        Color = 3,
+        K4 = 4,
+        Mfp = 5,
+        NONE = 6,
+        Single = 7,
+        TALC = 8,
+
       }
 
       public enum BolAuthPanelType {
@@ -87,6 +124,22 @@ namespace Elravo.Common.Descriptor.Device {
         LED_2BUTTON = 4,
         LED_COLORBUTTON = 5,
         LED_WIFIBUTTON = 6,
+        // Named by Elravo.ADK (037/048) and not held above
+        AXX = 7,
+        BolAuthPanelTypeCopyLogout = 8,
+        BolAuthPanelTypeCopyNegLogout = 9,
+        BolAuthPanelTypeFaxLogout = 10,
+        BolAuthPanelTypeFaxNegLogout = 11,
+        BolAuthPanelTypeNone = 12,
+        BolAuthPanelTypeScanLogout = 13,
+        BolAuthPanelTypeScanNegLogout = 14,
+        GAD = 15,
+        NAMEPLATEFE = 16,
+        NAMEPLATEFW_16LINES = 17,
+        NAMEPLATEFW_32LINES = 18,
+        NAMEPLATEFW_5LINES = 19,
+        NONE = 20,
+
       }
 
     }

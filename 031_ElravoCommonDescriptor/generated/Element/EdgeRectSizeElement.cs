@@ -81,6 +81,10 @@ namespace Elravo.Common.Descriptor.Element {
         Ratio = 2,
         UNIT_POINT = 3,
         Pix = 4,
+        // Named by Elravo.ADK (037/048) and not held above
+        INCHES = Inch,
+        MM = Mm,
+
       }
 
     }

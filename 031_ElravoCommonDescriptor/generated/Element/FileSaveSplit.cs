@@ -39,6 +39,9 @@ namespace Elravo.Common.Descriptor.Element {
       public enum SplitType {
         PagesCountSpecified = 1,
         DocumentsCountSpecified = 2,
+        // Named by Elravo.ADK (037/048) and not held above
+        SPLIT_BY_PAGE_COUNT = 3,
+
       }
 
     }

@@ -39,6 +39,10 @@ namespace Elravo.Common.Descriptor.Element {
       public enum Unit {
         MILL_INCH = 1,
         MILL_METER = 2,
+        // Named by Elravo.ADK (037/048) and not held above
+        Inch = MILL_INCH,
+        Mm = 3,
+
       }
 
     }

@@ -79,6 +79,11 @@ namespace Elravo.Common.Descriptor.Element {
         UNIT_MM = 0,
         UNIT_INCH = 1,
         UNIT_DOT = 2,
+        // Named by Elravo.ADK (037/048) and not held above
+        MDpi = 3,
+        Mm = UNIT_MM,
+        Pixel = 4,
+
       }
 
     }

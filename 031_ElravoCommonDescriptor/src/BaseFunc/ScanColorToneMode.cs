@@ -15,6 +15,10 @@ namespace Elravo.Common.Descriptor.BaseFunc {
   public enum ScanColorToneMode {
     COLORTONEMODE_DOCUMENT = 0,
     COLORTONEMODE_PHOTO = 1,
+    // Named by Elravo.ADK (037/048) and not held above
+    TruenGray = 2,
+    Undefined = 3,
+
   }
   
   #endregion

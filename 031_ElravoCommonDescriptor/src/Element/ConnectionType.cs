@@ -18,6 +18,16 @@ namespace Elravo.Common.Descriptor.Element {
     BLUETOOTH = 2,
     NFC = 3,
     REMOTE_GCP = 4,
+    // Named by Elravo.ADK (037/048) and not held above
+    Bluetooth = BLUETOOTH,
+    IF_LAN = 5,
+    Lan = 6,
+    Mfp = 7,
+    Msp = 8,
+    Network = IPV4_NETWORK,
+    Remote = 9,
+    Usb = USB,
+
   }
   
   #endregion

@@ -14,6 +14,10 @@ namespace Elravo.Common.Descriptor.Element {
   public enum CopyColorMode {
     COLORMODE_COLOR = 1,
     COLORMODE_MONO = 2,
+    // Named by Elravo.ADK (037/048) and not held above
+    ColorModeColor = COLORMODE_COLOR,
+    ColorModeMonochrome = COLORMODE_MONO,
+
   }
   
   #endregion

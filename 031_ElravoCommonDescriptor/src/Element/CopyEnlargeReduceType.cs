@@ -15,6 +15,13 @@ namespace Elravo.Common.Descriptor.Element {
     COPYENLARGEREDUCETYPE_RATIO = 1,
     COPYENLARGEREDUCETYPE_FITTOPAGE = 2,
     COPYENLARGEREDUCETYPE_PAPERSIZESCALE = 3,
+    // Named by Elravo.ADK (037/048) and not held above
+    EnlargeReduceType_Fit = 4,
+    EnlargeReduceType_Ratio = COPYENLARGEREDUCETYPE_RATIO,
+    Invalid = 5,
+    Percent_100 = 6,
+    Percent_Fit = 7,
+
   }
   
   #endregion

@@ -19,6 +19,14 @@ namespace Elravo.Common.Descriptor.Element {
     LAYOUT_2IN1ID_LR = 4,
     LAYOUT_4IN1 = 5,
     LAYOUT_POSTER1TO3X3 = 6,
+    // Named by Elravo.ADK (037/048) and not held above
+    Centering = 7,
+    CornerUpperLeft = 8,
+    Fit = 9,
+    Free = 10,
+    ImageRepeat = 11,
+    MarginErasure = 12,
+
   }
   
   #endregion

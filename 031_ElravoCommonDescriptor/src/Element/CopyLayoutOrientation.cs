@@ -14,6 +14,10 @@ namespace Elravo.Common.Descriptor.Element {
   public enum CopyLayoutOrientation {
     LAYOUTORIENTATION_PORTRAIT = 1,
     LAYOUTORIENTATION_LANDSCAPE = 2,
+    // Named by Elravo.ADK (037/048) and not held above
+    Landscape = LAYOUTORIENTATION_LANDSCAPE,
+    Portrait = LAYOUTORIENTATION_PORTRAIT,
+
   }
   
   #endregion

@@ -34,6 +34,29 @@ namespace Elravo.Common.Descriptor.Element {
     PAPERSIZE_FOLIO = 19,
     PAPERSIZE_MEXICOLEGAL = 20,
     PAPERSIZE_INDIALEGAL = 21,
+    // Named by Elravo.ADK (037/048) and not held above
+    A2 = 22,
+    A3 = PAPERSIZE_A3,
+    A4 = PAPERSIZE_A4,
+    A5 = PAPERSIZE_A5,
+    A6 = PAPERSIZE_A6,
+    B2 = 23,
+    B3 = 24,
+    B4 = PAPERSIZE_B4,
+    B5 = PAPERSIZE_B5,
+    Custom = 25,
+    Folio = PAPERSIZE_FOLIO,
+    Foolscap = 26,
+    Legal = 27,
+    Letter = PAPERSIZE_LETTER,
+    Oficio = 28,
+    PwhName = 29,
+    Statement = 30,
+    Tabloid = 31,
+    Unknown = 32,
+    _16K = 33,
+    _8K = 34,
+
   }
   
   #endregion

@@ -51,6 +51,41 @@ namespace Elravo.Common.Descriptor.Element
         /// <summary>
         /// This is the last member, so it is 35.
         /// </summary>
-        PAPERSIZESCALE_83
+        PAPERSIZESCALE_83,
+        // Named by Elravo.ADK (037/048) and not held above
+        A3_2Over = 36,
+        A3_4Over = 37,
+        A3_A4 = 38,
+        A3_A5 = 39,
+        A4_2Over = 40,
+        A4_3Over = 41,
+        A4_A3 = 42,
+        A4_A5 = 43,
+        A5_A3 = 44,
+        A5_A4 = 45,
+        AZ_5 = 46,
+        AZ_6 = 47,
+        CreateCdCover = 48,
+        Custom = 49,
+        Free3slices = 50,
+        PUW = 51,
+        SlideAB = 52,
+        _100 = PAPERSIZESCALE_100,
+        _115 = 53,
+        _122 = 54,
+        _141 = 55,
+        _163 = 56,
+        _16K_8K = 57,
+        _16K_A4 = 58,
+        _16K_A5 = 59,
+        _3_2over = 60,
+        _3_4over = 61,
+        _70 = 62,
+        _81 = 63,
+        _86 = 64,
+        _8K_16K = 65,
+        _8K_16KWide = 66,
+        _8K_A5 = 67,
+
     }
 }

@@ -8,6 +8,12 @@ namespace Elravo.Common.Descriptor.Element
         PAPERTYPE_PLAIN = 1,
         PAPERTYPE_INKJET,
         PAPERTYPE_BP71,
-        PAPERTYPE_OTHER
+        PAPERTYPE_OTHER,
+        // Named by Elravo.ADK (037/048) and not held above
+        OhpFilm = 5,
+        Plain = PAPERTYPE_PLAIN,
+        Recycle = 6,
+        Thread = 7,
+
     }
 }

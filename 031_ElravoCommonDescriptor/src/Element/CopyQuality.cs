@@ -6,6 +6,10 @@ namespace Elravo.Common.Descriptor.Element
     public enum CopyQuality
     {
         COPYQUALITY_NORMAL,
-        COPYQUALITY_BEST
+        COPYQUALITY_BEST,
+        // Named by Elravo.ADK (037/048) and not held above
+        Normal = COPYQUALITY_NORMAL,
+        Photo,
+
     }
 }

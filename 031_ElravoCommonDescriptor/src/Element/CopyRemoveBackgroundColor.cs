@@ -8,6 +8,12 @@ namespace Elravo.Common.Descriptor.Element
         REMOVEBACKGROUNDCOLOR_OFF = 1,
         REMOVEBACKGROUNDCOLOR_LOW,
         REMOVEBACKGROUNDCOLOR_NORMAL,
-        REMOVEBACKGROUNDCOLOR_HIGH
+        REMOVEBACKGROUNDCOLOR_HIGH,
+        // Named by Elravo.ADK (037/048) and not held above
+        Nega = 5,
+        Off = REMOVEBACKGROUNDCOLOR_OFF,
+        On = 6,
+        Smooth = 7,
+
     }
 }

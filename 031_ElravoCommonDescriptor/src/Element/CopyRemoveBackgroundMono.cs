@@ -9,6 +9,13 @@ namespace Elravo.Common.Descriptor.Element
         REMOVEBACKGROUNDMONO_AUTO,
         REMOVEBACKGROUNDMONO_LOW,
         REMOVEBACKGROUNDMONO_MEDIUM,
-        REMOVEBACKGROUNDMONO_HIGH
+        REMOVEBACKGROUNDMONO_HIGH,
+        // Named by Elravo.ADK (037/048) and not held above
+        Erasure = 6,
+        Nega = 7,
+        Off = REMOVEBACKGROUNDMONO_OFF,
+        On = 8,
+        Smooth = 9,
+
     }
 }

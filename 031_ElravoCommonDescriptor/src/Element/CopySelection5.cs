@@ -9,6 +9,13 @@ namespace Elravo.Common.Descriptor.Element
         SELECTION5_HIGHER,
         SELECTION5_NORMAL,
         SELECTION5_LOWER,
-        SELECTION5_LOWEST
+        SELECTION5_LOWEST,
+        // Named by Elravo.ADK (037/048) and not held above
+        Auto = 6,
+        Excel = 7,
+        MapPhotoGraph = 8,
+        Photo = 9,
+        Text = 10,
+
     }
 }

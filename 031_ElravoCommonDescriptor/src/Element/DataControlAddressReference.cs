@@ -7,6 +7,11 @@ namespace Elravo.Common.Descriptor.Element
     {
         DIAL_NUMBER1_REF,
         DIAL_NUBMER2_REF,
-        MAIL_ADDRESS_REF
+        MAIL_ADDRESS_REF,
+        // Named by Elravo.ADK (037/048) and not held above
+        DataControlAddressReferenceAll,
+        DataControlAddressReferenceFax,
+        DataControlAddressReferenceIFax,
+
     }
 }

@@ -6,6 +6,10 @@ namespace Elravo.Common.Descriptor.Element
     public enum DataControlDialAddressType
     {
         DIAL_NUMBER,
-        MAIL_ADDRESS
+        MAIL_ADDRESS,
+        // Named by Elravo.ADK (037/048) and not held above
+        InternetFaxAddress = MAIL_ADDRESS,
+        Notset,
+
     }
 }

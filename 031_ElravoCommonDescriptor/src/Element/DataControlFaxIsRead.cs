@@ -7,6 +7,11 @@ namespace Elravo.Common.Descriptor.Element
     {
         UNREAD,
         READ,
-        NOT_SUPPORTED
+        NOT_SUPPORTED,
+        // Named by Elravo.ADK (037/048) and not held above
+        DataControlFaxIsReadRead = READ,
+        DataControlFaxIsReadUnknown,
+        DataControlFaxIsReadUnread,
+
     }
 }

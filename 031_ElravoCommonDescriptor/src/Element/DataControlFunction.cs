@@ -9,6 +9,13 @@ namespace Elravo.Common.Descriptor.Element
         GET_RECEIVED_FAX,
         CHANGE_RECEIVED_FAX_STATE,
         GET_PBX_SYMBOL,
-        GET_PAUSE_SYMBOL
+        GET_PAUSE_SYMBOL,
+        // Named by Elravo.ADK (037/048) and not held above
+        Copy,
+        DocumentBox,
+        Fax = GET_RECEIVED_FAX,
+        Ifax = GET_RECEIVED_FAX,
+        Unspecified,
+
     }
 }

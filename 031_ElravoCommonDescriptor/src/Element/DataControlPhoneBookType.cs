@@ -7,6 +7,11 @@ namespace Elravo.Common.Descriptor.Element
     {
         ONE_TOUCH,
         SPEED,
-        ALL
+        ALL,
+        // Named by Elravo.ADK (037/048) and not held above
+        DataControlPhoneBookTypeAbbreviated,
+        DataControlPhoneBookTypeOneTouch = ONE_TOUCH,
+        DataControlPhoneBookTypeUnknown,
+
     }
 }

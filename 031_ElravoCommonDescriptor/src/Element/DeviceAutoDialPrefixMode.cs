@@ -8,6 +8,12 @@ namespace Elravo.Common.Descriptor.Element
         OFF,
         ON,
         ALWAYS,
-        UNKNOWN
+        UNKNOWN,
+        // Named by Elravo.ADK (037/048) and not held above
+        Dp1,
+        Dp2,
+        None,
+        Unspecified,
+
     }
 }

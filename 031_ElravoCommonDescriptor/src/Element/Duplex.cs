@@ -7,6 +7,11 @@ namespace Elravo.Common.Descriptor.Element
     {
         SIMPLEX,
         FLIP_ON_LONG_EDGE,
-        FLIP_ON_SHORT_EDGE
+        FLIP_ON_SHORT_EDGE,
+        // Named by Elravo.ADK (037/048) and not held above
+        LongEdge = FLIP_ON_LONG_EDGE,
+        Off,
+        ShortEdge = FLIP_ON_SHORT_EDGE,
+
     }
 }

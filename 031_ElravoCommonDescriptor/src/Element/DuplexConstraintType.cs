@@ -7,6 +7,11 @@ namespace Elravo.Common.Descriptor.Element
     {
         PC_PRINT,
         BORDERLESS_PC_PRINT,
-        COPY_PRINT
+        COPY_PRINT,
+        // Named by Elravo.ADK (037/048) and not held above
+        Default,
+        Edge,
+        Off,
+
     }
 }

@@ -6,6 +6,10 @@ namespace Elravo.Common.Descriptor.Element
     public enum FaxTxBinarizedPattern
     {
         SIMPLE,
-        HALFTONE
+        HALFTONE,
+        // Named by Elravo.ADK (037/048) and not held above
+        Auto,
+        Text,
+
     }
 }

@@ -6,6 +6,10 @@ namespace Elravo.Common.Descriptor.Element
     public enum FaxTxDialPrefixMode
     {
         NO_PREFIX,
-        AUTO
+        AUTO,
+        // Named by Elravo.ADK (037/048) and not held above
+        Admin,
+        User,
+
     }
 }

@@ -7,6 +7,11 @@ namespace Elravo.Common.Descriptor.Element
     {
         NO_SCALING_AT_ORIGIN, 
         FIT_TO_PAGE,
-        FIT_TO_PAGE_WITH_AUTO_ROTATION
+        FIT_TO_PAGE_WITH_AUTO_ROTATION,
+        // Named by Elravo.ADK (037/048) and not held above
+        AlwaysScaled,
+        LargeOnly,
+        NotScaled,
+
     }
 }

@@ -6,6 +6,10 @@ namespace Elravo.Common.Descriptor.Element
     public enum FaxTxResolution
     {
         STANDARD,
-        FINE
+        FINE,
+        // Named by Elravo.ADK (037/048) and not held above
+        Fine = FINE,
+        Standard = STANDARD,
+
     }
 }

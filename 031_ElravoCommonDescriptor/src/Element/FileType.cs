@@ -33,6 +33,25 @@ namespace Elravo.Common.Descriptor.Element
         PushScanXPS,
         SepTiff,
         SepCompTiff,
-        MultiPageBmp
+        MultiPageBmp,
+        // Named by Elravo.ADK (037/048) and not held above
+        Bmp = BMP,
+        Dcf,
+        JPG,
+        Jpeg = JPEG,
+        LtrOffice,
+        LtrTiffColor,
+        LtrXps = XPS,
+        Office,
+        OfficeOoxml = XML,
+        Pdf = PDF,
+        Tiff = TIFF,
+        bmp = BMP,
+        gif = GIF,
+        jpeg = JPEG,
+        pdf = PDF,
+        png = PNG,
+        tiff = TIFF,
+
     }
 }

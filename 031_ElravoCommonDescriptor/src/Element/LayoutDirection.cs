@@ -8,6 +8,12 @@ namespace Elravo.Common.Descriptor.Element
         BOTTOM_THEN_RIGHT,
         RIGHT_THEN_BOTTOM,
         LEFT_THEN_BOTTOM,
-        BOTTOM_THEN_LEFT
+        BOTTOM_THEN_LEFT,
+        // Named by Elravo.ADK (037/048) and not held above
+        DownLeft = BOTTOM_THEN_LEFT,
+        DownRight = BOTTOM_THEN_RIGHT,
+        LeftDown,
+        RightDown,
+
     }
 }

@@ -13,6 +13,20 @@ namespace Elravo.Common.Descriptor.Element
         L1TO2,
         L1TO4,
         L1TO9,
-        L1TO16
+        L1TO16,
+        // Named by Elravo.ADK (037/048) and not held above
+        StandardPerSheet_16Up,
+        StandardPerSheet_1Up,
+        StandardPerSheet_2Up,
+        StandardPerSheet_4Up,
+        StandardPerSheet_9Up,
+        Type1,
+        Type16,
+        Type2,
+        Type2X1,
+        Type2X2,
+        Type4,
+        Type9,
+
     }
 }

@@ -7,6 +7,11 @@ namespace Elravo.Common.Descriptor.Element
 	{
 		BARCODE=1,
 		OCR,
-		SCANBARCODE
+		SCANBARCODE,
+		// Named by Elravo.ADK (037/048) and not held above
+		Barcode = BARCODE,
+		RegistedBarcode = BARCODE,
+		ZonalOcr = OCR,
+
 	}
 }

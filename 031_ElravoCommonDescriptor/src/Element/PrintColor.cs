@@ -8,6 +8,12 @@ namespace Elravo.Common.Descriptor.Element
 		BLACK_AND_WHITE,
 		ERROR_DIFFUSION,
 		GRAY_SCALE,
-		FULL_COLOR
+		FULL_COLOR,
+		// Named by Elravo.ADK (037/048) and not held above
+		AutoSelect,
+		ColorOff,
+		ColorOn,
+		GrayScale = GRAY_SCALE,
+
 	}
 }

@@ -10,6 +10,14 @@ namespace Elravo.Common.Descriptor.Element
 		PCL_BASE_MONOCHROME_LASER_SPECIFIC,
 		INKJET_MODEL_SPECIFIC,
 		PWG_RASTER,
-		AUTO
+		AUTO,
+		// Named by Elravo.ADK (037/048) and not held above
+		MultiPage,
+		MultiPageCollect,
+		MultiPageCollectUnification,
+		MultiPageUnification,
+		SinglePage,
+		SinglePageUnification,
+
 	}
 }

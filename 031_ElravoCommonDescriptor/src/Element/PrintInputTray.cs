@@ -13,6 +13,17 @@ namespace Elravo.Common.Descriptor.Element
 		MP_TRAY,
 		MANUAL_TRAY,
 		TRAY5,
-		AUTO_TRAY
+		AUTO_TRAY,
+		// Named by Elravo.ADK (037/048) and not held above
+		Auto,
+		LCC1,
+		LCC2,
+		LargeCapacity,
+		MultiPurpose,
+		Tray1 = TRAY1,
+		Tray2 = TRAY2,
+		Tray3 = TRAY3,
+		Tray4 = TRAY4,
+
 	}
 }

@@ -12,6 +12,14 @@ namespace Elravo.Common.Descriptor.Element
 		ENVELOPE, 
 		PRINTALBE_LABEL,
 		MediaWeightType_WeakestLow,
-		MediaWeightType_WeakestHigh
+		MediaWeightType_WeakestHigh,
+		// Named by Elravo.ADK (037/048) and not held above
+		AutoCoated = 8,
+		AutoHeavy = 9,
+		AutoLight = 10,
+		AutoPlain = 11,
+		AutoRegular = 12,
+		AutoSelect = 13,
+
 	}
 }

@@ -13,6 +13,17 @@ MAILBOX_1,
 MAILBOX_2,
 MAILBOX_3,
 MAILBOX_4,
-MAILBOX_5
+MAILBOX_5,
+// Named by Elravo.ADK (037/048) and not held above
+AutoSelect = AUTO_SELECT,
+Bin1 = 10,
+Bin2 = 11,
+Bin3 = 12,
+Bin4 = 13,
+Bin5 = 14,
+Bin6 = 15,
+Bin7 = 16,
+LargeCapacity = 17,
+
 	}
 }

@@ -8,6 +8,12 @@ namespace Elravo.Common.Descriptor.Element
 		PORTRAIT,
 		LANDSCAPE,
 		REVERSEPORTRAIT,
-		REVERSELANDSCAPE
+		REVERSELANDSCAPE,
+		// Named by Elravo.ADK (037/048) and not held above
+		Landscape = LANDSCAPE,
+		Portrait = PORTRAIT,
+		ReverseLandscape = REVERSELANDSCAPE,
+		ReversePortrait = REVERSEPORTRAIT,
+
 	}
 }

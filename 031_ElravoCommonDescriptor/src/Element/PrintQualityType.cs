@@ -10,6 +10,14 @@ namespace Elravo.Common.Descriptor.Element
 		PHOTO_QUALITY,
 		NORMAL_QUALITY,
 		HIGH_QUALITY,
-		ECO_QUALITY
+		ECO_QUALITY,
+		// Named by Elravo.ADK (037/048) and not held above
+		Default,
+		Draft,
+		Normal,
+		Photo,
+		PresentationPhoto,
+		Text,
+
 	}
 }

@@ -591,18 +591,39 @@ namespace Elravo.Common.Descriptor.Element {
         UNIFORM_FILL_IMAGEABLE_AREA_WITH_AUTO_ROTATION = 6,
         UNIFORM_FIT_TO_PHYSICAL_AREA = 7,
         UNIFORM_FIT_TO_PHYSICAL_AREA_WITH_AUTO_ROTATION = 8,
+        // Named by Elravo.ADK (037/048) and not held above
+        Fifty = 9,
+        Fit = 10,
+        Max = 11,
+        OneHundred = 12,
+        OneHundredFifteen = 13,
+        OneHundredFifty = 14,
+        OneHundredTwentyFive = 15,
+        SeventyFive = 16,
+        TwoHundred = 17,
+
       }
       
       public enum HorizontalAlignment {
         LEFT = 0,
         HCENTER = 1,
         RIGHT = 2,
+        // Named by Elravo.ADK (037/048) and not held above
+        Center = HCENTER,
+        Left = LEFT,
+        Right = RIGHT,
+
       }
       
       public enum VerticalAlignment {
         TOP = 0,
         VCENTER = 1,
         BOTTOM = 2,
+        // Named by Elravo.ADK (037/048) and not held above
+        Bottom = BOTTOM,
+        Center = VCENTER,
+        Top = TOP,
+
       }
       
     }

@@ -8,6 +8,12 @@ namespace Elravo.Common.Descriptor.Element
 		UNKNOWN=-1,
 		CARTRIDGE,
 		SIMPLECARTRIDGE,
-		TANK
+		TANK,
+		// Named by Elravo.ADK (037/048) and not held above
+		None = 3,
+		OneSided = 4,
+		Staple = 5,
+		Unknown = UNKNOWN,
+
 	}
 }

@@ -49,6 +49,47 @@ namespace Elravo.Common.Descriptor.Element
 		/// This is the last member, at 38; new members must be appended after it to keep the
 		/// earlier values.
 		/// </summary>
-		ADVANCEDFUNC_LOW_SPEED_MODE
+		ADVANCEDFUNC_LOW_SPEED_MODE,
+		// Named by Elravo.ADK (037/048) and not held above
+		ApAdjustment = 39,
+		ApSizeRepeat = 40,
+		BackgroundRemoval = 41,
+		BackgroundRemove = 42,
+		Backup = 43,
+		BlankPageDetection = 44,
+		BookSplitting = 45,
+		BwEdge = 46,
+		DensertyThreshold = 47,
+		DividedReading = 48,
+		DropColor = 49,
+		EdgeAreaSpecification = 50,
+		FilePasswordAdjustmentAuto = 51,
+		FilePasswordLocked = 52,
+		HorizontalShift = 53,
+		LocationSpecified = 54,
+		NoiseRemoval = 55,
+		Nup = 56,
+		PageNumberSetting = 57,
+		PhotoRetouch = 58,
+		PunchHoleRemoval = ADVANCEDFUNC_PUNCH_HOLE_REMOVAL,
+		RectangleRemoval = 59,
+		RotoScan = 60,
+		SingleSideSplicing = 61,
+		SizeAspectRatio = 62,
+		SizeAutoDetection = 63,
+		SizeManualSetting = 64,
+		SizeReductionEnlargement = 65,
+		Skew = ADVANCEDFUNC_ADF_AUTO_DESKEW,
+		Stamp = 66,
+		ThumbnailsCapturing = 67,
+		ToneBackground = 68,
+		ToneBackgroundColor = 69,
+		ToneHighlight = 70,
+		ToneMidTone = 71,
+		ToneShadow = 72,
+		TwoSidedScanning = 73,
+		Undefined = 74,
+		VerticalShift = 75,
+
 	}
 }

@@ -50,6 +50,12 @@ namespace Elravo.Common.Descriptor.Element {
         ROTATE_CLOCKWISE_270 = 3,
         ROTATE_CLOCKWISE_45 = 4,
         ROTATE_CLOCKWISE_315 = 5,
+        // Named by Elravo.ADK (037/048) and not held above
+        RotateDegree180 = ROTATE_CLOCKWISE_180,
+        RotateDegree270 = ROTATE_CLOCKWISE_270,
+        RotateDegree90 = ROTATE_CLOCKWISE_90,
+        RotateDegreeNone = 6,
+
       }
       
       public enum ScanDoubleFeedDetection {
@@ -58,6 +64,10 @@ namespace Elravo.Common.Descriptor.Element {
         DOUBLEFEED_DETECTION_ULTRASONIC = 2,
         DOUBLEFEED_DETECTION_BY_LENGTH = 3,
         DOUBLEFEED_DETECTION_INFRARED = 4,
+        // Named by Elravo.ADK (037/048) and not held above
+        Off = 5,
+        On = 6,
+
       }
       
       public enum DropColor {
@@ -73,23 +83,54 @@ namespace Elravo.Common.Descriptor.Element {
         DROPCOLOR_CHROMATIC_COLOR = 9,
         DROPCOLOR_UNKNOWN = 10,
         DROPCOLOR_CUSTOM = 11,
+        // Named by Elravo.ADK (037/048) and not held above
+        Black = DROPCOLOR_BLACK,
+        Blue = DROPCOLOR_BLUE,
+        CtmAe = 12,
+        CtmAeCmg = 13,
+        CtmAeRmg = 14,
+        CtmCmg = 15,
+        CtmRmg = 16,
+        Eskom = 17,
+        Greenekom3 = 18,
+        Off = 19,
+        Orange = 20,
+        Red = DROPCOLOR_RED,
+
       }
       
       public enum FillColor {
         WHITE = 0,
         BLACK = 1,
         NEARBYCOLOR = 2,
+        // Named by Elravo.ADK (037/048) and not held above
+        BlackFill = BLACK,
+        CustomColorFill = 3,
+        FILLBLACK = BLACK,
+        FILLWHITE = WHITE,
+        UNKNOWN = 4,
+        WhiteFill = WHITE,
+
       }
       
       public enum SmoothingType {
         BLEEDTHROUGH_REMOVAL = 0,
         BACKGROUND_AND_BLEEDTHROGH_REMOVAL = 1,
+        // Named by Elravo.ADK (037/048) and not held above
+        Auto = 2,
+        Camera = 3,
+
       }
       
       public enum Scan2in1Method {
         NONE = 0,
         FRONT_ON_LEFT = 1,
         FRONT_ON_TOP = 2,
+        // Named by Elravo.ADK (037/048) and not held above
+        BottomToTop = FRONT_ON_TOP,
+        Off = 3,
+        TopToBottom = 4,
+
       }
       
       public enum Scan1to2Method {
@@ -107,6 +148,11 @@ namespace Elravo.Common.Descriptor.Element {
         VERTICAL = 0,
         HORIZONTAL = 1,
         BOTH = 2,
+        // Named by Elravo.ADK (037/048) and not held above
+        Both = BOTH,
+        Horizontal = HORIZONTAL,
+        Vertical = VERTICAL,
+
       }
       
       public enum Position {

@@ -9,6 +9,19 @@ namespace Elravo.Common.Descriptor.Element
 		COLORTYPE_GRAY,
 		COLORTYPE_TRUE_GRAY,
 		COLORTYPE_COLOR,
-		COLORTYPE_AUTO
+		COLORTYPE_AUTO,
+		// Named by Elravo.ADK (037/048) and not held above
+		AUTODETECT,
+		Binary,
+		BinaryA,
+		COLOR = COLORTYPE_COLOR,
+		Color = COLORTYPE_COLOR,
+		GRAY,
+		Gray,
+		Halftone,
+		KCMY2,
+		KRS,
+		Undefine,
+
 	}
 }

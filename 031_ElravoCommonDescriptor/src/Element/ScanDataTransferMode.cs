@@ -8,6 +8,12 @@ namespace Elravo.Common.Descriptor.Element
 		TRANSFERMODE_NATIVE = 1,
 		TRANSFERMODE_MEMORY,
 		TRANSFERMODE_FILE,
-		TRANSFERMODE_UNKNOWN
+		TRANSFERMODE_UNKNOWN,
+		// Named by Elravo.ADK (037/048) and not held above
+		AsynchronousMode = 5,
+		ProgressiveMode = 6,
+		SemiSynchronousMode = 7,
+		SynchronousMode = 8,
+
 	}
 }

@@ -53,6 +53,11 @@ namespace Elravo.Common.Descriptor.Element {
         MULTIPAGESAVEMODE_UNKNOWN = 0,
         MULTIPAGESAVEMODE_SINGLEPAGE_TO_ONEFILE = 1,
         MULTIPAGESAVEMODE_ALLPAGES_TO_ONEFILE = 2,
+        // Named by Elravo.ADK (037/048) and not held above
+        MultipleFile = 3,
+        OneFile = 4,
+        SingleFile = 5,
+
       }
       
       public enum ScanFileNameRule {
@@ -61,6 +66,13 @@ namespace Elravo.Common.Descriptor.Element {
         FILENAMERULE_DATE = 2,
         FILENAMERULE_TIME = 3,
         FILENAMERULE_SERIAL = 4,
+        // Named by Elravo.ADK (037/048) and not held above
+        ByDateTime = FILENAMERULE_TIME,
+        ByDateTimeNoSeconds = 5,
+        ByDateTimeWithCounter = 6,
+        ByFileName = 7,
+        ByFileNameWithCounter = 8,
+
       }
       
       public enum NameDuplicateRule {
@@ -68,6 +80,12 @@ namespace Elravo.Common.Descriptor.Element {
         NAMEDUPLICATERULE_NOT_SAVE = 1,
         NAMEDUPLICATERULE_OVERWRITE = 2,
         NAMEDUPLICATERULE_AUTO_SERIAL = 3,
+        // Named by Elravo.ADK (037/048) and not held above
+        Append = 4,
+        Cancel = 5,
+        Numbering = 6,
+        Overwrite = NAMEDUPLICATERULE_OVERWRITE,
+
       }
       
     }

@@ -16,6 +16,19 @@ namespace Elravo.Common.Descriptor.Element
 		IMAGEQUALITYFUNC_ADJUST_SHADOW ,
 		IMAGEQUALITYFUNC_ADJUST_GAMMA,
 		Lighter,
-		Darker
+		Darker,
+		// Named by Elravo.ADK (037/048) and not held above
+		Contrast = IMAGEQUALITYFUNC_ADJUST_CONTRAST,
+		EdgeMode = 13,
+		Electronic = 14,
+		Error = 15,
+		Gamma = IMAGEQUALITYFUNC_ADJUST_GAMMA,
+		Hue = 16,
+		Mechanical = 17,
+		Noise = 18,
+		Saturation = 19,
+		Threshold = 20,
+		Undefined = 21,
+
 	}
 }

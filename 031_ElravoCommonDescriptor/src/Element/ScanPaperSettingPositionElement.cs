@@ -128,6 +128,13 @@ namespace Elravo.Common.Descriptor.Element {
         RIGHT = 3,
         TOP = 4,
         BOTTOM = 5,
+        // Named by Elravo.ADK (037/048) and not held above
+        Bottom = BOTTOM,
+        Center = CENTER,
+        Left = LEFT,
+        Right = RIGHT,
+        Top = TOP,
+
       }
 
     }

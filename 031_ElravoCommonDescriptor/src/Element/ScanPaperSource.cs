@@ -9,6 +9,13 @@ namespace Elravo.Common.Descriptor.Element
 		PAPERSOURCE_ADF,
 		PAPERSOURCE_AUTO,
 		PAPERSOURCE_ADF_DUPLEX,
-		PAPERSOURCE_CARD_SLOT
+		PAPERSOURCE_CARD_SLOT,
+		// Named by Elravo.ADK (037/048) and not held above
+		AdfADuplex = PAPERSOURCE_ADF_DUPLEX,
+		AdfAuto = PAPERSOURCE_AUTO,
+		AdfDuplex = PAPERSOURCE_ADF_DUPLEX,
+		AdfSimplex = 6,
+		FrontGlass = 7,
+
 	}
 }

@@ -9,6 +9,14 @@ namespace Elravo.Common.Descriptor.Element
 		POWER_SOURCE_AC,
 		POWER_SOURCE_BUS_POWER,
 		POWER_SOURCE_BUS_POWER_WITH_CAPACITY,
-		POWER_SOURCE_BATTERY
+		POWER_SOURCE_BATTERY,
+		// Named by Elravo.ADK (037/048) and not held above
+		ACPower = POWER_SOURCE_BUS_POWER,
+		AcPowerSource = 6,
+		DrumBattery = POWER_SOURCE_BATTERY,
+		InternalBattery = POWER_SOURCE_BATTERY,
+		NonDRBattery = POWER_SOURCE_BATTERY,
+		OtherBattery = POWER_SOURCE_BATTERY,
+
 	}
 }

@@ -13,6 +13,14 @@ namespace Elravo.Common.Descriptor.Element
 		FLAT,
 		PUSH_SERVER,
 		PUSH_CLIENT,
-		PUSH_SECURE_METHOD
+		PUSH_SECURE_METHOD,
+		// Named by Elravo.ADK (037/048) and not held above
+		PushScan,
+		ScanSKeyType1,
+		ScanSKeyType2,
+		ScanSKeyType3,
+		ScanSKeyType4,
+		ScanSKeyTypeDefine,
+
 	}
 }

@@ -8,6 +8,11 @@ namespace Elravo.Common.Descriptor.Element
 		LZW,
 		G3,
 		G4,
-		TIFF_COMPRESSION_NONE
+		TIFF_COMPRESSION_NONE,
+		// Named by Elravo.ADK (037/048) and not held above
+		BI_BLEVEL,
+		NO_COMPRESS,
+		SG4,
+
 	};
 }

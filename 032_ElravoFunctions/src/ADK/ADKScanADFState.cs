@@ -11,6 +11,15 @@ namespace Elravo.Functions.ADK
         NotExists = 3,
         NoADF = 4,
         Cancel = 5,
-        NonSeparableMode = 6
+        NonSeparableMode = 6,
+        // Named by Elravo.ADK (037/048) and not held above
+        Check = 7,
+        Detached = 8,
+        Empty = 9,
+        ErrorDocReady = 10,
+        Left = 11,
+        NearEnd = 12,
+        NotSet = 13,
+
     }
 }

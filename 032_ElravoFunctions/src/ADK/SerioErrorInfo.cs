@@ -34,6 +34,30 @@ namespace Elravo.Functions.ADK
         SessionTimeOut = 18, // Timeout waiting for same Job's GetJobInfo has issued continuously: USCANWARE-2223.
         UITimeOut = 19, // The screen was not changed within the time limit: USCANWARE-2223.
         SetUpError = 20, // Printer registration failed: USCANWARE-646
-        OtherError = 21
+        OtherError = 21,
+        // Named by Elravo.ADK (037/048) and not held above
+        ERR_INFO_INPUT_TRAY_UNIT_OFF = 22,
+        ERR_INFO_NONE = 23,
+        ERR_INFO_NO_FUNCTION = 24,
+        ERR_INFO_NO_PAPER = 25,
+        ERR_INFO_NO_PEPER = 26,
+        ERR_INFO_OPEN_COVER = 27,
+        ERR_INFO_OPERATION_MODE_OFF = 28,
+        ERR_INFO_OUT_OF_TONER = 29,
+        ERR_INFO_PAPER_DETECT_LONG = 30,
+        ERR_INFO_PAPER_EJECT = 31,
+        ERR_INFO_PAPER_JAM = 32,
+        ERR_INFO_PAPER_JAM_LOCATION = 33,
+        ERR_INFO_PARTIAL_COMPLETION = 34,
+        ERR_INFO_PUNCH_SCRAP_FULL = 35,
+        ERR_INFO_SASOJ_LOCATION = 36,
+        ERR_INFO_SAS_JAM = 37,
+        ERR_INFO_SAS_OPEN_COVER = 38,
+        ERR_INFO_SAS_PAPER_LARGE = 39,
+        ERR_INFO_STAPLE_AT_UNIT_ERR = 40,
+        ERR_INFO_STAPLE_JAM = 41,
+        ERR_INFO_TONER_EMPTY = 42,
+        ERR_INFO_TONER_INSTALLED = 43,
+
     };
 }

@@ -10,5 +10,11 @@ namespace Elravo.Functions.ADK
         BOCEnable = 2,
         BOCOPEEnable = 3,
         BOCMySora = 4,
+        // Named by Elravo.ADK (037/048) and not held above
+        BOCLogConsole = 5,
+        BOCLogEnable = 6,
+        BOCLogFileLog = 7,
+        BOCLogMaxFileSize = 8,
+
     }
 }

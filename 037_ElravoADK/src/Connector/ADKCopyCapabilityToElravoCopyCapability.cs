@@ -5,7 +5,6 @@ using System.Text;
 using Norvirex.DataControl;
 using Elravo.Common.Descriptor;
 using Elravo.Common.Descriptor.BaseFunc;
-using Elravo.Common.Descriptor.DeviceFunction;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Error;
 using Elravo.Common.Log;

@@ -1,6 +1,7 @@
 using Norvirex.AppDevKit.Common;
 
 using Elravo.Common.Descriptor.Device;
+using DeviceConnectionInfo = Elravo.Common.Descriptor.Device.DeviceConnectionInfo;
 using Elravo.Common.Error;
 
 using System;

@@ -15,6 +15,7 @@ using ScanColor = Norvirex.AppDevKit.Scan.ScanColor;
 using ScanColorToneMode = Elravo.Common.Descriptor.BaseFunc.ScanColorToneMode;
 using ScanPaperSettingPosition = Elravo.Common.Descriptor.Element.ScanPaperSettingPosition;
 using ScanPaperSource = Elravo.Common.Descriptor.Element.ScanPaperSource;
+using RectSize = Elravo.Common.Descriptor.Element.RectSize;
 
 namespace Elravo.ADK.Connector
 {

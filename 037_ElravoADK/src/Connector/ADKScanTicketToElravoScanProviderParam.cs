@@ -176,8 +176,8 @@ namespace Elravo.ADK.Connector
 			// One value drives two fields. Any nonzero Completion1To2 turns the flag on, and the
 			// raw value is also stored as the method. For example, 1 gives flag true and method 1,
 			// while 0 gives flag false and method 0.
-			builder.SetCompletion1To2((uint)advancedOption.Completion1To2 != 0);
-			builder.SetScan1To2Method(advancedOption.Completion1To2); // ADK Descriptorは、0 表面, 1 裏面なのでADKと同じにする
+			builder.SetCompletion1To2(advancedOption.Completion1To2);
+			builder.SetScan1To2Method((Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.Scan1to2Method)(advancedOption.Completion1To2 ? 1 : 0)); // ADK Descriptorは、0 表面, 1 裏面なのでADKと同じにする
 			builder.SetScan2In1Method(Scan2in1MethodElementConverter.Convert(advancedOption.Completion2in1));
 
 			builder.SetCopyColorScan(advancedOption.CopyColorScan);

@@ -41,8 +41,8 @@ namespace Elravo.ADK.Connector
             }
             else if (elravoConnectionInfo.Interface == ConnectionType.Usb)
             {
-                conversionResult.VendorID = elravoConnectionInfo.VendorId;
-                conversionResult.ProductID = elravoConnectionInfo.ProductId;
+                conversionResult.VendorID = (ushort)elravoConnectionInfo.VendorId;
+                conversionResult.ProductID = (ushort)elravoConnectionInfo.ProductId;
             }
             else if (elravoConnectionInfo.Interface == ConnectionType.Bluetooth)
             {

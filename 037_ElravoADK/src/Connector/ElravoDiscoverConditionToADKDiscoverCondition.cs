@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Net;
 
 using Elravo.Common.Error;
-using Elravo.Common.Descriptor.Discover;
 
 namespace Elravo.ADK.Connector
 {

@@ -203,7 +203,7 @@ namespace Elravo.ADK.Connector
             {
                 foreach (Elravo.Common.Descriptor.Element.PrintOutputBin item in outputBins)
                 {
-                    Norvirex.AppDevKit.Print.PrintOutputBin thisValue = ElravoToADKCommon.PrintOutputBinElementConverter.Convert(item);
+                    Norvirex.AppDevKit.Print.PrintOutputBin thisValue = PrintOutputBinElementConverter.Convert(item);
                     destBins.Add(thisValue);
                 }
             }
@@ -218,7 +218,7 @@ namespace Elravo.ADK.Connector
             {
                 foreach (Elravo.Common.Descriptor.Element.PrintQualityType sourceQuality in printQualities)
                 {
-                    Norvirex.AppDevKit.Print.PrintPageOutputQuality thisValue = ElravoToADKCommon.PrintQualityTypeElementConverter.Convert(sourceQuality);
+                    Norvirex.AppDevKit.Print.PrintPageOutputQuality thisValue = PrintQualityTypeElementConverter.Convert(sourceQuality);
                     qualityList.Add(thisValue);
                 }
             }
@@ -232,7 +232,7 @@ namespace Elravo.ADK.Connector
             {
                 foreach (Elravo.Common.Descriptor.Element.PrintScaling.Types.ScalingType scalingType in scalingTypes)
                 {
-                    Norvirex.AppDevKit.Print.PrintScalingType thisValue = ElravoToADKCommon.ScalingElementConverter.Convert(scalingType);
+                    Norvirex.AppDevKit.Print.PrintScalingType thisValue = ScalingElementConverter.Convert(scalingType);
                     scalingTypeList.Add(thisValue);
                 }
             }
@@ -247,7 +247,7 @@ namespace Elravo.ADK.Connector
             {
                 foreach (Elravo.Common.Descriptor.Element.PrintInputTray tray in inputTrays)
                 {
-                    Norvirex.AppDevKit.Print.PrintInputTray thisValue = ElravoToADKCommon.PrintInputTrayElementConverter.Convert(tray);
+                    Norvirex.AppDevKit.Print.PrintInputTray thisValue = PrintInputTrayElementConverter.Convert(tray);
                     printInputTrays.Add(thisValue);
                 };
             }
@@ -271,10 +271,10 @@ namespace Elravo.ADK.Connector
             foreach (PrintCapability.Types.PrintDeviceOutputQuality printDeviceOutputQuality in deviceOutputQualities)
             {
                 Norvirex.AppDevKit.Print.PrintMediaType mediaType =
-                    ElravoToADKCommon.MediaTypeElementConverter.Convert(printDeviceOutputQuality.MediaType);
+                    MediaTypeElementConverter.Convert(printDeviceOutputQuality.MediaType);
                 // The qualities keep their source order, and an entry with no qualities maps to an
                 // empty list.
-                List<PrintPageOutputQuality> pageOutputQualities = printDeviceOutputQuality.PageOutputQualitiesList.Select(ElravoToADKCommon.PrintQualityTypeElementConverter.Convert).ToList();
+                List<PrintPageOutputQuality> pageOutputQualities = printDeviceOutputQuality.PageOutputQualitiesList.Select(PrintQualityTypeElementConverter.Convert).ToList();
                 deviceOutputQuality[mediaType] = pageOutputQualities;
             }
 

@@ -27,7 +27,7 @@ namespace Elravo.ADK.Connector
             PrintTicket printTicket = new PrintTicket();
 
             PrintPaper printPaper = new PrintPaper();
-            printPaper.SizeType = ElravoToADKCommon.MediaSizeElementConverter.Convert(this._elravoTicket.MediaSize);
+            printPaper.SizeType = MediaSizeElementConverter.Convert(this._elravoTicket.MediaSize);
             
             // CustomMediaSize is read only for the CUSTOM size. For any other size, CustomSize
             // stays unset, so no stale dimensions are passed on.
@@ -38,7 +38,7 @@ namespace Elravo.ADK.Connector
                 // converted Unit, so the three fields have to stay together.
                 printPaper.CustomSize.Width = this._elravoTicket.CustomMediaSize.Width;
                 printPaper.CustomSize.Height = this._elravoTicket.CustomMediaSize.Height;
-                printPaper.CustomSize.Unit = ElravoToADKCommon.UnitElementConverter.Convert(this._elravoTicket.CustomMediaSize.Unit);
+                printPaper.CustomSize.Unit = UnitElementConverter.Convert(this._elravoTicket.CustomMediaSize.Unit);
             }
 
             printPaper.Borderless = this._elravoTicket.BorderLess;
@@ -48,7 +48,7 @@ namespace Elravo.ADK.Connector
             inputResolution.YDpi = this._elravoTicket.InputResolution.Ydpi;
 
             PrintPageScale pageScale = new PrintPageScale();
-            pageScale.ScalingType = ElravoToADKCommon.ScalingElementConverter.Convert(this._elravoTicket.Scaling.Scaling);
+            pageScale.ScalingType = ScalingElementConverter.Convert(this._elravoTicket.Scaling.Scaling);
 
             // The custom scale factors and alignment only apply to CUSTOM scaling. For other
             // scaling types, CustomScaling is left unset and those message fields are ignored.
@@ -57,23 +57,23 @@ namespace Elravo.ADK.Connector
                 PrintCustomScaling printCustomScaling = new PrintCustomScaling();
                 printCustomScaling.XScaling = this._elravoTicket.Scaling.HolizontalScalingForCustomScaling;
                 printCustomScaling.YScaling = this._elravoTicket.Scaling.VerticalScalingForCustomScaling;
-                printCustomScaling.HAlign = ElravoToADKCommon.HorizontalAlignmentElementConverter.Convert(this._elravoTicket.Scaling.HorizontalAlignForCustomScaling);
-                printCustomScaling.VAlign = ElravoToADKCommon.VerticalAlignmentElementConverter.Convert(this._elravoTicket.Scaling.VerticalAlignForCustomScaling);
+                printCustomScaling.HAlign = HorizontalAlignmentElementConverter.Convert(this._elravoTicket.Scaling.HorizontalAlignForCustomScaling);
+                printCustomScaling.VAlign = VerticalAlignmentElementConverter.Convert(this._elravoTicket.Scaling.VerticalAlignForCustomScaling);
                 pageScale.CustomScaling = printCustomScaling;
             }
 
             // The paper, resolution and scale objects are fully built above before they are
             // attached here.
             printTicket.PagePaper = printPaper;
-            printTicket.MediaType = ElravoToADKCommon.MediaTypeElementConverter.Convert(this._elravoTicket.MediaType);
-            printTicket.PageOrientation = ElravoToADKCommon.PrintPageOrientationElementConverter.Convert(this._elravoTicket.Orientation);
-            printTicket.Tray = ElravoToADKCommon.PrintInputTrayElementConverter.Convert(this._elravoTicket.InputTray);
-            printTicket.Color = ElravoToADKCommon.PrintColorElementConverter.Convert(this._elravoTicket.Color);
+            printTicket.MediaType = MediaTypeElementConverter.Convert(this._elravoTicket.MediaType);
+            printTicket.PageOrientation = PrintPageOrientationElementConverter.Convert(this._elravoTicket.Orientation);
+            printTicket.Tray = PrintInputTrayElementConverter.Convert(this._elravoTicket.InputTray);
+            printTicket.Color = PrintColorElementConverter.Convert(this._elravoTicket.Color);
             printTicket.PageInputResolution = inputResolution;
-            printTicket.PageOutputQuality = ElravoToADKCommon.PrintQualityTypeElementConverter.Convert(this._elravoTicket.Quality);
+            printTicket.PageOutputQuality = PrintQualityTypeElementConverter.Convert(this._elravoTicket.Quality);
             printTicket.PageScale = pageScale;
-            printTicket.Layout = ElravoToADKCommon.LayoutTypeElementConverter.Convert(this._elravoTicket.LayoutType);
-            printTicket.LayoutDirection = ElravoToADKCommon.LayoutDirectionElementConverter.Convert(this._elravoTicket.LayoutDirection);
+            printTicket.Layout = LayoutTypeElementConverter.Convert(this._elravoTicket.LayoutType);
+            printTicket.LayoutDirection = LayoutDirectionElementConverter.Convert(this._elravoTicket.LayoutDirection);
             printTicket.CopyPrint = this._elravoTicket.CopyPrint;
             printTicket.LabelSlowDryingPrint = this._elravoTicket.LabelSlowDryingPrint;
             return printTicket;

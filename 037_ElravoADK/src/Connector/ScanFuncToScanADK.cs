@@ -1,10 +1,9 @@
 using System;
 using System.Linq;
-using BRAppDevKitCommon.Shared;
 using ZenroTix.Shared;
 using Norvirex.AppDevKit.Common;
 using Norvirex.AppDevKit.Scan;
-using Norvirex.AppDevKit.Scan.ScanTicket;
+using static Norvirex.AppDevKit.Scan.ScanTicket;
 using Google.ProtocolBuffers;
 using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.DI;
@@ -366,10 +365,7 @@ namespace Elravo.ADK.Connector
                                                 : Scan2in1MethodElementConverter.Convert(this.param.ScanParam.ScanAdvancedSettings.Scan2In1Method);
 
             // When 1-to-2 completion is off, the enum value 0 is sent whatever method is stored.
-            advancedOption.Completion1To2 =
-                (Norvirex.AppDevKit.Scan.Scan1to2Method)(this.param.ScanParam.ScanAdvancedSettings.Completion1To2
-                                                             ? (int)this.param.ScanParam.ScanAdvancedSettings.Scan1To2Method
-                                                             : 0);
+            advancedOption.Completion1To2 = this.param.ScanParam.ScanAdvancedSettings.Completion1To2;
 
             advancedOption.CopyColorScan = this.param.ScanParam.ScanAdvancedSettings.CopyColorScan;
             advancedOption.LineRemoval = new ScanTicket.AdvancedOption.LineRemovalSetting()
@@ -631,8 +627,8 @@ namespace Elravo.ADK.Connector
                             ret += macroReplaceService.GetReplacedString($"${format}",
                                                     t => t <= pageIndex,
                                                     now,
-                                                    replaceNumIfOutOfRange: n => 0,
-                                                    increaseFunc: n => 1)
+                                                    n => 0,
+                                                    n => 1)
                                                .LastOrDefault() ?? string.Empty;
                         }
                     }

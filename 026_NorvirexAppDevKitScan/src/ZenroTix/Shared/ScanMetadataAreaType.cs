@@ -16,6 +16,11 @@ namespace ZenroTix.Shared
         /// <summary>
         /// Type can be user defined, Barcodes are always read as LowResBarcode_small_2Sizes
         /// </summary>
-        SCANBARCODE = 3
+        SCANBARCODE = 3,
+        // Named by Elravo.ADK (037/048) and not held above
+        Barcode = BARCODE,
+        Character = 4,
+        ZonalOcr = OCR,
+
     }
 }

@@ -27,6 +27,9 @@ namespace Norvirex.AppDevKit.Common
         Wifi,
         NETWORK = Network,
         NET = Network,
-        USB = Usb
+        USB = Usb,
+        // Named by Elravo.ADK (037/048) and not held above
+        NetworkTcpIp = TCP_IP,
+
     }
 }

@@ -9,6 +9,12 @@ namespace Norvirex.Common.Device
         ReplacePbxOnly,
         None,
         NOT_SPECIFIED,
-        DEFAULT_MODE
+        DEFAULT_MODE,
+        // Named by Elravo.ADK (037/048) and not held above
+        DialPrefix1,
+        DialPrefix2,
+        NotUse,
+        OtherSetting,
+
     }
 }

@@ -47,7 +47,7 @@ namespace Norvirex.Common.DeviceControl
         {
             while (batch.Count > 0)
             {
-                var request = new BrSnmpRequest(BrAsn1ProtocolDataUnit.Function.Get, ++_requestId, 1, BrSnmpClient.DefaultCommunity);
+                var request = new BrSnmpRequest(BrAsn1ProtocolDataUnit.Function.Get, ++_requestId, 1, BrSnmpPacket.GetCommunity);
                 var owners = new List<MIBQueryObject>();
                 foreach (var query in batch)
                 {
@@ -86,7 +86,7 @@ namespace Norvirex.Common.DeviceControl
             BrSnmpResult last = null;
             for (int i = 0; i < MaxWalkEntries; i++)
             {
-                var request = new BrSnmpRequest(BrAsn1ProtocolDataUnit.Function.GetNext, ++_requestId, 1, BrSnmpClient.DefaultCommunity);
+                var request = new BrSnmpRequest(BrAsn1ProtocolDataUnit.Function.GetNext, ++_requestId, 1, BrSnmpPacket.GetCommunity);
                 request.AddVarbind(current, new BrAsn1Null());
                 last = _client.Request(request, timeout, retry);
                 if (last.State != BrSnmpResult.SnmpState.Success || last.Varbinds.Count == 0) break;

@@ -10,7 +10,7 @@ namespace Norvirex.Common.DeviceControl
     /// </summary>
     public class BrOIDSetter
     {
-        private const string WriteCommunity = "internal";
+        private static string WriteCommunity => BrSnmpPacket.SetCommunity;
 
         private readonly BrSnmpClient _client;
         private int _requestId = System.Environment.TickCount & 0x3FFFFFFF;

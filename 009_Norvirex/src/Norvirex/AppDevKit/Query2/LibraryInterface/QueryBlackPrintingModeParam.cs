@@ -24,6 +24,9 @@ namespace Norvirex.AppDevKit.Query2.LibraryInterface
         /// モノクロ印刷を実行できない
         /// より正しい表現で書くと、表現できない
         /// </summary>
-        BlackPrintingDisable = 3
+        BlackPrintingDisable = 3,
+        // Named by Elravo.ADK (037/048) and not held above
+        Black = 4,
+
     }
 }

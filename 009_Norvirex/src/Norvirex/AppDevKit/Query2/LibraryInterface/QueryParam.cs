@@ -66,6 +66,16 @@ namespace Norvirex.AppDevKit.Query2.LibraryInterface
         CacheParams,
         GetLocalizationCountry,
         MfpStatus,
-        VendorXmlSchemaInformation
+        VendorXmlSchemaInformation,
+        // Named by Elravo.ADK (037/048) and not held above
+        DeviceInformation,
+        FaxMemoryinformation,
+        FirmwareInformation,
+        FirmwareUpdateSetup = GetFirmwareUpdateSetup,
+        LocalizationCountry = GetLocalizationCountry,
+        ReplaceCount,
+        SecureFunctionLockInformation,
+        TotalPageinformation,
+
     }
 }

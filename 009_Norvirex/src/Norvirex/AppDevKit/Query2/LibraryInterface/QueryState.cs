@@ -20,6 +20,13 @@ namespace Norvirex.AppDevKit.Query2.LibraryInterface
 
         //装置との通信以外のエラー
         ErrorBridgeHasProblem = 5,
-        ERR_TIMEOUT = 6
+        ERR_TIMEOUT = 6,
+        // Named by Elravo.ADK (037/048) and not held above
+        ERR_BUSY = 7,
+        ERR_OTHER = 8,
+        ERR_PARAM = 9,
+        ERR_UNSUPPORTED = 10,
+        NO_ERR = 11,
+
     }
 }
