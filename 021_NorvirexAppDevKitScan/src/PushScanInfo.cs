@@ -115,7 +115,12 @@ namespace Norvirex.AppDevKit.Scan
         {
             NoSplit = 0,
             PageNumSpecified = 1,
-            BlankPage = 2
+            BlankPage = 2,
+            // Named by Elravo.ADK (037/048) and not held above
+            NO_SPLIT = NoSplit,
+            SPLIT_PER_MANY_OF_PAGES = 3,
+            SPLIT_PER_PAGE = 4,
+
         }
 
         public enum OutputFileType
@@ -129,6 +134,15 @@ namespace Norvirex.AppDevKit.Scan
             Tiff = 6,
             Txt = 7,
             XPS = 8,
+            // Named by Elravo.ADK (037/048) and not held above
+            Bmp = 9,
+            Dcf = 10,
+            LtrOffice = 11,
+            LtrTiffColor = 12,
+            LtrXps = XPS,
+            OfficeOoxml = 13,
+            Pdf = PDF,
+
         }
 
         public enum TiffCompressOption
@@ -136,7 +150,13 @@ namespace Norvirex.AppDevKit.Scan
             None = 0,
             CCITT3 = 1,
             CCITT4 = 2,
-            LZW = 3
+            LZW = 3,
+            // Named by Elravo.ADK (037/048) and not held above
+            BI_BLEVEL = 4,
+            CCITT_MH = 5,
+            NO_COMPRESS = 6,
+            PACKBITS = 7,
+
         }
 
         public enum UnitType
@@ -158,6 +178,14 @@ namespace Norvirex.AppDevKit.Scan
             TrueGray,
             Color256,
             Color24Bit,
+            // Named by Elravo.ADK (037/048) and not held above
+            AUTODETECT,
+            COLOR = AutoColor,
+            GRAY = TrueGray,
+            KCMY2,
+            KRS,
+            MONOCHROME,
+
         }
     }
 }

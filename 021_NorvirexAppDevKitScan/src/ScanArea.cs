@@ -132,7 +132,11 @@ namespace Norvirex.AppDevKit.Scan
         {
             MilliInch,
             Millimeter,
-            Pixel
+            Pixel,
+            // Named by Elravo.ADK (037/048) and not held above
+            MDpi,
+            Mm,
+
         }
     }
 }
