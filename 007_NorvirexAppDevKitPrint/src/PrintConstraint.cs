@@ -29,9 +29,9 @@ namespace Norvirex.AppDevKit.Print
       /// <summary>CopyPrint</summary>
       CopyPrint,
       // Named by Elravo.ADK (037/048) and not held above
-      Default,
-      Edge,
-      Off,
+      Default = 3,
+      Edge = 4,
+      Off = 5,
 
     }
 

@@ -51,11 +51,11 @@ namespace Norvirex.AppDevKit.DataControl
         GetPbxSymbol,
         GetPauseSymbol,
         // Named by Elravo.ADK (037/048) and not held above
-        Copy,
-        DocumentBox,
+        Copy = 5,
+        DocumentBox = 6,
         Fax = GetReceivedFax,
-        Ifax,
-        Unspecified,
+        Ifax = 7,
+        Unspecified = 8,
 
     };
 
@@ -65,8 +65,8 @@ namespace Norvirex.AppDevKit.DataControl
         Speed,          // 短縮単体
         All,             // ワンタッチ & 短縮一括
         // Named by Elravo.ADK (037/048) and not held above
-        Abbreviated,
-        Unknown,
+        Abbreviated = 3,
+        Unknown = 4,
 
     };
 

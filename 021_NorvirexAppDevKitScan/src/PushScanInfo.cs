@@ -139,7 +139,7 @@ namespace Norvirex.AppDevKit.Scan
             Dcf = 10,
             LtrOffice = 11,
             LtrTiffColor = 12,
-            LtrXps = XPS,
+            LtrXps = 14,
             OfficeOoxml = 13,
             Pdf = PDF,
 
@@ -179,12 +179,12 @@ namespace Norvirex.AppDevKit.Scan
             Color256,
             Color24Bit,
             // Named by Elravo.ADK (037/048) and not held above
-            AUTODETECT,
+            AUTODETECT = 6,
             COLOR = AutoColor,
             GRAY = TrueGray,
-            KCMY2,
-            KRS,
-            MONOCHROME,
+            KCMY2 = 7,
+            KRS = 8,
+            MONOCHROME = 9,
 
         }
     }

@@ -134,8 +134,8 @@ namespace Norvirex.AppDevKit.Scan
             Millimeter,
             Pixel,
             // Named by Elravo.ADK (037/048) and not held above
-            MDpi,
-            Mm,
+            MDpi = 3,
+            Mm = 4,
 
         }
     }

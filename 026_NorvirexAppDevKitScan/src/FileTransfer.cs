@@ -17,9 +17,9 @@ namespace Norvirex.AppDevKit.Scan
             SinglePageToOneFile,
             AllPagesToOneFile,
             // Named by Elravo.ADK (037/048) and not held above
-            MultipleFile,
-            OneFile,
-            SingleFile,
+            MultipleFile = 3,
+            OneFile = 4,
+            SingleFile = 5,
 
         }
 
@@ -31,11 +31,11 @@ namespace Norvirex.AppDevKit.Scan
             Time,
             Serial,
             // Named by Elravo.ADK (037/048) and not held above
-            ByDateTime = Time,
-            ByDateTimeNoSeconds,
-            ByDateTimeWithCounter,
-            ByFileName,
-            ByFileNameWithCounter,
+            ByDateTime = 9,
+            ByDateTimeNoSeconds = 5,
+            ByDateTimeWithCounter = 6,
+            ByFileName = 7,
+            ByFileNameWithCounter = 8,
 
         }
 
@@ -46,9 +46,9 @@ namespace Norvirex.AppDevKit.Scan
             Overwrite,
             AutoSerial,
             // Named by Elravo.ADK (037/048) and not held above
-            Append,
-            Cancel,
-            Numbering,
+            Append = 4,
+            Cancel = 5,
+            Numbering = 6,
 
         }
 

@@ -81,13 +81,13 @@ namespace Norvirex.AppDevKit.Scan
         /// </summary>
         NonSeparableMode,
         // Named by Elravo.ADK (037/048) and not held above
-        Check,
-        Detached,
-        Empty,
-        ErrorDocReady,
-        Left,
-        NearEnd,
-        NotSet,
+        Check = 7,
+        Detached = 8,
+        Empty = 9,
+        ErrorDocReady = 10,
+        Left = 11,
+        NearEnd = 12,
+        NotSet = 13,
 
     }
 
@@ -103,8 +103,8 @@ namespace Norvirex.AppDevKit.Scan
         /// <summary>Number of color tone modes which library can support</summary>
         ColorToneModeNum,
         // Named by Elravo.ADK (037/048) and not held above
-        TruenGray,
-        Undefined,
+        TruenGray = 3,
+        Undefined = 4,
 
     }
 

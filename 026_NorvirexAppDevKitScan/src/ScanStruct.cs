@@ -155,11 +155,11 @@ namespace Norvirex.AppDevKit.Scan
         BusPowerWithCapacity,
         Battery,
         // Named by Elravo.ADK (037/048) and not held above
-        ACPower,
-        DrumBattery = Battery,
-        InternalBattery = Battery,
-        NonDRBattery = Battery,
-        OtherBattery = Battery,
+        ACPower = 5,
+        DrumBattery = 6,
+        InternalBattery = 7,
+        NonDRBattery = 8,
+        OtherBattery = 9,
 
     }
 
@@ -1406,8 +1406,8 @@ namespace Norvirex.AppDevKit.Scan
         White,
         NearByColor,
         // Named by Elravo.ADK (037/048) and not held above
-        black,
-        customColor,
+        black = 2,
+        customColor = 3,
 
     }
     /// <summary>
@@ -1517,10 +1517,10 @@ namespace Norvirex.AppDevKit.Scan
         Memory,
         File,
         // Named by Elravo.ADK (037/048) and not held above
-        AsynchronousMode,
-        ProgressiveMode,
-        SemiSynchronousMode,
-        SynchronousMode,
+        AsynchronousMode = 4,
+        ProgressiveMode = 5,
+        SemiSynchronousMode = 6,
+        SynchronousMode = 7,
 
     }
     /// <summary>

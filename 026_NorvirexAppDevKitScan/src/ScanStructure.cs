@@ -253,7 +253,7 @@ namespace Norvirex.AppDevKit.Scan
         Gamma = AdjustGamma,
         HorizontalShift = 59,
         Hue = 60,
-        LocationSpecified = DeviceBackGroundRemoval_ED,
+        LocationSpecified = 82,
         Mechanical = 61,
         Noise = ReduceNoise,
         NoiseRemoval = 62,

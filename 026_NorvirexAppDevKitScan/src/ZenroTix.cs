@@ -17,8 +17,8 @@ namespace Norvirex.AppDevKit.Scan
         None,
         UltraSonic,
         // Named by Elravo.ADK (037/048) and not held above
-        Off,
-        On,
+        Off = 2,
+        On = 3,
 
     }
     public enum Scan2in1Method : int
@@ -30,9 +30,9 @@ namespace Norvirex.AppDevKit.Scan
         FrontOnLeft,
         FrontOnTop,
         // Named by Elravo.ADK (037/048) and not held above
-        BottomToTop,
-        Off,
-        TopToBottom,
+        BottomToTop = 3,
+        Off = 4,
+        TopToBottom = 5,
 
     }
     /// <summary>
@@ -61,10 +61,10 @@ namespace Norvirex.AppDevKit.Scan
         /// </summary>
         Auto,
         // Named by Elravo.ADK (037/048) and not held above
-        BinaryA,
-        BinaryI,
-        Color,
-        Undefine,
+        BinaryA = 5,
+        BinaryI = 6,
+        Color = 7,
+        Undefine = 8,
 
     } // enum ScanColor
 
@@ -87,15 +87,15 @@ namespace Norvirex.AppDevKit.Scan
         Custom,
         Chromatic,
         // Named by Elravo.ADK (037/048) and not held above
-        CtmAe,
-        CtmAeCmg,
-        CtmAeRmg,
-        CtmCmg,
-        CtmRmg,
-        Eskom,
-        GreenEkom3 = Green,
-        Off,
-        Orange,
+        CtmAe = 12,
+        CtmAeCmg = 13,
+        CtmAeRmg = 14,
+        CtmCmg = 15,
+        CtmRmg = 16,
+        Eskom = 17,
+        GreenEkom3 = 20,
+        Off = 18,
+        Orange = 19,
 
     } // enum ScanDropColor
 
@@ -105,12 +105,12 @@ namespace Norvirex.AppDevKit.Scan
         Black,
         NearByColor,
         // Named by Elravo.ADK (037/048) and not held above
-        BLACK = Black,
-        MAGENTA,
-        WHITE = White,
-        black = Black,
-        customColor,
-        white = White,
+        BLACK = 5,
+        MAGENTA = 3,
+        WHITE = 6,
+        black = 7,
+        customColor = 4,
+        white = 8,
 
     } // enum ScanFillColor
 
@@ -157,15 +157,15 @@ namespace Norvirex.AppDevKit.Scan
         /// </summary>
         CardSlot,
         // Named by Elravo.ADK (037/048) and not held above
-        Adf = ADF,
-        AdfADuplex = ADF,
-        AdfAuto,
+        Adf = 10,
+        AdfADuplex = 11,
+        AdfAuto = 6,
         AdfDuplex = ADFDuplex,
-        AdfSimplex = ADF,
-        AutoSetting = Auto,
-        Flatbed,
-        FrontGlass,
-        Undefined,
+        AdfSimplex = 12,
+        AutoSetting = 13,
+        Flatbed = 7,
+        FrontGlass = 8,
+        Undefined = 9,
 
     } // enum ScanPaperSource
 
@@ -181,11 +181,11 @@ namespace Norvirex.AppDevKit.Scan
         ScanToEmail,
         ScanToFile,
         // Named by Elravo.ADK (037/048) and not held above
-        ScanSKeyType1,
-        ScanSKeyType2,
-        ScanSKeyType3,
-        ScanSKeyType4,
-        ScanSKeyTypeDefine,
+        ScanSKeyType1 = 5,
+        ScanSKeyType2 = 6,
+        ScanSKeyType3 = 7,
+        ScanSKeyType4 = 8,
+        ScanSKeyTypeDefine = 9,
 
     } // enum ScanSKeyType
 
@@ -203,8 +203,8 @@ namespace Norvirex.AppDevKit.Scan
         /// </summary>
         BackgroundandBleedThroughRemoval,
         // Named by Elravo.ADK (037/048) and not held above
-        Auto,
-        Camera,
+        Auto = 2,
+        Camera = 3,
 
     } // enum ScanSmoothingType
 

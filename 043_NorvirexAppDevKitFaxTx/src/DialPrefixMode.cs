@@ -5,22 +5,22 @@ namespace Norvirex.AppDevKit.FaxTx
     /// </summary>
     public enum FaxTxPageScaling { NoScalingAtOrigin, FitToPage, FitToPageWithAutoRotation, FitToPageRotate,
     // Named by Elravo.ADK (037/048) and not held above
-    LargeOnly,
-    NotScaled,
-    Scaled,
+    LargeOnly = 4,
+    NotScaled = 5,
+    Scaled = 6,
  };
 
     public enum FaxTxResolution { Standard, Fine };
 
     public enum DialPrefixMode { NoPrefix, Auto,
     // Named by Elravo.ADK (037/048) and not held above
-    DialPrefix1,
-    DialPrefix2,
+    DialPrefix1 = 2,
+    DialPrefix2 = 3,
  };
 
     public enum FaxImageBinarizationPattern { Simple, Halftone,
     // Named by Elravo.ADK (037/048) and not held above
-    Auto,
-    TextPriority,
+    Auto = 2,
+    TextPriority = 3,
  };
 }

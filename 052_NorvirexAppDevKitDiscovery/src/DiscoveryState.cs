@@ -16,7 +16,7 @@ namespace Norvirex.AppDevKit.Discovery
         BTCloseState,
         BTOpenState,
         // Named by Elravo.ADK (037/048) and not held above
-        DeviceDiscovery,
+        DeviceDiscovery = 10,
 
     }
 }

@@ -82,7 +82,7 @@ namespace Elravo.Common.Descriptor.Element {
         UNIT_POINT = 3,
         Pix = 4,
         // Named by Elravo.ADK (037/048) and not held above
-        INCHES = Inch,
+        INCHES = 5,
         MM = Mm,
 
       }

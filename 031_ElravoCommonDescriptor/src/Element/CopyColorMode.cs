@@ -16,7 +16,7 @@ namespace Elravo.Common.Descriptor.Element {
     COLORMODE_MONO = 2,
     // Named by Elravo.ADK (037/048) and not held above
     ColorModeColor = COLORMODE_COLOR,
-    ColorModeMonochrome = COLORMODE_MONO,
+    ColorModeMonochrome = 3,
 
   }
   

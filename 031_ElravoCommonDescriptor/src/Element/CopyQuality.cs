@@ -9,7 +9,7 @@ namespace Elravo.Common.Descriptor.Element
         COPYQUALITY_BEST,
         // Named by Elravo.ADK (037/048) and not held above
         Normal = COPYQUALITY_NORMAL,
-        Photo,
+        Photo = 2,
 
     }
 }

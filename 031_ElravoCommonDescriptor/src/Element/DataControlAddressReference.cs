@@ -9,9 +9,9 @@ namespace Elravo.Common.Descriptor.Element
         DIAL_NUBMER2_REF,
         MAIL_ADDRESS_REF,
         // Named by Elravo.ADK (037/048) and not held above
-        DataControlAddressReferenceAll,
-        DataControlAddressReferenceFax,
-        DataControlAddressReferenceIFax,
+        DataControlAddressReferenceAll = 3,
+        DataControlAddressReferenceFax = 4,
+        DataControlAddressReferenceIFax = 5,
 
     }
 }

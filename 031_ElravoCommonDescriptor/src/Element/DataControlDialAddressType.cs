@@ -8,8 +8,8 @@ namespace Elravo.Common.Descriptor.Element
         DIAL_NUMBER,
         MAIL_ADDRESS,
         // Named by Elravo.ADK (037/048) and not held above
-        InternetFaxAddress = MAIL_ADDRESS,
-        Notset,
+        InternetFaxAddress = 3,
+        Notset = 2,
 
     }
 }

@@ -9,9 +9,9 @@ namespace Elravo.Common.Descriptor.Element
         READ,
         NOT_SUPPORTED,
         // Named by Elravo.ADK (037/048) and not held above
-        DataControlFaxIsReadRead = READ,
-        DataControlFaxIsReadUnknown,
-        DataControlFaxIsReadUnread,
+        DataControlFaxIsReadRead = 5,
+        DataControlFaxIsReadUnknown = 3,
+        DataControlFaxIsReadUnread = 4,
 
     }
 }

@@ -11,11 +11,11 @@ namespace Elravo.Common.Descriptor.Element
         GET_PBX_SYMBOL,
         GET_PAUSE_SYMBOL,
         // Named by Elravo.ADK (037/048) and not held above
-        Copy,
-        DocumentBox,
-        Fax = GET_RECEIVED_FAX,
-        Ifax = GET_RECEIVED_FAX,
-        Unspecified,
+        Copy = 9,
+        DocumentBox = 10,
+        Fax = 7,
+        Ifax = 8,
+        Unspecified = 11,
 
     }
 }

@@ -9,9 +9,9 @@ namespace Elravo.Common.Descriptor.Element
         SPEED,
         ALL,
         // Named by Elravo.ADK (037/048) and not held above
-        DataControlPhoneBookTypeAbbreviated,
-        DataControlPhoneBookTypeOneTouch = ONE_TOUCH,
-        DataControlPhoneBookTypeUnknown,
+        DataControlPhoneBookTypeAbbreviated = 3,
+        DataControlPhoneBookTypeOneTouch = 5,
+        DataControlPhoneBookTypeUnknown = 4,
 
     }
 }

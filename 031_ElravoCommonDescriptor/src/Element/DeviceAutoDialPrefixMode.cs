@@ -10,10 +10,10 @@ namespace Elravo.Common.Descriptor.Element
         ALWAYS,
         UNKNOWN,
         // Named by Elravo.ADK (037/048) and not held above
-        Dp1,
-        Dp2,
-        None,
-        Unspecified,
+        Dp1 = 4,
+        Dp2 = 5,
+        None = 6,
+        Unspecified = 7,
 
     }
 }

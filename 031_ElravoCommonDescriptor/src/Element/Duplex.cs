@@ -9,9 +9,9 @@ namespace Elravo.Common.Descriptor.Element
         FLIP_ON_LONG_EDGE,
         FLIP_ON_SHORT_EDGE,
         // Named by Elravo.ADK (037/048) and not held above
-        LongEdge = FLIP_ON_LONG_EDGE,
-        Off,
-        ShortEdge = FLIP_ON_SHORT_EDGE,
+        LongEdge = 3,
+        Off = 5,
+        ShortEdge = 4,
 
     }
 }

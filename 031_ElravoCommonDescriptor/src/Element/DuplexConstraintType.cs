@@ -9,9 +9,9 @@ namespace Elravo.Common.Descriptor.Element
         BORDERLESS_PC_PRINT,
         COPY_PRINT,
         // Named by Elravo.ADK (037/048) and not held above
-        Default,
-        Edge,
-        Off,
+        Default = 3,
+        Edge = 4,
+        Off = 5,
 
     }
 }

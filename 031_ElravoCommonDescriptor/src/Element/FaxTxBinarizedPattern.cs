@@ -8,8 +8,8 @@ namespace Elravo.Common.Descriptor.Element
         SIMPLE,
         HALFTONE,
         // Named by Elravo.ADK (037/048) and not held above
-        Auto,
-        Text,
+        Auto = 2,
+        Text = 3,
 
     }
 }

@@ -8,8 +8,8 @@ namespace Elravo.Common.Descriptor.Element
         NO_PREFIX,
         AUTO,
         // Named by Elravo.ADK (037/048) and not held above
-        Admin,
-        User,
+        Admin = 2,
+        User = 3,
 
     }
 }

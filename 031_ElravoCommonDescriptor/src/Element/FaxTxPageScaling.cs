@@ -9,9 +9,9 @@ namespace Elravo.Common.Descriptor.Element
         FIT_TO_PAGE,
         FIT_TO_PAGE_WITH_AUTO_ROTATION,
         // Named by Elravo.ADK (037/048) and not held above
-        AlwaysScaled,
-        LargeOnly,
-        NotScaled,
+        AlwaysScaled = 3,
+        LargeOnly = 4,
+        NotScaled = 5,
 
     }
 }

@@ -9,9 +9,9 @@ namespace Elravo.Common.Descriptor.Element
 		OCR,
 		SCANBARCODE,
 		// Named by Elravo.ADK (037/048) and not held above
-		Barcode = BARCODE,
-		RegistedBarcode = BARCODE,
-		ZonalOcr = OCR,
+		Barcode = 4,
+		RegistedBarcode = 5,
+		ZonalOcr = 6,
 
 	}
 }

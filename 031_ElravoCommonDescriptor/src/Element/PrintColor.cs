@@ -10,9 +10,9 @@ namespace Elravo.Common.Descriptor.Element
 		GRAY_SCALE,
 		FULL_COLOR,
 		// Named by Elravo.ADK (037/048) and not held above
-		AutoSelect,
-		ColorOff,
-		ColorOn,
+		AutoSelect = 4,
+		ColorOff = 5,
+		ColorOn = 6,
 		GrayScale = GRAY_SCALE,
 
 	}

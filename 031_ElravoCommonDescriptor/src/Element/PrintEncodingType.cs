@@ -12,12 +12,12 @@ namespace Elravo.Common.Descriptor.Element
 		PWG_RASTER,
 		AUTO,
 		// Named by Elravo.ADK (037/048) and not held above
-		MultiPage,
-		MultiPageCollect,
-		MultiPageCollectUnification,
-		MultiPageUnification,
-		SinglePage,
-		SinglePageUnification,
+		MultiPage = 6,
+		MultiPageCollect = 7,
+		MultiPageCollectUnification = 8,
+		MultiPageUnification = 9,
+		SinglePage = 10,
+		SinglePageUnification = 11,
 
 	}
 }

@@ -12,12 +12,12 @@ namespace Elravo.Common.Descriptor.Element
 		HIGH_QUALITY,
 		ECO_QUALITY,
 		// Named by Elravo.ADK (037/048) and not held above
-		Default,
-		Draft,
-		Normal,
-		Photo,
-		PresentationPhoto,
-		Text,
+		Default = 6,
+		Draft = 7,
+		Normal = 8,
+		Photo = 9,
+		PresentationPhoto = 10,
+		Text = 11,
 
 	}
 }

@@ -51,9 +51,9 @@ namespace Elravo.Common.Descriptor.Element {
         ROTATE_CLOCKWISE_45 = 4,
         ROTATE_CLOCKWISE_315 = 5,
         // Named by Elravo.ADK (037/048) and not held above
-        RotateDegree180 = ROTATE_CLOCKWISE_180,
-        RotateDegree270 = ROTATE_CLOCKWISE_270,
-        RotateDegree90 = ROTATE_CLOCKWISE_90,
+        RotateDegree180 = 7,
+        RotateDegree270 = 8,
+        RotateDegree90 = 9,
         RotateDegreeNone = 6,
 
       }
@@ -104,12 +104,12 @@ namespace Elravo.Common.Descriptor.Element {
         BLACK = 1,
         NEARBYCOLOR = 2,
         // Named by Elravo.ADK (037/048) and not held above
-        BlackFill = BLACK,
+        BlackFill = 5,
         CustomColorFill = 3,
-        FILLBLACK = BLACK,
-        FILLWHITE = WHITE,
+        FILLBLACK = 6,
+        FILLWHITE = 7,
         UNKNOWN = 4,
-        WhiteFill = WHITE,
+        WhiteFill = 8,
 
       }
       
@@ -127,7 +127,7 @@ namespace Elravo.Common.Descriptor.Element {
         FRONT_ON_LEFT = 1,
         FRONT_ON_TOP = 2,
         // Named by Elravo.ADK (037/048) and not held above
-        BottomToTop = FRONT_ON_TOP,
+        BottomToTop = 5,
         Off = 3,
         TopToBottom = 4,
 

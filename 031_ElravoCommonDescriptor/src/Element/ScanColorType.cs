@@ -11,17 +11,17 @@ namespace Elravo.Common.Descriptor.Element
 		COLORTYPE_COLOR,
 		COLORTYPE_AUTO,
 		// Named by Elravo.ADK (037/048) and not held above
-		AUTODETECT,
-		Binary,
-		BinaryA,
-		COLOR = COLORTYPE_COLOR,
-		Color = COLORTYPE_COLOR,
-		GRAY,
-		Gray,
-		Halftone,
-		KCMY2,
-		KRS,
-		Undefine,
+		AUTODETECT = 5,
+		Binary = 6,
+		BinaryA = 7,
+		COLOR = 14,
+		Color = 15,
+		GRAY = 8,
+		Gray = 9,
+		Halftone = 10,
+		KCMY2 = 11,
+		KRS = 12,
+		Undefine = 13,
 
 	}
 }

@@ -67,7 +67,7 @@ namespace Elravo.Common.Descriptor.Element {
         FILENAMERULE_TIME = 3,
         FILENAMERULE_SERIAL = 4,
         // Named by Elravo.ADK (037/048) and not held above
-        ByDateTime = FILENAMERULE_TIME,
+        ByDateTime = 9,
         ByDateTimeNoSeconds = 5,
         ByDateTimeWithCounter = 6,
         ByFileName = 7,

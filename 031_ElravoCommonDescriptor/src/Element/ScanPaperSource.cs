@@ -11,9 +11,9 @@ namespace Elravo.Common.Descriptor.Element
 		PAPERSOURCE_ADF_DUPLEX,
 		PAPERSOURCE_CARD_SLOT,
 		// Named by Elravo.ADK (037/048) and not held above
-		AdfADuplex = PAPERSOURCE_ADF_DUPLEX,
-		AdfAuto = PAPERSOURCE_AUTO,
-		AdfDuplex = PAPERSOURCE_ADF_DUPLEX,
+		AdfADuplex = 8,
+		AdfAuto = 9,
+		AdfDuplex = 10,
 		AdfSimplex = 6,
 		FrontGlass = 7,
 

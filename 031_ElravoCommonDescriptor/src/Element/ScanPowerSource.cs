@@ -11,12 +11,12 @@ namespace Elravo.Common.Descriptor.Element
 		POWER_SOURCE_BUS_POWER_WITH_CAPACITY,
 		POWER_SOURCE_BATTERY,
 		// Named by Elravo.ADK (037/048) and not held above
-		ACPower = POWER_SOURCE_BUS_POWER,
+		ACPower = 7,
 		AcPowerSource = 6,
-		DrumBattery = POWER_SOURCE_BATTERY,
-		InternalBattery = POWER_SOURCE_BATTERY,
-		NonDRBattery = POWER_SOURCE_BATTERY,
-		OtherBattery = POWER_SOURCE_BATTERY,
+		DrumBattery = 8,
+		InternalBattery = 9,
+		NonDRBattery = 10,
+		OtherBattery = 11,
 
 	}
 }

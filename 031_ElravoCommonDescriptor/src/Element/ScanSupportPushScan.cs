@@ -15,12 +15,12 @@ namespace Elravo.Common.Descriptor.Element
 		PUSH_CLIENT,
 		PUSH_SECURE_METHOD,
 		// Named by Elravo.ADK (037/048) and not held above
-		PushScan,
-		ScanSKeyType1,
-		ScanSKeyType2,
-		ScanSKeyType3,
-		ScanSKeyType4,
-		ScanSKeyTypeDefine,
+		PushScan = 9,
+		ScanSKeyType1 = 10,
+		ScanSKeyType2 = 11,
+		ScanSKeyType3 = 12,
+		ScanSKeyType4 = 13,
+		ScanSKeyTypeDefine = 14,
 
 	}
 }

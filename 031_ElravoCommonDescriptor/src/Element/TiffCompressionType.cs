@@ -10,9 +10,9 @@ namespace Elravo.Common.Descriptor.Element
 		G4,
 		TIFF_COMPRESSION_NONE,
 		// Named by Elravo.ADK (037/048) and not held above
-		BI_BLEVEL,
-		NO_COMPRESS,
-		SG4,
+		BI_BLEVEL = 4,
+		NO_COMPRESS = 5,
+		SG4 = 6,
 
 	};
 }

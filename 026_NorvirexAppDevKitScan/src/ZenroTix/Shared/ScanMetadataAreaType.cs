@@ -20,7 +20,7 @@ namespace ZenroTix.Shared
         // Named by Elravo.ADK (037/048) and not held above
         Barcode = BARCODE,
         Character = 4,
-        ZonalOcr = OCR,
+        ZonalOcr = 5,
 
     }
 }

@@ -13,7 +13,6 @@ namespace Norvirex.AppDevKit.Common
         Std_Network,
         Virtual,
         Remote,
-        Wireless_Network,
         USB_HOST,
         Bluetooth,
         Mfp,
@@ -28,8 +27,10 @@ namespace Norvirex.AppDevKit.Common
         NETWORK = Network,
         NET = Network,
         USB = Usb,
+        // the ADK's converters (037) read a network device's address under this name
+        Wireless_Network = Network,
         // Named by Elravo.ADK (037/048) and not held above
-        NetworkTcpIp = TCP_IP,
+        NetworkTcpIp = 18,
 
     }
 }

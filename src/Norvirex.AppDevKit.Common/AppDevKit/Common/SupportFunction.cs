@@ -10,7 +10,6 @@ namespace Norvirex.AppDevKit.Common
         HttpOverUSBBridge,
         OutputFax,
         Scanner,
-        Scan,
         Common,
         Discovery,
         CopyTx,
@@ -26,13 +25,15 @@ namespace Norvirex.AppDevKit.Common
         Ews,
         DataControl,
         ButtonRegistrationForCenterUi,
-        Print,
-        Copy,
         Fax,
         PUSH_SCAN,
         Display,
         PressButton,
         StartJob,
-        StopJob
+        StopJob,
+        // The kit's services check Print/Scan/Copy; the ADK names them by direction (037's converter tables)
+        Print = PrintTx,
+        Scan = ScanTx,
+        Copy = CopyTx,
     }
 }

@@ -11,10 +11,10 @@ namespace Norvirex.Common.Device
         NOT_SPECIFIED,
         DEFAULT_MODE,
         // Named by Elravo.ADK (037/048) and not held above
-        DialPrefix1,
-        DialPrefix2,
-        NotUse,
-        OtherSetting,
+        DialPrefix1 = 7,
+        DialPrefix2 = 8,
+        NotUse = 9,
+        OtherSetting = 10,
 
     }
 }

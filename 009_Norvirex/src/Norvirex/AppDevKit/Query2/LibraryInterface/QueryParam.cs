@@ -68,14 +68,14 @@ namespace Norvirex.AppDevKit.Query2.LibraryInterface
         MfpStatus,
         VendorXmlSchemaInformation,
         // Named by Elravo.ADK (037/048) and not held above
-        DeviceInformation,
-        FaxMemoryinformation,
-        FirmwareInformation,
+        DeviceInformation = 29,
+        FaxMemoryinformation = 30,
+        FirmwareInformation = 31,
         FirmwareUpdateSetup = GetFirmwareUpdateSetup,
         LocalizationCountry = GetLocalizationCountry,
-        ReplaceCount,
-        SecureFunctionLockInformation,
-        TotalPageinformation,
+        ReplaceCount = 32,
+        SecureFunctionLockInformation = 33,
+        TotalPageinformation = 34,
 
     }
 }
