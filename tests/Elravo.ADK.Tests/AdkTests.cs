@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -12,6 +13,7 @@ using Elravo.Common.Descriptor.Element;
 using Elravo.Functions.ADK;
 using Elravo.Functions.BaseFunc;
 using Elravo.Functions.Device;
+using Norvirex.AppDevKit.Query2.Communication.Network.Snmp.MIB.BrOIDs;
 using Norvirex.Common.DeviceControl;
 using Norvirex.Connection.Network;
 using Xunit;
@@ -90,6 +92,28 @@ namespace Elravo.ADK.Tests
             Assert.Equal(SearchCallbackResult.SearchState.Success, result.State);
             Assert.Equal("ST-100 Stand-in", result.DeviceInfoCapability.ModelName);
             Assert.Equal("127.0.0.1", result.DeviceInfoCapability.ConnectionInfo.IpAddress);
+        }
+    
+
+        [Fact]
+        public async Task ReadsStatusAndSupplies()
+        {
+            _device.SetInteger(new OID_BrDeviceType().Mib.Original, (int)Norvirex.AppDevKit.Query2.ObroNo.CommonData.DeviceType.Printer);
+            _device.SetInteger(new OID_BrSuppliesMethod().Mib.Original, 0);
+            _device.SetText(new OID_PrtMarkerSuppliesDescription().Mib.Original + ".1", "Black Toner");
+            _device.SetInteger(new OID_PrtMarkerSuppliesMaxCapacity().Mib.Original + ".1", 100);
+            _device.SetInteger(new OID_PrtMarkerSuppliesLevel().Mib.Original + ".1", 40);
+            _device.SetInteger(new OID_BrStatusCode().Mib.Original, 30001);
+            var device = (await DiscoverAsync()).DeviceInfoCapability;
+
+            var (error, provider) = await DeviceStatusProvider2.Create(device, CultureInfo.InvariantCulture, TimeSpan.FromSeconds(2));
+            Assert.True(provider != null, error?.ToString());
+            var status = await provider.GetDeviceStatus(true);
+            Assert.True(status != null, provider.GetLastErrorInfo()?.ToString());
+
+            Assert.Equal("30001", status.DeviceStatus.StatusCode);
+            var supply = Assert.Single(status.DeviceStatus.Supplies.SupplyStatus);
+            Assert.Equal("40", supply.CurrentNum);
         }
     }
 }

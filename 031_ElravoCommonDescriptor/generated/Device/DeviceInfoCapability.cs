@@ -107,12 +107,13 @@ namespace Elravo.Common.Descriptor.Device {
         LED = 1,
         NOTLED = 2,
         // Named by Elravo.ADK (037/048) and not held above
-        Color = 3,
-        K4 = 4,
-        Mfp = 5,
-        NONE = 6,
-        Single = 7,
-        TALC = 8,
+        K4 = 3,
+        NONE = 4,
+        TALC = 5,
+        // the ADK's two directions name the same panels differently (037)
+        Mfp = NONE,
+        Single = TALC,
+        Color = K4,
 
       }
 
@@ -130,7 +131,6 @@ namespace Elravo.Common.Descriptor.Device {
         BolAuthPanelTypeCopyNegLogout = 9,
         BolAuthPanelTypeFaxLogout = 10,
         BolAuthPanelTypeFaxNegLogout = 11,
-        BolAuthPanelTypeNone = 12,
         BolAuthPanelTypeScanLogout = 13,
         BolAuthPanelTypeScanNegLogout = 14,
         GAD = 15,
@@ -139,6 +139,7 @@ namespace Elravo.Common.Descriptor.Device {
         NAMEPLATEFW_32LINES = 18,
         NAMEPLATEFW_5LINES = 19,
         NONE = 20,
+        BolAuthPanelTypeNone = NONE,
 
       }
 

@@ -20,12 +20,12 @@ namespace Elravo.Common.Descriptor.Element {
     REMOTE_GCP = 4,
     // Named by Elravo.ADK (037/048) and not held above
     Bluetooth = BLUETOOTH,
-    IF_LAN = 5,
-    Lan = 6,
-    Mfp = 7,
-    Msp = 8,
+    IF_LAN = IPV4_NETWORK,
+    Lan = IPV4_NETWORK,
+    Mfp = 5,
+    Msp = 6,
     Network = IPV4_NETWORK,
-    Remote = 9,
+    Remote = 7,
     Usb = USB,
 
   }

@@ -10,12 +10,13 @@ namespace Norvirex.AppDevKit.Common
         NAMEPLATEFW_16LINES,
         NAMEPLATEFW_32LINES,
         AXX,
-        BolAuthPanelTypeNone,
         BolAuthPanelTypeCopyNegLogout,
         BolAuthPanelTypeCopyLogout,
         BolAuthPanelTypeScanNegLogout,
         BolAuthPanelTypeScanLogout,
         BolAuthPanelTypeFaxNegLogout,
-        BolAuthPanelTypeFaxLogout
+        BolAuthPanelTypeFaxLogout,
+        // the ADK's Elravo-to-kit table (037) names NONE so
+        BolAuthPanelTypeNone = NONE,
     }
 }

@@ -6,8 +6,9 @@ namespace Norvirex.AppDevKit.Common
         NONE,
         TALC,
         K4,
-        Mfp,
-        Single,
-        Color
+        // the ADK's two directions name the same panels differently (037)
+        Mfp = NONE,
+        Single = TALC,
+        Color = K4,
     }
 }

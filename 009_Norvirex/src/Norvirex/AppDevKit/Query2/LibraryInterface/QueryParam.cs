@@ -68,14 +68,14 @@ namespace Norvirex.AppDevKit.Query2.LibraryInterface
         MfpStatus,
         VendorXmlSchemaInformation,
         // Named by Elravo.ADK (037/048) and not held above
-        DeviceInformation = 29,
-        FaxMemoryinformation = 30,
-        FirmwareInformation = 31,
+        DeviceInformation = GetStatus,
+        FaxMemoryinformation = GetFaxMemoryInfo,
+        FirmwareInformation = GetFirmwareInfo,
         FirmwareUpdateSetup = GetFirmwareUpdateSetup,
         LocalizationCountry = GetLocalizationCountry,
-        ReplaceCount = 32,
-        SecureFunctionLockInformation = 33,
-        TotalPageinformation = 34,
+        ReplaceCount = GetReplaceCountInfo,
+        SecureFunctionLockInformation = GetSecureFunctionLockInfo,
+        TotalPageinformation = GetTotalPageCount,
 
     }
 }

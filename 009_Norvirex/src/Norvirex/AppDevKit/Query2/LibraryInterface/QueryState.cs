@@ -23,10 +23,10 @@ namespace Norvirex.AppDevKit.Query2.LibraryInterface
         ERR_TIMEOUT = 6,
         // Named by Elravo.ADK (037/048) and not held above
         ERR_BUSY = 7,
-        ERR_OTHER = 8,
-        ERR_PARAM = 9,
-        ERR_UNSUPPORTED = 10,
-        NO_ERR = 11,
+        ERR_OTHER = ErrorOthers,
+        ERR_PARAM = ErrorInvalidParam,
+        ERR_UNSUPPORTED = ErrorUnavaliableFunction,
+        NO_ERR = Success,
 
     }
 }
