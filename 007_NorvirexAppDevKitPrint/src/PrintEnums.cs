@@ -38,11 +38,12 @@ namespace Norvirex.AppDevKit.Print
         Envelope,
         PrintableLabel,
         AutoSelect,
-        AutoPlain,
         AutoRegular,
         AutoLight,
         AutoHeavy,
         AutoCoated,
+        // the ADK (037) names plain paper so
+        AutoPlain = PlainPaper,
     }
 
     public enum PrintPageOutputQuality
@@ -73,9 +74,9 @@ namespace Norvirex.AppDevKit.Print
         // Named by Elravo.ADK (037/048) and not held above
         Custom = CUSTOM,
         Fifty = 9,
-        Fit = 10,
+        Fit = FitToImageableArea,
         Max = 11,
-        OneHundred = 12,
+        OneHundred = NoScalingAtOrigin,
         OneHundredFifteen = 13,
         OneHundredFifty = 14,
         OneHundredTwentyFive = 15,
@@ -98,7 +99,7 @@ namespace Norvirex.AppDevKit.Print
         LCC,
         LCC1,
         LCC2,
-        Auto = AutoTray,
+        Auto = DefaultTray,
         MultiPurpose = MPTray,
     }
 
@@ -110,12 +111,13 @@ namespace Norvirex.AppDevKit.Print
         PWGRaster,
         PostScript,
         InkjetModelSpecific,
-        SinglePage,
         MultiPage,
         SinglePageUnification,
         MultiPageUnification,
         MultiPageCollect,
         MultiPageCollectUnification,
+        // the ADK (037) names the kit's automatic choice of page description so
+        SinglePage = Auto,
     }
 
     public enum PrintColor

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -8,6 +9,7 @@ using Device;
 using Elravo.ADK;
 using Elravo.ADK.Utility;
 using Elravo.Common.DI;
+using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Functions.ADK;
@@ -16,6 +18,8 @@ using Elravo.Functions.Device;
 using Norvirex.AppDevKit.Query2.Communication.Network.Snmp.MIB.BrOIDs;
 using Norvirex.Common.DeviceControl;
 using Norvirex.Connection.Network;
+using SixLabors.ImageSharp;
+using SixLabors.ImageSharp.PixelFormats;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -25,6 +29,7 @@ namespace Elravo.ADK.Tests
     public class AdkTests : IDisposable
     {
         private readonly StandInDevice _device = new StandInDevice();
+        private readonly string _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "adk-" + Path.GetRandomFileName())).FullName;
 
         static AdkTests()
         {
@@ -50,6 +55,7 @@ namespace Elravo.ADK.Tests
         {
             _device.Start();
             BrNetworkSnmpClient.DefaultPort = _device.SnmpPort;
+            BrLprClient.DefaultPort = _device.LprPort;
             _device.SetText(new BrOID.OID_ModelName().Mib.Original, "ST-100 Stand-in");
             _device.SetText(new BrOID.OID_SerialNumber().Mib.Original, "SN0001");
             _device.SetText(new BrOID.OID_NodeName().Mib.Original, "STANDIN01");
@@ -61,6 +67,7 @@ namespace Elravo.ADK.Tests
         {
             BrNetworkSnmpClient.DefaultPort = 161;
             _device.Dispose();
+            Directory.Delete(_dir, true);
         }
 
         private static DiscoverCondition Loopback() => DiscoverCondition.CreateBuilder()
@@ -114,6 +121,73 @@ namespace Elravo.ADK.Tests
             Assert.Equal("30001", status.DeviceStatus.StatusCode);
             var supply = Assert.Single(status.DeviceStatus.Supplies.SupplyStatus);
             Assert.Equal("40", supply.CurrentNum);
+        }
+    
+
+        private List<string> Pages(int count)
+        {
+            var files = new List<string>();
+            for (int i = 0; i < count; i++)
+            {
+                var path = Path.Combine(_dir, $"page{i}.jpg");
+                using (var img = new Image<Rgba32>(200, 280, new Rgba32((byte)(40 * i), 0, 0, 255)))
+                {
+                    img.SaveAsJpeg(path);
+                }
+                files.Add(path);
+            }
+            return files;
+        }
+
+        [Fact]
+        public async Task PrintsATwoPageDocumentThatTheDeviceFiles()
+        {
+            _device.SetText(new BrOID.OID_PrintPapersSupport().Mib.Original, "iso_a4_210x297mm");
+            _device.SetInteger(new BrOID.OID_PrintBrCommonPDLSupport().Mib.Original, 1);
+            _device.SetInteger(new BrOID.OID_PrintBrCommonPDLAutoRotate().Mib.Original, 1);
+            var device = (await DiscoverAsync()).DeviceInfoCapability;
+            var ticket = PrintTicket.CreateBuilder()
+                .SetMediaSize(MediaSize.AFourSize)
+                .SetInputResolution(Resolution.CreateBuilder().SetXdpi(150).SetYdpi(150))
+                .SetScaling(PrintScaling.CreateBuilder().SetScaling(PrintScaling.Types.ScalingType.Fit))
+                .SetMediaType(PrintMediaType.AutoPlain)
+                .SetOrientation(PrintPageOrientation.Portrait)
+                .SetInputTray(PrintInputTray.Auto)
+                .SetColor(PrintColor.ColorOff)
+                .SetQuality(PrintQualityType.Normal)
+                .SetLayoutType(LayoutType.Type1)
+                .SetLayoutDirection(LayoutDirection.RightDown);
+            var param = PrintProviderParam.CreateBuilder().SetPrintParam(PrintParam.CreateBuilder()
+                .SetCacheDir(_dir).SetJobName("two pages").SetUserName("test")
+                .SetDefaultTicket(ticket)
+                .AddPrintDocuments(PrintDocument.CreateBuilder().AddRangeDocument(Pages(2)))
+                .SetDuplex(Duplex.Off).SetOutputBin(PrintOutputBin.AutoSelect).SetCopyCount(1)
+                .SetPrintEncode(PrintEncodingType.SinglePage))
+                .SetPrintPreviewParam(PrintPreviewParam.CreateBuilder().SetPreviewWidthMax(100).SetPreviewHeightMax(100)).Build();
+            var statuses = new List<BaseFuncStatus>();
+
+            var provider = new PrintProvider(device);
+            // Reads the device's print spec, which the kit's print service needs before it prints. Turning the kit's
+            // capability lists into the app's names stops at names 037's tables lack (README), so no capability is returned.
+            await provider.GetPrintCapability();
+            var result = await provider.Print(param, s => statuses.Add(s), p => { }).WaitAsync(TimeSpan.FromSeconds(60));
+
+            Assert.True(result.BaseFuncState == BaseFuncState.Complete, Describe(result.ElravoErrorInfo));
+            var job = Assert.Single(await LprJobsAsync());
+            var data = System.Text.Encoding.ASCII.GetString(Assert.Single(job.DataFiles));
+            Assert.Equal(2, data.Split("@PJL ENTER LANGUAGE=JPEG").Length - 1);
+        }
+
+        private static string Describe(Elravo.Common.Error.ElravoErrorInfo info) => $"{info?.ElravoCoreErrorCode} {info?.Description} {info?.Exception}";
+
+        // The stand-in files an LPR job when the client closes its connection, which may come just after the job is reported done.
+        private async Task<IReadOnlyList<LprJob>> LprJobsAsync()
+        {
+            for (int i = 0; i < 50 && _device.LprJobs.Count == 0; i++)
+            {
+                await Task.Delay(100);
+            }
+            return _device.LprJobs;
         }
     }
 }

@@ -87,7 +87,7 @@ namespace Elravo.Common.Descriptor.Element
         Size_L_90x130,
         // Named by Elravo.ADK (037/048) and not held above
         AEnvelope = 67,
-        AFourSize = 68,
+        AFourSize = MEDIASIZE_ISO_A4,
         AFourTab = 69,
         AOneSize = 70,
         ATenSize = 71,

@@ -16,7 +16,7 @@ namespace Elravo.Common.Descriptor.Element
 		MultiPageCollect = 7,
 		MultiPageCollectUnification = 8,
 		MultiPageUnification = 9,
-		SinglePage = 10,
+		SinglePage = AUTO,
 		SinglePageUnification = 11,
 
 	}

@@ -18,11 +18,12 @@ namespace Norvirex.AppDevKit.Common
         NetworkLaserPrinter,
         VirtualGenericLaserDevice,
         Undefined,
-        PRINT,
         SCAN,
-        MFP,
         FAX,
         UNAVAILABLE,
-        Output
+        Output,
+        // what a network printer and a network MFP report in the MIB: the kit's print service takes them as these
+        PRINT = NetworkPrinter,
+        MFP = NetworkLaserPrinter,
     }
 }
