@@ -18,6 +18,7 @@ using Elravo.Functions.Device;
 using Norvirex.AppDevKit.Query2.Communication.Network.Snmp.MIB.BrOIDs;
 using Norvirex.Common.DeviceControl;
 using Norvirex.Connection.Network;
+using Norvirex.Tests.Shared;
 using SixLabors.ImageSharp;
 using SixLabors.ImageSharp.PixelFormats;
 using Xunit;
@@ -123,6 +124,55 @@ namespace Elravo.ADK.Tests
             Assert.Equal("40", supply.CurrentNum);
         }
     
+
+        [Fact]
+        public async Task StatusOfADeviceThatDoesNotAnswerIsAnError()
+        {
+            var device = (await DiscoverAsync()).DeviceInfoCapability;
+            _device.Dispose();
+
+            var (error, provider) = await DeviceStatusProvider2.Create(device, CultureInfo.InvariantCulture, TimeSpan.FromSeconds(2));
+            var status = await provider.GetDeviceStatus(true).WaitAsync(TimeSpan.FromSeconds(30));
+
+            Assert.Null(status);
+            Assert.NotEqual(Elravo.Common.Error.ElravoCoreErrorCode.Success, provider.GetLastErrorInfo().ElravoCoreErrorCode);
+        }
+
+        /// <summary>
+        /// The Windows HTTP-to-USB bridge service, which the front end registers: it hands the device session service's
+        /// address to the copy path of a USB device (over the network that path uses HTTPS, which the stand-in does not serve).
+        /// </summary>
+        private sealed class UsbBridge : Elravo.Libraries.Common.Util.IHttpToUsbBridgeService
+        {
+            public string Url;
+            public Elravo.Common.Error.ElravoCoreErrorCode CheckConnection() => Elravo.Common.Error.ElravoCoreErrorCode.LibrarySuccess;
+            public (Elravo.Common.Error.ElravoCoreErrorCode ErrorCode, string bridgeUrl) GetUrl(string vid, string pid) => (Elravo.Common.Error.ElravoCoreErrorCode.LibrarySuccess, Url);
+        }
+
+        private static DeviceInfoCapability UsbDevice(DeviceInfoCapability discovered) => discovered.ToBuilder()
+            .SetConnectionInfo(DeviceConnectionInfo.CreateBuilder().SetInterface(ConnectionType.USB).SetVendorId(0x04f9).SetProductId(0x0001)).Build();
+
+        [Fact]
+        public async Task StartsACopyThatTheDeviceRuns()
+        {
+            using (var phoenix = new PhoenixDeviceStandIn())
+            {
+                RDI.RegisterInstance<Elravo.Libraries.Common.Util.IHttpToUsbBridgeService>(new UsbBridge { Url = "http://" + phoenix.Authority + "/" });
+                var provider = new CopyProvider(UsbDevice((await DiscoverAsync()).DeviceInfoCapability));
+                var param = CopyProviderParam.CreateBuilder().SetCopyParam(CopyParam.CreateBuilder()
+                    .SetColorMode(CopyColorMode.ColorModeColor).SetCopyQuality(CopyQuality.Normal).SetDensity(CopySelection5.Auto)
+                    .SetLayout(CopyLayout.Fit).SetLayoutOrientation(CopyLayoutOrientation.Portrait).SetNumCopies(2)
+                    .SetEnlargeReduce(CopyEnlargeReduce.CreateBuilder().SetEnlargeReduceType(CopyEnlargeReduceType.EnlargeReduceType_Ratio).SetRatio(100))
+                    .SetPaperSize(CopyPaperSize.A4).SetPaperType(CopyPaperType.Plain)
+                    .SetRemoveBackgroundMono(CopyRemoveBackgroundMono.Off).SetRemoveBackgroundColor(CopyRemoveBackgroundColor.Off)).Build();
+                var events = new List<SerioEvent>();
+
+                var result = await provider.Copy(param, e => { lock (events) events.Add(e); }, e => { }).WaitAsync(TimeSpan.FromSeconds(30));
+
+                Assert.True(result.BaseFuncState == BaseFuncState.Complete, Describe(result.ElravoErrorInfo));
+                Assert.Equal(2, Assert.Single(phoenix.CopyJobs).numCopies);
+            }
+        }
 
         private List<string> Pages(int count)
         {
