@@ -6,21 +6,21 @@ namespace Norvirex.AppDevKit.FaxTx
     public enum FaxTxPageScaling { NoScalingAtOrigin, FitToPage, FitToPageWithAutoRotation, FitToPageRotate,
     // Named by Elravo.ADK (037/048) and not held above
     LargeOnly = 4,
-    NotScaled = 5,
-    Scaled = 6,
+    NotScaled = NoScalingAtOrigin,
+    Scaled = FitToPage,
  };
 
     public enum FaxTxResolution { Standard, Fine };
 
     public enum DialPrefixMode { NoPrefix, Auto,
     // Named by Elravo.ADK (037/048) and not held above
-    DialPrefix1 = 2,
-    DialPrefix2 = 3,
+    DialPrefix1 = NoPrefix,
+    DialPrefix2 = Auto,
  };
 
     public enum FaxImageBinarizationPattern { Simple, Halftone,
     // Named by Elravo.ADK (037/048) and not held above
-    Auto = 2,
-    TextPriority = 3,
+    Auto = Halftone,
+    TextPriority = Simple,
  };
 }

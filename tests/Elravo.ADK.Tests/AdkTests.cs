@@ -18,6 +18,7 @@ using Elravo.Functions.Device;
 using Norvirex.AppDevKit.Query2.Communication.Network.Snmp.MIB.BrOIDs;
 using Norvirex.Common.DeviceControl;
 using Norvirex.Connection.Network;
+using Norvirex.DataControl;
 using Norvirex.Tests.Shared;
 using SixLabors.ImageSharp;
 using SixLabors.ImageSharp.PixelFormats;
@@ -50,6 +51,9 @@ namespace Elravo.ADK.Tests
             RDI.RegisterType<IADKBocUtilityWrapper, ADKBocUtilityWrapper>();
             RDI.RegisterType<IADKQueryBOCServiceWrapper, ADKQueryBOCServiceWrapper>();
             RDI.RegisterType<IADKCommunityName, ADKCommunityName>();
+            // No front end's Setup registers the fax contract that FaxTxProvider resolves (README); 037's ADKFaxTx and its wrapper are it.
+            RDI.RegisterType<IADKFaxTx, ADKFaxTx>();
+            RDI.RegisterType<IADKFaxTxServiceWrapper, ADKFaxTxServiceWrapper>();
         }
 
         public AdkTests()
@@ -171,6 +175,44 @@ namespace Elravo.ADK.Tests
 
                 Assert.True(result.BaseFuncState == BaseFuncState.Complete, Describe(result.ElravoErrorInfo));
                 Assert.Equal(2, Assert.Single(phoenix.CopyJobs).numCopies);
+            }
+        }
+
+        [Fact]
+        public async Task SendsAFaxOfTwoPages()
+        {
+            using (var phoenix = new PhoenixDeviceStandIn())
+            {
+                BrPort9100Client.DefaultPort = _device.RawPort;
+                BrPhoenixControlImpl.DefaultPort = phoenix.Port;
+                _device.SetInteger(new BrOID.OID_PhoenixSupport().Mib.Original, 1);
+                _device.SetInteger(new BrOID.OID_PhoenixEnabled().Mib.Original, 1);
+                phoenix.Capabilities = new BrCapabilities { fax = new BrFaxCaps() };
+                try
+                {
+                    var provider = new FaxTxProvider((await DiscoverAsync()).DeviceInfoCapability);
+                    // Reads the device's fax capabilities, which the kit's fax service needs before it sends (their page sizes
+                    // have no names in 037's table, so no capability is returned: README).
+                    await provider.GetFaxTxCapability();
+                    var param = FaxTxProviderParam.CreateBuilder().SetFaxParam(FaxTxParam.CreateBuilder()
+                        .AddAddresses("0311112222").SetDialPrefixMode(FaxTxDialPrefixMode.User)
+                        .AddRangeSourceImages(Pages(2))
+                        .SetImageParam(FaxTxParam.Types.FaxTxImageParam.CreateBuilder().SetCacheDir(_dir).SetDocumentSize(DocumentSize.ISO_A4)
+                            .SetPageScaling(FaxTxPageScaling.AlwaysScaled).SetResolution(FaxTxResolution.Standard).SetBinarizedPattern(FaxTxBinarizedPattern.Text))).Build();
+
+                    var result = await provider.SendFax(param, s => { }, p => { }).WaitAsync(TimeSpan.FromSeconds(60));
+
+                    Assert.True(result.BaseFuncState == BaseFuncState.Complete, Describe(result.ElravoErrorInfo) + Describe(provider.GetLastErrorInfo()));
+                    for (int i = 0; i < 100 && _device.RawJobs.Count == 0; i++) await Task.Delay(50);
+                    var sent = System.Text.Encoding.ASCII.GetString(Assert.Single(_device.RawJobs));
+                    Assert.Contains("0311112222", sent);
+                    Assert.Equal(2, sent.Split("@PJL ENTER LANGUAGE=FAXG3").Length - 1);
+                }
+                finally
+                {
+                    BrPort9100Client.DefaultPort = 9100;
+                    BrPhoenixControlImpl.DefaultPort = 0;
+                }
             }
         }
 

@@ -26,6 +26,8 @@ namespace Elravo.ADK.Connector
         private static readonly Dictionary<DocumentSize, Norvirex.AppDevKit.Common.DocumentSize> convertTable =
             new Dictionary<DocumentSize, Norvirex.AppDevKit.Common.DocumentSize>()
             {
+                // The descriptor's ISO A4, which the kit's fax page builder takes as A4
+                { DocumentSize.ISO_A4, Norvirex.AppDevKit.Common.DocumentSize.A4 },
                 { DocumentSize.NotSet, Norvirex.AppDevKit.Common.DocumentSize.NotSet },
                 { DocumentSize.Unknown, Norvirex.AppDevKit.Common.DocumentSize.Unknown },
                 { DocumentSize.Unspecified, Norvirex.AppDevKit.Common.DocumentSize.Unspecified },

@@ -8,7 +8,6 @@ namespace Norvirex.AppDevKit.Common
     {
         EstablishFromBrYNSvc,
         HttpOverUSBBridge,
-        OutputFax,
         Scanner,
         Common,
         Discovery,
@@ -35,5 +34,6 @@ namespace Norvirex.AppDevKit.Common
         Print = PrintTx,
         Scan = ScanTx,
         Copy = CopyTx,
+        OutputFax = FaxTx,
     }
 }
