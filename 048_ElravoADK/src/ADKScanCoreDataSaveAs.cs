@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Norvirex.AppDevKit.Scan;
 using Norvirex.Imaging;
-using Norvirex.Imaging.BrPixels;
+using static Norvirex.Imaging.BrPixels;
 using Elravo.Functions.ADK;
 using IBrFileInfo = Norvirex.IO.IBrFileInfo;
 

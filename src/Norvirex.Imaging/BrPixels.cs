@@ -18,6 +18,9 @@ namespace Norvirex.Imaging
             DitheredGray,
             /// <summary>Decoded device JPEG data: RGB888 layout.</summary>
             Jpeg,
+            // Named by 048's ADKScanCoreDataSaveAs (the Mac imaging of 001 draws them)
+            RGBx32x8,
+            CMYK32x8,
         }
 
         /// <summary>
