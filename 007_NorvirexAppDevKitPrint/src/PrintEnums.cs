@@ -27,6 +27,10 @@ namespace Norvirex.AppDevKit.Print
         UNSUPPORTED,
         FREE_DISK_ERROR,
         CANCELING,
+        // Named by Elravo.ADK.Windows (038) and not held above
+        Timeout,
+        Internal,
+        ServicePending,
     }
 
     public enum PrintMediaType

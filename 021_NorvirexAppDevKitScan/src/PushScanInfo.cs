@@ -120,6 +120,11 @@ namespace Norvirex.AppDevKit.Scan
             NO_SPLIT = NoSplit,
             SPLIT_PER_MANY_OF_PAGES = 3,
             SPLIT_PER_PAGE = 4,
+            // Named by Elravo.ADK (037/048) and not held above
+            FILE = 5,
+            OFF = 6,
+            PAGE = 7,
+
 
         }
 
@@ -142,6 +147,15 @@ namespace Norvirex.AppDevKit.Scan
             LtrXps = 14,
             OfficeOoxml = 13,
             Pdf = PDF,
+            // Named by Elravo.ADK (037/048) and not held above
+            BMP = Bmp,
+            JPEG = Jpeg,
+            MULTI_JPEG = 15,
+            MULTI_TIFF = 16,
+            PNG = Png,
+            TIFF = Tiff,
+            TXT = Txt,
+
 
         }
 

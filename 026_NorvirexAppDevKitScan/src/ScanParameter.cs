@@ -88,6 +88,15 @@ namespace Norvirex.AppDevKit.Scan
         Left = 11,
         NearEnd = 12,
         NotSet = 13,
+        // Named by Elravo.ADK (037/048) and not held above
+        ADFState_Close = 14,
+        ADFState_Cover_Open = 15,
+        ADFState_Jam = 16,
+        ADFState_Multifeed = 17,
+        ADFState_NoPaper = 18,
+        ADFState_OK = 19,
+        ADFState_ScaningInterrupt = 20,
+
 
     }
 

@@ -277,6 +277,31 @@ namespace Norvirex.AppDevKit.Scan
         ToneShadow = 79,
         TwoSidedScanning = 80,
         VerticalShift = 81,
+        // Named by Elravo.ADK (037/048) and not held above
+        AutoCenterRestoration = 83,
+        BackgroundTone = 84,
+        BackgroundToneContrast = 85,
+        BlankPageDetection_On = 86,
+        DarkFrameRemoval = 87,
+        DeskewingOff = 88,
+        EdgeEmphasisOff = 89,
+        EmbossedTextEnhancement = 90,
+        EmbossedTextSuppression = 91,
+        FacsimileTuning = 92,
+        FrontReverseImageAdjustedPosition = 93,
+        HalftoneDotMoire = 94,
+        HalftoneLineMoire = 95,
+        ImageCleanAllShootingDust = 96,
+        ImageCleanAllShootingDust_UndoPreviousGamma = 97,
+        OrigImgRestorationFairCopy = 98,
+        OrigImgRestorationFixCopy = 99,
+        OrigImgRestoration_RestoreOriginalImage = 100,
+        OrigImgRestoration_RestoreOriginalImageFlat = 101,
+        OrigImgRestoration_RestoreOriginalImageSpine = 102,
+        PaperColorSuppression = 103,
+        Sharpness = 104,
+        SoftTone = 105,
+
 
     }
 

@@ -111,6 +111,9 @@ namespace Norvirex.AppDevKit.Scan
         black = 7,
         customColor = 4,
         white = 8,
+        // Named by Elravo.ADK (037/048) and not held above
+        NoColor = 9,
+
 
     } // enum ScanFillColor
 
@@ -166,6 +169,10 @@ namespace Norvirex.AppDevKit.Scan
         Flatbed = 7,
         FrontGlass = 8,
         Undefined = 9,
+        // Named by Elravo.ADK (037/048) and not held above
+        AutoFeeder = 14,
+        FlatBed = Flatbed,
+
 
     } // enum ScanPaperSource
 
@@ -205,6 +212,11 @@ namespace Norvirex.AppDevKit.Scan
         // Named by Elravo.ADK (037/048) and not held above
         Auto = 2,
         Camera = 3,
+        // Named by Elravo.ADK (037/048) and not held above
+        Enhance = 4,
+        Old = 5,
+        Shoft = 6,
+
 
     } // enum ScanSmoothingType
 

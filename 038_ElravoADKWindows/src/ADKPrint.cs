@@ -6,14 +6,13 @@ using System.Linq;
 using System.Management;
 using System.Net.NetworkInformation;
 using System.Printing;
-using System.Runtime.Remoting.Messaging;
 using System.Threading;
 using System.Threading.Tasks;
 using Norvirex.AppDevKit.Common;
 using Norvirex.AppDevKit.Print;
+using PrintProviderParamToPrintJob = Elravo.ADK.Connector.PrintProviderParamToPrintJob;
 using Elravo.ADK.Windows.Connector;
 using Elravo.Common.Descriptor.BaseFunc;
-using Elravo.Common.Descriptor.Common;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Error;
@@ -23,6 +22,8 @@ using Elravo.Functions.BaseFunc;
 
 using PrintTicket = Elravo.Common.Descriptor.Element.PrintTicket;
 using PrintCapabilities = Norvirex.AppDevKit.Print.PrintCapabilities;
+using PrintDocument = Elravo.Common.Descriptor.Element.PrintDocument;
+using ConnectionType = Norvirex.AppDevKit.Common.ConnectionType;
 using FileType = Norvirex.AppDevKit.Common.FileType;
 using PrintJobStatus = System.Printing.PrintJobStatus;
 
@@ -50,17 +51,17 @@ namespace Elravo.ADK.Windows
         /// </summary>
         internal static Dictionary<PrintState, ElravoCoreErrorCode> printErrorDic = new Dictionary<PrintState, ElravoCoreErrorCode>()
         {
-            { PrintState.Found,  ElravoCoreErrorCode.NoError },
-            { PrintState.Processing, ElravoCoreErrorCode.ADKDeviceInfoNull },
-            { PrintState.NotReachable, ElravoCoreErrorCode.ADKPrintError },
-            { PrintState.PreparationFailed, ElravoCoreErrorCode.ADKPrintPreparationFailed},
-            { PrintState.FileError, ElravoCoreErrorCode.ADKPrintArguNullError},
-            { PrintState.GeneralError, ElravoCoreErrorCode.ADKPrintStartError },
-            { PrintState.NotSupportedOperation, ElravoCoreErrorCode.ADKNotSupportedOperation },
-            { PrintState.CanceledByUser, ElravoCoreErrorCode.ADKPrintCanceledByUser },
+            { PrintState.Success,  ElravoCoreErrorCode.NoError },
+            { PrintState.InProcessingImageConverted, ElravoCoreErrorCode.ADKDeviceInfoNull },
+            { PrintState.ErrorConnectionFailure, ElravoCoreErrorCode.ADKPrintError },
+            { PrintState.NOT_STARTED, ElravoCoreErrorCode.ADKPrintPreparationFailed},
+            { PrintState.ErrorImageProcessingFailed, ElravoCoreErrorCode.ADKPrintArguNullError},
+            { PrintState.ErrorOthers, ElravoCoreErrorCode.ADKPrintStartError },
+            { PrintState.UNSUPPORTED, ElravoCoreErrorCode.ADKNotSupportedOperation },
+            { PrintState.CANCELED_BY_OPERATOR, ElravoCoreErrorCode.ADKPrintCanceledByUser },
             { PrintState.Timeout, ElravoCoreErrorCode.ADKPrintTimeoutError },
             { PrintState.Internal, ElravoCoreErrorCode.ADKPrintInternalError },
-            { PrintState.ServiceBusy, ElravoCoreErrorCode.ADKPrintServiceBusy },
+            { PrintState.ErrorPrinterBusy, ElravoCoreErrorCode.ADKPrintServiceBusy },
             { PrintState.ServicePending, ElravoCoreErrorCode.ADKPrintServicePending}
         };
         #endregion フィールド
@@ -133,7 +134,7 @@ namespace Elravo.ADK.Windows
             ElravoCoreErrorCode elravoCoreErrorCode = ConvertFromADKPrintErrorCodeToElravoErrorCode(adkPrintServiceResult.State);
             // Any state other than Found is an error. The converted code comes from printErrorDic,
             // and the kit's Detail text is kept in the exception.
-            if (adkPrintServiceResult.State != PrintState.Found)
+            if (adkPrintServiceResult.State != PrintState.Success)
             {
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(adkPrintServiceResult)).Wait();
 
@@ -302,17 +303,17 @@ namespace Elravo.ADK.Windows
             // indexer below throw KeyNotFoundException, not ADKNoResultGiven.
             Dictionary<PrintState, ElravoPrintState> replaceDic = new Dictionary<PrintState, ElravoPrintState>()
             {
-            { PrintState.Found, ElravoPrintState.Found },
-            { PrintState.FileError, ElravoPrintState.FileError },
-            { PrintState.NotReachable, ElravoPrintState.NotReachable },
-            { PrintState.PreparationFailed, ElravoPrintState.PreparationFailed},
-            { PrintState.Processing, ElravoPrintState.Processing },
-            { PrintState.GeneralError, ElravoPrintState.GeneralError },
-            { PrintState.NotSupportedOperation, ElravoPrintState.NotSupportedOperation },
-            { PrintState.CanceledByUser, ElravoPrintState.CanceledByUser },
+            { PrintState.Success, ElravoPrintState.Found },
+            { PrintState.ErrorImageProcessingFailed, ElravoPrintState.FileError },
+            { PrintState.ErrorConnectionFailure, ElravoPrintState.NotReachable },
+            { PrintState.NOT_STARTED, ElravoPrintState.PreparationFailed},
+            { PrintState.InProcessingImageConverted, ElravoPrintState.Processing },
+            { PrintState.ErrorOthers, ElravoPrintState.GeneralError },
+            { PrintState.UNSUPPORTED, ElravoPrintState.NotSupportedOperation },
+            { PrintState.CANCELED_BY_OPERATOR, ElravoPrintState.CanceledByUser },
             { PrintState.Timeout, ElravoPrintState.Timeout },
             { PrintState.Internal, ElravoPrintState.Internal },
-            { PrintState.ServiceBusy, ElravoPrintState.ServiceBusy },
+            { PrintState.ErrorPrinterBusy, ElravoPrintState.ServiceBusy },
             { PrintState.ServicePending, ElravoPrintState.ServicePending }
             };
 
@@ -611,7 +612,7 @@ namespace Elravo.ADK.Windows
             if (result != null)
             {
                 // ADK印刷<印刷能力取得>処理
-                if (result.State != PrintState.Found)
+                if (result.State != PrintState.Success)
                 {
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(result)).Wait();
 
@@ -710,32 +711,32 @@ namespace Elravo.ADK.Windows
                 {
                     // Processing carries one preview image and is not final, so it returns without
                     // a status callback.
-                    case PrintState.Processing:
+                    case PrintState.InProcessingImageConverted:
                         this.CallProgressCallback(preview);
                         return;
-                    case PrintState.Found:
+                    case PrintState.Success:
                         // Found may carry the last image, which is reported before the Done
                         // status.
                         if (preview != null) this.CallProgressCallback(preview);
                         adkPrintStatus = new ADKPrintStatus(BaseFuncState.Complete, new ElravoErrorInfo(ElravoCoreErrorCode.NoError, result.Detail));
                         state = BaseFuncState.Complete;
                         break;
-                    case PrintState.NotReachable:
+                    case PrintState.ErrorConnectionFailure:
                         adkPrintStatus = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(ElravoCoreErrorCode.ADKPrintError, result.Detail));
                         break;
-                    case PrintState.FileError:
+                    case PrintState.ErrorImageProcessingFailed:
                         adkPrintStatus = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(ElravoCoreErrorCode.ADKPrintArguNullError, result.Detail));
                         break;
-                    case PrintState.PreparationFailed:
+                    case PrintState.NOT_STARTED:
                         adkPrintStatus = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(ElravoCoreErrorCode.ADKPrintPreparationFailed, result.Detail));
                         break;
-                    case PrintState.GeneralError:
+                    case PrintState.ErrorOthers:
                         adkPrintStatus = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(ElravoCoreErrorCode.ADKPrintStartError, result.Detail));
                         break;
-                    case PrintState.NotSupportedOperation:
+                    case PrintState.UNSUPPORTED:
                         adkPrintStatus = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(ElravoCoreErrorCode.ADKNotSupportedOperation, result.Detail));
                         break;
-                    case PrintState.CanceledByUser:
+                    case PrintState.CANCELED_BY_OPERATOR:
                         adkPrintStatus = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(ElravoCoreErrorCode.ADKPrintCanceledByUser, result.Detail));
                         break;
                     case PrintState.Timeout:
@@ -744,7 +745,7 @@ namespace Elravo.ADK.Windows
                     case PrintState.Internal:
                         adkPrintStatus = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(ElravoCoreErrorCode.ADKPrintInternalError, result.Detail));
                         break;
-                    case PrintState.ServiceBusy:
+                    case PrintState.ErrorPrinterBusy:
                         adkPrintStatus = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(ElravoCoreErrorCode.ADKPrintServiceBusy, result.Detail));
                         break;
                     case PrintState.ServicePending:
@@ -752,8 +753,8 @@ namespace Elravo.ADK.Windows
                         break;
                     // Done and Progress are ignored here. Only Found or an error state ends the
                     // preview.
-                    case PrintState.Done:
-                    case PrintState.Progress:
+                    case PrintState.InProcessingPageSent:
+                    case PrintState.InProcessing:
                         return;
                     default:
                         adkPrintStatus = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(ElravoCoreErrorCode.ADKPrintError, result.Detail));
@@ -1108,40 +1109,40 @@ namespace Elravo.ADK.Windows
                 ElravoCoreErrorCode errorCode = 0;
                 switch (result.State)
                 {
-                    case PrintState.Processing:
-                    case PrintState.Done:
+                    case PrintState.InProcessingImageConverted:
+                    case PrintState.InProcessingPageSent:
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(result)).Wait();
                         return;
-                    case PrintState.Found:
+                    case PrintState.Success:
                         // This only flags success. The polling thread sends the Done status once
                         // the spooler job finishes or never appears.
                         this.adkSuccessFlag = true;
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(result, this.adkSuccessFlag)).Wait();
                         return;
-                    case PrintState.NotReachable:
+                    case PrintState.ErrorConnectionFailure:
                         errorCode = ElravoCoreErrorCode.ADKPrintError;
 
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(result)).Wait();
                         break;
-                    case PrintState.Progress:
+                    case PrintState.InProcessing:
                         // Kit progress is a percentage, so the total is 100 and not the page
                         // count.
                         CallbackProgress(ADKPrintJobState.Creating, progress, 100);
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(result, progress, this.totalPageCount)).Wait();
                         return;
-                    case PrintState.FileError:
+                    case PrintState.ErrorImageProcessingFailed:
                         errorCode = ElravoCoreErrorCode.ADKPrintArguNullError;
                         break;
-                    case PrintState.PreparationFailed:
+                    case PrintState.NOT_STARTED:
                         errorCode = ElravoCoreErrorCode.ADKPrintPreparationFailed;
                         break;
-                    case PrintState.GeneralError:
+                    case PrintState.ErrorOthers:
                         errorCode = ElravoCoreErrorCode.ADKPrintStartError;
                         break;
-                    case PrintState.NotSupportedOperation:
+                    case PrintState.UNSUPPORTED:
                         errorCode = ElravoCoreErrorCode.ADKNotSupportedOperation;
                         break;
-                    case PrintState.CanceledByUser:
+                    case PrintState.CANCELED_BY_OPERATOR:
                         errorCode = ElravoCoreErrorCode.ADKPrintCanceledByUser;
                         // The spooler job may not exist yet when the kit reports the cancel.
                         // Removal is retried once per second, up to 20 times, so for about 20
@@ -1163,7 +1164,7 @@ namespace Elravo.ADK.Windows
                     case PrintState.Internal:
                         errorCode = ElravoCoreErrorCode.ADKPrintInternalError;
                         break;
-                    case PrintState.ServiceBusy:
+                    case PrintState.ErrorPrinterBusy:
                         errorCode = ElravoCoreErrorCode.ADKPrintServiceBusy;
                         break;
                     case PrintState.ServicePending:

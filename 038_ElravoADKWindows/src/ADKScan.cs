@@ -6,6 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 
 using Norvirex.AppDevKit.Scan;
+using ScanPaperSourceElementConverter = Elravo.ADK.Connector.ScanPaperSourceElementConverter;
 using Elravo.Common.Base;
 using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Element;
@@ -84,7 +85,7 @@ namespace Elravo.ADK.Windows
 
 		public virtual bool SetDeviceInfo(DeviceInfoCapability deviceInfocap, ScanCapability capability = null)
 		{
-			LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_START, $"", (uint)ElravoModuleCode.F_CORE_FUNCTION_ENGINE, null, LogOutput.ObjectContainer(deviceInfocap)).Wait();
+			LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_START, $"", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(deviceInfocap)).Wait();
 
 			Norvirex.AppDevKit.Common.DeviceInfo deviceInfo = null;
 
@@ -106,19 +107,19 @@ namespace Elravo.ADK.Windows
 				// Checked only after ChangeInterfacePlugin has already been given the service.
 				if (scanService == null)
 				{
-					LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", (uint)ElravoModuleCode.F_CORE_FUNCTION_ENGINE, null, LogOutput.ObjectContainer(scanService)).Wait();
+					LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(scanService)).Wait();
 					throw new ElravoCoreException(ElravoCoreErrorCode.ENGINE_SCAN_PLUGIN_DISCOVERY_ERROR);
 				}
 			}
 			catch (Exception ex)
 			{
-				LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", (uint)ElravoModuleCode.F_CORE_FUNCTION_ENGINE, null, LogOutput.ObjectContainer(ex, scanService)).Wait();
+				LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(ex, scanService)).Wait();
 				// Both the null-service exception above and any conversion failure reach this
 				// point and are rethrown as ElravoCoreException.
 				throw ElravoCoreException.ConvertToElravoCoreException(ex, (FunctionCode)function_code, 0, 0);
 			}
 
-			LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", (uint)ElravoModuleCode.F_CORE_FUNCTION_ENGINE, null, LogOutput.ObjectContainer(true)).Wait();
+			LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(true)).Wait();
 			return true;
 		}
 
@@ -127,7 +128,7 @@ namespace Elravo.ADK.Windows
 		/// </summary>
 		public virtual async Task<ScanCapability> GetScanCapabilities()
 		{
-			await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_START, $"", (uint)ElravoModuleCode.F_CORE_FUNCTION_ENGINE);
+			await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_START, $"", LogOutput.TypeDebug);
 
 			ScanCapabilities adkCapability = null;
 			ScanCapability elravoScanCapability = null;
@@ -137,10 +138,10 @@ namespace Elravo.ADK.Windows
 				await Task.Run(() =>
 				{
 
-					ScanServiceResult result = scanService.GetScanCapabilities(ref adkCapability);
+					ScanServiceResult result = scanService.GetScanCapabilities(out adkCapability);
 					if (result.State != ScanState.ACEngSuccess)
 					{
-						LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", (uint)ElravoModuleCode.F_CORE_FUNCTION_ENGINE, null, LogOutput.ObjectContainer(result)).Wait();
+						LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(result)).Wait();
 						throw new ElravoCoreException(result.Detail, ConvertFromADKScanErrorCodeToElravoErrorCode(result.State));
 					}
 
@@ -152,11 +153,11 @@ namespace Elravo.ADK.Windows
 			}
 			catch (Exception ex)
 			{
-				LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", (uint)ElravoModuleCode.F_CORE_FUNCTION_ENGINE, null, LogOutput.ObjectContainer(ex, scanService)).Wait();
+				LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(ex, scanService)).Wait();
 				throw ElravoCoreException.ConvertToElravoCoreException(ex, (FunctionCode)function_code, 0, 0);
 			}
 
-			await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", (uint)ElravoModuleCode.F_CORE_FUNCTION_ENGINE, null, LogOutput.ObjectContainer(elravoScanCapability));
+			await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(elravoScanCapability));
 			return elravoScanCapability;
 		}
 
@@ -175,7 +176,7 @@ namespace Elravo.ADK.Windows
 		public async Task<ADKScanResult> StartScan(ScanProviderParam param, Action<ADKScanStatus> statusCallback, Action<ADKScanProgress> progressCallback, Action<ADKScanPageProgress> pageProgressCallback,
 			Action<ushort> waitTimeCallback)
 		{
-			await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_START, $"", (uint)ElravoModuleCode.F_CORE_FUNCTION_ENGINE, null, LogOutput.ObjectContainer(param));
+			await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_START, $"", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(param));
 
 			// The callback object creates the result instance and hands it back through the out
 			// parameter. Both sides therefore share one ADKScanResult that the callbacks fill in.
@@ -246,12 +247,12 @@ namespace Elravo.ADK.Windows
 			catch (Exception ex)
 			{
 				ElravoCoreException gfwex = ElravoCoreException.ConvertToElravoCoreException(ex, (FunctionCode)function_code, 0, 0);
-				adkScanStatus.ErrorInfo = new ElravoErrorInfo(gfwex, detail: ex.Message);
+				adkScanStatus.ErrorInfo = new ElravoErrorInfo(gfwex, description: ex.Message);
 				adkScanStatus.State = BaseFuncState.Error;
 				// lastFlag releases anyone waiting on the status and blocks later notices. If a
 				// final status was already delivered, this one is dropped.
 				scanResultCallbackImpl.CallStatusCallback(adkScanStatus, true);
-				LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", (uint)ElravoModuleCode.F_CORE_FUNCTION_ENGINE, null, LogOutput.ObjectContainer(gfwex, adkScanStatus, scanService)).Wait();
+				LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(gfwex, adkScanStatus, scanService)).Wait();
 				throw gfwex;
 			}
 			finally
@@ -267,13 +268,13 @@ namespace Elravo.ADK.Windows
 				}
 			}
 
-			await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", (uint)ElravoModuleCode.F_CORE_FUNCTION_ENGINE, null, LogOutput.ObjectContainer(adkScanResult, cancelRequest));
+			await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(adkScanResult, cancelRequest));
 			return adkScanResult;
 		}
 
 		public void Abort(bool force = false)
 		{
-			LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_START, $"", (uint)ElravoModuleCode.F_CORE_FUNCTION_ENGINE, null, LogOutput.ObjectContainer(lockobj, scanService)).Wait();
+			LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_START, $"", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(lockobj, scanService)).Wait();
 
 			// Setting the flag and calling the service's Abort under one lock keeps them in step
 			// with the reset in StartScan's finally block.
@@ -287,7 +288,7 @@ namespace Elravo.ADK.Windows
 				}
 			}
 
-			LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", (uint)ElravoModuleCode.F_CORE_FUNCTION_ENGINE, null, LogOutput.ObjectContainer(lockobj, scanService)).Wait();
+			LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(lockobj, scanService)).Wait();
 		}
 
 		/// <summary>
@@ -296,7 +297,7 @@ namespace Elravo.ADK.Windows
 		/// </summary>
 		public async Task<ADKScanAdfState> CheckDocumentExistence(Elravo.Common.Descriptor.Element.ScanPaperSource source)
 		{
-			await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_START, $"", (uint)ElravoModuleCode.F_CORE_FUNCTION_ENGINE, null, LogOutput.ObjectContainer(source));
+			await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_START, $"", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(source));
 
 			Norvirex.AppDevKit.Scan.ScanPaperSource adkSource = ScanPaperSourceElementConverter.Convert(source);
 			ADKScanAdfState adkResult = ADKScanAdfState.ADF_STATE_NOPAPER;
@@ -306,11 +307,11 @@ namespace Elravo.ADK.Windows
 				try
 				{
 					ScanAdfState adkAdfState = default(ScanAdfState);
-					ScanServiceResult result = scanService.CheckDocumentExist(adkSource, ref adkAdfState);
+					ScanServiceResult result = scanService.CheckDocumentExist(adkSource, out adkAdfState);
 
 					if (result.State != ScanState.ACEngSuccess)
 					{
-						LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", (uint)ElravoModuleCode.F_CORE_FUNCTION_ENGINE, null, LogOutput.ObjectContainer(result)).Wait();
+						LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(result)).Wait();
 						// Any failure of the document check is reported as
 						// ENGINE_SCAN_ADF_SCANRESCANPAGE, whatever the device's actual state was.
 						throw new ElravoCoreException(ElravoCoreErrorCode.ENGINE_SCAN_ADF_SCANRESCANPAGE);
@@ -320,11 +321,11 @@ namespace Elravo.ADK.Windows
 				}
 				catch (Exception ex)
 				{
-					LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", (uint)ElravoModuleCode.F_CORE_FUNCTION_ENGINE, null, LogOutput.ObjectContainer(ex, scanService)).Wait();
+					LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(ex, scanService)).Wait();
 					throw ElravoCoreException.ConvertToElravoCoreException(ex, (FunctionCode)function_code, 0, 0);
 				}
 
-				LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", (uint)ElravoModuleCode.F_CORE_FUNCTION_ENGINE, null, LogOutput.ObjectContainer(adkResult)).Wait();
+				LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROC_END, $"", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(adkResult)).Wait();
 				return adkResult;
 			});
 		}
@@ -444,7 +445,7 @@ namespace Elravo.ADK.Windows
 							CallProgressCallback(adkScanProgress);
 						}
 
-						adkScanStatus.ErrorInfo = new ElravoErrorInfo(ElravoCoreErrorCode.ACENGSCAN_SCAN_COMPLETE, detail: result.Detail);
+						adkScanStatus.ErrorInfo = new ElravoErrorInfo(ElravoCoreErrorCode.ACENGSCAN_SCAN_COMPLETE, description: result.Detail);
 						adkScanStatus.State = BaseFuncState.Complete;
 
 						if (result.PushScanInformation != null)

@@ -8,7 +8,6 @@ using Norvirex;
 using Norvirex.Connection.Network;
 using Norvirex.Common.DeviceControl;
 using Norvirex.AppDevKit.Common;
-using Norvirex.AppDevKit.Common.DataCache;
 using Elravo.ADK.Windows.Connector;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Error;

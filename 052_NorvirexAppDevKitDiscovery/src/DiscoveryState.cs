@@ -17,6 +17,13 @@ namespace Norvirex.AppDevKit.Discovery
         BTOpenState,
         // Named by Elravo.ADK (037/048) and not held above
         DeviceDiscovery = 10,
+        // Named by Elravo.ADK (037/048) and not held above
+        DeviceDiscoveryStateError = 11,
+        DeviceDiscoveryStateFound = 12,
+        DeviceDiscoveryStateLost = 13,
+        DeviceDiscoveryStateUpdate = 14,
+        DeviceDiscoveryStateWarning = 15,
+
 
     }
 }

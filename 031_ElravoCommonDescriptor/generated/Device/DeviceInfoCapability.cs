@@ -72,6 +72,23 @@ namespace Elravo.Common.Descriptor.Device {
         ScanRx = 29,
         ScanTx = 30,
         SecurePrint = 31,
+        // Named by Elravo.ADK (037/048) and not held above
+        CheckLogo = 32,
+        Copy = REMOTECOPY,
+        Display = 33,
+        Fax = FAX,
+        FaxDeliveryOld = 34,
+        Nfc = 35,
+        PressButton = 36,
+        Print = PRINT,
+        PrintCore = 37,
+        PushScan = 38,
+        Scan = SCAN,
+        ScanAlwaysView = 39,
+        ScanCore = 40,
+        StartJob = 41,
+        StopJob = 42,
+
 
       }
 
@@ -90,6 +107,14 @@ namespace Elravo.Common.Descriptor.Device {
         PRINT = 10,
         SCAN = 11,
         UNAVAILABLE = 12,
+        // Named by Elravo.ADK (037/048) and not held above
+        Mfp = MFP,
+        Others = 13,
+        Printer = 14,
+        ReservedCategory = 15,
+        Scanner = DOCUMENT_SCANNER,
+        Smfp = 16,
+
 
       }
 
@@ -99,6 +124,10 @@ namespace Elravo.Common.Descriptor.Device {
         // Named by Elravo.ADK (037/048) and not held above
         BUSY = 2,
         IDLE = 3,
+        // Named by Elravo.ADK (037/048) and not held above
+        Available = 4,
+        Unavailable = 5,
+
 
       }
 

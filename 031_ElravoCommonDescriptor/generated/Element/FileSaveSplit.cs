@@ -41,6 +41,9 @@ namespace Elravo.Common.Descriptor.Element {
         DocumentsCountSpecified = 2,
         // Named by Elravo.ADK (037/048) and not held above
         SPLIT_BY_PAGE_COUNT = 3,
+        // Named by Elravo.ADK (037/048) and not held above
+        PAGE = 4,
+
 
       }
 

@@ -27,6 +27,12 @@ namespace Elravo.Common.Descriptor.Element {
     Network = IPV4_NETWORK,
     Remote = 7,
     Usb = USB,
+    // Named by Elravo.ADK (037/048) and not held above
+    ConnectionType_Bluetooth = BLUETOOTH,
+    ConnectionType_Net = IPV4_NETWORK,
+    ConnectionType_Usb = USB,
+    Ethernet = IPV4_NETWORK,
+
 
   }
   

@@ -52,6 +52,17 @@ namespace Elravo.Common.Descriptor.Element
         pdf = 42,
         png = PNG,
         tiff = 43,
+        // Named by Elravo.ADK (037/048) and not held above
+        OutputFileType_Bmp = 44,
+        OutputFileType_Jpeg = 45,
+        OutputFileType_MultiJpeg = 46,
+        OutputFileType_MultiTiff = 47,
+        OutputFileType_Pdf = 48,
+        OutputFileType_Png = 49,
+        OutputFileType_Tiff = 50,
+        OutputFileType_Txt = 51,
+        OutputFileType_Xps = 52,
+
 
     }
 }

@@ -27,6 +27,13 @@ namespace Elravo.Common.Descriptor.Element
         Type2X2 = 18,
         Type4 = 19,
         Type9 = 20,
+        // Named by Elravo.ADK (037/048) and not held above
+        LayoutVertical1x2 = 21,
+        LayoutVertical2x2 = 22,
+        LayoutVertical3x3 = 23,
+        LayoutVertical4x4 = 24,
+        NonLayout = 25,
+
 
     }
 }

@@ -90,6 +90,28 @@ namespace Elravo.Common.Descriptor.Element
 		TwoSidedScanning = 73,
 		Undefined = 74,
 		VerticalShift = 75,
+		// Named by Elravo.ADK (037/048) and not held above
+		AutoCenterRestoration = 76,
+		BackgroundTone = 77,
+		BackgroundToneContrast = 78,
+		BlankPageDetection_Off = 79,
+		DarkFrameRemoval = 80,
+		DeskewingOff = 81,
+		EmbossedTextEnhancement = 82,
+		EmbossedTextReduction = 83,
+		FacsimileTuning = 84,
+		FrontReverseImageAdjustedPosition = 85,
+		HalftoneDotMoire = 86,
+		HalftoneLineMoire = 87,
+		ImageCleanAllShootingDust = 88,
+		ImageCleanAllShootingDust_UndoPreviousGamma = 89,
+		OrigImgRestoration_FairCopy = 90,
+		OrigImgRestoration_FixCopy = 91,
+		OrigImgRestoration_RestoreOriginalImage = 92,
+		OrigImgRestoration_RestoreOriginalImageFlat = 93,
+		OrigImgRestoration_RestoreOriginalImageSpine = 94,
+		Sharpness = 95,
+
 
 	}
 }

@@ -110,6 +110,13 @@ namespace Elravo.Common.Descriptor.Element {
         FILLWHITE = 7,
         UNKNOWN = 4,
         WhiteFill = 8,
+        // Named by Elravo.ADK (037/048) and not held above
+        FILLCOLOR_BLACK = 9,
+        FILLCOLOR_WHITE = 10,
+        FilColorBlack = 11,
+        FilColorWhite = 12,
+        FillColorNone = 13,
+
 
       }
       
@@ -119,6 +126,11 @@ namespace Elravo.Common.Descriptor.Element {
         // Named by Elravo.ADK (037/048) and not held above
         Auto = 2,
         Camera = 3,
+        // Named by Elravo.ADK (037/048) and not held above
+        NEW = 4,
+        OLD = 5,
+        SMOOTHING_ENHANCE = 6,
+
 
       }
       

@@ -29,6 +29,18 @@ namespace Elravo.Common.Descriptor.Element
 		Saturation = 19,
 		Threshold = 20,
 		Undefined = 21,
+		// Named by Elravo.ADK (037/048) and not held above
+		BackgroundTone = 22,
+		BackgroundToneContrast = 23,
+		DeskewingOff = 24,
+		EdgeEmphasisOff = 25,
+		FacsimileTuning = 26,
+		HalftoneDotMoire = 27,
+		HalftoneLineMoire = 28,
+		PaperColorSuppression = 29,
+		Sharpness = 30,
+		SoftTone = 31,
+
 
 	}
 }

@@ -60,6 +60,11 @@ namespace Elravo.Functions.ADK
         CANCELLING,
         // Other spelling (037's print progress while the device prints)
         RUNNING = InProcessingSendData,
+        // Named by Elravo.ADK (037/048) and not held above
+        Creating = 5,
+        PausedByUser = 6,
+        Printing = 7,
+
     }
 
     /// <summary>Progress state of a fax send job as the ADK reports it.</summary>
@@ -83,6 +88,12 @@ namespace Elravo.Functions.ADK
         Angle090 = ClockWise_90,
         Angle180 = ClockWise_180,
         Angle270 = ClockWise_270,
+        // Named by Elravo.ADK (037/048) and not held above
+        Degree0 = 4,
+        Degree180 = 5,
+        Degree270 = 6,
+        Degree90 = 7,
+
     }
 
     /// <summary>State of a print service call (ElravoPrintServiceResult.State).</summary>
@@ -100,6 +111,20 @@ namespace Elravo.Functions.ADK
         UNKNOWN,
         UNSUPPORTED,
         FREE_DISK_ERROR,
+        // Named by Elravo.ADK (037/048) and not held above
+        CanceledByUser = 12,
+        FileError = 13,
+        Found = 14,
+        GeneralError = 15,
+        Internal = 16,
+        NotReachable = 17,
+        NotSupportedOperation = 18,
+        PreparationFailed = 19,
+        Processing = 20,
+        ServiceBusy = 21,
+        ServicePending = 22,
+        Timeout = 23,
+
     }
 
     /// <summary>State of an ESPrint service call (ElravoESPrintServiceResult.State).</summary>
@@ -165,5 +190,12 @@ namespace Elravo.Functions.ADK
         Added = Success,
         Updated = SuccessDeviceStatusUpdated,
         Lose = ErrorDeviceNotFound,
+        // Named by Elravo.ADK (037/048) and not held above
+        Error = 7,
+        Found = 8,
+        Lost = 9,
+        Update = 10,
+        Warning = 11,
+
     }
 }

@@ -20,6 +20,15 @@ namespace Elravo.Functions.ADK
         Left = 11,
         NearEnd = 12,
         NotSet = 13,
+        // Named by Elravo.ADK (037/048) and not held above
+        ADF_STATE_CLOSE = 14,
+        ADF_STATE_COVER_OPEN = 15,
+        ADF_STATE_JAM = 16,
+        ADF_STATE_MULTIFEED = 17,
+        ADF_STATE_NOPAPER = 18,
+        ADF_STATE_OK = 19,
+        ADF_STATE_SCANING_INTERRUPT = 20,
+
 
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using Elravo.ADK.Connector;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Error;
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Norvirex.AppDevKit.Common;
 using Google.ProtocolBuffers;
 using Elravo.Common.Descriptor.Device;
+using DeviceConnectionInfo = Elravo.Common.Descriptor.Device.DeviceConnectionInfo;
 using Elravo.Common.Error;
 
 namespace Elravo.ADK.Windows.Connector

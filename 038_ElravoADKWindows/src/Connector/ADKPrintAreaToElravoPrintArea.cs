@@ -2,6 +2,8 @@ using System;
 using System.Text;
 using Norvirex.AppDevKit.Common;
 
+using Elravo.ADK.Connector;
+
 namespace Elravo.ADK.Windows.Connector
 {
     /// <summary>

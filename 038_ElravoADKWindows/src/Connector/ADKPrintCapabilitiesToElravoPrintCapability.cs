@@ -1,3 +1,4 @@
+using Elravo.ADK.Connector;
 using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Error;
@@ -28,7 +29,7 @@ namespace Elravo.ADK.Windows.Connector
             }
             else
             {
-                throw new ElravoCoreException("ADKPrintCapabilitiesToElravoPrintCapability is called with null");
+                throw new ElravoCoreException("ADKPrintCapabilitiesToElravoPrintCapability is called with null", ElravoCoreErrorCode.CoreNullReference);
             }
         }
 

@@ -61,7 +61,7 @@ namespace Elravo.ADK.Windows.Connector
             if (outputFileSettings.TiffCompress != null)
             {
                 // The TIFF compression is also stored as its int enum value.
-                pushScanOutputFileSettingsBuilder.SetTiffCompression((int)outputFileSettings.TiffCompress);
+                pushScanOutputFileSettingsBuilder.SetTiffCompression(outputFileSettings.TiffCompress == true);
             }
 
             return pushScanOutputFileSettingsBuilder.Build();

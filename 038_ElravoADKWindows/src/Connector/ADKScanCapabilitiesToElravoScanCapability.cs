@@ -10,6 +10,8 @@ using System.IO;
 using System.Collections.Generic;
 
 
+using Elravo.ADK.Connector;
+
 namespace Elravo.ADK.Windows.Connector
 {
 	/// <summary>

@@ -1,3 +1,4 @@
+using Elravo.ADK.Connector;
 using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Element;
 using ElravoDescriptorBaseFunc = Elravo.Common.Descriptor.BaseFunc;
@@ -225,9 +226,9 @@ namespace Elravo.ADK.Windows.Connector
 			}
 
 			// 1to2完結設定スキャンフラグ
-			elravoOption.SetCompletion1To2( advancedOption.Completion1To2 != Norvirex.AppDevKit.Scan.ScanCompletion1To2.None );
+			elravoOption.SetCompletion1To2( advancedOption.Completion1To2 );
 			// 1to2完結設定出力方法
-			elravoOption.SetScan1To2Method( advancedOption.Completion1To2 );
+			elravoOption.SetScan1To2Method( (ScanAdvancedOption.Types.Scan1to2Method)(advancedOption.Completion1To2 ? 1 : 0) );
 			// 2in1設定出力方法
 			elravoOption.SetScan2In1Method( Scan2in1MethodElementConverter.Convert( advancedOption.Completion2in1 ) );
 

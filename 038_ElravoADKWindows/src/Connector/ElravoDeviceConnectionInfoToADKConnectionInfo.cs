@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Elravo.ADK.Connector;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Error;
 using static Elravo.Common.Error.ElravoCoreErrorCode;
@@ -51,8 +52,8 @@ namespace Elravo.ADK.Windows.Connector
                     adkDeviceConnectionInfo.IsWiredLanConnection = elravoConnectionInfo.IsWiredLanConnection;
                     break;
                 case Common.Descriptor.Element.ConnectionType.ConnectionType_Usb:
-                    adkDeviceConnectionInfo.VendorID = elravoConnectionInfo.VendorId;
-                    adkDeviceConnectionInfo.ProductID = elravoConnectionInfo.ProductId;
+                    adkDeviceConnectionInfo.VendorID = (ushort)elravoConnectionInfo.VendorId;
+                    adkDeviceConnectionInfo.ProductID = (ushort)elravoConnectionInfo.ProductId;
                     break;
                 case Common.Descriptor.Element.ConnectionType.ConnectionType_Bluetooth:
                     adkDeviceConnectionInfo.MACAddress = elravoConnectionInfo.MacAddress;

@@ -1,5 +1,6 @@
 using Norvirex.AppDevKit.Common;
 using Norvirex.AppDevKit.Discovery;
+using Elravo.ADK.Connector;
 using Elravo.Common.Error;
 using System.Collections.Generic;
 using System.Net;

@@ -21,6 +21,7 @@ using ADKPrintPageOutputQuality = Norvirex.AppDevKit.Print.PrintPageOutputQualit
 using ElravoPrintQualityType = Elravo.Common.Descriptor.Element.PrintQualityType;
 using ADKPrintScalingType = Norvirex.AppDevKit.Print.PrintScalingType;
 using ElravoScalingType = Elravo.Common.Descriptor.Element.PrintScaling.Types.ScalingType;
+using Elravo.ADK.Connector;
 using Elravo.Common.Descriptor.BaseFunc;
 using Norvirex.AppDevKit.Print;
 using Norvirex.AppDevKit.Common;

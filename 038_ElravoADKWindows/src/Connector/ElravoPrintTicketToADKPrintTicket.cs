@@ -3,6 +3,8 @@ using Norvirex.AppDevKit.Print;
 using NorvirexAdkPrint = Norvirex.AppDevKit.Print;
 using NorvirexAdkCommon = Norvirex.AppDevKit.Common;
 
+using Elravo.ADK.Connector;
+
 namespace Elravo.ADK.Windows.Connector
 {
 	/// <summary>

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using ElravoDescriptorElement = Elravo.Common.Descriptor.Element;
 using Norvirex.AppDevKit.Common;
 
+using Elravo.ADK.Connector;
+
 namespace Elravo.ADK.Windows.Connector
 {
 	/// <summary>

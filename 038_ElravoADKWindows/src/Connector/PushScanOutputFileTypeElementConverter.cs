@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using ADKOutputFileType = Norvirex.AppDevKit.Scan.PushScanInfo.OutputFileType;
 using ElravoOutputFileType = Elravo.Common.Descriptor.Element.FileType;
 
+using Elravo.ADK.Connector;
+
 namespace Elravo.ADK.Windows.Connector
 {
     /// <summary>

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using ADKScanAdvancedFunction = Norvirex.AppDevKit.Scan.AdvancedFunction;
 using ElravoScanAdvancedFunction = Elravo.Common.Descriptor.Element.ScanAdvancedFunction;
 
+using Elravo.ADK.Connector;
+
 namespace Elravo.ADK.Windows.Connector
 {
     /// <summary>

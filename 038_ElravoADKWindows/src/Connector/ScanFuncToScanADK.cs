@@ -5,15 +5,18 @@ using Norvirex.AppDevKit;
 using Norvirex.AppDevKit.Common;
 using Norvirex.AppDevKit.Scan;
 using static Norvirex.AppDevKit.Scan.ScanTicket;
+using Resolution = Norvirex.AppDevKit.Common.Resolution;
+using ScanDocument = Norvirex.AppDevKit.Scan.ScanDocument;
+using ScanArea = Norvirex.AppDevKit.Scan.ScanArea;
+using Duplex = Norvirex.AppDevKit.Common.Duplex;
+using RectSize = Norvirex.AppDevKit.Common.RectSize;
+using DocumentSize = Norvirex.AppDevKit.Common.DocumentSize;
 using Google.ProtocolBuffers;
+using Elravo.ADK.Connector;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Descriptor.BaseFunc;
-using Elravo.Common.Network;
 using System.Collections.Generic;
-using Elravo.Common.Trace;
 using Elravo.Common.Error;
-using Elravo.Common.Loading;
-using Elravo.Common.Controll.FuncDescriptor;
 
 namespace Elravo.ADK.Windows.Connector
 {
@@ -423,8 +426,7 @@ namespace Elravo.ADK.Windows.Connector
 				},
 				Completion2in1 = this.param.ScanParam.ScanAdvancedSettings.PlasticCardFlag ?
 					Scan2in1MethodElementConverter.Convert(this.param.ScanParam.ScanAdvancedSettings.PlasticCard2In1Method) : Scan2in1MethodElementConverter.Convert(this.param.ScanParam.ScanAdvancedSettings.Scan2In1Method),
-				Completion1To2 = this.param.ScanParam.ScanAdvancedSettings.Completion1To2 ?
-					(Scan1to2Method)this.param.ScanParam.ScanAdvancedSettings.Scan1To2Method : Scan1to2Method.None,
+				Completion1To2 = this.param.ScanParam.ScanAdvancedSettings.Completion1To2,
 				CopyColorScan = this.param.ScanParam.ScanAdvancedSettings.CopyColorScan,
 				LabelCopyColorScan = this.param.ScanParam.ScanAdvancedSettings.LabelCopyColorScan,
 				DoubleFeedDetection = ScanDoubleFeedDetectionElementConverter.Convert(this.param.ScanParam.ScanAdvancedSettings.ScanDoubleFeedDetection)

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using ADKScanAdvancedFunction = Norvirex.AppDevKit.Scan.AdvancedFunction;
 using ElravoScanImageQualityFunction = Elravo.Common.Descriptor.Element.ScanImageQualityFunction;
 
+using Elravo.ADK.Connector;
+
 namespace Elravo.ADK.Windows.Connector
 {
     /// <summary>

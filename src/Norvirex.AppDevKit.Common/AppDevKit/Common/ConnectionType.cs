@@ -29,6 +29,8 @@ namespace Norvirex.AppDevKit.Common
         USB = Usb,
         // the ADK's converters (037) read a network device's address under this name
         Wireless_Network = Network,
+        // 038's Windows print names a network device so
+        Ethernet = Network,
         // Named by Elravo.ADK (037/048) and not held above
         NetworkTcpIp = 18,
 

@@ -25,5 +25,10 @@ namespace Norvirex.AppDevKit.Common
         // what a network printer and a network MFP report in the MIB: the kit's print service takes them as these
         PRINT = NetworkPrinter,
         MFP = NetworkLaserPrinter,
+        // Named by Elravo.ADK (037/048) and not held above
+        None = 16,
+        Reserved1 = 17,
+        SMFP = 18,
+
     }
 }

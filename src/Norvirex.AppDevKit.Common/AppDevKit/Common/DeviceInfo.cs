@@ -36,7 +36,11 @@ namespace Norvirex.AppDevKit.Common
             IDLE,
             BUSY,
             Unknown,
-            NotConnected
+            NotConnected,
+            // Named by Elravo.ADK (037/048) and not held above
+            Normal = 4,
+            NotUsed = 5,
+
         }
 
         public DeviceInfo()

@@ -17,6 +17,9 @@ namespace Norvirex.AppDevKit.Common
         Milimeter,
         Percent,
         INCHES,
-        Pixel
+        Pixel,
+        // Named by Elravo.ADK (037/048) and not held above
+        Point = 12,
+
     }
 }

@@ -35,5 +35,13 @@ namespace Norvirex.AppDevKit.Common
         Scan = ScanTx,
         Copy = CopyTx,
         OutputFax = FaxTx,
+        // Named by Elravo.ADK (037/048) and not held above
+        CheckLogo = 24,
+        FaxDeliveryOld = 25,
+        Nfc = 26,
+        PrintCore = 27,
+        ScanAlwaysView = 28,
+        ScanCore = 29,
+
     }
 }
