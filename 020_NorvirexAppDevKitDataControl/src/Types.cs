@@ -40,7 +40,9 @@ namespace Norvirex.AppDevKit.DataControl
         GroupDialAccessingDeviceFileErrorError = 28,
         PersonalDialAccessingDeviceFileErrorError = 29,
         Timeout = 30,
-
+        // 037's ADKDataControl names the page results so: SUCCESS is Success; a page that comes after a cancel was asked for
+        SUCCESS = Success,
+        CANCEL_ALREADY = 31,
     };
 
     public enum DataControlFunction

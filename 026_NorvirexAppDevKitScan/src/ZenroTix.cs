@@ -30,6 +30,10 @@ namespace Norvirex.AppDevKit.Scan
         FrontOnLeft,
         FrontOnTop,
         // Named by Elravo.ADK (037/048) and not held above
+        // 037's MergeImage names them so
+        Disable = None,
+        Left2Right = FrontOnLeft,
+        Top2Bottom = FrontOnTop,
         BottomToTop = 3,
         Off = 4,
         TopToBottom = 5,

@@ -230,7 +230,7 @@ namespace Elravo.ADK
                 Norvirex.AppDevKit.Common.FileType outputADKFileType = Norvirex.AppDevKit.Common.FileType.TIFF;
 
                 // DataControl呼び出し
-                await dataControlServiceWrapper.StartGetFaxImageAsync(target.OrignalData, new DirectoryInfo(outputFolder), outputADKFileType, dataControlGetFaxImageCallbackImpl).ConfigureAwait(false);
+                await dataControlServiceWrapper.StartGetFaxImageAsync((Norvirex.AppDevKit.DataControl.FaxRxInfo)target.OrignalData, new DirectoryInfo(outputFolder), outputADKFileType, dataControlGetFaxImageCallbackImpl).ConfigureAwait(false);
             }
             catch (OperationCanceledException e)
             {
@@ -306,7 +306,7 @@ namespace Elravo.ADK
                 // of targets is kept.
                 List<Norvirex.AppDevKit.DataControl.FaxRxInfo> targetList = new List<Norvirex.AppDevKit.DataControl.FaxRxInfo>();
                 foreach (ElravoFaxRxInfo elravoFaxRxInfo in targets) {
-                    targetList.Add(elravoFaxRxInfo.OrignalData);
+                    targetList.Add((Norvirex.AppDevKit.DataControl.FaxRxInfo)elravoFaxRxInfo.OrignalData);
                 }
                 await dataControlServiceWrapper.StartSetFaxReadStateAsync(targetList, dataControlSetFaxReadStateCallbackImpl).ConfigureAwait(false);
             }

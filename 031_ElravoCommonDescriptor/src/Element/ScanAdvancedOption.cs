@@ -142,6 +142,10 @@ namespace Elravo.Common.Descriptor.Element {
         BottomToTop = 5,
         Off = 3,
         TopToBottom = 4,
+        // 037's MergeImage names them so
+        Disable = NONE,
+        Left2right = FRONT_ON_LEFT,
+        Top2bottom = FRONT_ON_TOP,
 
       }
       
