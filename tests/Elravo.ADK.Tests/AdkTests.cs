@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Threading.Tasks;
 using Device;
 using Elravo.ADK;
@@ -71,6 +70,7 @@ namespace Elravo.ADK.Tests
         public void Dispose()
         {
             BrNetworkSnmpClient.DefaultPort = 161;
+            BrLprClient.DefaultPort = 515;
             _device.Dispose();
             Directory.Delete(_dir, true);
         }
@@ -85,7 +85,7 @@ namespace Elravo.ADK.Tests
         {
             var found = new TaskCompletionSource<SearchCallbackResult>();
             var searcher = new DeviceSearcher();
-            searcher.Start(Loopback(), s => { if (s.State == BaseFuncState.Error) found.TrySetException(new Exception(s.ErrorInfo?.ToString())); }, r => found.TrySetResult(r));
+            searcher.Start(Loopback(), s => { if (s.State == BaseFuncState.Error) found.TrySetException(new Exception(Describe(s.ErrorInfo))); }, r => found.TrySetResult(r));
             try
             {
                 return await found.Task.WaitAsync(TimeSpan.FromSeconds(30));
@@ -105,7 +105,6 @@ namespace Elravo.ADK.Tests
             Assert.Equal("ST-100 Stand-in", result.DeviceInfoCapability.ModelName);
             Assert.Equal("127.0.0.1", result.DeviceInfoCapability.ConnectionInfo.IpAddress);
         }
-    
 
         [Fact]
         public async Task ReadsStatusAndSupplies()
@@ -127,7 +126,6 @@ namespace Elravo.ADK.Tests
             var supply = Assert.Single(status.DeviceStatus.Supplies.SupplyStatus);
             Assert.Equal("40", supply.CurrentNum);
         }
-    
 
         [Fact]
         public async Task StatusOfADeviceThatDoesNotAnswerIsAnError()
