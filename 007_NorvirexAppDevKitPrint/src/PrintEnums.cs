@@ -19,6 +19,18 @@ namespace Norvirex.AppDevKit.Print
         ErrorOthers,
         ErrorPrinterBusy,
         ErrorSystemInterfaceAccessFailure,
+        // Named by Elravo.ADK (037) and not held above
+        CANCELED_BY_OPERATOR,
+        DEVICE_UNSUPPORTED,
+        NOT_STARTED,
+        UNKNOWN,
+        UNSUPPORTED,
+        FREE_DISK_ERROR,
+        CANCELING,
+        // Named by Elravo.ADK.Windows (038) and not held above
+        Timeout,
+        Internal,
+        ServicePending,
     }
 
     public enum PrintMediaType
@@ -30,11 +42,12 @@ namespace Norvirex.AppDevKit.Print
         Envelope,
         PrintableLabel,
         AutoSelect,
-        AutoPlain,
         AutoRegular,
         AutoLight,
         AutoHeavy,
         AutoCoated,
+        // the ADK (037) names plain paper so
+        AutoPlain = PlainPaper,
     }
 
     public enum PrintPageOutputQuality
@@ -62,6 +75,18 @@ namespace Norvirex.AppDevKit.Print
         UniformFitToPhysicalAreaWithAutoRotation,
         CustomScaling,
         CUSTOM = CustomScaling,
+        // Named by Elravo.ADK (037/048) and not held above
+        Custom = CUSTOM,
+        Fifty = 9,
+        Fit = FitToImageableArea,
+        Max = 11,
+        OneHundred = NoScalingAtOrigin,
+        OneHundredFifteen = 13,
+        OneHundredFifty = 14,
+        OneHundredTwentyFive = 15,
+        SeventyFive = 16,
+        TwoHundred = 17,
+
     }
 
     public enum PrintInputTray
@@ -78,7 +103,7 @@ namespace Norvirex.AppDevKit.Print
         LCC,
         LCC1,
         LCC2,
-        Auto = AutoTray,
+        Auto = DefaultTray,
         MultiPurpose = MPTray,
     }
 
@@ -90,12 +115,13 @@ namespace Norvirex.AppDevKit.Print
         PWGRaster,
         PostScript,
         InkjetModelSpecific,
-        SinglePage,
         MultiPage,
         SinglePageUnification,
         MultiPageUnification,
         MultiPageCollect,
         MultiPageCollectUnification,
+        // the ADK (037) names the kit's automatic choice of page description so
+        SinglePage = Auto,
     }
 
     public enum PrintColor

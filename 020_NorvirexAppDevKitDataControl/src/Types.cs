@@ -22,7 +22,27 @@ namespace Norvirex.AppDevKit.DataControl
         ErrorDeviceIsNotFound                   = 0x0C,       // デバイスが見つからない（MFPの電源が落ちている。または、ケーブルが抜けているなど）
         ErrorSystemInterfaceAccessFailure       = 0x0D,       // System Interface へのアクセス失敗
         InProcessing                            = 0x0E,       // 処理中
-        ErrorDeviceIsBusy                       = 0x0F        // デバイスがビジー状態
+        ErrorDeviceIsBusy                       = 0x0F,        // デバイスがビジー状態
+        // Named by Elravo.ADK (037/048) and not held above
+        AuthenticationFailure = ErrorAuthenticationFailure,
+        BusyError = 16,
+        FaxRxInfoListAccessAccessingFileError = 17,
+        FaxRxInfoListAccessCodecOpenError = 18,
+        FaxRxInfoListAccessFileFormatError = 19,
+        FaxRxInfoListAccessImageTransformError = 20,
+        FaxRxInfoListAccessInvalidParameter = 21,
+        FaxRxInfoListAccessIoFileError = 22,
+        FaxRxInfoListAccessNotEnoughMemory = 23,
+        FaxRxInfoListAccessNotFound = 24,
+        FaxRxInfoListAccessServerBusy = 25,
+        FaxRxInfoListAccessServerError = 26,
+        FaxRxInfoListAccessTargetNotFound = 27,
+        GroupDialAccessingDeviceFileErrorError = 28,
+        PersonalDialAccessingDeviceFileErrorError = 29,
+        Timeout = 30,
+        // 037's ADKDataControl names the page results so: SUCCESS is Success; a page that comes after a cancel was asked for
+        SUCCESS = Success,
+        CANCEL_ALREADY = 31,
     };
 
     public enum DataControlFunction
@@ -31,14 +51,25 @@ namespace Norvirex.AppDevKit.DataControl
         GetReceivedFax,
         ChangeReceivedFaxState,
         GetPbxSymbol,
-        GetPauseSymbol
+        GetPauseSymbol,
+        // Named by Elravo.ADK (037/048) and not held above
+        Copy = 5,
+        DocumentBox = 6,
+        Fax = GetReceivedFax,
+        Ifax = 7,
+        Unspecified = 8,
+
     };
 
     public enum PhoneBookType
     {
         OneTouch,       // ワンタッチ単体
         Speed,          // 短縮単体
-        All             // ワンタッチ & 短縮一括
+        All,             // ワンタッチ & 短縮一括
+        // Named by Elravo.ADK (037/048) and not held above
+        Abbreviated = 3,
+        Unknown = 4,
+
     };
 
     /// <summary>
@@ -48,7 +79,10 @@ namespace Norvirex.AppDevKit.DataControl
 	{
         Unread = 0,
         Read = 1,
-        NotSupported = 2
+        NotSupported = 2,
+        // Named by Elravo.ADK (037/048) and not held above
+        Unknown = 3,
+
 	}
 
     public interface GetPersonalDialListCallback

@@ -115,7 +115,17 @@ namespace Norvirex.AppDevKit.Scan
         {
             NoSplit = 0,
             PageNumSpecified = 1,
-            BlankPage = 2
+            BlankPage = 2,
+            // Named by Elravo.ADK (037/048) and not held above
+            NO_SPLIT = NoSplit,
+            SPLIT_PER_MANY_OF_PAGES = 3,
+            SPLIT_PER_PAGE = 4,
+            // Named by Elravo.ADK (037/048) and not held above
+            FILE = 5,
+            OFF = 6,
+            PAGE = 7,
+
+
         }
 
         public enum OutputFileType
@@ -129,6 +139,24 @@ namespace Norvirex.AppDevKit.Scan
             Tiff = 6,
             Txt = 7,
             XPS = 8,
+            // Named by Elravo.ADK (037/048) and not held above
+            Bmp = 9,
+            Dcf = 10,
+            LtrOffice = 11,
+            LtrTiffColor = 12,
+            LtrXps = 14,
+            OfficeOoxml = 13,
+            Pdf = PDF,
+            // Named by Elravo.ADK (037/048) and not held above
+            BMP = Bmp,
+            JPEG = Jpeg,
+            MULTI_JPEG = 15,
+            MULTI_TIFF = 16,
+            PNG = Png,
+            TIFF = Tiff,
+            TXT = Txt,
+
+
         }
 
         public enum TiffCompressOption
@@ -136,7 +164,13 @@ namespace Norvirex.AppDevKit.Scan
             None = 0,
             CCITT3 = 1,
             CCITT4 = 2,
-            LZW = 3
+            LZW = 3,
+            // Named by Elravo.ADK (037/048) and not held above
+            BI_BLEVEL = 4,
+            CCITT_MH = 5,
+            NO_COMPRESS = 6,
+            PACKBITS = 7,
+
         }
 
         public enum UnitType
@@ -158,6 +192,14 @@ namespace Norvirex.AppDevKit.Scan
             TrueGray,
             Color256,
             Color24Bit,
+            // Named by Elravo.ADK (037/048) and not held above
+            AUTODETECT = 6,
+            COLOR = AutoColor,
+            GRAY = TrueGray,
+            KCMY2 = 7,
+            KRS = 8,
+            MONOCHROME = 9,
+
         }
     }
 }

@@ -16,6 +16,11 @@ namespace Norvirex.AppDevKit.Scan
             Unknown,
             SinglePageToOneFile,
             AllPagesToOneFile,
+            // Named by Elravo.ADK (037/048) and not held above
+            MultipleFile = 3,
+            OneFile = 4,
+            SingleFile = 5,
+
         }
 
         public enum FileNameRule
@@ -25,6 +30,13 @@ namespace Norvirex.AppDevKit.Scan
             Date,
             Time,
             Serial,
+            // Named by Elravo.ADK (037/048) and not held above
+            ByDateTime = 9,
+            ByDateTimeNoSeconds = 5,
+            ByDateTimeWithCounter = 6,
+            ByFileName = 7,
+            ByFileNameWithCounter = 8,
+
         }
 
         public enum NameDuplicateRule
@@ -33,6 +45,11 @@ namespace Norvirex.AppDevKit.Scan
             NotSave,
             Overwrite,
             AutoSerial,
+            // Named by Elravo.ADK (037/048) and not held above
+            Append = 4,
+            Cancel = 5,
+            Numbering = 6,
+
         }
 
         [DataMember]

@@ -80,6 +80,24 @@ namespace Norvirex.AppDevKit.Scan
         /// user scans by linked mode
         /// </summary>
         NonSeparableMode,
+        // Named by Elravo.ADK (037/048) and not held above
+        Check = 7,
+        Detached = 8,
+        Empty = 9,
+        ErrorDocReady = 10,
+        Left = 11,
+        NearEnd = 12,
+        NotSet = 13,
+        // Named by Elravo.ADK (037/048) and not held above
+        ADFState_Close = 14,
+        ADFState_Cover_Open = 15,
+        ADFState_Jam = 16,
+        ADFState_Multifeed = 17,
+        ADFState_NoPaper = 18,
+        ADFState_OK = 19,
+        ADFState_ScaningInterrupt = 20,
+
+
     }
 
     /// <summary>
@@ -92,7 +110,11 @@ namespace Norvirex.AppDevKit.Scan
         /// <summary>Color Tone for photos or images</summary>
         PhotoTone,
         /// <summary>Number of color tone modes which library can support</summary>
-        ColorToneModeNum
+        ColorToneModeNum,
+        // Named by Elravo.ADK (037/048) and not held above
+        TruenGray = 3,
+        Undefined = 4,
+
     }
 
 }

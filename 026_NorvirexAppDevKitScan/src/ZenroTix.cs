@@ -15,7 +15,11 @@ namespace Norvirex.AppDevKit.Scan
         /// None is zero, so a default-initialized setting means no detection.
         /// </summary>
         None,
-        UltraSonic
+        UltraSonic,
+        // Named by Elravo.ADK (037/048) and not held above
+        Off = 2,
+        On = 3,
+
     }
     public enum Scan2in1Method : int
     {
@@ -24,7 +28,16 @@ namespace Norvirex.AppDevKit.Scan
         /// </summary>
         None,
         FrontOnLeft,
-        FrontOnTop
+        FrontOnTop,
+        // Named by Elravo.ADK (037/048) and not held above
+        // 037's MergeImage names them so
+        Disable = None,
+        Left2Right = FrontOnLeft,
+        Top2Bottom = FrontOnTop,
+        BottomToTop = 3,
+        Off = 4,
+        TopToBottom = 5,
+
     }
     /// <summary>
     /// image scan color properties
@@ -50,7 +63,13 @@ namespace Norvirex.AppDevKit.Scan
         /// <summary>
         /// Auto is last, so adding a new bit depth before it would change Auto's integer value.
         /// </summary>
-        Auto
+        Auto,
+        // Named by Elravo.ADK (037/048) and not held above
+        BinaryA = 5,
+        BinaryI = 6,
+        Color = 7,
+        Undefine = 8,
+
     } // enum ScanColor
 
     public enum ScanDropColor : int
@@ -70,14 +89,36 @@ namespace Norvirex.AppDevKit.Scan
         Yellow,
         Black,
         Custom,
-        Chromatic
+        Chromatic,
+        // Named by Elravo.ADK (037/048) and not held above
+        CtmAe = 12,
+        CtmAeCmg = 13,
+        CtmAeRmg = 14,
+        CtmCmg = 15,
+        CtmRmg = 16,
+        Eskom = 17,
+        GreenEkom3 = 20,
+        Off = 18,
+        Orange = 19,
+
     } // enum ScanDropColor
 
     public enum ScanFillColor : int
     {
         White,
         Black,
-        NearByColor
+        NearByColor,
+        // Named by Elravo.ADK (037/048) and not held above
+        BLACK = 5,
+        MAGENTA = 3,
+        WHITE = 6,
+        black = 7,
+        customColor = 4,
+        white = 8,
+        // Named by Elravo.ADK (037/048) and not held above
+        NoColor = 9,
+
+
     } // enum ScanFillColor
 
     public enum ScanApiStatus : int
@@ -121,7 +162,22 @@ namespace Norvirex.AppDevKit.Scan
         /// <summary>
         /// CardSlot
         /// </summary>
-        CardSlot
+        CardSlot,
+        // Named by Elravo.ADK (037/048) and not held above
+        Adf = 10,
+        AdfADuplex = 11,
+        AdfAuto = 6,
+        AdfDuplex = ADFDuplex,
+        AdfSimplex = 12,
+        AutoSetting = 13,
+        Flatbed = 7,
+        FrontGlass = 8,
+        Undefined = 9,
+        // Named by Elravo.ADK (037/048) and not held above
+        AutoFeeder = 14,
+        FlatBed = Flatbed,
+
+
     } // enum ScanPaperSource
 
     /// <summary>
@@ -135,6 +191,13 @@ namespace Norvirex.AppDevKit.Scan
         ScanToOcr,
         ScanToEmail,
         ScanToFile,
+        // Named by Elravo.ADK (037/048) and not held above
+        ScanSKeyType1 = 5,
+        ScanSKeyType2 = 6,
+        ScanSKeyType3 = 7,
+        ScanSKeyType4 = 8,
+        ScanSKeyTypeDefine = 9,
+
     } // enum ScanSKeyType
 
     /// <summary>
@@ -149,7 +212,16 @@ namespace Norvirex.AppDevKit.Scan
         /// <summary>
         /// background and bleed through removal
         /// </summary>
-        BackgroundandBleedThroughRemoval
+        BackgroundandBleedThroughRemoval,
+        // Named by Elravo.ADK (037/048) and not held above
+        Auto = 2,
+        Camera = 3,
+        // Named by Elravo.ADK (037/048) and not held above
+        Enhance = 4,
+        Old = 5,
+        Shoft = 6,
+
+
     } // enum ScanSmoothingType
 
     /// <summary>
@@ -213,6 +285,53 @@ namespace Norvirex.AppDevKit.Scan
         ErrorInsertPaperIntoBoth,
         ErrorAutoStartScanMode,
         ErrorConnectionTimeout,
+        // Named by Elravo.ADK (037) and not held above
+        ACEngSuccess,
+        ActiveScanResult,
+        CancelBusy,
+        ErrorAccess,
+        ErrorFaxPhoneProcessing,
+        ErrorFileSystem,
+        ErrorFoldPathUnmount,
+        ErrorJamADFOpen,
+        ErrorJamClearCoverOpen,
+        ErrorJamClearDetached,
+        ErrorJamDPOS,
+        ErrorJamDenom,
+        ErrorJamFromADF,
+        ErrorJamFromBypass,
+        ErrorJamFromCoverOpen,
+        ErrorJamFromDetachedADF,
+        ErrorJamFromIntray,
+        ErrorJamFromLongDocs,
+        ErrorJamFromPass,
+        ErrorJamHolder,
+        ErrorJamSFPS,
+        ErrorJamSlider,
+        ErrorJamStack1Empty,
+        ErrorJamStack1U,
+        ErrorJamStack2Empty,
+        ErrorJamStack2U,
+        ErrorJamStack3U,
+        ErrorJamStack4U,
+        ErrorJamStackFull,
+        ErrorLongOriginalExists,
+        ErrorLongOriginalPath,
+        ErrorNoUsEntry,
+        ErrorNvm,
+        ErrorOtherDetail,
+        ErrorPassword,
+        ErrorPunch,
+        ErrorScan2BinFull,
+        ErrorStaple3Setup,
+        ErrorStaple4Setup,
+        ErrorStapleAction,
+        ErrorStapleActionNormal,
+        ErrorStapleActionUser,
+        ErrorStapleSetup,
+        ErrorTNSError,
+        ErrorThinOriginalMode,
+        ScanImageUpdate,
     } // enum ScanState
     #endregion
 

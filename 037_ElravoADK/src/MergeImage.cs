@@ -8,6 +8,7 @@ using Norvirex.IO;
 
 using Elravo.Common.Log;
 using Elravo.Functions.ADK;
+using Elravo.Libraries.Common.Util;
 using Elravo.Libraries.WinDesktop.Util;
 
 namespace Elravo.ADK

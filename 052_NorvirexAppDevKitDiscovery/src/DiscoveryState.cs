@@ -14,6 +14,16 @@ namespace Norvirex.AppDevKit.Discovery
         Changed,
         Removed,
         BTCloseState,
-        BTOpenState
+        BTOpenState,
+        // Named by Elravo.ADK (037/048) and not held above
+        DeviceDiscovery = 10,
+        // Named by Elravo.ADK (037/048) and not held above
+        DeviceDiscoveryStateError = 11,
+        DeviceDiscoveryStateFound = 12,
+        DeviceDiscoveryStateLost = 13,
+        DeviceDiscoveryStateUpdate = 14,
+        DeviceDiscoveryStateWarning = 15,
+
+
     }
 }

@@ -85,6 +85,39 @@ namespace Elravo.Common.Descriptor.Device {
         CardFileV3 = 45,
         CardFileV2 = 46,
         FreeString = 47,
+        // Named by Elravo.ADK (037/048) and not held above
+        ButtonRegistrationForCenterUi = 48,
+        Common = 49,
+        CopyTx = 50,
+        DataControl = DATA_CONTROL,
+        Discovery = 51,
+        Ews = EWS,
+        FaxRx = 52,
+        FaxTx = 53,
+        PrintRx = 54,
+        PrintTx = 55,
+        SaveRx = 56,
+        SaveTx = 57,
+        ScanRx = 58,
+        ScanTx = 59,
+        SecurePrint = 60,
+        // Named by Elravo.ADK (037/048) and not held above
+        CheckLogo = 61,
+        Copy = REMOTECOPY,
+        Display = 62,
+        Fax = FAX,
+        FaxDeliveryOld = 63,
+        Nfc = 64,
+        PressButton = 65,
+        Print = PRINT,
+        PrintCore = 66,
+        Scan = SCAN,
+        ScanAlwaysView = 67,
+        ScanCore = 68,
+        StartJob = 69,
+        StopJob = 70,
+
+
       }
 
       public enum DeviceCategory {
@@ -121,18 +154,49 @@ namespace Elravo.Common.Descriptor.Device {
         Unknown = 30,
         mfp = 31,
         Printer = 32,
+        // Named by Elravo.ADK (037/048) and not held above
+        FAX = 33,
+        MFP = 34,
+        NOT_CONNECT = 35,
+        PRINT = 36,
+        SCAN = 37,
+        UNAVAILABLE = 38,
+        // Named by Elravo.ADK (037/048) and not held above
+        Others = 39,
+        ReservedCategory = 40,
+        Scanner = DOCUMENT_SCANNER,
+        Smfp = 41,
+
+
       }
 
       public enum DeviceState {
         VALIDATION_COMPLETED = 0,
         UPDATABLE = 1,
         Connected = 2,
+        // Named by Elravo.ADK (037/048) and not held above
+        BUSY = 3,
+        IDLE = 4,
+        // Named by Elravo.ADK (037/048) and not held above
+        Available = 5,
+        Unavailable = 6,
+
+
       }
 
       public enum PanelType {
         UNKNOWN = 0,
         LED = 1,
         NOTLED = 2,
+        // Named by Elravo.ADK (037/048) and not held above
+        K4 = 3,
+        NONE = 4,
+        TALC = 5,
+        // the ADK's two directions name the same panels differently (037)
+        Mfp = NONE,
+        Single = TALC,
+        Color = K4,
+
       }
 
       public enum BolAuthPanelType {
@@ -152,6 +216,22 @@ namespace Elravo.Common.Descriptor.Device {
         Linear = 13,
         Noif = 14,
         Unknown = 15,
+        // Named by Elravo.ADK (037/048) and not held above
+        AXX = 16,
+        BolAuthPanelTypeCopyLogout = 17,
+        BolAuthPanelTypeCopyNegLogout = 18,
+        BolAuthPanelTypeFaxLogout = 19,
+        BolAuthPanelTypeFaxNegLogout = 20,
+        BolAuthPanelTypeScanLogout = 21,
+        BolAuthPanelTypeScanNegLogout = 22,
+        GAD = 23,
+        NAMEPLATEFE = 24,
+        NAMEPLATEFW_16LINES = 25,
+        NAMEPLATEFW_32LINES = 26,
+        NAMEPLATEFW_5LINES = 27,
+        NONE = 28,
+        BolAuthPanelTypeNone = NONE,
+
       }
 
     }

@@ -83,6 +83,10 @@ namespace Elravo.Common.Descriptor.Element {
         Pix = 4,
         UNIT_X1_1000_INCH = 6,
         UNIT_X2_1EXP1_MM = 7,
+        // Named by Elravo.ADK (037/048) and not held above
+        INCHES = 5,
+        MM = Mm,
+
       }
 
     }

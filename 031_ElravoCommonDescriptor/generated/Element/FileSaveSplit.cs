@@ -49,6 +49,12 @@ namespace Elravo.Common.Descriptor.Element {
         SeparateByPageCount = 10,
         SplitByCount = 11,
         SPLIT_TYPE_PAGE_COUNT = 12,
+        // Named by Elravo.ADK (037/048) and not held above
+        SPLIT_BY_PAGE_COUNT = 13,
+        // Named by Elravo.ADK (037/048) and not held above
+        PAGE = 14,
+
+
       }
 
     }

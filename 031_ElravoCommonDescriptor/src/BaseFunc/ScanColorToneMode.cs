@@ -17,6 +17,10 @@ namespace Elravo.Common.Descriptor.BaseFunc {
     COLORTONEMODE_PHOTO = 1,
     ColorMode = 2,
     Highlight = 3,
+    // Named by Elravo.ADK (037/048) and not held above
+    TruenGray = 4,
+    Undefined = 5,
+
   }
   
   #endregion

@@ -20,6 +20,22 @@ namespace Elravo.Common.Descriptor.Element {
     REMOTE_GCP = 4,
     Ews = 7,
     USB_DIRECT = 9,
+    // Named by Elravo.ADK (037/048) and not held above
+    Bluetooth = BLUETOOTH,
+    IF_LAN = IPV4_NETWORK,
+    Lan = IPV4_NETWORK,
+    Mfp = 5,
+    Msp = 6,
+    Network = IPV4_NETWORK,
+    Remote = 10,
+    Usb = USB,
+    // Named by Elravo.ADK (037/048) and not held above
+    ConnectionType_Bluetooth = BLUETOOTH,
+    ConnectionType_Net = IPV4_NETWORK,
+    ConnectionType_Usb = USB,
+    Ethernet = IPV4_NETWORK,
+
+
   }
   
   #endregion

@@ -15,6 +15,10 @@ namespace Elravo.Common.Descriptor.Element {
     COLORMODE_COLOR = 1,
     COLORMODE_MONO = 2,
     AutoDetect = 3,
+    // Named by Elravo.ADK (037/048) and not held above
+    ColorModeColor = COLORMODE_COLOR,
+    ColorModeMonochrome = 4,
+
   }
   
   #endregion

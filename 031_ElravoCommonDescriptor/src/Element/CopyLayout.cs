@@ -22,6 +22,14 @@ namespace Elravo.Common.Descriptor.Element {
     Layout1 = 7,
     SingleSide_3in1 = 8,
     SingleSide_4in1 = 9,
+    // Named by Elravo.ADK (037/048) and not held above
+    Centering = 10,
+    CornerUpperLeft = 11,
+    Fit = 12,
+    Free = 13,
+    ImageRepeat = 14,
+    MarginErasure = 15,
+
   }
   
   #endregion

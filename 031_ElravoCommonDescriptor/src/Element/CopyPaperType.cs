@@ -10,5 +10,11 @@ namespace Elravo.Common.Descriptor.Element
         PAPERTYPE_BP71,
         PAPERTYPE_OTHER,
         PlainPaper = 5,
+        // Named by Elravo.ADK (037/048) and not held above
+        OhpFilm = 6,
+        Plain = PAPERTYPE_PLAIN,
+        Recycle = 7,
+        Thread = 8,
+
     }
 }

@@ -8,5 +8,9 @@ namespace Elravo.Common.Descriptor.Element
         COPYQUALITY_NORMAL,
         COPYQUALITY_BEST,
         Fast = 2,
+        // Named by Elravo.ADK (037/048) and not held above
+        Normal = COPYQUALITY_NORMAL,
+        Photo = 3,
+
     }
 }

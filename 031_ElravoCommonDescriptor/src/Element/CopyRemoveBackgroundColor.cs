@@ -10,5 +10,11 @@ namespace Elravo.Common.Descriptor.Element
         REMOVEBACKGROUNDCOLOR_NORMAL,
         REMOVEBACKGROUNDCOLOR_HIGH,
         ColorLevel3 = 5,
+        // Named by Elravo.ADK (037/048) and not held above
+        Nega = 6,
+        Off = REMOVEBACKGROUNDCOLOR_OFF,
+        On = 7,
+        Smooth = 8,
+
     }
 }

@@ -11,5 +11,12 @@ namespace Elravo.Common.Descriptor.Element
         REMOVEBACKGROUNDMONO_MEDIUM,
         REMOVEBACKGROUNDMONO_HIGH,
         WhiteLevel3 = 6,
+        // Named by Elravo.ADK (037/048) and not held above
+        Erasure = 7,
+        Nega = 8,
+        Off = REMOVEBACKGROUNDMONO_OFF,
+        On = 9,
+        Smooth = 10,
+
     }
 }

@@ -11,5 +11,12 @@ namespace Elravo.Common.Descriptor.Element
         SELECTION5_LOWER,
         SELECTION5_LOWEST,
         Middle = 6,
+        // Named by Elravo.ADK (037/048) and not held above
+        Auto = 7,
+        Excel = 8,
+        MapPhotoGraph = 9,
+        Photo = 10,
+        Text = 11,
+
     }
 }

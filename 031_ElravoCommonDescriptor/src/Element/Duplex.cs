@@ -9,5 +9,10 @@ namespace Elravo.Common.Descriptor.Element
         FLIP_ON_LONG_EDGE,
         FLIP_ON_SHORT_EDGE,
         CardSlotPlasticCardDuplexON = 3,
+        // Named by Elravo.ADK (037/048) and not held above
+        LongEdge = 4,
+        Off = 5,
+        ShortEdge = 6,
+
     }
 }

@@ -44,6 +44,36 @@ namespace Elravo.Common.Descriptor.Element
         OCRedPDF_IS,
         MERGED_PDF,
         OPDF,
-        SPDF
+        SPDF,
+        // Named by Elravo.ADK (037/048) and not held above
+        Bmp = 40,
+        Dcf = 41,
+        JPG = 42,
+        Jpeg = 43,
+        LtrOffice = 44,
+        LtrTiffColor = 45,
+        LtrXps = 46,
+        Office = 47,
+        OfficeOoxml = 48,
+        Pdf = 49,
+        Tiff = 50,
+        bmp = 51,
+        gif = GIF,
+        jpeg = 52,
+        pdf = 53,
+        png = PNG,
+        tiff = 54,
+        // Named by Elravo.ADK (037/048) and not held above
+        OutputFileType_Bmp = 55,
+        OutputFileType_Jpeg = 56,
+        OutputFileType_MultiJpeg = 57,
+        OutputFileType_MultiTiff = 58,
+        OutputFileType_Pdf = 59,
+        OutputFileType_Png = 60,
+        OutputFileType_Tiff = 61,
+        OutputFileType_Txt = 62,
+        OutputFileType_Xps = 63,
+
+
     }
 }

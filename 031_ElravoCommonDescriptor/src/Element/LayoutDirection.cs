@@ -8,6 +8,12 @@ namespace Elravo.Common.Descriptor.Element
         BOTTOM_THEN_RIGHT,
         RIGHT_THEN_BOTTOM,
         LEFT_THEN_BOTTOM,
-        BOTTOM_THEN_LEFT
+        BOTTOM_THEN_LEFT,
+        // Named by Elravo.ADK (037/048) and not held above
+        DownLeft = 6,
+        DownRight = 7,
+        LeftDown = 4,
+        RightDown = 5,
+
     }
 }

@@ -22,5 +22,26 @@ namespace Elravo.Common.Descriptor.Element
         NUp1 = 14,
         Off = 15,
         LayoutTypeNormal = 16,
+        // Named by Elravo.ADK (037/048) and not held above
+        StandardPerSheet_16Up = 17,
+        StandardPerSheet_1Up = 18,
+        StandardPerSheet_2Up = 19,
+        StandardPerSheet_4Up = 20,
+        StandardPerSheet_9Up = 21,
+        Type1 = 22,
+        Type16 = 23,
+        Type2 = 24,
+        Type2X1 = 25,
+        Type2X2 = 26,
+        Type4 = 27,
+        Type9 = 28,
+        // Named by Elravo.ADK (037/048) and not held above
+        LayoutVertical1x2 = 29,
+        LayoutVertical2x2 = 30,
+        LayoutVertical3x3 = 31,
+        LayoutVertical4x4 = 32,
+        NonLayout = 33,
+
+
     }
 }

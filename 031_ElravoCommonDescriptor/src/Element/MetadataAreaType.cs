@@ -9,6 +9,11 @@ namespace Elravo.Common.Descriptor.Element
 		OCR,
 		SCANBARCODE,
 		QR_CODE = 4,
-		MCRDBARCODE
+		MCRDBARCODE,
+		// Named by Elravo.ADK (037/048) and not held above
+		Barcode = 6,
+		RegistedBarcode = 7,
+		ZonalOcr = 8,
+
 	}
 }

@@ -12,5 +12,11 @@ namespace Elravo.Common.Descriptor.Element
 		ColorMonochromeMix = 4,
 		Mono = 5,
 		Monochrome = 6,
+		// Named by Elravo.ADK (037/048) and not held above
+		AutoSelect = 7,
+		ColorOff = 8,
+		ColorOn = 9,
+		GrayScale = GRAY_SCALE,
+
 	}
 }

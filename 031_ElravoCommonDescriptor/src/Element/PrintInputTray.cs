@@ -17,5 +17,15 @@ namespace Elravo.Common.Descriptor.Element
 		Auto = 9,
 		AutoSelect = 10,
 		Mp = 11,
+		// Named by Elravo.ADK (037/048) and not held above
+		LCC1 = 12,
+		LCC2 = 13,
+		LargeCapacity = 14,
+		MultiPurpose = 15,
+		Tray1 = TRAY1,
+		Tray2 = TRAY2,
+		Tray3 = TRAY3,
+		Tray4 = TRAY4,
+
 	}
 }

@@ -20,5 +20,13 @@ namespace Elravo.Common.Descriptor.Element
 		PhotoPaperMatte = 12,
 		Plain = 13,
 		Unknown = 14,
+		// Named by Elravo.ADK (037/048) and not held above
+		AutoCoated = 15,
+		AutoHeavy = 16,
+		AutoLight = 17,
+		AutoPlain = 18,
+		AutoRegular = 19,
+		AutoSelect = 20,
+
 	}
 }

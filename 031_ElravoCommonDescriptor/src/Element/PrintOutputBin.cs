@@ -18,5 +18,14 @@ Auto = 10,
 Bin1 = 11,
 Bin2 = 12,
 FaceDown = 13,
+// Named by Elravo.ADK (037/048) and not held above
+AutoSelect = AUTO_SELECT,
+Bin3 = 14,
+Bin4 = 15,
+Bin5 = 16,
+Bin6 = 17,
+Bin7 = 18,
+LargeCapacity = 19,
+
 	}
 }

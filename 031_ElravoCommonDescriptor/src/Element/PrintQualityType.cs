@@ -20,5 +20,12 @@ namespace Elravo.Common.Descriptor.Element
 		PQStandard = 12,
 		PRINT_QUALITY_FINE = 13,
 		PRINT_QUALITY_HIGH = 14,
+		// Named by Elravo.ADK (037/048) and not held above
+		Default = 15,
+		Draft = 16,
+		Photo = 17,
+		PresentationPhoto = 18,
+		Text = 19,
+
 	}
 }

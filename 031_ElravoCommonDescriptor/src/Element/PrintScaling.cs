@@ -597,18 +597,39 @@ namespace Elravo.Common.Descriptor.Element {
         ScalingTypeFillPageBorderless = 12,
         ScalingTypeWrapPageW1 = 13,
         ScalingTypeWrapPageW3 = 14,
+        // Named by Elravo.ADK (037/048) and not held above
+        Fifty = 15,
+        Fit = 16,
+        Max = 17,
+        OneHundred = 18,
+        OneHundredFifteen = 19,
+        OneHundredFifty = 20,
+        OneHundredTwentyFive = 21,
+        SeventyFive = 22,
+        TwoHundred = 23,
+
       }
       
       public enum HorizontalAlignment {
         LEFT = 0,
         HCENTER = 1,
         RIGHT = 2,
+        // Named by Elravo.ADK (037/048) and not held above
+        Center = HCENTER,
+        Left = LEFT,
+        Right = RIGHT,
+
       }
       
       public enum VerticalAlignment {
         TOP = 0,
         VCENTER = 1,
         BOTTOM = 2,
+        // Named by Elravo.ADK (037/048) and not held above
+        Bottom = BOTTOM,
+        Center = VCENTER,
+        Top = TOP,
+
       }
       
     }

@@ -53,6 +53,12 @@ namespace Elravo.Common.Descriptor.Element {
         ROTATE_CLOCKWISE_315 = 5,
         ROTATE_DEGREE_AUTO = 13,
         ROTATE_DEGREE_AUTO_TEXT = 14,
+        // Named by Elravo.ADK (037/048) and not held above
+        RotateDegree180 = 7,
+        RotateDegree270 = 8,
+        RotateDegree90 = 9,
+        RotateDegreeNone = 6,
+
       }
       
       public enum ScanDoubleFeedDetection {
@@ -63,6 +69,10 @@ namespace Elravo.Common.Descriptor.Element {
         DOUBLEFEED_DETECTION_INFRARED = 4,
         Hardware = 5,
         HardwareAndSkipping = 6,
+        // Named by Elravo.ADK (037/048) and not held above
+        Off = 7,
+        On = 8,
+
       }
       
       public enum DropColor {
@@ -78,18 +88,56 @@ namespace Elravo.Common.Descriptor.Element {
         DROPCOLOR_CHROMATIC_COLOR = 9,
         DROPCOLOR_UNKNOWN = 10,
         DROPCOLOR_CUSTOM = 11,
+        // Named by Elravo.ADK (037/048) and not held above
+        Black = DROPCOLOR_BLACK,
+        Blue = DROPCOLOR_BLUE,
+        CtmAe = 12,
+        CtmAeCmg = 13,
+        CtmAeRmg = 14,
+        CtmCmg = 15,
+        CtmRmg = 16,
+        Eskom = 17,
+        Greenekom3 = 18,
+        Off = 19,
+        Orange = 20,
+        Red = DROPCOLOR_RED,
+
       }
       
       public enum FillColor {
         WHITE = 0,
         BLACK = 1,
         NEARBYCOLOR = 2,
+        // Named by Elravo.ADK (037/048) and not held above
+        BlackFill = 5,
+        CustomColorFill = 3,
+        FILLBLACK = 6,
+        FILLWHITE = 7,
+        UNKNOWN = 4,
+        WhiteFill = 8,
+        // Named by Elravo.ADK (037/048) and not held above
+        FILLCOLOR_BLACK = 9,
+        FILLCOLOR_WHITE = 10,
+        FilColorBlack = 11,
+        FilColorWhite = 12,
+        FillColorNone = 13,
+
+
       }
       
       public enum SmoothingType {
         BLEEDTHROUGH_REMOVAL = 0,
         BACKGROUND_AND_BLEEDTHROGH_REMOVAL = 1,
         Type1 = 4,
+        // Named by Elravo.ADK (037/048) and not held above
+        Auto = 2,
+        Camera = 3,
+        // Named by Elravo.ADK (037/048) and not held above
+        NEW = 5,
+        OLD = 6,
+        SMOOTHING_ENHANCE = 7,
+
+
       }
       
       public enum Scan2in1Method {
@@ -97,6 +145,15 @@ namespace Elravo.Common.Descriptor.Element {
         FRONT_ON_LEFT = 1,
         FRONT_ON_TOP = 2,
         MethodRotate180 = 3,
+        // Named by Elravo.ADK (037/048) and not held above
+        BottomToTop = 5,
+        Off = 6,
+        TopToBottom = 4,
+        // 037's MergeImage names them so
+        Disable = NONE,
+        Left2right = FRONT_ON_LEFT,
+        Top2bottom = FRONT_ON_TOP,
+
       }
       
       public enum Scan1to2Method {
@@ -115,6 +172,11 @@ namespace Elravo.Common.Descriptor.Element {
         VERTICAL = 0,
         HORIZONTAL = 1,
         BOTH = 2,
+        // Named by Elravo.ADK (037/048) and not held above
+        Both = BOTH,
+        Horizontal = HORIZONTAL,
+        Vertical = VERTICAL,
+
       }
       
       public enum Position {

@@ -21,5 +21,30 @@ namespace Elravo.Common.Descriptor.Element
 		Brightness = 14,
 		HighlightBalance = 15,
 		ShadowBalance = 16,
+		// Named by Elravo.ADK (037/048) and not held above
+		Contrast = IMAGEQUALITYFUNC_ADJUST_CONTRAST,
+		EdgeMode = 17,
+		Electronic = 18,
+		Error = 19,
+		Gamma = IMAGEQUALITYFUNC_ADJUST_GAMMA,
+		Hue = 20,
+		Mechanical = 21,
+		Noise = 22,
+		Saturation = 23,
+		Threshold = 24,
+		Undefined = 25,
+		// Named by Elravo.ADK (037/048) and not held above
+		BackgroundTone = 26,
+		BackgroundToneContrast = 27,
+		DeskewingOff = 28,
+		EdgeEmphasisOff = 29,
+		FacsimileTuning = 30,
+		HalftoneDotMoire = 31,
+		HalftoneLineMoire = 32,
+		PaperColorSuppression = 33,
+		Sharpness = 34,
+		SoftTone = 35,
+
+
 	}
 }

@@ -11,5 +11,12 @@ namespace Elravo.Common.Descriptor.Element
 		PAPERSOURCE_ADF_DUPLEX,
 		PAPERSOURCE_CARD_SLOT,
 		AdfX = 7,
+		// Named by Elravo.ADK (037/048) and not held above
+		AdfADuplex = 8,
+		AdfAuto = 9,
+		AdfDuplex = 10,
+		AdfSimplex = 6,
+		FrontGlass = 11,
+
 	}
 }

@@ -13,6 +13,14 @@ namespace Elravo.Common.Descriptor.Element
 		FLAT,
 		PUSH_SERVER,
 		PUSH_CLIENT,
-		PUSH_SECURE_METHOD
+		PUSH_SECURE_METHOD,
+		// Named by Elravo.ADK (037/048) and not held above
+		PushScan = 9,
+		ScanSKeyType1 = 10,
+		ScanSKeyType2 = 11,
+		ScanSKeyType3 = 12,
+		ScanSKeyType4 = 13,
+		ScanSKeyTypeDefine = 14,
+
 	}
 }

@@ -10,6 +10,11 @@ namespace Elravo.Common.Descriptor.Element
 		G4,
 		TIFF_COMPRESSION_NONE,
 		Packbits = 4,
-		Binary
+		Binary,
+		// Named by Elravo.ADK (037/048) and not held above
+		BI_BLEVEL = 6,
+		NO_COMPRESS = 7,
+		SG4 = 8,
+
 	};
 }

@@ -16,5 +16,13 @@ namespace Elravo.Functions.ADK
         Print = 8,
         Stop = 9,
         WaitForContinue = 10,
+        // Named by Elravo.ADK (037/048) and not held above
+        ABORTED_FAILURE = 11,
+        ABORTED_NORMAL = 12,
+        COMPLETED = 13,
+        COMPLETED_FAILURE = 14,
+        RUNNING = Running,
+        UNDEFINED = 15,
+
     }
 }

@@ -13,7 +13,6 @@ namespace Norvirex.AppDevKit.Common
         Std_Network,
         Virtual,
         Remote,
-        Wireless_Network,
         USB_HOST,
         Bluetooth,
         Mfp,
@@ -27,6 +26,13 @@ namespace Norvirex.AppDevKit.Common
         Wifi,
         NETWORK = Network,
         NET = Network,
-        USB = Usb
+        USB = Usb,
+        // the ADK's converters (037) read a network device's address under this name
+        Wireless_Network = Network,
+        // 038's Windows print names a network device so
+        Ethernet = Network,
+        // Named by Elravo.ADK (037/048) and not held above
+        NetworkTcpIp = 18,
+
     }
 }

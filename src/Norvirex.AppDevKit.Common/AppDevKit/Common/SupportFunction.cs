@@ -8,9 +8,7 @@ namespace Norvirex.AppDevKit.Common
     {
         EstablishFromBrYNSvc,
         HttpOverUSBBridge,
-        OutputFax,
         Scanner,
-        Scan,
         Common,
         Discovery,
         CopyTx,
@@ -26,13 +24,24 @@ namespace Norvirex.AppDevKit.Common
         Ews,
         DataControl,
         ButtonRegistrationForCenterUi,
-        Print,
-        Copy,
         Fax,
         PUSH_SCAN,
         Display,
         PressButton,
         StartJob,
-        StopJob
+        StopJob,
+        // The kit's services check Print/Scan/Copy; the ADK names them by direction (037's converter tables)
+        Print = PrintTx,
+        Scan = ScanTx,
+        Copy = CopyTx,
+        OutputFax = FaxTx,
+        // Named by Elravo.ADK (037/048) and not held above
+        CheckLogo = 24,
+        FaxDeliveryOld = 25,
+        Nfc = 26,
+        PrintCore = 27,
+        ScanAlwaysView = 28,
+        ScanCore = 29,
+
     }
 }

@@ -1,0 +1,283 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Device;
+using Elravo.ADK;
+using Elravo.ADK.Utility;
+using Elravo.Common.DI;
+using Elravo.Common.Descriptor.BaseFunc;
+using Elravo.Common.Descriptor.Device;
+using Elravo.Common.Descriptor.Element;
+using Elravo.Functions.ADK;
+using Elravo.Functions.BaseFunc;
+using Elravo.Functions.Device;
+using Norvirex.AppDevKit.Query2.Communication.Network.Snmp.MIB.BrOIDs;
+using Norvirex.Common.DeviceControl;
+using Norvirex.Connection.Network;
+using Norvirex.DataControl;
+using Norvirex.Tests.Shared;
+using SixLabors.ImageSharp;
+using SixLabors.ImageSharp.PixelFormats;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Elravo.ADK.Tests
+{
+    public class AdkTests : IDisposable
+    {
+        private readonly StandInDevice _device = new StandInDevice();
+        private readonly string _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "adk-" + Path.GetRandomFileName())).FullName;
+
+        static AdkTests()
+        {
+            // The IADK* registrations of the Windows front end's Setup (033 src/Setup.cs). Its IADKPrint is
+            // Elravo.ADK.Windows.ADKPrint (net10.0-windows); here 037's ADKPrint with its service wrapper prints.
+            RDI.RegisterType<IADKPrint, ADKPrint>();
+            RDI.RegisterType<IADKPrintServiceWrapper, ADKPrintServiceWrapper>();
+            RDI.RegisterType<IADKCopy, ADKCopy>();
+            RDI.RegisterType<IADKScan, ADKScan>();
+            RDI.RegisterType<IADKScanServiceWrapper, ADKScanServiceWrapper>();
+            RDI.RegisterType<IADKCopyServiceWrapper, ADKCopyServiceWrapper>();
+            RDI.RegisterType<IADKDiscovery, ADKDiscovery>();
+            RDI.RegisterType<IADKDiscoveryWrapper, ADKDiscoveryWrapper>();
+            RDI.RegisterType<IADKQuery2, ADKQuery2>();
+            RDI.RegisterType<IADKQueryServiceExWrapper, ADKQueryServiceExWrapper>();
+            RDI.RegisterType<IADKBoc, ADKBoc>();
+            RDI.RegisterType<IADKBocUtilityWrapper, ADKBocUtilityWrapper>();
+            RDI.RegisterType<IADKQueryBOCServiceWrapper, ADKQueryBOCServiceWrapper>();
+            RDI.RegisterType<IADKCommunityName, ADKCommunityName>();
+            // No front end's Setup registers the fax contract that FaxTxProvider resolves (README); 037's ADKFaxTx and its wrapper are it.
+            RDI.RegisterType<IADKFaxTx, ADKFaxTx>();
+            RDI.RegisterType<IADKFaxTxServiceWrapper, ADKFaxTxServiceWrapper>();
+        }
+
+        public AdkTests()
+        {
+            _device.Start();
+            BrNetworkSnmpClient.DefaultPort = _device.SnmpPort;
+            BrLprClient.DefaultPort = _device.LprPort;
+            _device.SetText(new BrOID.OID_ModelName().Mib.Original, "ST-100 Stand-in");
+            _device.SetText(new BrOID.OID_SerialNumber().Mib.Original, "SN0001");
+            _device.SetText(new BrOID.OID_NodeName().Mib.Original, "STANDIN01");
+            _device.SetBytes(new BrOID.OID_InterfaceMacAddress().Mib.Original, new byte[] { 0x00, 0x11, 0x22, 0x33, 0x44, 0x55 });
+            _device.SetInteger(new BrOID.OID_DeviceCategory().Mib.Original, (int)Norvirex.AppDevKit.Common.DeviceCategory.MFP);
+        }
+
+        public void Dispose()
+        {
+            BrNetworkSnmpClient.DefaultPort = 161;
+            BrLprClient.DefaultPort = 515;
+            _device.Dispose();
+            Directory.Delete(_dir, true);
+        }
+
+        private static DiscoverCondition Loopback() => DiscoverCondition.CreateBuilder()
+            .AddInterface(ConnectionType.Network)
+            .AddSearchAddresses("127.0.0.1")
+            .Build();
+
+        /// <summary>Discovery runs until stopped; the first device found (or an error) ends the wait.</summary>
+        private static async Task<SearchCallbackResult> DiscoverAsync()
+        {
+            var found = new TaskCompletionSource<SearchCallbackResult>();
+            var searcher = new DeviceSearcher();
+            searcher.Start(Loopback(), s => { if (s.State == BaseFuncState.Error) found.TrySetException(new Exception(Describe(s.ErrorInfo))); }, r => found.TrySetResult(r));
+            try
+            {
+                return await found.Task.WaitAsync(TimeSpan.FromSeconds(30));
+            }
+            finally
+            {
+                searcher.Stop();
+            }
+        }
+
+        [Fact]
+        public async Task DiscoversTheStandInDevice()
+        {
+            var result = await DiscoverAsync();
+
+            Assert.Equal(SearchCallbackResult.SearchState.Success, result.State);
+            Assert.Equal("ST-100 Stand-in", result.DeviceInfoCapability.ModelName);
+            Assert.Equal("127.0.0.1", result.DeviceInfoCapability.ConnectionInfo.IpAddress);
+        }
+
+        [Fact]
+        public async Task ReadsStatusAndSupplies()
+        {
+            _device.SetInteger(new OID_BrDeviceType().Mib.Original, (int)Norvirex.AppDevKit.Query2.ObroNo.CommonData.DeviceType.Printer);
+            _device.SetInteger(new OID_BrSuppliesMethod().Mib.Original, 0);
+            _device.SetText(new OID_PrtMarkerSuppliesDescription().Mib.Original + ".1", "Black Toner");
+            _device.SetInteger(new OID_PrtMarkerSuppliesMaxCapacity().Mib.Original + ".1", 100);
+            _device.SetInteger(new OID_PrtMarkerSuppliesLevel().Mib.Original + ".1", 40);
+            _device.SetInteger(new OID_BrStatusCode().Mib.Original, 30001);
+            var device = (await DiscoverAsync()).DeviceInfoCapability;
+
+            var (error, provider) = await DeviceStatusProvider2.Create(device, CultureInfo.InvariantCulture, TimeSpan.FromSeconds(2));
+            Assert.True(provider != null, error?.ToString());
+            var status = await provider.GetDeviceStatus(true);
+            Assert.True(status != null, provider.GetLastErrorInfo()?.ToString());
+
+            Assert.Equal("30001", status.DeviceStatus.StatusCode);
+            var supply = Assert.Single(status.DeviceStatus.Supplies.SupplyStatus);
+            Assert.Equal("40", supply.CurrentNum);
+        }
+
+        [Fact]
+        public async Task StatusOfADeviceThatDoesNotAnswerIsAnError()
+        {
+            var device = (await DiscoverAsync()).DeviceInfoCapability;
+            _device.Dispose();
+
+            var (error, provider) = await DeviceStatusProvider2.Create(device, CultureInfo.InvariantCulture, TimeSpan.FromSeconds(2));
+            var status = await provider.GetDeviceStatus(true).WaitAsync(TimeSpan.FromSeconds(30));
+
+            Assert.Null(status);
+            Assert.NotEqual(Elravo.Common.Error.ElravoCoreErrorCode.Success, provider.GetLastErrorInfo().ElravoCoreErrorCode);
+        }
+
+        /// <summary>
+        /// The Windows HTTP-to-USB bridge service, which the front end registers: it hands the device session service's
+        /// address to the copy path of a USB device (over the network that path uses HTTPS, which the stand-in does not serve).
+        /// </summary>
+        private sealed class UsbBridge : Elravo.Libraries.Common.Util.IHttpToUsbBridgeService
+        {
+            public string Url;
+            public Elravo.Common.Error.ElravoCoreErrorCode CheckConnection() => Elravo.Common.Error.ElravoCoreErrorCode.LibrarySuccess;
+            public (Elravo.Common.Error.ElravoCoreErrorCode ErrorCode, string bridgeUrl) GetUrl(string vid, string pid) => (Elravo.Common.Error.ElravoCoreErrorCode.LibrarySuccess, Url);
+        }
+
+        private static DeviceInfoCapability UsbDevice(DeviceInfoCapability discovered) => discovered.ToBuilder()
+            .SetConnectionInfo(DeviceConnectionInfo.CreateBuilder().SetInterface(ConnectionType.USB).SetVendorId(0x04f9).SetProductId(0x0001)).Build();
+
+        [Fact]
+        public async Task StartsACopyThatTheDeviceRuns()
+        {
+            using (var phoenix = new PhoenixDeviceStandIn())
+            {
+                RDI.RegisterInstance<Elravo.Libraries.Common.Util.IHttpToUsbBridgeService>(new UsbBridge { Url = "http://" + phoenix.Authority + "/" });
+                var provider = new CopyProvider(UsbDevice((await DiscoverAsync()).DeviceInfoCapability));
+                var param = CopyProviderParam.CreateBuilder().SetCopyParam(CopyParam.CreateBuilder()
+                    .SetColorMode(CopyColorMode.ColorModeColor).SetCopyQuality(CopyQuality.Normal).SetDensity(CopySelection5.Auto)
+                    .SetLayout(CopyLayout.Fit).SetLayoutOrientation(CopyLayoutOrientation.Portrait).SetNumCopies(2)
+                    .SetEnlargeReduce(CopyEnlargeReduce.CreateBuilder().SetEnlargeReduceType(CopyEnlargeReduceType.EnlargeReduceType_Ratio).SetRatio(100))
+                    .SetPaperSize(CopyPaperSize.A4).SetPaperType(CopyPaperType.Plain)
+                    .SetRemoveBackgroundMono(CopyRemoveBackgroundMono.Off).SetRemoveBackgroundColor(CopyRemoveBackgroundColor.Off)).Build();
+                var events = new List<SerioEvent>();
+
+                var result = await provider.Copy(param, e => { lock (events) events.Add(e); }, e => { }).WaitAsync(TimeSpan.FromSeconds(30));
+
+                Assert.True(result.BaseFuncState == BaseFuncState.Complete, Describe(result.ElravoErrorInfo));
+                Assert.Equal(2, Assert.Single(phoenix.CopyJobs).numCopies);
+            }
+        }
+
+        [Fact]
+        public async Task SendsAFaxOfTwoPages()
+        {
+            using (var phoenix = new PhoenixDeviceStandIn())
+            {
+                BrPort9100Client.DefaultPort = _device.RawPort;
+                BrPhoenixControlImpl.DefaultPort = phoenix.Port;
+                _device.SetInteger(new BrOID.OID_PhoenixSupport().Mib.Original, 1);
+                _device.SetInteger(new BrOID.OID_PhoenixEnabled().Mib.Original, 1);
+                phoenix.Capabilities = new BrCapabilities { fax = new BrFaxCaps() };
+                try
+                {
+                    var provider = new FaxTxProvider((await DiscoverAsync()).DeviceInfoCapability);
+                    // Reads the device's fax capabilities, which the kit's fax service needs before it sends (their page sizes
+                    // have no names in 037's table, so no capability is returned: README).
+                    await provider.GetFaxTxCapability();
+                    var param = FaxTxProviderParam.CreateBuilder().SetFaxParam(FaxTxParam.CreateBuilder()
+                        .AddAddresses("0311112222").SetDialPrefixMode(FaxTxDialPrefixMode.User)
+                        .AddRangeSourceImages(Pages(2))
+                        .SetImageParam(FaxTxParam.Types.FaxTxImageParam.CreateBuilder().SetCacheDir(_dir).SetDocumentSize(DocumentSize.ISO_A4)
+                            .SetPageScaling(FaxTxPageScaling.AlwaysScaled).SetResolution(FaxTxResolution.Standard).SetBinarizedPattern(FaxTxBinarizedPattern.Text))).Build();
+
+                    var result = await provider.SendFax(param, s => { }, p => { }).WaitAsync(TimeSpan.FromSeconds(60));
+
+                    Assert.True(result.BaseFuncState == BaseFuncState.Complete, Describe(result.ElravoErrorInfo) + Describe(provider.GetLastErrorInfo()));
+                    for (int i = 0; i < 100 && _device.RawJobs.Count == 0; i++) await Task.Delay(50);
+                    var sent = System.Text.Encoding.ASCII.GetString(Assert.Single(_device.RawJobs));
+                    Assert.Contains("0311112222", sent);
+                    Assert.Equal(2, sent.Split("@PJL ENTER LANGUAGE=FAXG3").Length - 1);
+                }
+                finally
+                {
+                    BrPort9100Client.DefaultPort = 9100;
+                    BrPhoenixControlImpl.DefaultPort = 0;
+                }
+            }
+        }
+
+        private List<string> Pages(int count)
+        {
+            var files = new List<string>();
+            for (int i = 0; i < count; i++)
+            {
+                var path = Path.Combine(_dir, $"page{i}.jpg");
+                using (var img = new Image<Rgba32>(200, 280, new Rgba32((byte)(40 * i), 0, 0, 255)))
+                {
+                    img.SaveAsJpeg(path);
+                }
+                files.Add(path);
+            }
+            return files;
+        }
+
+        [Fact]
+        public async Task PrintsATwoPageDocumentThatTheDeviceFiles()
+        {
+            _device.SetText(new BrOID.OID_PrintPapersSupport().Mib.Original, "iso_a4_210x297mm");
+            _device.SetInteger(new BrOID.OID_PrintBrCommonPDLSupport().Mib.Original, 1);
+            _device.SetInteger(new BrOID.OID_PrintBrCommonPDLAutoRotate().Mib.Original, 1);
+            var device = (await DiscoverAsync()).DeviceInfoCapability;
+            var ticket = PrintTicket.CreateBuilder()
+                .SetMediaSize(MediaSize.AFourSize)
+                .SetInputResolution(Resolution.CreateBuilder().SetXdpi(150).SetYdpi(150))
+                .SetScaling(PrintScaling.CreateBuilder().SetScaling(PrintScaling.Types.ScalingType.Fit))
+                .SetMediaType(PrintMediaType.AutoPlain)
+                .SetOrientation(PrintPageOrientation.Portrait)
+                .SetInputTray(PrintInputTray.Auto)
+                .SetColor(PrintColor.ColorOff)
+                .SetQuality(PrintQualityType.Normal)
+                .SetLayoutType(LayoutType.Type1)
+                .SetLayoutDirection(LayoutDirection.RightDown);
+            var param = PrintProviderParam.CreateBuilder().SetPrintParam(PrintParam.CreateBuilder()
+                .SetCacheDir(_dir).SetJobName("two pages").SetUserName("test")
+                .SetDefaultTicket(ticket)
+                .AddPrintDocuments(PrintDocument.CreateBuilder().AddRangeDocument(Pages(2)))
+                .SetDuplex(Duplex.Off).SetOutputBin(PrintOutputBin.AutoSelect).SetCopyCount(1)
+                .SetPrintEncode(PrintEncodingType.SinglePage))
+                .SetPrintPreviewParam(PrintPreviewParam.CreateBuilder().SetPreviewWidthMax(100).SetPreviewHeightMax(100)).Build();
+            var statuses = new List<BaseFuncStatus>();
+
+            var provider = new PrintProvider(device);
+            // Reads the device's print spec, which the kit's print service needs before it prints. Turning the kit's
+            // capability lists into the app's names stops at names 037's tables lack (README), so no capability is returned.
+            await provider.GetPrintCapability();
+            var result = await provider.Print(param, s => statuses.Add(s), p => { }).WaitAsync(TimeSpan.FromSeconds(60));
+
+            Assert.True(result.BaseFuncState == BaseFuncState.Complete, Describe(result.ElravoErrorInfo));
+            var job = Assert.Single(await LprJobsAsync());
+            var data = System.Text.Encoding.ASCII.GetString(Assert.Single(job.DataFiles));
+            Assert.Equal(2, data.Split("@PJL ENTER LANGUAGE=JPEG").Length - 1);
+        }
+
+        private static string Describe(Elravo.Common.Error.ElravoErrorInfo info) => $"{info?.ElravoCoreErrorCode} {info?.Description} {info?.Exception}";
+
+        // The stand-in files an LPR job when the client closes its connection, which may come just after the job is reported done.
+        private async Task<IReadOnlyList<LprJob>> LprJobsAsync()
+        {
+            for (int i = 0; i < 50 && _device.LprJobs.Count == 0; i++)
+            {
+                await Task.Delay(100);
+            }
+            return _device.LprJobs;
+        }
+    }
+}
