@@ -1,5 +1,5 @@
-// TopViewModel.GetDeviceImage, moved here so that the display objects that show the current device's image can call it
-// while TopViewModel is not in the build (see the csproj).
+// TopViewModel.GetDeviceImage, moved here so that the display objects that show the current device's image call it
+// without the home screen's view model (TopViewModel's device search calls it here too).
 using System.Threading;
 using MvvmCross.Platform;
 using Elravo.UI.Core.Services;

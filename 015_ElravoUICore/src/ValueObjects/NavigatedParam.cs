@@ -3,7 +3,7 @@ namespace Elravo.UI.Core.ValueObjects
     /// <summary>
     /// Printer information used when transitioning after scan to the print menu or status screen.
     /// </summary>
-    public class NavigatedParam
+    public partial class NavigatedParam
     {
         /// <summary>
         /// <see cref="PushFunctionSetting"/>

@@ -8,6 +8,7 @@ using Elravo.Common.Log;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Log;
 using Elravo.UI.Core.Services;
+using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ValueObjects.WorkflowHandling;
 using System;
 using System.Collections.Generic;
@@ -80,7 +81,7 @@ namespace Elravo.UI.Core.ViewModels
                     // blocks until the status call returns.
                     var GetDeviceStatusResult = Task.Run(async () =>
                     {
-                        var result = await offeringCapability.GetDeviceStatusAsync(deviceInfo.ProductLine, deviceInfo.DeviceId);
+                        var result = await SupplyServiceFirmwareVersionCompatibleChecker.IsConnectionAlive(deviceInfo);
                         return result;
                     }
                     ).Result;
@@ -98,7 +99,7 @@ namespace Elravo.UI.Core.ViewModels
                 }
                 catch(Exception e)
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to get device status on first launch", additionalObjects: LogOutput.ObjectContainer(e));
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to get device status on first launch", LogOutput.ObjectContainer(e));
                 }
                 finally
                 {
@@ -118,14 +119,14 @@ namespace Elravo.UI.Core.ViewModels
                 try
                 {
                     // Before checking user authentication, connect to Offering Server
-                    Task.Run(async () => await Mvx.Resolve<IOfferingConnectService>().ConnectOfferingAsync()).Wait();
+                    Task.Run(async () => await this.offeringCapability.IsAvailableMyMessageAsync(true)).Wait();
                     // Failures here are only logged. The constructor still goes on and reads
                     // whatever sign-in state results.
-                    Task.Run(async () => await UserAuthenticationService.Instance.UpdateUserAuthenticationAsync(true)).Wait();
+                    Task.Run(async () => await Mvx.Resolve<IServiceVisibilityChecker>().CheckUserAuthenticationServiceAsync(ApplicationService.Instance.DeviceManager.CurrentDevice)).Wait();
                 }
                 catch(Exception e)
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to check user authentication on first top view", additionalObjects: LogOutput.ObjectContainer(e));
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to check user authentication on first top view", LogOutput.ObjectContainer(e));
                 }
             }
 
@@ -153,16 +154,16 @@ namespace Elravo.UI.Core.ViewModels
         /// </summary>
         private async Task IsTokenExpiredAsync()
         {
-            IUserAuthenticationService userAuthentication = UserAuthenticationService.Instance;
-            if (userAuthentication.IsTokenExpired())
+            IServiceVisibilityChecker userAuthentication = Mvx.Resolve<IServiceVisibilityChecker>();
+            if (await userAuthentication.CheckTokenExpiredAsync())
             {
-                await userAuthentication.UpdateAuthenticationTokenAsync();
+                await userAuthentication.CheckTokenValidAsync();
             }
         }
 
         private async Task UpdateUserAuthenticationAsync()
         {
-            await UserAuthenticationService.Instance.UpdateUserAuthenticationAsync(false);
+            await Mvx.Resolve<IServiceVisibilityChecker>().CheckUserAuthenticationServiceAsync(ApplicationService.Instance.DeviceManager.CurrentDevice);
         }
 
         private async Task ImportWorkflowIfNeededAsync()
@@ -175,25 +176,15 @@ namespace Elravo.UI.Core.ViewModels
             {
                 var workflow = await workflowsAccess.GetWorkflows(-1);
 
-                var dto = new WorkflowImportDTO(); ;
-                dto.FileName = "mobile_workflow.json";
-                // The server data is stored as UTF-8 JSON under a fixed file name.
-                dto.Data = System.Text.Encoding.UTF8.GetBytes(workflow.Data);
-                dto.Source = WorkflowImportDTO.ImportSourceType.User;
-                dto.ImportDateTime = DateTimeUtils.GetFormattedUTCString(DateTime.Now);
-                await WorkflowManager.ApplyChangesAsync(dto);
-
-                // The version is read after the changes are applied, so the recorded version
-                // matches what was imported.
-                int newVersion = WorkflowManager.GetCurrentWorkflowVersion(settingStoreService, false);
-                UserAuthenticationService.Instance.UpdateWorkflowVersion(newVersion);
-
-                ExternalMessenger messenger = ExternalMessenger.CreateInstance();
-                WorkflowManager.SendRemoteControlWorkflowList(messenger);
+                // The account's workflow files are imported for the current device like exported workflow files.
+                var device = ApplicationService.Instance.DeviceManager.CurrentDevice;
+                WorkflowManager.ImportWorkflow(device.DeviceInfoCapability, workflow, Mvx.Resolve<IWorkflowImportExportService>(),
+                    Mvx.Resolve<IFileService>(), this.settingStoreToXMLService, this.settingStoreService);
+                this.InvokeOnMainThread(() => this.UpdateWorkflowButton(device));
             }
             catch (Exception e)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to import workflow from server", sender: this, additionalObjects: LogOutput.ObjectContainer(e));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to import workflow from server", this, LogOutput.ObjectContainer(e));
             }
         }
 
@@ -283,7 +274,7 @@ namespace Elravo.UI.Core.ViewModels
         {
             // Pushed without awaiting, so the print source dialog opens without waiting for the
             // availability check. Copy awaits the same check before opening its dialog.
-            LogUtils.PushAsyncTask(async () => await functionListService.CheckFunctionAvailability(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo, Function.Print, messenger));
+            _ = Task.Run(async () => await ApplicationService.Instance.DeviceManager.CurrentDevice.EvaluateFunctionAvailabilityAsync(new List<Function> { Function.Print }));
 
             // The loading indicator is cleared before the print source lookup, which may take
             // time.
@@ -291,83 +282,30 @@ namespace Elravo.UI.Core.ViewModels
 
             DeviceContext context = ApplicationService.Instance.DeviceManager.CurrentDevice;
             DeviceInfoCapability deviceInfo = context.DeviceInfoCapability;
-            string providerAvailabity = await this.printSourceDialogService.GetAvailablePrintSource(deviceInfo);
-            this.printSourceDialogService.Show(this, providerAvailabity, true);
+            this.printSourceDialogService.Show(this);
         }
 
         private async Task CallScanFunction()
         {
-            LogUtils.PushAsyncTask(async () => await functionListService.CheckFunctionAvailability(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo, Function.Scan, messenger));
+            _ = Task.Run(async () => await ApplicationService.Instance.DeviceManager.CurrentDevice.EvaluateFunctionAvailabilityAsync(new List<Function> { Function.Scan }));
 
             LoadingState.GetInstance().IsLoading = false;
             NavigationDataStore.GetInstance().ClearData();
-            string currentRegionCode = Mvx.Resolve<ILocalizeService>().GetCurrentRegion();
-            ScanSettingExtendedService extendSettingService = new ScanSettingExtendedService();
-            ScanSetting setting = new ScanSettingService().LoadSetting();
-            // Passed by ref so the extended settings can be applied to the loaded setting before
-            // its fields are read below.
-            extendSettingService.ReflectScanSetting(ref setting);
-            ApplicationSetting appSetting = ApplicationService.Instance.SettingService.LoadSetting();
-            SwitchSetting switchSetting = new SwitchSettingService().LoadSetting();
-            bool isSuppportScanAllPages = Mvx.Resolve<IOfferingCapability>().IsSupportScanAllPages(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo);
-            bool isSupportAutoCrop = offeringCapability.IsAutoCropSupportedDevice(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo);
-            // Every argument is positional. Their order must match the parameter order of this
-            // Show overload exactly.
-            this.printSourceDialogService.Show(
-                this,
-                currentRegionCode,
-                setting.Source,
-                setting.ShowColorType,
-                setting.ColorMode,
-                setting.Resolution,
-                setting.FileFormat,
-                setting.Destination,
-                setting.FileName,
-                setting.AllPages,
-                setting.Format,
-                setting.ColorRemoval,
-                setting.ColorRemovalLevel,
-                setting.Compression,
-                setting.CompressionLevel,
-                setting.Brightness,
-                setting.ImageEmphasis,
-                setting.EmailTo,
-                setting.EmailSubject,
-                setting.EmailBody,
-                setting.EmailAttachFileName,
-                setting.CopyNum,
-                setting.Collation,
-                setting.CopyA4Priority,
-                setting.CopyFitToPageEnabled,
-                setting.CopyMagnification,
-                setting.CollatePriority,
-                setting.CopyCompression,
-                setting.CopyCompressionLevel,
-                setting.CopyEnlarge,
-                setting.CopyEnlargeLevel,
-                appSetting.IsRemoteControlIntroduced(),
-                switchSetting.IsReflectType(),
-                isSupportAutoCrop,
-                setting.AutoCrop,
-                appSetting.IncreasedClosetopTextMargin,
-                isSuppportScanAllPages,
-                extendSettingService.GetExtendSetting()
-            );
+            this.navigationService.MoveTo(Pages.ScanBefore);
         }
 
         private async Task CallCopyFunction()
         {
-            await functionListService.CheckFunctionAvailability(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo, Function.Copy, messenger);
-            string currentRegionCode = Mvx.Resolve<ILocalizeService>().GetCurrentRegion();
-            this.printSourceDialogService.Show(this, currentRegionCode, false);
+            await ApplicationService.Instance.DeviceManager.CurrentDevice.EvaluateFunctionAvailabilityAsync(new List<Function> { Function.Copy });
+            this.navigationService.MoveTo(Pages.Copy);
         }
 
         private async Task CallSubscriptionServiceFunction()
         {
             try
             {
-                await this.functionListService.CheckFunctionAvailability(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo, Function.SubscriptionService, messenger);
-                DeviceContext context = Mvx.Resolve<IDeviceManager>().CurrentDevice;
+                await ApplicationService.Instance.DeviceManager.CurrentDevice.EvaluateFunctionAvailabilityAsync(new List<Function> { Function.SubscriptionService });
+                DeviceContext context = ApplicationService.Instance.DeviceManager.CurrentDevice;
                 LoadingState.GetInstance().IsLoading = false;
                 this.selectDeviceInformationDialogService.Dismiss();
 
@@ -380,16 +318,15 @@ namespace Elravo.UI.Core.ViewModels
                 {
                     try
                     {
-                        indicator.SetMessage("LAU_WAIT_MESSAGE");
-                        indicator.Show();
-                        await userAuthenticationService.UpdateUserAuthenticationAsync(false);
+                        indicator.Show(this.displayStringService.GetString("LAU_WAIT_MESSAGE"));
+                        await Mvx.Resolve<IServiceVisibilityChecker>().CheckUserAuthenticationServiceAsync(ApplicationService.Instance.DeviceManager.CurrentDevice);
 
                         // Subscription information is refreshed, and the enroll status set to
                         // Subscription, only for a signed-in user.
                         if (userAuthenticationService.IsLoggedIn)
                         {
-                            await userAuthenticationService.UpdateAllSubscriptionInformationAsync();
-                            userAuthenticationService.DeviceEnrollStatus = ServiceSetupConstants.ServiceStatus.Subscription;
+                            await Mvx.Resolve<IServiceVisibilityChecker>().CheckServiceVisibilityAsync(ApplicationService.Instance.DeviceManager.CurrentDevice);
+                            ServiceSetupLogInformation.Instance.Service = ServiceType.SupplyService;
                         }
                     }
                     finally
@@ -406,7 +343,7 @@ namespace Elravo.UI.Core.ViewModels
             }
             catch(Exception e)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to call function", sender: "CallSubscriptionServiceFunction", additionalObjects: LogOutput.ObjectContainer(e));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to call function", "CallSubscriptionServiceFunction", LogOutput.ObjectContainer(e));
             }
         }
 
@@ -414,26 +351,25 @@ namespace Elravo.UI.Core.ViewModels
         {
             try
             {
-                await this.functionListService.CheckFunctionAvailability(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo, Function.BPlus, messenger);
+                await ApplicationService.Instance.DeviceManager.CurrentDevice.EvaluateFunctionAvailabilityAsync(new List<Function> { Function.BPlus });
 
-                DeviceContext context = Mvx.Resolve<IDeviceManager>().CurrentDevice;
+                DeviceContext context = ApplicationService.Instance.DeviceManager.CurrentDevice;
                 LoadingState.GetInstance().IsLoading = false;
                 this.selectDeviceInformationDialogService.Dismiss();
 
                 ISubscriptionSetupService subscriptionSetupService = Mvx.Resolve<ISubscriptionSetupService>();
                 // HasBPlusSubscription is read only after this cancellation check has completed.
-                await subscriptionSetupService.CheckCancelSubscription(context);
+                await Mvx.Resolve<IServiceVisibilityChecker>().CheckBplusEnrolledAsync(context);
 
-                if (context.ServiceInformation.HasBPlusSubscription)
+                if (context.ServiceInformation.HasBplusServiceCapability)
                 {
                     await Task.Run(async () =>
                     {
                         ICircleIndicatorDialogService indicator = Mvx.Resolve<ICircleIndicatorDialogService>();
                         try
                         {
-                            indicator.SetMessage("LAU_WAIT_MESSAGE");
-                            indicator.Show();
-                            await UserAuthenticationService.Instance.UpdateUserAuthenticationAsync(false);
+                            indicator.Show(this.displayStringService.GetString("LAU_WAIT_MESSAGE"));
+                            await Mvx.Resolve<IServiceVisibilityChecker>().CheckUserAuthenticationServiceAsync(ApplicationService.Instance.DeviceManager.CurrentDevice);
                         }
                         finally
                         {
@@ -442,9 +378,7 @@ namespace Elravo.UI.Core.ViewModels
                         // The order matters: visibility is reset and rebuilt for this device
                         // first, then the workflow list is refreshed, then the workflow buttons
                         // are rebuilt from that list.
-                        ApplicationService.Instance.FunctionVisibilityManager.Reset();
-                        await ApplicationService.Instance.FunctionVisibilityManager.UpdateAsync(context, true);
-                        await WorkflowManager.RefreshWorkflowListAsync(ApplicationService.Instance.SettingService, context.DeviceInfoCapability);
+                        await Mvx.Resolve<IServiceVisibilityChecker>().CheckServiceVisibilityAsync(context);
                         UpdateWorkflowButton(context);
                     });
                 }
@@ -463,7 +397,7 @@ namespace Elravo.UI.Core.ViewModels
             }
             catch (Exception ex)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to call function", sender: "CallBplusServiceFunction", additionalObjects: LogOutput.ObjectContainer(ex));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to call function", "CallBplusServiceFunction", LogOutput.ObjectContainer(ex));
             }
         }
 
@@ -486,9 +420,9 @@ namespace Elravo.UI.Core.ViewModels
         private async Task CallBasketInServiceFunction()
         {
             var functionService = Mvx.Resolve<IFunctionListService>();
-            await functionService.CheckFunctionAvailability(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo, Function.BasketIn, messenger);
+            await ApplicationService.Instance.DeviceManager.CurrentDevice.EvaluateFunctionAvailabilityAsync(new List<Function> { Function.BasketIn });
 
-            DeviceContext context = Mvx.Resolve<IDeviceManager>().CurrentDevice;
+            DeviceContext context = ApplicationService.Instance.DeviceManager.CurrentDevice;
             LoadingState.GetInstance().IsLoading = false;
             this.selectDeviceInformationDialogService.Dismiss();
         }
@@ -535,12 +469,11 @@ namespace Elravo.UI.Core.ViewModels
             {
                 try
                 {
-                    indicator.SetMessage("LAU_WAIT_MESSAGE");
-                    indicator.Show();
+                    indicator.Show(this.displayStringService.GetString("LAU_WAIT_MESSAGE"));
 
                     if (isServiceInfoUpdate)
                     {
-                        await userAuthenticationService.UpdateUserAuthenticationAsync(true);
+                        await Mvx.Resolve<IServiceVisibilityChecker>().CheckUserAuthenticationServiceAsync(ApplicationService.Instance.DeviceManager.CurrentDevice);
                     }
                 }
                 finally
@@ -574,11 +507,8 @@ namespace Elravo.UI.Core.ViewModels
             // matched by workflow Id.
             var result = workflowList.Select(w =>
             {
-                return new WorkflowDisplayObject(w, displayIconService, displayNameService)
-                {
-                    Onclicked = () => operationRelayService.WorkflowSelection(w),
-                    IsPushTarget = pushWorkflowList.Contains(w.Id)
-                };
+                return new WorkflowDisplayObject(w, deviceInfo, () => new WorkflowExecutor(this.InvokeOnMainThread, this.displayStringService, Mvx.Resolve<IProgressDialogService>()).Start(w),
+                    displayIconService, functionDisplayService, displayNameService, pushWorkflowList.Contains(w.Uuid));
             });
 
             return result;
@@ -588,33 +518,19 @@ namespace Elravo.UI.Core.ViewModels
         {
             // Restore the select network device.
             // When BasketIn preform, LAUCH will re-created device manager, current device may be lost
-            if (!ApplicationService.Instance.DeviceManager.HasDevice && Settings.GetInstance().LaunchAppDevice.Model != null)
+            if (ApplicationService.Instance.DeviceManager.CurrentDevice == null && ApplicationService.Instance.CurrentDevice?.ModelName != null)
             {
-                var launchAppDevice = Settings.GetInstance().LaunchAppDevice;
-                // Local devices are searched only among local devices, and every other type among
-                // network devices. The search is by DeviceId.
-                if (launchAppDevice.DeviceType == DeviceTypes.Local)
+                var launchAppDevice = ApplicationService.Instance.CurrentDevice;
+                // The device is searched by its unique id among the devices used before.
+                var device = ApplicationService.Instance.DeviceManager.DeviceHistoryList.Find(d => d.DeviceInfoCapability.UniqueId == launchAppDevice.UniqueId);
+                // If no device with that id is present, nothing is selected and the method
+                // returns false.
+                if (device != null)
                 {
-                    var device = ApplicationService.Instance.DeviceManager.LocalDevices.Find(d => d.DeviceId == launchAppDevice.DeviceId);
-                    // If no device with that id is present, nothing is selected and the method
-                    // returns false.
-                    if (device != null)
-                    {
-                        device.IsSelected = true;
-                        ApplicationService.Instance.DeviceManager.SetCurrentDevice(device);
-                    }
-                }
-                else
-                {
-                    var device = ApplicationService.Instance.DeviceManager.NetworkDevices.Find(d => d.DeviceId == launchAppDevice.DeviceId);
-                    if (device != null)
-                    {
-                        device.IsSelected = true;
-                        ApplicationService.Instance.DeviceManager.SetCurrentDevice(device);
-                    }
+                    await ApplicationService.Instance.DeviceManager.SetCurrentDeviceContext(device);
                 }
                 // Reports whether the restore above actually produced a current device.
-                return ApplicationService.Instance.DeviceManager.HasDevice;
+                return ApplicationService.Instance.DeviceManager.CurrentDevice != null;
             }
             return false;
         }
@@ -650,7 +566,7 @@ namespace Elravo.UI.Core.ViewModels
             // has completed.
             await WaitInitializationTask();
 
-            while (!LifeCycleViewModel.ApplicationStarted)
+            while (!LoadingState.GetInstance().LaunchingAppTask.IsCompleted)
             {
                 await Task.Delay(0);
             }
@@ -666,33 +582,24 @@ namespace Elravo.UI.Core.ViewModels
         {
             // Subscription information is refreshed before the device information update, and it
             // runs even if that update fails.
-            await UserAuthenticationService.Instance.UpdateAllSubscriptionInformationAsync(true);
+            await Mvx.Resolve<IServiceVisibilityChecker>().CheckServiceVisibilityAsync(ApplicationService.Instance.DeviceManager.CurrentDevice);
 
-            var deviceService = Mvx.Resolve<IDeviceFunctionService>();
-            var offeringCapability = Mvx.Resolve<IOfferingCapability>();
+            var deviceManager = ApplicationService.Instance.DeviceManager;
             try
             {
-                await deviceService.UpdateDeviceInformation(device);
-            }
-            catch (DeviceNotFoundOnOfferingServerException ex)
-            {
-                var errorResult = new ElravoErrorInfo(ex.ErrorType);
-                var action = errorResult.DefaultAction;
-                action.Execute();
-            }
-            catch (ElravoException e)
-            {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ElravoException, "", sender: this, additionalObjects: LogOutput.ObjectContainer(new object[] { device, e.ToString() }));
+                var deviceContext = deviceManager.GetDeviceContext(device);
+                deviceContext.UpdateDeviceInfoCapability(device);
+                await deviceManager.UpdateDeviceContextAsync(deviceContext);
             }
             catch (Exception e)
             {
-                ElravoListViewModelUtils<int>.HandleException(e, 0, false, this, device);
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "", this, LogOutput.ObjectContainer(new object[] { device, e.ToString() }));
             }
 
             // Update supply related value
             try
             {
-                await ApplicationService.Instance.SupplyStatusManager.UpdateSuppliesStatusAsync(this, device);
+                this.InvokeOnMainThread(() => DeviceStatusDisplayObject.UpdateShowSupplyInfo());
             }
             catch(Exception e)
             {
@@ -719,7 +626,7 @@ namespace Elravo.UI.Core.ViewModels
                     InvokeOnMainThread(() =>
                     {
                         //サプライ設定ボタン使用可否
-                        if (d.BasicStatus == DeviceBasicStatus.Connected)
+                        if (this.IsDeviceOnline)
                         {
                             this.SettingButtonAvailability = true;
                         }

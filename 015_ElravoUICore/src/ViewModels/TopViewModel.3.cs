@@ -232,93 +232,24 @@ namespace Elravo.UI.Core.ViewModels
 
       // The import runs on a pool thread. Every dialog and navigation step below is sent back
       // through InvokeOnMainThread.
-      Task.Run(async () =>
+      Task.Run(() =>
       {
         // ワークフローを読み込む
-        List<WorkflowStatus> workflowStatuses = await workflowImportExportService.ImportAsync(importWorkflowFiles);
+        List<ImportWorkflowResult> results = WorkflowManager.ImportWorkflow(
+          deviceInfo, importWorkflowFiles, workflowImportExportService, fileService, this.settingStoreToXMLService, this.settingStoreService);
 
         // ファイルからXMLをパースできないとき
-        if (workflowStatuses is null || workflowStatuses.Count <= 0)
+        if (results is null || !results.Any(r => r.ImportWorkflowState == ImportWorkflowState.Success))
         {
           LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.Exception, "Error occurred while Xml parsing."); // 開発者向け
-          this.InvokeOnMainThread(() => new ErrorDialogManager().ShowError(new ImportWorkflowError(this.displayStringService)));
+          this.InvokeOnMainThread(() => new ErrorDialogManager().ShowError(Mvx.Resolve<IErrorMessageService>().GetErrorInfo(WorkflowError.Unreadable)));
           return;
-        }
-
-
-        // アイコンデータを出力
-        for (int i = 0; i < workflowStatuses.Count; i++)
-        {
-          IWorkflowStatus originalWorkflowStatus = workflowStatuses[i];
-          string iconDataForSrc = Workflow.Services.WorkflowIconFileManager.WriteIconFile(originalWorkflowStatus);
-          string iconDataForDest = Workflow.Services.WorkflowIconFileManager.WriteWorkflowIconFile(originalWorkflowStatus);
-          // The workflow name is the key for both icon path stores.
-          NavigationDataStore.GetInstance().IconPath.Add(originalWorkflowStatus.WorkflowStatusData.WorkflowHeader.WorkflowName, iconDataForSrc);
-          NavigationDataStore.GetInstance().SavedWorkflowIconPath.Add(originalWorkflowStatus.WorkflowStatusData.WorkflowHeader.WorkflowName, iconDataForDest);
-
-          // ワークフローからExport機器情報を取得し、画像とMetaDataを取得する。
-          OutputWorkflowActionStatus targetStatus = originalWorkflowStatus.ExportWorkflowActionStatus;
-          // UpdateDeviceContext is passed as the callback that fills in each device context that
-          // is found.
-          var (deviceContexts, addedDeviceCount) = await ApplicationSettingUtil.GetDeviceContextsAndDeviceAdded(new List<IWorkflowActionStatus> { targetStatus }, true, false, true, UpdateDeviceContext);
-
-          // If no device context is found, the device check is skipped for this workflow. The
-          // workflow is still added at the end.
-          if (deviceContexts == null || deviceContexts.Count <= 0)
-          {
-            continue;
-          }
-
-          var deviceContext = deviceContexts.First();
-
-          if (deviceContext.Exception != null)
-          {
-            // A network error stops the whole import, and no workflow is added. Any other error
-            // shows a dialog, and the loop goes on with this context.
-            if (deviceContext.IsNetworkError())
-            {
-              this.InvokeOnMainThread(
-                  () => new ErrorDialogManager().ShowError(
-                      new DeviceUnreachableError(this.displayStringService)
-                      {
-                        DeviceInfo = $"{deviceContext.DeviceInfoCapability.ModelDisplayName} [ {deviceContext.DeviceInfoCapability.DeviceName} ]",
-                      }));
-
-              return;
-            }
-            else
-            {
-              this.InvokeOnMainThread(() => new ErrorDialogManager().ShowError(new ImportWorkflowError(this.displayStringService)));
-            }
-          }
-
-          var originalData = workflowStatuses[i];
-          if (originalData != null)
-          {
-            ApplicationSettingUtil.ReplaceTargetDeviceInfoInWorkflow(ref originalData, deviceContext);
-          }
-
-          // A workflow that targets a device other than deviceInfo needs the user's consent. Any
-          // answer other than Yes ends the import with nothing added.
-          if (deviceContext.DeviceInfoCapability != null && deviceInfo != null && !deviceInfo.Id.Equals(deviceContext.DeviceInfoCapability.Id))
-          {
-            string message = string.Format(this.displayStringService.GetString("TOP_WORKFLOW_HANDLING_IMPORT_NECESSARY_MESSAGE"), deviceContext.DeviceInfoCapability.GetDisplayModelName());
-            if ((await this.printSourceDialogService.InquireDialogAsync(message)) != InquiryResult.Yes)
-            {
-              return;
-            }
-          }
         }
 
         this.InvokeOnMainThread(() =>
         {
-          // ワークフローを読み込めた場合は編集画面へ移動
-          NavigationDataStore.GetInstance().WorkflowMode = WorkflowMode.Edit;
-          // The workflows are appended to WorkflowStatusList. The list is not cleared here.
-          NavigationDataStore.GetInstance().WorkflowStatusList.AddRange(workflowStatuses);
-          NavigationDataStore.GetInstance().WorkflowTargetDeviceContext = ApplicationService.Instance.DeviceManager.CurrentDevice;
-
-          this.navigationService.MoveTo(Pages.WorkflowHandlingSetting);
+          // 読み込めたワークフローをホーム画面に表示
+          this.UpdateWorkflowButton(ApplicationService.Instance.DeviceManager.CurrentDevice);
 
           LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.Info, "Finished setup workflow."); // 開発者向け
         });
@@ -358,106 +289,34 @@ namespace Elravo.UI.Core.ViewModels
     private static async Task<List<Tuple<Function, ElravoErrorInfo>>> UpdateDeviceContext(DeviceInfoCapability deviceInfo, string fileIconPath, DeviceContext orgDeviceContext)
     {
       // The passed context is changed in place, and the same object is filled in further below.
-      orgDeviceContext.DeviceInfoCapability = deviceInfo;
-      orgDeviceContext.DeviceImagePath = fileIconPath;
-
-      List<Tuple<Function, ElravoErrorInfo>> discardedFunctions = new List<Tuple<Function, ElravoErrorInfo>>();
-
-      ApplicationService applicationService = ApplicationService.Instance;
-
-      // Each supported function makes two requests: operation info and display status. Each
-      // failure adds its own entry and nulls only its own slot, so one function can add up to two
-      // entries.
-      if (HasPrintFunction(orgDeviceContext))
+      orgDeviceContext.UpdateDeviceInfoCapability(deviceInfo);
+      if (!string.IsNullOrEmpty(fileIconPath) && System.IO.File.Exists(fileIconPath))
       {
-        OperationInfoGetter operationInfoPrintGetter = new OperationInfoGetter(deviceInfo.ConnectionInfo);
-        ElravoCoreErrorCode ret = await operationInfoPrintGetter.GetOperationInfo();
-        if (ret != ElravoCoreErrorCode.RD_CORE_NORMAL_END)
-        {
-          // The getter's Error is recorded along with the function, so the caller can report why
-          // that function was dropped.
-          Tuple<Function, ElravoErrorInfo> e = new Tuple<Function, ElravoErrorInfo>(Function.Print, operationInfoPrintGetter.Error);
-          discardedFunctions.Add(e);
-          orgDeviceContext.OperationConfiguration[Function.Print] = null;
-        }
-        else
-        {
-          orgDeviceContext.OperationConfiguration[Function.Print] = operationInfoPrintGetter.OperationConfig;
-        }
-
-        DisplayStatusGetter displayStatusPrintGetter = new DisplayStatusGetter(deviceInfo.ConnectionInfo);
-        ret = await displayStatusPrintGetter.GetDisplayStatus();
-        if (ret != ElravoCoreErrorCode.RD_CORE_NORMAL_END)
-        {
-          Tuple<Function, ElravoErrorInfo> e = new Tuple<Function, ElravoErrorInfo>(Function.Print, displayStatusPrintGetter.Error);
-          discardedFunctions.Add(e);
-          orgDeviceContext.UiConfiguration[Function.Print] = null;
-        }
-        else
-        {
-          orgDeviceContext.UiConfiguration[Function.Print] = displayStatusPrintGetter.DisplayStatus;
-        }
+        orgDeviceContext.DeviceIconImageData = System.IO.File.ReadAllBytes(fileIconPath);
       }
 
-      // The getters are built from the connection info alone, so they make the same requests as in
-      // the print branch. The results are stored under Copy.
+      // Each supported function asks the device for its capability; a function whose request fails is listed with
+      // the error.
+      var functions = new List<Function>();
+      if (HasPrintFunction(orgDeviceContext))
+      {
+        functions.Add(Function.Print);
+      }
+
       if (HasCopyFunction(orgDeviceContext))
       {
-        var operationInfoPrintGetter = new OperationInfoGetter(deviceInfo.ConnectionInfo);
-        ElravoCoreErrorCode ret = await operationInfoPrintGetter.GetOperationInfo();
-        if (ret != ElravoCoreErrorCode.RD_CORE_NORMAL_END)
-        {
-          Tuple<Function, ElravoErrorInfo> e = new Tuple<Function, ElravoErrorInfo>(Function.Copy, operationInfoPrintGetter.Error);
-          discardedFunctions.Add(e);
-          orgDeviceContext.OperationConfiguration[Function.Copy] = null;
-        }
-        else
-        {
-          orgDeviceContext.OperationConfiguration[Function.Copy] = operationInfoPrintGetter.OperationConfig;
-        }
-
-        var displayStatusPrintGetter = new DisplayStatusGetter(deviceInfo.ConnectionInfo);
-        ret = await displayStatusPrintGetter.GetDisplayStatus();
-        if (ret != ElravoCoreErrorCode.RD_CORE_NORMAL_END)
-        {
-          Tuple<Function, ElravoErrorInfo> e = new Tuple<Function, ElravoErrorInfo>(Function.Copy, displayStatusPrintGetter.Error);
-          discardedFunctions.Add(e);
-          orgDeviceContext.UiConfiguration[Function.Copy] = null;
-        }
-        else
-        {
-          orgDeviceContext.UiConfiguration[Function.Copy] = displayStatusPrintGetter.DisplayStatus;
-        }
+        functions.Add(Function.Copy);
       }
 
       if (HasScanFunction(orgDeviceContext))
       {
-        OperationInfoGetter operationInfoScanGetter = new OperationInfoGetter(deviceInfo.ConnectionInfo);
-        ElravoCoreErrorCode ret = await operationInfoScanGetter.GetOperationInfo();
-        if (ret != ElravoCoreErrorCode.RD_CORE_NORMAL_END)
-        {
-          Tuple<Function, ElravoErrorInfo> e = new Tuple<Function, ElravoErrorInfo>(Function.Scan, operationInfoScanGetter.Error);
-          discardedFunctions.Add(e);
-          orgDeviceContext.OperationConfiguration[Function.Scan] = null;
-        }
-        else
-        {
-          orgDeviceContext.OperationConfiguration[Function.Scan] = operationInfoScanGetter.OperationConfig;
-        }
-
-        DisplayStatusGetter displayStatusScanGetter = new DisplayStatusGetter(deviceInfo.ConnectionInfo);
-        ret = await displayStatusScanGetter.GetDisplayStatus();
-        if (ret != ElravoCoreErrorCode.RD_CORE_NORMAL_END)
-        {
-          Tuple<Function, ElravoErrorInfo> e = new Tuple<Function, ElravoErrorInfo>(Function.Scan, displayStatusScanGetter.Error);
-          discardedFunctions.Add(e);
-          orgDeviceContext.UiConfiguration[Function.Scan] = null;
-        }
-        else
-        {
-          orgDeviceContext.UiConfiguration[Function.Scan] = displayStatusScanGetter.DisplayStatus;
-        }
+        functions.Add(Function.Scan);
       }
+
+      var results = await orgDeviceContext.EvaluateFunctionAvailabilityAsync(functions);
+      List<Tuple<Function, ElravoErrorInfo>> discardedFunctions = results
+        .Where(r => r.Item2 != null && r.Item2.ElravoCoreErrorCode != ElravoCoreErrorCode.RD_CORE_NORMAL_END)
+        .ToList();
 
       // An empty list means every function that was attempted succeeded.
       return discardedFunctions;
@@ -554,7 +413,7 @@ namespace Elravo.UI.Core.ViewModels
     /// </summary>
     public static (bool, DeviceInfoCapability, string) SearchDeviceActually(DiscoverCondition discoverCondition, string modelName = null)
     {
-      LogOutput.LogWriteAsync(LogOutput.Event.Info, $"SearchDeviceActually {discoverCondition}", Common.Error.ElravoCoreErrorCode.RD_CORE_NORMAL_END);
+      LogOutput.LogWriteAsync(LogOutput.Event.Info, $"SearchDeviceActually {discoverCondition}", errorInfo: new ElravoErrorInfo(Common.Error.ElravoCoreErrorCode.RD_CORE_NORMAL_END));
 
       bool isDeviceFound = false;
       DeviceInfoCapability foundDeviceInfoCapability = null;
@@ -641,7 +500,7 @@ namespace Elravo.UI.Core.ViewModels
         // without waiting for the dialog.
         this.InvokeOnMainThread(() =>
         {
-          LogOutput.LogWriteAsync(LogOutput.Event.Error, $"Search Device Error {deviceInfo} - {iconPath}", Common.Error.ElravoCoreErrorCode.RD_CORE_NORMAL_END);
+          LogOutput.LogWriteAsync(LogOutput.Event.Error, $"Search Device Error {deviceInfo} - {iconPath}", errorInfo: new ElravoErrorInfo(Common.Error.ElravoCoreErrorCode.RD_CORE_NORMAL_END));
           new ErrorDialogManager().ShowError(
             new ErrorInfo(
               displayStringService.GetString("DEV_SETUP_DEVICE_UNREACHABLE_ERROR_MESSAGE"),
@@ -679,191 +538,57 @@ namespace Elravo.UI.Core.ViewModels
     private async Task<bool> DeviceSelectedCore(ISelectDeviceDialogService service, DeviceInfoCapability deviceInfo, string deviceImagePath, bool autoDeviceSelected, bool addDevice, DeviceContext originalDeviceContext)
     {
       // 機能を取得
-      var (deviceContext, isAuthorityCare) = await ApplicationSettingUtil.GetDeviceContext(
-        deviceInfo,
-        deviceImagePath,
-        this.HandleAuthorityCareErrors,
-        this.ShowProgressDialog);
+      var dm = ApplicationService.Instance.DeviceManager;
+      var deviceContext = dm.GetDeviceContext(deviceInfo, originalDeviceContext);
+      var discardedFunctions = await UpdateDeviceContext(deviceInfo, deviceImagePath, deviceContext);
 
-      if (deviceContext.Exception != null)
+      if (discardedFunctions.Count > 0)
       {
-        // This code marks a completed cloud update, not a failure. Processing goes on as normal.
-        if (deviceContext.Exception.CoreErrorCode == Common.Error.ElravoCoreErrorCode.RD_CORE_ELRAVO_CLOUD_DEVICE_UPDATE_COMPLETED)
-        {
-          // do nothing
-        }
-        else if (deviceContext.IsNetworkError())
+        // A device that answered none of its functions' requests is unreachable.
+        if (discardedFunctions.Count == deviceContext.DeviceInfoCapability.SupportedFunctionsList.Count(f =>
+              f == DeviceInfoCapability.Types.SupportFunction.RemotePrint
+              || f == DeviceInfoCapability.Types.SupportFunction.RemoteScan
+              || f == DeviceInfoCapability.Types.SupportFunction.REMOTECOPY))
         {
           this.InvokeOnMainThread(
             () => new ErrorDialogManager().ShowError(
-              new DeviceUnreachableError(this.displayStringService)
-              {
-                DeviceInfo = $"{deviceContext.DeviceInfoCapability.ModelDisplayName} [ {deviceContext.DeviceInfoCapability.DeviceName} ]",
-              }));
+              new ErrorInfo(
+                this.displayStringService.GetString("DEV_SETUP_DEVICE_UNREACHABLE_ERROR_MESSAGE"),
+                this.displayStringService.GetString("DEV_SETUP_DEVICE_UNREACHABLE_ERROR_TITLE"))));
 
           return false;
         }
-        else if (!isAuthorityCare)
-        {
-          this.InvokeOnMainThread(
-            () => new ErrorDialogManager().ShowError(
-              new TopViewModel.GetDeviceContextError(this.displayStringService)));
-        }
+
+        this.InvokeOnMainThread(
+          () => new ErrorDialogManager().ShowError(
+            new ErrorInfo(
+              this.displayStringService.GetString("APP_CAPABILITY_GENERIC_ERROR_MESSAGE"),
+              this.displayStringService.GetString("APP_CAPABILITY_GENERIC_ERROR_TITLE"))));
       }
 
-      // ClientToken登録
-      if (deviceContext.DeviceInfoCapability != null)
-      {
-        // Registration needs a model name, so it is skipped when no capability was returned.
-        await DeviceRegistManager.RegistDevice(deviceContext.DeviceInfoCapability.ModelName);
-      }
-
-      // 直前に使っていたデバイスはデバイス使用回数を++しない
-      if (!autoDeviceSelected && this.deviceInfo != null)
-      {
-        var deviceIdentifier = this.deviceInfo.SerialNumber;
-
-        // The serial number is the key for the usage count. The Id is used only when the serial
-        // number is null or empty.
-        if (string.IsNullOrEmpty(deviceIdentifier))
-        {
-          deviceIdentifier = this.deviceInfo.Id;
-        }
-
-        // 設定を保存
-        this.settingStoreToXMLService.UsageCountIncreaseDevice(deviceIdentifier);
-      }
+      // 選択日時を記録する (管理台数を超えたときは選択日時の古い機器から外れる)
+      deviceContext.SelectedDate = DateTime.Now;
 
       if (addDevice)
       {
         NavigationDataStore.GetInstance().WorkflowTargetDeviceContext = deviceContext;
       }
 
-      // 現在のタスクバス内のデバイスリストを保持しておく
-      var checkCurrentUsageCountStore = ApplicationService.Instance.SettingStoreToXMLService.LoadAppSettingStoreByIntegratedType();
+      // 選択されていた機器を登録する
+      await dm.SetCurrentDeviceContext(deviceContext);
+      await dm.TrimManagedDevicesAsync();
+      // The application's current device (its file and the status polling) follows the selection.
+      ApplicationService.Instance.CurrentDevice = deviceContext.DeviceInfoCapability;
 
-      var enoughUsageCountDeviceList = checkCurrentUsageCountStore.DeviceSettingStoreList.Where(x => x.UsageCount >= TopViewModel.enoughFunctionUsageCount);
-
-      // 子端末に遷移する前だった場合、loadしたデバイス情報から消す
-      var bocDeviceTypes = new List<BackyardDevice.Types.BocDeviceType>();
-      var currentDeviceIndex = settingStoreToXMLService.GetCurrentDeviceIndex();
-      // A negative index means no current device. The loaded BOC device types are kept only when
-      // one exists. They are handed to the navigation store and then cleared from the device.
-      if (currentDeviceIndex >= 0)
-      {
-        var currentDeviceManager = (CurrentDeviceManagerBase)this.dm.CurrentDevice;
-        bocDeviceTypes = currentDeviceManager?.LoadedBocDeviceTypes;
-
-        NavigationDataStore.GetInstance().LoadedBocDeviceTypes = bocDeviceTypes;
-        this.dm.CurrentDevice.UnmakeLoadedBockDeviceTypes();
-      }
-
-      // 登録済み台数以上の機器を選択された場合
-      if (!this.settingStoreToXMLService.IsDeviceRegistered(deviceContext) && addDevice)
-      {
-        // A null device list counts as zero registered devices.
-        var registeredNumberOfDevices = checkCurrentUsageCountStore.DeviceSettingStoreList?.Count ?? 0;
-        // For example, with 31 devices registered, the least-used one is removed and saved before
-        // the new one is registered, so the total stays at 31.
-        if (registeredNumberOfDevices >= TopViewModel.MaxOfWatchingDevices)
-        {
-          // 登録済み機器台数が、制限台数以上の場合
-          // 利用回数が設定値以下を型落とし対象とする
-
-          // 一番使用回数が少ないデバイスのインデックスを取得する
-          var targetIndex = this.settingStoreToXMLService.GetLeastUsedDeviceIndex();
-          // A negative index means nothing can be evicted. The selection is then refused, and
-          // nothing is saved or dismissed.
-          if (targetIndex < 0)
+      this.InvokeOnMainThread(
+        () =>
           {
-            // 対象端末がない場合はエラーを表示して終了する
-            this.InvokeOnMainThread(
-              () => new ErrorDialogManager().ShowError(
-                new TopViewModel.DeviceRegistrationMaxDeviceError(this.displayStringService)));
-
-            return false;
-          }
-
-          // 現在の端末リストから対象端末を除外
-          checkCurrentUsageCountStore.DeviceSettingStoreList.RemoveAt(targetIndex);
-          // The reduced list is saved before RegisterDevice, so the registration builds on the
-          // store without the evicted device.
-          this.settingStoreToXMLService.SaveAppSettingStoreByIntegratedType(checkCurrentUsageCountStore);
-
-          // 選択されていた機器を登録する
-          this.settingStoreToXMLService.RegisterDevice(deviceContext);
-          this.settingStoreToXMLService.DeviceContextVersionUp();
-
-          // This path always ends on the home page when no child page is shown. It never passes
-          // the BOC device types or opens the BOC thank-you page.
-          this.InvokeOnMainThread(
-            () =>
-              {
-                service.Dismiss();
-                var childPageShown = false;
-                var deviceNeedChoseLinkService = Elravo.UI.Core.Services.ApplicationService.Instance.DeviceNeedChoseLinkService;
-                if (deviceNeedChoseLinkService is not null)
-                {
-                  if (deviceNeedChoseLinkService.IsDisclosureLinkObject(deviceContext))
-                  {
-                    childPageShown = deviceNeedChoseLinkService.ShowChildPage(
-                      deviceContext,
-                      addDevice,
-                      this.navigationService);
-                  }
-                }
-
-                // A child page shown by the link service replaces the usual navigation. Otherwise
-                // the home page is opened with this context.
-                if (!childPageShown)
-                {
-                  NavigationDataStore.GetInstance().DeviceContext = deviceContext;
-                  this.navigationService.TransitionWhenNotContained(Elravo.UI.Core.Services.Pages.HomeButton);
-                }
-              });
-
-            return true;
-          }
-        }
-        else
-        {
-          // 登録済み機器が、制限台数以下の場合
-          // そのまま登録する
-          this.settingStoreToXMLService.RegisterDevice(deviceContext);
-          this.settingStoreToXMLService.DeviceContextVersionUp();
-        }
-
-        this.InvokeOnMainThread(
-          () =>
-            {
-              service.Dismiss();
-              var childPageShown = false;
-              var deviceNeedChoseLinkService = Elravo.UI.Core.Services.ApplicationService.Instance.DeviceNeedChoseLinkService;
-              if (deviceNeedChoseLinkService is not null)
-              {
-                if (deviceNeedChoseLinkService.IsDisclosureLinkObject(deviceContext))
-                {
-                  childPageShown = deviceNeedChoseLinkService.ShowChildPage(
-                    deviceContext,
-                    addDevice,
-                    this.navigationService);
-                }
-              }
-
-              if (!childPageShown)
-              {
-                NavigationDataStore.GetInstance().DeviceContext = deviceContext;
-                NavigationDataStore.GetInstance().BocDeviceTypes = bocDeviceTypes;
-                NavigationDataStore.GetInstance().ThankyouOfferingBOCDeviceContext = deviceContext;
-
-                // Devices that can be discovered as BOC go to the BOC thank-you selection. All
-                // others go to the home page.
-                this.navigationService.TransitionWhenNotContained(
-                  deviceContext != null && deviceContext.DeviceInfoCapability.DiscoverableAsBoc
-                    ? Elravo.UI.Core.Services.Pages.ThankyouOfferingBOCSelect
-                    : Elravo.UI.Core.Services.Pages.HomeButton);
-              }
-            });
+            service?.Dismiss();
+            this.DeviceStatusDisplayObject.InitCurrentDevice();
+            this.HomeButtonCollection = this.CreateHomeButtonCollection();
+            this.StartMonitoringDeviceStatus();
+            this.RaisePropertyChanged(() => this.WorkflowCreationAvailability);
+          });
 
         return true;
     }
@@ -873,11 +598,14 @@ namespace Elravo.UI.Core.ViewModels
       // The device is switched back only when the current device differs from the previous one,
       // and the context is then looked up again by Id. If the Id is not found, the stored
       // DeviceContext becomes null.
-      if (previousDeviceContext != null && this.dm.CurrentDevice.Id != previousDeviceContext.Id)
+      var dm = ApplicationService.Instance.DeviceManager;
+      if (previousDeviceContext != null && !previousDeviceContext.Equals(dm.CurrentDevice))
       {
-        await this.dm.SelectDevice(previousDeviceContext.DeviceInfoCapability.Id);
-        previousDeviceContext = this.dm.CurrentDevice.DeviceContexts.FirstOrDefault(x => x.Id == previousDeviceContext.Id);
-        NavigationDataStore.GetInstance().DeviceContext = previousDeviceContext;
+        previousDeviceContext = dm.DeviceHistoryList.FirstOrDefault(x => x.Equals(previousDeviceContext));
+        if (previousDeviceContext != null)
+        {
+          await dm.SetCurrentDeviceContext(previousDeviceContext);
+        }
       }
     }
 

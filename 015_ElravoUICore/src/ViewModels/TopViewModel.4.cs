@@ -37,7 +37,7 @@ namespace Elravo.UI.Core.ViewModels
                 displayStringService.GetString("DEV_SEARCHING_DEVICE_MESSAGE"),
                 async () =>
                 {
-                    return await Mvx.Resolve<IDeviceDiscovery>().DiscoverDeviceAsync(condition);
+                    return await Task.Run(() => SearchDeviceActually(condition));
                 });
 
             // Item1 tells whether discovery found the device. Item2 and Item3 are passed on
@@ -145,7 +145,7 @@ namespace Elravo.UI.Core.ViewModels
                 // With no stored token the result is NotExist. A stored token whose check came
                 // back empty is logged as NewIssued.
                 ServiceSetupLogInformation.Instance.InitialLoginResult = string.IsNullOrEmpty(lastValidToken) ? LoginStatus.NotExist : LoginStatus.NewIssued;
-                await bolAuthService.OpenBolLoginPageAsync(RequestFrom.setting, useSystemBrowser:false);
+                await bolAuthService.OpenBolLoginPageAsync(RequestFrom.setting);
             }
             else
             {
@@ -159,10 +159,10 @@ namespace Elravo.UI.Core.ViewModels
             var indicator = Mvx.Resolve<ICircleIndicatorDialogService>();
             // Subscription setup runs in the background and is not awaited, so this method returns
             // without waiting for it.
-            _ = Task.Run(indicator.SetupSubscriptionService);
+            _ = Task.Run(() => this.UpdateServiceHomeButton(ApplicationService.Instance.DeviceManager.CurrentDevice));
             // The workflow button state depends on the account state just changed, so it is
             // recomputed here on the main thread.
-            InvokeOnMainThread(()=> { IsWorkflowEnabled = _workflowService.CreatableWorkflowTemplateAmount() > 0;});
+            InvokeOnMainThread(()=> { this.RaisePropertyChanged(() => this.WorkflowCreationAvailability);});
         }
 
         /// <summary>
