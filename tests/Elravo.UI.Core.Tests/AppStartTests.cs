@@ -2,6 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Threading;
+using Elravo.Common.Descriptor.Device;
+using Elravo.Common.Descriptor.Workflow;
+using Elravo.UI.Core.DisplayObjects;
+using Elravo.UI.Core.ValueObjects;
 using Elravo.Common.DI;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
@@ -34,9 +39,21 @@ namespace Elravo.UI.Core.Tests
             /// <summary>The calls made, with their arguments.</summary>
             public List<(string Name, object[] Args)> Calls { get; } = new List<(string Name, object[] Args)>();
 
+            /// <summary>What a test has a method answer, by the method's name.</summary>
+            public Dictionary<string, Func<object[], object>> Answers { get; } = new Dictionary<string, Func<object[], object>>();
+
             protected override object Invoke(MethodInfo targetMethod, object[] args)
             {
-                Calls.Add((targetMethod.Name, args));
+                lock (Calls)
+                {
+                    Calls.Add((targetMethod.Name, args));
+                }
+
+                if (Answers.TryGetValue(targetMethod.Name, out var answer))
+                {
+                    return answer(args);
+                }
+
                 if (targetMethod.ReturnType == typeof(IDirectory))
                 {
                     return Create<IDirectory>();
@@ -66,6 +83,32 @@ namespace Elravo.UI.Core.Tests
             {
                 return DispatchProxy.Create<T, StartupDouble>();
             }
+
+            public static StartupDouble Of(object proxy)
+            {
+                return (StartupDouble)proxy;
+            }
+
+            /// <summary>Waits (at most 10 s) for a call of the given name (and arguments).</summary>
+            public (string Name, object[] Args) WaitFor(string name, Func<object[], bool> match = null)
+            {
+                var deadline = DateTime.UtcNow.AddSeconds(10);
+                while (DateTime.UtcNow < deadline)
+                {
+                    lock (Calls)
+                    {
+                        var index = Calls.FindIndex(c => c.Name == name && (match == null || match(c.Args)));
+                        if (index >= 0)
+                        {
+                            return Calls[index];
+                        }
+                    }
+
+                    Thread.Sleep(20);
+                }
+
+                throw new TimeoutException(name + " was not called");
+            }
         }
 
         /// <summary>The front end's dispatcher on its UI thread (here: the calling thread).</summary>
@@ -82,8 +125,8 @@ namespace Elravo.UI.Core.Tests
             }
         }
 
-        [Fact]
-        public void StartedAppShowsTheHomeScreenBuiltThroughTheContainer()
+        /// <summary>Starts the app as a front end does and gives back what its presenter was asked to show.</summary>
+        private static (List<IMvxViewModel> Shown, IMessageDialogService MessageDialog, ISettingStoreToXMLService Settings, IFileService Files) StartApp()
         {
             TestIoC.Reset();
             var presenter = new LoadingPresenter();
@@ -99,13 +142,18 @@ namespace Elravo.UI.Core.Tests
             TestIoC.RegisterDouble<IWebBrowserService>();
             TestIoC.RegisterDouble<ISelectDeviceInformationDialogService>();
             TestIoC.RegisterDouble<IOperationRelayService>();
-            TestIoC.RegisterDouble<IDisplayStringService>();
-            Mvx.RegisterSingleton<ISettingStoreToXMLService>(StartupDouble.Create<ISettingStoreToXMLService>());
+            // The display strings are their keys.
+            var displayStrings = StartupDouble.Create<IDisplayStringService>();
+            StartupDouble.Of(displayStrings).Answers[nameof(IDisplayStringService.GetString)] = args => args[0];
+            Mvx.RegisterSingleton(displayStrings);
+            var settings = StartupDouble.Create<ISettingStoreToXMLService>();
+            Mvx.RegisterSingleton(settings);
             TestIoC.RegisterDouble<IDisplayIconService>();
             TestIoC.RegisterDouble<IDisplayNameService>();
             TestIoC.RegisterDouble<IOfferingCapability>();
             Mvx.RegisterSingleton<IDataStoreService>(StartupDouble.Create<IDataStoreService>());
-            TestIoC.RegisterDouble<IFileService>();
+            var files = StartupDouble.Create<IFileService>();
+            Mvx.RegisterSingleton(files);
             TestIoC.RegisterDouble<IServiceVisibilityChecker>();
             TestIoC.RegisterDouble<IDeviceIconService>();
             TestIoC.RegisterDouble<IEnvironmentService>();
@@ -124,14 +172,48 @@ namespace Elravo.UI.Core.Tests
             var app = new App();
             app.Initialize();
             Mvx.Resolve<MvvmCross.Core.ViewModels.IMvxAppStart>().Start();
+            return (presenter.Shown, messageDialog, settings, files);
+        }
 
-            var top = Assert.IsType<TopViewModel>(Assert.Single(presenter.Shown));
+        [Fact]
+        public void StartedAppShowsTheHomeScreenBuiltThroughTheContainer()
+        {
+            var (shownViewModels, messageDialog, _, _) = StartApp();
+
+            var top = Assert.IsType<TopViewModel>(Assert.Single(shownViewModels));
             // Init ran: the screen follows the application's navigation.
             Assert.Contains(ApplicationService.Instance.OnNavigateFunction.GetInvocationList(), d => d.Target == top);
             // No device is selected yet, so the home screen asks for one.
-            var shown = Assert.Single(((StartupDouble)(object)messageDialog).Calls, c => c.Name == nameof(IMessageDialogService.Show));
+            var shown = Assert.Single(StartupDouble.Of(messageDialog).Calls, c => c.Name == nameof(IMessageDialogService.Show));
             Assert.Same(top, shown.Args[0]);
             Assert.Equal(MessageDialogType.Question, shown.Args[1]);
+        }
+
+        [Fact]
+        public void DeletingAWorkflowOnTheHomeScreenRemovesItFromTheDeviceAfterTheUserConfirms()
+        {
+            var (shownViewModels, messageDialog, settings, files) = StartApp();
+            var top = (TopViewModel)shownViewModels[0];
+            var device = DeviceInfoCapability.CreateBuilder().SetUniqueId("device-1").SetModelName("Contoso MFC-100").Build();
+            var workflow = Workflow.CreateBuilder().SetUuid("workflow-1").Build();
+            var stored = new WorkflowSetting(new Dictionary<string, List<string>> { ["device-1"] = new List<string> { "workflow-1" } });
+            stored.PushWorkflowList = new List<string> { "workflow-1" };
+            StartupDouble.Of(settings).Answers["LoadWorkflowSetting"] = _ => stored;
+            StartupDouble.Of(files).Answers["Delete"] = _ => true;
+            var button = new WorkflowDisplayObject(workflow, device, () => { }, Mvx.Resolve<IDisplayIconService>(),
+                Mvx.Resolve<IFunctionDisplayService>(), Mvx.Resolve<IDisplayNameService>(), true);
+
+            top.ItemDeleteCommand.Execute(button);
+            var confirmation = StartupDouble.Of(messageDialog).WaitFor(nameof(IMessageDialogService.Show),
+                args => (MessageDialogType)args[1] == MessageDialogType.YesNo);
+            Assert.Empty(StartupDouble.Of(settings).Calls.FindAll(c => c.Name == "SaveWorkflowSetting"));
+            ((List<MessageDialogButton>)confirmation.Args[4])[0].PressedAction();
+
+            var saved = (WorkflowSetting)StartupDouble.Of(settings).WaitFor("SaveWorkflowSetting").Args[0];
+            Assert.False(saved.WorkflowFileNameListDictionary.ContainsKey("device-1"));
+            Assert.Empty(saved.PushWorkflowList);
+            var deleted = StartupDouble.Of(files).WaitFor("Delete");
+            Assert.EndsWith("workflow-1", (string)deleted.Args[0]);
         }
     }
 }

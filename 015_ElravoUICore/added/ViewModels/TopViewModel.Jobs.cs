@@ -30,14 +30,26 @@ namespace Elravo.UI.Core.ViewModels
         {
             if (this._viewLoadedMutex is null)
             {
-                this._viewLoadedMutex = new Mutex(true, iPSViewLoadedMutexName, out bool createdNew);
-                // Another top view holds the mutex: it has done the loading already.
-                if (!createdNew)
+                // Held until OnCloseTopView. The thread that holds it may take it again; while another program's top
+                // view holds it, this one does not load.
+                var mutex = new Mutex(false, iPSViewLoadedMutexName);
+                bool acquired;
+                try
                 {
-                    this._viewLoadedMutex.Dispose();
-                    this._viewLoadedMutex = null;
+                    acquired = mutex.WaitOne(0);
+                }
+                catch (AbandonedMutexException)
+                {
+                    acquired = true;
+                }
+
+                if (!acquired)
+                {
+                    mutex.Dispose();
                     return;
                 }
+
+                this._viewLoadedMutex = mutex;
             }
 
             this.Init();
