@@ -22,6 +22,7 @@ namespace Elravo.UI.Core
             }
             Mvx.RegisterType<ICheckUseBrYnSvcService, CheckUseBrYnSvcService>();
             Mvx.RegisterType<IButtonRegistrationSettingParameterService, ButtonRegistrationSettingParameterService>();
+            Mvx.RegisterType<IDeviceDiscovery, DeviceDiscovery>();
 
             this.RegisterAppStart<TopViewModel>();
         }

@@ -22,6 +22,29 @@ namespace Elravo.UI.Core.ViewModels
         /// </summary>
         private volatile bool _isUpdatingDevice;
 
+        private bool isWorkflowEnabled;
+
+        /// <summary>
+        /// Whether a workflow can be created for the current device; set again after the account changes.
+        /// </summary>
+        private bool IsWorkflowEnabled
+        {
+            get => this.isWorkflowEnabled;
+            set
+            {
+                this.isWorkflowEnabled = value;
+                this.RaisePropertyChanged(() => this.WorkflowCreationAvailability);
+            }
+        }
+
+        /// <summary>
+        /// The workflow templates of the current device.
+        /// </summary>
+        private WorkflowTemplateService _workflowService
+            => ApplicationService.Instance.DeviceManager.CurrentDevice is DeviceContext context
+                ? new WorkflowTemplateService(context.DeviceInfoCapability, this.functionListService, this.functionDisplayService)
+                : null;
+
         /// <summary>
         /// Runs when the top view has loaded: holds the top view's mutex, hooks the navigation handlers of the base,
         /// starts polling the current device and rebuilds the home buttons.

@@ -37,7 +37,7 @@ namespace Elravo.UI.Core.ViewModels
                 displayStringService.GetString("DEV_SEARCHING_DEVICE_MESSAGE"),
                 async () =>
                 {
-                    return await Task.Run(() => SearchDeviceActually(condition));
+                    return await Mvx.Resolve<IDeviceDiscovery>().DiscoverDeviceAsync(condition);
                 });
 
             // Item1 tells whether discovery found the device. Item2 and Item3 are passed on
@@ -159,10 +159,10 @@ namespace Elravo.UI.Core.ViewModels
             var indicator = Mvx.Resolve<ICircleIndicatorDialogService>();
             // Subscription setup runs in the background and is not awaited, so this method returns
             // without waiting for it.
-            _ = Task.Run(() => this.UpdateServiceHomeButton(ApplicationService.Instance.DeviceManager.CurrentDevice));
+            _ = Task.Run(indicator.SetupSubscriptionService);
             // The workflow button state depends on the account state just changed, so it is
             // recomputed here on the main thread.
-            InvokeOnMainThread(()=> { this.RaisePropertyChanged(() => this.WorkflowCreationAvailability);});
+            InvokeOnMainThread(()=> { IsWorkflowEnabled = _workflowService.CreatableWorkflowTemplateAmount() > 0;});
         }
 
         /// <summary>
