@@ -9,7 +9,7 @@ namespace Elravo.UI.Core.DisplayObjects
     /// MvvmCross container for each instance, so they must be registered before the first instance
     /// is created.
     /// </summary>
-    public class WorkflowTemplateDisplayObject
+    public partial class WorkflowTemplateDisplayObject
     {
         private IDisplayStringService displayStringService = Mvx.Resolve<IDisplayStringService> ();
         private IDisplayIconService displayIconService = Mvx.Resolve<IDisplayIconService> ();

@@ -17,6 +17,7 @@ using Elravo.UI.Core.Services;
 using static Elravo.UI.Core.Services.CommandLineOptions;
 using Elravo.UI.Core.Util;
 using Elravo.UI.Core.ValueObjects;
+using ConnectionType = Elravo.Common.Descriptor.Element.ConnectionType;
 using static Elravo.Common.Descriptor.Device.DeviceInfoCapability.Types;
 
 namespace Elravo.UI.Core.ViewModels
@@ -276,19 +277,34 @@ namespace Elravo.UI.Core.ViewModels
                 if (CurrentDeviceStatus.HasValue == true
                     && this.ShouldConfirmPassword)
                 {
-                    this.InvokeOnMainThread(() => new ErrorDialogManager().ShowError(new ErrorInfo(
+                    await this.messageDialogService.ShowErrorMessageDialog(
                        this.displayStringService.GetString("DEV_OPERATION_NOT_AVAILABLE_WHILE_OFFLINE_MESSAGE"),
-                       this.displayStringService.GetString("APP_COMMON_ERROR_TITLE"))));
+                       this.displayStringService.GetString("APP_COMMON_ERROR_TITLE"), MessageDialogType.Retry, 1, -1);
                 }
 
                 // Treated as false when there is no current device.
-                this.copySupported = ApplicationService.Instance.DeviceManager.CurrentDevice?.CopyCapability != null;
+                this.copySupported = ApplicationService.Instance.DeviceManager.CurrentDevice?.CopySupported == true;
                 this.isTokenExpired = false;
 
-                IList<IHomeButtonDisplayObject> res = this.CreateHomeButtonCollection();
+                // The stricter check in the else branch is only reached when the first check is
+                // not invalid.
+                if (copySupported && DeviceAuthorization.GetInstance().Esf.Esf_IsInvalid == true)
+                {
+                    await this.OnIdCardAuth();
+                }
+                else if (copySupported && DeviceAuthorization.GetInstance().Strict.Esf.Esf_IsInvalid == true)
+                {
+                    // Returns without rebuilding the home buttons, so the previous collection
+                    // stays on screen.
+                    await this.ShowErrorAndEndScan(CommonErrorDialogMessages.STATIC_AUTH_FROM_HPP);
+                    return;
+                }
+
+                IList<IHomeButtonDisplayObject> res = await ((IHomeMenuService)this.homeMenuService).CreateHomeButtonListAsync();
                 // Guest-only features are filtered out when the token is valid and copy is
-                // unsupported. They are also always filtered out while the user has not signed in.
-                if ((isTokenExpired == false && copySupported == false) || !UserAuthenticationService.Instance.IsLoggedIn)
+                // unsupported. They are also always filtered out when a guest user manager is
+                // registered.
+                if ((isTokenExpired == false && copySupported == false) || Mvx.CanResolve<IGuestUserManager>())
                 {
                     res = OmitsFeatureNotSupportedByGuestUser(res);
                 }
@@ -557,12 +573,15 @@ namespace Elravo.UI.Core.ViewModels
                     ?? new ElravoMvxCommand(
                     async () =>
                     {
-                        this.messageDialogService.Show(
-                        this,
-                        MessageDialogType.OK,
-                        this.displayStringService.GetString("TOP_LAUNCH_SCAN_SETTING_CAPTION"),
+                        this.messageDialogService.ShowMessageDialog(
                         this.displayStringService.GetString("TOP_LAUNCH_SCAN_SETTING"),
-                        new List<MessageDialogButton> { new MessageDialogButton() { Title = this.displayStringService.GetString("APP_OK_FUNCTION"), PressedAction = () => { } } });
+                        this.displayStringService.GetString("TOP_LAUNCH_SCAN_SETTING_CAPTION"),
+                        MessageDialogType.OK);
+
+                        // Runs as soon as the dialog has been shown, because the call above is not
+                        // awaited.
+                        this.HandleDialogMessage(DialogCommands.DISMISS, null);
+
                     },
                     () => true);
 
@@ -642,9 +661,9 @@ namespace Elravo.UI.Core.ViewModels
                 this.createWorkflowCommand = this.createWorkflowCommand ?? new ElravoMvxCommand(
                     async () =>
                     {
-                        // Init may not have been called, so a default parameter is created on
-                        // demand.
-                        this.navigatedParam = this.navigatedParam ?? new NavigatedParam();
+                        // Init may not have been called, so a parameter with no connection type is
+                        // created on demand.
+                        this.navigatedParam = this.navigatedParam ?? new NavigatedParam(ConnectionType.none);
                         // The print input files are re-read on every use so the editor gets the
                         // current list.
                         this.navigatedParam.InputFileUrisOfPrint = (await this.GetInputFilesOfPrintAsync()).ToList();
@@ -675,15 +694,113 @@ namespace Elravo.UI.Core.ViewModels
                             return;
                         }
 
-                        // Workflow buttons are queued through the workflow executor. Function
-                        // buttons run the action their display object holds.
-                        if (homeButtonItem is WorkflowDisplayObject selectedWorkflow)
+                        WorkflowTemplateDisplayObject selectedWorkflow = homeButtonItem.WorkflowTemplate;
+
+                        // Stops when the device selection dialog is needed and does not succeed.
+                        if (!await ShowRuntimeDeviceSelectionDialogIfNeeded(selectedWorkflow))
                         {
-                            await this.EnqueueWorkflow(selectedWorkflow);
                             return;
                         }
 
-                        homeButtonItem.PressedAction?.Invoke();
+                        // Edit-feature buttons open the workflow editor instead of running a
+                        // workflow.
+                        if (selectedWorkflow.IsEditFeature)
+                        {
+                            // check device start
+                            this.navigatedParam = this.navigatedParam ?? new NavigatedParam(ConnectionType.none);
+                            this.navigatedParam.InputFileUrisOfPrint = (await this.GetInputFilesOfPrintAsync()).ToList();
+                            await this.EditWorkflowAsync(selectedWorkflow);
+                            return;
+
+                            // check device stop
+                        }
+
+                        if (homeButtonItem.WorkflowTemplate.HasAuthentication)
+                        {
+                            // Only devices that use esf authentication refresh the login state
+                            // before running. Other devices skip straight to the workflow.
+                            if (DeviceStatusDisplayObject.CurrentDevice.DeviceInfoCapability.AuthenticationType == AuthenticationTypes.esf)
+                            {
+                                try
+                                {
+                                    // First, check the device login status
+                                    this.UpdateDeviceSatus();
+                                    // Polls every 200 ms until the status update clears the flag.
+                                    // There is no timeout, so this waits as long as the flag stays
+                                    // set.
+                                    while (this._isUpdatingDevice)
+                                    {
+                                        await Task.Delay(200);
+                                    }
+
+                                    // Device is required to be logged in to execute this function
+                                    if (selectedWorkflow.RequiredUserLogin && !DeviceAuthorization.GetInstance().Esf.Esf_IsValid)
+                                    {
+                                        return;
+                                    }
+                                }
+                                catch
+                                {
+                                    return;
+                                }
+                            }
+
+                            var selectedType = homeButtonItem.WorkflowTemplate.TemplateType;
+                            // Shortcut templates are queued as shortcut workflows. All other
+                            // templates need authentication handling.
+                            if (selectedType == WorkflowTemplateDisplayObject.Types.WorkflowTemplateType.Shortcut)
+                            {
+                                // For shortcut, it should check whether the source file to be printed or it is necessary to select the source file here
+                                await this.EnqueueShortcutWorkflow(selectedWorkflow.Workflow as ShortcutWorkflowDisplayObject);
+                            }
+                            else
+                            {
+                                // In offline mode, workflows run locally. Otherwise the web
+                                // connection workflow runs with the button's app ID.
+                                if (ApplicationService.Instance.OfflineManager.IsOfflineMode)
+                                {
+                                    await this.EnqueueLocalWorkflow(false);
+                                }
+                                else
+                                {
+                                    await this.EnqueueWebConnectAuthenticationWorkflow(homeButtonItem.WebConnectAppId);
+                                }
+                            }
+                        }
+                        else
+                        {
+                            // An attachment is required when at least one attached-file setting is
+                            // not optional.
+                            bool hasRequiredAttachedFile = homeButtonItem.WorkflowTemplate.Function.AttachedFileSettings.Any(r => !r.IsOptional);
+                            List<string> attachedFileURLs = new List<string>(this.navigatedParam.InputFileUrisOfPrint);
+                            // The shortcut path is taken when a mandatory attachment has no input
+                            // file yet, or when the template creates or prints. For example, one
+                            // non-optional attachment with an empty file list goes this way.
+                            if ((hasRequiredAttachedFile && attachedFileURLs.Count == 0)
+                                || homeButtonItem.WorkflowTemplate.HasCreateOrPrintFunction)
+                            {
+                                // For shortcut, it should check whether the source file to be printed or it is necessary to select the source file here
+                                await this.EnqueueShortcutWorkflow(selectedWorkflow.Workflow as ShortcutWorkflowDisplayObject);
+                            }
+                            else
+                            {
+                                if (ApplicationService.Instance.OfflineManager.IsOfflineMode)
+                                {
+                                    await this.EnqueueLocalWorkflow(false);
+                                }
+                                else
+                                {
+                                    await this.EnqueueWorkflow();
+                                }
+                            }
+                        }
+
+                        // Re-add to handle an error when switching from cloud to app based scanning and clicking a workflow.
+                        API.Shared.AppSleepModeController.Instance.StopAppFunction(API.Shared.AppSleepModeController.Task.Push_scan);
+                        // The stop must come before the start so that push scan is restarted and
+                        // not left in its old mode. This pair only runs when no earlier branch has
+                        // returned.
+                        API.Shared.AppSleepModeController.Instance.StartAppFunction(API.Shared.AppSleepModeController.Task.Push_scan);
                     });
 
                 return itemSelectedCommand;
@@ -707,16 +824,17 @@ namespace Elravo.UI.Core.ViewModels
                                 await Task.Delay(200);
                             }
 
-                            // A restricted workflow may be changed only after the password is confirmed
-                            if (editedWorkflow.ShouldConfirmPassword && !Mvx.Resolve<IRestrictionPasswordService>().Confirm())
+                            // Device is required to be logged in to execute this function
+                            if (editedWorkflow.RequiredUserLogin && !DeviceAuthorization.GetInstance().Esf.Esf_IsValid)
                             {
                                 return;
                             }
 
-                            this.navigatedParam = this.navigatedParam ?? new NavigatedParam();
+                            this.navigatedParam = this.navigatedParam ?? new NavigatedParam(ConnectionType.none);
                             this.navigatedParam.InputFileUrisOfPrint = (await this.GetInputFilesOfPrintAsync()).ToList();
-                            // The edit opens the workflow that the display object holds.
-                            await this.EditWorkflowAsync(editedWorkflow);
+                            // The edit works on the workflow's template, not on the display
+                            // object.
+                            await this.EditWorkflowAsync(editedWorkflow.WorkflowTemplate);
                         }
                         catch
                         {
@@ -743,40 +861,56 @@ namespace Elravo.UI.Core.ViewModels
                                 await Task.Delay(200);
                             }
 
-                            // A restricted workflow may be changed only after the password is confirmed
-                            if (deleteWorkflow.ShouldConfirmPassword && !Mvx.Resolve<IRestrictionPasswordService>().Confirm())
+                            // Device is required to be logged in to execute this function
+                            if (deleteWorkflow.RequiredUserLogin && !DeviceAuthorization.GetInstance().Esf.Esf_IsValid)
                             {
                                 return;
                             }
 
                             //if user have confirm delete before.
-                            var confirmed = new TaskCompletionSource<bool>();
-                            this.messageDialogService.Show(
-                            this,
-                            MessageDialogType.YesNo,
-                            this.displayStringService.GetString("WORKFLOW_DELETE_CONFIRMATION_TITLE"),
-                            string.Format(this.displayStringService.GetString(
-                                "WORKFLOW_DELETE_CONFIRMATION_MESSAGE"), deleteWorkflow.DisplayName),
-                            new List<MessageDialogButton>
-                            {
-                                new MessageDialogButton() { Title = this.displayStringService.GetString("APP_YES_FUNCTION"), PressedAction = () => confirmed.TrySetResult(true) },
-                                new MessageDialogButton() { Title = this.displayStringService.GetString("APP_NO_FUNCTION"), PressedAction = () => confirmed.TrySetResult(false) },
-                            },
-                            dialogClosedAciton: () => confirmed.TrySetResult(false));
-                            if (!await confirmed.Task)
+                            if (await this.messageDialogService.ShowMessageDialog(
+                            this.displayStringService.GetFormattedString(
+                                "WORKFLOW_DELETE_CONFIRMATION_MESSAGE", deleteWorkflow.DisplayName),
+                            this.displayStringService.GetString("WORKFLOW_DELETE_CONFIRMATION_TITLE"), MessageDialogType.YesNo) == MessageDialogResult.No)
                             {
                                 return;
                             }
 
                             var selectedWorkflow = deleteWorkflow as WorkflowDisplayObject;
-                            await this.DeleteWorkflow((bool result, string scanSetting) =>
+                            var selectedType = selectedWorkflow.TemplateType;
+
+                            if (selectedType == WorkflowTemplateDisplayObject.Types.WorkflowTemplateType.Shortcut)
                             {
-                                if (result)
+                                // For shortcut, it should check whether the source file to be printed or it is necessary to select the source file here
+                                await this.DeleteWorkflow((bool result, string scanSetting) =>
                                 {
-                                    this.UpdateDeviceSatus();
+                                    if (result)
+                                    {
+                                        this.UpdateDeviceSatus();
+                                    }
+                                    return Task.CompletedTask;
+                                }, null, selectedWorkflow);
+                            }
+                            else
+                            {
+                                if (ApplicationService.Instance.OfflineManager.IsOfflineMode)
+                                {
+                                    // for local workflow
                                 }
-                                return Task.CompletedTask;
-                            }, null, selectedWorkflow);
+                                else
+                                {
+                                    // for management workflow
+                                    bool result = await this.DeleteMangementWorkflow(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo?.LocalAppList, selectedWorkflow);
+                                    {
+                                        if (result)
+                                        {
+                                            // The refresh after a successful deletion lets the
+                                            // home buttons reflect the removal.
+                                            this.UpdateDeviceSatus();
+                                        }
+                                    }
+                                }
+                            }
                         }
                         catch
                         {

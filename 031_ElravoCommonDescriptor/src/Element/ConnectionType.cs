@@ -20,6 +20,7 @@ namespace Elravo.Common.Descriptor.Element {
     REMOTE_GCP = 4,
     Ews = 7,
     USB_DIRECT = 9,
+    none = 10,
   }
   
   #endregion
