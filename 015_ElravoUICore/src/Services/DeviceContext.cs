@@ -24,7 +24,7 @@ namespace Elravo.UI.Core.Services
     /// <summary>
     /// Class DeviceContext
     /// </summary>
-    public class DeviceContext
+    public partial class DeviceContext
     {
         /// <summary>
         /// All saved state lives in this one protocol-buffer message, and messages cannot be
@@ -161,6 +161,7 @@ namespace Elravo.UI.Core.Services
         public DeviceInfoCapability DeviceInfoCapability
         {
             get { return this._container.DeviceInfo; }
+            set { this.UpdateDeviceInfoCapability(value); }
         }
 
         /// <summary>Property container device watching status.</summary>

@@ -289,34 +289,106 @@ namespace Elravo.UI.Core.ViewModels
     private static async Task<List<Tuple<Function, ElravoErrorInfo>>> UpdateDeviceContext(DeviceInfoCapability deviceInfo, string fileIconPath, DeviceContext orgDeviceContext)
     {
       // The passed context is changed in place, and the same object is filled in further below.
-      orgDeviceContext.UpdateDeviceInfoCapability(deviceInfo);
-      if (!string.IsNullOrEmpty(fileIconPath) && System.IO.File.Exists(fileIconPath))
-      {
-        orgDeviceContext.DeviceIconImageData = System.IO.File.ReadAllBytes(fileIconPath);
-      }
+      orgDeviceContext.DeviceInfoCapability = deviceInfo;
+      orgDeviceContext.DeviceImagePath = fileIconPath;
 
-      // Each supported function asks the device for its capability; a function whose request fails is listed with
-      // the error.
-      var functions = new List<Function>();
+      List<Tuple<Function, ElravoErrorInfo>> discardedFunctions = new List<Tuple<Function, ElravoErrorInfo>>();
+
+      ApplicationService applicationService = ApplicationService.Instance;
+
+      // Each supported function makes two requests: operation info and display status. Each
+      // failure adds its own entry and nulls only its own slot, so one function can add up to two
+      // entries.
       if (HasPrintFunction(orgDeviceContext))
       {
-        functions.Add(Function.Print);
+        OperationInfoGetter operationInfoPrintGetter = new OperationInfoGetter(deviceInfo.ConnectionInfo);
+        ElravoCoreErrorCode ret = await operationInfoPrintGetter.GetOperationInfo();
+        if (ret != ElravoCoreErrorCode.RD_CORE_NORMAL_END)
+        {
+          // The getter's Error is recorded along with the function, so the caller can report why
+          // that function was dropped.
+          Tuple<Function, ElravoErrorInfo> e = new Tuple<Function, ElravoErrorInfo>(Function.Print, operationInfoPrintGetter.Error);
+          discardedFunctions.Add(e);
+          orgDeviceContext.OperationConfiguration[Function.Print] = null;
+        }
+        else
+        {
+          orgDeviceContext.OperationConfiguration[Function.Print] = operationInfoPrintGetter.OperationConfig;
+        }
+
+        DisplayStatusGetter displayStatusPrintGetter = new DisplayStatusGetter(deviceInfo.ConnectionInfo);
+        ret = await displayStatusPrintGetter.GetDisplayStatus();
+        if (ret != ElravoCoreErrorCode.RD_CORE_NORMAL_END)
+        {
+          Tuple<Function, ElravoErrorInfo> e = new Tuple<Function, ElravoErrorInfo>(Function.Print, displayStatusPrintGetter.Error);
+          discardedFunctions.Add(e);
+          orgDeviceContext.UiConfiguration[Function.Print] = null;
+        }
+        else
+        {
+          orgDeviceContext.UiConfiguration[Function.Print] = displayStatusPrintGetter.DisplayStatus;
+        }
       }
 
+      // The getters are built from the connection info alone, so they make the same requests as in
+      // the print branch. The results are stored under Copy.
       if (HasCopyFunction(orgDeviceContext))
       {
-        functions.Add(Function.Copy);
+        var operationInfoPrintGetter = new OperationInfoGetter(deviceInfo.ConnectionInfo);
+        ElravoCoreErrorCode ret = await operationInfoPrintGetter.GetOperationInfo();
+        if (ret != ElravoCoreErrorCode.RD_CORE_NORMAL_END)
+        {
+          Tuple<Function, ElravoErrorInfo> e = new Tuple<Function, ElravoErrorInfo>(Function.Copy, operationInfoPrintGetter.Error);
+          discardedFunctions.Add(e);
+          orgDeviceContext.OperationConfiguration[Function.Copy] = null;
+        }
+        else
+        {
+          orgDeviceContext.OperationConfiguration[Function.Copy] = operationInfoPrintGetter.OperationConfig;
+        }
+
+        var displayStatusPrintGetter = new DisplayStatusGetter(deviceInfo.ConnectionInfo);
+        ret = await displayStatusPrintGetter.GetDisplayStatus();
+        if (ret != ElravoCoreErrorCode.RD_CORE_NORMAL_END)
+        {
+          Tuple<Function, ElravoErrorInfo> e = new Tuple<Function, ElravoErrorInfo>(Function.Copy, displayStatusPrintGetter.Error);
+          discardedFunctions.Add(e);
+          orgDeviceContext.UiConfiguration[Function.Copy] = null;
+        }
+        else
+        {
+          orgDeviceContext.UiConfiguration[Function.Copy] = displayStatusPrintGetter.DisplayStatus;
+        }
       }
 
       if (HasScanFunction(orgDeviceContext))
       {
-        functions.Add(Function.Scan);
-      }
+        OperationInfoGetter operationInfoScanGetter = new OperationInfoGetter(deviceInfo.ConnectionInfo);
+        ElravoCoreErrorCode ret = await operationInfoScanGetter.GetOperationInfo();
+        if (ret != ElravoCoreErrorCode.RD_CORE_NORMAL_END)
+        {
+          Tuple<Function, ElravoErrorInfo> e = new Tuple<Function, ElravoErrorInfo>(Function.Scan, operationInfoScanGetter.Error);
+          discardedFunctions.Add(e);
+          orgDeviceContext.OperationConfiguration[Function.Scan] = null;
+        }
+        else
+        {
+          orgDeviceContext.OperationConfiguration[Function.Scan] = operationInfoScanGetter.OperationConfig;
+        }
 
-      var results = await orgDeviceContext.EvaluateFunctionAvailabilityAsync(functions);
-      List<Tuple<Function, ElravoErrorInfo>> discardedFunctions = results
-        .Where(r => r.Item2 != null && r.Item2.ElravoCoreErrorCode != ElravoCoreErrorCode.RD_CORE_NORMAL_END)
-        .ToList();
+        DisplayStatusGetter displayStatusScanGetter = new DisplayStatusGetter(deviceInfo.ConnectionInfo);
+        ret = await displayStatusScanGetter.GetDisplayStatus();
+        if (ret != ElravoCoreErrorCode.RD_CORE_NORMAL_END)
+        {
+          Tuple<Function, ElravoErrorInfo> e = new Tuple<Function, ElravoErrorInfo>(Function.Scan, displayStatusScanGetter.Error);
+          discardedFunctions.Add(e);
+          orgDeviceContext.UiConfiguration[Function.Scan] = null;
+        }
+        else
+        {
+          orgDeviceContext.UiConfiguration[Function.Scan] = displayStatusScanGetter.DisplayStatus;
+        }
+      }
 
       // An empty list means every function that was attempted succeeded.
       return discardedFunctions;
