@@ -7,6 +7,15 @@ namespace Elravo.UI.Core.DisplayObjects
 {
     public partial class NavigationDataStore
     {
+        /// <summary>The icon files of the imported workflows shown by the workflow handling page, by workflow name.</summary>
+        public System.Collections.Generic.Dictionary<string, string> IconPath { get; } = new System.Collections.Generic.Dictionary<string, string>();
+
+        /// <summary>The icon files of the imported workflows beside the stored icons, by workflow name.</summary>
+        public System.Collections.Generic.Dictionary<string, string> SavedWorkflowIconPath { get; } = new System.Collections.Generic.Dictionary<string, string>();
+
+        /// <summary>The imported workflows the workflow handling page shows.</summary>
+        public System.Collections.Generic.List<Services.WorkflowStatus> WorkflowStatusList { get; } = new System.Collections.Generic.List<Services.WorkflowStatus>();
+
         /// <summary>The pages of the selected document, each with its print check (PrintPageSelectedViewModel).</summary>
         public System.Collections.ObjectModel.ObservableCollection<PrintImage> SelectedDocumentImageBaseCollection { get; set; }
 

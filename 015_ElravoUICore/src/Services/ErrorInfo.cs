@@ -8,7 +8,7 @@ namespace Elravo.UI.Core.Services {
     /// </summary>
     public string Message {
       get;
-      private set;
+      protected set;
     }
 
     /// <summary>

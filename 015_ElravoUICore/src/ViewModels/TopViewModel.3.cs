@@ -22,6 +22,7 @@ namespace Elravo.UI.Core.ViewModels
   using Elravo.UI.Core.ValueObjects.WorkflowHandling;
 
   using MvxPlugins_Messenger = MvvmCross.Plugins.Messenger;
+  using Workflow = Elravo.UI.Core.WorkflowIcons;
 
   public partial class TopViewModel : DeviceStatusPollingViewModelBase, IPrintSourceDialogListener, IMessageDialogListener, ISelectDeviceDialogListener, ISelectWorkflowTemplateDialogListener, IWorkflowGuidanceDialogListener
   {
@@ -232,24 +233,93 @@ namespace Elravo.UI.Core.ViewModels
 
       // The import runs on a pool thread. Every dialog and navigation step below is sent back
       // through InvokeOnMainThread.
-      Task.Run(() =>
+      Task.Run(async () =>
       {
         // ワークフローを読み込む
-        List<ImportWorkflowResult> results = WorkflowManager.ImportWorkflow(
-          deviceInfo, importWorkflowFiles, workflowImportExportService, fileService, this.settingStoreToXMLService, this.settingStoreService);
+        List<WorkflowStatus> workflowStatuses = await workflowImportExportService.ImportAsync(importWorkflowFiles);
 
         // ファイルからXMLをパースできないとき
-        if (results is null || !results.Any(r => r.ImportWorkflowState == ImportWorkflowState.Success))
+        if (workflowStatuses is null || workflowStatuses.Count <= 0)
         {
           LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.Exception, "Error occurred while Xml parsing."); // 開発者向け
-          this.InvokeOnMainThread(() => new ErrorDialogManager().ShowError(Mvx.Resolve<IErrorMessageService>().GetErrorInfo(WorkflowError.Unreadable)));
+          this.InvokeOnMainThread(() => new ErrorDialogManager().ShowError(new ImportWorkflowError(this.displayStringService)));
           return;
+        }
+
+
+        // アイコンデータを出力
+        for (int i = 0; i < workflowStatuses.Count; i++)
+        {
+          IWorkflowStatus originalWorkflowStatus = workflowStatuses[i];
+          string iconDataForSrc = Workflow.Services.WorkflowIconFileManager.WriteIconFile(originalWorkflowStatus);
+          string iconDataForDest = Workflow.Services.WorkflowIconFileManager.WriteWorkflowIconFile(originalWorkflowStatus);
+          // The workflow name is the key for both icon path stores.
+          NavigationDataStore.GetInstance().IconPath.Add(originalWorkflowStatus.WorkflowStatusData.WorkflowHeader.WorkflowName, iconDataForSrc);
+          NavigationDataStore.GetInstance().SavedWorkflowIconPath.Add(originalWorkflowStatus.WorkflowStatusData.WorkflowHeader.WorkflowName, iconDataForDest);
+
+          // ワークフローからExport機器情報を取得し、画像とMetaDataを取得する。
+          OutputWorkflowActionStatus targetStatus = originalWorkflowStatus.ExportWorkflowActionStatus;
+          // UpdateDeviceContext is passed as the callback that fills in each device context that
+          // is found.
+          var (deviceContexts, addedDeviceCount) = await ApplicationSettingUtil.GetDeviceContextsAndDeviceAdded(new List<IWorkflowActionStatus> { targetStatus }, true, false, true, UpdateDeviceContext);
+
+          // If no device context is found, the device check is skipped for this workflow. The
+          // workflow is still added at the end.
+          if (deviceContexts == null || deviceContexts.Count <= 0)
+          {
+            continue;
+          }
+
+          var deviceContext = deviceContexts.First();
+
+          if (deviceContext.Exception != null)
+          {
+            // A network error stops the whole import, and no workflow is added. Any other error
+            // shows a dialog, and the loop goes on with this context.
+            if (deviceContext.IsNetworkError())
+            {
+              this.InvokeOnMainThread(
+                  () => new ErrorDialogManager().ShowError(
+                      new DeviceUnreachableError(this.displayStringService)
+                      {
+                        DeviceInfo = $"{deviceContext.DeviceInfoCapability.ModelDisplayName} [ {deviceContext.DeviceInfoCapability.DeviceName} ]",
+                      }));
+
+              return;
+            }
+            else
+            {
+              this.InvokeOnMainThread(() => new ErrorDialogManager().ShowError(new ImportWorkflowError(this.displayStringService)));
+            }
+          }
+
+          var originalData = workflowStatuses[i];
+          if (originalData != null)
+          {
+            ApplicationSettingUtil.ReplaceTargetDeviceInfoInWorkflow(ref originalData, deviceContext);
+          }
+
+          // A workflow that targets a device other than deviceInfo needs the user's consent. Any
+          // answer other than Yes ends the import with nothing added.
+          if (deviceContext.DeviceInfoCapability != null && deviceInfo != null && !deviceInfo.Id.Equals(deviceContext.DeviceInfoCapability.Id))
+          {
+            string message = string.Format(this.displayStringService.GetString("TOP_WORKFLOW_HANDLING_IMPORT_NECESSARY_MESSAGE"), deviceContext.DeviceInfoCapability.GetDisplayModelName());
+            if ((await this.printSourceDialogService.InquireDialogAsync(message)) != InquiryResult.Yes)
+            {
+              return;
+            }
+          }
         }
 
         this.InvokeOnMainThread(() =>
         {
-          // 読み込めたワークフローをホーム画面に表示
-          this.UpdateWorkflowButton(ApplicationService.Instance.DeviceManager.CurrentDevice);
+          // ワークフローを読み込めた場合は編集画面へ移動
+          NavigationDataStore.GetInstance().WorkflowMode = WorkflowMode.Edit;
+          // The workflows are appended to WorkflowStatusList. The list is not cleared here.
+          NavigationDataStore.GetInstance().WorkflowStatusList.AddRange(workflowStatuses);
+          NavigationDataStore.GetInstance().WorkflowTargetDeviceContext = ApplicationService.Instance.DeviceManager.CurrentDevice;
+
+          this.navigationService.MoveTo(Pages.WorkflowHandlingSetting);
 
           LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.Info, "Finished setup workflow."); // 開発者向け
         });
