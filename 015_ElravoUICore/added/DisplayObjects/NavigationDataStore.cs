@@ -13,6 +13,18 @@ namespace Elravo.UI.Core.DisplayObjects
         /// <summary>The icon files of the imported workflows beside the stored icons, by workflow name.</summary>
         public System.Collections.Generic.Dictionary<string, string> SavedWorkflowIconPath { get; } = new System.Collections.Generic.Dictionary<string, string>();
 
+        /// <summary>The device the home page shows once a device has been chosen.</summary>
+        public Services.DeviceContext DeviceContext { get; set; }
+
+        /// <summary>The BOC device types loaded for the device shown before the choice.</summary>
+        public System.Collections.Generic.List<Services.BackyardDevice.Types.BocDeviceType> LoadedBocDeviceTypes { get; set; }
+
+        /// <summary>The BOC device types the BOC thank-you page offers.</summary>
+        public System.Collections.Generic.List<Services.BackyardDevice.Types.BocDeviceType> BocDeviceTypes { get; set; }
+
+        /// <summary>The device the BOC thank-you page is shown for.</summary>
+        public Services.DeviceContext ThankyouOfferingBOCDeviceContext { get; set; }
+
         /// <summary>The imported workflows the workflow handling page shows.</summary>
         public System.Collections.Generic.List<Services.WorkflowStatus> WorkflowStatusList { get; } = new System.Collections.Generic.List<Services.WorkflowStatus>();
 

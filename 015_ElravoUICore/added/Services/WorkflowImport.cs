@@ -174,6 +174,31 @@ namespace Elravo.UI.Core.Services
         }
 
         /// <summary>
+        /// The context of the chosen device, filled in from the device (DeviceContext.Update) behind the progress
+        /// dialog. A context whose device failed to answer carries the error in Exception; the second value tells
+        /// whether <paramref name="handleAuthorityCareErrors"/> has taken care of the failures.
+        /// </summary>
+        public static async Task<(DeviceContext, bool)> GetDeviceContext(DeviceInfoCapability deviceInfo, string deviceImagePath,
+            Func<List<Tuple<Function, ElravoErrorInfo>>, bool> handleAuthorityCareErrors, Action<bool> showProgressDialog)
+        {
+            var context = ApplicationService.Instance.DeviceManager.GetDeviceContext(deviceInfo);
+            DeviceRegistManager.LastReadContext = context;
+            showProgressDialog(true);
+            try
+            {
+                var failed = (await context.Update(deviceInfo, deviceImagePath))
+                    .Where(r => r.Item2 != null && r.Item2.ElravoCoreErrorCode != ElravoCoreErrorCode.RD_CORE_NORMAL_END)
+                    .ToList();
+                context.Exception = failed.Count == 0 ? null : new ElravoCoreException(failed[0].Item2.ElravoCoreErrorCode);
+                return (context, failed.Count > 0 && handleAuthorityCareErrors(failed));
+            }
+            finally
+            {
+                showProgressDialog(false);
+            }
+        }
+
+        /// <summary>
         /// Points the imported workflow at the device it will run on.
         /// </summary>
         public static void ReplaceTargetDeviceInfoInWorkflow(ref WorkflowStatus status, DeviceContext deviceContext)

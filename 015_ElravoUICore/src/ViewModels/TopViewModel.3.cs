@@ -680,57 +680,191 @@ namespace Elravo.UI.Core.ViewModels
     private async Task<bool> DeviceSelectedCore(ISelectDeviceDialogService service, DeviceInfoCapability deviceInfo, string deviceImagePath, bool autoDeviceSelected, bool addDevice, DeviceContext originalDeviceContext)
     {
       // 機能を取得
-      var dm = ApplicationService.Instance.DeviceManager;
-      var deviceContext = dm.GetDeviceContext(deviceInfo, originalDeviceContext);
-      var discardedFunctions = await UpdateDeviceContext(deviceInfo, deviceImagePath, deviceContext);
+      var (deviceContext, isAuthorityCare) = await ApplicationSettingUtil.GetDeviceContext(
+        deviceInfo,
+        deviceImagePath,
+        this.HandleAuthorityCareErrors,
+        this.ShowProgressDialog);
 
-      if (discardedFunctions.Count > 0)
+      if (deviceContext.Exception != null)
       {
-        // A device that answered none of its functions' requests is unreachable.
-        if (discardedFunctions.Count == deviceContext.DeviceInfoCapability.SupportedFunctionsList.Count(f =>
-              f == DeviceInfoCapability.Types.SupportFunction.RemotePrint
-              || f == DeviceInfoCapability.Types.SupportFunction.RemoteScan
-              || f == DeviceInfoCapability.Types.SupportFunction.REMOTECOPY))
+        // This code marks a completed cloud update, not a failure. Processing goes on as normal.
+        if (deviceContext.Exception.CoreErrorCode == Common.Error.ElravoCoreErrorCode.RD_CORE_ELRAVO_CLOUD_DEVICE_UPDATE_COMPLETED)
+        {
+          // do nothing
+        }
+        else if (deviceContext.IsNetworkError())
         {
           this.InvokeOnMainThread(
             () => new ErrorDialogManager().ShowError(
-              new ErrorInfo(
-                this.displayStringService.GetString("DEV_SETUP_DEVICE_UNREACHABLE_ERROR_MESSAGE"),
-                this.displayStringService.GetString("DEV_SETUP_DEVICE_UNREACHABLE_ERROR_TITLE"))));
+              new DeviceUnreachableError(this.displayStringService)
+              {
+                DeviceInfo = $"{deviceContext.DeviceInfoCapability.ModelDisplayName} [ {deviceContext.DeviceInfoCapability.DeviceName} ]",
+              }));
 
           return false;
         }
-
-        this.InvokeOnMainThread(
-          () => new ErrorDialogManager().ShowError(
-            new ErrorInfo(
-              this.displayStringService.GetString("APP_CAPABILITY_GENERIC_ERROR_MESSAGE"),
-              this.displayStringService.GetString("APP_CAPABILITY_GENERIC_ERROR_TITLE"))));
+        else if (!isAuthorityCare)
+        {
+          this.InvokeOnMainThread(
+            () => new ErrorDialogManager().ShowError(
+              new TopViewModel.GetDeviceContextError(this.displayStringService)));
+        }
       }
 
-      // 選択日時を記録する (管理台数を超えたときは選択日時の古い機器から外れる)
-      deviceContext.SelectedDate = DateTime.Now;
+      // ClientToken登録
+      if (deviceContext.DeviceInfoCapability != null)
+      {
+        // Registration needs a model name, so it is skipped when no capability was returned.
+        await DeviceRegistManager.RegistDevice(deviceContext.DeviceInfoCapability.ModelName);
+      }
+
+      // 直前に使っていたデバイスはデバイス使用回数を++しない
+      if (!autoDeviceSelected && this.deviceInfo != null)
+      {
+        var deviceIdentifier = this.deviceInfo.SerialNumber;
+
+        // The serial number is the key for the usage count. The Id is used only when the serial
+        // number is null or empty.
+        if (string.IsNullOrEmpty(deviceIdentifier))
+        {
+          deviceIdentifier = this.deviceInfo.Id;
+        }
+
+        // 設定を保存
+        this.settingStoreToXMLService.UsageCountIncreaseDevice(deviceIdentifier);
+      }
 
       if (addDevice)
       {
         NavigationDataStore.GetInstance().WorkflowTargetDeviceContext = deviceContext;
       }
 
-      // 選択されていた機器を登録する
-      await dm.SetCurrentDeviceContext(deviceContext);
-      await dm.TrimManagedDevicesAsync();
-      // The application's current device (its file and the status polling) follows the selection.
-      ApplicationService.Instance.CurrentDevice = deviceContext.DeviceInfoCapability;
+      // 現在のタスクバス内のデバイスリストを保持しておく
+      var checkCurrentUsageCountStore = ApplicationService.Instance.SettingStoreToXMLService.LoadAppSettingStoreByIntegratedType();
 
-      this.InvokeOnMainThread(
-        () =>
+      var enoughUsageCountDeviceList = checkCurrentUsageCountStore.DeviceSettingStoreList.Where(x => x.UsageCount >= TopViewModel.enoughFunctionUsageCount);
+
+      // 子端末に遷移する前だった場合、loadしたデバイス情報から消す
+      var bocDeviceTypes = new List<BackyardDevice.Types.BocDeviceType>();
+      var currentDeviceIndex = settingStoreToXMLService.GetCurrentDeviceIndex();
+      // A negative index means no current device. The loaded BOC device types are kept only when
+      // one exists. They are handed to the navigation store and then cleared from the device.
+      if (currentDeviceIndex >= 0)
+      {
+        var currentDeviceManager = (CurrentDeviceManagerBase)this.dm.CurrentDevice;
+        bocDeviceTypes = currentDeviceManager?.LoadedBocDeviceTypes;
+
+        NavigationDataStore.GetInstance().LoadedBocDeviceTypes = bocDeviceTypes;
+        this.dm.CurrentDevice.UnmakeLoadedBockDeviceTypes();
+      }
+
+      // 登録済み台数以上の機器を選択された場合
+      if (!this.settingStoreToXMLService.IsDeviceRegistered(deviceContext) && addDevice)
+      {
+        // A null device list counts as zero registered devices.
+        var registeredNumberOfDevices = checkCurrentUsageCountStore.DeviceSettingStoreList?.Count ?? 0;
+        // For example, with 31 devices registered, the least-used one is removed and saved before
+        // the new one is registered, so the total stays at 31.
+        if (registeredNumberOfDevices >= TopViewModel.MaxOfWatchingDevices)
+        {
+          // 登録済み機器台数が、制限台数以上の場合
+          // 利用回数が設定値以下を型落とし対象とする
+
+          // 一番使用回数が少ないデバイスのインデックスを取得する
+          var targetIndex = this.settingStoreToXMLService.GetLeastUsedDeviceIndex();
+          // A negative index means nothing can be evicted. The selection is then refused, and
+          // nothing is saved or dismissed.
+          if (targetIndex < 0)
           {
-            service?.Dismiss();
-            this.DeviceStatusDisplayObject.InitCurrentDevice();
-            this.HomeButtonCollection = this.CreateHomeButtonCollection();
-            this.StartMonitoringDeviceStatus();
-            this.RaisePropertyChanged(() => this.WorkflowCreationAvailability);
-          });
+            // 対象端末がない場合はエラーを表示して終了する
+            this.InvokeOnMainThread(
+              () => new ErrorDialogManager().ShowError(
+                new TopViewModel.DeviceRegistrationMaxDeviceError(this.displayStringService)));
+
+            return false;
+          }
+
+          // 現在の端末リストから対象端末を除外
+          checkCurrentUsageCountStore.DeviceSettingStoreList.RemoveAt(targetIndex);
+          // The reduced list is saved before RegisterDevice, so the registration builds on the
+          // store without the evicted device.
+          this.settingStoreToXMLService.SaveAppSettingStoreByIntegratedType(checkCurrentUsageCountStore);
+
+          // 選択されていた機器を登録する
+          this.settingStoreToXMLService.RegisterDevice(deviceContext);
+          this.settingStoreToXMLService.DeviceContextVersionUp();
+
+          // This path always ends on the home page when no child page is shown. It never passes
+          // the BOC device types or opens the BOC thank-you page.
+          this.InvokeOnMainThread(
+            () =>
+              {
+                service.Dismiss();
+                var childPageShown = false;
+                var deviceNeedChoseLinkService = Elravo.UI.Core.Services.ApplicationService.Instance.DeviceNeedChoseLinkService;
+                if (deviceNeedChoseLinkService is not null)
+                {
+                  if (deviceNeedChoseLinkService.IsDisclosureLinkObject(deviceContext))
+                  {
+                    childPageShown = deviceNeedChoseLinkService.ShowChildPage(
+                      deviceContext,
+                      addDevice,
+                      this.navigationService);
+                  }
+                }
+
+                // A child page shown by the link service replaces the usual navigation. Otherwise
+                // the home page is opened with this context.
+                if (!childPageShown)
+                {
+                  NavigationDataStore.GetInstance().DeviceContext = deviceContext;
+                  this.navigationService.TransitionWhenNotContained(Elravo.UI.Core.Services.Pages.HomeButton);
+                }
+              });
+
+            return true;
+          }
+        }
+        else
+        {
+          // 登録済み機器が、制限台数以下の場合
+          // そのまま登録する
+          this.settingStoreToXMLService.RegisterDevice(deviceContext);
+          this.settingStoreToXMLService.DeviceContextVersionUp();
+        }
+
+        this.InvokeOnMainThread(
+          () =>
+            {
+              service.Dismiss();
+              var childPageShown = false;
+              var deviceNeedChoseLinkService = Elravo.UI.Core.Services.ApplicationService.Instance.DeviceNeedChoseLinkService;
+              if (deviceNeedChoseLinkService is not null)
+              {
+                if (deviceNeedChoseLinkService.IsDisclosureLinkObject(deviceContext))
+                {
+                  childPageShown = deviceNeedChoseLinkService.ShowChildPage(
+                    deviceContext,
+                    addDevice,
+                    this.navigationService);
+                }
+              }
+
+              if (!childPageShown)
+              {
+                NavigationDataStore.GetInstance().DeviceContext = deviceContext;
+                NavigationDataStore.GetInstance().BocDeviceTypes = bocDeviceTypes;
+                NavigationDataStore.GetInstance().ThankyouOfferingBOCDeviceContext = deviceContext;
+
+                // Devices that can be discovered as BOC go to the BOC thank-you selection. All
+                // others go to the home page.
+                this.navigationService.TransitionWhenNotContained(
+                  deviceContext != null && deviceContext.DeviceInfoCapability.DiscoverableAsBoc
+                    ? Elravo.UI.Core.Services.Pages.ThankyouOfferingBOCSelect
+                    : Elravo.UI.Core.Services.Pages.HomeButton);
+              }
+            });
 
         return true;
     }
@@ -740,14 +874,11 @@ namespace Elravo.UI.Core.ViewModels
       // The device is switched back only when the current device differs from the previous one,
       // and the context is then looked up again by Id. If the Id is not found, the stored
       // DeviceContext becomes null.
-      var dm = ApplicationService.Instance.DeviceManager;
-      if (previousDeviceContext != null && !previousDeviceContext.Equals(dm.CurrentDevice))
+      if (previousDeviceContext != null && this.dm.CurrentDevice.Id != previousDeviceContext.Id)
       {
-        previousDeviceContext = dm.DeviceHistoryList.FirstOrDefault(x => x.Equals(previousDeviceContext));
-        if (previousDeviceContext != null)
-        {
-          await dm.SetCurrentDeviceContext(previousDeviceContext);
-        }
+        await this.dm.SelectDevice(previousDeviceContext.DeviceInfoCapability.Id);
+        previousDeviceContext = this.dm.CurrentDevice.DeviceContexts.FirstOrDefault(x => x.Id == previousDeviceContext.Id);
+        NavigationDataStore.GetInstance().DeviceContext = previousDeviceContext;
       }
     }
 
