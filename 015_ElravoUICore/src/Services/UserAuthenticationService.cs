@@ -7,7 +7,7 @@ namespace Elravo.UI.Core.Services
     /// <summary>
     /// Manage the logged user or guest?
     /// </summary>
-    public class UserAuthenticationService
+    public partial class UserAuthenticationService
     {
         /// <summary>
         /// Created lazily on first read of Instance; there is no locking, so two threads reading it

@@ -122,7 +122,7 @@ namespace Elravo.UI.Core.ViewModels
                     Task.Run(async () => await this.offeringCapability.IsAvailableMyMessageAsync(true)).Wait();
                     // Failures here are only logged. The constructor still goes on and reads
                     // whatever sign-in state results.
-                    Task.Run(async () => await Mvx.Resolve<IServiceVisibilityChecker>().CheckUserAuthenticationServiceAsync(ApplicationService.Instance.DeviceManager.CurrentDevice)).Wait();
+                    Task.Run(async () => await UserAuthenticationService.Instance.UpdateUserAuthenticationAsync(true)).Wait();
                 }
                 catch(Exception e)
                 {
@@ -154,16 +154,16 @@ namespace Elravo.UI.Core.ViewModels
         /// </summary>
         private async Task IsTokenExpiredAsync()
         {
-            IServiceVisibilityChecker userAuthentication = Mvx.Resolve<IServiceVisibilityChecker>();
-            if (await userAuthentication.CheckTokenExpiredAsync())
+            IUserAuthenticationService userAuthentication = UserAuthenticationService.Instance;
+            if (userAuthentication.IsTokenExpired())
             {
-                await userAuthentication.CheckTokenValidAsync();
+                await userAuthentication.UpdateAuthenticationTokenAsync();
             }
         }
 
         private async Task UpdateUserAuthenticationAsync()
         {
-            await Mvx.Resolve<IServiceVisibilityChecker>().CheckUserAuthenticationServiceAsync(ApplicationService.Instance.DeviceManager.CurrentDevice);
+            await UserAuthenticationService.Instance.UpdateUserAuthenticationAsync(false);
         }
 
         private async Task ImportWorkflowIfNeededAsync()
@@ -318,15 +318,16 @@ namespace Elravo.UI.Core.ViewModels
                 {
                     try
                     {
-                        indicator.Show(this.displayStringService.GetString("LAU_WAIT_MESSAGE"));
-                        await Mvx.Resolve<IServiceVisibilityChecker>().CheckUserAuthenticationServiceAsync(ApplicationService.Instance.DeviceManager.CurrentDevice);
+                        indicator.SetMessage("LAU_WAIT_MESSAGE");
+                        indicator.Show();
+                        await userAuthenticationService.UpdateUserAuthenticationAsync(false);
 
                         // Subscription information is refreshed, and the enroll status set to
                         // Subscription, only for a signed-in user.
                         if (userAuthenticationService.IsLoggedIn)
                         {
-                            await Mvx.Resolve<IServiceVisibilityChecker>().CheckServiceVisibilityAsync(ApplicationService.Instance.DeviceManager.CurrentDevice);
-                            ServiceSetupLogInformation.Instance.Service = ServiceType.SupplyService;
+                            await userAuthenticationService.UpdateAllSubscriptionInformationAsync();
+                            userAuthenticationService.DeviceEnrollStatus = ServiceSetupConstants.ServiceStatus.Subscription;
                         }
                     }
                     finally
@@ -359,17 +360,18 @@ namespace Elravo.UI.Core.ViewModels
 
                 ISubscriptionSetupService subscriptionSetupService = Mvx.Resolve<ISubscriptionSetupService>();
                 // HasBPlusSubscription is read only after this cancellation check has completed.
-                await Mvx.Resolve<IServiceVisibilityChecker>().CheckBplusEnrolledAsync(context);
+                await subscriptionSetupService.CheckCancelSubscription(context);
 
-                if (context.ServiceInformation.HasBplusServiceCapability)
+                if (context.ServiceInformation.HasBPlusSubscription)
                 {
                     await Task.Run(async () =>
                     {
                         ICircleIndicatorDialogService indicator = Mvx.Resolve<ICircleIndicatorDialogService>();
                         try
                         {
-                            indicator.Show(this.displayStringService.GetString("LAU_WAIT_MESSAGE"));
-                            await Mvx.Resolve<IServiceVisibilityChecker>().CheckUserAuthenticationServiceAsync(ApplicationService.Instance.DeviceManager.CurrentDevice);
+                            indicator.SetMessage("LAU_WAIT_MESSAGE");
+                            indicator.Show();
+                            await UserAuthenticationService.Instance.UpdateUserAuthenticationAsync(false);
                         }
                         finally
                         {
@@ -378,7 +380,9 @@ namespace Elravo.UI.Core.ViewModels
                         // The order matters: visibility is reset and rebuilt for this device
                         // first, then the workflow list is refreshed, then the workflow buttons
                         // are rebuilt from that list.
-                        await Mvx.Resolve<IServiceVisibilityChecker>().CheckServiceVisibilityAsync(context);
+                        ApplicationService.Instance.FunctionVisibilityManager.Reset();
+                        await ApplicationService.Instance.FunctionVisibilityManager.UpdateAsync(context, true);
+                        await WorkflowManager.RefreshWorkflowListAsync(ApplicationService.Instance.SettingService, context.DeviceInfoCapability);
                         UpdateWorkflowButton(context);
                     });
                 }
@@ -469,11 +473,12 @@ namespace Elravo.UI.Core.ViewModels
             {
                 try
                 {
-                    indicator.Show(this.displayStringService.GetString("LAU_WAIT_MESSAGE"));
+                    indicator.SetMessage("LAU_WAIT_MESSAGE");
+                    indicator.Show();
 
                     if (isServiceInfoUpdate)
                     {
-                        await Mvx.Resolve<IServiceVisibilityChecker>().CheckUserAuthenticationServiceAsync(ApplicationService.Instance.DeviceManager.CurrentDevice);
+                        await userAuthenticationService.UpdateUserAuthenticationAsync(true);
                     }
                 }
                 finally
@@ -582,7 +587,7 @@ namespace Elravo.UI.Core.ViewModels
         {
             // Subscription information is refreshed before the device information update, and it
             // runs even if that update fails.
-            await Mvx.Resolve<IServiceVisibilityChecker>().CheckServiceVisibilityAsync(ApplicationService.Instance.DeviceManager.CurrentDevice);
+            await UserAuthenticationService.Instance.UpdateAllSubscriptionInformationAsync(true);
 
             var deviceManager = ApplicationService.Instance.DeviceManager;
             try
