@@ -23,6 +23,7 @@ namespace Elravo.UI.Core
             Mvx.RegisterType<ICheckUseBrYnSvcService, CheckUseBrYnSvcService>();
             Mvx.RegisterType<IButtonRegistrationSettingParameterService, ButtonRegistrationSettingParameterService>();
             Mvx.RegisterType<IDeviceDiscovery, DeviceDiscovery>();
+            Mvx.RegisterType<IDeviceFunctionService, DeviceFunctionService>();
 
             this.RegisterAppStart<TopViewModel>();
         }

@@ -43,6 +43,12 @@ namespace Elravo.UI.Core.ViewModels
         }
 
         /// <summary>
+        /// Shows the supplies of the current device again.
+        /// </summary>
+        internal void UpdateShowSupplyInfoOnMainThread()
+            => this.InvokeOnMainThread(() => this.DeviceStatusDisplayObject.UpdateShowSupplyInfo());
+
+        /// <summary>
         /// Shows or closes the progress indicator while the device is asked.
         /// </summary>
         private void ShowProgressDialog(bool show)

@@ -9,6 +9,7 @@ using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Log;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
+using ElravoException = Elravo.Common.Error.ElravoCoreException;
 using Elravo.UI.Core.ValueObjects.WorkflowHandling;
 using System;
 using System.Collections.Generic;
@@ -523,19 +524,33 @@ namespace Elravo.UI.Core.ViewModels
         {
             // Restore the select network device.
             // When BasketIn preform, LAUCH will re-created device manager, current device may be lost
-            if (ApplicationService.Instance.DeviceManager.CurrentDevice == null && ApplicationService.Instance.CurrentDevice?.ModelName != null)
+            if (!ApplicationService.Instance.DeviceManager.HasDevice && Settings.GetInstance().LaunchAppDevice.Model != null)
             {
-                var launchAppDevice = ApplicationService.Instance.CurrentDevice;
-                // The device is searched by its unique id among the devices used before.
-                var device = ApplicationService.Instance.DeviceManager.DeviceHistoryList.Find(d => d.DeviceInfoCapability.UniqueId == launchAppDevice.UniqueId);
-                // If no device with that id is present, nothing is selected and the method
-                // returns false.
-                if (device != null)
+                var launchAppDevice = Settings.GetInstance().LaunchAppDevice;
+                // Local devices are searched only among local devices, and every other type among
+                // network devices. The search is by DeviceId.
+                if (launchAppDevice.DeviceType == DeviceTypes.Local)
                 {
-                    await ApplicationService.Instance.DeviceManager.SetCurrentDeviceContext(device);
+                    var device = ApplicationService.Instance.DeviceManager.LocalDevices.Find(d => d.DeviceId == launchAppDevice.DeviceId);
+                    // If no device with that id is present, nothing is selected and the method
+                    // returns false.
+                    if (device != null)
+                    {
+                        device.IsSelected = true;
+                        ApplicationService.Instance.DeviceManager.SetCurrentDevice(device);
+                    }
+                }
+                else
+                {
+                    var device = ApplicationService.Instance.DeviceManager.NetworkDevices.Find(d => d.DeviceId == launchAppDevice.DeviceId);
+                    if (device != null)
+                    {
+                        device.IsSelected = true;
+                        ApplicationService.Instance.DeviceManager.SetCurrentDevice(device);
+                    }
                 }
                 // Reports whether the restore above actually produced a current device.
-                return ApplicationService.Instance.DeviceManager.CurrentDevice != null;
+                return ApplicationService.Instance.DeviceManager.HasDevice;
             }
             return false;
         }
@@ -589,22 +604,31 @@ namespace Elravo.UI.Core.ViewModels
             // runs even if that update fails.
             await UserAuthenticationService.Instance.UpdateAllSubscriptionInformationAsync(true);
 
-            var deviceManager = ApplicationService.Instance.DeviceManager;
+            var deviceService = Mvx.Resolve<IDeviceFunctionService>();
+            var offeringCapability = Mvx.Resolve<IOfferingCapability>();
             try
             {
-                var deviceContext = deviceManager.GetDeviceContext(device);
-                deviceContext.UpdateDeviceInfoCapability(device);
-                await deviceManager.UpdateDeviceContextAsync(deviceContext);
+                await deviceService.UpdateDeviceInformation(device);
+            }
+            catch (DeviceNotFoundOnOfferingServerException ex)
+            {
+                var errorResult = new ElravoErrorInfo(ex.ErrorType);
+                var action = errorResult.DefaultAction;
+                action.Execute();
+            }
+            catch (ElravoException e)
+            {
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ElravoException, "", this, LogOutput.ObjectContainer(new object[] { device, e.ToString() }));
             }
             catch (Exception e)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "", this, LogOutput.ObjectContainer(new object[] { device, e.ToString() }));
+                ElravoListViewModelUtils<int>.HandleException(e, 0, false, this, device);
             }
 
             // Update supply related value
             try
             {
-                this.InvokeOnMainThread(() => DeviceStatusDisplayObject.UpdateShowSupplyInfo());
+                await ApplicationService.Instance.SupplyStatusManager.UpdateSuppliesStatusAsync(this, device);
             }
             catch(Exception e)
             {
