@@ -18,6 +18,11 @@ namespace Elravo.UI.Core.ViewModels
         private ApplicationService.DeviceMgr dm => ApplicationService.Instance.DeviceManager;
 
         /// <summary>
+        /// The messenger the function checks report through.
+        /// </summary>
+        private MvvmCross.Plugins.Messenger.IMvxMessenger messenger => Mvx.Resolve<MvvmCross.Plugins.Messenger.IMvxMessenger>();
+
+        /// <summary>
         /// The device in use before the choice.
         /// </summary>
         private DeviceInfoCapability deviceInfo => ApplicationService.Instance.DeviceManager.CurrentDevice?.DeviceInfoCapability;

@@ -275,7 +275,7 @@ namespace Elravo.UI.Core.ViewModels
         {
             // Pushed without awaiting, so the print source dialog opens without waiting for the
             // availability check. Copy awaits the same check before opening its dialog.
-            _ = Task.Run(async () => await ApplicationService.Instance.DeviceManager.CurrentDevice.EvaluateFunctionAvailabilityAsync(new List<Function> { Function.Print }));
+            LogUtils.PushAsyncTask(async () => await functionListService.CheckFunctionAvailability(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo, Function.Print, messenger));
 
             // The loading indicator is cleared before the print source lookup, which may take
             // time.
@@ -288,7 +288,7 @@ namespace Elravo.UI.Core.ViewModels
 
         private async Task CallScanFunction()
         {
-            _ = Task.Run(async () => await ApplicationService.Instance.DeviceManager.CurrentDevice.EvaluateFunctionAvailabilityAsync(new List<Function> { Function.Scan }));
+            LogUtils.PushAsyncTask(async () => await functionListService.CheckFunctionAvailability(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo, Function.Scan, messenger));
 
             LoadingState.GetInstance().IsLoading = false;
             NavigationDataStore.GetInstance().ClearData();
@@ -297,7 +297,7 @@ namespace Elravo.UI.Core.ViewModels
 
         private async Task CallCopyFunction()
         {
-            await ApplicationService.Instance.DeviceManager.CurrentDevice.EvaluateFunctionAvailabilityAsync(new List<Function> { Function.Copy });
+            await functionListService.CheckFunctionAvailability(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo, Function.Copy, messenger);
             this.navigationService.MoveTo(Pages.Copy);
         }
 
@@ -305,7 +305,7 @@ namespace Elravo.UI.Core.ViewModels
         {
             try
             {
-                await ApplicationService.Instance.DeviceManager.CurrentDevice.EvaluateFunctionAvailabilityAsync(new List<Function> { Function.SubscriptionService });
+                await this.functionListService.CheckFunctionAvailability(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo, Function.SubscriptionService, messenger);
                 DeviceContext context = ApplicationService.Instance.DeviceManager.CurrentDevice;
                 LoadingState.GetInstance().IsLoading = false;
                 this.selectDeviceInformationDialogService.Dismiss();
@@ -353,7 +353,7 @@ namespace Elravo.UI.Core.ViewModels
         {
             try
             {
-                await ApplicationService.Instance.DeviceManager.CurrentDevice.EvaluateFunctionAvailabilityAsync(new List<Function> { Function.BPlus });
+                await this.functionListService.CheckFunctionAvailability(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo, Function.BPlus, messenger);
 
                 DeviceContext context = ApplicationService.Instance.DeviceManager.CurrentDevice;
                 LoadingState.GetInstance().IsLoading = false;
@@ -425,7 +425,7 @@ namespace Elravo.UI.Core.ViewModels
         private async Task CallBasketInServiceFunction()
         {
             var functionService = Mvx.Resolve<IFunctionListService>();
-            await ApplicationService.Instance.DeviceManager.CurrentDevice.EvaluateFunctionAvailabilityAsync(new List<Function> { Function.BasketIn });
+            await functionService.CheckFunctionAvailability(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo, Function.BasketIn, messenger);
 
             DeviceContext context = ApplicationService.Instance.DeviceManager.CurrentDevice;
             LoadingState.GetInstance().IsLoading = false;
