@@ -12,7 +12,7 @@ namespace Elravo.UI.Core.DisplayObjects
     /// This is a home button for one workflow. Its icons and tooltip are derived from the workflow,
     /// its push state and the registered services.
     /// </summary>
-    public class WorkflowDisplayObject : MvxNotifyPropertyChanged,IHomeButtonDisplayObject
+    public partial class WorkflowDisplayObject : MvxNotifyPropertyChanged,IHomeButtonDisplayObject
     {
 
         #region サービスで使用するフィールド

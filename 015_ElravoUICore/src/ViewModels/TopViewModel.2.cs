@@ -513,8 +513,11 @@ namespace Elravo.UI.Core.ViewModels
             // matched by workflow Id.
             var result = workflowList.Select(w =>
             {
-                return new WorkflowDisplayObject(w, deviceInfo, () => new WorkflowExecutor(this.InvokeOnMainThread, this.displayStringService, Mvx.Resolve<IProgressDialogService>()).Start(w),
-                    displayIconService, functionDisplayService, displayNameService, pushWorkflowList.Contains(w.Uuid));
+                return new WorkflowDisplayObject(w, displayIconService, displayNameService)
+                {
+                    Onclicked = () => operationRelayService.WorkflowSelection(w),
+                    IsPushTarget = pushWorkflowList.Contains(w.Id)
+                };
             });
 
             return result;
