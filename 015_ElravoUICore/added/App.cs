@@ -24,6 +24,8 @@ namespace Elravo.UI.Core
             Mvx.RegisterType<IButtonRegistrationSettingParameterService, ButtonRegistrationSettingParameterService>();
             Mvx.RegisterType<IDeviceDiscovery, DeviceDiscovery>();
             Mvx.RegisterType<IDeviceFunctionService, DeviceFunctionService>();
+            Mvx.RegisterType<IOfferingConnectService, OfferingConnectService>();
+            Mvx.RegisterType<IDeviceManager, DeviceManager>();
 
             this.RegisterAppStart<TopViewModel>();
         }

@@ -82,7 +82,7 @@ namespace Elravo.UI.Core.ViewModels
                     // blocks until the status call returns.
                     var GetDeviceStatusResult = Task.Run(async () =>
                     {
-                        var result = await SupplyServiceFirmwareVersionCompatibleChecker.IsConnectionAlive(deviceInfo);
+                        var result = await offeringCapability.GetDeviceStatusAsync(deviceInfo.ProductLine, deviceInfo.DeviceId);
                         return result;
                     }
                     ).Result;
@@ -120,7 +120,7 @@ namespace Elravo.UI.Core.ViewModels
                 try
                 {
                     // Before checking user authentication, connect to Offering Server
-                    Task.Run(async () => await this.offeringCapability.IsAvailableMyMessageAsync(true)).Wait();
+                    Task.Run(async () => await Mvx.Resolve<IOfferingConnectService>().ConnectOfferingAsync()).Wait();
                     // Failures here are only logged. The constructor still goes on and reads
                     // whatever sign-in state results.
                     Task.Run(async () => await UserAuthenticationService.Instance.UpdateUserAuthenticationAsync(true)).Wait();
@@ -306,7 +306,7 @@ namespace Elravo.UI.Core.ViewModels
             try
             {
                 await this.functionListService.CheckFunctionAvailability(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo, Function.SubscriptionService, messenger);
-                DeviceContext context = ApplicationService.Instance.DeviceManager.CurrentDevice;
+                DeviceContext context = Mvx.Resolve<IDeviceManager>().CurrentDevice;
                 LoadingState.GetInstance().IsLoading = false;
                 this.selectDeviceInformationDialogService.Dismiss();
 
@@ -355,7 +355,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 await this.functionListService.CheckFunctionAvailability(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo, Function.BPlus, messenger);
 
-                DeviceContext context = ApplicationService.Instance.DeviceManager.CurrentDevice;
+                DeviceContext context = Mvx.Resolve<IDeviceManager>().CurrentDevice;
                 LoadingState.GetInstance().IsLoading = false;
                 this.selectDeviceInformationDialogService.Dismiss();
 
@@ -427,7 +427,7 @@ namespace Elravo.UI.Core.ViewModels
             var functionService = Mvx.Resolve<IFunctionListService>();
             await functionService.CheckFunctionAvailability(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo, Function.BasketIn, messenger);
 
-            DeviceContext context = ApplicationService.Instance.DeviceManager.CurrentDevice;
+            DeviceContext context = Mvx.Resolve<IDeviceManager>().CurrentDevice;
             LoadingState.GetInstance().IsLoading = false;
             this.selectDeviceInformationDialogService.Dismiss();
         }
