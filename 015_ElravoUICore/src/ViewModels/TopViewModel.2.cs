@@ -589,7 +589,7 @@ namespace Elravo.UI.Core.ViewModels
             // has completed.
             await WaitInitializationTask();
 
-            while (!LoadingState.GetInstance().LaunchingAppTask.IsCompleted)
+            while (!LifeCycleViewModel.ApplicationStarted)
             {
                 await Task.Delay(0);
             }
@@ -658,7 +658,7 @@ namespace Elravo.UI.Core.ViewModels
                     InvokeOnMainThread(() =>
                     {
                         //サプライ設定ボタン使用可否
-                        if (this.IsDeviceOnline)
+                        if (d.BasicStatus == DeviceBasicStatus.Connected)
                         {
                             this.SettingButtonAvailability = true;
                         }
