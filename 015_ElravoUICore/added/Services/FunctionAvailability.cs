@@ -65,3 +65,16 @@ namespace Elravo.UI.Core.Log
         }
     }
 }
+
+namespace Elravo.UI.Core.Log
+{
+    public static class LogOutputExtensions
+    {
+        /// <summary>
+        /// Writes the event with its sender and the objects that go with it (the named-argument form the view models
+        /// call); it is LogOutput.WriteAsync with the message, the sender and the objects.
+        /// </summary>
+        public static Task WriteAsync(this LogOutput log, LogOutput.Event logEvent, string message, object sender = null, object[] additionalObjects = null)
+            => log.WriteAsync(logEvent, message, sender, additionalObjects);
+    }
+}

@@ -100,7 +100,7 @@ namespace Elravo.UI.Core.ViewModels
                 }
                 catch(Exception e)
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to get device status on first launch", LogOutput.ObjectContainer(e));
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to get device status on first launch", additionalObjects: LogOutput.ObjectContainer(e));
                 }
                 finally
                 {
@@ -127,7 +127,7 @@ namespace Elravo.UI.Core.ViewModels
                 }
                 catch(Exception e)
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to check user authentication on first top view", LogOutput.ObjectContainer(e));
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to check user authentication on first top view", additionalObjects: LogOutput.ObjectContainer(e));
                 }
             }
 
@@ -185,7 +185,7 @@ namespace Elravo.UI.Core.ViewModels
             }
             catch (Exception e)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to import workflow from server", this, LogOutput.ObjectContainer(e));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to import workflow from server", sender: this, additionalObjects: LogOutput.ObjectContainer(e));
             }
         }
 
@@ -345,7 +345,7 @@ namespace Elravo.UI.Core.ViewModels
             }
             catch(Exception e)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to call function", "CallSubscriptionServiceFunction", LogOutput.ObjectContainer(e));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to call function", sender: "CallSubscriptionServiceFunction", additionalObjects: LogOutput.ObjectContainer(e));
             }
         }
 
@@ -402,7 +402,7 @@ namespace Elravo.UI.Core.ViewModels
             }
             catch (Exception ex)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to call function", "CallBplusServiceFunction", LogOutput.ObjectContainer(ex));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to call function", sender: "CallBplusServiceFunction", additionalObjects: LogOutput.ObjectContainer(ex));
             }
         }
 
@@ -621,7 +621,7 @@ namespace Elravo.UI.Core.ViewModels
             }
             catch (ElravoException e)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ElravoException, "", this, LogOutput.ObjectContainer(new object[] { device, e.ToString() }));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ElravoException, "", sender: this, additionalObjects: LogOutput.ObjectContainer(new object[] { device, e.ToString() }));
             }
             catch (Exception e)
             {
