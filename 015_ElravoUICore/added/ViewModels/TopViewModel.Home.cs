@@ -19,6 +19,24 @@ namespace Elravo.UI.Core.ViewModels
         private WorkflowTemplateDisplayObject selectedTemplate;
 
         /// <summary>
+        /// The settings of this product's models: the administrator's restriction of the settings menus.
+        /// </summary>
+        private ProductSpecificSetting ProductSpecificSettingService => new ProductSpecificSetting(this.ShouldConfirmPassword);
+
+        private sealed class ProductSpecificSetting
+        {
+            public ProductSpecificSetting(bool mustConfirmPassword)
+            {
+                this.MustConfirmPasswordWhenVariableSettingsMenu = mustConfirmPassword;
+            }
+
+            /// <summary>
+            /// The administrator's password is asked before a settings menu that changes settings opens.
+            /// </summary>
+            public bool MustConfirmPasswordWhenVariableSettingsMenu { get; }
+        }
+
+        /// <summary>
         /// Builds the home buttons of the current device.
         /// </summary>
         private IHomeMenuService homeMenuService => new HomeMenuService(this);

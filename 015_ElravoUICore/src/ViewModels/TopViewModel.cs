@@ -275,7 +275,7 @@ namespace Elravo.UI.Core.ViewModels
             Task.Run(async () =>
             {
                 if (CurrentDeviceStatus.HasValue == true
-                    && this.ShouldConfirmPassword)
+                    && this.ProductSpecificSettingService.MustConfirmPasswordWhenVariableSettingsMenu)
                 {
                     await this.messageDialogService.ShowErrorMessageDialog(
                        this.displayStringService.GetString("DEV_OPERATION_NOT_AVAILABLE_WHILE_OFFLINE_MESSAGE"),
