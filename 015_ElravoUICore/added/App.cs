@@ -22,6 +22,10 @@ namespace Elravo.UI.Core
             }
             Mvx.RegisterType<ICheckUseBrYnSvcService, CheckUseBrYnSvcService>();
             Mvx.RegisterType<IButtonRegistrationSettingParameterService, ButtonRegistrationSettingParameterService>();
+            Mvx.RegisterType<IDeviceDiscovery, DeviceDiscovery>();
+            Mvx.RegisterType<IDeviceFunctionService, DeviceFunctionService>();
+            Mvx.RegisterType<IOfferingConnectService, OfferingConnectService>();
+            Mvx.RegisterType<IDeviceManager, DeviceManager>();
 
             this.RegisterAppStart<TopViewModel>();
         }

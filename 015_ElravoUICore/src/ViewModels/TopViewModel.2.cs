@@ -8,6 +8,8 @@ using Elravo.Common.Log;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Log;
 using Elravo.UI.Core.Services;
+using Elravo.UI.Core.ValueObjects;
+using ElravoException = Elravo.Common.Error.ElravoCoreException;
 using Elravo.UI.Core.ValueObjects.WorkflowHandling;
 using System;
 using System.Collections.Generic;
@@ -175,21 +177,11 @@ namespace Elravo.UI.Core.ViewModels
             {
                 var workflow = await workflowsAccess.GetWorkflows(-1);
 
-                var dto = new WorkflowImportDTO(); ;
-                dto.FileName = "mobile_workflow.json";
-                // The server data is stored as UTF-8 JSON under a fixed file name.
-                dto.Data = System.Text.Encoding.UTF8.GetBytes(workflow.Data);
-                dto.Source = WorkflowImportDTO.ImportSourceType.User;
-                dto.ImportDateTime = DateTimeUtils.GetFormattedUTCString(DateTime.Now);
-                await WorkflowManager.ApplyChangesAsync(dto);
-
-                // The version is read after the changes are applied, so the recorded version
-                // matches what was imported.
-                int newVersion = WorkflowManager.GetCurrentWorkflowVersion(settingStoreService, false);
-                UserAuthenticationService.Instance.UpdateWorkflowVersion(newVersion);
-
-                ExternalMessenger messenger = ExternalMessenger.CreateInstance();
-                WorkflowManager.SendRemoteControlWorkflowList(messenger);
+                // The account's workflow files are imported for the current device like exported workflow files.
+                var device = ApplicationService.Instance.DeviceManager.CurrentDevice;
+                WorkflowManager.ImportWorkflow(device.DeviceInfoCapability, workflow, Mvx.Resolve<IWorkflowImportExportService>(),
+                    Mvx.Resolve<IFileService>(), this.settingStoreToXMLService, this.settingStoreService);
+                this.InvokeOnMainThread(() => this.UpdateWorkflowButton(device));
             }
             catch (Exception e)
             {
@@ -291,8 +283,7 @@ namespace Elravo.UI.Core.ViewModels
 
             DeviceContext context = ApplicationService.Instance.DeviceManager.CurrentDevice;
             DeviceInfoCapability deviceInfo = context.DeviceInfoCapability;
-            string providerAvailabity = await this.printSourceDialogService.GetAvailablePrintSource(deviceInfo);
-            this.printSourceDialogService.Show(this, providerAvailabity, true);
+            this.printSourceDialogService.Show(this);
         }
 
         private async Task CallScanFunction()
@@ -301,65 +292,13 @@ namespace Elravo.UI.Core.ViewModels
 
             LoadingState.GetInstance().IsLoading = false;
             NavigationDataStore.GetInstance().ClearData();
-            string currentRegionCode = Mvx.Resolve<ILocalizeService>().GetCurrentRegion();
-            ScanSettingExtendedService extendSettingService = new ScanSettingExtendedService();
-            ScanSetting setting = new ScanSettingService().LoadSetting();
-            // Passed by ref so the extended settings can be applied to the loaded setting before
-            // its fields are read below.
-            extendSettingService.ReflectScanSetting(ref setting);
-            ApplicationSetting appSetting = ApplicationService.Instance.SettingService.LoadSetting();
-            SwitchSetting switchSetting = new SwitchSettingService().LoadSetting();
-            bool isSuppportScanAllPages = Mvx.Resolve<IOfferingCapability>().IsSupportScanAllPages(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo);
-            bool isSupportAutoCrop = offeringCapability.IsAutoCropSupportedDevice(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo);
-            // Every argument is positional. Their order must match the parameter order of this
-            // Show overload exactly.
-            this.printSourceDialogService.Show(
-                this,
-                currentRegionCode,
-                setting.Source,
-                setting.ShowColorType,
-                setting.ColorMode,
-                setting.Resolution,
-                setting.FileFormat,
-                setting.Destination,
-                setting.FileName,
-                setting.AllPages,
-                setting.Format,
-                setting.ColorRemoval,
-                setting.ColorRemovalLevel,
-                setting.Compression,
-                setting.CompressionLevel,
-                setting.Brightness,
-                setting.ImageEmphasis,
-                setting.EmailTo,
-                setting.EmailSubject,
-                setting.EmailBody,
-                setting.EmailAttachFileName,
-                setting.CopyNum,
-                setting.Collation,
-                setting.CopyA4Priority,
-                setting.CopyFitToPageEnabled,
-                setting.CopyMagnification,
-                setting.CollatePriority,
-                setting.CopyCompression,
-                setting.CopyCompressionLevel,
-                setting.CopyEnlarge,
-                setting.CopyEnlargeLevel,
-                appSetting.IsRemoteControlIntroduced(),
-                switchSetting.IsReflectType(),
-                isSupportAutoCrop,
-                setting.AutoCrop,
-                appSetting.IncreasedClosetopTextMargin,
-                isSuppportScanAllPages,
-                extendSettingService.GetExtendSetting()
-            );
+            this.navigationService.MoveTo(Pages.ScanBefore);
         }
 
         private async Task CallCopyFunction()
         {
             await functionListService.CheckFunctionAvailability(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo, Function.Copy, messenger);
-            string currentRegionCode = Mvx.Resolve<ILocalizeService>().GetCurrentRegion();
-            this.printSourceDialogService.Show(this, currentRegionCode, false);
+            this.navigationService.MoveTo(Pages.Copy);
         }
 
         private async Task CallSubscriptionServiceFunction()

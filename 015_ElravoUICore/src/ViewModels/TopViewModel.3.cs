@@ -22,6 +22,7 @@ namespace Elravo.UI.Core.ViewModels
   using Elravo.UI.Core.ValueObjects.WorkflowHandling;
 
   using MvxPlugins_Messenger = MvvmCross.Plugins.Messenger;
+  using Workflow = Elravo.UI.Core.WorkflowIcons;
 
   public partial class TopViewModel : DeviceStatusPollingViewModelBase, IPrintSourceDialogListener, IMessageDialogListener, ISelectDeviceDialogListener, ISelectWorkflowTemplateDialogListener, IWorkflowGuidanceDialogListener
   {
@@ -554,7 +555,7 @@ namespace Elravo.UI.Core.ViewModels
     /// </summary>
     public static (bool, DeviceInfoCapability, string) SearchDeviceActually(DiscoverCondition discoverCondition, string modelName = null)
     {
-      LogOutput.LogWriteAsync(LogOutput.Event.Info, $"SearchDeviceActually {discoverCondition}", Common.Error.ElravoCoreErrorCode.RD_CORE_NORMAL_END);
+      LogOutput.LogWriteAsync(LogOutput.Event.Info, $"SearchDeviceActually {discoverCondition}", errorInfo: new ElravoErrorInfo(Common.Error.ElravoCoreErrorCode.RD_CORE_NORMAL_END));
 
       bool isDeviceFound = false;
       DeviceInfoCapability foundDeviceInfoCapability = null;
@@ -641,7 +642,7 @@ namespace Elravo.UI.Core.ViewModels
         // without waiting for the dialog.
         this.InvokeOnMainThread(() =>
         {
-          LogOutput.LogWriteAsync(LogOutput.Event.Error, $"Search Device Error {deviceInfo} - {iconPath}", Common.Error.ElravoCoreErrorCode.RD_CORE_NORMAL_END);
+          LogOutput.LogWriteAsync(LogOutput.Event.Error, $"Search Device Error {deviceInfo} - {iconPath}", errorInfo: new ElravoErrorInfo(Common.Error.ElravoCoreErrorCode.RD_CORE_NORMAL_END));
           new ErrorDialogManager().ShowError(
             new ErrorInfo(
               displayStringService.GetString("DEV_SETUP_DEVICE_UNREACHABLE_ERROR_MESSAGE"),

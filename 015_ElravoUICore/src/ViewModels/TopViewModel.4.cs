@@ -145,7 +145,7 @@ namespace Elravo.UI.Core.ViewModels
                 // With no stored token the result is NotExist. A stored token whose check came
                 // back empty is logged as NewIssued.
                 ServiceSetupLogInformation.Instance.InitialLoginResult = string.IsNullOrEmpty(lastValidToken) ? LoginStatus.NotExist : LoginStatus.NewIssued;
-                await bolAuthService.OpenBolLoginPageAsync(RequestFrom.setting, useSystemBrowser:false);
+                await bolAuthService.OpenBolLoginPageAsync(RequestFrom.setting);
             }
             else
             {

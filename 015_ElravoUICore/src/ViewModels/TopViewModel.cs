@@ -17,6 +17,7 @@ using Elravo.UI.Core.Services;
 using static Elravo.UI.Core.Services.CommandLineOptions;
 using Elravo.UI.Core.Util;
 using Elravo.UI.Core.ValueObjects;
+using ConnectionType = Elravo.Common.Descriptor.Element.ConnectionType;
 using static Elravo.Common.Descriptor.Device.DeviceInfoCapability.Types;
 
 namespace Elravo.UI.Core.ViewModels

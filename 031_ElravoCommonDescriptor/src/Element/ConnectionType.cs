@@ -34,8 +34,7 @@ namespace Elravo.Common.Descriptor.Element {
     ConnectionType_Net = IPV4_NETWORK,
     ConnectionType_Usb = USB,
     Ethernet = IPV4_NETWORK,
-
-
+    none = 11,
   }
   
   #endregion
