@@ -45,6 +45,32 @@ namespace Elravo.UI.Core.Tests
             Assert.True(setting.ShouldSingleScan);
             GC.KeepAlive(token);
         }
+
+        [Fact]
+        public void SavedScanActionReachesTheScanPageWhichThenLetsTheUserLeaveWithoutAsking()
+        {
+            TestIoC.Reset();
+            TestIoC.RegisterDouble<IMessageDialogService>();
+            TestIoC.RegisterDouble<IProgressDialogService>();
+            TestIoC.RegisterDouble<IErrorMessageService>();
+            TestIoC.RegisterDouble<IBitmapService>();
+            TestIoC.RegisterDouble<IDisplayStringService>();
+            TestIoC.RegisterDouble<IDisplayNameService>();
+            TestIoC.RegisterDouble<ICanContinueMessageDialogViewService>();
+            NavigationDataStore.GetInstance().ScanImageCollection = new List<ScanImage> { new ScanImage("page-1.jpg", 0) };
+            var page = new ScanAfterViewModel(FrontEndServiceDouble.Create<INavigationService>());
+            page.Init(null);
+            // Unsaved pages: leaving asks, and the dialog double picks no button.
+            Assert.False(ApplicationService.Instance.CanNavigateBack());
+
+            // Only the token the page keeps holds its weak subscription.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            page.ScanActionViewModel.ActionFinished(FrontEndServiceDouble.Create<IScanActionDialogService>());
+
+            Assert.True(ApplicationService.Instance.CanNavigateBack());
+            ApplicationService.Instance.CanNavigateBackFunctionList.Clear();
+        }
     }
 
     [Collection("MvvmCross IoC")]
