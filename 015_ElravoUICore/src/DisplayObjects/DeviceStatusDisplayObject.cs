@@ -101,7 +101,7 @@ namespace Elravo.UI.Core.DisplayObjects
                     // The index moves before the hook runs, so the view shows the new device at
                     // once and is reverted only if the change fails.
                     currentDeviceIdx = index;
-                    string deviceImagePath = DeviceImageUtil.GetDeviceImage(value.DeviceInfo);
+                    string deviceImagePath = TopViewModel.GetDeviceImage(value.DeviceInfo);
                     RollbackCurrentDeviceIfChangeFailed(value.DeviceInfo, deviceImagePath, old_deviceInfo);
                 }
             }

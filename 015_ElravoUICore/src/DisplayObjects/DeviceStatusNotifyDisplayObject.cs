@@ -49,7 +49,7 @@ namespace Elravo.UI.Core.DisplayObjects
                 if (deviceImage != null)
                     return deviceImage;
 
-                var path = DeviceImageUtil.GetDeviceImage(CurrentDevice?.DeviceInfo);
+                var path = TopViewModel.GetDeviceImage(CurrentDevice?.DeviceInfo);
                 if (string.IsNullOrEmpty(path))
                     return null;
 

@@ -598,7 +598,7 @@ namespace Elravo.UI.Core.ViewModels
                   {
                     // The icon fetch runs inside the callback and can block it for up to 3
                     // seconds.
-                    iconPath = DeviceImageUtil.GetDeviceImage(searchCallbackResult.DeviceInfoCapability);
+                    iconPath = GetDeviceImage(searchCallbackResult.DeviceInfoCapability);
                     foundDeviceInfoCapability = searchCallbackResult.DeviceInfoCapability;
                     isDeviceFound = true;
                   }
@@ -651,6 +651,37 @@ namespace Elravo.UI.Core.ViewModels
       }
 
       return (deviceInfo, iconPath);
+    }
+
+    /// <summary>
+    /// This blocks for up to 3 seconds. It returns an empty string if the icon callback has not
+    /// arrived by then or if any exception is thrown.
+    /// </summary>
+    internal static string GetDeviceImage(Common.Descriptor.Device.DeviceInfoCapability device)
+    {
+      var ds = Mvx.Resolve<IDataStoreService>();
+      var dic = Mvx.Resolve<IDeviceIconService>();
+      var dir = DataStoreServiceUtil.GetIconDirectory(ds);
+      string path = string.Empty;
+
+      try
+      {
+        using (var mre = new ManualResetEventSlim(false))
+        {
+          dic.GetDeviceIcon(
+            device,
+            dir,
+            (string iconPath) =>
+            {
+              path = iconPath;
+              mre.Set();
+            });
+            mre.Wait(3000);
+          }
+      }
+      catch { }
+
+      return path;
     }
 
     /// <summary>
