@@ -322,7 +322,7 @@ namespace Elravo.Notifier.Wpf
             {
                 PushScanCommand command = CreatePushScanCommand(CommandLineArgsMgr.GetCommandLineArgs());
                 var data = new SHCNamedPipeDataObject();
-                data.DataType = (int)SHCNamedPipeDataObject.SHCNamedPipeDataType.Request;
+                data.DataType = (int)SHCNamedPipeDataObject.SHCNamedPipeDataType.PushScanRequest;
                 data.Data = PushScanCommand.Serialize(command);
 
                 SHCNamedPipeClient namedPipe = new SHCNamedPipeClient("iPSReceiveRequestCommandPipe");
@@ -351,11 +351,11 @@ namespace Elravo.Notifier.Wpf
             {
                 await SendRequestDataAsync(new RequestCommand<string>()
                 {
-                    Command = RequestCommand<string>.CommandType.ProcessWorkflow,
+                    Command = RequestCommand<string>.CommandType.Start,
                     Param = filePath
                 },
-                isPushWorkflow ? SHCNamedPipeDataObject.SHCNamedPipeDataType.ProcessStartWorkflow
-                               : SHCNamedPipeDataObject.SHCNamedPipeDataType.ProcessRegisterWorkflow).ConfigureAwait(false);
+                isPushWorkflow ? SHCNamedPipeDataObject.SHCNamedPipeDataType.PushWorkflowRequest
+                               : SHCNamedPipeDataObject.SHCNamedPipeDataType.WorkflowRequest).ConfigureAwait(false);
             }
             catch (Exception e)
             {
@@ -377,7 +377,7 @@ namespace Elravo.Notifier.Wpf
                     ViaNetwork = command.ViaNetwork
                 };
 
-                await SendRequestDataAsync( new RequestCommand<ButtonWorkflowParam> { Command = RequestCommand<ButtonWorkflowParam>.CommandType.ProcessWorkflow, Param = param },
+                await SendRequestDataAsync( new RequestCommand<ButtonWorkflowParam> { Command = RequestCommand<ButtonWorkflowParam>.CommandType.Start, Param = param },
                     SHCNamedPipeDataObject.SHCNamedPipeDataType.ButtonWorkflow).ConfigureAwait(false);
             }
             catch (Exception e)
@@ -452,7 +452,7 @@ namespace Elravo.Notifier.Wpf
                 return new PushScanCommand
                 {
                     ID = Guid.NewGuid().ToString(),
-                    Command = PushScanCommand.CommandType.ProcessStiEvent,
+                    Command = PushScanCommand.CommandType.StartScan,
                     Option = string.Format(
                     "/StiDevice:{0} /StiEvent:{1}", args.Device, args.Event)
                 };

@@ -534,7 +534,7 @@ namespace Elravo.Notifier.Wpf
                 var newPupItem = this.CreatePopUpItemViewModel(e.State.ID);
                 switch (e.State.State)
                 {
-                    case PushScanState.StateType.Start:
+                    case PushScanState.StateType.Wait:
                         newPupItem.ContentViewModel = new ScanNotifyViewModel(newPupItem)
                         {
                             AppName = service.GetString("APP_APPLICATION_NAME"),
@@ -544,7 +544,7 @@ namespace Elravo.Notifier.Wpf
                             SubMessage = e.State.MessageBody,
                         };
                         break;
-                    case PushScanState.StateType.Progress:
+                    case PushScanState.StateType.InProgress:
                         newPupItem.ContentViewModel = new ScanNotifyViewModel(newPupItem)
                         {
                             AppName = service.GetString("APP_APPLICATION_NAME"),

@@ -143,7 +143,7 @@ namespace Elravo.Notifier.Wpf
             {
                 // The subscriber check means scan-state data that arrives before anyone listens is
                 // queued, not dropped.
-                if (dataObj.DataType == (int)DataType.PushScanState && PushScanStateNotified != null)
+                if (dataObj.DataType == (int)SHCNamedPipeDataObject.SHCNamedPipeDataType.PushScanEventNotify && PushScanStateNotified != null)
                 {
                     var state = PushScanState.Deserialize(dataObj.Data);
                     PushScanStateNotified(this, new PushScanStateNotifiedEventArgs { State = state });

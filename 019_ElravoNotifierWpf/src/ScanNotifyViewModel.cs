@@ -140,7 +140,7 @@ namespace Elravo.Notifier.Wpf
             get
             {
                 // The button is shown only for a completed scan to a file or to USB memory.
-                return this.isComplete && (this.EventType == PushScanState.EventType.ScanToFile || this.EventType == PushScanState.EventType.ScanToUsbMemory);
+                return this.isComplete && (this.EventType == PushScanState.EventType.File || this.EventType == PushScanState.EventType.ScanToUsbMemory);
             }
         }
 

@@ -36,7 +36,13 @@ namespace Elravo.UI.Shared.Wpf
             /// <summary>
             /// Other
             /// </summary>
-            Other = 4
+            Other = 4,
+
+            SaveToUSBDevice = 5,
+
+            SaveToUSBDeviceKeepFile = 6,
+
+            ScanToUsbMemory = 7
         }
 
         /// <summary>
@@ -84,6 +90,11 @@ namespace Elravo.UI.Shared.Wpf
         /// Property for ModelName
         /// </summary>
         public string ModelName { get; set; }
+
+        /// <summary>
+        /// Property for AppName
+        /// </summary>
+        public string AppName { get; set; }
 
         /// <summary>
         /// Property for PageCount

@@ -43,7 +43,7 @@ namespace Elravo.UI.Shared.Wpf
         /// </summary>
         /// <param name="dataObject">SHC Named Pipe data object</param>
         /// <returns>the request status</returns>
-        public async Task<RequestStatus> SendDataObject(SHCNamedPipeDataObject dataObject)
+        public async Task<RequestStatus> SendDataObjectAsync(SHCNamedPipeDataObject dataObject)
         {
             // Wait asynchronously to prevent the main UI thread from hanging.
             try

@@ -32,7 +32,12 @@ namespace Elravo.UI.Shared.Wpf
             /// A push workflow request
             /// </summary>
             /// <remarks>The Backend SHC should push the request to the Frontend SHC.</remarks>
-            PushWorkflowRequest = 3
+            PushWorkflowRequest = 3,
+
+            /// <summary>
+            /// A workflow request from a device button (the parameter names the button and the device)
+            /// </summary>
+            ButtonWorkflow = 4
         }
 
         /// <summary>

@@ -100,13 +100,20 @@ namespace Elravo.UI.Shared.Wpf
                 try
                 {
                     // Access is granted only to the current Windows user, so other accounts cannot
-                    // open this pipe.
-                    PipeSecurity ps = new PipeSecurity();
-                    WindowsIdentity identity = WindowsIdentity.GetCurrent();
-                    ps.AddAccessRule(new PipeAccessRule(identity.User, PipeAccessRights.ReadWrite, AccessControlType.Allow));
+                    // open this pipe. Elsewhere the pipe is a Unix domain socket with no ACL.
+                    PipeSecurity ps = null;
+                    if (OperatingSystem.IsWindows())
+                    {
+                        ps = new PipeSecurity();
+                        WindowsIdentity identity = WindowsIdentity.GetCurrent();
+                        ps.AddAccessRule(new PipeAccessRule(identity.User, PipeAccessRights.ReadWrite, AccessControlType.Allow));
+                    }
 
-                    using (var server = new NamedPipeServerStream(_pipeName, PipeDirection.InOut,
-                        PIPE_INSTANCES, PipeTransmissionMode.Byte, PipeOptions.Asynchronous, 0, 0, ps))
+                    using (var server = ps == null
+                        ? new NamedPipeServerStream(_pipeName, PipeDirection.InOut,
+                            PIPE_INSTANCES, PipeTransmissionMode.Byte, PipeOptions.Asynchronous, 0, 0)
+                        : NamedPipeServerStreamAcl.Create(_pipeName, PipeDirection.InOut,
+                            PIPE_INSTANCES, PipeTransmissionMode.Byte, PipeOptions.Asynchronous, 0, 0, ps))
                     {
                         // The callback signals the same event Terminate signals, so one wait
                         // covers both a client arriving and shutdown.
