@@ -10,37 +10,36 @@ namespace Elravo.UI.Shared.Wpf.Tests
     public class SHCNamedPipeTests
     {
         /// <summary>
-        /// The notifier's error report (ErrorRequestManager): a PushScanState sent as data type 1 on the notify pipe
-        /// reaches the server's DataReceived handler whole; the long message body takes several reads.
+        /// The notifier's workflow request (019 App.RequestWorkflowAsync for "-Workflow"): a RequestCommand sent as a push
+        /// workflow request reaches the app's server handler whole, with the sender's ID (the ID its error report and a
+        /// cancel name); the long parameter takes several reads.
         /// </summary>
         [Fact]
-        public async Task StateSentByClientReachesServerHandler()
+        public async Task RequestSentByClientReachesServerHandler()
         {
-            var pipeName = "iPSNotifyEventPipe_test_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var pipeName = SHCPipeName.RequestCommand + "_test_" + Guid.NewGuid().ToString("N").Substring(0, 8);
             var received = new TaskCompletionSource<SHCNamedPipeDataObject>(TaskCreationOptions.RunContinuationsAsynchronously);
             EventHandler<SHCNamedPipeServer.DataReceivedEventArgs> handler = (s, e) => received.TrySetResult(e.ReceivedData);
             SHCNamedPipeServer.DataReceived += handler;
             SHCNamedPipeServer.InitializeServer(pipeName);
             try
             {
-                var body = new string('b', 10000);
-                var state = new PushScanState { ID = "scan-1", State = PushScanState.StateType.Error, AppName = "app", MessageTitle = "title", MessageBody = body };
+                var request = new RequestCommand<string> { Command = RequestCommand<string>.CommandType.Start, Param = "C:\\" + new string('w', 9000) + ".workflow" };
                 var dataObject = new SHCNamedPipeDataObject
                 {
-                    DataType = (int)SHCNamedPipeDataObject.SHCNamedPipeDataType.PushScanEventNotify,
-                    Data = PushScanState.Serialize(state)
+                    DataType = (int)SHCNamedPipeDataObject.SHCNamedPipeDataType.PushWorkflowRequest,
+                    Data = RequestCommand<string>.Serialize(request)
                 };
 
                 var status = await new SHCNamedPipeClient(pipeName, ".", 10000).SendDataObjectAsync(dataObject);
 
                 Assert.Equal(SHCNamedPipeClient.RequestStatus.Success, status);
                 var got = await received.Task.WaitAsync(TimeSpan.FromSeconds(10));
-                Assert.Equal(1, got.DataType);
-                var gotState = PushScanState.Deserialize(got.Data);
-                Assert.Equal("scan-1", gotState.ID);
-                Assert.Equal(PushScanState.StateType.Error, gotState.State);
-                Assert.Equal("app", gotState.AppName);
-                Assert.Equal(body, gotState.MessageBody);
+                Assert.Equal(3, got.DataType);
+                var gotRequest = RequestCommand<string>.Deserialize(got.Data);
+                Assert.Equal(request.ID, gotRequest.ID);
+                Assert.Equal(RequestCommand<string>.CommandType.Start, gotRequest.Command);
+                Assert.Equal(request.Param, gotRequest.Param);
             }
             finally
             {

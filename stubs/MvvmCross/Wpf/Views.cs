@@ -1,4 +1,4 @@
-// Stands in for MvvmCross's WPF views (MvvmCross.Wpf.Views, MvvmCross 5): the view base, the view lookup by name, the presenters.
+// Stands in for MvvmCross's WPF views (MvvmCross.Wpf.Views and .Presenters, MvvmCross 5): the view base, the view lookup by name, the presenters.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -7,6 +7,7 @@ using System.Windows.Controls;
 using MvvmCross.Exceptions;
 using MvvmCross.ViewModels;
 using MvvmCross.Views;
+using MvvmCross.Wpf.Views;
 
 namespace MvvmCross.Wpf.Views
 {
@@ -93,7 +94,10 @@ namespace MvvmCross.Wpf.Views
     public interface IMvxWpfViewPresenter : IMvxViewPresenter
     {
     }
+}
 
+namespace MvvmCross.Wpf.Views.Presenters
+{
     /// <summary>Shows a request: its view is created with its view model and handed to Present.</summary>
     public abstract class MvxWpfViewPresenter : IMvxWpfViewPresenter
     {

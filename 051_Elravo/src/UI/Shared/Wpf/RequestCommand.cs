@@ -39,6 +39,7 @@ namespace Elravo.UI.Shared.Wpf
         /// <summary>
         /// Property for ID
         /// </summary>
+        [JsonProperty]
         public string ID { get; private set; } = Guid.NewGuid().ToString();
 
         /// <summary>
@@ -48,7 +49,7 @@ namespace Elravo.UI.Shared.Wpf
         /// <returns>deserialized command</returns>
         public static RequestCommand<Type> Deserialize(byte[] data)
         {
-            // ID has a private setter, but Json.NET can still fill it from the JSON when it is
+            // ID has a private setter; [JsonProperty] lets Json.NET fill it from the JSON when it is
             // present; the initializer only sets the value before deserialization.
             return JsonConvert.DeserializeObject<RequestCommand<Type>>(Encoding.UTF8.GetString(data));
         }
