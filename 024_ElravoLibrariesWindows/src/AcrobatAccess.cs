@@ -157,7 +157,7 @@ namespace Elravo.Libraries.Windows
 						// A non-zero return means only that the execute transaction was accepted
 						// within 60 seconds, not that the page reached the printer.
 						if (NativeMethods.DdeClientTransaction(cmd, cmd.Length, hConv,
-							IntPtr.Zero, (int)NativeMethods.CF.TEXT,
+							IntPtr.Zero, NativeMethods.CF_TEXT,
 							NativeMethods.XTYP_EXECUTE, 60000,
 							ref pdwResult) != IntPtr.Zero)
 						{
@@ -171,7 +171,7 @@ namespace Elravo.Libraries.Windows
 						cmd = System.Text.Encoding.ASCII.GetBytes(exe_command + "\0");
 						pdwResult = 0;
 						NativeMethods.DdeClientTransaction(cmd, cmd.Length, hConv, IntPtr.Zero,
-							(int)NativeMethods.CF.TEXT, NativeMethods.XTYP_EXECUTE,
+							NativeMethods.CF_TEXT, NativeMethods.XTYP_EXECUTE,
 							60000, ref pdwResult);
 
 						NativeMethods.DdeDisconnect(hConv);

@@ -77,5 +77,21 @@ namespace Elravo.Libraries.Windows
         /// </summary>
         [DllImport("user32.dll", EntryPoint = "DdeClientTransaction", CharSet = CharSet.Ansi, BestFitMapping = false, ThrowOnUnmappableChar = true)]
         public static extern IntPtr DdeClientTransaction(byte[] pData, int cbData, IntPtr hConv, IntPtr hszItem, int wFmt, int wType, int dwTimeout, ref int pdwResult);
+
+        /// <summary>
+        /// The running COM object registered for a ProgID (what Marshal.GetActiveObject did; .NET 10 lacks it).
+        /// </summary>
+        public static object GetActiveObject(string progID)
+        {
+            Marshal.ThrowExceptionForHR(CLSIDFromProgID(progID, out Guid clsid));
+            Marshal.ThrowExceptionForHR(GetActiveObject(ref clsid, IntPtr.Zero, out object obj));
+            return obj;
+        }
+
+        [DllImport("ole32.dll", CharSet = CharSet.Unicode)]
+        private static extern int CLSIDFromProgID(string lpszProgID, out Guid lpclsid);
+
+        [DllImport("oleaut32.dll")]
+        private static extern int GetActiveObject(ref Guid rclsid, IntPtr pvReserved, [MarshalAs(UnmanagedType.IUnknown)] out object ppunk);
     }
 }

@@ -50,6 +50,13 @@ namespace Aspose.Pdf
     {
         internal PdfDocument Pdf { get; }
 
+        /// <summary>
+        /// A new, empty document.
+        /// </summary>
+        public Document() : this(() => new PdfDocument())
+        {
+        }
+
         public Document(string filePath) : this(() => PdfReader.Open(filePath, PdfDocumentOpenMode.Modify))
         {
         }
@@ -99,6 +106,11 @@ namespace Aspose.Pdf
             security.PermitAnnotations = p.HasFlag(Permissions.ModifyTextAnnotations);
         }
 
+        public void Encrypt(string userPassword, string ownerPassword, Permissions permissions, CryptoAlgorithm cryptoAlgorithm)
+        {
+            Encrypt(userPassword, ownerPassword, (int)permissions, cryptoAlgorithm);
+        }
+
         public void Save(string filePath)
         {
             Pdf.Save(filePath);
@@ -110,15 +122,190 @@ namespace Aspose.Pdf
         }
     }
 
-    public class Page
+    /// <summary>
+    /// A page; images are drawn on it through its resources and content operators (PdfSharpCore).
+    /// </summary>
+    public class Page : IDisposable
     {
         internal PdfPage PdfPage { get; }
 
         internal Page(PdfPage page)
         {
             PdfPage = page;
+            Contents = new OperatorCollection(this);
+        }
+
+        public Resources Resources { get; } = new Resources();
+
+        public OperatorCollection Contents { get; }
+
+        public void SetPageSize(double width, double height)
+        {
+            PdfPage.Width = width;
+            PdfPage.Height = height;
+        }
+
+        public void Dispose()
+        {
         }
     }
+
+    public class Resources
+    {
+        public XImageCollection Images { get; } = new XImageCollection();
+    }
+
+    /// <summary>
+    /// The page's images, numbered from 1.
+    /// </summary>
+    public class XImageCollection
+    {
+        private readonly System.Collections.Generic.List<XImage> _images = new System.Collections.Generic.List<XImage>();
+
+        public void Add(System.IO.Stream image)
+        {
+            _images.Add(new XImage("Im" + (_images.Count + 1), image));
+        }
+
+        public int Count => _images.Count;
+
+        public XImage this[int number] => _images[number - 1];
+
+        internal XImage Find(string name) => _images.Find(i => i.Name == name);
+    }
+
+    public class XImage
+    {
+        internal XImage(string name, System.IO.Stream stream)
+        {
+            Name = name;
+            Stream = stream;
+        }
+
+        public string Name { get; }
+
+        internal System.IO.Stream Stream { get; }
+    }
+
+    /// <summary>
+    /// The transformation matrix [a b c d e f] of PDF.
+    /// </summary>
+    public class Matrix
+    {
+        public double[] Values { get; }
+
+        public Matrix(double[] values)
+        {
+            Values = values;
+        }
+    }
+
+    public class Rectangle
+    {
+        public double LLX { get; }
+        public double LLY { get; }
+        public double URX { get; }
+        public double URY { get; }
+
+        public Rectangle(double llx, double lly, double urx, double ury)
+        {
+            LLX = llx;
+            LLY = lly;
+            URX = urx;
+            URY = ury;
+        }
+    }
+
+    /// <summary>
+    /// The page's content operators: the graphics state (save/restore, matrix) is kept here and each image
+    /// drawn ("Do") is painted on the page through PdfSharpCore, scaled and placed by the current matrix.
+    /// </summary>
+    public class OperatorCollection
+    {
+        private readonly Page _page;
+        private readonly System.Collections.Generic.Stack<double[]> _saved = new System.Collections.Generic.Stack<double[]>();
+
+        internal double[] Current { get; set; } = { 1, 0, 0, 1, 0, 0 };
+
+        internal OperatorCollection(Page page)
+        {
+            _page = page;
+        }
+
+        public void Add(Operator.ContentOperator op)
+        {
+            op.Apply(this);
+        }
+
+        internal void Save() => _saved.Push(Current);
+
+        internal void Restore() => Current = _saved.Pop();
+
+        internal void Draw(string name)
+        {
+            var image = _page.Resources.Images.Find(name) ?? throw new ArgumentException("No image named " + name);
+            var m = Current;
+            using (var gfx = PdfSharpCore.Drawing.XGraphics.FromPdfPage(_page.PdfPage, PdfSharpCore.Drawing.XGraphicsPdfPageOptions.Append))
+            using (var img = PdfSharpCore.Drawing.XImage.FromStream(() => image.Stream))
+            {
+                // PDF puts the origin bottom left, XGraphics top left.
+                gfx.DrawImage(img, m[4], _page.PdfPage.Height.Point - m[5] - m[3], m[0], m[3]);
+            }
+        }
+    }
+}
+
+namespace Aspose.Pdf.Operator
+{
+    public abstract class ContentOperator
+    {
+        internal abstract void Apply(OperatorCollection contents);
+    }
+
+    public class GSave : ContentOperator
+    {
+        internal override void Apply(OperatorCollection contents) => contents.Save();
+    }
+
+    public class GRestore : ContentOperator
+    {
+        internal override void Apply(OperatorCollection contents) => contents.Restore();
+    }
+
+    /// <summary>
+    /// Multiplies the current matrix by the given one (scale and move; no rotation or skew).
+    /// </summary>
+    public class ConcatenateMatrix : ContentOperator
+    {
+        private readonly Matrix _matrix;
+
+        public ConcatenateMatrix(Matrix matrix)
+        {
+            _matrix = matrix;
+        }
+
+        internal override void Apply(OperatorCollection contents)
+        {
+            double[] n = _matrix.Values, c = contents.Current;
+            contents.Current = new[] { n[0] * c[0], 0, 0, n[3] * c[3], n[4] * c[0] + c[4], n[5] * c[3] + c[5] };
+        }
+    }
+
+    public class Do : ContentOperator
+    {
+        private readonly string _name;
+
+        public Do(string name)
+        {
+            _name = name;
+        }
+
+        internal override void Apply(OperatorCollection contents) => contents.Draw(_name);
+    }
+}
+
+namespace Aspose.Pdf
+{
 
     /// <summary>
     /// The pages, numbered from 1.
@@ -133,6 +320,8 @@ namespace Aspose.Pdf
         }
 
         public int Count => _pdf.PageCount;
+
+        public Page Add() => new Page(_pdf.AddPage());
 
         public Page this[int number] => new Page(_pdf.Pages[number - 1]);
     }

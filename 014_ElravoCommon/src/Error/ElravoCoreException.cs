@@ -231,7 +231,7 @@ namespace Elravo.Common.Error
         /// <param name="minorCode"></param>
         /// <returns></returns>
         public static ElravoCoreException ConvertToElravoCoreException(Exception ex,
-            FunctionCode fcode, MajorCode mcode = MajorCode.Undefined, MinorCode minorCode = MinorCode.Undefined)
+            FunctionCode fcode = FunctionCode.Undefined, MajorCode mcode = MajorCode.Undefined, MinorCode minorCode = MinorCode.Undefined)
         {
             // ToString includes the type, message and stack trace, and this text becomes the
             // wrapper's message.

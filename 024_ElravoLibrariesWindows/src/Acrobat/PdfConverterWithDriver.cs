@@ -62,7 +62,7 @@ namespace Elravo.Libraries.Windows.Acrobat {
 		/// <param name="imageFileType">出力ファイルの画像形式</param>
 		/// <param name="password">オリジナルファイルのパスワード</param>
 		/// <returns>変換した画像のパス</returns>
-		public Task<List<string>> ConvertToImage(string dstDir, int xDpi, int yDpi, CancellationTokenSource cts, ImageFileType imageFileType = ImageFileType.Jpeg, string password = null) {
+		public Task<List<string>> ConvertToImage(string dstDir, int xDpi, int yDpi, CancellationTokenSource cts, ImageFileType imageFileType = ImageFileType.JPEG, string password = null) {
 			// Convenience overload that passes a callback that does nothing.
 			return this.ConvertToImage(dstDir, xDpi, yDpi, (ConvertCallbackResult callback) => { }, cts, imageFileType, password);
 		} // end func ConvertToImage
@@ -78,7 +78,7 @@ namespace Elravo.Libraries.Windows.Acrobat {
 		/// <param name="imageFileType">出力ファイルの画像形式</param>
 		/// <param name="password">オリジナルファイルのパスワード</param>
 		/// <returns>変換した画像のパス</returns>
-		public Task<List<string>> ConvertToImage(string dstDir, int xDpi, int yDpi, Action<ConvertCallbackResult> callback, CancellationTokenSource cts, ImageFileType imageFileType = ImageFileType.Jpeg, string password = null) {
+		public Task<List<string>> ConvertToImage(string dstDir, int xDpi, int yDpi, Action<ConvertCallbackResult> callback, CancellationTokenSource cts, ImageFileType imageFileType = ImageFileType.JPEG, string password = null) {
 
 			Task<List<string>> imageList = null;
 
@@ -134,7 +134,7 @@ namespace Elravo.Libraries.Windows.Acrobat {
 				} // end using
 				// The output is always JPEG at 300×300 DPI. The imageFileType, xDpi and yDpi
 				// arguments are not used.
-				imageList = XPSRasterizer.Rasterize(tempXpsFile, ImageFileType.Jpeg, Path.Combine(dstDir, Path.GetFileNameWithoutExtension(this.srcFile)), 300, 300, callback);
+				imageList = XPSRasterizer.Rasterize(tempXpsFile, ImageFileType.JPEG, Path.Combine(dstDir, Path.GetFileNameWithoutExtension(this.srcFile)), 300, 300, callback);
 				// Waiting here keeps the XPS file in place until rasterizing finishes, because the
 				// finally block deletes it.
 				imageList.Wait();

@@ -136,6 +136,13 @@ namespace Elravo.Libraries.Windows.Aspose
         protected abstract List<string> DoConvertToImage(string dstDir, int xDpi, int yDpi,Action<ConvertCallbackResult> callback,CancellationTokenSource cts, ImageFileType imageFileType, string password);
 
         /// <summary>
+        /// Aspose converts documents to page images only: no XPS or PDF output.
+        /// </summary>
+        public Task<string> ConvertToXPS(string dstDir, CancellationTokenSource cts, string password = null) => throw new NotSupportedException();
+
+        public Task<string> ConvertToPDF(string dstDir, CancellationTokenSource cts, string password = null) => throw new NotSupportedException();
+
+        /// <summary>
         /// 解析できるか
         /// </summary>
         /// <param name="cts"></param>

@@ -39,11 +39,11 @@ public class AsposeExcel : AsposeConvertToImageBase, IMSExcel
     /// </summary>
     private readonly Dictionary<ImageFileType, ImageFormat> formatDic = new()
     {
-        { ImageFileType.Bmp, ImageFormat.Bmp},
-        { ImageFileType.Png, ImageFormat.Png},
-        { ImageFileType.Tiff, ImageFormat.Tiff},
-        { ImageFileType.Jpg, ImageFormat.Jpeg},
-        { ImageFileType.Gif, ImageFormat.Gif},
+        { ImageFileType.BMP, ImageFormat.Bmp},
+        { ImageFileType.PNG, ImageFormat.Png},
+        { ImageFileType.TIFF, ImageFormat.Tiff},
+        { ImageFileType.JPG, ImageFormat.Jpeg},
+        { ImageFileType.GIF, ImageFormat.Gif},
     };
 
     /// <summary>
@@ -51,11 +51,11 @@ public class AsposeExcel : AsposeConvertToImageBase, IMSExcel
     /// </summary>
     private readonly Dictionary<ImageFileType, ImageType> typeDic = new()
     {
-        { ImageFileType.Bmp, ImageType.Bmp},
-        { ImageFileType.Png, ImageType.Png},
-        { ImageFileType.Tiff, ImageType.Tiff},
-        { ImageFileType.Jpg, ImageType.Jpeg},
-        { ImageFileType.Gif, ImageType.Gif},
+        { ImageFileType.BMP, ImageType.Bmp},
+        { ImageFileType.PNG, ImageType.Png},
+        { ImageFileType.TIFF, ImageType.Tiff},
+        { ImageFileType.JPG, ImageType.Jpeg},
+        { ImageFileType.GIF, ImageType.Gif},
     };
 
     /// <summary>
@@ -106,7 +106,7 @@ public class AsposeExcel : AsposeConvertToImageBase, IMSExcel
     /// <exception cref="ElravoCoreException">変換処理でエラーが発生した場合</exception>
     /// <exception cref="Exception">Aspose処理でエラーが発生した場合</exception>
     /// <returns>出力先ファイルの一覧</returns>
-    public async Task<List<string>> ConvertToImage(string dstDir, string sheetName, int xDpi, int yDpi, Action<ConvertCallbackResult> callback, CancellationTokenSource cts, ImageFileType imagefiletype = ImageFileType.Jpg,
+    public async Task<List<string>> ConvertToImage(string dstDir, string sheetName, int xDpi, int yDpi, Action<ConvertCallbackResult> callback, CancellationTokenSource cts, ImageFileType imagefiletype = ImageFileType.JPG,
         string password = null)
     {
         // Every failure leaves this method as a ElravoCoreException. A source file that cannot
@@ -141,6 +141,19 @@ public class AsposeExcel : AsposeConvertToImageBase, IMSExcel
             throw ElravoCoreException.ConvertToElravoCoreException(ex);
         }
     }
+
+    /// <summary>
+    /// One sheet's page images, no progress callback.
+    /// </summary>
+    public Task<List<string>> ConvertToImage(string dstDir, string sheetName, int xDpi, int yDpi, CancellationTokenSource cts, ImageFileType imagefiletype = ImageFileType.TIFF, string password = null)
+        => ConvertToImage(dstDir, sheetName, xDpi, yDpi, _ => { }, cts, imagefiletype, password);
+
+    /// <summary>
+    /// Aspose converts sheets to page images only: no XPS or PDF output.
+    /// </summary>
+    public Task<string> ConvertToXPS(string dstDir, string sheetName, CancellationTokenSource cts, string password = null) => throw new NotSupportedException();
+
+    public Task<string> ConvertToPDF(string dstDir, string sheetName, CancellationTokenSource cts, string password = null) => throw new NotSupportedException();
 
     /// <summary>
     /// シート名一覧を取得する

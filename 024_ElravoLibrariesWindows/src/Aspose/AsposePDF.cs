@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 using Aspose.Pdf;
 using Aspose.Pdf.Devices;
 using Aspose.Pdf.Facades;
-using Aspose.Pdf.Text;
+using Resolution = Aspose.Pdf.Devices.Resolution;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Error;
 using Elravo.Common.Log;
@@ -256,16 +256,16 @@ public class AsposePDF : AsposeConvertToImageBase, IPDF
         // InvalidImageFileFormat.
         switch (imageFileType)
         {
-            case ImageFileType.Bmp:
+            case ImageFileType.BMP:
                 device = new BmpDevice(reso);
                 break;
-            case ImageFileType.Gif:
+            case ImageFileType.GIF:
                 device = new GifDevice(reso);
                 break;
-            case ImageFileType.Jpg:
+            case ImageFileType.JPG:
                 device = new JpegDevice(reso);
                 break;
-            case ImageFileType.Png:
+            case ImageFileType.PNG:
                 device = new PngDevice(reso);
                 break;
         }

@@ -46,11 +46,11 @@ namespace Elravo.Libraries.Windows.Aspose {
 
 		/// <summary>Formatのディクショナリ</summary>
 		private readonly Dictionary<ImageFileType, ImageFormat> formatDic = new Dictionary<ImageFileType, ImageFormat> {
-			{ImageFileType.Bmp, ImageFormat.Bmp},
-			{ImageFileType.Png, ImageFormat.Png},
-			{ImageFileType.Tiff, ImageFormat.Tiff},
-			{ImageFileType.Jpeg, ImageFormat.Jpeg},
-			{ImageFileType.Gif, ImageFormat.Gif}
+			{ImageFileType.BMP, ImageFormat.Bmp},
+			{ImageFileType.PNG, ImageFormat.Png},
+			{ImageFileType.TIFF, ImageFormat.Tiff},
+			{ImageFileType.JPEG, ImageFormat.Jpeg},
+			{ImageFileType.GIF, ImageFormat.Gif}
 		};
 
 		/// <summary>

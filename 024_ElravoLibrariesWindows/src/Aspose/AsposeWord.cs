@@ -38,10 +38,10 @@ namespace Elravo.Libraries.Windows.Aspose {
 		/// file is opened.
 		/// </summary>
 		private readonly Dictionary<ImageFileType, AsposeWords.SaveFormat> formatDic = new Dictionary<ImageFileType, AsposeWords.SaveFormat> {
-			{ImageFileType.Bmp, AsposeWords.SaveFormat.Bmp},
-			{ImageFileType.Png, AsposeWords.SaveFormat.Png},
-			{ImageFileType.Tiff, AsposeWords.SaveFormat.Tiff},
-			{ImageFileType.Jpeg, AsposeWords.SaveFormat.Jpeg}
+			{ImageFileType.BMP, AsposeWords.SaveFormat.Bmp},
+			{ImageFileType.PNG, AsposeWords.SaveFormat.Png},
+			{ImageFileType.TIFF, AsposeWords.SaveFormat.Tiff},
+			{ImageFileType.JPEG, AsposeWords.SaveFormat.Jpeg}
 		};
 
 		/// <summary>

@@ -114,7 +114,7 @@ namespace Elravo.Libraries.Windows.Converter
             try
             {
                 // ライセンスファイルを読み込む
-                Aspose.Pdf.License license = new Aspose.Pdf.License();
+                global::Aspose.Pdf.License license = new global::Aspose.Pdf.License();
                 // The license is read from the first entry of a zip embedded in this assembly; any
                 // failure there is reported as PDFOpenError.
                 using (var setLicensestream = ZippedResourceUtil.GetMemoryStreamOfFirstFile("Aspose.Total.NET.zip", Assembly.GetExecutingAssembly()))
@@ -177,25 +177,25 @@ namespace Elravo.Libraries.Windows.Converter
                             pdfPage.Resources.Images.Add(inputStream);
 
                             // コンテンツストリームに描画状態を保存するコマンドを追加
-                            pdfPage.Contents.Add(new Aspose.Pdf.Operator.GSave());
+                            pdfPage.Contents.Add(new global::Aspose.Pdf.Operator.GSave());
 
                             // 座標変換行列の作成
-                            Aspose.Pdf.Rectangle rectangle = new Aspose.Pdf.Rectangle(sx, sy, width, height);          // 矩形を生成
+                            global::Aspose.Pdf.Rectangle rectangle = new global::Aspose.Pdf.Rectangle(sx, sy, width, height);          // 矩形を生成
                             // Matrix [w 0 0 h x y] scales the unit image square to the page; for a
                             // 1200x1600 image it is [1200 0 0 1600 0 0], filling the page exactly.
                             Matrix matrix = new Matrix(new[] {rectangle.URX - rectangle.LLX, 0, 0, rectangle.URY - rectangle.LLY, rectangle.LLX, rectangle.LLY}); // 行列を生成
                             // The transform is bracketed by GSave and GRestore so it does not leak
                             // into later drawing on the page.
-                            pdfPage.Contents.Add(new Aspose.Pdf.Operator.ConcatenateMatrix(matrix));  // 行列を連結させて座標変換後の座標を取得
+                            pdfPage.Contents.Add(new global::Aspose.Pdf.Operator.ConcatenateMatrix(matrix));  // 行列を連結させて座標変換後の座標を取得
 
                             // 画像オブジェクト取得
                             var imageObject = pdfPage.Resources.Images[pdfPage.Resources.Images.Count];
 
                             // 画像描画指示コマンドを追加
-                            pdfPage.Contents.Add(new Aspose.Pdf.Operator.Do(imageObject.Name));
+                            pdfPage.Contents.Add(new global::Aspose.Pdf.Operator.Do(imageObject.Name));
 
                             // コンテンツストリームに描画状態を復元するコマンドを追加
-                            pdfPage.Contents.Add(new Aspose.Pdf.Operator.GRestore());
+                            pdfPage.Contents.Add(new global::Aspose.Pdf.Operator.GRestore());
                         }
                         catch
                         {

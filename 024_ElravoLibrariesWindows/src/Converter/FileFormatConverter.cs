@@ -57,13 +57,13 @@ public class FileFormatConverter : IFileFormatConverter
         {
             // src and dst are compared as plain strings, so two spellings of one path pass this
             // check.
-            throw new ElravoCoreException((MinorCode)MainProcessStorageFolderUtil.MinorInternalError.DestinationNotExist);
+            throw new ElravoCoreException(MinorCode.NotExist);
         }
 
         // Check quality value
         if (quality < 0 || quality > 100)
         {
-            throw new ElravoCoreException((MinorCode)LibraryErrorManager.MinorLibraryError.LibraeryIllegalParamater);
+            throw new ElravoCoreException(MinorCode.InvalidParam);
         }
 
         ImageFormat srcFormatType;
@@ -75,7 +75,7 @@ public class FileFormatConverter : IFileFormatConverter
             // if src and dst pointed to the same file, we cannot do conversion
             if (src == dst)
             {
-                throw new ElravoCoreException((MinorCode)LibraryErrorManager.MinorLibraryError.LibraeryDuplicated);
+                throw new ElravoCoreException(MinorCode.FileAlreadyExist);
             }
 
             // Delete the duplicate file name if found
@@ -98,7 +98,7 @@ public class FileFormatConverter : IFileFormatConverter
             if (srcFormatType == null || dstFormatType == null)
             {
                 // Unsupported formats reuse the Duplicated error code.
-                throw new ElravoCoreException((MinorCode)LibraryErrorManager.MinorLibraryError.LibraeryDuplicated);
+                throw new ElravoCoreException(MinorCode.FileAlreadyExist);
             }
         }
         catch

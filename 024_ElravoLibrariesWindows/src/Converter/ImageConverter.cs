@@ -219,7 +219,7 @@ namespace Elravo.Libraries.Windows.Converter
                 case Elravo.Common.Descriptor.Element.FileType.Tiff:
                     param2.DstFileType = ImageFileType.TIFF;
                     break;
-                case Elravo.Common.Descriptor.Element.FileType.Png:
+                case Elravo.Common.Descriptor.Element.FileType.PNG:
                     param2.DstFileType = ImageFileType.PNG;
                     break;
                 case Elravo.Common.Descriptor.Element.FileType.PDF:

@@ -9,7 +9,6 @@ using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Error;
 using Elravo.Common.Log;
 using Elravo.Libraries.Common.Converter;
-using Elravo.Libraries.Common.Converter.ImageConverter;
 using System.Drawing;
 
 namespace Elravo.Libraries.Windows.Converter
@@ -133,7 +132,7 @@ namespace Elravo.Libraries.Windows.Converter
         {
             NativeMethods.IMGFILE_INFO ret = new NativeMethods.IMGFILE_INFO();
             // The format is always JPEG, matching the only supported input type.
-            ret.nFileFormat = (int) NativeMethods.IMGFILEFMT.IMGFILEFMT_JPEG;
+            ret.nFileFormat = NativeMethods.BRIMG_JPEG;
             ret.dwImgPixelX = this.Width;
             ret.dwImgPixelY = this.Height;
             ret.dwResoX = this.ResolutionX;

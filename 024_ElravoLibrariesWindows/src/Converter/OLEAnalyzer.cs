@@ -207,7 +207,7 @@ namespace Elravo.Libraries.Windows.Converter
 
                 // Transacted read with deny-none sharing lets the file be inspected while another
                 // process has it open.
-                int hr = NativeMethods.StgOpenStorage(path, null, (uint)(STGM.STGM_READ | STGM.STGM_SHARE_DENY_NONE | STGM.STGM_TRANSACTED), System.IntPtr.Zero, 0, out pStgMain);
+                int hr = NativeMethods.StgOpenStorage(path, null, (int)(STGM.STGM_READ | STGM.STGM_SHARE_DENY_NONE | STGM.STGM_TRANSACTED), System.IntPtr.Zero, 0, out pStgMain);
                 if (hr != 0)
                 {
                     Marshal.ThrowExceptionForHR(hr);

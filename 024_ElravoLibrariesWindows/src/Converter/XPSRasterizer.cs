@@ -53,7 +53,7 @@ namespace Elravo.Libraries.Windows.Converter
         /// </summary>
         private static Dictionary<ImageFileType, string> dic = new Dictionary<ImageFileType, string>
         {
-            { ImageFileType.BITMAP, "bmp" },
+            { ImageFileType.BMP, "bmp" },
             { ImageFileType.GIF, "gif" },
             { ImageFileType.JPEG, "jpg" },
             { ImageFileType.PNG, "png" },
@@ -209,7 +209,7 @@ namespace Elravo.Libraries.Windows.Converter
             BitmapEncoder ret = null;
             switch (imageType)
             {
-                case ImageFileType.BITMAP:
+                case ImageFileType.BMP:
                     ret = new BmpBitmapEncoder();
                     break;
 

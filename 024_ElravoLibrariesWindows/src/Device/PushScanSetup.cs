@@ -137,7 +137,7 @@ public class PushScanSetup : IPushScanSetup
         {
             switch (devinfo.ConnectionInfo.Interface)
             {
-                case ConnectionType.NET:
+                case ConnectionType.IPV4_NETWORK:
                     return @"/E "
                            + "/I=\"" + EscapeArgument(devinfo.ConnectionInfo.IpAddress) + "\" "
                            + "/N=\"" + EscapeArgument(devinfo.ConnectionInfo.NodeName) + "\" "
@@ -158,7 +158,7 @@ public class PushScanSetup : IPushScanSetup
         {
             switch (devinfo.ConnectionInfo.Interface)
             {
-                case ConnectionType.NET:
+                case ConnectionType.IPV4_NETWORK:
                     return @"/U "
                            + "/I=\"" + EscapeArgument(devinfo.ConnectionInfo.IpAddress) + "\" "
                            + "/N=\"" + EscapeArgument(devinfo.ConnectionInfo.NodeName) + "\" "
@@ -199,7 +199,7 @@ public class PushScanSetup : IPushScanSetup
         try
         {
             var logger = LogOutput.GetInstance();
-            if ((logger.OutputFlag & (uint)LogOutput.PrintFlagType.File) == (uint)LogOutput.PrintFlagType.File)
+            if (logger.OutputFlag != 0)
             {
                 var fileInfo = new FileInfo(logger.LogFilePath);
                 var logfilePath = Path.Combine(fileInfo.Directory.FullName, "BrScanKeyEventMgr.log");

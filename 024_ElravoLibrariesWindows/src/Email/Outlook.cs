@@ -200,7 +200,7 @@ public class Outlook : IMailer
         if (outlookProcesses.Count() > 0)
         {
             // Microsoft Outlook is already running
-            application = Marshal.GetActiveObject("Outlook.Application") as Microsoft.Office.Interop.Outlook.Application;
+            application = NativeMethods.GetActiveObject("Outlook.Application") as Microsoft.Office.Interop.Outlook.Application;
             LogOutput.LogWriteAsync(LogOutput.Event.Leave, "out Outlook.GetApplicationObject by an Outlook process running").Wait();
         }
         else

@@ -27,12 +27,12 @@ namespace Elravo.Libraries.Windows.ExecutionEnvironment
 			return new PlatformInfo
 			(
 				//WMIレスポンスのCaptionは文字列の前にスペースがあります
-				OSName: WMI(managementPath: "Win32_OperatingSystem", propertyName: "Caption"),
-				OSVersionMajor: Environment.OSVersion.Version.Major.ToString(),
-				OSVersionMinor: Environment.OSVersion.Version.Minor.ToString(),
-				CPUName: WMI(managementPath: "Win32_Processor", propertyName: "Name"),
-				MemoryKByte: WMI(managementPath: "Win32_OperatingSystem", propertyName: "TotalVisibleMemorySize"),
-				MacAddress: GetMacAddress()
+				platformName: WMI(managementPath: "Win32_OperatingSystem", propertyName: "Caption"),
+				majorVersion: Environment.OSVersion.Version.Major.ToString(),
+				minorVersion: Environment.OSVersion.Version.Minor.ToString(),
+				cpuName: WMI(managementPath: "Win32_Processor", propertyName: "Name"),
+				memorySize: WMI(managementPath: "Win32_OperatingSystem", propertyName: "TotalVisibleMemorySize"),
+				macAddressList: GetMacAddress()
                 );
 		}
 

@@ -194,7 +194,7 @@ namespace Elravo.Libraries.Windows.ExecutionEnvironment {
                 return await Task.FromResult(Path.Combine(localAppDataDir, "Contoso", "iPS"));
             }catch(Exception ex) {
                 throw ElravoCoreException.ConvertToElravoCoreException(ex,
-                    SystemFunctionCode.FileIO, Major.Success, Minor.Success);
+                    FunctionCode.FileIO, MajorCode.Undefined, MinorCode.Success);
             }
         }
 
@@ -230,7 +230,7 @@ namespace Elravo.Libraries.Windows.ExecutionEnvironment {
               
             }catch(Exception ex) {
                 throw ElravoCoreException.ConvertToElravoCoreException(ex,
-                    SystemFunctionCode.ExecutionEngine, Major.Success, Minor.Success);
+                    FunctionCode.ExecutionEnvironmentInfo, MajorCode.Undefined, MinorCode.Success);
             }
 
             // Returns null only if the XML deserializes to null; read or format errors are thrown
@@ -270,7 +270,7 @@ namespace Elravo.Libraries.Windows.ExecutionEnvironment {
 
             }catch(Exception ex) {
                 throw ElravoCoreException.ConvertToElravoCoreException(ex,
-                    SystemFunctionCode.ExecutionEngine, Major.Success, Minor.Success);
+                    FunctionCode.ExecutionEnvironmentInfo, MajorCode.Undefined, MinorCode.Success);
             }
         }
 
@@ -323,7 +323,7 @@ namespace Elravo.Libraries.Windows.ExecutionEnvironment {
                                 //Move completed
                                 completed = await DeleteFile(destTempFile);
                                 await LogOutput.LogWriteAsync(LogOutput.Event.StartMethod, $"Output Directory is writable",
-                                    1, args: new[] { tempFile, destTempFile }).ConfigureAwait(false);
+                                    1, objects: new[] { tempFile, destTempFile }).ConfigureAwait(false);
 
                             }else {
                                 // If the move reports no source file, deleting the temp path is
@@ -344,7 +344,7 @@ namespace Elravo.Libraries.Windows.ExecutionEnvironment {
                         // above, is rethrown as a ElravoCoreException so the outer catch treats
                         // them alike.
                         throw ElravoCoreException.ConvertToElravoCoreException(ex,
-                            SystemFunctionCode.FileIO, Major.Success, Minor.Success);
+                            FunctionCode.FileIO, MajorCode.Undefined, MinorCode.Success);
 
                     }
                 }finally {
@@ -360,26 +360,26 @@ namespace Elravo.Libraries.Windows.ExecutionEnvironment {
             }catch(Exception errException) {
                 try {
                     await LogOutput.LogWriteAsync(LogOutput.Event.StartMethod, $"In FolderWriteAbility {errException.Message}", 1,
-                        args: new object[] { folderpath, errException }).ConfigureAwait(false);
+                        objects: new object[] { folderpath, errException }).ConfigureAwait(false);
 
-                    var directoryInfo = Directory.GetAccessControl(folderpath);
+                    var directoryInfo = new DirectoryInfo(folderpath).GetAccessControl();
                     var rules = directoryInfo.GetAccessRules(true, true, typeof(NTAccount));
                     // Any Allow rule for any identity is enough to report the folder writable,
                     // even when the move probe has just failed; Deny rules are not weighed against
                     // it.
                     if(rules.Cast<FileSystemAccessRule>().Any(rule => rule.AccessControlType == AccessControlType.Allow)) {
                        
-                        await LogOutput.LogWriteAsync(LogOutput.Event.StartMethod, $"Output Directory is writable by Access Rule", 1, args: new object[] { rules }).ConfigureAwait(false);
+                        await LogOutput.LogWriteAsync(LogOutput.Event.StartMethod, $"Output Directory is writable by Access Rule", 1, objects: new object[] { rules }).ConfigureAwait(false);
                         return true;
                     }
 
                 }catch(UnauthorizedAccessException ex) {
                     await LogOutput.LogWriteAsync(LogOutput.Event.StartMethod, $"In FolderWriteAbility with AccessControl {ex.Message}",
-                        1, args: new object[] { folderpath, ex }).ConfigureAwait(false);
+                        1, objects: new object[] { folderpath, ex }).ConfigureAwait(false);
                     return false;
                 }catch(Exception ex) {
                     await LogOutput.LogWriteAsync(LogOutput.Event.StartMethod, $"In FolderWriteAbility with AccessControl {ex.Message}",
-                        1, args: new object[] { folderpath, ex }).ConfigureAwait(false);
+                        1, objects: new object[] { folderpath, ex }).ConfigureAwait(false);
                     return false;
                 }
                 await LogOutput.LogWriteAsync(LogOutput.Event.StartMethod, "Output Directory is NOT writable by Access Rule", 1).ConfigureAwait(false);
@@ -425,8 +425,8 @@ namespace Elravo.Libraries.Windows.ExecutionEnvironment {
                 }
             }catch(Exception exp) {
                 throw ElravoCoreException.ConvertToElravoCoreException(exp,
-                    SystemFunctionCode.ExecutionEngine,
-                    Major.Success, Minor.Success);
+                    FunctionCode.ExecutionEnvironmentInfo,
+                    MajorCode.Undefined, MinorCode.Success);
             }
 
             return workflowCacheFilePath;

@@ -73,6 +73,8 @@ namespace Elravo.Common.Descriptor.Element
         OutputFileType_Tiff = 61,
         OutputFileType_Txt = 62,
         OutputFileType_Xps = 63,
+        // Named by Elravo.Libraries.Windows (024) and not held above
+        Jtif = 64,
 
 
     }

@@ -15,6 +15,10 @@ namespace Elravo.Common.Descriptor.Element
         SinglePagePDF,
         JP2K,
         JPEG,
-        J2K
+        J2K,
+        // Named by Elravo.Libraries.Windows (024) and not held above
+        PDF_A,
+        JTIF,
+        JTIF_A
     }
 }
