@@ -1,18 +1,39 @@
-// Stand-in for the document conversion engine (Office/PDF pages to images), which no served package provides: it reports that it cannot convert, the way its callers already handle a failed conversion.
+// Missing class: the print preview's document converter. It hands a document to the local converter that the front end registers for its type (IMSWord, IMSExcel, IMSPowerPoint, IPDF); conversion on the server needs the conversion service client, which no part holds, so the server supports no type.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Net;
+using System.Threading;
 using System.Threading.Tasks;
 using Elravo.Common.Base;
+using Elravo.Common.Descriptor.Element;
+using Elravo.Common.DI;
 using Elravo.Common.Error;
 using Elravo.Libraries.Common.Converter;
+using Elravo.Libraries.Common.MSOffice;
+using Elravo.Libraries.Common.PDF;
 
 namespace Elravo.UI.Core.Services
 {
     /// <summary>
-    /// Converts a document into page images for the print preview. No conversion engine is present, so every document
-    /// is reported as not convertible (SourceConvertError) and the preview shows the error.
+    /// Converts a document into page images for the print preview through the local converter registered for its type.
     /// </summary>
     public class DocumentConverter : ErrorBase
     {
+        private static readonly Dictionary<DocumentFileType, Type> LocalConverters = new Dictionary<DocumentFileType, Type>
+        {
+            { DocumentFileType.DOC, typeof(IMSWord) },
+            { DocumentFileType.DOCX, typeof(IMSWord) },
+            { DocumentFileType.XLS, typeof(IMSExcel) },
+            { DocumentFileType.XLSX, typeof(IMSExcel) },
+            { DocumentFileType.PPT, typeof(IMSPowerPoint) },
+            { DocumentFileType.PPTX, typeof(IMSPowerPoint) },
+            { DocumentFileType.PDF, typeof(IPDF) },
+        };
+
+        private readonly CancellationTokenSource cts = new CancellationTokenSource();
+
         public IWebProxy Proxy { get; private set; }
 
         public ServerType ServerType { get; private set; }
@@ -30,31 +51,101 @@ namespace Elravo.UI.Core.Services
 
         public Task<ElravoCoreErrorCode?> CanOpen(string filePath, LocalOrServer convertWay)
         {
-            this.SetLastErrorInfo(ElravoCoreErrorCode.SourceConvertError);
-            return Task.FromResult<ElravoCoreErrorCode?>(ElravoCoreErrorCode.SourceConvertError);
+            return this.Run(filePath, convertWay, async converter =>
+            {
+                await (converter is IMSOfficeBase office ? office.CanOpen(this.cts) : ((IPDF)converter).CanOpen(this.cts));
+                return ElravoCoreErrorCode.Success;
+            });
         }
 
+        /// <summary>IPDF holds no print-permission check: a PDF converter that is not also an IMSOfficeBase permits printing.</summary>
         public Task<ElravoCoreErrorCode?> IsPrintPermitted(string filePath, LocalOrServer convertWay)
         {
-            this.SetLastErrorInfo(ElravoCoreErrorCode.SourceConvertError);
-            return Task.FromResult<ElravoCoreErrorCode?>(ElravoCoreErrorCode.SourceConvertError);
+            return this.Run(filePath, convertWay, async converter =>
+                converter is IMSOfficeBase office ? await office.IsPrintPermitted(this.cts) : ElravoCoreErrorCode.Success);
         }
 
-        /// <summary>Returns null (no pages) and sets the last error.</summary>
-        public Task<ConvertResult> Convert(ConvertParam param, System.Action<ConvertCallbackResult> callback, LocalOrServer convertWay)
+        /// <summary>Returns null (no pages) and sets the last error when the document can't be converted.</summary>
+        public async Task<ConvertResult> Convert(ConvertParam param, Action<ConvertCallbackResult> callback, LocalOrServer convertWay)
         {
-            this.SetLastErrorInfo(ElravoCoreErrorCode.SourceConvertError);
-            return Task.FromResult<ConvertResult>(null);
+            List<string> files = null;
+            await this.Run(param.SrcFile, convertWay, async converter =>
+            {
+                files = converter is IMSOfficeBase office
+                    ? await office.ConvertToImage(param.DstDir, param.XDpi, param.YDpi, callback, this.cts, param.DstFileType, param.Password)
+                    : await ((IPDF)converter).ConvertToImage(param.DstDir, param.XDpi, param.YDpi, callback, this.cts, param.DstFileType, param.Password);
+                return ElravoCoreErrorCode.Success;
+            });
+            return files == null ? null : new ConvertResult { FileList = files };
         }
 
-        /// <summary>No document type can be converted.</summary>
+        /// <summary>Local: the document types whose converter is registered, to the image types the preview asks for.</summary>
         public Task<ConvertCapability> GetCapability(LocalOrServer localOrServer)
         {
-            return Task.FromResult(new ConvertCapability());
+            var input = localOrServer == LocalOrServer.Local
+                ? LocalConverters.Where(c => RDI.IsRegistered(c.Value)).Select(c => c.Key).ToList()
+                : new List<DocumentFileType>();
+            var output = new List<ImageFileType> { ImageFileType.JPEG, ImageFileType.PNG };
+            return Task.FromResult(new ConvertCapability { SupportedFileType = new SupportedConvertFileType(input, output) });
         }
 
         public void Cancel()
         {
+            this.cts.Cancel();
+        }
+
+        /// <summary>
+        /// Runs a step on the converter for the file's type; a failure is the step's error code (Cancel once cancelled),
+        /// also kept as the last error.
+        /// </summary>
+        private async Task<ElravoCoreErrorCode?> Run(string filePath, LocalOrServer convertWay, Func<object, Task<ElravoCoreErrorCode>> step)
+        {
+            ElravoCoreErrorCode code;
+            Enum.TryParse(Path.GetExtension(filePath).TrimStart('.'), true, out DocumentFileType type);
+            var converter = convertWay == LocalOrServer.Local && LocalConverters.TryGetValue(type, out var converterType)
+                && RDI.IsRegistered(converterType) ? Resolve(converterType) : null;
+            if (converter == null)
+            {
+                code = ElravoCoreErrorCode.SourceConvertError;
+            }
+            else
+            {
+                try
+                {
+                    if (converter is IMSOfficeBase office)
+                    {
+                        office.Initialize(filePath);
+                    }
+                    else
+                    {
+                        ((IPDF)converter).Initialize(filePath);
+                    }
+                    code = await step(converter);
+                }
+                catch (Exception e)
+                {
+                    code = this.cts.IsCancellationRequested ? ElravoCoreErrorCode.Cancel
+                        : (e as ElravoCoreException)?.elravoCoreErrorCode ?? ElravoCoreErrorCode.SourceConvertError;
+                }
+                finally
+                {
+                    ((IDisposable)converter).Dispose();
+                }
+            }
+
+            if (code != ElravoCoreErrorCode.Success)
+            {
+                this.SetLastErrorInfo(code);
+            }
+            return code;
+        }
+
+        private static object Resolve(Type converterType)
+        {
+            if (converterType == typeof(IMSWord)) return RDI.Resolve<IMSWord>();
+            if (converterType == typeof(IMSExcel)) return RDI.Resolve<IMSExcel>();
+            if (converterType == typeof(IMSPowerPoint)) return RDI.Resolve<IMSPowerPoint>();
+            return RDI.Resolve<IPDF>();
         }
     }
 }
