@@ -100,18 +100,14 @@ namespace Elravo.UI.Core.Services
         /// </summary>
         private async Task<ElravoCoreErrorCode?> Run(string filePath, LocalOrServer convertWay, Func<object, Task<ElravoCoreErrorCode>> step)
         {
-            ElravoCoreErrorCode code;
+            ElravoCoreErrorCode code = ElravoCoreErrorCode.SourceConvertError;
             Enum.TryParse(Path.GetExtension(filePath).TrimStart('.'), true, out DocumentFileType type);
-            var converter = convertWay == LocalOrServer.Local && LocalConverters.TryGetValue(type, out var converterType)
-                && RDI.IsRegistered(converterType) ? Resolve(converterType) : null;
-            if (converter == null)
+            if (convertWay == LocalOrServer.Local && LocalConverters.TryGetValue(type, out var converterType) && RDI.IsRegistered(converterType))
             {
-                code = ElravoCoreErrorCode.SourceConvertError;
-            }
-            else
-            {
+                object converter = null;
                 try
                 {
+                    converter = Resolve(converterType);
                     if (converter is IMSOfficeBase office)
                     {
                         office.Initialize(filePath);
@@ -129,7 +125,7 @@ namespace Elravo.UI.Core.Services
                 }
                 finally
                 {
-                    ((IDisposable)converter).Dispose();
+                    (converter as IDisposable)?.Dispose();
                 }
             }
 
