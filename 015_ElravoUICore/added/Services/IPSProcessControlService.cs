@@ -1,13 +1,15 @@
 // Written from its callers (notification settings: start, watch and close the tray notifier; the push-workflow mark):
 // the app ("Desktop") and the tray notifier ("Monitor", iPSMonitor.exe) start, find and end each other as processes.
+// In the namespace the notifier's start names it by (Elravo.UI.Wpf.Services.IPSProcessControlService, 019 App.xaml.cs).
 using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Elravo.Common.Log;
+using Elravo.UI.Core.Services;
 
-namespace Elravo.UI.Core.Services
+namespace Elravo.UI.Wpf.Services
 {
     /// <summary>
     /// Both programs are installed in one folder. A process is found by its name in the current user's session; Start
@@ -48,10 +50,12 @@ namespace Elravo.UI.Core.Services
         public void KillMonitorFromDesktop() => Kill(MonitorProcessName);
 
         /// <summary>
-        /// The notifier is started after a device search with the searched devices' addresses on its command line;
-        /// this front end starts it with none.
+        /// The command-line flag the app passes when it hands over to the notifier after a device search; the
+        /// notifier looks for it (and removes it) in its arguments.
         /// </summary>
-        public string GetFromDesktopArgs() => string.Empty;
+        public string GetFromDesktopArgs() => FromDesktopArgument;
+
+        public const string FromDesktopArgument = "--SearchDeviceFinished";
 
         public string GetDesktopPathFromMonitor() => installFolder;
 

@@ -1,0 +1,24 @@
+// Written from its callers: shows the EWSGuidanceDialogViewModel dialog for a device (the guidance and settings of the device's scan button).
+using Elravo.UI.Core.Services;
+using Elravo.UI.Core.ViewModels;
+
+namespace Elravo.UI.Wpf.Services
+{
+    /// <summary>
+    /// Shows EWSGuidanceDialogViewModel modally over the main window; its view model closes it through Dismiss.
+    /// </summary>
+    public class EWSGuidanceDialogService : IEWSGuidanceDialogService
+    {
+        private static readonly DialogWindowHost host = new DialogWindowHost();
+
+        public void Show(DeviceContext context)
+        {
+            host.ShowDialog(new EWSGuidanceDialogViewModel(this, context));
+        }
+
+        public void Dismiss()
+        {
+            host.Close();
+        }
+    }
+}

@@ -1,0 +1,24 @@
+// Written from its caller: the save-to-FTP action, whose dialog sets the FTP server.
+using Elravo.UI.Core.Services;
+using Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
+
+namespace Elravo.UI.Wpf.Services
+{
+    /// <summary>
+    /// Shows the given SaveFTPActionSettingViewModel modally; its view model closes it through Dismiss.
+    /// </summary>
+    public class OpenFTPServerSettingDialogService : IOpenFTPServerSettingDialogService
+    {
+        private static readonly DialogWindowHost host = new DialogWindowHost();
+
+        public void Show(SaveFTPActionSettingViewModel viewModel)
+        {
+            host.ShowDialog(viewModel);
+        }
+
+        public void Dismiss()
+        {
+            host.Close();
+        }
+    }
+}
