@@ -15,6 +15,8 @@ using Elravo.Common.Log;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ViewModels;
+using FileType = Elravo.Common.Descriptor.Element.FileType;
+using FileSaveSetting = Elravo.Common.Descriptor.Application.FileSaveSetting;
 
 namespace Elravo.UI.Wpf.Services
 {

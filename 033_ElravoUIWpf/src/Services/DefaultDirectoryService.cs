@@ -1,5 +1,5 @@
 using Elravo.Common;
-using Elravo.Common.Descriptor.Application.FileActionSetting;
+using Elravo.Common.Descriptor.Application;
 using Elravo.UI.Core.Services;
 
 namespace Elravo.UI.Wpf.Services

@@ -1,8 +1,6 @@
 using System.IO;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
-using Elravo.UI.Wpf.Common;
-using Elravo.UI.Wpf.Services.SpecialFolderOperationService;
 
 namespace Elravo.UI.Wpf.Services
 {

@@ -7,6 +7,7 @@ using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Wpf.Properties;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 
 namespace Elravo.UI.Wpf.Services
 {

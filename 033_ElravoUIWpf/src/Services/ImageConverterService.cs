@@ -3,7 +3,6 @@ using System.Reflection;
 using Elravo.Common.DI;
 using Elravo.Libraries.Common.Converter;
 using Elravo.UI.Core.Services;
-using Elravo.UI.Wpf.Converters;
 using Elravo.UI.Wpf.Views;
 
 namespace Elravo.UI.Wpf.Services

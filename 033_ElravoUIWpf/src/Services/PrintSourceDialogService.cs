@@ -6,7 +6,6 @@ using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Wpf.Properties;
 using Elravo.UI.Wpf.Views;
 using System.Windows.Controls;
-using Elravo.UI.Wpf.Common;
 
 namespace Elravo.UI.Wpf.Services
 {

@@ -2,14 +2,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using Elravo.Common.Descriptor.Application;
-using Elravo.Common.Descriptor.Application.PushScanSettingInfo.Types;
-using Elravo.UI.Core.Operations.Adapter;
+using static Elravo.Common.Descriptor.Application.PushScanSettingInfo.Types;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
-using Elravo.UI.Wpf.Views.PushScanSettingDialog;
-using Elravo.Common.Descriptor.Application.FileActionSetting.Types;
+using static Elravo.Common.Descriptor.Application.FileActionSetting.Types;
 using MvvmCross.Platform;
 using Elravo.Common.Descriptor.Element;
 

@@ -9,7 +9,6 @@ using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Wpf.Properties;
 using Elravo.UI.Wpf.Views;
-using Elravo.Common.Enum;
 
 namespace Elravo.UI.Wpf.Services
 {

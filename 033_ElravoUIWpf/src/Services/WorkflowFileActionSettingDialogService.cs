@@ -1,4 +1,4 @@
-using Elravo.Common.Descriptor.Application.FileActionSetting;
+using static Elravo.Common.Descriptor.Application.FileActionSetting;
 using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Element;
 using Elravo.UI.Core.Services;

@@ -1,6 +1,6 @@
 using Google.ProtocolBuffers;
 using Elravo.Common.Descriptor.Application;
-using Elravo.Common.Descriptor.Application.FileActionSetting;
+using static Elravo.Common.Descriptor.Application.FileActionSetting;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Workflow;
 using Elravo.UI.Core;

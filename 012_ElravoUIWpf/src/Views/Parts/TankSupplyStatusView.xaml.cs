@@ -1,4 +1,3 @@
-using Elravo.UI.Core.Utilities;
 using Elravo.UI.Core.ViewModels;
 using System.Windows;
 using System.Windows.Controls;

@@ -9,7 +9,6 @@ using Elravo.Common.Descriptor.Element;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.Services.PushFunctionSetting;
 using Elravo.UI.Core.ViewModels.PushFunctionSetting;
-using Elravo.UI.Wpf.ExternalLibs;
 using Elravo.UI.Wpf.ViewModels.PushFunctionSetting;
 using Elravo.UI.Wpf.Views.PushFunctionSetting;
 

@@ -10,10 +10,8 @@ using Elravo.Libraries.Common.Device;
 using Elravo.UI.Core.Services.PushFunctionSetting;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.Common.Descriptor.BaseFunc;
-using Elravo.Libraries.Common.Device.Interfaces;
 using Elravo.Common.Descriptor.Device;
 using MvvmCross.Core.Navigation;
-using Elravo.Common.Descriptor.Log;
 using MvvmCross.Core.ViewModels;
 
 namespace Elravo.UI.Wpf.ViewModels.PushFunctionSetting

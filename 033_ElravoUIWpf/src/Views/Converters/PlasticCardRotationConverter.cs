@@ -1,6 +1,5 @@
-using Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types;
+using static Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types;
 using Elravo.Common.Log;
-using Elravo.Common.Support;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,7 +5,6 @@ using System.Windows.Automation.Peers;
 using MvvmCross.Platform.Platform;
 using Elravo.UI.Wpf.Views.Helper;
 using System.Windows.Controls;
-using Elravo.UI.Core.ViewModels.CopyViewModels;
 
 namespace Elravo.UI.Wpf.Views.CopyView
 {

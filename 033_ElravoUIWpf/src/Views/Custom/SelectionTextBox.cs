@@ -1,9 +1,7 @@
 using MvvmCross.Platform;
 using MvvmCross.Platform.Platform;
 using MvvmCross.Wpf.Views;
-using Elravo.Common.Data.Cache;
 using Elravo.Common.Log;
-using Elravo.Common.Support;
 using Elravo.UI.Core.ViewModels;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,12 +1,7 @@
 using MvvmCross.Wpf.Views;
-using Elravo.ADK.Common;
-using Elravo.Common.Data.Cache;
 using System.Windows;
 using System.Windows.Controls;
-using Elravo.Common.File.LocalShared.Data;
-using WorkflowCommand.Common.File.Shared.Data;
 using Elravo.Common.Log;
-using Elravo.Common.Support;
 
 namespace Elravo.UI.Wpf.Views.FileActionSetting
 {

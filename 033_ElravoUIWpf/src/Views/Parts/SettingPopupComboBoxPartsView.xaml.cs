@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using AppControl.WinDesktop.Helpers;
 
 namespace Elravo.UI.Wpf.Views.Parts
 {

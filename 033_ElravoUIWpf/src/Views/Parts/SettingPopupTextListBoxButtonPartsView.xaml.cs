@@ -1,10 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using AppControl.WinDesktop.Helpers;
-using Elravo.UI.Wpf.ViewControlls;
 using Elravo.UI.Wpf.ViewModels;
-using Elravo.UI.Wpf.Views.Dialogs;
 
 namespace Elravo.UI.Wpf.Views.Parts
 {

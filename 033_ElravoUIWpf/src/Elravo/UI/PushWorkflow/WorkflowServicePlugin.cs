@@ -9,7 +9,6 @@ using AppControl;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Workflow;
 using Elravo.UI.Core.Services;
-using Elravo.UI.Interfaces.Helpers.PushScan;
 using Elravo.UI.Wpf.PushScan;
 
 namespace Elravo.UI.PushWorkflow

@@ -1,9 +1,6 @@
 using Elravo.Common;
-using Elravo.Common.Data.Cache;
 using System.Windows;
 using System.Windows.Controls;
-using Elravo.Common.Descriptor.Element.CopySetting;
-using Elravo.UI.Core.ViewModels.CopyViewModels;
 using MvvmCross.Wpf.Views;
 
 namespace Elravo.UI.Wpf.Views.CopyView.CopyPartView

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using MahApps.Metro.Controls;
-using Elravo.Common.Exception;
 using Elravo.Common.Log;
 using Elravo.UI.Wpf.Views.Helper;
 

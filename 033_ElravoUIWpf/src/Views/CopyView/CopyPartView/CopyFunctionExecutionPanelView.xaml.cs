@@ -1,6 +1,4 @@
 using Elravo.Common;
-using Elravo.UI.Core.Messages.Navigation;
-using Elravo.UI.Core.ViewModels.CopyViewModels;
 using System;
 using System.Threading.Tasks;
 using System.Windows;
