@@ -15,7 +15,6 @@ using Elravo.UI.Wpf.Properties;
 using Elravo.UI.Wpf.Services;
 using System;
 using System.Linq;
-using static Elravo.Common.Descriptor.Application.FileActionParam.Types;
 using static Elravo.Common.Descriptor.Application.PushScanSettingInfo.Types;
 using DI = Elravo.Common.DI.RDI;
 

@@ -143,7 +143,7 @@ namespace Elravo.UI.Wpf.PushScan
             return null;
         }
 
-        protected override string GetVeltavelID()
+        protected override string GetShatikuID()
         {
             return this.data.ID;
         }

@@ -354,7 +354,7 @@ namespace Elravo.UI.Wpf.Services
 		/// </summary>
 		/// <param name="action">実行時のアクション種別。</param>
 		/// <returns>アクション図形のパス</returns>
-		public string GetWorkflowAction(WorkflowHandling.WorkflowActionType action)
+		public string GetWorkflowAction(Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType action)
 		{
 			// This uses the same images as Get(ScanAction). InputScan has no image here and falls
 			// to null.
@@ -454,7 +454,7 @@ namespace Elravo.UI.Wpf.Services
 		/// </summary>
 		/// <param name="type">アクション種別</param>
 		/// <returns>表示用アイコンのパス</returns>
-		public string GetWorkflowActionIcon(WorkflowHandling.WorkflowActionType type)
+		public string GetWorkflowActionIcon(Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType type)
 		{
 			// Unlike GetWorkflowAction, InputScan has an image here. An unknown type returns null.
 			switch (type)

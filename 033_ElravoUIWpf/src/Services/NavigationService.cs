@@ -16,7 +16,7 @@ namespace Elravo.UI.Wpf.Services
         /// <summary>
         /// TOP is the default starting page, unless the caller passes another one.
         /// </summary>
-        public NavigationService(Pages page = Pages.TOP)
+        public NavigationService(Pages page = Pages.Top)
         {
             CurrentPage = page;
         }
@@ -35,7 +35,7 @@ namespace Elravo.UI.Wpf.Services
             {
                 case Pages.PholderSelection:
                     BackToViewModel<TopViewModel>();
-                    CurrentPage = Pages.TOP;
+                    CurrentPage = Pages.Top;
                     break;
             }
         }
@@ -69,10 +69,10 @@ namespace Elravo.UI.Wpf.Services
             
             switch (nextPage)
             {
-                case Pages.TOP:
+                case Pages.Top:
                     OnMove(nextPage);
                     MoveToViewModel<TopViewModel>(parameterValuesObject);
-                    CurrentPage = Pages.TOP;
+                    CurrentPage = Pages.Top;
                     break;
                 case Pages.PholderSelection:
                     OnMove(nextPage);

@@ -3,7 +3,7 @@ using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Element;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
-using FileType = Elravo.Common.Descriptor.Element.FileType;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 using PushScanKeyType = Elravo.Common.Descriptor.Application.PushScanSettingInfo.Types.ScanKeyType;
 
 namespace Elravo.UI.Wpf.Services
@@ -25,9 +25,9 @@ namespace Elravo.UI.Wpf.Services
         public List<FileType> GetScanFileTypeList(ScanCapability scanCapability)
         {
             List<FileType> list = GetScanFileTypeList();
-            if (list.Contains(FileType.Xlsx) && !scanCapability.AdvancedFunctionsList.Contains(ScanAdvancedFunction.ExcelConversion))
+            if (list.Contains(FileType.Excel) && !scanCapability.AdvancedFunctionsList.Contains(ScanAdvancedFunction.ExcelConversion))
             {
-                list.Remove(FileType.Xlsx);
+                list.Remove(FileType.Excel);
             }
 
             return list;
@@ -45,13 +45,13 @@ namespace Elravo.UI.Wpf.Services
                 // OcrOnly and any unknown key type both get the text-only formats.
                 case PushScanKeyType.OcrOnly:
                 default:
-                    return new List<FileType>() { FileType.Docx, FileType.Rtf, FileType.Txt };
+                    return new List<FileType>() { FileType.Msword, FileType.Rtf, FileType.Text };
             }
         }
 
         List<FileType> GetFullList()
         {
-            return new List<FileType>() { FileType.Pdf, FileType.Docx, FileType.Xlsx, FileType.Jpg, FileType.Png, FileType.Rtf, FileType.Tiff, FileType.Txt };
+            return new List<FileType>() { FileType.Pdf, FileType.Msword, FileType.Excel, FileType.Jpeg, FileType.Png, FileType.Rtf, FileType.Tiff, FileType.Text };
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace Elravo.UI.Wpf.Services
         /// </summary>
         List<FileType> GetImageList()
         {
-            return new List<FileType>() { FileType.Pdf, FileType.Jpg, FileType.Png, FileType.Tiff, FileType.Docx, FileType.Xlsx };
+            return new List<FileType>() { FileType.Pdf, FileType.Jpeg, FileType.Png, FileType.Tiff, FileType.Msword, FileType.Excel };
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Elravo.UI.Services
         /// </summary>
         /// <param name="deviceContext">deviceContext</param>
         /// <returns>isRequireBoc and isRequireThankyou</returns>
-        public async Task<(bool isRequireBoc, bool isRequireThankyou)> CheckAsync(DeviceContext deviceContext)
+        public async Task<(bool, bool)> CheckAsync(DeviceContext deviceContext)
         {
             // Both flags are always false here, so callers never get a request for the BOC page or
             // the thank-you page from this service.
