@@ -316,6 +316,54 @@ namespace Elravo.UI.Wpf
 			// IFeatureCustomizeSettingService is registered only after the settings have been
 			// loaded and saved.
 			RDI.RegisterType<IFeatureCustomizeSettingService, FeatureCustomizeSettingService>();
+			// The services that the core and this app resolve and that no part implemented (written from their callers;
+			// the *StandIn classes stand in for servers and programs that are not here). They are registered before
+			// InitializeApp, which resolves ICurrentDeviceService, IUpdateInsertNameRuleService and ICheckHighEndModelService.
+			MvvmCross.Platform.Mvx.RegisterType<ICurrentDeviceService, CurrentDeviceService>();
+			RDI.RegisterType<IUpdateInsertNameRuleService, UpdateInsertNameRuleService>();
+			RDI.RegisterType<ICheckHighEndModelService, CheckHighEndModelService>();
+			MvvmCross.Platform.Mvx.RegisterType<IDnsService, DnsService>();
+			MvvmCross.Platform.Mvx.RegisterType<IInternetService, InternetService>();
+			MvvmCross.Platform.Mvx.RegisterSingleton<IOperationLogInformationManagementService>(new OperationLogInformationManagementService());
+			MvvmCross.Platform.Mvx.RegisterSingleton<IOperationRelayService>(new OperationRelayServiceStandIn());
+			MvvmCross.Platform.Mvx.RegisterType<IIPSProcessControlService, IPSProcessControlService>();
+			RDI.RegisterType<IIPSProcessControlService, IPSProcessControlService>();
+			RDI.RegisterType<IMonitorSettingService, MonitorSettingService>();
+			RDI.RegisterType<IHelpFileService, HelpFileService>();
+			MvvmCross.Platform.Mvx.RegisterType<IOfferingCapability, OfferingCapabilityStandIn>();
+			MvvmCross.Platform.Mvx.RegisterType<IOfferingCapabilityRequestService, OfferingCapabilityRequestServiceStandIn>();
+			RDI.RegisterInstance<IOfferMessageHandlingService>(new OfferMessageHandlingService());
+			MvvmCross.Platform.Mvx.RegisterType<IGetMonthlyAvgCountService, GetMonthlyAvgCountServiceStandIn>();
+			MvvmCross.Platform.Mvx.RegisterType<ISubscriptionService, SubscriptionServiceStandIn>();
+			MvvmCross.Platform.Mvx.RegisterType<ISubscriptionSetupService, SubscriptionSetupServiceStandIn>();
+			MvvmCross.Platform.Mvx.RegisterType<IServiceVisibilityChecker, ServiceVisibilityCheckerStandIn>();
+			MvvmCross.Platform.Mvx.RegisterType<IInduceService, InduceServiceStandIn>();
+			MvvmCross.Platform.Mvx.RegisterType<IBasketInDialogService, BasketInDialogServiceStandIn>();
+			MvvmCross.Platform.Mvx.RegisterType<IOfferingPrepareDialogService, OfferingDialogsStandIn>();
+			MvvmCross.Platform.Mvx.RegisterType<IWebViewDialogService, OfferingDialogsStandIn>();
+			RDI.RegisterType<IStatusMonitorImportService, StatusMonitorImportServiceStandIn>();
+			MvvmCross.Platform.Mvx.RegisterType<IOpenRemoteSetupService, OpenRemoteSetupServiceStandIn>();
+			MvvmCross.Platform.Mvx.RegisterType<IAppInstanceInjectorService, AppInstanceInjectorServiceStandIn>();
+			RDI.RegisterType<IScanKeySettingCheckService, ScanKeySettingCheckService>();
+			MvvmCross.Platform.Mvx.RegisterType<IButtonRegistrationGuidanceDialogService, ButtonRegistrationGuidanceDialogService>();
+			MvvmCross.Platform.Mvx.RegisterType<IButtonRegistrationSettingDialogService, ButtonRegistrationSettingDialogService>();
+			MvvmCross.Platform.Mvx.RegisterType<IEWSGuidanceDialogService, EWSGuidanceDialogService>();
+			MvvmCross.Platform.Mvx.RegisterType<IRemoteSetupInstallErrorDialogService, RemoteSetupInstallErrorDialogService>();
+			MvvmCross.Platform.Mvx.RegisterType<IUserAuthenticationDialogService, UserAuthenticationDialogService>();
+			MvvmCross.Platform.Mvx.RegisterType<Elravo.UI.Core.Services.Email.IEmailPreviewDialogService, EmailPreviewDialogService>();
+			MvvmCross.Platform.Mvx.RegisterType<Elravo.UI.Core.Services.Email.IEmailSettingDialogService, EmailSettingDialogService>();
+			MvvmCross.Platform.Mvx.RegisterType<IMetadataAreaSpecifyingDialogService, MetadataAreaSpecifyingDialogService>();
+			RDI.RegisterType<IOpenChangeTheApplicationDialogService, OpenChangeTheApplicationDialogService>();
+			RDI.RegisterType<IOpenFTPServerSettingDialogService, OpenFTPServerSettingDialogService>();
+			RDI.RegisterType<IOpenIndexDataSettingDialogService, OpenIndexDataSettingDialogService>();
+			MvvmCross.Platform.Mvx.RegisterType<IWorkflowSettingDialogService, WorkflowSettingDialogService>();
+			MvvmCross.Platform.Mvx.RegisterType<IRestrictionPasswordService, RestrictionPasswordService>();
+			MvvmCross.Platform.Mvx.RegisterType<IFirmwareUpdateDialogService, FirmwareUpdateDialogService>();
+			MvvmCross.Platform.Mvx.RegisterType<IFirmwareUpdateSetupService, FirmwareUpdateSetupService>();
+			// What the services above hand their work to: the firmware library wrappers and the password encryption.
+			RDI.RegisterType<Elravo.Libraries.Common.Umbrella.ILoadFirmware, Elravo.Libraries.WinDesktop.Umbrella.LoadFirmwareWrapper>();
+			RDI.RegisterType<Elravo.Libraries.Common.Umbrella.IFirmwareUpdateSetup, Elravo.Libraries.WinDesktop.Umbrella.FirmwareUpdateSetupWrapper>();
+			RDI.RegisterType<IEncryptionService, Elravo.Libraries.WinDesktop.Util.EncryptionService>();
 
 			// InitializeApp runs after all registrations in both containers, so anything it
 			// resolves is already present.
