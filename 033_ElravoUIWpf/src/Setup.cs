@@ -364,6 +364,8 @@ namespace Elravo.UI.Wpf
 			RDI.RegisterType<Elravo.Libraries.Common.Umbrella.ILoadFirmware, Elravo.Libraries.WinDesktop.Umbrella.LoadFirmwareWrapper>();
 			RDI.RegisterType<Elravo.Libraries.Common.Umbrella.IFirmwareUpdateSetup, Elravo.Libraries.WinDesktop.Umbrella.FirmwareUpdateSetupWrapper>();
 			RDI.RegisterType<IEncryptionService, Elravo.Libraries.WinDesktop.Util.EncryptionService>();
+			// The workflows' index files name their columns through IStringService: the app's display strings.
+			RDI.RegisterType<IStringService, DisplayStringService>();
 
 			// InitializeApp runs after all registrations in both containers, so anything it
 			// resolves is already present.

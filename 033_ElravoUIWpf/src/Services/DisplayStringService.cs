@@ -2,7 +2,7 @@ using Elravo.UI.Core.Services;
 
 namespace Elravo.UI.Wpf.Services
 {
-	public class DisplayStringService : IDisplayStringService
+	public class DisplayStringService : IDisplayStringService, Elravo.Libraries.Common.Util.IStringService
 	{
         /// <summary>
         /// Looks the key up in the resource culture rather than the thread's UI culture; an unknown
