@@ -77,12 +77,13 @@ namespace Elravo.UI.Core.Tests
         [Fact]
         public void NotifierStaysResidentUntilTheAppTurnsItOff()
         {
-            var dataStore = FolderDataStore.InTemporaryFolder();
-            Assert.True(new MonitorSettingService(dataStore).CanResidentOnStartup);
+            TestIoC.Reset();
+            MvvmCross.Platform.Mvx.RegisterSingleton(FolderDataStore.InTemporaryFolder());
+            Assert.True(new MonitorSettingService().CanResidentOnStartup);
 
-            Assert.True(new MonitorSettingService(dataStore).DisableResidentOnStartup());
+            Assert.True(new MonitorSettingService().DisableResidentOnStartup());
 
-            Assert.False(new MonitorSettingService(dataStore).CanResidentOnStartup);
+            Assert.False(new MonitorSettingService().CanResidentOnStartup);
         }
     }
 
@@ -118,7 +119,7 @@ namespace Elravo.UI.Core.Tests
         public void NotifierThatIsNotInstalledDoesNotStart()
         {
             var folder = Directory.CreateTempSubdirectory("elravo-ips").FullName;
-            var service = new IPSProcessControlService(folder);
+            var service = new IPSProcessControlService { InstallFolder = folder };
 
             Assert.Equal(-1, service.StartMonitorFromDesktop().Result);
             Assert.False(service.IsMonitorExist());

@@ -24,16 +24,8 @@ namespace Elravo.UI.Wpf.Services
         /// <summary>The app's process name (the one the notifier's operation relay looks for).</summary>
         public const string DesktopProcessName = "Brother iPrint&Scan";
 
-        private readonly string installFolder;
-
-        public IPSProcessControlService() : this(AppContext.BaseDirectory)
-        {
-        }
-
-        public IPSProcessControlService(string installFolder)
-        {
-            this.installFolder = installFolder;
-        }
+        /// <summary>The folder both programs are installed in (the app's own).</summary>
+        public string InstallFolder { get; set; } = AppContext.BaseDirectory;
 
         public Task<int> StartDesktopFromMonitor(string args = null) => Start(DesktopProcessName, args);
 
@@ -57,9 +49,9 @@ namespace Elravo.UI.Wpf.Services
 
         public const string FromDesktopArgument = "--SearchDeviceFinished";
 
-        public string GetDesktopPathFromMonitor() => installFolder;
+        public string GetDesktopPathFromMonitor() => InstallFolder;
 
-        public string GetMonitorPathFromDesktop() => Path.Combine(installFolder, MonitorProcessName + ".exe");
+        public string GetMonitorPathFromDesktop() => Path.Combine(InstallFolder, MonitorProcessName + ".exe");
 
         public bool IsMonitorExist() => Find(MonitorProcessName).Any();
 
@@ -80,7 +72,7 @@ namespace Elravo.UI.Wpf.Services
                 {
                     return running.Id;
                 }
-                var path = Path.Combine(installFolder, name + ".exe");
+                var path = Path.Combine(InstallFolder, name + ".exe");
                 if (!File.Exists(path))
                 {
                     LogOutput.LogWriteAsync(LogOutput.Event.ErrorMessageOutput, $"IPSProcessControlService: {path} is not installed.", 8);
@@ -88,7 +80,7 @@ namespace Elravo.UI.Wpf.Services
                 }
                 try
                 {
-                    using (var process = Process.Start(new ProcessStartInfo(path, args ?? string.Empty) { UseShellExecute = false, WorkingDirectory = installFolder }))
+                    using (var process = Process.Start(new ProcessStartInfo(path, args ?? string.Empty) { UseShellExecute = false, WorkingDirectory = InstallFolder }))
                     {
                         return process?.Id ?? -1;
                     }

@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using System.Text;
+using MvvmCross.Platform;
 
 namespace Elravo.UI.Core.Services
 {
@@ -16,9 +17,9 @@ namespace Elravo.UI.Core.Services
 
         private readonly IDataStoreService dataStoreService;
 
-        public MonitorSettingService(IDataStoreService dataStoreService)
+        public MonitorSettingService()
         {
-            this.dataStoreService = dataStoreService;
+            dataStoreService = Mvx.Resolve<IDataStoreService>();
         }
 
         public bool CanResidentOnStartup
