@@ -52,14 +52,19 @@ namespace Elravo.UI.Wpf.Services
             {
                 return;
             }
-            if (dialogResult.HasValue)
+            // View models close their dialogs from worker threads too (after an awaited call): the window is closed
+            // on its own thread.
+            open.Dispatcher.Invoke(() =>
             {
-                open.DialogResult = dialogResult;
-            }
-            else
-            {
-                open.Close();
-            }
+                if (dialogResult.HasValue)
+                {
+                    open.DialogResult = dialogResult;
+                }
+                else
+                {
+                    open.Close();
+                }
+            });
         }
 
         private static Window CreateWindow(object viewModel)
