@@ -7,7 +7,7 @@ using System.Threading;
 using System.Windows;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
-using MvvmCross.Wpf.Views;
+using MvvmCross.Wpf.Views.Presenters;
 using Elravo.UI.PushWorkflow;
 using Elravo.UI.Shared.Wpf;
 using Elravo.UI.Wpf.PushScan;

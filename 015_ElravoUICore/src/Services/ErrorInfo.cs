@@ -18,9 +18,9 @@ namespace Elravo.UI.Core.Services {
       get;
       private set;
     }
-    public ErrorInfo(string message, string title) {
+    public ErrorInfo(string message, string name) {
       this.Message = message;
-      this.Title = title;
+      this.Title = name;
     }
   }
 }

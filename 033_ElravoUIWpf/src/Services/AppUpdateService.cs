@@ -10,7 +10,7 @@ namespace Elravo.UI.Wpf.Services
             return new Elravo.UI.Core.Services.CheckUpdateResult(null);
         }
 
-        public void Update(string url)
+        public void Update(string url, bool bExeIps = true)
         {
         }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
@@ -11,7 +12,7 @@ namespace Elravo.UI.Wpf.Services
     {
         ICanContinueMessageDialogListener listener;
         Window messageBox = null;
-        public void Show(ICanContinueMessageDialogListener listener, MessageDialogType type, string title, string message, List<MessageDialogButton> buttons, bool shouldShowSupportSiteButton = false, string url = "")
+        public void Show(ICanContinueMessageDialogListener listener, MessageDialogType type, string title, string message, List<MessageDialogButton> buttons, bool shouldShowSupportSiteButton = false, string url = "", bool canClose = false, Action formClosedAction = null)
         {
             // Kept so the view model can reach the listener through GetListener while the dialog
             // is open.

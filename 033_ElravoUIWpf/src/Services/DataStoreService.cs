@@ -301,5 +301,36 @@ namespace Elravo.UI.Wpf.Services
 		{
 			return Path.GetTempPath();
 		}
-	}
+			// Folders that IDataStoreService names and this class lacked: each under the user application data folder
+		// (print data under the temp folder, as DataStoreServiceUtil puts it), created on first use.
+		public IDirectory GetPrintDirectory()
+		{
+			return DataStoreServiceUtil.GetPrintDirectory(this);
+		}
+
+		public IDirectory GetOfferingDirectory()
+		{
+			return GetDirectory(Path.Combine(UserApplicationDataPath, "Offering"), createIfNotExists: true);
+		}
+
+		public IDirectory GetAccessTokensDirectory()
+		{
+			return GetDirectory(Path.Combine(UserApplicationDataPath, "AccessTokens"), createIfNotExists: true);
+		}
+
+		public IDirectory GetRefreshTokenDirectory()
+		{
+			return GetDirectory(Path.Combine(UserApplicationDataPath, "RefreshToken"), createIfNotExists: true);
+		}
+
+		public IDirectory GetPotosAccountDirectory()
+		{
+			return GetDirectory(Path.Combine(UserApplicationDataPath, "PotosAccount"), createIfNotExists: true);
+		}
+
+		public IDirectory GetWarningNotificationDirectory()
+		{
+			return GetDirectory(Path.Combine(UserApplicationDataPath, "WarningNotification"), createIfNotExists: true);
+		}
+}
 }

@@ -217,7 +217,7 @@ namespace Elravo.UI.Wpf.Services
         /// Always calls onDownloadedAction exactly once per path taken; an empty string means no
         /// icon is available, including on any exception.
         /// </summary>
-        public void GetDeviceIcon(DeviceInfoCapability device, IDirectory cacheDirectory, Action<string> onDownloadedAction)
+        public void GetDeviceIcon(DeviceInfoCapability device, IDirectory cacheDirectory, Action<string> onDownloadedAction, byte[] IconData = null)
         {
             void GetDeviceIconViaHttp(string ipAddress, string nodeName, string modelName)
             {

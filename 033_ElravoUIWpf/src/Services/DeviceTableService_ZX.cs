@@ -239,5 +239,25 @@ namespace Elravo.UI.Wpf.Services
             }
             return false;
         }
-    }
+            // Model families that IDeviceTableService asks about and this table lacked: like the other family tables of
+        // this brand (CDS2, ADS2, ADS3, ADS4), none of its models belongs to them.
+        private static readonly HashSet<string> NoModels = new HashSet<string>();
+
+        public bool IsCds3(string modelName) => NoModels.Contains(modelName);
+
+        public bool IsSupportPowerDelivery(string modelName) => NoModels.Contains(modelName);
+
+        public bool Is_ADS4_High(string modelName) => NoModels.Contains(modelName);
+
+        public bool Is_ADS4_Middle(string modelName) => NoModels.Contains(modelName);
+
+        public bool Is_BHS21_Mono(string modelName) => NoModels.Contains(modelName);
+
+        public bool Is_ELLe_Pro(string modelName) => NoModels.Contains(modelName);
+
+        public bool Is_FCL_FS(string modelName) => NoModels.Contains(modelName);
+
+        /// <summary>The status monitor watches the models this table supports.</summary>
+        public bool SupportsMonitoring(string modelName) => Supports(modelName);
+}
 }

@@ -1049,5 +1049,16 @@ namespace Elravo.UI.Wpf.Services
 					return "pack://application:,,,/Resources/Image/05_Home_Status_WorkFlow/png/top_info.png";
 			}
 		}
-	}
+			// Members that IDisplayIconService names and this class lacked.
+		public string Get(ScanActionMulti actionMulti)
+		{
+			return this.Get(actionMulti == ScanActionMulti.SendEmailMulti ? ScanAction.SendEmail : ScanAction.SaveToSharePoint);
+		}
+
+		/// <summary>The guidance dialog's content pages use the information image of its first page.</summary>
+		public string Get(WorkflowGuidanceDialogViewModel.ContentType contentType)
+		{
+			return this.Get(WorkflowGuidanceDialogViewModel.WorkflowGuidancePage.First);
+		}
+}
 }

@@ -1128,7 +1128,7 @@ namespace Elravo.UI.Wpf.Services
         /// line is "name: value" and lines are joined by Environment.NewLine. The last line has no
         /// trailing newline, so the text never ends with an empty line.
         /// </summary>
-        public string GetADFPlasticCardFixedSetting()
+        public string GetADFPlasticCardFixedSetting(bool canCompletion1To2 = false)
         {
             var setting =
                  $"{Resources.SCN_DOCUMENT_SIZE}: {Resources.SCN_DOCUMENT_SIZE_AUTO}{System.Environment.NewLine}" +
@@ -1146,7 +1146,7 @@ namespace Elravo.UI.Wpf.Services
         /// Card slot version of the fixed settings text. It has no resolution line, and duplex is
         /// shown as On instead of a binding edge.
         /// </summary>
-        public string GetCardSlotPlasticCardFixedSetting(bool canMultiFeedDetection)
+        public string GetCardSlotPlasticCardFixedSetting(bool canMultiFeedDetection, bool canCompletion1To2 = false)
         {
             var setting =
                  $"{Resources.SCN_DOCUMENT_SIZE}: {Resources.SCN_DOCUMENT_SIZE_AUTO}{System.Environment.NewLine}" +
@@ -1759,7 +1759,7 @@ namespace Elravo.UI.Wpf.Services
         /// 2in1 always closes the text without a trailing newline.
         /// </summary>
         public string GetLetterLegalMixFixedSetting(bool unavailableEdgeCutAndAutoSize,
-            bool canCarrieSheet, bool canPlasticCard, bool canDetectPageEnd, bool canCutEdge)
+            bool canCarrieSheet, bool canPlasticCard, bool canDetectPageEnd, bool canCutEdge, bool canCompletion1To2 = false)
         {
             var setting =
                  $"{Resources.SCN_DOCUMENT_SIZE}: {Resources.SCN_DOCUMENT_SIZE_AUTO}{System.Environment.NewLine}" +
@@ -1820,5 +1820,51 @@ namespace Elravo.UI.Wpf.Services
 
             return Resources.DEV_MACHINE_SETTING_TOOLTIP;
         }
-    }
+            // Members that IDisplayNameService names and this class lacked.
+        public string Get(ScanActionMulti actionMulti)
+        {
+            return actionMulti == ScanActionMulti.SendEmailMulti ? Resources.SCN_ATTACH_TO_EMAIL_AND_SEND : Resources.SCN_SAVE_TO_SHAREPOINT_FUNCTION;
+        }
+
+        public string GetButtonRegistration()
+        {
+            return Resources.APP_BUTTON_REGISTRATION_SELECT;
+        }
+
+        public string GetTitle(WorkflowGuidanceDialogViewModel.ContentType contentType)
+        {
+            return this.GetTitle(WorkflowGuidanceDialogViewModel.WorkflowGuidancePage.First);
+        }
+
+        public string GetMessage(WorkflowGuidanceDialogViewModel.ContentType contentType)
+        {
+            return this.GetMessage(WorkflowGuidanceDialogViewModel.WorkflowGuidancePage.First);
+        }
+
+        /// <summary>The English name of an OCR language given by its culture name ("en-US", "ja" ...).</summary>
+        public string GetOCRLanguageFullNameOfEnglish(string languageID)
+        {
+            try { return System.Globalization.CultureInfo.GetCultureInfo(languageID).EnglishName; }
+            catch (System.Globalization.CultureNotFoundException) { return languageID; }
+        }
+
+        /// <summary>The OCR language's name in the user's language.</summary>
+        public string GetTranslatedOCRLanguage(string languageID)
+        {
+            try { return System.Globalization.CultureInfo.GetCultureInfo(languageID).DisplayName; }
+            catch (System.Globalization.CultureNotFoundException) { return languageID; }
+        }
+
+        public string GetSeparationTypeName(SeparationType type) => type.ToString();
+
+        // Automation IDs (UI automation) of the setting items: the member's name.
+        public string GetAutomationID(AdvancedScanSettingCategory advancedScanSettingCategory) => advancedScanSettingCategory.ToString();
+        public string GetAutomationID(Duplex duplex) => duplex.ToString();
+        public string GetAutomationID(FileType fileType) => fileType.ToString();
+        public string GetAutomationID(Resolution resolution) => resolution.ToString();
+        public string GetAutomationID(ScanAction action) => action.ToString();
+        public string GetAutomationID(ScanActionMulti actionMulti) => actionMulti.ToString();
+        public string GetAutomationID(ScanColorType scanColorType) => scanColorType.ToString();
+        public string GetAutomationID(UIDocumentSize documentSize) => documentSize.ToString();
+}
 }

@@ -51,5 +51,10 @@ namespace Elravo.UI.Wpf.Services
         [DllImport("shlwapi.dll", SetLastError = true, EntryPoint = "#437")]
         static extern bool IsOS(int os);
 
-    }
+            /// <summary>The signed-in user's name.</summary>
+        public string GetUserName()
+        {
+            return Environment.UserName;
+        }
+}
 }

@@ -672,7 +672,7 @@ namespace Elravo.UI.Wpf.Services
         /// overload, which has dedicated disk-full text. The path-not-found case here uses the
         /// non-write directory resources.
         /// </summary>
-        public ErrorInfo GetSaveFileToLocalErrorInfo(ElravoCoreErrorCode errorCode)
+        public ErrorInfo GetSaveFileToLocalErrorInfo(ElravoCoreErrorCode errorCode, DeviceInfoCapability deviceInfo = null)
         {
             string title = string.Empty;
             string message = string.Empty;
@@ -716,7 +716,7 @@ namespace Elravo.UI.Wpf.Services
         /// <summary>
         /// Unlisted cloud codes are shown as an application internal error.
         /// </summary>
-        public ErrorInfo GetSaveFileToCloudErrorInfo(ElravoCoreErrorCode errorCode)
+        public ErrorInfo GetSaveFileToCloudErrorInfo(ElravoCoreErrorCode errorCode, DeviceInfoCapability deviceInfo = null)
         {
             string title = string.Empty;
             string message = string.Empty;
@@ -788,7 +788,7 @@ namespace Elravo.UI.Wpf.Services
         /// For unlisted codes, isUpload picks between the upload-failure title and the
         /// connection-verification title, and both share one generic message.
         /// </summary>
-        public ErrorInfo GetSharePointError(ElravoCoreErrorCode errorCode,bool isUpload)
+        public ErrorInfo GetSharePointError(ElravoCoreErrorCode errorCode,bool isUpload, DeviceInfoCapability deviceInfo = null)
         {
             string title = string.Empty;
             string message = string.Empty;
@@ -815,7 +815,7 @@ namespace Elravo.UI.Wpf.Services
             return new ErrorInfo(message: message, name: title);
         }
 
-        public ErrorInfo GetOpenByApplicationErrorInfo(ElravoCoreErrorCode errorCode)
+        public ErrorInfo GetOpenByApplicationErrorInfo(ElravoCoreErrorCode errorCode, DeviceInfoCapability deviceInfo = null)
         {
             string title = string.Empty;
             string message = string.Empty;
@@ -839,7 +839,7 @@ namespace Elravo.UI.Wpf.Services
         /// <summary>
         /// errorCode is not inspected; every code yields the mailer-launch failure text.
         /// </summary>
-        public ErrorInfo GetSendEmailErrorInfo(ElravoCoreErrorCode errorCode)
+        public ErrorInfo GetSendEmailErrorInfo(ElravoCoreErrorCode errorCode, DeviceInfoCapability deviceInfo = null)
         {
             var title = string.Empty;
             var message = string.Empty;
@@ -864,7 +864,7 @@ namespace Elravo.UI.Wpf.Services
         /// Strings are fetched by key through the supplied display-string service rather than from
         /// Resources. A mode other than Create or Edit returns all-empty fields.
         /// </summary>
-        public ConfirmDialogErrorInfo GetWorkflowConfirmDirlogErrorInfo(WorkflowMode workflowMode, IDisplayStringService displayStringService)
+        public ConfirmDialogErrorInfo GetWorkflowConfirmDialogErrorInfo(WorkflowMode workflowMode, IDisplayStringService displayStringService)
         {
             switch (workflowMode)
             {
@@ -1083,6 +1083,43 @@ namespace Elravo.UI.Wpf.Services
             // reason, so every combination needs at least one pair.
             return kvList.Select(kv => string.Format("{0}: {1}", kv.Key, kv.Value))
                             .Aggregate((now, next) => string.Format("{0}, {1}", now, next));
+        }
+            // The members below are called through IErrorMessageService and were missing from this class: each gives the
+        // title and message of its job's failure from the app's resource keys.
+        public ErrorInfo FirmwareUpdateErrorInfo(ElravoCoreErrorCode errorCode, DeviceInfoCapability deviceInfo)
+        {
+            return new ErrorInfo(message: Resources.APP_FIRMWARE_UPDATE_ERROR_MESSAGE, name: Resources.APP_FIRMWARE_UPDATE_ERROR_TITLE);
+        }
+
+        public ErrorInfo GetMetadataAreaSpecifyingErrorInfo(ElravoCoreErrorCode errorCode, DeviceInfoCapability deviceInfo)
+        {
+            return GetScanErrorInfo(errorCode, deviceInfo);
+        }
+
+        public ErrorInfo GetSaveFileToFTPServerErrorInfo(ElravoCoreErrorCode errorCode, DeviceInfoCapability deviceInfo)
+        {
+            return new ErrorInfo(message: Resources.APP_FTP_CONNECT_ERROR_MESSAGE1, name: Resources.SCN_SCAN_TO_FTP_SERVER);
+        }
+
+        public ErrorInfo GetSaveFileToSharePointOnlineErrorInfo(ElravoCoreErrorCode errorCode, DeviceInfoCapability deviceInfo)
+        {
+            return GetSharePointError(errorCode, true, deviceInfo);
+        }
+
+        public ErrorInfo GetSendToEmailErrorInfo(ElravoCoreErrorCode errorCode, DeviceInfoCapability deviceInfo)
+        {
+            return new ErrorInfo(message: Resources.APP_EMAIL_CONNECT_ERROR_MESSAGE, name: Resources.APP_LAUNCH_MAILER_ERROR_TITLE);
+        }
+
+        public ErrorInfo GetSeparationSettingErrorInfo(ElravoCoreErrorCode errorCode, DeviceInfoCapability deviceInfo)
+        {
+            return new ErrorInfo(message: Resources.SCN_SEPARATION_CONDITION_ERROR_MESSAGE, name: Resources.SCN_SEPARATION_CONDITION_ERROR_TITLE);
+        }
+
+        public ErrorInfo GetSetupServiceErrorInfo(string errorCode, bool isLedModel, IDisplayStringService displayStringService,
+            DeviceInfoCapability.Types.BolAuthPanelType bolAuthPanelType = DeviceInfoCapability.Types.BolAuthPanelType.UNKNOWN_PANEL, bool isELLELLeOneLineModel = false)
+        {
+            return new ErrorInfo(message: Resources.APP_BOC_BOL_ERROR_MESSAGE, name: Resources.APP_BOC_BOL_ERROR_TITLE);
         }
     }
 }

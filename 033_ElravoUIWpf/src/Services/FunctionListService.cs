@@ -11,7 +11,7 @@ namespace Elravo.UI.Wpf.Services
        /// The result keeps the app order PRINT, SCAN, COPY, because Intersect walks the first
        /// sequence and also drops duplicates.
        /// </summary>
-       public IEnumerable<Function> GetFunctionList(DeviceInfoCapability deviceInfoCapability)
+       public IEnumerable<Function> GetFunctionList(DeviceInfoCapability deviceInfoCapability, ServiceInformation serviceInformation = null)
        {
            var changeDefaultService = new ChangeDefaultService();
            var functions = new List<Function>()

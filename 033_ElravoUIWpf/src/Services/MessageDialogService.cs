@@ -21,7 +21,12 @@ namespace Elravo.UI.Wpf.Services
             List<MessageDialogButton> buttons,
             bool shouldShowSupportSiteButton = false,
             string url = "",
-            Action dialogClosedAciton = null
+            Action dialogClosedAciton = null,
+            bool shouldShowOpenButton = false,
+            string openButtonTitle = "",
+            Action openCommandAction = null,
+            bool isShowCenterScreen = false,
+            bool shouldShowWindowCloseButton = true
         )
         {
             // The listener is stored before ShowDialog blocks, so the view model can read it

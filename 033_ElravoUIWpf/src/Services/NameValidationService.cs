@@ -11,7 +11,7 @@ namespace Elravo.UI.Wpf.Services
         /// <summary>
         /// An empty name returns EMPTY first. A null name throws at the Length check.
         /// </summary>
-        public FileNameError ValidateFileName(string name, System.Func<char[]> additionalInvalidChars = null)
+        public FileNameError ValidateFileName(string name, System.Func<char[]> additionalInvalidChars = null, bool shouldConvertMacro = false)
         {
             if (name.Length == 0)
             {

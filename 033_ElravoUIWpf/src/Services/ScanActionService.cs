@@ -22,7 +22,7 @@ namespace Elravo.UI.Wpf.Services
         /// Lazily evaluated: the mailer and SharePoint checks run each time the result is
         /// enumerated, not when this is called.
         /// </summary>
-        public IEnumerable<ScanAction> GetScanActions()
+        public IEnumerable<ScanAction> GetScanActions(bool isHighEndModel = false)
         {
             yield return ScanAction.LocalSave;
             yield return ScanAction.ScanToApp;
@@ -41,7 +41,7 @@ namespace Elravo.UI.Wpf.Services
             }
         }
 
-        public IEnumerable<ScanAction> GetWFLScanActions()
+        public IEnumerable<ScanAction> GetWFLScanActions(bool isHighEndModel = false)
         {
             // default except SaveToCloud
             return GetScanActions();

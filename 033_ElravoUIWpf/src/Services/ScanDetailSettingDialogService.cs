@@ -16,7 +16,7 @@ namespace Elravo.UI.Wpf.Services
         private IScanDetailSettingDialogListener listener;
         private ScanDetailSettingDialogView window;
 
-        public void Show(IScanDetailSettingDialogListener listener, DeviceInfoCapability devInfo, ScanCapability scanCapability)
+        public void Show(IScanDetailSettingDialogListener listener, DeviceInfoCapability devInfo, ScanCapability scanCapability, WorkflowMode mode)
         {
             this.listener = listener;
             window = new ScanDetailSettingDialogView();

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Xml;
 using System.Collections;
-using Microsoft.WindowsAPICodePack.Shell;
 
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;

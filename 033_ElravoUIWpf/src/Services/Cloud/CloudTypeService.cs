@@ -10,7 +10,7 @@ namespace Elravo.UI.Wpf.Services.Cloud
         /// <summary>
         /// The order here decides the order in which services are offered.
         /// </summary>
-        public IEnumerable<CloudServiceType> GetSupportedCloudTypes()
+        public IEnumerable<CloudServiceType> GetSupportedCloudTypes(bool isOutlookService = false)
         {
             return new List<CloudServiceType>()
             {
