@@ -52,13 +52,15 @@ namespace Elravo.UI.Wpf.Services
                          UIScanDisplayCapability capabilities,
                          UIScanDisplaySetting currentSettings, 
                          UIScanDisplaySetting defaultUISetting,
-                         ScanParametersPanelViewModel.ScanSettingMode mode,
-                         PresetSettingType presetSettingType)
+                         ScanParametersPanelViewModel scanParametersPanelViewModel,
+                         PresetSettingType presetSettingType,
+                         AdvancedScanSettingCategory initCategory,
+                         ScanMode scanMode)
         {
             // Stored before CreateWindow, which reads the listener to get the device capability.
             this.listener = listener;
 
-            this.window = CreateWindow(this, capabilities, currentSettings, defaultUISetting, mode);
+            this.window = CreateWindow(this, capabilities, currentSettings, defaultUISetting, scanParametersPanelViewModel, initCategory);
 
             // ウィンドウの表示
             switch (presetSettingType)
@@ -84,7 +86,7 @@ namespace Elravo.UI.Wpf.Services
             this.window.ShowDialog();
         }
 
-        private static Window CreateWindow(IAdvancedScanSettingDialogService service, UIScanDisplayCapability capabilities, UIScanDisplaySetting currentSettings, UIScanDisplaySetting defaultUISetting, ScanParametersPanelViewModel.ScanSettingMode mode)
+        private static Window CreateWindow(IAdvancedScanSettingDialogService service, UIScanDisplayCapability capabilities, UIScanDisplaySetting currentSettings, UIScanDisplaySetting defaultUISetting, ScanParametersPanelViewModel scanParametersPanelViewModel, AdvancedScanSettingCategory initCategory)
         {
             DeviceInfoCapability deviceInfoCapability = null;
             // Only a ScanParametersPanelViewModel listener provides a device capability; any other
@@ -95,7 +97,7 @@ namespace Elravo.UI.Wpf.Services
             }
             return new AdvancedScanSettingDialogView()
             {
-                DataContext = new AdvancedScanSettingViewModel(service, capabilities, currentSettings, defaultUISetting, mode, deviceInfoCapability),
+                DataContext = new AdvancedScanSettingViewModel(service, capabilities, currentSettings, defaultUISetting, scanParametersPanelViewModel, deviceInfoCapability, initCategory),
                 Owner = Application.Current.Windows.OfType<Window>().SingleOrDefault(w => w.IsActive),
                 ShowInTaskbar = false,
                 WindowStartupLocation = WindowStartupLocation.CenterOwner

@@ -141,5 +141,54 @@ namespace Elravo.UI.Wpf.Services
         }
 
 
-    }
+            /// <summary>The pixel size of an image held in memory; 0 by 0 when it cannot be read, as for a file.</summary>
+        public PixelSize GetImageSize(byte[] bytes)
+        {
+            try
+            {
+                using (var stream = new MemoryStream(bytes))
+                using (Image image = Image.FromStream(stream, false, false))
+                {
+                    return new PixelSize(image.Width, image.Height);
+                }
+            }
+            catch
+            {
+                return new PixelSize(0, 0);
+            }
+        }
+
+        /// <summary>
+        /// Inverts the black and white of a scanned page in place (each colour channel becomes its complement) and
+        /// saves it in its own format; false when the file cannot be read or written.
+        /// </summary>
+        public bool InvertBlackAndWhite(string filePath)
+        {
+            try
+            {
+                using (var source = new Bitmap(new MemoryStream(File.ReadAllBytes(filePath))))
+                using (var inverted = new Bitmap(source.Width, source.Height))
+                using (var graphics = Graphics.FromImage(inverted))
+                using (var attributes = new System.Drawing.Imaging.ImageAttributes())
+                {
+                    attributes.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(new float[][]
+                    {
+                        new float[] { -1, 0, 0, 0, 0 },
+                        new float[] { 0, -1, 0, 0, 0 },
+                        new float[] { 0, 0, -1, 0, 0 },
+                        new float[] { 0, 0, 0, 1, 0 },
+                        new float[] { 1, 1, 1, 0, 1 },
+                    }));
+                    inverted.SetResolution(source.HorizontalResolution, source.VerticalResolution);
+                    graphics.DrawImage(source, new Rectangle(0, 0, source.Width, source.Height), 0, 0, source.Width, source.Height, GraphicsUnit.Pixel, attributes);
+                    inverted.Save(filePath, source.RawFormat);
+                }
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+}
 }

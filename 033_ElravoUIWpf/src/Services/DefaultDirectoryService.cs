@@ -36,5 +36,10 @@ namespace Elravo.UI.Wpf.Services
             // CSIDL_PERSONAL is the user's Documents folder.
             return SpecialFolderService.GetSpecialFolderPath(SpecialFolderService.SpecialFolderCSIDL.CSIDL_PERSONAL);
         }
-    }
+            /// <summary>The index file of a scan goes to the user's Documents folder by default, like a workflow export.</summary>
+        public string GetIndexDefaultPath()
+        {
+            return this.GetWorkflowExportPath();
+        }
+}
 }

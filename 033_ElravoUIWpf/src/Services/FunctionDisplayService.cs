@@ -167,5 +167,13 @@ namespace Elravo.UI.Wpf.Services
             }
             return "";
         }
-    }
+            /// <summary>
+        /// This app has no separate highlight icon for the basket-in button: the empty name makes the caller use the
+        /// pressed icon's normal name, as it does for every other function.
+        /// </summary>
+        public string GetBasketinHighlightIconName()
+        {
+            return "";
+        }
+}
 }

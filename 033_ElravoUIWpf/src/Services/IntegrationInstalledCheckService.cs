@@ -73,5 +73,27 @@ namespace Elravo.UI.Wpf.Services
                 return result;
             }
         }
-    }
+            /// <summary>
+        /// The model name (the registration's key name), device instance ID and IP address of the scanner integration
+        /// registered for the serial number; all null when none is. viaNetwork picks whether the address is asked for.
+        /// </summary>
+        public (string deviceModelName, string dev_Instanceld, string ipAddress) GetConnectionInformation(string serialNumber, bool viaNetwork)
+        {
+            foreach (var subKeyName in GetBrMfInfoSubKeyNames())
+            {
+                if (serialNumber != GetSerialNOValue(subKeyName))
+                {
+                    continue;
+                }
+                string key = (Environment.Is64BitProcess ? brMfInfoRegistryKey64 : brMfInfoRegistryKey32) + @"\" + subKeyName;
+                using (var device = Registry.LocalMachine.OpenSubKey(key))
+                {
+                    var instanceId = device?.GetValue("Dev_InstanceId") as string;
+                    var ipAddress = viaNetwork ? device?.GetValue("IPAddress") as string : null;
+                    return (subKeyName, instanceId, ipAddress);
+                }
+            }
+            return (null, null, null);
+        }
+}
 }

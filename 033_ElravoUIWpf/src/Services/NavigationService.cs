@@ -145,5 +145,27 @@ namespace Elravo.UI.Wpf.Services
         {
             ApplicationService.Instance.OnNavigate(nextPage);
         }
-    }
+            /// <summary>Brings the main window to the front (shown, restored and activated) on the UI thread.</summary>
+        public void Focus()
+        {
+            var application = System.Windows.Application.Current;
+            application?.Dispatcher.Invoke(() =>
+            {
+                var window = application.MainWindow;
+                if (window == null)
+                {
+                    return;
+                }
+                if (!window.IsVisible)
+                {
+                    window.Show();
+                }
+                if (window.WindowState == System.Windows.WindowState.Minimized)
+                {
+                    window.WindowState = System.Windows.WindowState.Normal;
+                }
+                window.Activate();
+            });
+        }
+}
 }

@@ -7,6 +7,7 @@ using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
+using Elravo.UI.Wpf.Views.PushScanSettingDialog;
 using static Elravo.Common.Descriptor.Application.FileActionSetting.Types;
 using MvvmCross.Platform;
 using Elravo.Common.Descriptor.Element;

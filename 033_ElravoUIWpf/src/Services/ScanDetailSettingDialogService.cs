@@ -3,6 +3,7 @@ using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Device;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
+using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Wpf.Views;
 
 namespace Elravo.UI.Wpf.Services

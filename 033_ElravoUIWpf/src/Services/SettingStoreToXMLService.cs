@@ -8,6 +8,7 @@ using System.Collections;
 
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
+using Elravo.Functions.Device;
 
 namespace Elravo.UI.Wpf.Services
 {
@@ -175,6 +176,40 @@ namespace Elravo.UI.Wpf.Services
         {
             string filePath = Path.Combine(dataStoreService.GetUserApplicationDataDirectory().Path, this.remainingPageSetting);
             return filePath;
+        }
+        #endregion
+
+        #region CurrentDeviceSupplyStatus
+        // The supplies last read from the current device, saved so that the home screen can compare the next reading
+        // with them; stored like the remaining-page setting, beside it.
+        public bool SaveCurrentDeviceSupplyStatus(List<DeviceStatus.SupplyStatus> supplyStatusList)
+        {
+            try
+            {
+                XmlUtility.SaveToFile(GetCurrentDeviceSupplyStatusPath(), supplyStatusList, typeof(List<DeviceStatus.SupplyStatus>));
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        public List<DeviceStatus.SupplyStatus> LoadCurrentDeviceSupplyStatus()
+        {
+            try
+            {
+                return XmlUtility.LoadFromFile<List<DeviceStatus.SupplyStatus>>(GetCurrentDeviceSupplyStatusPath());
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        private string GetCurrentDeviceSupplyStatusPath()
+        {
+            return Path.Combine(dataStoreService.GetUserApplicationDataDirectory().Path, "CurrentDeviceSupplyStatus");
         }
         #endregion
     }

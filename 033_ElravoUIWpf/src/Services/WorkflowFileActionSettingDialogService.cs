@@ -3,6 +3,7 @@ using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Element;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
+using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
 using Elravo.UI.Wpf.Views;
 using MvvmCross.Platform;
@@ -28,10 +29,10 @@ namespace Elravo.UI.Wpf.Services
             window?.Close();
         }
 
-        public void Show(IWorkflowFileActionSettingDialogListener listener, WorkflowActionSettingContainer settingContainer, ScanCapability capability)
+        public void Show(IWorkflowFileActionSettingDialogListener listener, FileActionSettingContainer settingContainer, ScanCapability capability, WorkflowMode mode, ScanMode scanMode = ScanMode.Workflow)
         {
             this.listener = listener;
-            var viewModel = new Elravo.UI.Core.ViewModels.WorkflowFileActionSettingDialogViewModel(this, CreateFileActionSettingViewModel(settingContainer, capability));
+            var viewModel = new Elravo.UI.Core.ViewModels.WorkflowFileActionSettingDialogViewModel(this, CreateFileActionSettingViewModel(settingContainer, capability), mode);
             window = new WorkflowFileActionSettingDialogView
             {
                 DataContext = viewModel,
@@ -42,7 +43,7 @@ namespace Elravo.UI.Wpf.Services
             window.ShowDialog();
         }
 
-        private FileActionSettingViewModelBase CreateFileActionSettingViewModel(WorkflowActionSettingContainer settingContainer, ScanCapability capability)
+        private FileActionSettingViewModelBase CreateFileActionSettingViewModel(FileActionSettingContainer settingContainer, ScanCapability capability)
         {
             List<FileType> fileTypeList = Mvx.Resolve<IScanFileTypeService>().GetScanFileTypeList();
             // XPS is offered only when the device reports the XPS output function; the list is a

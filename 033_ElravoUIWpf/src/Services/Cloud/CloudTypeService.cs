@@ -2,6 +2,7 @@ using System.Collections.Generic;
 
 using Elravo.Common.Descriptor.Element;
 using Elravo.UI.Core.Services.Cloud;
+using Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
 
 namespace Elravo.UI.Wpf.Services.Cloud
 {
@@ -19,5 +20,18 @@ namespace Elravo.UI.Wpf.Services.Cloud
                 CloudServiceType.OneDrive
             };
         }
-    }
+            /// <summary>
+        /// This front end picks the cloud service inside the save-to-cloud settings themselves (nothing in it opens a
+        /// separate selection dialog), so no dialog is shown.
+        /// </summary>
+        public bool ShowCloudServiceSelectionDialog(SaveCloudActionSettingViewModel vm)
+        {
+            return false;
+        }
+
+        /// <summary>No selection dialog is open (see ShowCloudServiceSelectionDialog), so there is none to close.</summary>
+        public void OnCloudServiceSelected()
+        {
+        }
+}
 }

@@ -22,10 +22,10 @@ namespace Elravo.UI.Wpf.Services.PushFunctionSetting
         /// <summary>
         /// needCancelCheck is passed to the view model unchanged; this service does not act on it.
         /// </summary>
-        public bool Show(DeviceContext context, bool needCancelCheck)
+        public bool Show(DeviceContext context, bool needCancelCheck = true, bool isButtonRegistration = false)
         {
             window = new PushFunctionSettingAnnounceDialogView();
-            var viewModel = new PushFunctionSettingAnnounceDialogViewModel(this, context, needCancelCheck);
+            var viewModel = new PushFunctionSettingAnnounceDialogViewModel(this, context, needCancelCheck, isButtonRegistration);
             window.WindowStartupLocation = WindowStartupLocation.CenterOwner;
             window.DataContext = viewModel;
             window.ShowInTaskbar = false;

@@ -159,5 +159,22 @@ namespace Elravo.UI.Services
 
             return url;
         }
-    }
+            /// <summary>The push-scan destination is set on the same EWS page as push scan.</summary>
+        public void OpenPushScanDestinationPage(DeviceInfoCapability device)
+        {
+            this.OpenPushScanPage(device);
+        }
+
+        /// <summary>The administrator settings are reached from the EWS top page.</summary>
+        public void OpenAdminPage(DeviceInfoCapability device, SetupErrorType errorType)
+        {
+            this.Open(device);
+        }
+
+        /// <summary>The firmware update is reached from the EWS top page.</summary>
+        public void OpenFirmwareUpdatePage(DeviceInfoCapability device)
+        {
+            this.Open(device);
+        }
+}
 }
