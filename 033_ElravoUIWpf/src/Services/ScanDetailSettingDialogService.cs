@@ -3,6 +3,7 @@ using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Device;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
+using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Wpf.Views;
 
 namespace Elravo.UI.Wpf.Services
@@ -16,7 +17,7 @@ namespace Elravo.UI.Wpf.Services
         private IScanDetailSettingDialogListener listener;
         private ScanDetailSettingDialogView window;
 
-        public void Show(IScanDetailSettingDialogListener listener, DeviceInfoCapability devInfo, ScanCapability scanCapability)
+        public void Show(IScanDetailSettingDialogListener listener, DeviceInfoCapability devInfo, ScanCapability scanCapability, WorkflowMode mode)
         {
             this.listener = listener;
             window = new ScanDetailSettingDialogView();
