@@ -157,14 +157,18 @@ namespace Elravo.UI.Core.Tests
             TestIoC.RegisterDouble<IServiceVisibilityChecker>();
             TestIoC.RegisterDouble<IDeviceIconService>();
             TestIoC.RegisterDouble<IEnvironmentService>();
-            TestIoC.RegisterDouble<ICurrentDeviceService>();
+            Mvx.RegisterType<ICurrentDeviceService, CurrentDeviceService>();
+            // No device has been stored yet (the start-up device check goes through the stored devices).
+            var fileVisits = StartupDouble.Create<IFileVisitService>();
+            StartupDouble.Of(fileVisits).Answers[nameof(IFileVisitService.EnumerateFiles)] = args => new FileSystemResult<IEnumerable<IFile>>(new IFile[0], FileSystemError.None);
+            Mvx.RegisterSingleton(fileVisits);
             Mvx.RegisterSingleton<Services.Cloud.ICloudTypeService>(StartupDouble.Create<Services.Cloud.ICloudTypeService>());
             TestIoC.RegisterDouble<IApplicationInformationService>();
             Mvx.RegisterType<ISettingStoreService, SettingStoreService>();
             Mvx.RegisterType<ILocalizeService, LocalizeService>();
             // ... and the services it registers in RDI.
-            RDI.RegisterInstance<ICheckHighEndModelService>(FrontEndServiceDouble.Create<ICheckHighEndModelService>());
-            RDI.RegisterInstance<IUpdateInsertNameRuleService>(FrontEndServiceDouble.Create<IUpdateInsertNameRuleService>());
+            RDI.RegisterType<ICheckHighEndModelService, CheckHighEndModelService>();
+            RDI.RegisterType<IUpdateInsertNameRuleService, UpdateInsertNameRuleService>();
             RDI.RegisterInstance<IApplicationAuthenticationService>(FrontEndServiceDouble.Create<IApplicationAuthenticationService>());
 
             ApplicationService.Instance.InitializeApp();
