@@ -317,7 +317,8 @@ namespace Elravo.UI.Wpf
 			// loaded and saved.
 			RDI.RegisterType<IFeatureCustomizeSettingService, FeatureCustomizeSettingService>();
 			// The services that the core and this app resolve and that no part implemented (written from their callers;
-			// the *StandIn classes stand in for servers and programs that are not here). They are registered before
+			// those of the core's OfferingStandIns.cs, OperationRelayServiceStandIn.cs and WindowsProgramStandIns.cs
+			// stand in for servers and programs that are not here). They are registered before
 			// InitializeApp, which resolves ICurrentDeviceService, IUpdateInsertNameRuleService and ICheckHighEndModelService.
 			MvvmCross.Platform.Mvx.RegisterType<ICurrentDeviceService, CurrentDeviceService>();
 			RDI.RegisterType<IUpdateInsertNameRuleService, UpdateInsertNameRuleService>();
@@ -330,15 +331,15 @@ namespace Elravo.UI.Wpf
 			RDI.RegisterType<IIPSProcessControlService, IPSProcessControlService>();
 			RDI.RegisterType<IMonitorSettingService, MonitorSettingService>();
 			RDI.RegisterType<IHelpFileService, HelpFileService>();
-			MvvmCross.Platform.Mvx.RegisterType<IOfferingCapability, OfferingCapabilityStandIn>();
-			MvvmCross.Platform.Mvx.RegisterType<IOfferingCapabilityRequestService, OfferingCapabilityRequestServiceStandIn>();
-			RDI.RegisterInstance<IOfferMessageHandlingService>(new OfferMessageHandlingService());
-			MvvmCross.Platform.Mvx.RegisterType<IGetMonthlyAvgCountService, GetMonthlyAvgCountServiceStandIn>();
-			MvvmCross.Platform.Mvx.RegisterType<ISubscriptionService, SubscriptionServiceStandIn>();
-			MvvmCross.Platform.Mvx.RegisterType<ISubscriptionSetupService, SubscriptionSetupServiceStandIn>();
-			MvvmCross.Platform.Mvx.RegisterType<IServiceVisibilityChecker, ServiceVisibilityCheckerStandIn>();
-			MvvmCross.Platform.Mvx.RegisterType<IInduceService, InduceServiceStandIn>();
-			MvvmCross.Platform.Mvx.RegisterType<IBasketInDialogService, BasketInDialogServiceStandIn>();
+			MvvmCross.Platform.Mvx.RegisterType<IOfferingCapability, OfferingCapability>();
+			MvvmCross.Platform.Mvx.RegisterType<IOfferingCapabilityRequestService, OfferingCapabilityRequestService>();
+			RDI.RegisterInstance<IOfferMessageHandlingService>(OfferMessageHandlingService.GetInstance());
+			MvvmCross.Platform.Mvx.RegisterType<IGetMonthlyAvgCountService, GetMonthlyAvgCntService>();
+			MvvmCross.Platform.Mvx.RegisterType<ISubscriptionService, SubscriptionService>();
+			MvvmCross.Platform.Mvx.RegisterType<ISubscriptionSetupService, SubscriptionSetupService>();
+			MvvmCross.Platform.Mvx.RegisterType<IServiceVisibilityChecker, ServiceVisibilityChecker>();
+			MvvmCross.Platform.Mvx.RegisterType<IInduceService, InduceService>();
+			MvvmCross.Platform.Mvx.RegisterType<IBasketInDialogService, BasketInDialogService>();
 			MvvmCross.Platform.Mvx.RegisterType<IOfferingPrepareDialogService, OfferingDialogsStandIn>();
 			MvvmCross.Platform.Mvx.RegisterType<IWebViewDialogService, OfferingDialogsStandIn>();
 			RDI.RegisterType<IStatusMonitorImportService, StatusMonitorImportServiceStandIn>();

@@ -17,7 +17,7 @@ namespace Elravo.UI.Core.Services
     /// The offering server's capability: no model takes part in offers, the user has not agreed to them, and no offer
     /// is found, so no offer screen, banner or offering log is reached.
     /// </summary>
-    public class OfferingCapabilityStandIn : IOfferingCapability
+    public class OfferingCapability : IOfferingCapability
     {
         private static readonly Mutex FileLock = new Mutex();
 
@@ -60,7 +60,7 @@ namespace Elravo.UI.Core.Services
     /// <summary>
     /// Requests to the offering server: none is answered (no offers, no messages, no account).
     /// </summary>
-    public class OfferingCapabilityRequestServiceStandIn : IOfferingCapabilityRequestService
+    public class OfferingCapabilityRequestService : IOfferingCapabilityRequestService
     {
         public void OnIsAgreeReciveOffringChanged(bool isAgree, bool isInit = false) { }
         public void StopGetOfferingTimer() { }
@@ -83,7 +83,12 @@ namespace Elravo.UI.Core.Services
     /// </summary>
     public class OfferMessageHandlingService : IOfferMessageHandlingService
     {
+        private static readonly OfferMessageHandlingService instance = new OfferMessageHandlingService();
+
         private readonly ObservableCollection<OfferMessage> messages = new ObservableCollection<OfferMessage>();
+
+        /// <summary>The one list of the program (the front ends register it).</summary>
+        public static OfferMessageHandlingService GetInstance() => instance;
 
         public ObservableCollection<OfferMessage> GetList() => messages;
 
@@ -130,7 +135,7 @@ namespace Elravo.UI.Core.Services
     /// <summary>
     /// The device page counts that offering logs carry: no offer is shown, so no such log is sent; every count is 0.
     /// </summary>
-    public class GetMonthlyAvgCountServiceStandIn : IGetMonthlyAvgCountService
+    public class GetMonthlyAvgCntService : IGetMonthlyAvgCountService
     {
         public void StartGetTotalPageTimer() { }
         public void SetGetTotalPageTimer() { }
@@ -143,7 +148,7 @@ namespace Elravo.UI.Core.Services
     /// The subscription server: no device has subscription information (a null result clears the device's), and
     /// there are no service icons.
     /// </summary>
-    public class SubscriptionServiceStandIn : ISubscriptionService
+    public class SubscriptionService : ISubscriptionService
     {
         public Task<ServiceInformation> GetCapability(DeviceInfoCapability deviceInfo, ServiceInformation currentServiceInformation) => Task.FromResult<ServiceInformation>(null);
         public string GetSubscriptionServiceIcon(DeviceInfoCapability deviceInfo, SubscriptionServiceCapability capability) => string.Empty;
@@ -158,7 +163,7 @@ namespace Elravo.UI.Core.Services
     /// Subscription set-up: the subscription server can't be reached, so every set-up ends at once as failed with a
     /// network error, reported to the action the caller set.
     /// </summary>
-    public class SubscriptionSetupServiceStandIn : ISubscriptionSetupService
+    public class SubscriptionSetupService : ISubscriptionSetupService
     {
         private Action<bool, InduceError> onOfferCompletedAction;
 
@@ -195,7 +200,7 @@ namespace Elravo.UI.Core.Services
     /// The account server's view of the services: nobody is signed in (no token, the token counts as expired), no
     /// service is visible and no country takes part.
     /// </summary>
-    public class ServiceVisibilityCheckerStandIn : IServiceVisibilityChecker
+    public class ServiceVisibilityChecker : IServiceVisibilityChecker
     {
         public Task<bool> CheckServiceVisibilityAsync(DeviceContext context) => Task.FromResult(false);
         public Task<string> GetBolAccountToken() => Task.FromResult<string>(null);
@@ -212,7 +217,7 @@ namespace Elravo.UI.Core.Services
     /// <summary>
     /// Moving to a subscription from an offer: no offer exists, so it can't be moved to and nothing is induced.
     /// </summary>
-    public class InduceServiceStandIn : IInduceService
+    public class InduceService : IInduceService
     {
         public void MoveToSubscriptionService(DeviceContext deviceContext, InduceParam induceParam) { }
         public void MoveToSubscriptionServiceWithDevices(List<DeviceContext> deviceContexts, InduceParam induceParam) { }
@@ -227,7 +232,7 @@ namespace Elravo.UI.Core.Services
     /// The online shop's basket: no device is served by the shop, so the buy-supplies entry stays hidden and no
     /// basket dialog opens.
     /// </summary>
-    public class BasketInDialogServiceStandIn : IBasketInDialogService
+    public class BasketInDialogService : IBasketInDialogService
     {
         public bool IsSupportBasketIn(DeviceInfoCapability deviceInfoCap = null) => false;
         public bool IsSupportBasketInOrOnlineShop(DeviceInfoCapability deviceInfoCap = null) => false;
