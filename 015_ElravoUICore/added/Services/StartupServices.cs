@@ -1,6 +1,7 @@
 // Written from their caller (ApplicationService.Initialize, run at every start): the start-up updates of the stored
 // devices and of the workflows' name rules.
 using System;
+using System.Threading.Tasks;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Descriptor.Workflow;
 using Elravo.Common.Log;
@@ -32,7 +33,9 @@ namespace Elravo.UI.Core.Services
                     context.UpdateIsHighEndModel();
                     if (context.DeviceInfoCapability.IsHighEndModel)
                     {
-                        deviceManager.UpdateDeviceContextAsync(context).GetAwaiter().GetResult();
+                        // Saved off the calling (UI) thread: the start waits for it without blocking the save's own
+                        // continuations.
+                        Task.Run(() => deviceManager.UpdateDeviceContextAsync(context)).GetAwaiter().GetResult();
                     }
                 }
                 catch (Exception e)
