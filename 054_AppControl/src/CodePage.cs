@@ -19,6 +19,7 @@ namespace AppControl
         ISO_8859_3 = 28593,
         ISO_8859_6 = 28596,
         UTF_7 = 65000,
-        UTF_8 = 65001
+        UTF_8 = 65001,
+        CODE_PAGE_UNKNOWN = 65002,
     }
 }

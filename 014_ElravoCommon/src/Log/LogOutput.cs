@@ -329,6 +329,7 @@ namespace Elravo.Common.Log
             UnexpectedError = UnExpectedError,
             WARN = Warn,
             warning = Warning,
+            発生 = 198,
         }
 
         /// <summary>

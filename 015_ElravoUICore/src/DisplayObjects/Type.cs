@@ -31,6 +31,10 @@ namespace Elravo.UI.Core.DisplayObjects
         BottomRight,
         BottomCenter,
         BottomLeft,
-        MiddleLeft
+        MiddleLeft,
+        BottomSide = 8,
+        Left = 9,
+        Right = 10,
+        TopSide = 11,
     }
 }

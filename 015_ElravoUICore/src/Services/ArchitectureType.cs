@@ -6,6 +6,8 @@ namespace Elravo.UI.Core.Services
     public enum ArchitectureType
     {
         x86,
-        x64
+        x64,
+        Is32bit = 2,
+        Is64bit = 3,
     }
 }

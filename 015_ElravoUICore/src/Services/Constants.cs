@@ -86,6 +86,9 @@ namespace Elravo.UI.Core.Services
         OneClick = 6,
         SetToDevice = 7,
         SetToPC = 8,
+        Pull = 9,
+        Scan = 10,
+        Simplex = 11,
     }
 
     /// <summary>

@@ -18,7 +18,8 @@ namespace Elravo.UI.Core.Services
         /// <summary>
         /// クラウド
         /// </summary>
-        Cloud
+        Cloud,
+        CloudFile = 3,
     }
 
     #endregion
@@ -39,7 +40,9 @@ namespace Elravo.UI.Core.Services
         /// <summary>
         /// Mac
         /// </summary>
-        Mac
+        Mac,
+        Client = 3,
+        Server = 4,
     }
 
     /// <summary>
@@ -127,6 +130,13 @@ namespace Elravo.UI.Core.Services
         JobHistory = 17,
         PrivacyPolicy = 18,
         VersionNumber = 19,
+        LICENSE = 20,
+        MANUAL = 21,
+        Other = 22,
+        PRIVACY = 23,
+        Product = 24,
+        SOFTWARE_UPDATED = 25,
+        VERSION = 26,
     }
 
     /// <summary>

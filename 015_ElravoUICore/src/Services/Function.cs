@@ -15,6 +15,8 @@ namespace Elravo.UI.Core.Services
         SubscriptionService,
         BasketIn,
         BPlus,
-        None
+        None,
+        AccountSettingDevice = 11,
+        UNKNOWN = 12,
     }
 }

@@ -29,7 +29,8 @@ namespace Elravo.UI.Core.Services
         /// <summary>
         /// 既存のファイルを開く管理では、ファイルのすべてのコンテンツを切り捨てるオペレーティング システムが必要です。 Truncate には、FileAccess.Write が必要です。 ファイルが存在しない場合は、System.IO.FileNotFoundException 型の例外がスローされます。
         /// </summary>
-        Truncate
+        Truncate,
+        READ = 6,
     }
 
     /// <summary>
@@ -106,5 +107,28 @@ namespace Elravo.UI.Core.Services
         OK = 14,
         SUCCESS = 15,
         Success = 16,
+        ACCESS_DENIED = 17,
+        AccessDenied = 18,
+        AccessRefused = 19,
+        DirectoryDoesNotExist = 20,
+        DirectoryNotFound = 21,
+        FailedToRecognize = 22,
+        FileNameToolLong = 23,
+        FileNotFound = 24,
+        FileTooLarge = 25,
+        INVALID_CHARACTERS = 26,
+        INVALID_DIRECTORY = 27,
+        INVALID_FILENAME = 28,
+        IO_ERROR = 29,
+        NOT_SUPPORTED = 30,
+        NoPermission = 31,
+        NotSupported = 32,
+        OTHER = 33,
+        PATH_NOT_FOUND = 34,
+        PATH_TOO_LONG = 35,
+        PathNotFound = 36,
+        PathTooLong = 37,
+        TOO_LONG_DIRECTORY_PATH = 38,
+        Unexpected = 39,
     }
 }

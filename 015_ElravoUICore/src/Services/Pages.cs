@@ -60,6 +60,15 @@ namespace Elravo.UI.Core.Services
         MacDocumentSelect = 13,
         ThankyouOfferingBOCSelect = 14,
         WorkflowHandlingSetting = 15,
+        DFolderSelection = 16,
+        DocumentPrintPage = 17,
+        HardCopyPage = 18,
+        InformationPage = 19,
+        PholderSelection = 20,
+        PhotoPrintPage = 21,
+        PrintPreviewPage = 22,
+        ScanPage = 23,
+        ScanPreviewPage = 24,
     }
 
     #endregion 

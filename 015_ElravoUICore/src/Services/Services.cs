@@ -668,6 +668,8 @@ namespace Elravo.UI.Core.Services
         UX1 = 13,
         YesNo = 14,
         Yes_No = 15,
+        AlertWarning = 16,
+        YESNOCUSTOMER = 17,
     }
     /// <summary>
     /// メッセージ表示ダイアログのボタンタイプ

@@ -11,6 +11,13 @@ namespace Elravo.UI.Core.Services
         PushScan_ScanToEmail,
         NormalScan_SaveToLocal,
         NormalScan_OpenApplication,
-        NormalScan_SendEmail
+        NormalScan_SendEmail,
+        CopySessSingleSide = 7,
+        HomePlgMobile = 8,
+        HomePlgPC = 9,
+        OfficePlgMobile = 10,
+        OfficePlgPC = 11,
+        PhotoPlgMobile = 12,
+        PhotoPlgPC = 13,
     }
 }

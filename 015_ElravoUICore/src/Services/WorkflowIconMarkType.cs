@@ -13,5 +13,6 @@ namespace Elravo.UI.Core.Services
         DisabledPushWorkflow = 2,
         None = 3,
         Push = 4,
+        HasManaged = 5,
     }
 }

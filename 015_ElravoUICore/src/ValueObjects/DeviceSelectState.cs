@@ -24,5 +24,6 @@ namespace Elravo.UI.Core.ValueObjects
         /// Bluetooth.
         /// </summary>
         Bluetooth,
+        ManualIp = 4,
     }
 }

@@ -29,5 +29,6 @@ namespace Elravo.UI.Core.ValueObjects
         /// Offline.
         /// </summary>
         Offline,
+        Online = 5,
     }
 }

@@ -41,5 +41,8 @@ namespace Elravo.UI.Core.ValueObjects
         /// Copy continue.
         /// </summary>
         CopyContinue,
+        MachineSetting = 7,
+        SaveToPC = 8,
+        UserSetting = 9,
     }
 }

@@ -38,6 +38,12 @@ namespace Elravo.UI.Core.ValueObjects
         /// <summary>
         /// Generic error of file.
         /// </summary>
-        OtherError
+        OtherError,
+        FileInfoNotSupportedError = 7,
+        FileInvalidError = 8,
+        FileNotFoundError = 9,
+        FileOpenError = 10,
+        InvalidPasswordError = 11,
+        PrintPasswordError = 12,
     }
 }

@@ -8,6 +8,7 @@ namespace Elravo.UI.Core.ValueObjects
         /// <summary>
         /// Drive Unit is not ready.
         /// </summary>
-        IsNotReady
+        IsNotReady,
+        NotSetting = 1,
     }
 }

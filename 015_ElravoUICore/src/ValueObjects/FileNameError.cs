@@ -24,5 +24,9 @@ namespace Elravo.UI.Core.ValueObjects
         /// Over size file name.
         /// </summary>
         OverSizeFileName,
+        EMPTY = 4,
+        INCLUDES_INVALID_CHARS = 5,
+        SaveAsFileHowDoneInWorkflowGuideMessage = 6,
+        SpecifiedUnusableCharacter = 7,
     }
 }

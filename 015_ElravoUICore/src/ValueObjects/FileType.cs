@@ -79,5 +79,6 @@ namespace Elravo.UI.Core.ValueObjects
         /// RICH-TEXT file type.
         /// </summary>
         Rtf = 14,
+        ORG = 15,
     }
 }

@@ -32,6 +32,7 @@ namespace Elravo.UI.Core.ValueObjects
         /// 
         /// 保存ワークフロー設定エラーで登録できなかった場合のエラー
         /// </summary>
-        SaveWorkflowFailure
+        SaveWorkflowFailure,
+        Error = 4,
     }
 }

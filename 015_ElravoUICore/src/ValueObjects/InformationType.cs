@@ -24,5 +24,6 @@ namespace Elravo.UI.Core.ValueObjects
         /// Offering permission description information.
         /// </summary>
         OfferingPermissionDescription,
+        PRIVACY = 4,
     }
 }

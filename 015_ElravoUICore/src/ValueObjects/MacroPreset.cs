@@ -43,6 +43,8 @@ namespace Elravo.UI.Core.ValueObjects
         /// <summary>
         /// 総数
         /// </summary>
-        TotalCount = 7
+        TotalCount = 7,
+        PageCount = 8,
+        TotalPageCount = 9,
     }
 }

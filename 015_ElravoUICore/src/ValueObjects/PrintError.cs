@@ -53,6 +53,15 @@ namespace Elravo.UI.Core.ValueObjects
         /// <summary>
         /// Print disable because the capability is some error.
         /// </summary>
-        CapabilityOthers
+        CapabilityOthers,
+        AppCapabilityGenericError = 10,
+        ConnectionFailureError = 11,
+        Generic = 12,
+        JobCanceledError = 13,
+        MemoryFullError = 14,
+        NetworkDeviceUnreachableError = 15,
+        NetworkUnavailableError = 16,
+        PaperJamError = 17,
+        USBDeviceUnreachableError = 18,
     }
 }

@@ -8,6 +8,7 @@ namespace Elravo.UI.Core.ValueObjects
         /// <summary>
         /// Other error.
         /// </summary>
-        ErrorPrintPreviewOthers
+        ErrorPrintPreviewOthers,
+        UnknowError = 1,
     }
 }

@@ -29,6 +29,7 @@ namespace Elravo.UI.Core.ValueObjects
         /// <summary>
         /// Unsupported parameter passed
         /// </summary>
-        UnsupportedParameterPassed
+        UnsupportedParameterPassed,
+        UnsupportedPassed = 5,
     }
 }

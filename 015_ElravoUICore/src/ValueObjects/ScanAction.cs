@@ -43,6 +43,18 @@ namespace Elravo.UI.Core.ValueObjects
         /// <summary>
         /// SharePoint Online
         /// </summary>
-        SaveToSharePointOnline
+        SaveToSharePointOnline,
+        App = 8,
+        AttachToEmail = 9,
+        Cloud = 10,
+        Default = 11,
+        Edit = 12,
+        LocalSave = 13,
+        Mail = 14,
+        SaveCloud = 15,
+        SavePdf = 16,
+        SaveSharePoint = 17,
+        ScanToApp = 18,
+        SharePoint = 19,
     }
 }

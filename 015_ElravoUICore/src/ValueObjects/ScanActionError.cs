@@ -9,5 +9,6 @@ namespace Elravo.UI.Core.ValueObjects
         /// Save to local PC generic error.
         /// </summary>
         SaveLocalPcGeneric,
+        GenericException = 1,
     }
 }

@@ -23,6 +23,10 @@ namespace Elravo.UI.Core.ValueObjects
         /// <summary>
         /// Process error of ImageTransmitter.
         /// </summary>
-        Others
+        Others,
+        CancelUAC = 4,
+        DiscoveryDeviceException = 5,
+        DriverInstallConfirmation = 6,
+        GenericException = 7,
     }
 }

@@ -34,5 +34,8 @@ namespace Elravo.UI.Core.ValueObjects
         /// Cartridge error.
         /// </summary>
         CartridgeError,
+        NearEnd = 6,
+        NoConsumable = 7,
+        Warning = 8,
     }
 }

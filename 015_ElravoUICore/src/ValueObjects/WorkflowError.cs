@@ -18,6 +18,9 @@ namespace Elravo.UI.Core.ValueObjects
         /// <summary>
         /// Failed to delete a workflow.
         /// </summary>
-        DeleteWorkflow
+        DeleteWorkflow,
+        DeleteError = 3,
+        ReadError = 4,
+        SaveError = 5,
     }
 }

@@ -18,6 +18,7 @@ namespace Elravo.UI.Core.ValueObjects
         /// <summary>
         /// Invalid workflow name.
         /// </summary>
-        InvalidWorkflowName
+        InvalidWorkflowName,
+        SpecifiedUnusableCharacter = 3,
     }
 }

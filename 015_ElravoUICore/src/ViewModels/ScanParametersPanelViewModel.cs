@@ -845,6 +845,7 @@ namespace Elravo.UI.Core.ViewModels
       Workflow,
       ButtonRegistration,
       ButtonRegister = 4,
+      PushScan = 5,
     }
 
   }

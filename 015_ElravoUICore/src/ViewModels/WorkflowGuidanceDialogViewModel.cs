@@ -562,7 +562,11 @@ namespace Elravo.UI.Core.ViewModels
             First,
             Second,
             SecondForButtonRegistration,
-            HighEndModel
+            HighEndModel,
+            ManagedWorkflowInfomation = 4,
+            Recommended = 5,
+            ScanKeyRecommended = 6,
+            WorkflowInfomation = 7,
         }
 
         public enum ContentType

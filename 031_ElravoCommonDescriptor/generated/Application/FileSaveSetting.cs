@@ -45,6 +45,11 @@ namespace Elravo.Common.Descriptor.Application {
         DESKTOP_DIRECTORY = 5,
         MY_DOCUMENTS = 6,
         MY_PICTURES = 7,
+        Documents = 8,
+        Pictures = 9,
+        PublicDesktop = 10,
+        PublicDocuments = 11,
+        PublicPictures = 12,
       }
 
     }

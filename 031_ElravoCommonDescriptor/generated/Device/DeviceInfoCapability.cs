@@ -116,8 +116,9 @@ namespace Elravo.Common.Descriptor.Device {
         ScanCore = 68,
         StartJob = 69,
         StopJob = 70,
-
-
+        HttpToUsb = 71,
+        ScanView = 72,
+        WorkflowCommandSystem = 73,
       }
 
       public enum DeviceCategory {
@@ -166,8 +167,17 @@ namespace Elravo.Common.Descriptor.Device {
         ReservedCategory = 40,
         Scanner = DOCUMENT_SCANNER,
         Smfp = 41,
-
-
+        CopierMfp = 42,
+        DeviceCategoryCopyone = 43,
+        DeviceCategoryFaxone = 44,
+        DeviceCategoryIndustrial = 45,
+        DeviceCategoryMultifunction = 46,
+        DeviceCategoryPrintone = 47,
+        DeviceCategoryProduction = 48,
+        DeviceCategoryScanone = 49,
+        DeviceCategorySupply = 50,
+        Multi = 51,
+        SFP = 52,
       }
 
       public enum DeviceState {
@@ -196,7 +206,8 @@ namespace Elravo.Common.Descriptor.Device {
         Mfp = NONE,
         Single = TALC,
         Color = K4,
-
+        Lcd = 6,
+        Smart = 7,
       }
 
       public enum BolAuthPanelType {

@@ -53,8 +53,8 @@ namespace Elravo.Common.Descriptor.Element {
         SPLIT_BY_PAGE_COUNT = 13,
         // Named by Elravo.ADK (037/048) and not held above
         PAGE = 14,
-
-
+        Document = 15,
+        Image = 16,
       }
 
     }

@@ -39,6 +39,7 @@ namespace Elravo.Common.Descriptor.Workflow {
       public enum Interactivity {
         NON_INTERACTIVE = 0,
         INTERACTIVE = 1,
+        NONE = 2,
       }
 
     }

@@ -759,6 +759,8 @@ namespace Elravo.Common.Descriptor.Workflow {
         Lacal = 4,
         Background = 5,
         Functional = 6,
+        ScanWorkflow = 7,
+        WorkflowTypePush = 8,
       }
 
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

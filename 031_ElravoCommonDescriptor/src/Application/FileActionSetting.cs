@@ -158,6 +158,22 @@ namespace Elravo.Common.Descriptor.Application {
         Sharepoint = 40,
         UPLOAD_CLOUD = 41,
         UploadFTPServer = 42,
+        Application = 43,
+        EmailAction = 44,
+        FILE_ACTION_ATTACH_TO_EMAIL = 45,
+        FILE_ACTION_OPEN_IN_APPLICATION = 46,
+        FILE_ACTION_SAVE_TO_CLOUD = 47,
+        FILE_ACTION_SAVE_TO_PC = 48,
+        FILE_ACTION_SAVE_TO_SHARE_POINT = 49,
+        LocalSave = 50,
+        Mail = 51,
+        OpenByApplicationAction = 52,
+        SaveAction = 53,
+        SaveInFolder = 54,
+        ScanToApp = 55,
+        ScanToCloud = 56,
+        ScanToEmail = 57,
+        ScanToSharePoint = 58,
       }
       
     }

@@ -26,6 +26,8 @@ namespace Elravo.Common.Descriptor.Element {
     CloudServiceSharePoint2016OnPremise = 14,
     EmailMyself = 15,
     Unavailable = 19,
+    Google = 20,
+    Microsoft = 21,
   }
   
   #endregion

@@ -35,6 +35,12 @@ namespace Elravo.Common.Descriptor.Element {
     ConnectionType_Usb = USB,
     Ethernet = IPV4_NETWORK,
     none = 11,
+    COMMON_TYPE_COMMON_NETWORK = 12,
+    COMMON_TYPE_USB = 13,
+    CT_Network = 14,
+    CT_USB = 15,
+    LPD = 16,
+    WSD = 17,
   }
   
   #endregion

@@ -18,7 +18,8 @@ namespace Elravo.Common.Descriptor.Element {
     // Named by Elravo.ADK (037/048) and not held above
     ColorModeColor = COLORMODE_COLOR,
     ColorModeMonochrome = 4,
-
+    Color = 5,
+    Mono = 6,
   }
   
   #endregion

@@ -21,7 +21,8 @@ namespace Elravo.Common.Descriptor.Element {
     Invalid = 5,
     Percent_100 = 6,
     Percent_Fit = 7,
-
+    FitToPage = 8,
+    Reduce = 9,
   }
   
   #endregion

@@ -29,7 +29,18 @@ namespace Elravo.Common.Descriptor.Element {
     Free = 13,
     ImageRepeat = 14,
     MarginErasure = 15,
-
+    Bit1 = 16,
+    Bit2 = 17,
+    Bit2IdLandscape = 18,
+    Bit2IdPortrait = 19,
+    Bit4 = 20,
+    Bit9Enlarged4 = 21,
+    ICopyOrientedLandscape = 22,
+    IdCopyOrientedPortraitHorizontally = 23,
+    IdCopyOrientedPortraitVertically = 24,
+    Off = 25,
+    PosterPortrai3x3 = 26,
+    PosterPortrait = 27,
   }
   
   #endregion

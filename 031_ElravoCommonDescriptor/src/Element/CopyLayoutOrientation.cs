@@ -17,7 +17,8 @@ namespace Elravo.Common.Descriptor.Element {
     // Named by Elravo.ADK (037/048) and not held above
     Landscape = LAYOUTORIENTATION_LANDSCAPE,
     Portrait = LAYOUTORIENTATION_PORTRAIT,
-
+    LandLay = 3,
+    PortLay = 4,
   }
   
   #endregion

@@ -56,7 +56,23 @@ namespace Elravo.Common.Descriptor.Element {
     Unknown = 32,
     _16K = 33,
     _8K = 34,
-
+    Executive = 35,
+    Indialegal = 36,
+    LayoutL = 37,
+    LayoutLL = 38,
+    Ledger = 39,
+    Mexicolegal = 40,
+    Postcard = 41,
+    Size4x6halfinch = 42,
+    Size4x6inch = 43,
+    SizeA3 = 44,
+    SizeA4 = 45,
+    SizeA5 = 46,
+    SizeA5Two = 47,
+    SizeA6 = 48,
+    SizeB4 = 49,
+    SizeB5 = 50,
+    SizeB6 = 51,
   }
   
   #endregion

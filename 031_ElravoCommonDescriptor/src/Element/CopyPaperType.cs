@@ -15,6 +15,11 @@ namespace Elravo.Common.Descriptor.Element
         Plain = PAPERTYPE_PLAIN,
         Recycle = 7,
         Thread = 8,
-
+        Bp71 = 9,
+        CoatedPaper = 10,
+        GlossyPhotoPaper = 11,
+        Inkjet = 12,
+        InkjetPaper = 13,
+        OtherGlossy = 14,
     }
 }

@@ -11,6 +11,6 @@ namespace Elravo.Common.Descriptor.Element
         // Named by Elravo.ADK (037/048) and not held above
         Normal = COPYQUALITY_NORMAL,
         Photo = 3,
-
+        Best = 4,
     }
 }

@@ -15,6 +15,8 @@ namespace Elravo.Common.Descriptor.Element
         Off = REMOVEBACKGROUNDCOLOR_OFF,
         On = 7,
         Smooth = 8,
-
+        High = 9,
+        Low = 10,
+        Medium = 11,
     }
 }

@@ -17,6 +17,9 @@ namespace Elravo.Common.Descriptor.Element
         Off = REMOVEBACKGROUNDMONO_OFF,
         On = 9,
         Smooth = 10,
-
+        Auto = 11,
+        High = 12,
+        Low = 13,
+        Medium = 14,
     }
 }

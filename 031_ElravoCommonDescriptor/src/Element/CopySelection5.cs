@@ -17,6 +17,15 @@ namespace Elravo.Common.Descriptor.Element
         MapPhotoGraph = 9,
         Photo = 10,
         Text = 11,
-
+        Dim = 12,
+        ExtraDim = 13,
+        ExtraLights = 14,
+        Lights = 15,
+        Normal = 16,
+        Selection1 = 17,
+        Selection2 = 18,
+        Selection3 = 19,
+        Selection4 = 20,
+        Selection5 = 21,
     }
 }

@@ -13,6 +13,10 @@ namespace Elravo.Common.Descriptor.Element
         LongEdge = 4,
         Off = 5,
         ShortEdge = 6,
-
+        DUPLEX = 7,
+        DUPLEXTUMBLE = 8,
+        DuplexLongEdgeBinding = 9,
+        DuplexNone = 10,
+        DuplexShortEdgeBinding = 11,
     }
 }

@@ -73,7 +73,15 @@ namespace Elravo.Common.Descriptor.Element
         OutputFileType_Tiff = 61,
         OutputFileType_Txt = 62,
         OutputFileType_Xps = 63,
-
-
+        Audio = 64,
+        CSV = 65,
+        Dropbox = 66,
+        Google = 67,
+        OOXML = 68,
+        Office365 = 69,
+        OneDrive = 70,
+        Text = 71,
+        UsbMemory = 72,
+        Xdw = 73,
     }
 }

@@ -41,7 +41,14 @@ namespace Elravo.Common.Descriptor.Element
         LayoutVertical3x3 = 31,
         LayoutVertical4x4 = 32,
         NonLayout = 33,
-
-
+        Booklet = 34,
+        FourInOne = 35,
+        LayoutType1in1 = 36,
+        LayoutType2in1 = 37,
+        LayoutType4in1 = 38,
+        N_Up = 39,
+        None = 40,
+        OneInOne = 41,
+        TwoInOne = 42,
     }
 }

@@ -22,5 +22,11 @@ namespace Elravo.Common.Descriptor.Element
 		Selectable = 20,
 		User = 21,
 		ValueAsDefaultSetting = 22,
+		Document = 23,
+		PST_AppDefault1 = 24,
+		PST_ElravoLimited = 25,
+		Photo = 26,
+		PrintDocument = 27,
+		PrintPhoto = 28,
 	}
 }

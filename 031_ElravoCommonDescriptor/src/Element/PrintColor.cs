@@ -17,6 +17,6 @@ namespace Elravo.Common.Descriptor.Element
 		ColorOff = 8,
 		ColorOn = 9,
 		GrayScale = GRAY_SCALE,
-
+		Color = 10,
 	}
 }

@@ -26,6 +26,8 @@ namespace Elravo.Common.Descriptor.Element
 		Tray2 = TRAY2,
 		Tray3 = TRAY3,
 		Tray4 = TRAY4,
-
+		InputTray1 = 16,
+		InputTray2 = 17,
+		ManualFeedTray = 18,
 	}
 }

@@ -27,6 +27,10 @@ namespace Elravo.Common.Descriptor.Element
 		AutoPlain = 18,
 		AutoRegular = 19,
 		AutoSelect = 20,
-
+		Glossy = 21,
+		Inkjet = 22,
+		PrintMediaTypeGlossy = 23,
+		PrintMediaTypeInkJet = 24,
+		PrintMediaTypePlainPaper = 25,
 	}
 }

@@ -26,6 +26,10 @@ Bin5 = 16,
 Bin6 = 17,
 Bin7 = 18,
 LargeCapacity = 19,
-
+        FaceUp = 20,
+        OutputBin1 = 21,
+        OutputBin2 = 22,
+        OutputTray1 = 23,
+        OutputTray2 = 24,
 	}
 }

@@ -26,6 +26,11 @@ namespace Elravo.Common.Descriptor.Element
 		Photo = 17,
 		PresentationPhoto = 18,
 		Text = 19,
-
+		Auto = 20,
+		Eco = 21,
+		Fine = 22,
+		Finest = 23,
+		PrintQualityTypeFine = 24,
+		PrintQualityTypeNormal = 25,
 	}
 }

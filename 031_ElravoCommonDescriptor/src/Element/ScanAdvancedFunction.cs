@@ -153,7 +153,8 @@ namespace Elravo.Common.Descriptor.Element
 		OrigImgRestoration_RestoreOriginalImageFlat = 135,
 		OrigImgRestoration_RestoreOriginalImageSpine = 136,
 		Sharpness = 137,
-
-
+		ExcelConversion = 138,
+		FeaturePack = 139,
+		ScanAdvance_OutputXPS = 140,
 	}
 }

@@ -58,7 +58,14 @@ namespace Elravo.Common.Descriptor.Element {
         RotateDegree270 = 8,
         RotateDegree90 = 9,
         RotateDegreeNone = 6,
-
+        Clockwise180 = 15,
+        Clockwise270 = 16,
+        Clockwise90 = 17,
+        DEGREE_000 = 18,
+        DEGREE_090 = 19,
+        DEGREE_180 = 20,
+        DEGREE_270 = 21,
+        Off = 22,
       }
       
       public enum ScanDoubleFeedDetection {
@@ -72,7 +79,8 @@ namespace Elravo.Common.Descriptor.Element {
         // Named by Elravo.ADK (037/048) and not held above
         Off = 7,
         On = 8,
-
+        Length = 9,
+        Ultrasonic = 10,
       }
       
       public enum DropColor {
@@ -101,7 +109,10 @@ namespace Elravo.Common.Descriptor.Element {
         Off = 19,
         Orange = 20,
         Red = DROPCOLOR_RED,
-
+        Chromatic = 21,
+        Custom = 22,
+        Green = 23,
+        None = 24,
       }
       
       public enum FillColor {
@@ -136,8 +147,7 @@ namespace Elravo.Common.Descriptor.Element {
         NEW = 5,
         OLD = 6,
         SMOOTHING_ENHANCE = 7,
-
-
+        BackgroundColorRemoval = 8,
       }
       
       public enum Scan2in1Method {

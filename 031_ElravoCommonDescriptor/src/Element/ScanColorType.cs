@@ -22,6 +22,18 @@ namespace Elravo.Common.Descriptor.Element
 		KCMY2 = 11,
 		KRS = 12,
 		Undefine = 13,
-
+		Auto = 16,
+		AutoColor = 17,
+		AutoDetection = 18,
+		AutoGray = 19,
+		Black = 20,
+		BlackAndWhite = 21,
+		BlackWhite = 22,
+		ColorToGray = 23,
+		Dither = 24,
+		Full = 25,
+		Grayscale = 26,
+		Line = 27,
+		Lineart = 28,
 	}
 }

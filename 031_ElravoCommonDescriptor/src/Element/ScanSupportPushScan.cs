@@ -21,6 +21,9 @@ namespace Elravo.Common.Descriptor.Element
 		ScanSKeyType3 = 12,
 		ScanSKeyType4 = 13,
 		ScanSKeyTypeDefine = 14,
-
+		EMail = 15,
+		Image = 16,
+		Ocr = 17,
+		Pc = 18,
 	}
 }

@@ -15,6 +15,7 @@ namespace Elravo.Common.Descriptor.Element
 		BI_BLEVEL = 6,
 		NO_COMPRESS = 7,
 		SG4 = 8,
-
+		CCITTRleG3G4 = 9,
+		CCITTRleG5G6 = 10,
 	};
 }

@@ -9,6 +9,18 @@ namespace Elravo.Functions.WF
         Error,
         Cancel,
         MustCancel = 5,
+        Completed = 6,
+        Deleted = 7,
+        ErrorCompleted = 8,
+        Failed = 9,
+        NoJob = 10,
+        Started = 11,
+        StartedOnCurrentDevice = 12,
+        Success = 13,
+        WS_CHECK = 14,
+        WS_FAILED = 15,
+        WS_INPROGRESS = 16,
+        WS_SUCCESSFUL = 17,
     }
 
     /// <summary>Step of a run that WorkflowProgress reports.</summary>
@@ -18,6 +30,8 @@ namespace Elravo.Functions.WF
         Execute,
         PostExecute,
         Running = 3,
+        INPUT = 4,
+        Started = 5,
     }
 
     /// <summary>State of one job within a step (WorkflowProgress.JobState).</summary>
@@ -31,6 +45,16 @@ namespace Elravo.Functions.WF
         OpenUI = 5,
         Prepare = 6,
         Uploading = 8,
+        Canceled = 9,
+        Completed = 10,
+        Failed = 11,
+        JS_CHECK = 12,
+        JS_EVENT = 13,
+        JS_FAILED = 14,
+        JS_INPROGRESS = 15,
+        JS_PENDING = 16,
+        Pausing = 17,
+        Standby = 18,
     }
 
     /// <summary>Kind of event a job raises through WorkflowProgress.JobEvent.</summary>
@@ -39,6 +63,7 @@ namespace Elravo.Functions.WF
         WaitForConfirm,
         WaitForProcessing,
         Warning,
+        Confirm = 3,
     }
 
     /// <summary>State of an item in the QueueManager.</summary>

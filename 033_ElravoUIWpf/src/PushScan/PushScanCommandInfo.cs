@@ -121,11 +121,11 @@ namespace Elravo.UI.Wpf.PushScan
             switch (eventGuid)
             {
                 case imageGuid:
-                    return PushScanSettingInfo.Types.ScanKeyType.Image;
+                    return PushScanSettingInfo.Types.ScanKeyType.IMAGE;
                 case fileGuid:
-                    return PushScanSettingInfo.Types.ScanKeyType.File;
+                    return PushScanSettingInfo.Types.ScanKeyType.FILE;
                 case ocrGuid:
-                    return PushScanSettingInfo.Types.ScanKeyType.Ocr;
+                    return PushScanSettingInfo.Types.ScanKeyType.OCR;
                 case emailGuid:
                     return PushScanSettingInfo.Types.ScanKeyType.EmailHeader;
             }

@@ -176,8 +176,8 @@ namespace Elravo.UI.Wpf.PushScan
                 var client = new SHCNamedPipeClient("iPSNotifyEventPipe_ZX", ".", 30 * 1000);
 
                 // Blocks on the send; the client was given a 30 second timeout (30 * 1000 ms).
-                var result = client.SendDataObject(obj).Result;
-                if (result != SHCNamedPipeClient.ReplyResult.OK)
+                var result = client.SendDataObjectAsync(obj).Result;
+                if (result != SHCNamedPipeClient.RequestStatus.Success)
                 {
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventSendFailed, "fail to send", 8u, null, LogOutput.ObjectContainer(new object[] { state })).Wait();
                 }

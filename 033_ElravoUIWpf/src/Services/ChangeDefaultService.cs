@@ -92,17 +92,17 @@ namespace Elravo.UI.Wpf.Services
             { 2.ToString(), MediaSize.HL },
             { 3.ToString(), MediaSize.KG },
             { 4.ToString(), MediaSize.cabinet },
-            { 5.ToString(), MediaSize.a4 },
+            { 5.ToString(), MediaSize.A4 },
             { 7.ToString(), MediaSize.Postcard },
         };
 
         private static readonly Dictionary<string, MediaSize> PrintMediaSizeDocumentDic = new Dictionary<string, MediaSize>
         {
-            { 5.ToString(), MediaSize.a4 },
+            { 5.ToString(), MediaSize.A4 },
             { 6.ToString(), MediaSize.b5 },
             { 7.ToString(), MediaSize.Postcard },
             { 8.ToString(), MediaSize.DoublePostcard },
-            { 9.ToString(), MediaSize.a5 },
+            { 9.ToString(), MediaSize.A5 },
             { 10.ToString(), MediaSize.a6 },
             { 11.ToString(), MediaSize.A4Long },
         };
@@ -231,14 +231,14 @@ namespace Elravo.UI.Wpf.Services
         /// </summary>
         private static readonly Dictionary<string, DocumentSize> ScanDocSizeDic = new Dictionary<string, DocumentSize>
         {
-            { 8.ToString(), DocumentSize.a4 },
+            { 8.ToString(), DocumentSize.A4 },
             { 9.ToString(), DocumentSize.b5 },
             { 10.ToString(), DocumentSize.Postcard },
             { 11.ToString(), DocumentSize.DoublePostcard },
-            { 12.ToString(), DocumentSize.a5 },
+            { 12.ToString(), DocumentSize.A5 },
             { 13.ToString(), DocumentSize.a6 },
             { 14.ToString(), DocumentSize.A4Long },
-            { 21.ToString(), DocumentSize.a3 },
+            { 21.ToString(), DocumentSize.A3 },
             { 22.ToString(), DocumentSize.AnsiB },
             { 23.ToString(), DocumentSize.Letter },
             { 25.ToString(), DocumentSize.Legal },
@@ -303,8 +303,8 @@ namespace Elravo.UI.Wpf.Services
 
         private static readonly Dictionary<string, ScanAdvancedOption.Types.FillColor> EdgeFillColorDic = new Dictionary<string, ScanAdvancedOption.Types.FillColor>
         {
-            { 1.ToString(), ScanAdvancedOption.Types.FillColor.Black },
-            { 2.ToString(), ScanAdvancedOption.Types.FillColor.White },
+            { 1.ToString(), ScanAdvancedOption.Types.FillColor.BLACK },
+            { 2.ToString(), ScanAdvancedOption.Types.FillColor.WHITE },
         };
 
         private static readonly Dictionary<string, EdgeRectSize.Types.Unit> EdgeFillUnitDic = new Dictionary<string, EdgeRectSize.Types.Unit>
@@ -386,7 +386,7 @@ namespace Elravo.UI.Wpf.Services
             { FileActionSetting.Types.FileActionType.SaveInFolder, ScanSavePCDefault },
             { FileActionSetting.Types.FileActionType.Application, ScanSaveAppDefault },
             { FileActionSetting.Types.FileActionType.Mail, ScanSaveMailDefault },
-            { FileActionSetting.Types.FileActionType.SharePoint, ScanSaveSharePointDefault },
+            { FileActionSetting.Types.FileActionType.Sharepoint, ScanSaveSharePointDefault },
         };
 
         /// <summary>
@@ -394,10 +394,10 @@ namespace Elravo.UI.Wpf.Services
         /// </summary>
         private static readonly Dictionary<PushScanSettingInfo.Types.ScanKeyType?, string> PushScanSectionDic = new Dictionary<PushScanSettingInfo.Types.ScanKeyType?, string>
         {
-            { PushScanSettingInfo.Types.ScanKeyType.File, SKeyToFileDefault },
+            { PushScanSettingInfo.Types.ScanKeyType.FILE, SKeyToFileDefault },
             { PushScanSettingInfo.Types.ScanKeyType.Img, SKeyToImgDefault },
-            { PushScanSettingInfo.Types.ScanKeyType.Ocr, SKeyToOcrDefault },
-            { PushScanSettingInfo.Types.ScanKeyType.Email, SKeyToMailDefault },
+            { PushScanSettingInfo.Types.ScanKeyType.OCR, SKeyToOcrDefault },
+            { PushScanSettingInfo.Types.ScanKeyType.EMAIL, SKeyToMailDefault },
         };
 
         private static readonly Dictionary<string, FileType> ScanFileTypeDic = new Dictionary<string, FileType>
@@ -405,10 +405,10 @@ namespace Elravo.UI.Wpf.Services
             { 1.ToString(), FileType.Bmp },
             { 2.ToString(), FileType.Jpeg },
             { 3.ToString(), FileType.Tiff },
-            { 4.ToString(), FileType.Png },
+            { 4.ToString(), FileType.PNG },
             { 5.ToString(), FileType.Pdf },
-            { 6.ToString(), FileType.PdfA },
-            { 7.ToString(), FileType.Txt },
+            { 6.ToString(), FileType.PDFA },
+            { 7.ToString(), FileType.TXT },
         };
 
         private static readonly Dictionary<string, FileSaveSplit.Types.SplitType> PDFSplitTypeDic = new Dictionary<string, FileSaveSplit.Types.SplitType>
@@ -757,7 +757,7 @@ namespace Elravo.UI.Wpf.Services
                 if (BoolDic[optionRawValue])
                 {
                     // RemoveBleedThrough: true
-                    scanAdvancedSettings.SetSmoothingType(ScanAdvancedOption.Types.SmoothingType.BleedThroughRemoval);
+                    scanAdvancedSettings.SetSmoothingType(ScanAdvancedOption.Types.SmoothingType.BLEEDTHROUGH_REMOVAL);
 
                     // RemoveBackgroundColorLevel
                     (bool result, int val) removeBackgroundColorLevelValue = this.GetIntValue(this.GetIniValue(customSettingPath, scanDefaultSectionName, RemoveBackgroundColorLevel), 50, -50);
@@ -1219,14 +1219,14 @@ namespace Elravo.UI.Wpf.Services
                 }
 
                 // PDF/A
-                if (currentFileType == FileType.PdfA)
+                if (currentFileType == FileType.PDFA)
                 {
                     this.SetCompressionLevel(fileSaveSetting, filePath, section, PDFACompRate);
                     this.SetSplitOption(fileSaveSetting, filePath, section, PDFASplit, PDFASplitType, PDFASplitPage);
                 }
 
                 // TEXT
-                if (currentFileType == FileType.Txt)
+                if (currentFileType == FileType.TXT)
                 {
                     // TextSearchableLanguage
                     optionRawValue = this.GetIniValue(filePath, section, TextSearchableLanguage);
@@ -1402,7 +1402,7 @@ namespace Elravo.UI.Wpf.Services
                     }
                     else if (validFileName.Equals(string.Empty) && isAdvancedMode)
                     {
-                        fileNameRule.BaseName = FileSaveSettingViewModel.DefaultFileNameForAdvancedMode;
+                        fileNameRule.BaseName = FileSaveSettingViewModel.DefaultFileNameForWorkflowMode;
                     }
 
                     fileNameRule.IncludesInvariantDateTime = includesInvariantDateTime;
@@ -1485,8 +1485,8 @@ namespace Elravo.UI.Wpf.Services
                 case FileType.Jpeg:
                 case FileType.Bmp:
                 case FileType.Tiff:
-                case FileType.Png:
-                case FileType.PdfA:
+                case FileType.PNG:
+                case FileType.PDFA:
                     if (section.Equals(SKeyToOcrDefault))
                     {
                         isVaild = false;
@@ -1495,7 +1495,7 @@ namespace Elravo.UI.Wpf.Services
                     break;
                 case FileType.Pdf:
                     break;
-                case FileType.Txt:
+                case FileType.TXT:
                     if (section.Equals(SKeyToImgDefault))
                     {
                         isVaild = false;
@@ -1563,7 +1563,7 @@ namespace Elravo.UI.Wpf.Services
 
             if (validFileName.Equals(string.Empty))
             {
-                validFileName = FileSaveSettingViewModel.DefaultFileNameForStandardMode;
+                validFileName = FileSaveSettingViewModel.DefaultFileNameForBasicScanMode;
             }
 
             return validFileName;

@@ -193,7 +193,7 @@ namespace Elravo.UI.Wpf.Services
 			try
 			{
 				File.WriteAllBytes(Path.Combine(directory.Path, filename), bytes);
-				return new FileSystemResult<bool>(result: true, FileSystemError.NO_ERROR);
+				return new FileSystemResult<bool>(result: true, FileSystemError.NoError);
 			}
 			catch (DirectoryNotFoundException)
 			{
@@ -258,7 +258,7 @@ namespace Elravo.UI.Wpf.Services
 				{
 					await stream.CopyToAsync(fs);
 				}
-				return new FileSystemResult<bool>(result: true, FileSystemError.NO_ERROR);
+				return new FileSystemResult<bool>(result: true, FileSystemError.NoError);
 			}
 			catch (DirectoryNotFoundException)
 			{

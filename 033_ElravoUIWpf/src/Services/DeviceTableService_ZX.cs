@@ -141,7 +141,7 @@ namespace Elravo.UI.Wpf.Services
                     {
                         return false;
                     }
-                case DeviceInfoCapability.Types.PanelType.Led:
+                case DeviceInfoCapability.Types.PanelType.LED:
                     // LED panel models always disable 2-in-1 for push scan regardless of model
                     // name.
                     return true;

@@ -294,7 +294,7 @@ namespace Elravo.UI.Wpf.Services
 					return "pack://application:,,,/Resources/Image/11_Scan_General/png/setting_monoscan_bw.png";
 				case ScanColorType.Full:
 					return "pack://application:,,,/Resources/Image/11_Scan_General/png/setting_colorscan.png";
-				case ScanColorType.HalfTone:
+				case ScanColorType.Halftone:
 					return "pack://application:,,,/Resources/Image/11_Scan_General/png/setting_monoscan.png";
 				case ScanColorType.Dither:
 					return "pack://application:,,,/Resources/Image/11_Scan_General/png/setting_monoscan_errordiffusion.png";
@@ -609,7 +609,7 @@ namespace Elravo.UI.Wpf.Services
 			// returns null or empty.
 			switch (serviceType)
 			{
-				case CloudServiceType.Dropbox:
+				case CloudServiceType.DROPBOX:
 					return "pack://application:,,,/Resources/Image/14_WorkFlowLv2/png/workflow_output_dorpbox.png";
 
 				case CloudServiceType.Google:
@@ -633,7 +633,7 @@ namespace Elravo.UI.Wpf.Services
 			// An unknown service falls back to the generic Managed cloud image.
 			switch (serviceType)
 			{
-				case CloudServiceType.Dropbox:
+				case CloudServiceType.DROPBOX:
 					return "pack://application:,,,/Resources/Image/20_Information/png/information_dropbox.png";
 
 				case CloudServiceType.Google:
@@ -657,7 +657,7 @@ namespace Elravo.UI.Wpf.Services
 			// An unknown service falls back to the same generic image as GetCloudManagedIcon.
 			switch (serviceType)
 			{
-				case CloudServiceType.Dropbox:
+				case CloudServiceType.DROPBOX:
 					return "pack://application:,,,/Resources/Image/20_Information/png/information_workflow_output_dropbox.png";
 
 				case CloudServiceType.Google:

@@ -137,7 +137,7 @@ namespace Elravo.UI.Wpf.Services
             {
                 imagePath = path;
             }
-            else if (FileTypeManager.GetFileTypeByFilePath(path) == FileType.PDF)
+            else if (FileTypeManager.GetFileTypeByFilePath(path) == FileType.Pdf)
             {
                 imagePath =
                     "pack://application:,,,/Resources/Image/08_Print_Document Cloud_WorkflowLv2/png/document_pdf.png";
@@ -147,12 +147,12 @@ namespace Elravo.UI.Wpf.Services
                 imagePath =
                     "pack://application:,,,/Resources/Image/08_Print_Document Cloud_WorkflowLv2/png/document_excel.png";
             }
-            else if (FileTypeManager.GetFileTypeByFilePath(path) == FileType.Word)
+            else if (FileTypeManager.GetFileTypeByFilePath(path) == FileType.Msword)
             {
                 imagePath =
                     "pack://application:,,,/Resources/Image/08_Print_Document Cloud_WorkflowLv2/png/document_word.png";
             }
-            else if (FileTypeManager.GetFileTypeByFilePath(path) == FileType.PowerPoint)
+            else if (FileTypeManager.GetFileTypeByFilePath(path) == FileType.Powerpoint)
             {
                 imagePath =
                     "pack://application:,,,/Resources/Image/08_Print_Document Cloud_WorkflowLv2/png/document_ppt.png";

@@ -322,13 +322,13 @@ namespace Elravo.UI.Wpf.Services
                 case SettingType.Print_ColorType:
                     return Resources.PRT_COLO_TYPE;
 
-                case SettingType.Print_Duplex:
+                case SettingType.PrintDuplex:
                     return Resources.PRT_DUPLEX;
 
                 case SettingType.Print_LayoutType:
                     return Resources.PRT_LAYOUT;
 
-                case SettingType.Print_MediaType:
+                case SettingType.PrintMediaType:
                     return Resources.PRT_MEDIA_TYPE;
 
                 case SettingType.Print_MediaSize:
@@ -337,16 +337,16 @@ namespace Elravo.UI.Wpf.Services
                 case SettingType.Print_PrintQuality:
                     return Resources.PRT_QUALITY;
 
-                case SettingType.Scan_DocumentSize:
+                case SettingType.ScanDocumentSize:
                     return Resources.SCN_DOCUMENT_SIZE;
 
-                case SettingType.Scan_ColorType:
+                case SettingType.ScanColorType:
                     return Resources.SCN_COLOR_SETTING;
 
-                case SettingType.Scan_Duplex:
+                case SettingType.ScanDuplex:
                     return Resources.SCN_DUPLEX;
 
-                case SettingType.Scan_Resolution:
+                case SettingType.ScanResolution:
                     return Resources.SCN_RESOLUTION;
 
                 case SettingType.Scan_FileFormat:
@@ -534,7 +534,7 @@ namespace Elravo.UI.Wpf.Services
         {
             switch (fileType)
             {
-                case FileType.Bitmap:
+                case FileType.Bmp:
                     return "Bitmap";
 
                 case FileType.Jpeg:
@@ -555,16 +555,16 @@ namespace Elravo.UI.Wpf.Services
                 case FileType.Pdf:
                     return "PDF";
 
-                case FileType.PdfA:
+                case FileType.Pdfa:
                     return "PDF/A";
 
-                case FileType.Word:
+                case FileType.Msword:
                     return "MS Word";
 
                 case FileType.Excel:
                     return "MS Excel";
 
-                case FileType.PowerPoint:
+                case FileType.Powerpoint:
                     return "MS PowerPoint";
 
                 case FileType.Text:
@@ -743,7 +743,7 @@ namespace Elravo.UI.Wpf.Services
                     case DocumentSize.Mexicolegal:
                         return Resources.SCN_DOCUMENT_SIZE_MEXICO_LEGAL;
 
-                    case DocumentSize.Indialegal:
+                    case DocumentSize.INDIALEGAL:
                         return Resources.SCN_DOCUMENT_SIZE_INDIA_LEGAL;
 
                     case DocumentSize.LongPaperNarrowWidth:
@@ -866,7 +866,7 @@ namespace Elravo.UI.Wpf.Services
                 case InformationCategory.Workflow:
                     return Resources.INF_CATEGORY_WORKFLOW;
 
-                case InformationCategory.Scankey:
+                case InformationCategory.ScanKey:
                     return Resources.INF_CATEGORY_SCANKEY;
 
                 case InformationCategory.Other:
@@ -1038,10 +1038,10 @@ namespace Elravo.UI.Wpf.Services
         {
             switch (category)
             {
-                case DeviceCategory.Inkjet:
+                case DeviceCategory.INKJET:
                     return Resources.DEV_INK_CARTRIDGE_MODEL;
 
-                case DeviceCategory.Laser:
+                case DeviceCategory.LASER:
                     return Resources.DEV_TONER_CARTRIDGE_MODEL;
 
                 default:
@@ -1235,11 +1235,11 @@ namespace Elravo.UI.Wpf.Services
         {
             switch (serviceType)
             {
-                case CloudServiceType.OneDrive:
+                case CloudServiceType.ONE_DRIVE:
                     return Resources.APP_SERVICE_TYPE_ONEDRIVE;
-                case CloudServiceType.Dropbox:
+                case CloudServiceType.DROPBOX:
                     return Resources.APP_SERVICE_TYPE_DROPBOX;
-                case CloudServiceType.GoogleDrive:
+                case CloudServiceType.GOOGLE_DRIVE:
                     return Resources.APP_SERVICE_TYPE_GOOGLEDRIVE;
                 default:
                     return null;
@@ -1806,8 +1806,8 @@ namespace Elravo.UI.Wpf.Services
         {
             switch (category)
             {
-                case DeviceCategory.Laser:
-                case DeviceCategory.Inkjet:
+                case DeviceCategory.LASER:
+                case DeviceCategory.INKJET:
                     return Resources.DEV_MACHINE_SETTING_TOOLTIP2;
                 case DeviceCategory.Mfp:
                 case DeviceCategory.Multi:

@@ -10,10 +10,10 @@ namespace Elravo.UI.Wpf.Services
         /// </summary>
         private static readonly HashSet<Elravo.UI.Core.ValueObjects.FileType> fileTypeSet = new HashSet<Elravo.UI.Core.ValueObjects.FileType>
         {
-            Elravo.UI.Core.ValueObjects.FileType.DOC,
-            Elravo.UI.Core.ValueObjects.FileType.PDF,
-            Elravo.UI.Core.ValueObjects.FileType.PPT,
-            Elravo.UI.Core.ValueObjects.FileType.XLS,
+            Elravo.UI.Core.ValueObjects.FileType.Msword,
+            Elravo.UI.Core.ValueObjects.FileType.Pdf,
+            Elravo.UI.Core.ValueObjects.FileType.Powerpoint,
+            Elravo.UI.Core.ValueObjects.FileType.Excel,
         };
         #endregion
 

@@ -40,40 +40,40 @@ namespace Elravo.UI.Wpf.Services
             fileExtentionFilterDictionary = new Dictionary<FileType, string>
             {
                 // ビットマップ
-                { FileType.BMP, "*.bmp;" },
+                { FileType.Bmp, "*.bmp;" },
                 
                 // Jpeg（JFIF含む）
-                { FileType.JPG, "*.jpg;*.jpeg;" },
+                { FileType.Jpeg, "*.jpg;*.jpeg;" },
                 
                 // Tiff
-                { FileType.TIF, "*.tif;*.tiff;" },
+                { FileType.Tiff, "*.tif;*.tiff;" },
                 
                 // PNG
-                { FileType.PNG, "*.png;" },
+                { FileType.Png, "*.png;" },
                 
                 // Gif
-                { FileType.GIF, "*.gif;" },
+                { FileType.Gif, "*.gif;" },
                 
                 // XPS
-                { FileType.XPS, "*.xps;" },
+                { FileType.Xps, "*.xps;" },
                 
                 // PDF
-                { FileType.PDF, "*.pdf;" },
+                { FileType.Pdf, "*.pdf;" },
                 
                 // Word
-                { FileType.WORD, "*.doc;*.docx;" },
+                { FileType.Msword, "*.doc;*.docx;" },
                 
                 // Excel
-                { FileType.EXCEL, "*.xls;*.xlsx;" },
+                { FileType.Excel, "*.xls;*.xlsx;" },
                 
                 // Powerpoint
-                { FileType.POWERPOINT, "*.ppt;*.pptx;" },
+                { FileType.Powerpoint, "*.ppt;*.pptx;" },
                 
                 // テキスト
-                { FileType.TEXT, "*.txt;*.text;" },
+                { FileType.Text, "*.txt;*.text;" },
 
                 // exe
-                { FileType.EXE, "*.exe;" }
+                { FileType.Exe, "*.exe;" }
                 
             };
         }
@@ -145,7 +145,7 @@ namespace Elravo.UI.Wpf.Services
         public string GetSelectedApplication()
         {
             string filterName = "(*.exe)";
-            List<FileType> fileTypeList = new List<FileType>() { FileType.EXE };
+            List<FileType> fileTypeList = new List<FileType>() { FileType.Exe };
             bool allowMultiSelection = false;
 
             // FirstOrDefault turns a cancelled dialog into null.
@@ -179,7 +179,7 @@ namespace Elravo.UI.Wpf.Services
         {
             // Only PHOTO mode uses the photo filter label; every other mode uses the document
             // label.
-            string filterName = printMode.Equals(PrintMode.PHOTO) ? Resources.PRT_PRINT_FILE_PHOTO : Resources.PRT_PRINT_FILE_DOCUMENT;
+            string filterName = printMode.Equals(PrintMode.Photo) ? Resources.PRT_PRINT_FILE_PHOTO : Resources.PRT_PRINT_FILE_DOCUMENT;
             string dialogTitle = Resources.PRT_SELECT_FILE_TITLE;
             return this.GetSelectFileList(fileTypeList, allowMultiSelection, filterName, dialogTitle);
         }
@@ -217,7 +217,7 @@ namespace Elravo.UI.Wpf.Services
                         return new FileSystemResult<IDirectory>(
                             new DirectoryImpl(
                             new DirectoryInfo(directoryPath)), 
-                            FileSystemError.NONE);
+                            FileSystemError.None);
                     }
                     catch (PathTooLongException)
                     {
@@ -233,7 +233,7 @@ namespace Elravo.UI.Wpf.Services
                 {
                     // Cancel returns a null directory with NONE, the same code as success. Callers
                     // tell the two apart by the null value.
-                    return new FileSystemResult<IDirectory>(null, FileSystemError.NONE);
+                    return new FileSystemResult<IDirectory>(null, FileSystemError.None);
                 }
              }
         }

@@ -47,10 +47,10 @@ namespace Elravo.UI.Wpf.Services
             // falls back to "Unknown".
             displayNameDictionary = new Dictionary<Function, string>
             {
-                { Function.PRINT, Resources.PRT_START_PRINT_PROCESS_FUNCTION },
-                { Function.SCAN, Resources.SCN_START_SCAN_PROCESS_FUNCTION },
-                { Function.COPY, Resources.CPY_START_COPY_PROCESS_FUNCTION },
-                { Function.STATUS, Resources.DEV_START_STATUS_PROCESS_FUNCTION },
+                { Function.Print, Resources.PRT_START_PRINT_PROCESS_FUNCTION },
+                { Function.Scan, Resources.SCN_START_SCAN_PROCESS_FUNCTION },
+                { Function.Copy, Resources.CPY_START_COPY_PROCESS_FUNCTION },
+                { Function.Status, Resources.DEV_START_STATUS_PROCESS_FUNCTION },
                 { Function.EWS, Resources.DEV_START_EWS_PROCESS_FUNCTION}
             };
 
@@ -58,40 +58,40 @@ namespace Elravo.UI.Wpf.Services
             // "Unknown".
             workflowCategoryDictionary = new Dictionary<Function, string>
             {
-                { Function.PRINT, Resources.WFL_TEMPLATE_PRINT },
-                { Function.SCAN, Resources.WFL_TEMPLATE_SCAN }
+                { Function.Print, Resources.WFL_TEMPLATE_PRINT },
+                { Function.Scan, Resources.WFL_TEMPLATE_SCAN }
             };
 
             toolTipStringDictionary = new Dictionary<Function, string>
             {
-                { Function.PRINT, Resources.PRT_START_PRINT_PROCESS_TOOLTIP },
-                { Function.SCAN, Resources.SCN_START_SCAN_PROCESS_TOOLTIP },
-                { Function.COPY, Resources.CPY_START_COPY_PROCESS_FUNCTION }
+                { Function.Print, Resources.PRT_START_PRINT_PROCESS_TOOLTIP },
+                { Function.Scan, Resources.SCN_START_SCAN_PROCESS_TOOLTIP },
+                { Function.Copy, Resources.CPY_START_COPY_PROCESS_FUNCTION }
             };
             
             // Pack URIs to images built into the application assembly.
             normalIconNameDictionary = new Dictionary<Function, string>
             {
-                { Function.PRINT, "pack://application:,,,/Resources/Image/05_Home_Status_WorkFlow/png/top_print.png" },
-                { Function.SCAN, "pack://application:,,,/Resources/Image/05_Home_Status_WorkFlow/png/top_scan.png" },
-                { Function.COPY, "pack://application:,,,/Resources/Image/05_Home_Status_WorkFlow/png/top_copy.png" }
+                { Function.Print, "pack://application:,,,/Resources/Image/05_Home_Status_WorkFlow/png/top_print.png" },
+                { Function.Scan, "pack://application:,,,/Resources/Image/05_Home_Status_WorkFlow/png/top_scan.png" },
+                { Function.Copy, "pack://application:,,,/Resources/Image/05_Home_Status_WorkFlow/png/top_copy.png" }
             };
 
             // The pressed icons point to the same images as the normal ones, so pressing does not
             // change the picture.
             pressedIconNameDictionary = new Dictionary<Function, string>
             {
-                { Function.PRINT, "pack://application:,,,/Resources/Image/05_Home_Status_WorkFlow/png/top_print.png" },
-                { Function.SCAN, "pack://application:,,,/Resources/Image/05_Home_Status_WorkFlow/png/top_scan.png" },
-                { Function.COPY, "pack://application:,,,/Resources/Image/05_Home_Status_WorkFlow/png/top_copy.png" }
+                { Function.Print, "pack://application:,,,/Resources/Image/05_Home_Status_WorkFlow/png/top_print.png" },
+                { Function.Scan, "pack://application:,,,/Resources/Image/05_Home_Status_WorkFlow/png/top_scan.png" },
+                { Function.Copy, "pack://application:,,,/Resources/Image/05_Home_Status_WorkFlow/png/top_copy.png" }
             };
             
             // Workflow icons exist for print, scan and copy, even though only print and scan have
             // a workflow category name.
             workflowCategoryIconDictionary = new Dictionary<Function, string>(){
-                { Function.PRINT, "pack://application:,,,/Resources/Image/06_PrintGeneral_WorkFlow_Cloud/png/print.png" },
-                { Function.SCAN, "pack://application:,,,/Resources/Image/06_PrintGeneral_WorkFlow_Cloud/png/scan.png" },
-                { Function.COPY, "pack://application:,,,/Resources/Image/06_PrintGeneral_WorkFlow_Cloud/png/copy.png" }
+                { Function.Print, "pack://application:,,,/Resources/Image/06_PrintGeneral_WorkFlow_Cloud/png/print.png" },
+                { Function.Scan, "pack://application:,,,/Resources/Image/06_PrintGeneral_WorkFlow_Cloud/png/scan.png" },
+                { Function.Copy, "pack://application:,,,/Resources/Image/06_PrintGeneral_WorkFlow_Cloud/png/copy.png" }
             };
 
         }

@@ -15,7 +15,7 @@ namespace Elravo.UI.Wpf.Services
        {
            var changeDefaultService = new ChangeDefaultService();
            var functions = new List<Function>()
-               {Function.PRINT, Function.SCAN, Function.COPY};
+               {Function.Print, Function.Scan, Function.Copy};
 
            // With no device, either nothing is shown, when the select-device button is hidden, or
            // print and scan without copy.
@@ -25,7 +25,7 @@ namespace Elravo.UI.Wpf.Services
                {
                    return new List<Function>();
                }
-               functions.Remove(Function.COPY);
+               functions.Remove(Function.Copy);
                return functions;
            }
            
@@ -60,9 +60,9 @@ namespace Elravo.UI.Wpf.Services
            // 利用できる機能を取得
            var functionList = GetFunctionList(deviceInfoCapability).ToList();
            // 印刷機能を削除
-           if(functionList.Contains(Function.PRINT))
+           if(functionList.Contains(Function.Print))
            {
-               functionList.Remove(Function.PRINT);
+               functionList.Remove(Function.Print);
            }
            return functionList;
        }
@@ -75,13 +75,13 @@ namespace Elravo.UI.Wpf.Services
            switch (function)
            {
                case DeviceInfoCapability.Types.SupportFunction.PRINT:
-                   return Function.PRINT;
+                   return Function.Print;
                case DeviceInfoCapability.Types.SupportFunction.SCAN:
-                   return Function.SCAN;
-               case DeviceInfoCapability.Types.SupportFunction.COPY:
-                   return Function.COPY;
+                   return Function.Scan;
+               case DeviceInfoCapability.Types.SupportFunction.Copy:
+                   return Function.Copy;
                case DeviceInfoCapability.Types.SupportFunction.FAX:
-                   return Function.FAX;
+                   return Function.Fax;
                default:
                    return Function.UNKNOWN;
            }

@@ -29,11 +29,11 @@ namespace Elravo.UI.Wpf.Services
             // VERSION and any unlisted type both show the version dialog.
             switch (informationType)
             {
-                case InformationType.LICENSE:
+                case InformationType.License:
                     return CreateLicenseWindow();
                 case InformationType.PRIVACY:
                     return CreatePrivacyPolicyWindow();
-                case InformationType.VERSION:
+                case InformationType.Version:
                 default:
                     return CreateVersionWindow();
             }

@@ -32,7 +32,7 @@ namespace Elravo.UI.Wpf.Services
                 return FileNameError.INCLUDES_INVALID_CHARS;
             }
 
-            return FileNameError.NONE;
+            return FileNameError.None;
         }
     }
 }

@@ -121,10 +121,10 @@ namespace Elravo.UI.Wpf.Services
                     MoveToViewModel<RunWorkflowViewModel>(parameterValuesObject);
                     CurrentPage = Pages.RunWorkflow;
                     break;
-                case Pages.INFORMATION:
+                case Pages.Information:
                     OnMove(nextPage);
                     MoveToViewModel<InformationViewModel>(parameterValuesObject);
-                    CurrentPage = Pages.INFORMATION;
+                    CurrentPage = Pages.Information;
                     break;
                 case Pages.Copy:
                     OnMove(nextPage);

@@ -10,11 +10,11 @@ namespace Elravo.UI.Wpf.Services
         /// </summary>
         private static readonly HashSet<Elravo.UI.Core.ValueObjects.FileType> fileTypeSet = new HashSet<Elravo.UI.Core.ValueObjects.FileType>
         {
-            Elravo.UI.Core.ValueObjects.FileType.BMP,
-            Elravo.UI.Core.ValueObjects.FileType.JPG,
+            Elravo.UI.Core.ValueObjects.FileType.Bmp,
+            Elravo.UI.Core.ValueObjects.FileType.Jpeg,
             Elravo.UI.Core.ValueObjects.FileType.ORG,
-            Elravo.UI.Core.ValueObjects.FileType.PNG,
-            Elravo.UI.Core.ValueObjects.FileType.TIFF,
+            Elravo.UI.Core.ValueObjects.FileType.Png,
+            Elravo.UI.Core.ValueObjects.FileType.Tiff,
         };
         #endregion
 

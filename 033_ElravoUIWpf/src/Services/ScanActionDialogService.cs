@@ -147,9 +147,9 @@ namespace Elravo.UI.Wpf.Services
         private void ShowSaveToCloudDialog(ScannedData scannedData)
         {
             var scanActionSetting = ApplicationService.Instance.DeviceManager.CurrentDevice.ScanActionSetting;
-            var rawSetting = scanActionSetting?.FileActionSettingsList.FirstOrDefault(e => e.FileActionType == FileActionSetting.Types.FileActionType.SaveToCloud);
+            var rawSetting = scanActionSetting?.FileActionSettingsList.FirstOrDefault(e => e.FileActionType == FileActionSetting.Types.FileActionType.SAVE_TO_CLOUD);
             var setting = rawSetting == null
-                ? FileActionSettingContainer.CreateDefaultScanActionSetting(FileActionSetting.Types.FileActionType.SaveToCloud, Elravo.UI.Core.Services.ScanMode.Scan)
+                ? FileActionSettingContainer.CreateDefaultScanActionSetting(FileActionSetting.Types.FileActionType.SAVE_TO_CLOUD, Elravo.UI.Core.Services.ScanMode.Scan)
                 : new FileActionSettingContainer(rawSetting, Elravo.UI.Core.Services.ScanMode.Scan);
             var vm = new ScanToCloudDialogViewModel(this, scannedData, setting);
             this.dialog = new ScanToCloudDialogView()
@@ -203,7 +203,7 @@ namespace Elravo.UI.Wpf.Services
         /// </summary>
         private static void SaveSideMenuSetting(string path, SideMenuSetting setting, IFileService fileService)
         {
-            using (Stream fileStream = fileService.GetFileStream(path, FileOpenMode.CREATE_NEW))
+            using (Stream fileStream = fileService.GetFileStream(path, FileOpenMode.CreateNew))
             {
                 setting.WriteTo(fileStream);
                 fileStream.Flush();

@@ -100,7 +100,7 @@ namespace Elravo.UI.Wpf.Services
                             DisplayName = Properties.Resources.DEV_SCAN_KEY_SETTING_DIALOG_IMAGE_FUNCTION,
                             NormalIconPath = "pack://application:,,,/Resources/Image/22_DeviceSetting/png/PushScan_Image.png",
                             PressedIconPath = "pack://application:,,,/Resources/Image/22_DeviceSetting/png/PushScan_Image.png",
-                            ScanKeyType = PushScanSettingInfo.Types.ScanKeyType.Image
+                            ScanKeyType = PushScanSettingInfo.Types.ScanKeyType.IMAGE
                         });
                         break;
                     case ScanSupportPushScan.Ocr:
@@ -109,7 +109,7 @@ namespace Elravo.UI.Wpf.Services
                             DisplayName = Properties.Resources.DEV_SCAN_KEY_SETTING_DIALOG_OCR_FUNCTION,
                             NormalIconPath = "pack://application:,,,/Resources/Image/22_DeviceSetting/png/PushScan_OCR.png",
                             PressedIconPath = "pack://application:,,,/Resources/Image/22_DeviceSetting/png/PushScan_OCR.png",
-                            ScanKeyType = PushScanSettingInfo.Types.ScanKeyType.Ocr
+                            ScanKeyType = PushScanSettingInfo.Types.ScanKeyType.OCR
                         });
                         break;
                     case ScanSupportPushScan.EMail:
@@ -118,7 +118,7 @@ namespace Elravo.UI.Wpf.Services
                             DisplayName = Properties.Resources.DEV_SCAN_KEY_SETTING_DIALOG_EMAIL_FUNCTION,
                             NormalIconPath = "pack://application:,,,/Resources/Image/22_DeviceSetting/png/PushScan_E-Mail.png",
                             PressedIconPath = "pack://application:,,,/Resources/Image/22_DeviceSetting/png/PushScan_E-Mail.png",
-                            ScanKeyType = PushScanSettingInfo.Types.ScanKeyType.E_Mail
+                            ScanKeyType = PushScanSettingInfo.Types.ScanKeyType.EMAIL
                         });
                         break;
                     case ScanSupportPushScan.Pc:
@@ -129,7 +129,7 @@ namespace Elravo.UI.Wpf.Services
                                 DisplayName = Properties.Resources.DEV_SCAN_KEY_SETTING_DIALOG_PC_FUNCTION,
                                 NormalIconPath = "pack://application:,,,/Resources/Image/22_DeviceSetting/png/pushScan_pc.png",
                                 PressedIconPath = "pack://application:,,,/Resources/Image/22_DeviceSetting/png/pushScan_pc.png",
-                                ScanKeyType = PushScanSettingInfo.Types.ScanKeyType.File
+                                ScanKeyType = PushScanSettingInfo.Types.ScanKeyType.FILE
                             });
                         }
                         else
@@ -139,7 +139,7 @@ namespace Elravo.UI.Wpf.Services
                                 DisplayName = Properties.Resources.DEV_SCAN_KEY_SETTING_DIALOG_FILE_FUNCTION,
                                 NormalIconPath = "pack://application:,,,/Resources/Image/22_DeviceSetting/png/PushScan_File.png",
                                 PressedIconPath = "pack://application:,,,/Resources/Image/22_DeviceSetting/png/PushScan_File.png",
-                                ScanKeyType = PushScanSettingInfo.Types.ScanKeyType.File
+                                ScanKeyType = PushScanSettingInfo.Types.ScanKeyType.FILE
                             });
                         }
                         break;
@@ -178,7 +178,7 @@ namespace Elravo.UI.Wpf.Services
         /// </summary>
         public PushWorkflowDisplayInfo GetPushWorkflowDisplayInfo(DeviceContext context)
         {
-            if (context.DeviceInfoCapability.SupportedFunctionsList.Contains(DeviceInfoCapability.Types.SupportFunction.Workflow))
+            if (context.DeviceInfoCapability.SupportedFunctionsList.Contains(DeviceInfoCapability.Types.SupportFunction.WORKFLOW))
             {
                 return new PushWorkflowDisplayInfo
                 {

@@ -98,7 +98,7 @@ namespace Elravo.UI.Wpf.Services
             }
             if (capability.DuplexList.Count > 1)
             {
-                yield return SettingType.Scan_Duplex;
+                yield return SettingType.ScanDuplex;
             }
         }
 

@@ -20,7 +20,7 @@ namespace Elravo.UI.Wpf.Services
                         new List<FileType>()
                         {
                             FileType.Audio,
-                            FileType.Xps,
+                            FileType.XPS,
                             FileType.Text,
                             FileType.UsbMemory
                         }
@@ -30,7 +30,7 @@ namespace Elravo.UI.Wpf.Services
                         new List<FileType>()
                         {
                             FileType.Audio,
-                            FileType.Xps,
+                            FileType.XPS,
                             FileType.Xdw,
                             FileType.Text,
                             FileType.UsbMemory
@@ -40,7 +40,7 @@ namespace Elravo.UI.Wpf.Services
                         SupportFileTypeFilter.PhotoPlgPC,
                         new List<FileType>()
                         {
-                            FileType.Xps,
+                            FileType.XPS,
                             FileType.Text,
                             FileType.UsbMemory,
                             FileType.Dropbox,
@@ -54,7 +54,7 @@ namespace Elravo.UI.Wpf.Services
                         new List<FileType>()
                         {
                             FileType.Audio,
-                            FileType.Xps,
+                            FileType.XPS,
                             FileType.Xdw,
                             FileType.Text,
                             FileType.UsbMemory
@@ -64,7 +64,7 @@ namespace Elravo.UI.Wpf.Services
                         SupportFileTypeFilter.OfficePlgPC,
                         new List<FileType>()
                         {
-                            FileType.Xps,
+                            FileType.XPS,
                             FileType.Text,
                             FileType.UsbMemory
                         }
@@ -73,7 +73,7 @@ namespace Elravo.UI.Wpf.Services
                         SupportFileTypeFilter.PhotoPlgMobile,
                         new List<FileType>()
                         {
-                            FileType.Xps,
+                            FileType.XPS,
                             FileType.Text,
                             FileType.UsbMemory
                         }
@@ -82,7 +82,7 @@ namespace Elravo.UI.Wpf.Services
                         SupportFileTypeFilter.CopySessSingleSide,
                         new List<FileType>()
                         {
-                            FileType.Xps,
+                            FileType.XPS,
                             FileType.Text,
                             FileType.UsbMemory
                         }

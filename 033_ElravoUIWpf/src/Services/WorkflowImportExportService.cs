@@ -27,7 +27,7 @@ namespace Elravo.UI.Wpf.Services
                 { SpecialFolderService.SpecialFolderCSIDL.CSIDL_COMMON_DESKTOP,     SpecialFolderInfo.Types.SpecialFolderType.PublicDesktop},
                 { SpecialFolderService.SpecialFolderCSIDL.CSIDL_COMMON_DOCUMENTS,   SpecialFolderInfo.Types.SpecialFolderType.PublicDocuments},
                 { SpecialFolderService.SpecialFolderCSIDL.CSIDL_COMMON_PICTURES,    SpecialFolderInfo.Types.SpecialFolderType.PublicPictures},
-                { SpecialFolderService.SpecialFolderCSIDL.CSIDL_DESKTOP,            SpecialFolderInfo.Types.SpecialFolderType.Desktop},
+                { SpecialFolderService.SpecialFolderCSIDL.CSIDL_DESKTOP,            SpecialFolderInfo.Types.SpecialFolderType.DESKTOP},
                 { SpecialFolderService.SpecialFolderCSIDL.CSIDL_PERSONAL,           SpecialFolderInfo.Types.SpecialFolderType.Documents},
                 { SpecialFolderService.SpecialFolderCSIDL.CSIDL_MYPICTURES,         SpecialFolderInfo.Types.SpecialFolderType.Pictures},
             };
@@ -249,7 +249,7 @@ namespace Elravo.UI.Wpf.Services
                 }
             }
 
-            return builder.SetSpecialFolderType(SpecialFolderInfo.Types.SpecialFolderType.Unknown)
+            return builder.SetSpecialFolderType(SpecialFolderInfo.Types.SpecialFolderType.UNKNOWN)
                 .SetPathBelowSpecialFolder(string.Empty).Build();
         }
 

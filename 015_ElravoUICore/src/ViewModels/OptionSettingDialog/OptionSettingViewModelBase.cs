@@ -33,7 +33,9 @@ namespace Elravo.UI.Core.ViewModels.OptionSettingDialog
             PagesCountInvalid,
 
             /// <summary>ドキュメント数無効</summary>
-            DocumentsCountInvalid
+            DocumentsCountInvalid,
+            ConfirmPassword = 5,
+            Password = 6,
         }
 
         public class ValidateResult

@@ -19,13 +19,13 @@ namespace Elravo.UI.Wpf.Services.Cloud
             var clientId = "";
             switch (type)
             {
-                case CloudServiceType.GoogleDrive:
+                case CloudServiceType.GOOGLE_DRIVE:
                     clientId = "YOUR_GOOGLE_DRIVE_CLIENT_ID";
                     break;
-                case CloudServiceType.OneDrive:
+                case CloudServiceType.ONE_DRIVE:
                     clientId = "YOUR_ONEDRIVE_CLIENT_ID";
                     break;
-                case CloudServiceType.DropBox:
+                case CloudServiceType.DROPBOX:
                     clientId = "YOUR_DROPBOX_CLIENT_ID";
                     break;
                 default:
@@ -42,13 +42,13 @@ namespace Elravo.UI.Wpf.Services.Cloud
             var clientSecret = "";
             switch (type)
             {
-                case CloudServiceType.GoogleDrive:
+                case CloudServiceType.GOOGLE_DRIVE:
                     clientSecret = "YOUR_GOOGLE_DRIVE_CLIENT_SECRET";
                     break;
-                case CloudServiceType.OneDrive:
+                case CloudServiceType.ONE_DRIVE:
                     clientSecret = "YOUR_ONEDRIVE_CLIENT_SECRET";
                     break;
-                case CloudServiceType.DropBox:
+                case CloudServiceType.DROPBOX:
                     clientSecret = "YOUR_DROPBOX_CLIENT_SECRET";
                     break;
                 default:
@@ -67,13 +67,13 @@ namespace Elravo.UI.Wpf.Services.Cloud
             var redirectUrl = "";
             switch (type)
             {
-                case CloudServiceType.GoogleDrive:
+                case CloudServiceType.GOOGLE_DRIVE:
                     redirectUrl = "http://localhost:55750/";
                     break;
-                case CloudServiceType.OneDrive:
+                case CloudServiceType.ONE_DRIVE:
                     redirectUrl = "http://localhost:55750/";
                     break;
-                case CloudServiceType.DropBox:
+                case CloudServiceType.DROPBOX:
                     redirectUrl = "http://localhost:55750/";
                     break;
                 default:

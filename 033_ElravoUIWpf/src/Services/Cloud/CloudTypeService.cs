@@ -15,9 +15,9 @@ namespace Elravo.UI.Wpf.Services.Cloud
         {
             return new List<CloudServiceType>()
             {
-                CloudServiceType.DropBox,
-                CloudServiceType.GoogleDrive,
-                CloudServiceType.OneDrive
+                CloudServiceType.DROPBOX,
+                CloudServiceType.GOOGLE_DRIVE,
+                CloudServiceType.ONE_DRIVE
             };
         }
             /// <summary>
