@@ -75,7 +75,15 @@ namespace Elravo.Common.Descriptor.Element
         OutputFileType_Xps = 63,
         // Named by Elravo.Libraries.Windows (024) and not held above
         Jtif = 64,
-
-
+        Audio = 65,
+        CSV = 66,
+        Dropbox = 67,
+        Google = 68,
+        OOXML = 69,
+        Office365 = 70,
+        OneDrive = 71,
+        Text = 72,
+        UsbMemory = 73,
+        Xdw = 74,
     }
 }

@@ -4,12 +4,10 @@ using System.Linq;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Application;
-using Elravo.Common.IF.Peripheral;
 using Elravo.UI.Core.Services;
 using System.Threading;
 using Elravo.Common.Log;
 using Elravo.Common.Descriptor.BaseFunc;
-using Elravo.Common.Descriptor.System;
 using System.Linq.Expressions;
 using System.Net;
 using System.Net.Sockets;
@@ -123,11 +121,11 @@ namespace Elravo.UI.Wpf.PushScan
             switch (eventGuid)
             {
                 case imageGuid:
-                    return PushScanSettingInfo.Types.ScanKeyType.Image;
+                    return PushScanSettingInfo.Types.ScanKeyType.IMAGE;
                 case fileGuid:
-                    return PushScanSettingInfo.Types.ScanKeyType.File;
+                    return PushScanSettingInfo.Types.ScanKeyType.FILE;
                 case ocrGuid:
-                    return PushScanSettingInfo.Types.ScanKeyType.Ocr;
+                    return PushScanSettingInfo.Types.ScanKeyType.OCR;
                 case emailGuid:
                     return PushScanSettingInfo.Types.ScanKeyType.EmailHeader;
             }

@@ -1,5 +1,5 @@
 using Elravo.Common;
-using Elravo.Common.Descriptor.Application.FileActionSetting;
+using Elravo.Common.Descriptor.Application;
 using Elravo.UI.Core.Services;
 
 namespace Elravo.UI.Wpf.Services
@@ -36,5 +36,10 @@ namespace Elravo.UI.Wpf.Services
             // CSIDL_PERSONAL is the user's Documents folder.
             return SpecialFolderService.GetSpecialFolderPath(SpecialFolderService.SpecialFolderCSIDL.CSIDL_PERSONAL);
         }
-    }
+            /// <summary>The index file of a scan goes to the user's Documents folder by default, like a workflow export.</summary>
+        public string GetIndexDefaultPath()
+        {
+            return this.GetWorkflowExportPath();
+        }
+}
 }

@@ -294,7 +294,7 @@ namespace Elravo.UI.Wpf.Services
 					return "pack://application:,,,/Resources/Image/11_Scan_General/png/setting_monoscan_bw.png";
 				case ScanColorType.Full:
 					return "pack://application:,,,/Resources/Image/11_Scan_General/png/setting_colorscan.png";
-				case ScanColorType.HalfTone:
+				case ScanColorType.Halftone:
 					return "pack://application:,,,/Resources/Image/11_Scan_General/png/setting_monoscan.png";
 				case ScanColorType.Dither:
 					return "pack://application:,,,/Resources/Image/11_Scan_General/png/setting_monoscan_errordiffusion.png";
@@ -354,7 +354,7 @@ namespace Elravo.UI.Wpf.Services
 		/// </summary>
 		/// <param name="action">実行時のアクション種別。</param>
 		/// <returns>アクション図形のパス</returns>
-		public string GetWorkflowAction(WorkflowHandling.WorkflowActionType action)
+		public string GetWorkflowAction(Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType action)
 		{
 			// This uses the same images as Get(ScanAction). InputScan has no image here and falls
 			// to null.
@@ -454,7 +454,7 @@ namespace Elravo.UI.Wpf.Services
 		/// </summary>
 		/// <param name="type">アクション種別</param>
 		/// <returns>表示用アイコンのパス</returns>
-		public string GetWorkflowActionIcon(WorkflowHandling.WorkflowActionType type)
+		public string GetWorkflowActionIcon(Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType type)
 		{
 			// Unlike GetWorkflowAction, InputScan has an image here. An unknown type returns null.
 			switch (type)
@@ -609,7 +609,7 @@ namespace Elravo.UI.Wpf.Services
 			// returns null or empty.
 			switch (serviceType)
 			{
-				case CloudServiceType.Dropbox:
+				case CloudServiceType.DROPBOX:
 					return "pack://application:,,,/Resources/Image/14_WorkFlowLv2/png/workflow_output_dorpbox.png";
 
 				case CloudServiceType.Google:
@@ -633,7 +633,7 @@ namespace Elravo.UI.Wpf.Services
 			// An unknown service falls back to the generic Managed cloud image.
 			switch (serviceType)
 			{
-				case CloudServiceType.Dropbox:
+				case CloudServiceType.DROPBOX:
 					return "pack://application:,,,/Resources/Image/20_Information/png/information_dropbox.png";
 
 				case CloudServiceType.Google:
@@ -657,7 +657,7 @@ namespace Elravo.UI.Wpf.Services
 			// An unknown service falls back to the same generic image as GetCloudManagedIcon.
 			switch (serviceType)
 			{
-				case CloudServiceType.Dropbox:
+				case CloudServiceType.DROPBOX:
 					return "pack://application:,,,/Resources/Image/20_Information/png/information_workflow_output_dropbox.png";
 
 				case CloudServiceType.Google:
@@ -1049,5 +1049,16 @@ namespace Elravo.UI.Wpf.Services
 					return "pack://application:,,,/Resources/Image/05_Home_Status_WorkFlow/png/top_info.png";
 			}
 		}
-	}
+			// Members that IDisplayIconService names and this class lacked.
+		public string Get(ScanActionMulti actionMulti)
+		{
+			return this.Get(actionMulti == ScanActionMulti.SendEmailMulti ? ScanAction.SendEmail : ScanAction.SaveToSharePoint);
+		}
+
+		/// <summary>The guidance dialog's content pages use the information image of its first page.</summary>
+		public string Get(WorkflowGuidanceDialogViewModel.ContentType contentType)
+		{
+			return this.Get(WorkflowGuidanceDialogViewModel.WorkflowGuidancePage.First);
+		}
+}
 }

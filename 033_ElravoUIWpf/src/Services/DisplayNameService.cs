@@ -7,6 +7,7 @@ using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Wpf.Properties;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 
 namespace Elravo.UI.Wpf.Services
 {
@@ -321,13 +322,13 @@ namespace Elravo.UI.Wpf.Services
                 case SettingType.Print_ColorType:
                     return Resources.PRT_COLO_TYPE;
 
-                case SettingType.Print_Duplex:
+                case SettingType.PrintDuplex:
                     return Resources.PRT_DUPLEX;
 
                 case SettingType.Print_LayoutType:
                     return Resources.PRT_LAYOUT;
 
-                case SettingType.Print_MediaType:
+                case SettingType.PrintMediaType:
                     return Resources.PRT_MEDIA_TYPE;
 
                 case SettingType.Print_MediaSize:
@@ -336,16 +337,16 @@ namespace Elravo.UI.Wpf.Services
                 case SettingType.Print_PrintQuality:
                     return Resources.PRT_QUALITY;
 
-                case SettingType.Scan_DocumentSize:
+                case SettingType.ScanDocumentSize:
                     return Resources.SCN_DOCUMENT_SIZE;
 
-                case SettingType.Scan_ColorType:
+                case SettingType.ScanColorType:
                     return Resources.SCN_COLOR_SETTING;
 
-                case SettingType.Scan_Duplex:
+                case SettingType.ScanDuplex:
                     return Resources.SCN_DUPLEX;
 
-                case SettingType.Scan_Resolution:
+                case SettingType.ScanResolution:
                     return Resources.SCN_RESOLUTION;
 
                 case SettingType.Scan_FileFormat:
@@ -533,7 +534,7 @@ namespace Elravo.UI.Wpf.Services
         {
             switch (fileType)
             {
-                case FileType.Bitmap:
+                case FileType.Bmp:
                     return "Bitmap";
 
                 case FileType.Jpeg:
@@ -554,16 +555,16 @@ namespace Elravo.UI.Wpf.Services
                 case FileType.Pdf:
                     return "PDF";
 
-                case FileType.PdfA:
+                case FileType.Pdfa:
                     return "PDF/A";
 
-                case FileType.Word:
+                case FileType.Msword:
                     return "MS Word";
 
                 case FileType.Excel:
                     return "MS Excel";
 
-                case FileType.PowerPoint:
+                case FileType.Powerpoint:
                     return "MS PowerPoint";
 
                 case FileType.Text:
@@ -742,7 +743,7 @@ namespace Elravo.UI.Wpf.Services
                     case DocumentSize.Mexicolegal:
                         return Resources.SCN_DOCUMENT_SIZE_MEXICO_LEGAL;
 
-                    case DocumentSize.Indialegal:
+                    case DocumentSize.INDIALEGAL:
                         return Resources.SCN_DOCUMENT_SIZE_INDIA_LEGAL;
 
                     case DocumentSize.LongPaperNarrowWidth:
@@ -865,7 +866,7 @@ namespace Elravo.UI.Wpf.Services
                 case InformationCategory.Workflow:
                     return Resources.INF_CATEGORY_WORKFLOW;
 
-                case InformationCategory.Scankey:
+                case InformationCategory.ScanKey:
                     return Resources.INF_CATEGORY_SCANKEY;
 
                 case InformationCategory.Other:
@@ -1037,10 +1038,10 @@ namespace Elravo.UI.Wpf.Services
         {
             switch (category)
             {
-                case DeviceCategory.Inkjet:
+                case DeviceCategory.INKJET:
                     return Resources.DEV_INK_CARTRIDGE_MODEL;
 
-                case DeviceCategory.Laser:
+                case DeviceCategory.LASER:
                     return Resources.DEV_TONER_CARTRIDGE_MODEL;
 
                 default:
@@ -1127,7 +1128,7 @@ namespace Elravo.UI.Wpf.Services
         /// line is "name: value" and lines are joined by Environment.NewLine. The last line has no
         /// trailing newline, so the text never ends with an empty line.
         /// </summary>
-        public string GetADFPlasticCardFixedSetting()
+        public string GetADFPlasticCardFixedSetting(bool canCompletion1To2 = false)
         {
             var setting =
                  $"{Resources.SCN_DOCUMENT_SIZE}: {Resources.SCN_DOCUMENT_SIZE_AUTO}{System.Environment.NewLine}" +
@@ -1145,7 +1146,7 @@ namespace Elravo.UI.Wpf.Services
         /// Card slot version of the fixed settings text. It has no resolution line, and duplex is
         /// shown as On instead of a binding edge.
         /// </summary>
-        public string GetCardSlotPlasticCardFixedSetting(bool canMultiFeedDetection)
+        public string GetCardSlotPlasticCardFixedSetting(bool canMultiFeedDetection, bool canCompletion1To2 = false)
         {
             var setting =
                  $"{Resources.SCN_DOCUMENT_SIZE}: {Resources.SCN_DOCUMENT_SIZE_AUTO}{System.Environment.NewLine}" +
@@ -1234,11 +1235,11 @@ namespace Elravo.UI.Wpf.Services
         {
             switch (serviceType)
             {
-                case CloudServiceType.OneDrive:
+                case CloudServiceType.ONE_DRIVE:
                     return Resources.APP_SERVICE_TYPE_ONEDRIVE;
-                case CloudServiceType.Dropbox:
+                case CloudServiceType.DROPBOX:
                     return Resources.APP_SERVICE_TYPE_DROPBOX;
-                case CloudServiceType.GoogleDrive:
+                case CloudServiceType.GOOGLE_DRIVE:
                     return Resources.APP_SERVICE_TYPE_GOOGLEDRIVE;
                 default:
                     return null;
@@ -1758,7 +1759,7 @@ namespace Elravo.UI.Wpf.Services
         /// 2in1 always closes the text without a trailing newline.
         /// </summary>
         public string GetLetterLegalMixFixedSetting(bool unavailableEdgeCutAndAutoSize,
-            bool canCarrieSheet, bool canPlasticCard, bool canDetectPageEnd, bool canCutEdge)
+            bool canCarrieSheet, bool canPlasticCard, bool canDetectPageEnd, bool canCutEdge, bool canCompletion1To2 = false)
         {
             var setting =
                  $"{Resources.SCN_DOCUMENT_SIZE}: {Resources.SCN_DOCUMENT_SIZE_AUTO}{System.Environment.NewLine}" +
@@ -1805,8 +1806,8 @@ namespace Elravo.UI.Wpf.Services
         {
             switch (category)
             {
-                case DeviceCategory.Laser:
-                case DeviceCategory.Inkjet:
+                case DeviceCategory.LASER:
+                case DeviceCategory.INKJET:
                     return Resources.DEV_MACHINE_SETTING_TOOLTIP2;
                 case DeviceCategory.Mfp:
                 case DeviceCategory.Multi:
@@ -1819,5 +1820,51 @@ namespace Elravo.UI.Wpf.Services
 
             return Resources.DEV_MACHINE_SETTING_TOOLTIP;
         }
-    }
+            // Members that IDisplayNameService names and this class lacked.
+        public string Get(ScanActionMulti actionMulti)
+        {
+            return actionMulti == ScanActionMulti.SendEmailMulti ? Resources.SCN_ATTACH_TO_EMAIL_AND_SEND : Resources.SCN_SAVE_TO_SHAREPOINT_FUNCTION;
+        }
+
+        public string GetButtonRegistration()
+        {
+            return Resources.APP_BUTTON_REGISTRATION_SELECT;
+        }
+
+        public string GetTitle(WorkflowGuidanceDialogViewModel.ContentType contentType)
+        {
+            return this.GetTitle(WorkflowGuidanceDialogViewModel.WorkflowGuidancePage.First);
+        }
+
+        public string GetMessage(WorkflowGuidanceDialogViewModel.ContentType contentType)
+        {
+            return this.GetMessage(WorkflowGuidanceDialogViewModel.WorkflowGuidancePage.First);
+        }
+
+        /// <summary>The English name of an OCR language given by its culture name ("en-US", "ja" ...).</summary>
+        public string GetOCRLanguageFullNameOfEnglish(string languageID)
+        {
+            try { return System.Globalization.CultureInfo.GetCultureInfo(languageID).EnglishName; }
+            catch (System.Globalization.CultureNotFoundException) { return languageID; }
+        }
+
+        /// <summary>The OCR language's name in the user's language.</summary>
+        public string GetTranslatedOCRLanguage(string languageID)
+        {
+            try { return System.Globalization.CultureInfo.GetCultureInfo(languageID).DisplayName; }
+            catch (System.Globalization.CultureNotFoundException) { return languageID; }
+        }
+
+        public string GetSeparationTypeName(SeparationType type) => type.ToString();
+
+        // Automation IDs (UI automation) of the setting items: the member's name.
+        public string GetAutomationID(AdvancedScanSettingCategory advancedScanSettingCategory) => advancedScanSettingCategory.ToString();
+        public string GetAutomationID(Duplex duplex) => duplex.ToString();
+        public string GetAutomationID(FileType fileType) => fileType.ToString();
+        public string GetAutomationID(Resolution resolution) => resolution.ToString();
+        public string GetAutomationID(ScanAction action) => action.ToString();
+        public string GetAutomationID(ScanActionMulti actionMulti) => actionMulti.ToString();
+        public string GetAutomationID(ScanColorType scanColorType) => scanColorType.ToString();
+        public string GetAutomationID(UIDocumentSize documentSize) => documentSize.ToString();
+}
 }

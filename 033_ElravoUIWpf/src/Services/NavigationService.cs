@@ -16,7 +16,7 @@ namespace Elravo.UI.Wpf.Services
         /// <summary>
         /// TOP is the default starting page, unless the caller passes another one.
         /// </summary>
-        public NavigationService(Pages page = Pages.TOP)
+        public NavigationService(Pages page = Pages.Top)
         {
             CurrentPage = page;
         }
@@ -35,7 +35,7 @@ namespace Elravo.UI.Wpf.Services
             {
                 case Pages.PholderSelection:
                     BackToViewModel<TopViewModel>();
-                    CurrentPage = Pages.TOP;
+                    CurrentPage = Pages.Top;
                     break;
             }
         }
@@ -69,10 +69,10 @@ namespace Elravo.UI.Wpf.Services
             
             switch (nextPage)
             {
-                case Pages.TOP:
+                case Pages.Top:
                     OnMove(nextPage);
                     MoveToViewModel<TopViewModel>(parameterValuesObject);
-                    CurrentPage = Pages.TOP;
+                    CurrentPage = Pages.Top;
                     break;
                 case Pages.PholderSelection:
                     OnMove(nextPage);
@@ -121,10 +121,10 @@ namespace Elravo.UI.Wpf.Services
                     MoveToViewModel<RunWorkflowViewModel>(parameterValuesObject);
                     CurrentPage = Pages.RunWorkflow;
                     break;
-                case Pages.INFORMATION:
+                case Pages.Information:
                     OnMove(nextPage);
                     MoveToViewModel<InformationViewModel>(parameterValuesObject);
-                    CurrentPage = Pages.INFORMATION;
+                    CurrentPage = Pages.Information;
                     break;
                 case Pages.Copy:
                     OnMove(nextPage);
@@ -145,5 +145,27 @@ namespace Elravo.UI.Wpf.Services
         {
             ApplicationService.Instance.OnNavigate(nextPage);
         }
-    }
+            /// <summary>Brings the main window to the front (shown, restored and activated) on the UI thread.</summary>
+        public void Focus()
+        {
+            var application = System.Windows.Application.Current;
+            application?.Dispatcher.Invoke(() =>
+            {
+                var window = application.MainWindow;
+                if (window == null)
+                {
+                    return;
+                }
+                if (!window.IsVisible)
+                {
+                    window.Show();
+                }
+                if (window.WindowState == System.Windows.WindowState.Minimized)
+                {
+                    window.WindowState = System.Windows.WindowState.Normal;
+                }
+                window.Activate();
+            });
+        }
+}
 }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 
 using Elravo.Common.Descriptor.Element;
 using Elravo.UI.Core.Services.Cloud;
+using Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
 
 namespace Elravo.UI.Wpf.Services.Cloud
 {
@@ -10,14 +11,27 @@ namespace Elravo.UI.Wpf.Services.Cloud
         /// <summary>
         /// The order here decides the order in which services are offered.
         /// </summary>
-        public IEnumerable<CloudServiceType> GetSupportedCloudTypes()
+        public IEnumerable<CloudServiceType> GetSupportedCloudTypes(bool isOutlookService = false)
         {
             return new List<CloudServiceType>()
             {
-                CloudServiceType.DropBox,
-                CloudServiceType.GoogleDrive,
-                CloudServiceType.OneDrive
+                CloudServiceType.DROPBOX,
+                CloudServiceType.GOOGLE_DRIVE,
+                CloudServiceType.ONE_DRIVE
             };
         }
-    }
+            /// <summary>
+        /// This front end picks the cloud service inside the save-to-cloud settings themselves (nothing in it opens a
+        /// separate selection dialog), so no dialog is shown.
+        /// </summary>
+        public bool ShowCloudServiceSelectionDialog(SaveCloudActionSettingViewModel vm)
+        {
+            return false;
+        }
+
+        /// <summary>No selection dialog is open (see ShowCloudServiceSelectionDialog), so there is none to close.</summary>
+        public void OnCloudServiceSelected()
+        {
+        }
+}
 }
