@@ -88,6 +88,26 @@ namespace Norvirex.AppDevKit.Query2.Tests
         }
 
         [Fact]
+        public async Task FirmwareInformationCarriesTheDevicesCTypeAndSpec()
+        {
+            _device.SetText(new Norvirex.Common.DeviceControl.BrOID.OID_ModelName().Mib.Original, "MFC-TEST");
+            _device.SetText(new Norvirex.Common.DeviceControl.BrOID.OID_SerialNumber().Mib.Original, "E00000001");
+            _device.SetText(new OID_BrCType().Mib.Original, "C1");
+            _device.SetText(new OID_BrSpec().Mib.Original, "0001");
+            _device.SetText(new OID_BrFirmwareVersions().Mib.Original + ".1", "MAIN=1.00");
+
+            var info = await SimpleQueryService.CreateService("127.0.0.1", Timeout).QueryFirmwareInformation();
+            Assert.Equal(("MFC-TEST", "C1", "E00000001", "0001"), (info.ModelName, info.CType, info.SerialNumber, info.Spec));
+            Assert.Equal("1.00", Assert.Single(info.FirmVersions).Version);
+
+            // The update check reads the firmware information as XML through the query service.
+            var created = await QueryServiceEx.CreateServiceAsync(NetworkDevice("127.0.0.1"), connectionTimeout: Timeout);
+            var xml = await created.Value.QueryDeviceInformationXmlAsync(QueryParam.GetFirmwareInfo);
+            Assert.Equal(QueryState.Success, xml.Result);
+            Assert.Equal("0001", XElement.Parse(xml.Value).Element("Spec").Value);
+        }
+
+        [Fact]
         public async Task DeviceThatDoesNotAnswerEndsInTheKitsTimeoutError()
         {
             BrNetworkSnmpClient.DefaultPort = UnusedUdpPort();

@@ -1,4 +1,4 @@
-// Query2 (written from its callers): reads a network device's model, serial number and firmware versions.
+// Query2 (written from its callers): reads a network device's model, C type, serial number, spec and firmware versions.
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
@@ -18,13 +18,15 @@ namespace Norvirex.AppDevKit.Query2.Communication.Command.MIBCommand.FirmVersion
         {
             var model = new BrOID.OID_ModelName();
             var serial = new BrOID.OID_SerialNumber();
+            var cType = new OID_BrCType();
+            var spec = new OID_BrSpec();
             var versions = new OID_BrFirmwareVersions();
-            await MibQuery.EvaluateAsync(factory, ipAddress, new List<BrOID.MIBQueryObject> { model, serial, versions }, token).ConfigureAwait(false);
+            await MibQuery.EvaluateAsync(factory, ipAddress, new List<BrOID.MIBQueryObject> { model, serial, cType, spec, versions }, token).ConfigureAwait(false);
             var firmVersions = (versions.GetValue() ?? new List<string>())
                 .Select(v => v.Split(new[] { '=' }, 2))
                 .Select(p => new FirmwareVersion(p[0], p.Length > 1 ? p[1] : string.Empty))
                 .ToList();
-            return new FirmwareInformation(model.GetValue(), string.Empty, serial.GetValue(), string.Empty, firmVersions);
+            return new FirmwareInformation(model.GetValue(), cType.GetValue(), serial.GetValue(), spec.GetValue(), firmVersions);
         }
     }
 }

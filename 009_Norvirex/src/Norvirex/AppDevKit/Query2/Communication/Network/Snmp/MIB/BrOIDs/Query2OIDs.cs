@@ -29,6 +29,10 @@ namespace Norvirex.AppDevKit.Query2.Communication.Network.Snmp.MIB.BrOIDs
     /// <summary>Firmware versions, one row each, "ID=version".</summary>
     public class OID_BrFirmwareVersions : BrOID.ArraysMIBQueryObject<string> { public OID_BrFirmwareVersions() : base(Query2Root.Root + ".4") { } }
 
+    /// <summary>The device's C type name and spec name, which the update check sends with the model and serial.</summary>
+    public class OID_BrCType : BrOID.StringMIBQueryObject { public OID_BrCType() : base(Query2Root.Root + ".16.0") { } }
+    public class OID_BrSpec : BrOID.StringMIBQueryObject { public OID_BrSpec() : base(Query2Root.Root + ".17.0") { } }
+
     /// <summary>Scan counter table: source type column and count column.</summary>
     public class OID_BrScanCountSource : BrOID.ArraysMIBQueryObject<int> { public OID_BrScanCountSource() : base(Query2Root.Root + ".5.1") { } }
     public class OID_BrScanCount : BrOID.ArraysMIBQueryObject<int> { public OID_BrScanCount() : base(Query2Root.Root + ".5.2") { } }
