@@ -22,8 +22,18 @@ using Elravo.Functions.WF.Job;
 using Elravo.Functions.WF.Job.Filter;
 using Elravo.Functions.WF.Job.Input;
 using Elravo.Functions.WF.Job.Output;
+using Elravo.Functions.WF.Metadata;
 using Elravo.Libraries.Common.Converter;
+using Elravo.Libraries.Common.Email;
 using Elravo.Libraries.Common.Util;
+using Elravo.Libraries.ExecutionEnvironment;
+using Elravo.Libraries.WinDesktop.Email;
+using Elravo.Libraries.WinDesktop.Util;
+using Elravo.ADK;
+using Elravo.Libraries.Converter;
+using SixLabors.ImageSharp;
+using SixLabors.ImageSharp.PixelFormats;
+using Elravo.Libraries.Common.Tests;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -34,26 +44,31 @@ namespace Elravo.Functions.Tests
     {
         private static readonly FileConverter Converter = new FileConverter();
         private static readonly TestScanner Scanner = new TestScanner();
+        private static readonly string Root = Path.Combine(Path.GetTempPath(), "elravo-functions-tests-" + Environment.ProcessId);
 
         static FunctionsTests()
         {
-            // What the front end's Setup registers for the workflow engine and the providers.
-            var local = new LocalFileIO();
-            var services = new LibraryServices();
-            RDI.RegisterInstance<IFileIO>(local);
-            RDI.RegisterInstance<IExecutionEnvironmentInfo>(local);
-            RDI.RegisterInstance<ICcCounterService>(services);
-            RDI.RegisterInstance<IMacroReplaceServiceWrapper>(services);
-            RDI.RegisterInstance<IExternalApplicationService>(services);
-            RDI.RegisterInstance<IMetadataValueEncryptService>(services);
-            RDI.RegisterInstance<IImageConverter>(Converter);
+            // The program's file IO keeps the workflow cache under the temp folder: this run's own.
+            Directory.CreateDirectory(Root);
+            Environment.SetEnvironmentVariable("TMPDIR", Root);
+            // What the front end's Setup registers for the workflow engine and the providers (033 names 024's FileIO and
+            // ExecutionEnvironmentInfo, a Windows assembly; these are Elravo.Libraries' copies, which the Mac Setup registers).
+            RDI.RegisterType<IFileIO, FileIO>();
+            RDI.RegisterType<IExecutionEnvironmentInfo, ExecutionEnvironmentInfo>();
+            RDI.RegisterInstance<ICcCounterService>(new CcCounterService());
+            RDI.RegisterType<IMacroReplaceServiceWrapper, MacroReplaceServiceWrapper>();
+            RDI.RegisterType<IProcessMetadataService, ProcessMetadataService>();
+            RDI.RegisterType<IExternalApplicationService, ExternalApplicationService>();
+            RDI.RegisterType<IMetadataValueEncryptService, MetadataValueEncryptService>();
+            RDI.RegisterType<ISMTPServiceWrapper, SMTPServiceWrapper>();
+            RDI.RegisterType<IOutLookServiceWrapper, OutLookServiceWrapper>();
+            RDI.RegisterType<IMergeImage, MergeImage>();
             RDI.RegisterInstance<IADKScan>(Scanner);
-            RDI.RegisterInstance<IMergeImage>(Scanner);
         }
 
         private static string NewFolder(string name)
         {
-            var dir = Path.Combine(LocalFileIO.Root, name + "-" + Guid.NewGuid().ToString("N"));
+            var dir = Path.Combine(Root, name + "-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return dir;
         }
@@ -63,9 +78,9 @@ namespace Elravo.Functions.Tests
             return SerializedJob.CreateBuilder().SetJobId(typeof(T).FullName).SetJobData(param.ToByteString()).Build();
         }
 
-        private static JobCommon Common()
+        private static JobCommon Common(bool successive = false)
         {
-            return JobCommon.CreateBuilder().SetJobId(Guid.NewGuid().ToString()).SetUuid(Guid.NewGuid().ToString("N")).Build();
+            return JobCommon.CreateBuilder().SetJobId(Guid.NewGuid().ToString()).SetUuid(Guid.NewGuid().ToString("N")).SetSuccesiveInputJobExecution(successive).Build();
         }
 
         private static NameBlock Block(NameBlock.Types.NamingTypeEnum type, string body, string post)
@@ -111,6 +126,7 @@ namespace Elravo.Functions.Tests
         [Fact]
         public async Task WorkflowLoadsConvertsToPdfAndSavesUnderNameRule()
         {
+            RDI.RegisterInstance<IImageConverter>(Converter);
             var outputDir = NewFolder("out");
             var states = new List<WorkflowState>();
             var log = new List<string>();
@@ -126,13 +142,15 @@ namespace Elravo.Functions.Tests
             Assert.Matches(new Regex(@"^Scan_\d{8}\.pdf$"), saved[0]);
             Assert.StartsWith("PDF", File.ReadAllText(Path.Combine(outputDir, saved[0])));
             // The run's cache folder, where the conversion wrote its intermediate file, is gone afterwards.
-            Assert.False(Directory.Exists(new LocalFileIO().GetWorkflowCacheFolderPath()) && Directory.GetDirectories(new LocalFileIO().GetWorkflowCacheFolderPath()).Any());
+            var cache = RDI.Resolve<IFileIO>().GetWorkflowCacheFolderPath();
+            Assert.Empty(Directory.GetDirectories(cache));
         }
 
         [Fact]
         public async Task WorkflowWithMissingOutputFolderEndsInErrorWithItsCode()
         {
-            var missing = Path.Combine(LocalFileIO.Root, "missing-" + Guid.NewGuid().ToString("N"));
+            RDI.RegisterInstance<IImageConverter>(Converter);
+            var missing = Path.Combine(Root, "missing-" + Guid.NewGuid().ToString("N"));
             var states = new List<WorkflowState>();
             var errors = new List<ElravoErrorInfo>();
             using (var executor = new WorkflowExecutor("reg2", LoadConvertSave(InputImage(), missing), r => states.Add(r.State),
@@ -203,6 +221,124 @@ namespace Elravo.Functions.Tests
             Assert.Equal(new[] { 1, 2 }, pages.Select(p => p.PageIndex));
             Assert.Equal(BaseFuncState.Finished, statuses.Last());
             Assert.Equal(BaseFuncState.Complete, result.State);
+        }
+
+        /// <summary>
+        /// scan -> save under a file name rule -> send by e-mail, as the front end's scan action builds it. Saved as JPEG: the
+        /// program's converter writes PDF only through the native BrImgPDF library (absent here).
+        /// </summary>
+        private static Workflow ScanSaveMail(string outputDir)
+        {
+            var nameRule = FileNameRule.CreateBuilder()
+                .AddNameBlock(Block(NameBlock.Types.NamingTypeEnum.Custom, "Scan", "_"))
+                .AddNameBlock(Block(NameBlock.Types.NamingTypeEnum.Date, "yyyyMMdd", string.Empty))
+                .SetExtension("jpg").Build();
+            var save = SaveFileToLocalJobParam.CreateBuilder()
+                .SetJobCommon(Common(true))
+                .SetAutoCreateDirectory(true)
+                .SetFileActionSetting(FileActionSetting.CreateBuilder()
+                    .SetFileActionType(FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL)
+                    .SetCurrentFileType(FileType.JPEG)
+                    .AddParamsByFileType(FileActionParam.CreateBuilder()
+                        .SetFileSaveSetting(FileSaveSetting.CreateBuilder()
+                            .SetFileTypeOption(FileType.JPEG)
+                            .SetFileNameRule(nameRule)
+                            .SetOutputDirectory(outputDir))))
+                .Build();
+            var mail = SaveFileToEmailJobParam.CreateBuilder()
+                .SetJobCommon(Common(true))
+                .SetShouldOpenEmailPreview(false)
+                .SetEmailMessageParam(EmailMessageParam.CreateBuilder().SetFromAddress("scanner@example.com").SetFromDisplay("Scanner").AddTo("user@example.com")
+                    .SetSubject("Scanned document").SetTextbody("See attachment"))
+                .Build();
+            var scan = ScanJobParam.CreateBuilder()
+                .SetJobCommon(Common(true))
+                .SetDeviceInfo(DeviceInfoCapability.DefaultInstance)
+                .SetScanParam(ScanParam.CreateBuilder().SetScanDocument(ScanDocument.CreateBuilder().SetDocumentSize(DocumentSize.ISO_A4)).SetTimeOut(60000))
+                .Build();
+            return Workflow.CreateBuilder()
+                .SetUuid(Guid.NewGuid().ToString())
+                .SetDescription(WorkflowDescription.CreateBuilder().SetName("scan to mail").SetComment(string.Empty))
+                .AddInputJobs(Job<ScanJobExecutor>(scan))
+                .AddFilterJobs(Job<SaveFileToLocalExecutor>(save))
+                .AddOutputJobs(Job<SaveFileToEmailExecutor>(mail))
+                .Build();
+        }
+
+        private static EmailServerSettingInfo Smtp(int port) => new EmailServerSettingInfo
+        {
+            Type = EmailServerSetting.Types.SendToEmailType.SMTP, Address = "127.0.0.1", Port = port, UserName = "scanner", Password = string.Empty,
+        };
+
+        private static async Task<WorkflowState> Run(Workflow workflow, int smtpPort, List<string> log)
+        {
+            using (var executor = new WorkflowExecutor("reg3", workflow, r => { }, p => log.Add(p.JobKind + " " + p.JobState + " " + p.JobResult?.ElravoErrorInfo?.ElravoCoreErrorCode), emailServerSetting: Smtp(smtpPort)))
+            {
+                return await executor.StartWorkflow().WaitAsync(TimeSpan.FromSeconds(60));
+            }
+        }
+
+        /// <summary>Two scanned pages of different colours, as the scanner hands them on.</summary>
+        private static void ScanTwoPages()
+        {
+            Scanner.Pages.Clear();
+            foreach (var (name, color) in new[] { ("page1.jpg", new Rgb24(200, 30, 30)), ("page2.jpg", new Rgb24(30, 30, 200)) })
+            {
+                var page = Path.Combine(NewFolder("scan"), name);
+                using (var image = new Image<Rgb24>(120, 160, color)) image.SaveAsJpeg(page);
+                Scanner.Pages.Add(page);
+            }
+            RDI.RegisterType<IImageConverter, ImageConverter>();
+        }
+
+        [Fact]
+        public async Task ScannedPagesAreSavedUnderTheNameRuleAndMailedBySmtp()
+        {
+            ScanTwoPages();
+            var outputDir = NewFolder("out");
+            var log = new List<string>();
+
+            using (var server = new LoopbackSmtpServer())
+            {
+                var state = await Run(ScanSaveMail(outputDir), server.Port, log);
+
+                Assert.True(state == WorkflowState.Complete, string.Join(Environment.NewLine, log));
+                await server.Session.WaitAsync(TimeSpan.FromSeconds(20));
+                var saved = Directory.GetFiles(outputDir).OrderBy(f => f).ToList();
+                Assert.Equal(2, saved.Count);
+                Assert.All(saved, f => Assert.Matches(new Regex(@"^Scan_\d{8}.*\.jpg$"), Path.GetFileName(f)));
+                var colours = saved.Select(f => { using (var image = Image.Load<Rgb24>(f)) return image[60, 80]; }).ToList();
+                Assert.Single(colours, c => c.R > 150 && c.B < 100);
+                Assert.Single(colours, c => c.B > 150 && c.R < 100);
+                Assert.Single(server.Commands, c => c.StartsWith("DATA"));
+                Assert.Single(server.Commands, c => c.StartsWith("RCPT TO:<user@example.com>"));
+                var message = MimeKit.MimeMessage.Load(new MemoryStream(System.Text.Encoding.ASCII.GetBytes(server.Data)));
+                Assert.Equal("Scanned document", message.Subject);
+                var attachments = message.Attachments.OfType<MimeKit.MimePart>().OrderBy(a => a.FileName).ToList();
+                Assert.Equal(saved.Select(Path.GetFileName), attachments.Select(a => a.FileName));
+                var body = new MemoryStream();
+                attachments[1].Content.DecodeTo(body);
+                Assert.Equal(File.ReadAllBytes(saved[1]), body.ToArray());
+            }
+        }
+
+        [Fact]
+        public async Task MailServerThatDoesNotAnswerEndsTheRunInError()
+        {
+            ScanTwoPages();
+            // Kept: the program's converter closes its native BrImgPDF writer (absent here) at the end of every failed run.
+            RDI.RegisterInstance<IImageConverter>(Converter);
+            int port;
+            using (var server = new LoopbackSmtpServer()) port = server.Port;
+            var log = new List<string>();
+            var outputDir = NewFolder("out");
+
+            var state = await Run(ScanSaveMail(outputDir), port, log);
+
+            Assert.Equal(WorkflowState.Error, state);
+            // The pages were saved; the mail step is the one that failed.
+            Assert.NotEmpty(Directory.GetFiles(outputDir));
+            Assert.Equal("SaveFileToEmail InProgress", log.Last().Trim());
         }
     }
 }

@@ -9,7 +9,7 @@ using Elravo.Common.DI;
 using Elravo.Common.Descriptor.Application;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.ExecutionEnvironment;
-using Elravo.Common.Tests;
+using Elravo.Libraries.ExecutionEnvironment;
 using Elravo.Libraries.Common.Email;
 using Elravo.Libraries.Common.Util;
 using Elravo.Libraries.WinDesktop.Email;
@@ -21,12 +21,13 @@ namespace Elravo.Libraries.Common.Tests
 {
     public class LibrariesCommonTests
     {
+        public static readonly string Root = Path.Combine(Path.GetTempPath(), "elravo-libraries-common-tests-" + Environment.ProcessId);
+
         static LibrariesCommonTests()
         {
-            var local = new LocalFileIO();
-            RDI.RegisterInstance<IFileIO>(local);
-            RDI.RegisterInstance<IExecutionEnvironmentInfo>(local);
-            // As the front ends register it.
+            // As the front ends register them.
+            RDI.RegisterType<IFileIO, FileIO>();
+            RDI.RegisterType<IExecutionEnvironmentInfo, ExecutionEnvironmentInfo>();
             RDI.RegisterType<ISMTPServiceWrapper, SMTPServiceWrapper>();
         }
 
@@ -36,8 +37,8 @@ namespace Elravo.Libraries.Common.Tests
         [Fact]
         public async Task SmtpProviderSendsScanWithAttachment()
         {
-            Directory.CreateDirectory(LocalFileIO.Root);
-            var scan = Path.Combine(LocalFileIO.Root, "Scan0001.jpg");
+            Directory.CreateDirectory(Root);
+            var scan = Path.Combine(Root, "Scan0001.jpg");
             File.WriteAllBytes(scan, new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3 });
 
             using (var server = new LoopbackSmtpServer())

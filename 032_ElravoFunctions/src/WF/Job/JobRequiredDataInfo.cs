@@ -6,7 +6,7 @@ namespace Elravo.Functions.WF.Job
 {
     public class JobRequiredDataInfo
     {
-        private readonly Dictionary<MetadataKey, IMetadataMerger> _dictMetadataMerger;
+        private readonly Dictionary<MetadataKey, IMetadataMerger> _dictMetadataMerger = new Dictionary<MetadataKey, IMetadataMerger> { { MetadataKey.FilePathList, new FilePathListMerger() } };
 
         public JobDataExecutionType DataType { get; set; }
 
