@@ -21,8 +21,8 @@ namespace Elravo.UI.Core.Services {
       }
     }
 
-    public FileSystemResult(T value, FileSystemError error) {
-      this.v = value;
+    public FileSystemResult(T result, FileSystemError error) {
+      this.v = result;
       this.e = error;
     }
 

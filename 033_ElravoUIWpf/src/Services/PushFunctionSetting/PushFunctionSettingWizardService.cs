@@ -11,6 +11,7 @@ using Elravo.UI.Core.Services.PushFunctionSetting;
 using Elravo.UI.Core.ViewModels.PushFunctionSetting;
 using Elravo.UI.Wpf.ViewModels.PushFunctionSetting;
 using Elravo.UI.Wpf.Views.PushFunctionSetting;
+using Elravo.UI.Wpf.ExternalLibs;
 
 namespace Elravo.UI.Wpf.Services.PushFunctionSetting
 {

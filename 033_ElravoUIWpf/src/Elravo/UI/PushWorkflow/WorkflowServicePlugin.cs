@@ -105,7 +105,7 @@ namespace Elravo.UI.PushWorkflow
             {
                 Category = request.Category,
                 CommandKind = request.CommandKind,
-                Status = (byte)ReponseStatus.ServerError,
+                Status = (byte)CommandStatus.ErrorInternalError,
                 Content = null,
             };
 
@@ -140,20 +140,20 @@ namespace Elravo.UI.PushWorkflow
                                     System.Diagnostics.Process.Start(this.GetApplicationLaunchCommand(), "-workflow \"" + workflowPath.Replace("\"", string.Empty) + "\"");
 
                                     var responseKind = new WorkflowCommand.Message.ExecuteWorkflowResponse();
-                                    response.Status = (byte)ReponseStatus.Success;
+                                    response.Status = (byte)CommandStatus.Success;
                                     response.Content = CommonCommand.ConvertStringToByteArray(CommonCommand.SerializeToJson(responseKind), (CodePage)request.CharSet);
                                 }
                                 else
                                 {
                                     var errorResponse = new ErrorMessage() { Message = "Specified workflow could not be executed." };
-                                    response.Status = (byte)ReponseStatus.Error;
+                                    response.Status = (byte)CommandStatus.Error;
                                     response.Content = CommonCommand.ConvertStringToByteArray(CommonCommand.SerializeToJson(errorResponse), (CodePage)request.CharSet);
                                 }
                             }
                             else
                             {
                                 var errorResponse = new ErrorMessage() { Message = "Specified workflow is not found." };
-                                response.Status = (byte)ReponseStatus.NoData;
+                                response.Status = (byte)CommandStatus.Status_ServiceDependent;
                                 response.Content = CommonCommand.ConvertStringToByteArray(CommonCommand.SerializeToJson(errorResponse), (CodePage)request.CharSet);
                             }
 
@@ -178,20 +178,20 @@ namespace Elravo.UI.PushWorkflow
                             // A null result means nothing matched the paging request and is
                             // reported as NoData. An empty list may still count as success,
                             // depending on GetMatchedItems.
-                            var items = WorkflowUtil.GetMatchedItems(matchedWorkflows, requestKind.StartIndex, requestKind.Count, requestKind.SortOrder, out isNextPage, request.CharSet);
+                            var items = WorkflowUtil.GetMatchedItems(matchedWorkflows, requestKind.StartIndex, requestKind.Count, requestKind.SortOrder, ref isNextPage, request.CharSet);
 
                             if (items != null)
                             {
                                 var responseKind = new WorkflowCommand.Message.ListWorkflowsResponse();
                                 responseKind.Workflows = items;
                                 responseKind.NextPage = isNextPage;
-                                response.Status = (byte)ReponseStatus.Success;
+                                response.Status = (byte)CommandStatus.Success;
                                 response.Content = CommonCommand.ConvertStringToByteArray(CommonCommand.SerializeToJson(responseKind), (CodePage)request.CharSet);
                             }
                             else
                             {
                                 var errorResponse = new ErrorMessage() { Message = "Workflows matched with specified parameter are not found." };
-                                response.Status = (byte)ReponseStatus.NoData;
+                                response.Status = (byte)CommandStatus.Status_ServiceDependent;
                                 response.Content = CommonCommand.ConvertStringToByteArray(CommonCommand.SerializeToJson(errorResponse), (CodePage)request.CharSet);
                             }
 
@@ -213,20 +213,20 @@ namespace Elravo.UI.PushWorkflow
                             List<Workflow> matchedWorkflows = WorkflowUtil.FindWorkflows(this._fileVisitService, this._workflowDirectory, this._settingStoreToXMLService, this._settingStoreService, requestKind.ModelName, requestKind.SerialNumber, false);
                             bool isNextPage = false;
 
-                            var items = WorkflowUtil.GetMatchedItems(matchedWorkflows, requestKind.StartIndex, requestKind.Count, requestKind.SortOrder, out isNextPage, request.CharSet);
+                            var items = WorkflowUtil.GetMatchedItems(matchedWorkflows, requestKind.StartIndex, requestKind.Count, requestKind.SortOrder, ref isNextPage, request.CharSet);
 
                             if (items != null)
                             {
                                 var responseKind = new WorkflowCommand.Message.ListWorkflowsResponse();
                                 responseKind.Workflows = items;
                                 responseKind.NextPage = isNextPage;
-                                response.Status = (byte)ReponseStatus.Success;
+                                response.Status = (byte)CommandStatus.Success;
                                 response.Content = CommonCommand.ConvertStringToByteArray(CommonCommand.SerializeToJson(responseKind), (CodePage)request.CharSet);
                             }
                             else
                             {
                                 var errorResponse = new ErrorMessage() { Message = "Workflows matched with specified parameter are not found." };
-                                response.Status = (byte)ReponseStatus.NoData;
+                                response.Status = (byte)CommandStatus.Status_ServiceDependent;
                                 response.Content = CommonCommand.ConvertStringToByteArray(CommonCommand.SerializeToJson(errorResponse), (CodePage)request.CharSet);
                             }
 
@@ -244,13 +244,13 @@ namespace Elravo.UI.PushWorkflow
                             if (foundWorkflow != null)
                             {
                                 var responseKind = WorkflowUtil.CreateWorkflowDetail(foundWorkflow, request.CharSet);
-                                response.Status = (byte)ReponseStatus.Success;
+                                response.Status = (byte)CommandStatus.Success;
                                 response.Content = CommonCommand.ConvertStringToByteArray(CommonCommand.SerializeToJson(responseKind), (CodePage)request.CharSet);
                             }
                             else
                             {
                                 var errorResponse = new ErrorMessage() { Message = "Specified workflow is not found. It might be removed already." };
-                                response.Status = (byte)ReponseStatus.NoData;
+                                response.Status = (byte)CommandStatus.Status_ServiceDependent;
                                 response.Content = CommonCommand.ConvertStringToByteArray(CommonCommand.SerializeToJson(errorResponse), (CodePage)request.CharSet);
                             }
 
@@ -260,7 +260,7 @@ namespace Elravo.UI.PushWorkflow
                     default:
                         {
                             var errorResponse = new ErrorMessage() { Message = "Passed data could not be interpreted. Please confirm protocol spec." };
-                            response.Status = (byte)ReponseStatus.ProtocolError;
+                            response.Status = (byte)CommandStatus.ErrorInvalidProtocol;
                             response.Content = CommonCommand.ConvertStringToByteArray(CommonCommand.SerializeToJson(errorResponse), (CodePage)request.CharSet);
                             break;
                         }
@@ -272,7 +272,7 @@ namespace Elravo.UI.PushWorkflow
                 // ProtocolError with the exception message. The plugin never throws back to the
                 // pipe server.
                 var errorResponse = new ErrorMessage() { Message = ex.Message };
-                response.Status = (byte)ReponseStatus.ProtocolError;
+                response.Status = (byte)CommandStatus.ErrorInvalidProtocol;
                 response.Content = CommonCommand.ConvertStringToByteArray(CommonCommand.SerializeToJson(errorResponse), (CodePage)request.CharSet);
             }
 

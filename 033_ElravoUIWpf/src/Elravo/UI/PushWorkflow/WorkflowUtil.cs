@@ -82,7 +82,7 @@ namespace Elravo.UI.PushWorkflow
             { DocumentSize.LetterLong, WorkflowCommand.Message.DocumentSize.LetterLong},
             { DocumentSize.LetterHalf, WorkflowCommand.Message.DocumentSize.HalfLetter},
             { DocumentSize.Legal, WorkflowCommand.Message.DocumentSize.Legal},
-            { DocumentSize.BUSINESS_CARD, WorkflowCommand.Message.DocumentSize.BUSINESS_CARD},
+            { DocumentSize.BUSINESS_CARD, WorkflowCommand.Message.DocumentSize.BusinessCard},
             { DocumentSize.PostCard, WorkflowCommand.Message.DocumentSize.Postcard},
             { DocumentSize.B6, WorkflowCommand.Message.DocumentSize.B6},
             { DocumentSize.B5, WorkflowCommand.Message.DocumentSize.B5},
