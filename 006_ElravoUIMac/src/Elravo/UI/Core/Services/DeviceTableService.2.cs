@@ -5,6 +5,7 @@ using Elravo.Common.Descriptor.Device;
 
 namespace Elravo.UI.Core.Services
 {
+#if MAC_OLDER_TABLE_INTERFACES // older copies of 015's IDeviceTableService and IDisableOCRFunction (015's are built)
     /// <summary>
     /// All OEM tables inherit from this class.
     /// </summary>
@@ -97,6 +98,8 @@ namespace Elravo.UI.Core.Services
         bool ShouldDisplayEmbossedCardMessage(string modelName);
     }
 
+
+#endif
 
     /// <summary>
     /// Default answers for every device rule. Only DeviceTable, Prefix and Supports are virtual;
