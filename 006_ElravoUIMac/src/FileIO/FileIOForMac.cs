@@ -20,38 +20,38 @@ namespace Elravo.UI.Mac.FileIO
         private Libraries.ExecutionEnvironment.FileIO coreFileIO = new Libraries.ExecutionEnvironment.FileIO();
 
         #region Copy/Del/Move 処理
-        public bool CopyFile(string src, string dst)
+        public async Task<bool> CopyFile(string src, string dst)
         {
             // Source and destination each need their own bookmark scope, and both stay open until
             // the copy returns.
             using (new SecurityScopedBookmarkService(src))
             using (new SecurityScopedBookmarkService(dst))
             {
-                return coreFileIO.CopyFile(src, dst);
+                return await coreFileIO.CopyFile(src, dst);
             }
         }
 
-        public bool CreateDirectory(string dir)
+        public async Task<bool> CreateDirectory(string dir)
         {
             using(new SecurityScopedBookmarkService(dir))
             {
-                return coreFileIO.CreateDirectory(dir);
+                return await coreFileIO.CreateDirectory(dir);
             }            
         }
 
-        public bool DeleteDirectory(string directoryPath, bool recursive = true)
+        public async Task<bool> DeleteDirectory(string directoryPath, bool recursive = true)
         {
             using(new SecurityScopedBookmarkService(directoryPath))
             {
-                return coreFileIO.DeleteDirectory(directoryPath, recursive);
+                return await coreFileIO.DeleteDirectory(directoryPath, recursive);
             }            
         }
 
-        public bool DeleteFile(string file)
+        public async Task<bool> DeleteFile(string file)
         {
             using(new SecurityScopedBookmarkService(file))
             {
-                return coreFileIO.DeleteFile(file);
+                return await coreFileIO.DeleteFile(file);
             }            
         }
 
@@ -66,45 +66,45 @@ namespace Elravo.UI.Mac.FileIO
             }            
         }
 
-        public T Deserialize<T>(string filename)
+        public async Task<T> Deserialize<T>(string filename)
         {
             using(new SecurityScopedBookmarkService(filename))
             {
-                return coreFileIO.Deserialize<T>(filename);
+                return await coreFileIO.Deserialize<T>(filename);
             }            
         }
 
-        public bool DirectoryExists(string dir)
+        public async Task<bool> DirectoryExists(string dir)
         {
            using (new SecurityScopedBookmarkService(dir))
            {
-                return coreFileIO.DirectoryExists(dir);
+                return await coreFileIO.DirectoryExists(dir);
            }
         }
 
-        public bool FileExists(string file)
+        public async Task<bool> FileExists(string file)
         {
             using (new SecurityScopedBookmarkService(file))
             {
-                return coreFileIO.FileExists(file);
+                return await coreFileIO.FileExists(file);
             }            
         }
 
-        public bool ApplicationExists(string path)
+        public async Task<bool> ApplicationExists(string path)
         {
             using (new SecurityScopedBookmarkService(path)) //パスに.appが含まれるため、ディレクトリのブックマークで実行する
             {
-                return coreFileIO.ApplicationExists(path);
+                return await coreFileIO.ApplicationExists(path);
             }
         }
 
-        public Stream GetFileStream(string filePath, FileOpenMode openMode, FileAccessMode accessMode)
+        public async Task<Stream> GetFileStream(string filePath, Elravo.Common.ExecutionEnvironment.FileOpenMode openMode, FileAccessMode accessMode)
         {
             // The bookmark scope closes when this method returns; the stream it returns stays open
             // and belongs to the caller.
             using (new SecurityScopedBookmarkService(filePath))
             {
-                return coreFileIO.GetFileStream(filePath, openMode, accessMode);
+                return await coreFileIO.GetFileStream(filePath, openMode, accessMode);
             }            
         }
         #endregion
@@ -116,10 +116,10 @@ namespace Elravo.UI.Mac.FileIO
                 // LocalApplicationData is created if it is missing, but the FX/iPS subfolder is
                 // only combined into the path and never created here.
                 string localApplicationData = Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData);
-                if (!DirectoryExists(localApplicationData))
+                if (!await DirectoryExists(localApplicationData))
                 {
                     // LocalApplicationDataのディレクトリが存在していない場合は、作成する
-                    CreateDirectory(localApplicationData);
+                    await CreateDirectory(localApplicationData);
                 }
 
                 return await Task.FromResult(Path.Combine(localApplicationData, "FX", "iPS"));
@@ -150,20 +150,20 @@ namespace Elravo.UI.Mac.FileIO
             return Path.Combine(service.GetCacheDirectory().Path, workflowCacheFolder);
         }
 
-        public bool MoveFile(string src, string dst)
+        public async Task<bool> MoveFile(string src, string dst)
         {
             using (new SecurityScopedBookmarkService(src))
             using (new SecurityScopedBookmarkService(dst))
             {
-                return coreFileIO.MoveFile(src, dst);
+                return await coreFileIO.MoveFile(src, dst);
             }            
         }
 
-        public void Serialize<T>(string filename, T obj)
+        public async Task Serialize<T>(string filename, T obj)
         {
             using(new SecurityScopedBookmarkService(filename))
             {
-                coreFileIO.Serialize(filename, obj);
+                await coreFileIO.Serialize(filename, obj);
             }            
         }
 

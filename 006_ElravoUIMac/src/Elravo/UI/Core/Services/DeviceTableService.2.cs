@@ -241,6 +241,22 @@ namespace Elravo.UI.Core.Services
             return true;
         }
 
+        // 015's IDeviceTableService asks these too; like the rules above they are fixed defaults (IsCds3 is IsCDS3).
+        public bool IsCds3(string modelName) => IsCDS3(modelName);
+
+        public bool IsSupportPowerDelivery(string modelName) => false;
+
+        public bool SupportsMonitoring(string modelName) => false;
+
+        public bool Is_FCL_FS(string modelName) => false;
+
+        public bool Is_ELLe_Pro(string modelName) => false;
+
+        public bool Is_ADS4_Middle(string modelName) => false;
+
+        public bool Is_ADS4_High(string modelName) => false;
+
+        public bool Is_BHS21_Mono(string modelName) => false;
     }
 
 }
