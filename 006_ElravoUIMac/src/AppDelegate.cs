@@ -10,7 +10,6 @@ using Elravo.Common.Log;
 using Elravo.UI.Core;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
-using Elravo.UI.Core.ViewModels.OEM;
 using Elravo.UI.Mac.Services;
 using Elravo.UI.Mac.Services.PushScan;
 using Elravo.UI.Mac.Services.PushScan.UserNortificationService;

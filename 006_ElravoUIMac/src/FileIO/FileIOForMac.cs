@@ -1,4 +1,3 @@
-using Elravo.Common.Exceptions;
 using Elravo.Common.ExecutionEnvironment;
 using Elravo.Libraries.Mac;
 using Elravo.UI.Core.Services;

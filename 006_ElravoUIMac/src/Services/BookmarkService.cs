@@ -1,5 +1,4 @@
 using Foundation;
-using Elravo.UI.Mac.Extensions;
 using Elravo.UI.Mac.Services.Base;
 using Elravo.UI.Mac.Utils;
 using System;

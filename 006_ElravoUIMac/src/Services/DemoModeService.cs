@@ -7,12 +7,10 @@ using Elravo.UI.Core.Services;
 using System.Linq;
 using Elravo.Libraries.Common.Util;
 using Elravo.Common.Error;
-using Elravo.Common.Descriptor.Device.Types;
 using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using MvvmCross;
 using Elravo.Functions.Log;
-using Elravo.Functions.Terminal;
 using Elravo.UI.Mac.Utils;
 
 namespace Elravo.UI.Mac.Services

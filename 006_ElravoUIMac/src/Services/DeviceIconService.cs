@@ -6,7 +6,6 @@ using System.Net;
 using System.Threading.Tasks;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Error;
-using Elravo.Libraries.Common.Models;
 using Elravo.Libraries.Common.Util;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Mac.Utils;

@@ -2,7 +2,6 @@ using System.IO;
 
 using AppKit;
 
-using Elravo.Common.Resources.Device;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Mac.Utils;

@@ -5,7 +5,6 @@ using MvvmCross.Platforms.Mac.Views.Presenters;
 using MvvmCross.ViewModels;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
-using Elravo.UI.Mac.IoC;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.ViewModel;
 using Elravo.UI.Mac.Views;

@@ -2,7 +2,6 @@ using Foundation;
 using AppKit;
 using CoreGraphics;
 using ObjCRuntime;
-using Elravo.UI.Core.Constants;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.ViewModel;
 using ElravoUIResourcesPCLOEMStringsResources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;

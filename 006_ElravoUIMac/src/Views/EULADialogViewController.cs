@@ -6,8 +6,6 @@ using ObjCRuntime;
 using Elravo.UI.Mac.ViewModel;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Core.ViewModels;
-using Elravo.UI.Resources.PCL.OEM.Constants;
-using Elravo.UI.Core.Constants;
 using ElravoUIResourcesPCLOEMStringsResources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
 using MvvmCross.Binding.BindingContext;
 

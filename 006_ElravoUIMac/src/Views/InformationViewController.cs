@@ -6,7 +6,6 @@ using ObjCRuntime;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Views.Custom;
 using Elravo.UI.Core.ViewModels;
-using Elravo.UI.Core.ViewModels.Interfaces;
 using MvvmCross.Platforms.Mac.Presenters.Attributes;
 using Elravo.UI.Mac.Views.Parts;
 using MvvmCross.Binding.BindingContext;
@@ -14,7 +13,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Elravo.UI.Core.DisplayObjects;
-using Elravo.UI.Core.Constants;
 using ElravoUIResourcesPCLOEMControlsColors = Elravo.UI.Resources.PCL.OEM.Controls.Colors;
 using Elravo.UI.Mac.Utils;
 

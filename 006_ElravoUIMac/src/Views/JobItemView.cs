@@ -4,9 +4,7 @@ using Foundation;
 using ObjCRuntime;
 
 using Elravo.UI.Mac.Services;
-using Elravo.UI.Mac.Models;
 
-using Elravo.UI.Core.Enums;
 using System.Linq;
 using Elravo.UI.Core.DisplayObjects;
 

@@ -7,7 +7,6 @@ using MvvmCross.Platforms.Mac.Presenters.Attributes;
 using ObjCRuntime;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
-using Elravo.UI.Mac.Common.Converters;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Views.Converters;

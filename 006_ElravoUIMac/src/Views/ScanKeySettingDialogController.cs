@@ -1,5 +1,4 @@
 using Elravo.UI.Mac.Views.Base;
-using Elravo.UI.Mac.Views.Contents;
 using System;
 using Foundation;
 using MvvmCross.Platforms.Mac.Presenters.Attributes;

@@ -4,7 +4,6 @@ using MvvmCross.Binding.BindingContext;
 using Elravo.Libraries.Common.Device;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
-using Elravo.UI.Mac.Presenters;
 using Elravo.UI.Mac.Services;
 using Elravo.UI.Mac.Services.PushScan;
 using Elravo.UI.Mac.Utils;

@@ -11,7 +11,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
-using Elravo.UI.Mac.Models;
 using Elravo.UI.Mac.Services;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.ViewModels;

@@ -7,10 +7,8 @@ using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Mac.Services;
 using Elravo.UI.Mac.Utils;
-using Elravo.UI.Mac.Variables;
 using Elravo.UI.Resources.PCL.OEM.Strings;
 using Foundation;
-using Elravo.UI.Core.ViewModels.Shared;
 using MvvmCross.Binding.BindingContext;
 using Elravo.UI.Mac.Views.Base;
 

@@ -8,17 +8,12 @@ using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Mac.Services;
 using Elravo.UI.Mac.Utils;
-using Elravo.UI.Mac.Variables;
-using Elravo.UI.Mac.Models;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Views.FileActionSetting;
 using Elravo.UI.Resources.PCL.OEM.Strings;
 using System.ComponentModel;
 using MvvmCross.Binding.BindingContext;
-using Elravo.UI.Core.ViewModels.Shared;
-using Elravo.UI.Core.Variables;
 using Elravo.UI.Mac.ViewModels;
-using Elravo.UI.Mac.Views.Shared;
 
 namespace Elravo.UI.Mac.Views
 {

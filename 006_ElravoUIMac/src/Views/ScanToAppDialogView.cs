@@ -10,9 +10,7 @@ using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Mac.Services;
 using Elravo.UI.Mac.Utils;
-using Elravo.UI.Mac.Variables;
 using Elravo.UI.Resources.PCL.OEM.Strings;
-using Elravo.UI.Core.ViewModels.Shared;
 using Elravo.UI.Mac.Views.Base;
 
 namespace Elravo.UI.Mac.Views

@@ -6,7 +6,6 @@ using MvvmCross.ViewModels;
 using Elravo.UI.Resources.PCL.OEM.Strings;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Mac.Views.Base;
-using Elravo.UI.Mac.Views.Controls;
 namespace Elravo.UI.Mac.Views
 {
 	[Register("SelectDeviceView")]

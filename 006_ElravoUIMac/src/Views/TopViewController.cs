@@ -5,7 +5,6 @@ using ObjCRuntime;
 using MvvmCross.Binding.BindingContext;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.ViewModels;
-using Elravo.UI.Mac.Extensions;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Views.Converters;

@@ -1,7 +1,6 @@
 using Elravo.Common.Descriptor.Device;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.Services.Bridge;
-using Elravo.UI.Core.ViewModels.Bridge;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Views.Bridge;

@@ -1,5 +1,4 @@
 using Elravo.UI.Core.Services.Bridge;
-using Elravo.UI.Core.ViewModels.Bridge;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Bridge;
 using Elravo.Common.Descriptor.Device;

@@ -2,7 +2,6 @@ using AppKit;
 using Foundation;
 using ObjCRuntime;
 using Elravo.UI.Core.ViewModels;
-using Elravo.UI.Mac.Libraries;
 
 namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog
 {

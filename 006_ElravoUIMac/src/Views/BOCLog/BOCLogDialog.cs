@@ -5,8 +5,6 @@ using ObjCRuntime;
 using MvvmCross;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Converters;
-using Elravo.Common.Models;
-using Elravo.UI.Mac.Defines;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Resources.PCL.OEM.Controls;

@@ -3,7 +3,6 @@ using AppKit;
 using Foundation;
 using ObjCRuntime;
 using MvvmCross.Binding.BindingContext;
-using Elravo.Common.Models;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Resources.PCL.OEM.Strings;

@@ -1,14 +1,11 @@
 using AppKit;
 using Foundation;
 using ObjCRuntime;
-using Elravo.UI.Core.ViewModels.Bridge;
 using Elravo.Common.Descriptor;
 using Elravo.UI.Core.Services;
 using MvvmCross.Binding.BindingContext;
 using Elravo.UI.Resources.PCL.OEM;
 using Elravo.UI.Mac.Views.Converters;
-using Elravo.UI.Mac.Binding;
-using Elravo.UI.Mac.Presenters;
 using Elravo.UI.Mac.Views.Base;
 using ResourceText = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
 

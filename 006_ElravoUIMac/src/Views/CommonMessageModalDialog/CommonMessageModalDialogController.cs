@@ -1,7 +1,6 @@
 using AppKit;
 using Foundation;
 using MvvmCross.Binding.BindingContext;
-using Elravo.UI.Mac.Binding;
 using Elravo.UI.Mac.ViewModel;
 using Elravo.UI.Mac.Views.Base;
 using MvvmCross.ViewModels;

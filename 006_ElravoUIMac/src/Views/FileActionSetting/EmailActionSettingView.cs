@@ -1,8 +1,5 @@
 using Foundation;
 using ObjCRuntime;
-using Elravo.Common.Resources.PCL.MAC.Colors;
-using Elravo.Common.Resources.PCL.MAC.Fonts;
-using Elravo.UI.Core.ViewModels.FileActionSetting;
 using Elravo.UI.Mac.Views.Base;
 
 namespace Elravo.UI.Mac.Views.FileActionSetting

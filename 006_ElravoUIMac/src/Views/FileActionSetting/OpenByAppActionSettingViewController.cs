@@ -12,7 +12,6 @@ using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Base;
-using Elravo.UI.Mac.Views.Controls;
 using Elravo.UI.Mac.Views.Converters;
 using Elravo.UI.Resources.PCL.OEM.Controls;
 using Elravo.UI.Resources.PCL.OEM.Strings;

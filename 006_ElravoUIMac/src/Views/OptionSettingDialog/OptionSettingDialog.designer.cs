@@ -2,7 +2,6 @@ using System.Linq;
 using Foundation;
 using AppKit;
 using ObjCRuntime;
-using Elravo.UI.Core.Common;
 using Elravo.UI.Mac.Views.Base;
 
 namespace Elravo.UI.Mac.Views.OptionSettingDialog

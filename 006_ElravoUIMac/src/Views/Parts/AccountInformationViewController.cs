@@ -9,18 +9,12 @@ using MvvmCross.Binding.BindingContext;
 using MvvmCross.Messenger;
 using System.Collections.ObjectModel;
 using Elravo.UI.Core.DisplayObjects;
-using Elravo.UI.Core.DisplayObjects.Base;
 using Elravo.UI.Core.Messages;
-using Elravo.UI.Core.DisplayObjects.Events;
-using Elravo.UI.Core.Enums;
-using Elravo.UI.Mac.Controllers;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Core.ViewModels;
-using Elravo.UI.Core.ViewModels.Base;
 using Elravo.UI.Mac.Views.Custom;
 using Elravo.UI.Resources.PCL.OEM.Controls;
 using Elravo.UI.Resources.PCL.OEM.Strings;
-using Elravo.UI.Core.ViewModels.Base.ReceiveMessage;
 
 namespace Elravo.UI.Mac.Views.Parts
 {

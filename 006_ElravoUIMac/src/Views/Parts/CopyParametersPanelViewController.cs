@@ -11,7 +11,6 @@ using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Resources.PCL.OEM.Controls;
-using Elravo.UI.Resources.PCL.OEM.Images;
 using System.ComponentModel;
 
 namespace Elravo.UI.Mac.Views.Parts

@@ -6,7 +6,6 @@ using Foundation;
 using MvvmCross.Binding.BindingContext;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
-using Elravo.UI.Core.ViewModels.Base;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Views.Converters;

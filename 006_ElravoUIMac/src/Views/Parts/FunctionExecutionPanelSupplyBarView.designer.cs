@@ -4,19 +4,12 @@ using MvvmCross.Binding;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Commands;
 using MvvmCross.Converters;
-using Elravo.Libraries.Mac.Extensions;
 using Elravo.UI.Core.DisplayObjects;
-using Elravo.UI.Core.DisplayObjects.Base;
-using Elravo.UI.Core.Enums;
 using Elravo.UI.Core.ViewModels;
-using Elravo.UI.Core.ViewModels.Base;
-using Elravo.UI.Core.ViewModels.Events;
-using Elravo.UI.Mac.Controllers;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Views.Converters;
 using Elravo.UI.Mac.Views.Custom;
 using Elravo.UI.Resources.PCL.OEM.Controls;
-using Elravo.UI.Resources.PCL.OEM.Forms;
 using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.Parts

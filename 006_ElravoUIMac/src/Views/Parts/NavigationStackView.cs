@@ -6,7 +6,6 @@ using ObjCRuntime;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Converters;
 using Elravo.UI.Core.ViewModels;
-using Elravo.UI.Core.ViewModels.Pages;
 using Elravo.UI.Mac.Views.Custom;
 using Elravo.UI.Mac.Utils;
 using MvvmCross;

@@ -10,7 +10,6 @@ namespace Elravo.UI.Mac.Views.Parts {
 	using MvvmCross.Binding.BindingContext;
 
 	using Elravo.UI.Core.ViewModels;
-	using Elravo.UI.Mac.Common.Constants;
 	using Elravo.UI.Mac.Utils;
 	using Elravo.UI.Mac.Views.Base;
 	using Elravo.UI.Resources.PCL.OEM.Controls;

@@ -15,7 +15,6 @@ namespace Elravo.UI.Mac.Views.Parts {
 
 	using Elravo.UI.Core.DisplayObjects;
 	using Elravo.UI.Core.ViewModels;
-	using Elravo.UI.Mac.Common.Constants;
 	using Elravo.UI.Mac.Utils;
 	using Elravo.UI.Mac.Views.Base;
     using Elravo.UI.Mac.Views.Converters;

@@ -7,7 +7,6 @@ namespace Elravo.UI.Mac.Views.Parts {
 
 	using Elravo.UI.Core.ViewModels;
 	using Elravo.UI.Core.Services;
-	using Elravo.UI.Mac.Common.Constants;
 	using Elravo.UI.Mac.Utils;
 	using Elravo.UI.Mac.Views.Base;
 

@@ -3,7 +3,6 @@ using Foundation;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Commands;
 using ObjCRuntime;
-using Elravo.UI.Core.Commands;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Mac.Utils;

@@ -1,12 +1,8 @@
 using AppKit;
 using Foundation;
 using ObjCRuntime;
-using Elravo.UI.Core.Commands;
-using Elravo.UI.Core.Models;
 using Elravo.UI.Core.Services;
-using Elravo.UI.Mac.Resources;
 using Elravo.UI.Mac.Utils;
-using Elravo.UI.Mac.Utils.Extensions;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Views.Parts;
 using System.Linq;

@@ -13,7 +13,6 @@ using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Views.Converters;
 using Elravo.UI.Mac.Views.Custom;
-using Elravo.UI.Mac.Views.Extensions;
 using Elravo.UI.Resources.PCL.OEM.Controls;
 using Elravo.UI.Resources.PCL.OEM.Strings;
 

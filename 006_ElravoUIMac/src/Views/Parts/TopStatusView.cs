@@ -3,7 +3,6 @@ using CoreGraphics;
 using Foundation;
 using ObjCRuntime;
 using Elravo.UI.Mac.Views.Base;
-using Elravo.UI.Resources.PCL.Login.Resource;
 
 namespace Elravo.UI.Mac.Views.Parts
 {

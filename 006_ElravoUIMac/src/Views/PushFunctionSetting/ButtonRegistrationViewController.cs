@@ -12,7 +12,6 @@ using MvvmCross.Binding.BindingContext;
 
 using Elravo.Common.Descriptor.Application;
 using Elravo.Common.Descriptor.Element;
-using Elravo.Libraries.Mac.Utils;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects.WorkflowHandling;

@@ -1,7 +1,6 @@
 using System;
 using AppKit;
 using ObjCRuntime;
-using Elravo.UI.Mac.Delegates;
 using Elravo.UI.Mac.Views.Base;
 
 namespace Elravo.UI.Mac.Views.PushFunctionSetting

@@ -7,7 +7,6 @@ using MvvmCross.Binding.Binders;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Mac.Binding;
 using MvvmCross.ViewModels;
-using Elravo.UI.Core.Resources.OEM.Strings;
 using Elravo.UI.Core.ViewModels.PushFunctionSetting;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Resources.PCL.OEM.Strings;

@@ -2,10 +2,8 @@ using System;
 using AppKit;
 using Foundation;
 using ObjCRuntime;
-using Elravo.UI.Core.Services.HardKeyDispatcher;
 using Elravo.UI.Core.Services.PushFunctionSetting;
 using Elravo.UI.Core.ViewModels.PushFunctionSetting;
-using Elravo.UI.Mac.Services.Connectors;
 using Elravo.UI.Mac.Views.Base;
 
 namespace Elravo.UI.Mac.Views.PushFunctionSetting

@@ -1,5 +1,3 @@
-using Elravo.UI.Core.Common;
-using Elravo.UI.Mac.Binders;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.ViewModel.PushFunctionSetting;
 using Elravo.UI.Mac.Views.Base;

@@ -8,7 +8,6 @@ using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Mac.Services.PushScan;
 
 using Elravo.UI.Mac.Services;
-using Elravo.UI.Mac.Views.Parts.Base;
 using Elravo.UI.Mac.Views.Parts;
 using Elravo.UI.Resources.PCL.OEM.Strings;
 using MvvmCross.Commands;

@@ -7,22 +7,15 @@ using MvvmCross.Base;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Mac.Binding;
 using Elravo.UI.Core.ViewModels;
-using Elravo.UI.Core.ViewModels.Parts;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Base;
-using Elravo.UI.Mac.ViewPresenter;
 using Elravo.UI.Mac.Views.Parts;
-using Elravo.UI.Mac.Views.Parts.Base;
 using Elravo.UI.Mac.Services.PushScan;
 using MvvmCross.Platforms.Mac.Views;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.Services;
-using Elravo.UI.Core.Services.PushScan;
 using Elravo.UI.Mac.Services;
-using Elravo.Library.Common.Log;
-using Elravo.Library.Common.Log.Level;
-using Elravo.Library.Common.Exceptions.Local;
 using MvvmCross.Plugin.Messenger;
 
 namespace Elravo.UI.Mac.Views.PushScanSettingDialog

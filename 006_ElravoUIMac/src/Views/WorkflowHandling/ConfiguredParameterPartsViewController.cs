@@ -2,10 +2,7 @@ using Foundation;
 using AppKit;
 using ObjCRuntime;
 using Elravo.UI.Mac.Views.Base;
-using Elravo.UI.Mac.Factories;
-using Elravo.UI.Mac.Helpers;
 using strs = Elravo.UI.Resources.PCL.OEM.Strings;
-using Elravo.UI.Core.Factories;
 using MvvmCross.Binding.BindingContext;
 using Elravo.UI.Core.ViewModels;
 

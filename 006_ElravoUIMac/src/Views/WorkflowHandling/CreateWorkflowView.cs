@@ -6,11 +6,8 @@ using MvvmCross.Binding.BindingContext;
 using Elravo.UI.Core;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
-using Elravo.UI.Mac.Factories;
-using Elravo.UI.Mac.Helpers;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Views.Converters;
-using Elravo.UI.Mac.Views.Controllers;
 using Elravo.UI.Resources.PCL.OEM;
 using strs = Elravo.UI.Resources.PCL.OEM.Strings;
 

@@ -6,7 +6,6 @@ using Elravo.UI.Mac.Services;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Views.Converters;
-using Elravo.UI.Mac.Views.Utils;
 using Elravo.UI.Resources.PCL.OEM;
 using ResStrings = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
 using ResImg = Elravo.UI.Resources.PCL.OEM.Resources.Images;

@@ -2,7 +2,6 @@ using Foundation;
 using AppKit;
 using ObjCRuntime;
 using System.Runtime.CompilerServices;
-using Elravo.UI.Mac.Views.Controls;
 
 namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.Parts
 {

@@ -7,7 +7,6 @@ using MvvmCross.Binding.BindingContext;
 using Elravo.UI.Mac.Views.Converters;
 using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts;
 using Elravo.UI.Resources.PCL.OEM.Strings;
-using Elravo.Device.Scanner;
 using Elravo.UI.Mac.Views.Base;
 using System.ComponentModel;
 

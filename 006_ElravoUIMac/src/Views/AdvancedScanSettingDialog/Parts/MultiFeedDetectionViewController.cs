@@ -3,12 +3,10 @@ using AppKit;
 using Foundation;
 using ObjCRuntime;
 using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts;
-using Elravo.UI.Mac.Converters.ValueConverters;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Resources.PCL.OEM.Strings;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Plugin.Messenger;
-using Elravo.UI.Core.ViewModels.Messenger;
 
 namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.Parts;
 

@@ -3,12 +3,10 @@ using global::AppKit;
 using global::Foundation;
 using MvvmCross;
 using MvvmCross.Binding.BindingContext;
-using Elravo.UI.Mac.Resources;
 using MvvmCross.ViewModels;
 using System.ComponentModel;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Mac.Views.Converters;
-using Elravo.UI.Core.Extensions;
 
 namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.Parts
 {

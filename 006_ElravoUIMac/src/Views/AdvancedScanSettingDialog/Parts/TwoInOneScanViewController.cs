@@ -3,14 +3,12 @@ using global::AppKit;
 using global::Foundation;
 using MvvmCross;
 using MvvmCross.Binding.BindingContext;
-using Elravo.UI.Mac.Resources;
 using Elravo.UI.Mac.Views.Converters;
 using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts;
 using MvvmCross.ViewModels;
 using System.ComponentModel;
 using System.Linq;
 using Elravo.Common.Descriptor.Element;
-using Elravo.UI.Core.Extensions;
 
 namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.Parts
 {
