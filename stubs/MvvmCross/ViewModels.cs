@@ -129,6 +129,9 @@ namespace MvvmCross.ViewModels
         public IDictionary<string, string> ParameterValues { get; }
         public IDictionary<string, string> PresentationValues { get; }
 
+        /// <summary>A request with no parameters.</summary>
+        public static MvxViewModelRequest GetDefaultRequest(Type viewModelType) => new MvxViewModelRequest(viewModelType);
+
         /// <summary>The request ShowViewModel makes from a parameter object (its properties as text, as MvvmCross 5 hands them on).</summary>
         public static MvxViewModelRequest For(Type viewModelType, object parameterValuesObject)
         {

@@ -64,6 +64,7 @@ namespace AppKit
         bool visible;
 
         public CGRect Frame { get; private set; }
+        public string Identifier { get; set; }
         public NSWindowStyle StyleMask { get; set; }
         public string Title { get; set; }
         public INSWindowDelegate Delegate { get; set; }
@@ -80,7 +81,7 @@ namespace AppKit
         NSViewController contentViewController;
         public NSView ContentView
         {
-            get => contentView;
+            get => contentView ?? (ContentView = new NSView());
             set
             {
                 contentView = value;
@@ -244,7 +245,7 @@ namespace AppKit
 
         public string WindowNibName { get; }
 
-        /// <summary>No nib is loaded: an empty window stands for the nib's window the first time it is asked for.</summary>
+        /// <summary>No nib exists: the window is made by NibStandIn the first time it is asked for.</summary>
         public virtual NSWindow Window
         {
             get
@@ -252,7 +253,9 @@ namespace AppKit
                 if (window == null)
                 {
                     WindowWillLoad();
-                    window = new NSWindow { WindowController = this };
+                    window = NibStandIn.Create<NSWindow>(this, "Window");
+                    window.WindowController = this;
+                    NibStandIn.ConnectOutlets(this, window);
                     WindowDidLoad();
                 }
                 return window;
@@ -302,7 +305,7 @@ namespace AppKit
         readonly System.Collections.Generic.List<NSViewController> children = new System.Collections.Generic.List<NSViewController>();
         public CGSize PreferredContentSize { get; set; }
 
-        /// <summary>No nib is loaded: an empty view stands for the nib's view the first time it is asked for.</summary>
+        /// <summary>No nib exists: the view is made by NibStandIn the first time it is asked for.</summary>
         public virtual NSView View
         {
             get
@@ -320,7 +323,9 @@ namespace AppKit
 
         public virtual void LoadView()
         {
-            if (view == null) view = new NSView();
+            if (view != null) return;
+            view = NibStandIn.Create<NSView>(this, "View");
+            NibStandIn.ConnectOutlets(this, view);
         }
         public virtual void ViewDidLoad() { }
         public virtual void ViewWillAppear() { }
