@@ -12,7 +12,7 @@ using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Mac.Services;
 using Elravo.UI.Mac.Services.PushScan;
-using Elravo.UI.Mac.Services.PushScan.UserNortificationService;
+using static Elravo.UI.Mac.Services.PushScan.UserNortificationService;
 using Elravo.UI.Mac.Views;
 using Elravo.UI.PushWorkflow;
 using Elravo.UI.Resources.PCL.OEM.Strings;

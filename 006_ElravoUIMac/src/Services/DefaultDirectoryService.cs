@@ -1,4 +1,4 @@
-using Elravo.Common.Descriptor.Application.FileActionSetting.Types;
+using static Elravo.Common.Descriptor.Application.FileActionSetting.Types;
 using Elravo.UI.Core.Services;
 
 namespace Elravo.UI.Mac.Services

@@ -3,6 +3,7 @@ using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Element;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 using Elravo.UI.Core.ValueObjects.WorkflowHandling;
 using Elravo.UI.Resources.PCL.OEM.Strings;
 using System;

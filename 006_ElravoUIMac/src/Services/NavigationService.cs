@@ -46,7 +46,7 @@ namespace Elravo.UI.Mac.Services
         /// コンストラクタ
         /// </summary>
         /// <param name="page">画面</param>
-        public NavigationService(Pages page = Pages.TopView)
+        public NavigationService(Pages page = Pages.Top)
         {
             CurrentPage = page;
             DataStore = NavigationDataStore.GetInstance();
@@ -64,7 +64,7 @@ namespace Elravo.UI.Mac.Services
             {
                 case Pages.PhotoSelect:
                     BackToViewModel<TopViewModel>();
-                    CurrentPage = Pages.TopView;
+                    CurrentPage = Pages.Top;
                     break;
             }
         }
@@ -281,7 +281,7 @@ namespace Elravo.UI.Mac.Services
             Type viewModelType = null;
             switch (nextPage)
             {
-                case Pages.TopView:
+                case Pages.Top:
                     viewModelType = typeof(TopViewModel);
                     break;
 

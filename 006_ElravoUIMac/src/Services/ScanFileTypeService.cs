@@ -7,6 +7,7 @@ using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Element;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 using static Elravo.Common.Descriptor.Application.PushScanSettingInfo.Types;
 
 namespace Elravo.UI.Mac.Services

@@ -4,7 +4,7 @@ using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Element;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.Services.PushFunctionSetting;
-using Elravo.UI.Core.Services.PushFunctionSetting.PushFunctionService;
+using static Elravo.UI.Core.Services.PushFunctionSetting.PushFunctionService;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Core.ViewModels.PushFunctionSetting;
 using Elravo.UI.Mac.Services.PushScan;

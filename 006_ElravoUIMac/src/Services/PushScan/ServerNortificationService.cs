@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Foundation;
-using Elravo.Common.Descriptor.Application.PushScanSettingInfo.Types;
+using static Elravo.Common.Descriptor.Application.PushScanSettingInfo.Types;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Mac.Utils;
 

@@ -19,7 +19,7 @@ using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Views.Converters;
 using Elravo.UI.Mac.Views.Custom;
-using static Elravo.Common.Descriptor.Element;
+using Elravo.Common.Descriptor.Element;
 
 namespace Elravo.UI.Mac.Views.Parts
 {

@@ -10,7 +10,6 @@ using System.CodeDom.Compiler;
 
 namespace Elravo.UI.Mac.Views.PushFunctionSetting
 {
-	[Register ("PushFunctionInstallViewController")]
 	partial class PushFunctionInstallViewController
 	{
 		[Outlet]

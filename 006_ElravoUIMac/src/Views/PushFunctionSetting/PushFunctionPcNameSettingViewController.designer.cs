@@ -10,7 +10,6 @@ using System.CodeDom.Compiler;
 
 namespace Elravo.UI.Mac.Views.PushFunctionSetting
 {
-	[Register ("PushFunctionPcNameSettingViewController")]
 	partial class PushFunctionPcNameSettingViewController
 	{
 		[Outlet]

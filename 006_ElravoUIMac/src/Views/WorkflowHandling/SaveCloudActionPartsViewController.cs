@@ -8,7 +8,6 @@ using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Views.Converters;
 using Elravo.UI.Resources.PCL.OEM;
 using ResStrings = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
-using ResImg = Elravo.UI.Resources.PCL.OEM.Resources.Images;
 using Elravo.UI.Resources.PCL.OEM.Controls;
 
 namespace Elravo.UI.Mac.Views.WorkflowHandling;

@@ -6,7 +6,7 @@ using Elravo.Common.Descriptor.Workflow;
 using Elravo.UI.Core.Services;
 using MvvmCross;
 using WorkflowCommand.Common;
-using WorkflowCommand.Common.Definition;
+using static WorkflowCommand.Common.Definition;
 using Elravo.Common.Descriptor.Element;
 using ProtoBuf.API;
 using System.Threading;
