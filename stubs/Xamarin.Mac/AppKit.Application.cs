@@ -182,6 +182,15 @@ namespace AppKit
         public void BeginSheet(NSWindow sheet, NSWindow docWindow) => sheet.IsVisible = true;
 
         public static void EnsureUIThread() { }
+
+        public delegate void NSWindowListHandler(NSWindow window, ref bool stop);
+
+        /// <summary>The app's windows, the latest first, until the handler sets stop.</summary>
+        public void EnumerateWindows(NSWindowListOptions options, NSWindowListHandler block)
+        {
+            bool stop = false;
+            for (int i = windows.Count - 1; i >= 0 && !stop; i--) block(windows[i], ref stop);
+        }
     }
 
     public enum NSRequestUserAttentionType : ulong
@@ -230,5 +239,11 @@ namespace AppKit
         Default = 0,
         ActivateAllWindows = 1,
         ActivateIgnoringOtherWindows = 2,
+    }
+
+    [Flags]
+    public enum NSWindowListOptions : long
+    {
+        OrderedFrontToBack = 1 << 8,
     }
 }

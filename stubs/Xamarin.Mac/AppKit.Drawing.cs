@@ -86,6 +86,11 @@ namespace AppKit
         public static NSColor ControlAccentColor => SystemBlueColor;
         public static NSColor KeyboardFocusIndicator => SystemBlueColor;
         public static NSColor LinkColor => SystemBlueColor;
+        public static NSColor Text => Black;
+        public static NSColor Label => Black;
+        public static NSColor WindowFrame => FromWhite(0.67f, 1);
+        public static NSColor Shadow => Black;
+        public static NSColor AlternateSelectedControlText => White;
     }
 
     public class NSColorSpace : NSObject
@@ -93,6 +98,7 @@ namespace AppKit
         public static NSColorSpace SRGBColorSpace { get; } = new NSColorSpace();
         public static NSColorSpace DeviceRGBColorSpace { get; } = new NSColorSpace();
         public static NSColorSpace GenericRGBColorSpace { get; } = new NSColorSpace();
+        public CGColorSpace ColorSpace => CGColorSpace.CreateSrgb();
     }
 
     public class NSFont : NSObject

@@ -43,6 +43,7 @@ namespace AppKit
         public void UnlockFocus() { }
         public void Draw(CGRect dstRect) { }
         public void Draw(CGRect dstSpacePortionRect, CGRect srcSpacePortionRect, NSCompositingOperation op, NFloat requestedAlpha) { }
+        public void Draw(CGPoint point, CGRect fromRect, NSCompositingOperation op, NFloat delta) { }
         public void AddRepresentation(NSImageRep imageRep) { }
     }
 
@@ -333,6 +334,8 @@ namespace AppKit
         Mixed = -1,
         Off = 0,
         On = 1,
+        NSOffState = Off,
+        NSOnState = On,
     }
 
     public class NSAttributedString : NSObject
@@ -340,6 +343,10 @@ namespace AppKit
         public NSAttributedString(string str) { Value = str ?? string.Empty; }
         public NSAttributedString(string str, NSDictionary attributes) : this(str) { Attributes = attributes; }
         public NSAttributedString(string str, NSStringAttributes attributes) : this(str) { }
+        public NSAttributedString(string str, NSFont font = null, NSColor foregroundColor = null, NSColor backgroundColor = null,
+            NSColor strokeColor = null, NSColor underlineColor = null, NSParagraphStyle paragraphStyle = null) : this(str) { Font = font; }
+
+        public NSFont Font { get; }
 
         public string Value { get; protected set; }
         public NSDictionary Attributes { get; }

@@ -42,6 +42,7 @@ namespace AppKit
         protected NSWindowDelegate(NativeHandle handle) : base(handle) { }
 
         public virtual bool WindowShouldClose(NSObject sender) => true;
+        public virtual void DidChangeScreen(NSNotification notification) { }
         public virtual void WillClose(NSNotification notification) { }
         public virtual void DidResize(NSNotification notification) { }
         public virtual void DidBecomeKey(NSNotification notification) { }
@@ -51,6 +52,10 @@ namespace AppKit
 
     public class NSWindow : NSResponder
     {
+        public static NSString WillCloseNotification { get; } = new NSString("NSWindowWillCloseNotification");
+        public static NSString DidResizeNotification { get; } = new NSString("NSWindowDidResizeNotification");
+        public static NSString DidBecomeKeyNotification { get; } = new NSString("NSWindowDidBecomeKeyNotification");
+
         public NSWindow() { }
         public NSWindow(CGRect contentRect, NSWindowStyle aStyle, NSBackingStore bufferingType, bool deferCreation)
         {
@@ -130,7 +135,7 @@ namespace AppKit
         public void SetFrame(CGRect frameRect, bool display) => Frame = frameRect;
         public void SetFrame(CGRect frameRect, bool display, bool animate) => Frame = frameRect;
         public void SetFrameOrigin(CGPoint aPoint) => Frame = new CGRect(aPoint, Frame.Size);
-        public void SetFrameTopLeftPoint(CGPoint aPoint) => Frame = new CGRect(aPoint.X, aPoint.Y - Frame.Height, Frame.Width, Frame.Height);
+        public virtual void SetFrameTopLeftPoint(CGPoint aPoint) => Frame = new CGRect(aPoint.X, aPoint.Y - Frame.Height, Frame.Width, Frame.Height);
         public void SetContentSize(CGSize aSize) => Frame = new CGRect(Frame.Location, aSize);
         public CGRect ContentRectFor(CGRect frameRect) => frameRect;
         public CGRect FrameRectFor(CGRect contentRect) => contentRect;
@@ -176,7 +181,9 @@ namespace AppKit
         public virtual void Close()
         {
             var windowDelegate = Delegate as NSWindowDelegate;
-            windowDelegate?.WillClose(new NSNotification("NSWindowWillCloseNotification", this));
+            var notification = new NSNotification(WillCloseNotification, this);
+            windowDelegate?.WillClose(notification);
+            NSNotificationCenter.DefaultCenter.PostNotification(notification);
             visible = false;
             NSApplication.SharedApplication.Unregister(this);
         }

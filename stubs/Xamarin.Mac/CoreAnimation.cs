@@ -16,6 +16,16 @@ namespace CoreAnimation
         public float Opacity { get; set; } = 1;
         public CGRect Frame { get; set; }
         public CGRect Bounds { get; set; }
-        public NSObject Contents { get; set; }
+        public CGImage Contents { get; set; }
+        public float ShadowOpacity { get; set; }
+        public NFloat ShadowRadius { get; set; }
+        public CGSize ShadowOffset { get; set; }
+        public CGColor ShadowColor { get; set; }
+    }
+
+    public class CAAnimation : NSObject
+    {
+        public double Duration { get; set; }
+        public NSObject Delegate { get; set; }
     }
 }

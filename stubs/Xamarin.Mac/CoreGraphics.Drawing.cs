@@ -1,4 +1,4 @@
-// Stands in for Xamarin.Mac's CoreGraphics drawing objects (CGColor, CGImage, CGContext, ...): hold their values, render nothing.
+// Stands in for Xamarin.Mac's CoreGraphics colours (CGColor): values only.
 using System;
 using System.Runtime.InteropServices;
 using ObjCRuntime;
@@ -13,34 +13,12 @@ namespace CoreGraphics
         }
         public CGColor(NFloat red, NFloat green, NFloat blue) : this(red, green, blue, 1) { }
         public CGColor(NFloat gray, NFloat alpha) : this(gray, gray, gray, alpha) { }
+        public CGColor(CGColor source, NFloat alpha) : this(source.Components[0], source.Components[1], source.Components[2], alpha) { }
 
         public NativeHandle Handle => NativeHandle.Zero;
         public NFloat[] Components { get; }
         public NFloat Alpha => Components[3];
         public nint NumberOfComponents => Components.Length;
-        public void Dispose() { }
-    }
-
-    public class CGImage : INativeObject, IDisposable
-    {
-        public CGImage(nint width, nint height)
-        {
-            Width = width;
-            Height = height;
-        }
-
-        public NativeHandle Handle => NativeHandle.Zero;
-        public nint Width { get; }
-        public nint Height { get; }
-        public nint BitsPerComponent { get; set; } = 8;
-        public nint BitsPerPixel { get; set; } = 32;
-        public nint BytesPerRow => Width * BitsPerPixel / 8;
-        public void Dispose() { }
-    }
-
-    public class CGContext : INativeObject, IDisposable
-    {
-        public NativeHandle Handle => NativeHandle.Zero;
         public void Dispose() { }
     }
 }

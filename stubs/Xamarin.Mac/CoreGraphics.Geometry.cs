@@ -114,6 +114,14 @@ namespace CoreGraphics
         public void Translate(NFloat tx, NFloat ty) => this = Multiply(MakeTranslation(tx, ty), this);
         public void Scale(NFloat sx, NFloat sy) => this = Multiply(MakeScale(sx, sy), this);
         public void Rotate(NFloat angle) => this = Multiply(MakeRotation(angle), this);
+        public void Multiply(CGAffineTransform b) => this = Multiply(this, b);
+        public CGSize TransformSize(CGSize size) => new CGSize(A * size.Width + C * size.Height, B * size.Width + D * size.Height);
         public CGPoint TransformPoint(CGPoint p) => new CGPoint(A * p.X + C * p.Y + Tx, B * p.X + D * p.Y + Ty);
+
+        public CGAffineTransform Invert()
+        {
+            var det = A * D - B * C;
+            return new CGAffineTransform(D / det, -B / det, -C / det, A / det, (C * Ty - D * Tx) / det, (B * Tx - A * Ty) / det);
+        }
     }
 }

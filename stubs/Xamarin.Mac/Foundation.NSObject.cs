@@ -26,6 +26,16 @@ namespace Foundation
         public void BeginInvokeOnMainThread(Action action) => action();
         public static void InvokeInBackground(Action action) => System.Threading.Tasks.Task.Run(action);
 
+        /// <summary>Key-value observing notices: no observer is registered here.</summary>
+        public virtual void WillChangeValue(string forKey) { }
+        public virtual void DidChangeValue(string forKey) { }
+
+        /// <summary>What a generated binding's constructor sets and calls: here only the handle is kept.</summary>
+        protected bool IsDirectBinding { get; set; } = true;
+        protected void InitializeHandle(NativeHandle handle) { Handle = handle; }
+        protected void InitializeHandle(NativeHandle handle, string initSelector) { Handle = handle; }
+        public virtual NativeHandle ClassHandle => NativeHandle.Zero;
+
         public virtual NSObject ValueForKey(NSString key) => values.TryGetValue(key.ToString(), out var value) ? value : null;
         public virtual void SetValueForKey(NSObject value, NSString key) => values[key.ToString()] = value;
         public virtual bool RespondsToSelector(Selector sel) => false;

@@ -20,6 +20,7 @@ namespace Foundation
         });
 
         public static NSBundle FromPath(string path) => new NSBundle(path);
+        public static NSBundle FromUrl(NSUrl url) => url?.Path == null ? null : new NSBundle(url.Path);
 
         public string BundleIdentifier { get; private set; }
         public string BundlePath { get; }
@@ -147,7 +148,7 @@ namespace Foundation
             lock (observers)
             {
                 targets = observers.Where(o => (o.Name == null || o.Name == notification.Name)
-                    && (o.Object == null || ReferenceEquals(o.Object, notification.Object))).ToArray();
+                    && (o.Object == null || Equals(o.Object, notification.Object))).ToArray();
             }
             foreach (var o in targets) o.Handler(notification);
         }
@@ -231,5 +232,152 @@ namespace Foundation
         public void SetInt(nint value, string key) => values[key] = value;
         public void RemoveObject(string key) => values.Remove(key);
         public bool Synchronize() => true;
+    }
+
+    /// <summary>Notifications between processes; only this process listens here, so they reach its own observers.</summary>
+    public class NSDistributedNotificationCenter : NSNotificationCenter
+    {
+        public static new NSDistributedNotificationCenter DefaultCenter { get; } = new NSDistributedNotificationCenter();
+
+        public void PostNotificationName(string aName, string anObject) => PostNotification(new NSNotification(aName, new NSString(anObject)));
+        public void PostNotificationName(string aName, string anObject, NSDictionary aUserInfo, bool deliverImmediately) =>
+            PostNotification(new NSNotification(aName, new NSString(anObject), aUserInfo));
+    }
+
+    public enum NSSearchPathDirectory : ulong
+    {
+        ApplicationDirectory = 1,
+        LibraryDirectory = 5,
+        UserDirectory = 7,
+        DocumentDirectory = 9,
+        DesktopDirectory = 12,
+        CachesDirectory = 13,
+        ApplicationSupportDirectory = 14,
+        DownloadsDirectory = 15,
+        MoviesDirectory = 17,
+        MusicDirectory = 18,
+        PicturesDirectory = 19,
+        TrashDirectory = 102,
+    }
+
+    [Flags]
+    public enum NSSearchPathDomain : ulong
+    {
+        None = 0,
+        User = 1,
+        Local = 2,
+        Network = 4,
+        System = 8,
+        All = 0xffff,
+    }
+
+    /// <summary>The standard folders of the Mac layout, under the user's home folder for the user domain.</summary>
+    public static class NSSearchPath
+    {
+        public static string[] GetDirectories(NSSearchPathDirectory directory, NSSearchPathDomain domainMask, bool expandTilde = true)
+        {
+            var home = expandTilde ? Environment.GetFolderPath(Environment.SpecialFolder.UserProfile) : "~";
+            var paths = new List<string>();
+            if (domainMask.HasFlag(NSSearchPathDomain.User)) paths.Add(Path(home, directory));
+            if (domainMask.HasFlag(NSSearchPathDomain.Local)) paths.Add(Path("", directory));
+            if (domainMask.HasFlag(NSSearchPathDomain.System)) paths.Add(directory == NSSearchPathDirectory.ApplicationDirectory ? "/System/Applications" : Path("/System", directory));
+            return paths.ToArray();
+        }
+
+        internal static string Path(string root, NSSearchPathDirectory directory)
+        {
+            switch (directory)
+            {
+                case NSSearchPathDirectory.ApplicationDirectory: return root + "/Applications";
+                case NSSearchPathDirectory.LibraryDirectory: return root + "/Library";
+                case NSSearchPathDirectory.DocumentDirectory: return root + "/Documents";
+                case NSSearchPathDirectory.DesktopDirectory: return root + "/Desktop";
+                case NSSearchPathDirectory.CachesDirectory: return root + "/Library/Caches";
+                case NSSearchPathDirectory.ApplicationSupportDirectory: return root + "/Library/Application Support";
+                case NSSearchPathDirectory.DownloadsDirectory: return root + "/Downloads";
+                case NSSearchPathDirectory.PicturesDirectory: return root + "/Pictures";
+                case NSSearchPathDirectory.TrashDirectory: return root + "/.Trash";
+                default: return root;
+            }
+        }
+    }
+
+    public class NSFileManager : NSObject
+    {
+        public static NSFileManager DefaultManager { get; } = new NSFileManager();
+
+        public string DisplayName(string path) => System.IO.Path.GetFileName(path.TrimEnd('/'));
+        public bool FileExists(string path) => System.IO.File.Exists(path) || System.IO.Directory.Exists(path);
+
+        public NSUrl GetUrl(NSSearchPathDirectory directory, NSSearchPathDomain domain, NSUrl appropriateForUrl, bool shouldCreate, out NSError error)
+        {
+            error = null;
+            var path = NSSearchPath.GetDirectories(directory, domain)[0];
+            if (shouldCreate) System.IO.Directory.CreateDirectory(path);
+            return NSUrl.CreateFileUrl(path, true);
+        }
+    }
+
+    public enum NSUserNotificationActivationType : long
+    {
+        None,
+        ContentsClicked,
+        ActionButtonClicked,
+        Replied,
+        AdditionalActionClicked,
+    }
+
+    public class NSUserNotification : NSObject
+    {
+        public string Title { get; set; }
+        public string Subtitle { get; set; }
+        public string InformativeText { get; set; }
+        public string Identifier { get; set; }
+        public NSDictionary UserInfo { get; set; }
+        public string SoundName { get; set; }
+        public bool HasActionButton { get; set; }
+        public string ActionButtonTitle { get; set; }
+        public NSUserNotificationActivationType ActivationType { get; set; }
+        public bool Presented { get; internal set; }
+        public NSDate DeliveryDate { get; set; }
+    }
+
+    public interface INSUserNotificationCenterDelegate : INativeObject
+    {
+    }
+
+    public class NSUserNotificationCenterDelegate : NSObject, INSUserNotificationCenterDelegate
+    {
+        public virtual void DidDeliverNotification(NSUserNotificationCenter center, NSUserNotification notification) { }
+        public virtual void DidActivateNotification(NSUserNotificationCenter center, NSUserNotification notification) { }
+        public virtual bool ShouldPresentNotification(NSUserNotificationCenter center, NSUserNotification notification) => false;
+    }
+
+    /// <summary>No notification centre on screen: a delivered notification is kept in the list and the delegate told.</summary>
+    public class NSUserNotificationCenter : NSObject
+    {
+        readonly List<NSUserNotification> delivered = new List<NSUserNotification>();
+
+        public static NSUserNotificationCenter DefaultUserNotificationCenter { get; } = new NSUserNotificationCenter();
+
+        public INSUserNotificationCenterDelegate Delegate { get; set; }
+        public NSUserNotification[] DeliveredNotifications => delivered.ToArray();
+
+        public void DeliverNotification(NSUserNotification notification)
+        {
+            notification.DeliveryDate = NSDate.Now;
+            delivered.Add(notification);
+            var centerDelegate = Delegate as NSUserNotificationCenterDelegate;
+            notification.Presented = centerDelegate?.ShouldPresentNotification(this, notification) ?? false;
+            centerDelegate?.DidDeliverNotification(this, notification);
+        }
+
+        public void RemoveDeliveredNotification(NSUserNotification notification) => delivered.Remove(notification);
+        public void RemoveAllDeliveredNotifications() => delivered.Clear();
+    }
+
+    /// <summary>URL loading for HttpClient: the runtime's own handler does the HTTP work.</summary>
+    public class NSUrlSessionHandler : System.Net.Http.HttpClientHandler
+    {
     }
 }

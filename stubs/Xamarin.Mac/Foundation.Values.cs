@@ -15,6 +15,29 @@ namespace Foundation
         public NSString(string value) { this.value = value ?? string.Empty; }
 
         public nint Length => value.Length;
+        public static readonly NSString Empty = new NSString(string.Empty);
+
+        /// <summary>A native string handle: here a GC handle to the managed string, freed by ReleaseNative.</summary>
+        public static NativeHandle CreateNative(string str) =>
+            str == null ? NativeHandle.Zero : System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(str));
+        public static string FromHandle(NativeHandle handle) =>
+            handle == NativeHandle.Zero ? null : System.Runtime.InteropServices.GCHandle.FromIntPtr(handle).Target as string;
+        public static void ReleaseNative(NativeHandle handle)
+        {
+            if (handle != NativeHandle.Zero) System.Runtime.InteropServices.GCHandle.FromIntPtr(handle).Free();
+        }
+
+        public bool Contains(NSString str) => value.Contains(str.value);
+
+        /// <summary>The size the string takes in the attributes' font (an estimate: no glyph metrics here).</summary>
+        public CoreGraphics.CGSize StringSize(NSDictionary attributes)
+        {
+            var font = attributes?[AppKit.NSStringAttributeKey.Font];
+            double size = (font as NSNativeValue)?.Value is CoreText.CTFont ctFont ? (double)ctFont.Size : (font as AppKit.NSFont) is AppKit.NSFont nsFont ? (double)nsFont.PointSize : 12;
+            return new CoreGraphics.CGSize(value.Length * size * 0.6, size * 1.2);
+        }
+        public NSString CreateStringByAddingPercentEscapes(NSStringEncoding encoding) => new NSString(Uri.EscapeUriString(value));
+        public string CreateStringByReplacingPercentEscapes(NSStringEncoding encoding) => Uri.UnescapeDataString(value);
 
         public static implicit operator string(NSString value) => value?.value;
         public static explicit operator NSString(string value) => value == null ? null : new NSString(value);
@@ -89,6 +112,7 @@ namespace Foundation
 
         public static NSUrl FromFilename(string path) => CreateFileUrl(path, Directory(path));
         public static NSUrl CreateFileUrl(string path, bool isDir, NSUrl relativeToUrl = null) => new NSUrl(path, isDir);
+        public static NSUrl CreateFileUrl(string[] pathComponents) => FromFilename(System.IO.Path.Combine(pathComponents));
         public static NSUrl FromString(string url) => new NSUrl(url);
         static bool Directory(string path) => System.IO.Directory.Exists(path);
 
@@ -103,7 +127,74 @@ namespace Foundation
         public static implicit operator Uri(NSUrl url) => url == null ? null : new Uri(url.AbsoluteString);
         public static implicit operator NSUrl(Uri uri) => uri == null ? null : new NSUrl(uri.AbsoluteUri);
 
+        public string[] PathComponents => Path == null ? new string[0] : new[] { "/" }.Concat(Path.Split('/', StringSplitOptions.RemoveEmptyEntries)).ToArray();
+
+        public static NSString VolumeNameKey { get; } = new NSString("NSURLVolumeNameKey");
+        public static NSString VolumeIsLocalKey { get; } = new NSString("NSURLVolumeIsLocalKey");
+
+        /// <summary>The volume of a path: the root volume, which is local.</summary>
+        public NSDictionary GetResourceValues(NSString[] keys, out NSError error)
+        {
+            error = null;
+            var values = new NSMutableDictionary();
+            foreach (var key in keys)
+            {
+                if (key.Equals(VolumeNameKey)) values.Add(key, new NSString("/"));
+                else if (key.Equals(VolumeIsLocalKey)) values.Add(key, NSNumber.FromBoolean(true));
+            }
+            return values;
+        }
+
+        /// <summary>A bookmark is the path it points at; security scope is not enforced here.</summary>
+        public NSData CreateBookmarkData(NSUrlBookmarkCreationOptions options, string[] resourceValues, NSUrl relativeUrl, out NSError error)
+        {
+            error = null;
+            return NSData.FromString(Path ?? AbsoluteString);
+        }
+
+        public static NSUrl FromBookmarkData(NSData data, NSUrlBookmarkResolutionOptions options, NSUrl relativeToUrl, out bool isStale, out NSError error)
+        {
+            error = null;
+            var path = data.ToString();
+            isStale = !System.IO.File.Exists(path) && !System.IO.Directory.Exists(path);
+            return FromFilename(path);
+        }
+
+        public bool StartAccessingSecurityScopedResource() => true;
+        public void StopAccessingSecurityScopedResource() { }
+
         public override string ToString() => AbsoluteString;
+    }
+
+    [Flags]
+    public enum NSUrlBookmarkCreationOptions : ulong
+    {
+        PreferFileIDResolution = 1 << 8,
+        MinimalBookmark = 1 << 9,
+        SuitableForBookmarkFile = 1 << 10,
+        WithSecurityScope = 1 << 11,
+        SecurityScopeAllowOnlyReadAccess = 1 << 12,
+    }
+
+    [Flags]
+    public enum NSUrlBookmarkResolutionOptions : ulong
+    {
+        WithoutUI = 1 << 8,
+        WithoutMounting = 1 << 9,
+        WithSecurityScope = 1 << 10,
+    }
+
+    public enum NSStringEncoding : ulong
+    {
+        ASCIIStringEncoding = 1,
+        UTF8 = 4,
+        Unicode = 10,
+    }
+
+    public static class NSUrlUtilities_NSString
+    {
+        public static NSString CreateStringByAddingPercentEscapes(this NSString target, NSStringEncoding encoding) =>
+            target.CreateStringByAddingPercentEscapes(encoding);
     }
 
     public class NSData : NSObject, IEnumerable<byte>
@@ -173,6 +264,7 @@ namespace Foundation
     {
         public NSMutableArray() { }
         public void Add(NSObject item) => items.Add(item);
+        public nuint IndexOf(NSObject item) => items.IndexOf(item) is int i && i >= 0 ? (nuint)i : nuint.MaxValue;
         public void RemoveAllObjects() => items.Clear();
         public void RemoveObject(nint index) => items.RemoveAt((int)index);
         public void Insert(NSObject item, nint index) => items.Insert((int)index, item);
@@ -183,6 +275,7 @@ namespace Foundation
         public NSMutableArray() { }
         public NSMutableArray(params T[] values) { foreach (var v in values) items.Add(v as NSObject); }
         public void Add(T item) => items.Add(item as NSObject);
+        public nuint IndexOf(T item) => IndexOf(item as NSObject);
         public new T this[nint index] => items[(int)index] as T;
         public new IEnumerator<T> GetEnumerator() => items.Cast<T>().GetEnumerator();
     }
@@ -193,6 +286,7 @@ namespace Foundation
 
         public NSDictionary() { }
         public NSDictionary(NSObject key, NSObject value) { entries[key] = value; }
+        public NSDictionary(object key, object value) { entries[FromObject(key)] = value as NSObject ?? new NSNativeValue(value); }
 
         public static NSDictionary FromObjectAndKey(NSObject value, NSObject key) => new NSDictionary(key, value);
         public static NSDictionary FromObjectsAndKeys(object[] objects, object[] keys)
@@ -210,12 +304,43 @@ namespace Foundation
             get => entries.TryGetValue(key, out var v) ? v : null;
             set => entries[key] = value;
         }
+        public virtual NSObject this[NSString key]
+        {
+            get => this[(NSObject)key];
+            set => this[(NSObject)key] = value;
+        }
         public virtual NSObject this[string key]
         {
             get => this[(NSObject)new NSString(key)];
             set => this[(NSObject)new NSString(key)] = value;
         }
         public NSObject ObjectForKey(NSObject key) => this[key];
+        public bool TryGetValue(NSObject key, out NSObject value) => entries.TryGetValue(key, out value);
+
+        /// <summary>A property list file holding string keys and string values (the plain XML form).</summary>
+        public static NSDictionary FromFile(string path)
+        {
+            if (!System.IO.File.Exists(path)) return null;
+            var dictionary = new NSDictionary();
+            var plist = System.Xml.Linq.XDocument.Load(path).Root?.Element("dict");
+            var nodes = plist?.Elements().ToList() ?? new List<System.Xml.Linq.XElement>();
+            for (int i = 0; i + 1 < nodes.Count; i += 2)
+            {
+                dictionary.entries[new NSString(nodes[i].Value)] = new NSString(nodes[i + 1].Value);
+            }
+            return dictionary;
+        }
+
+        public bool WriteToFile(string path, bool useAuxiliaryFile)
+        {
+            var dict = new System.Xml.Linq.XElement("dict");
+            foreach (var pair in entries)
+            {
+                dict.Add(new System.Xml.Linq.XElement("key", pair.Key?.ToString()), new System.Xml.Linq.XElement("string", pair.Value?.ToString()));
+            }
+            new System.Xml.Linq.XDocument(new System.Xml.Linq.XElement("plist", new System.Xml.Linq.XAttribute("version", "1.0"), dict)).Save(path);
+            return true;
+        }
         public bool ContainsKey(NSObject key) => entries.ContainsKey(key);
 
         public IEnumerator<KeyValuePair<NSObject, NSObject>> GetEnumerator() => entries.GetEnumerator();
@@ -321,6 +446,13 @@ namespace Foundation
         public NSError Error { get; }
         public nint Code => Error?.Code ?? 0;
         public string Domain => Error?.Domain;
+    }
+
+    /// <summary>A value that is no NSObject (a CoreFoundation object) held in a collection.</summary>
+    public class NSNativeValue : NSObject
+    {
+        public NSNativeValue(object value) { Value = value; }
+        public object Value { get; }
     }
 
     public class NSCoder : NSObject
