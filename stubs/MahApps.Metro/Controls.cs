@@ -11,6 +11,12 @@ namespace MahApps.Metro.Controls
     /// <summary>The app's windows derive from it: a plain WPF window here.</summary>
     public class MetroWindow : Window
     {
+        // The title colour and caption buttons that WindowTitleStateManager sets as a window turns active or inactive;
+        // held as plain values (no Metro title bar draws them here).
+        public System.Windows.Media.Brush TitleForeground { get; set; }
+        public bool IsCloseButtonEnabled { get; set; } = true;
+        public bool IsMaxRestoreButtonEnabled { get; set; } = true;
+        public bool IsMinButtonEnabled { get; set; } = true;
     }
 
     /// <summary>The border-effect window MahApps adds beside a MetroWindow; the app skips these when it lists its windows.</summary>

@@ -1392,7 +1392,7 @@ namespace Elravo.UI.Wpf.Services
 
                 foreach (var (v, i) in fileActionSetting.Build().ParamsByFileTypeList.Select((v, i) => (v, i)))
                 {
-                    var fileNameRule = new FileNameRule(v.FileSaveSetting.FileNameRule, isAdvancedMode);
+                    var fileNameRule = new Elravo.UI.Core.ValueObjects.FileNameRule(v.FileSaveSetting.FileNameRule, isAdvancedMode);
 
                     // A given name wins. In advanced mode without a name, the advanced default is
                     // used. In standard mode without a name, the existing base name is kept.
@@ -1862,7 +1862,7 @@ namespace Elravo.UI.Wpf.Services
             // force a further correction, and that correction replaces the first result.
             var scanSetting = new ScanSettingValidator().Validate(changedParam, uiScanCapability);
             var validSetting = scanSetting.GetScanParam(uiScanCapability, presetSettingType);
-            var uiScanDisplayCapability = UIScanDisplayCapability.CreateUIScanDisplayCapability(scanCapability, deviceInfo);
+            var uiScanDisplayCapability = UIScanDisplayCapability.CreateUIScanDisplayCapability(scanCapability, deviceInfo, false);
             var scanDisplaySettingGenerateService = new ScanDisplaySettingGenerateService();
             var scanDisplaySetting = scanDisplaySettingGenerateService.Generate(scanSetting);
 

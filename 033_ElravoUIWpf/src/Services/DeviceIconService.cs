@@ -203,7 +203,7 @@ namespace Elravo.UI.Wpf.Services
             {
                 // Falls back to a private client with a 3000 ms timeout when no HttpService was
                 // injected.
-                IHttpService useHttpService = httpService ?? new HttpService(getIconAccessTimeout, null);
+                IHttpService useHttpService = httpService ?? new Elravo.UI.Core.Services.HttpService(getIconAccessTimeout, null);
                 return new AirPrintIconService(useHttpService).GetIconStream(ipAddress, nodeName);
             }
             public void Dispose()

@@ -360,19 +360,19 @@ namespace Elravo.UI.Wpf.Services
 			// to null.
 			switch (action)
 			{
-				case WorkflowHandling.WorkflowActionType.OutputPC:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OutputPC:
 					return "pack://application:,,,/Resources/Image/06_PrintGeneral_WorkFlow_Cloud/png/scan_pc.png";
 
-				case WorkflowHandling.WorkflowActionType.OutputApp:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OutputApp:
 					return "pack://application:,,,/Resources/Image/06_PrintGeneral_WorkFlow_Cloud/png/scan_app.png";
 
-				case WorkflowHandling.WorkflowActionType.OutputMail:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OutputMail:
 					return "pack://application:,,,/Resources/Image/06_PrintGeneral_WorkFlow_Cloud/png/scan_mail.png";
 
-				case WorkflowHandling.WorkflowActionType.OutputCloud:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OutputCloud:
 					return "pack://application:,,,/Resources/Image/06_PrintGeneral_WorkFlow_Cloud/png/scan_cloud.png";
 
-				case WorkflowHandling.WorkflowActionType.OutputSharePoint:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OutputSharePoint:
 					return "pack://application:,,,/Resources/Image/06_PrintGeneral_WorkFlow_Cloud/png/scan_sharepoint.png";
 
 				default:
@@ -459,22 +459,22 @@ namespace Elravo.UI.Wpf.Services
 			// Unlike GetWorkflowAction, InputScan has an image here. An unknown type returns null.
 			switch (type)
 			{
-				case WorkflowHandling.WorkflowActionType.InputScan:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.InputScan:
 					return "pack://application:,,,/Resources/Image/14_WorkFlowLv2/png/workflow_input_scan.png";
 
-				case WorkflowHandling.WorkflowActionType.OutputPC:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OutputPC:
 					return "pack://application:,,,/Resources/Image/14_WorkFlowLv2/png/workflow_output_pc.png";
 
-				case WorkflowHandling.WorkflowActionType.OutputApp:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OutputApp:
 					return "pack://application:,,,/Resources/Image/14_WorkFlowLv2/png/workflow_output_openapp.png";
 
-				case WorkflowHandling.WorkflowActionType.OutputMail:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OutputMail:
 					return "pack://application:,,,/Resources/Image/14_WorkFlowLv2/png/workflow_output_email.png";
 
-				case WorkflowHandling.WorkflowActionType.OutputCloud:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OutputCloud:
 					return "pack://application:,,,/Resources/Image/14_WorkFlowLv2/png/workflow_output_cloud.png";
 
-				case WorkflowHandling.WorkflowActionType.OutputSharePoint:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OutputSharePoint:
 					return "pack://application:,,,/Resources/Image/14_WorkFlowLv2/png/workflow_output_sharepoint.png";
 
 				default:

@@ -869,17 +869,17 @@ namespace Elravo.UI.Wpf.Services
             switch (workflowMode)
             {
                 case WorkflowMode.Create:
-                    return new ConfirmDialogErrorInfo(messageTitle: displayStringService.GetString("WFL_USER_NOT_SAVED_ERROR_TITLE"),
-                        message: displayStringService.GetString("WFL_CREATE_USER_NOT_SAVED_ERROR_MESSAGE"),
-                        execFunctionName: displayStringService.GetString("WFL_CREATE_EXIT_FUNCTION"),
-                        cancelFunctionName: displayStringService.GetString("WFL_CREATE_CANCEL_FUNCTION"));
+                    return new ConfirmDialogErrorInfo(displayStringService.GetString("WFL_USER_NOT_SAVED_ERROR_TITLE"),
+                        displayStringService.GetString("WFL_CREATE_USER_NOT_SAVED_ERROR_MESSAGE"),
+                        displayStringService.GetString("WFL_CREATE_EXIT_FUNCTION"),
+                        displayStringService.GetString("WFL_CREATE_CANCEL_FUNCTION"));
                 case WorkflowMode.Edit:
-                    return new ConfirmDialogErrorInfo(messageTitle: displayStringService.GetString("WFL_USER_NOT_SAVED_ERROR_TITLE"),
-                        message: displayStringService.GetString("WFL_EDIT_USER_NOT_SAVED_ERROR_MESSAGE"),
-                        execFunctionName: displayStringService.GetString("WFL_EDIT_EXIT_FUNCTION"),
-                        cancelFunctionName: displayStringService.GetString("WFL_EDIT_CANCEL_FUNCTION"));
+                    return new ConfirmDialogErrorInfo(displayStringService.GetString("WFL_USER_NOT_SAVED_ERROR_TITLE"),
+                        displayStringService.GetString("WFL_EDIT_USER_NOT_SAVED_ERROR_MESSAGE"),
+                        displayStringService.GetString("WFL_EDIT_EXIT_FUNCTION"),
+                        displayStringService.GetString("WFL_EDIT_CANCEL_FUNCTION"));
                 default:
-                    return new ConfirmDialogErrorInfo(messageTitle: string.Empty, message: string.Empty, execFunctionName: string.Empty, cancelFunctionName: string.Empty);
+                    return new ConfirmDialogErrorInfo(string.Empty, string.Empty, string.Empty, string.Empty);
             }
         }
 

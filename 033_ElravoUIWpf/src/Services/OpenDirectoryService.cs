@@ -23,7 +23,7 @@ namespace Elravo.UI.Wpf.Services
                 // The failure is logged synchronously by waiting on the write, then false is
                 // returned.
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.MACHINE_ERROR, "", 0x00000008,
-                    parameters: LogOutput.ObjectContainer(e)).Wait();
+                    objects: LogOutput.ObjectContainer(e)).Wait();
             }
             finally
             {

@@ -17,7 +17,7 @@ namespace Elravo.UI.Wpf.Services
         public void Show(DeviceInfoCapability deviceInfoCapability, string titleResourceID)
         {
             window = new PrinterDriverRequiredDialogView();
-            PrinterDriverRequiredDialogViewModel inTargets = new PrinterDriverRequiredDialogViewModel(deviceInfoCapability, (IPrinterDriverRequiredDialogService)this, titleResourceID, autoDeviceSelected);
+            PrinterDriverRequiredDialogViewModel inTargets = new PrinterDriverRequiredDialogViewModel(deviceInfoCapability, (IPrinterDriverRequiredDialogService)this, titleResourceID);
             window.DataContext = inTargets;
             window.Owner = Application.Current.MainWindow;
             window.WindowStartupLocation = WindowStartupLocation.CenterOwner;

@@ -39,9 +39,8 @@ namespace Elravo.UI.Wpf.Services
 
         public void Show(DeviceContext deviceContext, ScanKeyType scanKeyType)
         {
-            var viewModel = new PushScanSettingDialogViewModel(
-                this, deviceContext,
-                CreateFileActionSettingViewModel(deviceContext, scanKeyType));
+            // The view model builds the key's action settings itself (the core's form of this dialog).
+            var viewModel = new PushScanSettingDialogViewModel(this, deviceContext, scanKeyType);
             window = new PushScanSettingDialogView
             {
                 DataContext = viewModel,
@@ -49,39 +48,6 @@ namespace Elravo.UI.Wpf.Services
                 ShowInTaskbar = false,
             };
             window.ShowDialog();
-        }
-
-        private FileActionSettingViewModelBase CreateFileActionSettingViewModel(
-            DeviceContext deviceContext, ScanKeyType scanKeyType)
-        {
-            var settingContainer = CreatePushScanActionSettingContainer(deviceContext, scanKeyType);
-            // The list is changed in place below, so the service is expected to return a list this
-            // method may modify.
-            var fileTypeList = Mvx.Resolve<IScanFileTypeService>().GetScanFileTypeList(scanKeyType);
-
-            //本機のみ、フィーチャーパック有効に依る暗号化PDFの選択肢を処理
-            if (fileTypeList.Contains(FileType.ENCRYPTED_PDF) && !(deviceContext.ScanCapability.AdvancedFunctionsList.Contains(ScanAdvancedFunction.FeaturePack)))
-                fileTypeList.Remove(FileType.ENCRYPTED_PDF);
-
-            //ファイルアクションの設置ボタンと対応するFunctionが有効なファイル形式のみ選択可能にする
-            var displayFileTypeList = fileTypeList.Where(
-                fileType =>
-                    settingContainer.ImageConverterCapability.supportedFileTypes.Output.Contains(
-                        FileTypeManager.ConvertFileType(fileType)));
-
-            switch (scanKeyType)
-            {
-                case ScanKeyType.PushScanTypeSaveOnDevice:
-                    return new SaveActionSettingViewModel(settingContainer, displayFileTypeList);
-                case ScanKeyType.PushScanTypeOpen2:
-                    return new OpenByAppActionSettingViewModel(settingContainer, displayFileTypeList);
-                case ScanKeyType.PushScanTypeMail:
-                    return new EmailActionSettingViewModel(settingContainer, displayFileTypeList);
-                // Any key other than the three listed above gets the OCR view model, including
-                // keys with no OCR meaning.
-                default:
-                    return new OCRActionSettingViewModel(settingContainer, displayFileTypeList);
-            }
         }
 
         private static PushScanActionSettingContainer CreatePushScanActionSettingContainer(

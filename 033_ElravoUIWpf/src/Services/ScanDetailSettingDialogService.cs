@@ -21,7 +21,7 @@ namespace Elravo.UI.Wpf.Services
         {
             this.listener = listener;
             window = new ScanDetailSettingDialogView();
-            window.DataContext = new ScanDetailSettingDialogViewModel(this, devInfo, scanCapability);
+            window.DataContext = new ScanDetailSettingDialogViewModel(this, devInfo, scanCapability, mode);
             window.Owner = Application.Current.MainWindow;
             window.ShowInTaskbar = false;
             window.ShowDialog();

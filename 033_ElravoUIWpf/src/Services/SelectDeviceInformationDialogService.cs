@@ -30,7 +30,7 @@ namespace Elravo.UI.Wpf.Services
             // The flag is read once, when the view model is built. Later changes do not reach an
             // open dialog.
             SelectDeviceInformationDialogViewModel selectDeviceInformationDialogVm =
-                new SelectDeviceInformationDialogViewModel(deviceInfoCapability, this, autoDeviceSelected);
+                new SelectDeviceInformationDialogViewModel(deviceInfoCapability, this);
 
             window.DataContext = selectDeviceInformationDialogVm;
             window.Owner = Application.Current.MainWindow;

@@ -31,14 +31,14 @@ namespace Elravo.UI.Wpf.Services
             }
             catch(Exception e)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.WarningError, "Can't use TLS1.2", e).Wait();
+                LogOutput.LogWriteAsync(LogOutput.Event.WarningError, "Can't use TLS1.2", objects: LogOutput.ObjectContainer(e)).Wait();
                 try
                 {
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11;
                 }
                 catch (Exception e11)
                 {
-                    LogOutput.LogWriteAsync(LogOutput.Event.WarningError, "Can't use TLS1.1", e11).Wait();
+                    LogOutput.LogWriteAsync(LogOutput.Event.WarningError, "Can't use TLS1.1", objects: LogOutput.ObjectContainer(e11)).Wait();
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
                 }
             }

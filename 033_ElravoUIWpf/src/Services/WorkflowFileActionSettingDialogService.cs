@@ -4,6 +4,8 @@ using Elravo.Common.Descriptor.Element;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.DisplayObjects;
+using Elravo.Common.Descriptor.Application;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 using Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
 using Elravo.UI.Wpf.Views;
 using MvvmCross.Platform;
@@ -48,9 +50,9 @@ namespace Elravo.UI.Wpf.Services
             List<FileType> fileTypeList = Mvx.Resolve<IScanFileTypeService>().GetScanFileTypeList();
             // XPS is offered only when the device reports the XPS output function; the list is a
             // fresh copy only as far as the service returns one.
-            if (fileTypeList.Contains(FileType.FT_XPS) && !capability.AdvancedFunctionsList.Contains(ScanAdvancedFunction.ScanAdvance_OutputXPS))
+            if (fileTypeList.Contains(FileType.Xps) && !capability.AdvancedFunctionsList.Contains(ScanAdvancedFunction.ScanAdvance_OutputXPS))
             {
-                fileTypeList.Remove(FileType.FT_XPS);
+                fileTypeList.Remove(FileType.Xps);
             }
             // Keeps just the types the image converter can output, so a type must pass both the
             // device check and the converter check.
@@ -58,15 +60,15 @@ namespace Elravo.UI.Wpf.Services
             switch (settingContainer.FileActionSetting.FileActionType)
             {
                 case FileActionSetting.Types.FileActionType.Save:
-                    return new SaveActionSettingViewModel(settingContainer, availableFileTypeList);
+                    return new SaveActionSettingViewModel(settingContainer, availableFileTypeList, null);
                 case FileActionSetting.Types.FileActionType.OpenByApp:
                     return new OpenByAppActionSettingViewModel(settingContainer, availableFileTypeList);
                 case FileActionSetting.Types.FileActionType.Email:
-                    return new EmailActionSettingViewModel(settingContainer, availableFileTypeList);
+                    return new EmailActionSettingViewModel(settingContainer, availableFileTypeList, null);
                 case FileActionSetting.Types.FileActionType.SaveCloud:
-                    return new SaveCloudActionSettingViewModel(settingContainer, availableFileTypeList);
+                    return new SaveCloudActionSettingViewModel(settingContainer, availableFileTypeList, null);
                 case FileActionSetting.Types.FileActionType.SaveSharePoint:
-                    return new SaveSharePointActionSettingViewModel(settingContainer, availableFileTypeList);
+                    return new SaveSharePointActionSettingViewModel(settingContainer, availableFileTypeList, null);
                 // Action types with no setting view model yield null, and the caller gets no view
                 // model to show.
                 default:

@@ -98,7 +98,7 @@ namespace Elravo.UI.Wpf.Services
                         // Falls back to the stored directory when no special folder applies, e.g.
                         // an Unknown type exported from a path outside every mapped folder.
                         string outputDirectory = GetOutputDirectory(fileActionParam.FileSaveSetting.SpecialFolderInfo, fileActionType) ?? fileActionParam.FileSaveSetting.OutputDirectory;
-                        FileSaveSetting.Builder fileSaveSettingBuilder = fileActionParam.FileSaveSetting.ToBuilder().SetOutputDirectory(outputDirectory);
+                        Elravo.Common.Descriptor.Application.FileSaveSetting.Builder fileSaveSettingBuilder = fileActionParam.FileSaveSetting.ToBuilder().SetOutputDirectory(outputDirectory);
 
                         FileActionParam.Builder fileActionParamBuilder = fileActionParam.ToBuilder()
                             .SetFileSaveSetting(fileSaveSettingBuilder.Build());
@@ -117,10 +117,10 @@ namespace Elravo.UI.Wpf.Services
             // otherwise the save job takes the filter slot before the output job.
             var workflowCreateParam = filterAndOutputJobInfo.OutputIsSaveToLocal ? WorkflowManager.CreatePartialWorkflow(
             Workflow.Types.WorkflowType.Functional, updatedScanSerializedJob, filterAndOutputJobInfo.FilterJob,
-            filterAndOutputJobInfo.SaveToLocalJob, uuidWhenExport: workflow.UuidWhenExport, applicationVersion: workflow.ApplicationVersionWhenExport) :
+            filterAndOutputJobInfo.SaveToLocalJob, uuidWhenExport: workflow.UuidWhenExport, appVersionWhenExport: workflow.ApplicationVersionWhenExport) :
              WorkflowManager.CreatePartialWorkflow(
             Workflow.Types.WorkflowType.Functional, updatedScanSerializedJob,
-            filterAndOutputJobInfo.SaveToLocalJob, filterAndOutputJobInfo.OutputJob, uuidWhenExport: workflow.UuidWhenExport, applicationVersion: workflow.ApplicationVersionWhenExport);
+            filterAndOutputJobInfo.SaveToLocalJob, filterAndOutputJobInfo.OutputJob, uuidWhenExport: workflow.UuidWhenExport, appVersionWhenExport: workflow.ApplicationVersionWhenExport);
 
 
             // The export id and application version from the file are carried over, so
@@ -153,7 +153,7 @@ namespace Elravo.UI.Wpf.Services
                     {
                         string directory = fileActionParam.FileSaveSetting.OutputDirectory;
                         SpecialFolderInfo specialFolderInfo = GetSpecialFolderInfo(directory);
-                        FileSaveSetting.Builder fileSaveSettingBuilder = fileActionParam.FileSaveSetting.ToBuilder()
+                        Elravo.Common.Descriptor.Application.FileSaveSetting.Builder fileSaveSettingBuilder = fileActionParam.FileSaveSetting.ToBuilder()
                             .SetSpecialFolderInfo(specialFolderInfo);
 
                         FileActionParam.Builder fileActionParamBuilder = fileActionParam.ToBuilder()
@@ -175,13 +175,13 @@ namespace Elravo.UI.Wpf.Services
             IApplicationInformationService applicationInformationService = Mvx.Resolve<IApplicationInformationService>();
             Workflow exportWorkflow = filterAndOutputJobInfo.OutputIsSaveToLocal ? WorkflowManager.CreatePartialWorkflow(
                 Workflow.Types.WorkflowType.Functional, workflow.InputJobsList[0], filterAndOutputJobInfo.FilterJob,
-                filterAndOutputJobInfo.SaveToLocalJob, uuid: workflow.Uuid, createdDate: workflow.CreatedDate, uuidWhenExport: WorkflowManager.GenerateWorkflowId(),
-                applicationVersion: applicationInformationService.GetVersion()) :
+                filterAndOutputJobInfo.SaveToLocalJob, uuid: workflow.Uuid, createDate: workflow.CreatedDate, uuidWhenExport: WorkflowManager.GenerateWorkflowId(),
+                appVersionWhenExport: applicationInformationService.GetVersion()) :
                 WorkflowManager.CreatePartialWorkflow(
                 Workflow.Types.WorkflowType.Functional, workflow.InputJobsList[0],
                 filterAndOutputJobInfo.SaveToLocalJob, filterAndOutputJobInfo.OutputJob,
-                uuid: workflow.Uuid, createdDate: workflow.CreatedDate, uuidWhenExport: WorkflowManager.GenerateWorkflowId(), 
-                applicationVersion: applicationInformationService.GetVersion());
+                uuid: workflow.Uuid, createDate: workflow.CreatedDate, uuidWhenExport: WorkflowManager.GenerateWorkflowId(), 
+                appVersionWhenExport: applicationInformationService.GetVersion());
 
             // The final flag marks the result as an export workflow.
             return WorkflowManager.CreatePartialWorkflow(exportWorkflow, workflow.RequireConfirmation,

@@ -5,6 +5,7 @@ using Elravo.UI.Core;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.Services.Bridge;
 using Elravo.UI.Core.ViewModels;
+using Elravo.UI.Core.ViewModels.Bridge;
 using Elravo.UI.Wpf.Services;
 using Elravo.UI.Wpf.Views;
 using Elravo.UI.Wpf.Views.Bridge;

@@ -107,11 +107,11 @@ namespace Elravo.UI.Wpf.Services.PushFunctionSetting
                 return;
             }
 
-            // The back button is only offered on the setting page, not on the completion page.
+            // Closing asks for confirmation only on the setting page, not on the completion page.
             if (!Setuped)
-                vm.UpdateCurrentViewModel(new PushFunctionSettingViewModel(this, deviceContext), isBackEnabled: true);
+                vm.UpdateCurrentViewModel(new PushFunctionSettingViewModel(this, deviceContext), needCloseCheck: true);
             else
-                vm.UpdateCurrentViewModel(new PushFunctionSettingCompleteViewModel(this), isBackEnabled: false);
+                vm.UpdateCurrentViewModel(new PushFunctionSettingCompleteViewModel(this), needCloseCheck: false);
         }
 
         public bool ShowRestartDialogIfNeed(DeviceContext context)

@@ -106,7 +106,7 @@ namespace Elravo.UI.Wpf.ViewModels.PushFunctionSetting
             // supports WorkflowCommandSystem; otherwise nothing happens.
             if (Mvx.CanResolve<IRegisterDeviceService>() && device != null && device.SupportedFunctionsList.Contains(DeviceInfoCapability.Types.SupportFunction.WorkflowCommandSystem))
             {
-                Mvx.Resolve<IRegisterDeviceService>().RegisterDevice(device);
+                Mvx.Resolve<IRegisterDeviceService>().RegisterDevice(device, Environment.MachineName);
             }
         }
 

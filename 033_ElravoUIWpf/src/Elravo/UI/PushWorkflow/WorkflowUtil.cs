@@ -459,7 +459,7 @@ namespace Elravo.UI.PushWorkflow
                     // throw KeyNotFoundException.
                     parameter.Color = _scanColorDict[scanParam.ScanColorType];
                     parameter.Duplex = _duplexDict[scanParam.Duplex];
-                    parameter.Resolution = new Resolution()
+                    parameter.Resolution = new WorkflowCommand.Message.Resolution()
                     {
                         Width = scanParam.Resolution.Xdpi,
                         Height = scanParam.Resolution.Ydpi

@@ -143,9 +143,9 @@ namespace Elravo.UI.Services
                                 // Vendor and product IDs are sent as four-digit lowercase hex, so
                                 // vendor ID 1208 becomes "04b8".
                                 var requestUrlResult = httpToUsbBridgeService.GetUrl(device.ConnectionInfo.VendorId.ToString("x04"), device.ConnectionInfo.ProductId.ToString("x04"));
-                                if (requestUrlResult.result == Common.Error.ElravoCoreErrorCode.Success)
+                                if (requestUrlResult.ErrorCode == Common.Error.ElravoCoreErrorCode.Success)
                                 {
-                                    url = requestUrlResult.url;
+                                    url = requestUrlResult.bridgeUrl;
                                 }
                             }
                         }

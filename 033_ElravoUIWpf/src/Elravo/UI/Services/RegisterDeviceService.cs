@@ -61,8 +61,8 @@ namespace Elravo.UI.Services
             WorkflowCommand.Common.USBConnectionInformation connectionInfo = new WorkflowCommand.Common.USBConnectionInformation()
             {
                 ID = device.UniqueId,
-                VendorID = device.ConnectionInfo.VendorId,
-                ProductID = device.ConnectionInfo.ProductId,
+                VendorID = (int)device.ConnectionInfo.VendorId,
+                ProductID = (int)device.ConnectionInfo.ProductId,
                 SerialNumber = device.SerialNumber,
             };
             // USB commands go to a different pipe and plugin number from network commands, so each
