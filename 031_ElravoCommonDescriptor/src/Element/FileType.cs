@@ -83,5 +83,9 @@ namespace Elravo.Common.Descriptor.Element
         Text = 71,
         UsbMemory = 72,
         Xdw = 73,
+        // Named by Elravo.Libraries.Windows (024) and not held above
+        Jtif = 74,
+
+
     }
 }
