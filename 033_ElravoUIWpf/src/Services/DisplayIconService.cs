@@ -354,7 +354,7 @@ namespace Elravo.UI.Wpf.Services
 		/// </summary>
 		/// <param name="action">実行時のアクション種別。</param>
 		/// <returns>アクション図形のパス</returns>
-		public string GetWorkflowAction(WorkflowHandling.WorkflowActionType action)
+		public string GetWorkflowAction(Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType action)
 		{
 			// This uses the same images as Get(ScanAction). InputScan has no image here and falls
 			// to null.
@@ -454,7 +454,7 @@ namespace Elravo.UI.Wpf.Services
 		/// </summary>
 		/// <param name="type">アクション種別</param>
 		/// <returns>表示用アイコンのパス</returns>
-		public string GetWorkflowActionIcon(WorkflowHandling.WorkflowActionType type)
+		public string GetWorkflowActionIcon(Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType type)
 		{
 			// Unlike GetWorkflowAction, InputScan has an image here. An unknown type returns null.
 			switch (type)
@@ -1049,5 +1049,16 @@ namespace Elravo.UI.Wpf.Services
 					return "pack://application:,,,/Resources/Image/05_Home_Status_WorkFlow/png/top_info.png";
 			}
 		}
-	}
+			// Members that IDisplayIconService names and this class lacked.
+		public string Get(ScanActionMulti actionMulti)
+		{
+			return this.Get(actionMulti == ScanActionMulti.SendEmailMulti ? ScanAction.SendEmail : ScanAction.SaveToSharePoint);
+		}
+
+		/// <summary>The guidance dialog's content pages use the information image of its first page.</summary>
+		public string Get(WorkflowGuidanceDialogViewModel.ContentType contentType)
+		{
+			return this.Get(WorkflowGuidanceDialogViewModel.WorkflowGuidancePage.First);
+		}
+}
 }
