@@ -1,56 +1,120 @@
-// Written from its callers (the WPF and Mac ProgressDialogService create it and set its values; the dialog binds
-// CancelCommand): the progress dialog's view model. Its buttons report to the service's listener.
-using System.Windows.Input;
-using Elravo.UI.Core.Services;
+// Missing from the first commit; written from its callers: both front ends' ProgressDialogService (IProgressDialogService) and the Mac ProgressViewController's bindings.
 using MvvmCross.Core.ViewModels;
+using Elravo.UI.Core.Services;
 
 namespace Elravo.UI.Core.ViewModels
 {
-    /// <summary>The progress dialog: title, messages, progress and the cancel/finish/two-in-one buttons.</summary>
+    /// <summary>
+    /// The progress dialog: title, messages, the progress bar and the cancel, finish and two-in-one buttons, which hand
+    /// the choice to the listener the dialog service was shown with.
+    /// </summary>
     public class ProgressViewModel : MvxViewModel
     {
-        private readonly IProgressDialogService service;
-        private string title, message, subMessage, progressMessage;
+        private readonly IProgressDialogService progressDialogService;
+        private string title;
         private int progress;
-        private bool shouldShowCancelButton = true, shouldShowFinishButton, shouldShowProgressBar = true, shouldShowStackPanelTwoinone;
+        private string progressMessage;
+        private string message;
+        private string subMessage;
+        private bool shouldShowProgressBar = true;
+        private bool shouldShowCancelButton = true;
+        private bool shouldShowFinishButton;
+        private bool shouldShowStackPanelTwoinone;
+        private ElravoMvxCommand cancelCommand;
+        private ElravoMvxCommand finishCommand;
+        private ElravoMvxCommand finishTwoinoneCommand;
+        private ElravoMvxCommand nextScanTwoinoneCommand;
 
-        public ProgressViewModel(IProgressDialogService service, string title, string cancelButtonTitle, string message, string subMessage,
-            bool isIndeterminate, string finishButtonTitle = "", string nextScanTwoinoneButtonTitle = "", string finishTwoinoneButtonTitle = "")
+        public ProgressViewModel(IProgressDialogService progressDialogService, string title, string cancelButtonTitle, string message, string subMessage, bool isIndeterminate, string finishButtonTitle = "", string nextScanTwoinoneButtonTitle = "", string finishTwoinoneButtonTitle = "")
         {
-            this.service = service;
+            this.progressDialogService = progressDialogService;
             this.title = title;
-            this.CancelButtonTitle = cancelButtonTitle;
+            CancelButtonTitle = cancelButtonTitle;
             this.message = message;
             this.subMessage = subMessage;
-            this.IsIndeterminate = isIndeterminate;
-            this.FinishButtonTitle = finishButtonTitle;
-            this.NextScanTwoinoneButtonTitle = nextScanTwoinoneButtonTitle;
-            this.FinishTwoinoneButtonTitle = finishTwoinoneButtonTitle;
-            this.CancelCommand = new MvxCommand(() => this.service.GetListener()?.CancelSelected());
-            this.FinishCommand = new MvxCommand(() => this.service.GetListener()?.FinishSelected());
-            this.NextScanTwoinoneCommand = new MvxCommand(() => this.service.GetListener()?.NextScanTwoinoneSelected());
-            this.FinishTwoinoneCommand = new MvxCommand(() => this.service.GetListener()?.FinishTwoinoneSelected());
+            IsIndeterminate = isIndeterminate;
+            FinishButtonTitle = finishButtonTitle;
+            NextScanTwoinoneButtonTitle = nextScanTwoinoneButtonTitle;
+            FinishTwoinoneButtonTitle = finishTwoinoneButtonTitle;
         }
 
-        public string CancelButtonTitle { get; }
-        public string FinishButtonTitle { get; }
-        public string NextScanTwoinoneButtonTitle { get; }
-        public string FinishTwoinoneButtonTitle { get; }
         public bool IsIndeterminate { get; }
 
-        public ICommand CancelCommand { get; }
-        public ICommand FinishCommand { get; }
-        public ICommand NextScanTwoinoneCommand { get; }
-        public ICommand FinishTwoinoneCommand { get; }
+        public string CancelButtonTitle { get; }
 
-        public string Title { get => title; set { title = value; RaisePropertyChanged(); } }
-        public string Message { get => message; set { message = value; RaisePropertyChanged(); } }
-        public string SubMessage { get => subMessage; set { subMessage = value; RaisePropertyChanged(); } }
-        public string ProgressMessage { get => progressMessage; set { progressMessage = value; RaisePropertyChanged(); } }
-        public int Progress { get => progress; set { progress = value; RaisePropertyChanged(); } }
-        public bool ShouldShowCancelButton { get => shouldShowCancelButton; set { shouldShowCancelButton = value; RaisePropertyChanged(); } }
-        public bool ShouldShowFinishButton { get => shouldShowFinishButton; set { shouldShowFinishButton = value; RaisePropertyChanged(); } }
-        public bool ShouldShowProgressBar { get => shouldShowProgressBar; set { shouldShowProgressBar = value; RaisePropertyChanged(); } }
-        public bool ShouldShowStackPanelTwoinone { get => shouldShowStackPanelTwoinone; set { shouldShowStackPanelTwoinone = value; RaisePropertyChanged(); } }
+        public string FinishButtonTitle { get; }
+
+        public string NextScanTwoinoneButtonTitle { get; }
+
+        public string FinishTwoinoneButtonTitle { get; }
+
+        public string Title
+        {
+            get => title;
+            set { title = value; RaisePropertyChanged(); }
+        }
+
+        /// <summary>
+        /// Percent done (0-100).
+        /// </summary>
+        public int Progress
+        {
+            get => progress;
+            set { progress = value; RaisePropertyChanged(); }
+        }
+
+        public string ProgressMessage
+        {
+            get => progressMessage;
+            set { progressMessage = value; RaisePropertyChanged(); }
+        }
+
+        public string Message
+        {
+            get => message;
+            set { message = value; RaisePropertyChanged(); }
+        }
+
+        public string SubMessage
+        {
+            get => subMessage;
+            set { subMessage = value; RaisePropertyChanged(); }
+        }
+
+        public bool ShouldShowProgressBar
+        {
+            get => shouldShowProgressBar;
+            set { shouldShowProgressBar = value; RaisePropertyChanged(); }
+        }
+
+        public bool ShouldShowCancelButton
+        {
+            get => shouldShowCancelButton;
+            set { shouldShowCancelButton = value; RaisePropertyChanged(); }
+        }
+
+        public bool ShouldShowFinishButton
+        {
+            get => shouldShowFinishButton;
+            set { shouldShowFinishButton = value; RaisePropertyChanged(); }
+        }
+
+        public bool ShouldShowStackPanelTwoinone
+        {
+            get => shouldShowStackPanelTwoinone;
+            set { shouldShowStackPanelTwoinone = value; RaisePropertyChanged(); }
+        }
+
+        public ElravoMvxCommand CancelCommand => cancelCommand
+            ?? (cancelCommand = new ElravoMvxCommand(() => progressDialogService.GetListener()?.CancelSelected()));
+
+        public ElravoMvxCommand FinishCommand => finishCommand
+            ?? (finishCommand = new ElravoMvxCommand(() => progressDialogService.GetListener()?.FinishSelected()));
+
+        public ElravoMvxCommand FinishTwoinoneCommand => finishTwoinoneCommand
+            ?? (finishTwoinoneCommand = new ElravoMvxCommand(() => progressDialogService.GetListener()?.FinishTwoinoneSelected()));
+
+        public ElravoMvxCommand NextScanTwoinoneCommand => nextScanTwoinoneCommand
+            ?? (nextScanTwoinoneCommand = new ElravoMvxCommand(() => progressDialogService.GetListener()?.NextScanTwoinoneSelected()));
     }
 }

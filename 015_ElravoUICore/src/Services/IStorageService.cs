@@ -29,7 +29,8 @@ namespace Elravo.UI.Core.Services
         /// <summary>
         /// 既存のファイルを開く管理では、ファイルのすべてのコンテンツを切り捨てるオペレーティング システムが必要です。 Truncate には、FileAccess.Write が必要です。 ファイルが存在しない場合は、System.IO.FileNotFoundException 型の例外がスローされます。
         /// </summary>
-        Truncate
+        Truncate,
+        READ = Open,
     }
 
     /// <summary>
@@ -102,9 +103,32 @@ namespace Elravo.UI.Core.Services
         /// 文字解像度不足
         /// </summary>
         TooLowDPI,
-        NoError = 13,
-        OK = 14,
-        SUCCESS = 15,
-        Success = 16,
+        NoError = None,
+        OK = None,
+        SUCCESS = None,
+        Success = None,
+        ACCESS_DENIED = AccessUnauthorized,
+        AccessDenied = AccessUnauthorized,
+        AccessRefused = AccessUnauthorized,
+        DirectoryDoesNotExist = DirectoryNotFoundException,
+        DirectoryNotFound = DirectoryNotFoundException,
+        FailedToRecognize = 13,
+        FileNameToolLong = PathTooLongException,
+        FileNotFound = FileNotFoundException,
+        FileTooLarge = 14,
+        INVALID_CHARACTERS = 15,
+        INVALID_DIRECTORY = 16,
+        INVALID_FILENAME = 17,
+        IO_ERROR = IOException,
+        NOT_SUPPORTED = NotSupportedException,
+        NoPermission = AccessUnauthorized,
+        NotSupported = NotSupportedException,
+        OTHER = OtherError,
+        PATH_NOT_FOUND = DirectoryNotFoundException,
+        PATH_TOO_LONG = PathTooLongException,
+        PathNotFound = DirectoryNotFoundException,
+        PathTooLong = PathTooLongException,
+        TOO_LONG_DIRECTORY_PATH = PathTooLongException,
+        Unexpected = OtherError,
     }
 }
