@@ -272,9 +272,9 @@ namespace Elravo.UI.Wpf
 			RDI.RegisterType<IMSExcel, AsposeExcel>();
 			RDI.RegisterType<IMSPowerPoint, AsposePowerPoint>();
 			RDI.RegisterType<IPDF, AsposePDF>();
-			RDI.RegisterType<IImageConverter, ImageConverter>();
+			RDI.RegisterType<IImageConverter, Elravo.Libraries.Converter.ImageConverter>();
 			RDI.RegisterType<IFileIO, FileIO>();
-			RDI.RegisterType<IFileFormatConverter, FileFormatConverter>();
+			RDI.RegisterType<IFileFormatConverter, Elravo.Libraries.Windows.Converter.FileFormatConverter>();
 			RDI.RegisterType<IExecutionEnvironmentInfo, ExecutionEnvironmentInfo>();
 			RDI.RegisterType<IPushScanSetup, PushScanSetup>();
 			RDI.RegisterType<IFileConverter, Elravo.Libraries.Windows.Converter.FileConverter>();
@@ -299,6 +299,11 @@ namespace Elravo.UI.Wpf
 			RDI.RegisterInstance<ICcCounterService>(new CcCounterService());
 			RDI.RegisterType<IScanJobOperationWaiting, ScanJobOperationWaitingService>();
 			RDI.RegisterType<IMergeImage, MergeImage>();
+			// The workflow jobs' FTP, mail and image-processing steps resolve these (032's executors, 002's editor).
+			RDI.RegisterType<Elravo.Libraries.Common.FTP.IFTPServiceWrapperFactory, Elravo.Libraries.WinDesktop.FTP.FTPServiceWrapperFactory>();
+			RDI.RegisterType<ISMTPServiceWrapper, Elravo.Libraries.WinDesktop.Email.SMTPServiceWrapper>();
+			RDI.RegisterType<IOutLookServiceWrapper, Elravo.Libraries.WinDesktop.Email.OutLookServiceWrapper>();
+			RDI.RegisterType<Elravo.Libraries.Common.Editor.IImageProcessing, Elravo.Libraries.WinDesktop.Editor.ImageProcessing>();
 			// This runs after IADKCommunityName is registered and before any device service is
 			// resolved below. Device calls made later during startup then see the community names
 			// from the registry.
@@ -373,9 +378,9 @@ namespace Elravo.UI.Wpf
 			ApplicationService.Instance.InitializeApp();
 
 			// These registrations go to a third container, AppControl.DIContainer, used for
-			// named-pipe communication. Only the client factory is the impersonation variant.
+			// named-pipe communication: the same pipe factories as the Windows service (044) registers.
 			AppControl.DIContainer.Register<AppControl.InterService.Interface.INamedPipeServerStreamFactory, AppControl.WinDesktop.Impl.NamedPipeServerFactoryOnWindows>();
-			AppControl.DIContainer.Register<AppControl.InterService.Interface.INamedPipeClientStreamFactory, AppControl.WinDesktop.Impl.NamedPipeClientFactoryWithImpersonationOnWindows>();
+			AppControl.DIContainer.Register<AppControl.InterService.Interface.INamedPipeClientStreamFactory, AppControl.WinDesktop.Impl.NamedPipeClientFactoryOnWindows>();
 			AppControl.DIContainer.RegisterInstance<AppControl.Interface.ILogger>(new Elravo.UI.Impl.Logger());
 
 			// TLS is set up last in first-chance initialization. It therefore comes after all

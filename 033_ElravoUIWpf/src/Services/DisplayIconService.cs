@@ -356,23 +356,23 @@ namespace Elravo.UI.Wpf.Services
 		/// <returns>アクション図形のパス</returns>
 		public string GetWorkflowAction(Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType action)
 		{
-			// This uses the same images as Get(ScanAction). InputScan has no image here and falls
+			// This uses the same images as Get(ScanAction). Scan has no image here and falls
 			// to null.
 			switch (action)
 			{
-				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OutputPC:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.SaveLocal:
 					return "pack://application:,,,/Resources/Image/06_PrintGeneral_WorkFlow_Cloud/png/scan_pc.png";
 
-				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OutputApp:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OpenApplication:
 					return "pack://application:,,,/Resources/Image/06_PrintGeneral_WorkFlow_Cloud/png/scan_app.png";
 
-				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OutputMail:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.SendEmail:
 					return "pack://application:,,,/Resources/Image/06_PrintGeneral_WorkFlow_Cloud/png/scan_mail.png";
 
-				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OutputCloud:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.SaveCloud:
 					return "pack://application:,,,/Resources/Image/06_PrintGeneral_WorkFlow_Cloud/png/scan_cloud.png";
 
-				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OutputSharePoint:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.SaveToSharePoint:
 					return "pack://application:,,,/Resources/Image/06_PrintGeneral_WorkFlow_Cloud/png/scan_sharepoint.png";
 
 				default:
@@ -456,25 +456,25 @@ namespace Elravo.UI.Wpf.Services
 		/// <returns>表示用アイコンのパス</returns>
 		public string GetWorkflowActionIcon(Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType type)
 		{
-			// Unlike GetWorkflowAction, InputScan has an image here. An unknown type returns null.
+			// Unlike GetWorkflowAction, Scan has an image here. An unknown type returns null.
 			switch (type)
 			{
-				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.InputScan:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.Scan:
 					return "pack://application:,,,/Resources/Image/14_WorkFlowLv2/png/workflow_input_scan.png";
 
-				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OutputPC:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.SaveLocal:
 					return "pack://application:,,,/Resources/Image/14_WorkFlowLv2/png/workflow_output_pc.png";
 
-				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OutputApp:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OpenApplication:
 					return "pack://application:,,,/Resources/Image/14_WorkFlowLv2/png/workflow_output_openapp.png";
 
-				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OutputMail:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.SendEmail:
 					return "pack://application:,,,/Resources/Image/14_WorkFlowLv2/png/workflow_output_email.png";
 
-				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OutputCloud:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.SaveCloud:
 					return "pack://application:,,,/Resources/Image/14_WorkFlowLv2/png/workflow_output_cloud.png";
 
-				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.OutputSharePoint:
+				case Elravo.UI.Core.ValueObjects.WorkflowHandling.WorkflowActionType.SaveToSharePoint:
 					return "pack://application:,,,/Resources/Image/14_WorkFlowLv2/png/workflow_output_sharepoint.png";
 
 				default:

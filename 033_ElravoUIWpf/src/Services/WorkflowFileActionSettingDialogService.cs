@@ -59,15 +59,15 @@ namespace Elravo.UI.Wpf.Services
             var availableFileTypeList = fileTypeList.Where(e => settingContainer.ImageConverterCapability.supportedFileTypes.Output.Contains(FileTypeManager.ConvertFileType(e)));
             switch (settingContainer.FileActionSetting.FileActionType)
             {
-                case FileActionSetting.Types.FileActionType.Save:
+                case FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL:
                     return new SaveActionSettingViewModel(settingContainer, availableFileTypeList, null);
-                case FileActionSetting.Types.FileActionType.OpenByApp:
+                case FileActionSetting.Types.FileActionType.OPEN_APPLICATION:
                     return new OpenByAppActionSettingViewModel(settingContainer, availableFileTypeList);
-                case FileActionSetting.Types.FileActionType.Email:
+                case FileActionSetting.Types.FileActionType.SEND_EMAIL:
                     return new EmailActionSettingViewModel(settingContainer, availableFileTypeList, null);
-                case FileActionSetting.Types.FileActionType.SaveCloud:
+                case FileActionSetting.Types.FileActionType.SAVE_TO_CLOUD:
                     return new SaveCloudActionSettingViewModel(settingContainer, availableFileTypeList, null);
-                case FileActionSetting.Types.FileActionType.SaveSharePoint:
+                case FileActionSetting.Types.FileActionType.SAVE_TO_SHARERPOINT:
                     return new SaveSharePointActionSettingViewModel(settingContainer, availableFileTypeList, null);
                 // Action types with no setting view model yield null, and the caller gets no view
                 // model to show.
