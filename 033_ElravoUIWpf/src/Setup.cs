@@ -378,7 +378,8 @@ namespace Elravo.UI.Wpf
 			ApplicationService.Instance.InitializeApp();
 
 			// These registrations go to a third container, AppControl.DIContainer, used for
-			// named-pipe communication: the same pipe factories as the Windows service (044) registers.
+			// named-pipe communication: the Windows pipe factories (AppControl.WinDesktop) and the app's logger, as the
+			// Windows service (044) registers its own.
 			AppControl.DIContainer.Register<AppControl.InterService.Interface.INamedPipeServerStreamFactory, AppControl.WinDesktop.Impl.NamedPipeServerFactoryOnWindows>();
 			AppControl.DIContainer.Register<AppControl.InterService.Interface.INamedPipeClientStreamFactory, AppControl.WinDesktop.Impl.NamedPipeClientFactoryOnWindows>();
 			AppControl.DIContainer.RegisterInstance<AppControl.Interface.ILogger>(new Elravo.UI.Impl.Logger());
