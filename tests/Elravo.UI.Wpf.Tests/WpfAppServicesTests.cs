@@ -54,19 +54,20 @@ namespace Elravo.UI.Wpf.Tests
             var withExcel = ScanCapability.CreateBuilder().AddAdvancedFunctions(ScanAdvancedFunction.ExcelConversion).BuildPartial();
             Assert.Contains(UIFileType.Excel, service.GetScanFileTypeList(withExcel));
 
-            Assert.Equal(new[] { UIFileType.Msword, UIFileType.Rtf, UIFileType.Text }, service.GetScanFileTypeList(PushScanKeyType.OcrOnly));
+            Assert.Equal(new[] { UIFileType.Msword, UIFileType.Rtf, UIFileType.Text }, service.GetScanFileTypeList(PushScanKeyType.OCR));
         }
 
         [Fact]
         public void CurrentDeviceSupplies_AreReadBackAsSaved_AndNothingBeforeTheFirstSave()
         {
             // The home screen compares the supplies it reads with the ones it saved last time (TopViewModel).
-            string home = Path.Combine(Path.GetTempPath(), "elravo-wpf-" + Guid.NewGuid().ToString("N"));
-            string saved = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+            // The file lives in the user's application data folder (DataStoreService); a copy already there is kept aside.
+            var store = new SettingStoreToXMLService(new DataStoreService());
+            string file = Path.Combine(new DataStoreService().GetUserApplicationDataDirectory().Path, "CurrentDeviceSupplyStatus");
+            string aside = file + ".test-aside";
+            if (File.Exists(file)) File.Move(file, aside, true);
             try
             {
-                var store = new SettingStoreToXMLService(new DataStoreService());
                 Assert.Null(store.LoadCurrentDeviceSupplyStatus());
 
                 var supplies = new List<DeviceStatus.SupplyStatus>
@@ -81,8 +82,8 @@ namespace Elravo.UI.Wpf.Tests
             }
             finally
             {
-                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", saved);
-                if (Directory.Exists(home)) Directory.Delete(home, true);
+                if (File.Exists(file)) File.Delete(file);
+                if (File.Exists(aside)) File.Move(aside, file);
             }
         }
     }

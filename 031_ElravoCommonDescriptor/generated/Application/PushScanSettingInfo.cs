@@ -49,19 +49,6 @@ namespace Elravo.Common.Descriptor.Application {
         Save = 9,
         ScanToImage = 10,
         ScanToJpeg = 11,
-        Copy = 12,
-        EmailHeader = 13,
-        EmailKey = 14,
-        FileOnly = 15,
-        HardKey = 16,
-        Img = 17,
-        Normal = 18,
-        OcrOnly = 19,
-        OpenByApplicationKey = 20,
-        PushScanTypeMail = 21,
-        PushScanTypeOcr = 22,
-        PushScanTypeOpen2 = 23,
-        PushScanTypeSaveOnDevice = 24,
       }
 
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -58,14 +58,6 @@ namespace Elravo.Common.Descriptor.Element {
         RotateDegree270 = 8,
         RotateDegree90 = 9,
         RotateDegreeNone = 6,
-        Clockwise180 = 15,
-        Clockwise270 = 16,
-        Clockwise90 = 17,
-        DEGREE_000 = 18,
-        DEGREE_090 = 19,
-        DEGREE_180 = 20,
-        DEGREE_270 = 21,
-        Off = 22,
       }
       
       public enum ScanDoubleFeedDetection {

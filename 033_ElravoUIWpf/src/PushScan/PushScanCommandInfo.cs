@@ -127,7 +127,7 @@ namespace Elravo.UI.Wpf.PushScan
                 case ocrGuid:
                     return PushScanSettingInfo.Types.ScanKeyType.OCR;
                 case emailGuid:
-                    return PushScanSettingInfo.Types.ScanKeyType.EmailHeader;
+                    return PushScanSettingInfo.Types.ScanKeyType.EMAIL;
             }
             throw new ArgumentException("Unknown push scan event.");
         }

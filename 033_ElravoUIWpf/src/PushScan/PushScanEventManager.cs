@@ -55,13 +55,13 @@ namespace Elravo.UI.Wpf.PushScan
         {
             switch (cmdInfo.Event)
             {
-                case ScanKeyType.EmailKey:
+                case ScanKeyType.EMAIL:
                     return PushScanState.EventType.Email;
 
-                case ScanKeyType.HardKey:
+                case ScanKeyType.FILE:
                     return PushScanState.EventType.File;
 
-                case ScanKeyType.OpenByApplicationKey:
+                case ScanKeyType.IMAGE:
                     return PushScanState.EventType.Image;
 
                 default:
@@ -144,12 +144,12 @@ namespace Elravo.UI.Wpf.PushScan
             switch (keyType)
             {
                 // A single save job is the output, so the file is only written locally.
-                case ScanKeyType.HardKey:   // Just save
+                case ScanKeyType.FILE:   // Just save
                     workflow.AddInputJobs(scanJob);
                     workflow.AddOutputJobs(filterFileSaveLocalJob);
                     break;
 
-                case ScanKeyType.EmailKey:  // Save file and send by email
+                case ScanKeyType.EMAIL:  // Save file and send by email
                     workflow.AddInputJobs(scanJob);
                     // Saving becomes a filter between scan and output, so the email and
                     // application jobs receive the saved file.
@@ -163,7 +163,7 @@ namespace Elravo.UI.Wpf.PushScan
                     workflow.AddOutputJobs(sendEmailJob);
                     break;
 
-                case ScanKeyType.OpenByApplicationKey:  // Save file and open by application
+                case ScanKeyType.IMAGE:  // Save file and open by application
                 // Any key type not listed above, including one mapped to Ocr, is treated like open
                 // by application.
                 default:

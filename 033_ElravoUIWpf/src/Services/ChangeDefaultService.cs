@@ -395,7 +395,7 @@ namespace Elravo.UI.Wpf.Services
         private static readonly Dictionary<PushScanSettingInfo.Types.ScanKeyType?, string> PushScanSectionDic = new Dictionary<PushScanSettingInfo.Types.ScanKeyType?, string>
         {
             { PushScanSettingInfo.Types.ScanKeyType.FILE, SKeyToFileDefault },
-            { PushScanSettingInfo.Types.ScanKeyType.Img, SKeyToImgDefault },
+            { PushScanSettingInfo.Types.ScanKeyType.IMAGE, SKeyToImgDefault },
             { PushScanSettingInfo.Types.ScanKeyType.OCR, SKeyToOcrDefault },
             { PushScanSettingInfo.Types.ScanKeyType.EMAIL, SKeyToMailDefault },
         };

@@ -1250,13 +1250,13 @@ namespace Elravo.UI.Wpf.Services
         {
             switch (degree)
             {
-                case ScanAdvancedOption.Types.RotateDegree.Off:
+                case ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_0:
                     return Resources.SCN_ROTATE_IMAGE_OFF;
-                case ScanAdvancedOption.Types.RotateDegree.Clockwise90:
+                case ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_90:
                     return Resources.SCN_ROTATE_IMAGE_CLOCKWISE_90;
-                case ScanAdvancedOption.Types.RotateDegree.Clockwise180:
+                case ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_180:
                     return Resources.SCN_ROTATE_IMAGE_CLOCKWISE_180;
-                case ScanAdvancedOption.Types.RotateDegree.Clockwise270:
+                case ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_270:
                     return Resources.SCN_ROTATE_IMAGE_CLOCKWISE_270;
                 default:
                     return null;

@@ -24,10 +24,10 @@ namespace Elravo.UI.Wpf.Services
         private static readonly Dictionary<ScanKeyType, FileActionType> scanKeyToFileActionDictionary
             = new Dictionary<ScanKeyType, FileActionType>
             {
-                { ScanKeyType.PushScanTypeSaveOnDevice, FileActionType.SaveAction },
-                { ScanKeyType.PushScanTypeOpen2, FileActionType.OpenByApplicationAction },
-                { ScanKeyType.PushScanTypeMail, FileActionType.EmailAction },
-                { ScanKeyType.PushScanTypeOcr, FileActionType.SaveAction },
+                { ScanKeyType.FILE, FileActionType.SaveAction },
+                { ScanKeyType.IMAGE, FileActionType.OpenByApplicationAction },
+                { ScanKeyType.EMAIL, FileActionType.EmailAction },
+                { ScanKeyType.OCR, FileActionType.SaveAction },
             };
 
         private PushScanSettingDialogView window;

@@ -37,13 +37,13 @@ namespace Elravo.UI.Wpf.Services
         {
             switch (scanKeyType)
             {
-                case PushScanKeyType.Normal:
-                case PushScanKeyType.Copy:
+                case PushScanKeyType.FILE:
+                case PushScanKeyType.EMAIL:
                     return GetFullList();
-                case PushScanKeyType.FileOnly:
+                case PushScanKeyType.IMAGE:
                     return GetImageList();
-                // OcrOnly and any unknown key type both get the text-only formats.
-                case PushScanKeyType.OcrOnly:
+                // OCR and any unknown key type both get the text-only formats.
+                case PushScanKeyType.OCR:
                 default:
                     return new List<FileType>() { FileType.Msword, FileType.Rtf, FileType.Text };
             }

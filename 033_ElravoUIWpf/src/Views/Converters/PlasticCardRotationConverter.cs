@@ -15,10 +15,10 @@ namespace Elravo.UI.Wpf.Views.Converters
         /// </summary>
         private static readonly Dictionary<RotateDegree, double> convertTable = new Dictionary<RotateDegree, double>
         {
-            [RotateDegree.DEGREE_000] = 0,
-            [RotateDegree.DEGREE_090] = 90,
-            [RotateDegree.DEGREE_180] = 180,
-            [RotateDegree.DEGREE_270] = 270
+            [RotateDegree.ROTATE_CLOCKWISE_0] = 0,
+            [RotateDegree.ROTATE_CLOCKWISE_90] = 90,
+            [RotateDegree.ROTATE_CLOCKWISE_180] = 180,
+            [RotateDegree.ROTATE_CLOCKWISE_270] = 270
         };
 
         public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
