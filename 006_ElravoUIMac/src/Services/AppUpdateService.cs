@@ -30,7 +30,7 @@ namespace Elravo.UI.Mac.Services
         /// 更新を行います(本実装では何も行いません)
         /// </summary>
         /// <param name="url">urlに移動</param>
-        public void Update(string url)
+        public void Update(string url, bool bExeIps = true)
         {
             
         }

@@ -40,7 +40,7 @@ namespace Elravo.UI.Mac.Services
         /// fetched. If no network attempt succeeds, queued callbacks stay pending until a later
         /// request for the same path succeeds.
         /// </summary>
-        public void GetDeviceIcon(DeviceInfoCapability device, IDirectory cacheDirectory, Action<string> onDownloadedAction)
+        public void GetDeviceIcon(DeviceInfoCapability device, IDirectory cacheDirectory, Action<string> onDownloadedAction, byte[] IconData = null)
         {
             try
             {

@@ -1273,7 +1273,7 @@ namespace Elravo.UI.Mac.Services
         }
 
         #region プラastic card mode/Carrier sheet mode
-        public string GetADFPlasticCardFixedSetting()
+        public string GetADFPlasticCardFixedSetting(bool canCompletion1To2 = false)
         {
             // The summary is built only from resource strings and takes no input, so it never
             // reflects the user's current settings. It is the same eight lines on every call.
@@ -1281,7 +1281,7 @@ namespace Elravo.UI.Mac.Services
             return $"{Resources.SCN_DOCUMENT_SIZE}: {Resources.SCN_DOCUMENT_SIZE_AUTO}{Environment.NewLine}{Resources.SCN_RESOLUTION}: {Resources.SCN_RESOLUTION_600x600}{Environment.NewLine}{Resources.SCN_DUPLEX}: {Resources.SCN_DUPLEX_SHORT_EDGE}{Environment.NewLine}{Resources.SCN_AUTO_DESKEW}: {Resources.APP_ON}{Environment.NewLine}{Resources.SCN_AUTO_IMAGE_ROTATION}: {Resources.APP_OFF}{Environment.NewLine}{Resources.SCN_LETTER_LEGAL_MIX_FUNCTION}: {Resources.APP_OFF}{Environment.NewLine}{Resources.SCN_DOUBLE_FEED_DETECTION}: {Resources.APP_OFF}{Environment.NewLine}{Resources.SCN_2IN1}: {Resources.APP_OFF}";
         }
 
-        public string GetCardSlotPlasticCardFixedSetting(bool canMultiFeedDetection)
+        public string GetCardSlotPlasticCardFixedSetting(bool canMultiFeedDetection, bool canCompletion1To2 = false)
         {
             // Unlike the ADF summary, the card slot summary has no resolution line, and it shows
             // duplex as plain On rather than short-edge. Each line here ends with a newline,
@@ -1453,7 +1453,7 @@ namespace Elravo.UI.Mac.Services
         {
             return Resources.APP_ON;
         }
-        public string GetLetterLegalMixFixedSetting(bool unavaiableEdgeCutAndAutoSize, bool canCarrieSheet, bool canPlasticCard, bool canDetectPageEnd, bool canCutEdge)
+        public string GetLetterLegalMixFixedSetting(bool unavaiableEdgeCutAndAutoSize, bool canCarrieSheet, bool canPlasticCard, bool canDetectPageEnd, bool canCutEdge, bool canCompletion1To2 = false)
         {
             // Lines are appended in a fixed order. Every line except the last ends with
             // Environment.NewLine, so the final 2-in-1 line must stay last or the text gains a

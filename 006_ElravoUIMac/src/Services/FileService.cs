@@ -229,5 +229,13 @@ namespace Elravo.UI.Mac.Services {
         System.IO.File.Delete(filePath);
       }
     }
+
+
+    /// <summary>
+    /// The whole file's bytes (the core reads attachment sizes through it).
+    /// </summary>
+    public byte[] ReadAllBytesInFile(string filePath) {
+      return File.ReadAllBytes(filePath);
+    }
   }
 }

@@ -131,4 +131,13 @@ public class FunctionDisplayService : IFunctionDisplayService
 
         return "";
     }
+
+
+    /// <summary>
+    /// The Mac has no separate highlight icon for BasketIn: empty, so the core shows the normal icon.
+    /// </summary>
+    public string GetBasketinHighlightIconName()
+    {
+        return "";
+    }
 }

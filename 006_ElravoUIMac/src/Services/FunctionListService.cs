@@ -13,7 +13,7 @@ namespace Elravo.UI.Mac.Services;
 /// </summary>
 public class FunctionListService : IFunctionListService
 {
-    public IEnumerable<Function> GetFunctionList(DeviceInfoCapability deviceInfoCapability)
+    public IEnumerable<Function> GetFunctionList(DeviceInfoCapability deviceInfoCapability, ServiceInformation serviceInformation = null)
     {
         var functionList = new List<Function>() { Function.Print, Function.Scan, Function.Copy };
 

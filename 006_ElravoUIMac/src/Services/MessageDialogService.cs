@@ -24,7 +24,7 @@ public class MessageDialogService : ElravoDialogServiceBase, IMessageDialogServi
     /// </summary>
     private IMessageDialogListener listener;
 
-    public void Show(IMessageDialogListener listener, MessageDialogType type, string title, string message, List<MessageDialogButton> buttons, bool shouldShowSupportSiteButton = false, string url = "", Action dialogClosedAciton = null)
+    public void Show(IMessageDialogListener listener, MessageDialogType type, string title, string message, List<MessageDialogButton> buttons, bool shouldShowSupportSiteButton = false, string url = "", Action dialogClosedAciton = null, bool shouldShowOpenButton = false, string openButtonTitle = "", Action openCommandAction = null, bool isShowCenterScreen = false, bool shouldShowWindowCloseButton = true)
     {
         this.listener = listener;
 
@@ -37,7 +37,11 @@ public class MessageDialogService : ElravoDialogServiceBase, IMessageDialogServi
             Buttons = buttons,
             ShouldShowSupportSiteButton = shouldShowSupportSiteButton,
             Url = url,
-            DialogClosedAction = dialogClosedAciton
+            DialogClosedAction = dialogClosedAciton,
+            ShouldShowOpenButton = shouldShowOpenButton,
+            OpenButtonTitle = openButtonTitle,
+            OpenCommandAction = openCommandAction,
+            ShouldShowWindowCloseButton = shouldShowWindowCloseButton
         };
 
         // The window title is always the application name. The title argument goes to the view

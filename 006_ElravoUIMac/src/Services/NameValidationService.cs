@@ -36,7 +36,7 @@ public class NameValidationService : INameValidationService
         return inValidChars;
     }
 
-    public FileNameError ValidateFileName(string name, System.Func<char[]> additionalInvalidChars = null)
+    public FileNameError ValidateFileName(string name, System.Func<char[]> additionalInvalidChars = null, bool shouldConvertMacro = false)
     {
         // Only null and empty are caught here. A whitespace-only name such as " " is Valid if it
         // has no invalid character.

@@ -369,5 +369,13 @@ namespace Elravo.UI.Mac.Services
                     YDpi = 300
                 };
         }
+
+        /// <summary>
+        /// Brings the main window to the front (core's INavigationService.Focus).
+        /// </summary>
+        public void Focus()
+        {
+            ActivateWindowService.ActivateWindow();
+        }
     }
 }

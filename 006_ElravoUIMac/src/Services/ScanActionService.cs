@@ -21,7 +21,7 @@ namespace Elravo.UI.Mac.Services
         /// least one supported mailer exists. The sequence is lazy, so the mailer check runs on
         /// each enumeration that reaches it.
         /// </summary>
-        public IEnumerable<ScanAction> GetScanActions()
+        public IEnumerable<ScanAction> GetScanActions(bool isHighEndModel = false)
         {
             yield return ScanAction.LocalSave;
             yield return ScanAction.ScanToApp;
@@ -34,7 +34,7 @@ namespace Elravo.UI.Mac.Services
         /// <summary>
         /// Workflow scans offer exactly the same actions.
         /// </summary>
-        public IEnumerable<ScanAction> GetWFLScanActions()
+        public IEnumerable<ScanAction> GetWFLScanActions(bool isHighEndModel = false)
         {
             return GetScanActions();
         }

@@ -11,6 +11,7 @@ using Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
 using Elravo.UI.Mac.Services;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Base;
+using Elravo.UI.Mac.Views.StartMenu;
 using Elravo.UI.Mac.Views.Custom;
 using Elravo.UI.Mac.Views.Converters;
 using Elravo.UI.Resources.PCL.OEM.Controls;
