@@ -3,7 +3,6 @@ using System.IO;
 using CoreGraphics;
 using Foundation;
 using CoreImage;
-using CoreVideo;
 
 namespace Norvirex.Imaging
 {

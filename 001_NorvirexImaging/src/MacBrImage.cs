@@ -4,6 +4,7 @@ using System.IO;
 using CoreGraphics;
 using CoreImage;
 using Foundation;
+using Norvirex.IO;
 
 using MobileCoreServices;
 using ImageIO;

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 
 using CoreGraphics;
 using Foundation;
+using Norvirex.IO;
 
 namespace Norvirex.Imaging
 {

@@ -34,7 +34,8 @@ namespace Foundation
         protected bool IsDirectBinding { get; set; } = true;
         protected void InitializeHandle(NativeHandle handle) { Handle = handle; }
         protected void InitializeHandle(NativeHandle handle, string initSelector) { Handle = handle; }
-        public virtual NativeHandle ClassHandle => NativeHandle.Zero;
+        public virtual IntPtr ClassHandle => IntPtr.Zero;
+        public NativeHandle SuperHandle => Handle;
 
         public virtual NSObject ValueForKey(NSString key) => values.TryGetValue(key.ToString(), out var value) ? value : null;
         public virtual void SetValueForKey(NSObject value, NSString key) => values[key.ToString()] = value;

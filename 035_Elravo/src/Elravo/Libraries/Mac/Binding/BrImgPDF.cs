@@ -8,7 +8,6 @@ using Foundation;
 using ObjCRuntime;
 using CoreGraphics;
 using CoreAnimation;
-using CoreMedia;
 using ApiDefinition;
 
 namespace Elravo.Libraries.Mac.Binding

@@ -29,8 +29,8 @@ namespace Elravo.Libraries.Mac.Editor
 		{
 			get {
 				var list = new List<ImageFileType>();
-				list.Add(ImageFileType.Jpg);
-				list.Add(ImageFileType.Png);
+				list.Add(ImageFileType.JPG);
+				list.Add(ImageFileType.PNG);
 				return list;
 			}
 		}
@@ -163,11 +163,11 @@ namespace Elravo.Libraries.Mac.Editor
 							// throws InvalidArgument inside the main-thread block.
 							switch (ImageEditor.GetImageFileType(srcFile))
 							{
-								case ImageFileType.Png:
+								case ImageFileType.PNG:
 									outputData = target.RepresentationUsingTypeProperties(NSBitmapImageFileType.Png);
 									break;
 
-								case ImageFileType.Jpg:
+								case ImageFileType.JPG:
 									outputData = target.RepresentationUsingTypeProperties(NSBitmapImageFileType.Jpeg);
 									break;
 
@@ -228,17 +228,17 @@ namespace Elravo.Libraries.Mac.Editor
 			var x = 0;
 			switch (position.HorizontalDirection)
 			{
-				case CompositingPosition.Types.HorizontalDirection.Left:
+				case CompositingPosition.Types.HorizontalDirection.HORIZONTAL_LEFT:
 					x = x + position.LeftMargin;
 					break;
 
-				case CompositingPosition.Types.HorizontalDirection.MiddleX:
+				case CompositingPosition.Types.HorizontalDirection.HORIZONTAL_CENTER:
 					// For example, a source 1000 wide and a composite 200 wide give x = 400. The
 					// result is negative when the composite is wider than the source.
 					x = (srcFileWidth - compositeFileWidth) / 2;
 					break;
 
-				case CompositingPosition.Types.HorizontalDirection.Right:
+				case CompositingPosition.Types.HorizontalDirection.HORIZONTAL_RIGHT:
 					// For example, with widths 1000 and 200 and a right margin of 20, x = 780.
 					x = (srcFileWidth - compositeFileWidth) - position.RightMargin;
 					break;
@@ -252,15 +252,15 @@ namespace Elravo.Libraries.Mac.Editor
 			var y = 0;
 			switch (position.VerticalDirection)
 			{
-				case CompositingPosition.Types.VerticalDirection.Top:
+				case CompositingPosition.Types.VerticalDirection.VERTICAL_TOP:
 					y = y + position.TopMargin;
 					break;
 
-				case CompositingPosition.Types.VerticalDirection.MiddleY:
+				case CompositingPosition.Types.VerticalDirection.VERTICAL_CENTER:
 					y = (srcFileHeight - compositeFileHeight) /2;
 					break;
 				
-				case CompositingPosition.Types.VerticalDirection.Bottom:
+				case CompositingPosition.Types.VerticalDirection.VERTICAL_BOTTOM:
 					y = (srcFileHeight - compositeFileHeight)  - position.BottomMargin;
 					break;
 				

@@ -6,7 +6,6 @@ using AppKit;
 using Foundation;
 using Elravo.Common.Base;
 using Elravo.Common.Error;
-using Elravo.Common.Extensions;
 using Elravo.Libraries.Common.Email;
 
 namespace Elravo.Libraries.Mac.Email
@@ -85,7 +84,7 @@ namespace Elravo.Libraries.Mac.Email
             }
             catch (Exception e)
             {
-                await CYROVIA.LogOutput.GetInstance().WriteAsync(CYROVIA.LogOutput.Event.ERROR_OCCURRED, CYROVIA.LogCode.EXCEPTION, 8, CYROVIA.LogOutput.ObjectContainer(e)).ConfigureAwait(false);
+                await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR_OCCURRED, Elravo.Common.Log.LogCode.EXCEPTION, 8, Elravo.Common.Log.LogOutput.ObjectContainer(e)).ConfigureAwait(false);
                 result = false;
             }
 

@@ -29,18 +29,18 @@ namespace Elravo.Libraries.Mac.PDF
         /// so files stop appearing when enumeration stops. An empty outputpath writes to the system
         /// temp directory, and an unrecognised type falls back to JPEG.
         /// </summary>
-        public IEnumerable<string> GetImageFiles(string sourcePDFfile, int xDpi, int yDpi, ImageFileType imageFileType = ImageFileType.Jpeg, string outputpath = "")
+        public IEnumerable<string> GetImageFiles(string sourcePDFfile, int xDpi, int yDpi, ImageFileType imageFileType = ImageFileType.JPEG, string outputpath = "")
         {
             string extension;
             string uttype;
             switch (imageFileType)
             {
-                case ImageFileType.Jpeg:
+                case ImageFileType.JPEG:
                     extension = "jpg";
                     uttype = (string)UTType.JPEG;
                     break;
 
-                case ImageFileType.Png:
+                case ImageFileType.PNG:
                     extension = "png";
                     uttype = (string)UTType.PNG;
                     break;

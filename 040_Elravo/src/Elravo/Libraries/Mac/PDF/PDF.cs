@@ -8,16 +8,11 @@ using PdfKit;
 using Elravo.Common.Base;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Error;
-using Elravo.Common.Extensions;
 using Elravo.Common.Log;
-using Elravo.Common.Output.Format;
-using Elravo.Common.Stream;
-using Elravo.ExModule;
 using Elravo.Libraries.Common;
 using Elravo.Libraries.Common.Converter;
 using Elravo.Libraries.Common.MSOffice;
 using Elravo.Libraries.Common.PDF;
-using Elravo.Libraries.Common.Elravo;
 
 namespace Elravo.Libraries.Mac.PDF
 {
@@ -87,7 +82,7 @@ namespace Elravo.Libraries.Mac.PDF
         /// <param name="cts"></param>
         /// <param name="imageFileType">保存形式（JPEGやPNG）</param>
         /// <param name="password">PDFのパスワード</param>
-        public async Task<List<string>> ConvertToImage(string dstDir, int xDpi, int yDpi, CancellationTokenSource cts, ImageFileType imageFileType = ImageFileType.Jpeg, string password = null)
+        public async Task<List<string>> ConvertToImage(string dstDir, int xDpi, int yDpi, CancellationTokenSource cts, ImageFileType imageFileType = ImageFileType.JPEG, string password = null)
         {
             // Same conversion as the overload below, with a callback that ignores the per-page
             // results.
@@ -104,7 +99,7 @@ namespace Elravo.Libraries.Mac.PDF
         /// <param name="cts"></param>
         /// <param name="imageFileType">保存形式（JPEGやPNG）</param>
         /// <param name="password">PDFのパスワード</param>
-        public async Task<List<string>> ConvertToImage(string dstDir, int xDpi, int yDpi, Action<ConvertCallbackResult> callback, CancellationTokenSource cts, ImageFileType imageFileType = ImageFileType.Jpeg, string password = null)
+        public async Task<List<string>> ConvertToImage(string dstDir, int xDpi, int yDpi, Action<ConvertCallbackResult> callback, CancellationTokenSource cts, ImageFileType imageFileType = ImageFileType.JPEG, string password = null)
         {
             // The password itself is never logged, only a mask when one was given.
             await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCING_START, LogCode.NONE, 1, null, LogOutput.ObjectContainer(dstDir, xDpi, yDpi, cts, imageFileType, password == null ? null : "********"), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "ConvertToImage", 84);
@@ -324,7 +319,7 @@ namespace Elravo.Libraries.Mac.PDF
         /// <param name="cts"></param>
         /// <param name="imageFileType">保存形式（JPEGやPNG）</param>
         /// <param name="password">PDFのパスワード</param>
-        protected List<string> ConvertPDFToJpeg(string dstDir, int xDpi, int yDpi, Action<ConvertCallbackResult> callback, CancellationTokenSource cts, ImageFileType imageFileType = ImageFileType.Jpeg, string password = null)
+        protected List<string> ConvertPDFToJpeg(string dstDir, int xDpi, int yDpi, Action<ConvertCallbackResult> callback, CancellationTokenSource cts, ImageFileType imageFileType = ImageFileType.JPEG, string password = null)
         {
             // This document is opened only to read the page count for the progress report. The
             // images are rendered from a separate opening of the same file.

@@ -59,6 +59,25 @@ namespace Elravo.Libraries.Mac.Util
 		}
 
 		/// <summary>
+		/// The file opens in the application the system assigns to its type.
+		/// </summary>
+		public bool ExecuteBySystemDefaultApp(string filePath)
+		{
+			using (var nsUrl = LoadUrl?.LoadUrlFromPathString(filePath) ?? NSUrl.FromFilename(filePath))
+			{
+				nsUrl.StartAccessingSecurityScopedResource();
+				try
+				{
+					return NSWorkspace.SharedWorkspace.OpenFile(filePath);
+				}
+				finally
+				{
+					nsUrl.StopAccessingSecurityScopedResource();
+				}
+			}
+		}
+
+		/// <summary>
 		/// Finderでディレクトリを開く
 		/// </summary>
 		/// <param name="directoryPath"></param>
