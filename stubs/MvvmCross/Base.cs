@@ -92,19 +92,19 @@ namespace MvvmCross.Base
         protected IMvxMainThreadDispatcher Dispatcher => MvxSingleton<IMvxMainThreadDispatcher>.Instance;
 
         /// <summary>Hands the action to the front end's dispatcher; with none set (no UI, tests) it runs here and now.</summary>
-        protected void InvokeOnMainThread(Action action)
+        protected void InvokeOnMainThread(Action action, bool maskExceptions = true)
         {
-            MvxMainThread.Run(action);
+            MvxMainThread.Run(action, maskExceptions);
         }
     }
 
     internal static class MvxMainThread
     {
-        internal static void Run(Action action)
+        internal static void Run(Action action, bool maskExceptions = true)
         {
             var dispatcher = MvxSingleton<IMvxMainThreadDispatcher>.Instance;
             if (dispatcher == null) action();
-            else dispatcher.RequestMainThreadAction(action);
+            else dispatcher.RequestMainThreadAction(action, maskExceptions);
         }
 
         internal static Task RunAsync(Action action)

@@ -113,6 +113,7 @@ namespace AppKit
         public virtual void AddCursorRect(CGRect aRect, NSCursor cursor) { }
         public virtual void DiscardCursorRects() { }
         public virtual NSObject AnimationFor(NSString key) => null;
+        public virtual CoreImage.CIFilter[] ContentFilters { get; set; }
     }
 
     public class NSControl : NSView
