@@ -92,7 +92,13 @@ namespace MvvmCross.Base
         protected IMvxMainThreadDispatcher Dispatcher => MvxSingleton<IMvxMainThreadDispatcher>.Instance;
 
         /// <summary>Hands the action to the front end's dispatcher; with none set (no UI, tests) it runs here and now.</summary>
-        protected void InvokeOnMainThread(Action action, bool maskExceptions = true)
+        protected void InvokeOnMainThread(Action action)
+        {
+            MvxMainThread.Run(action);
+        }
+
+        /// <summary>The newer form (006 passes maskExceptions); the one-argument form stays for callers that hand the method on as an Action&lt;Action&gt;.</summary>
+        protected void InvokeOnMainThread(Action action, bool maskExceptions)
         {
             MvxMainThread.Run(action, maskExceptions);
         }
