@@ -19,6 +19,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     /// <summary>
     /// Registers the class with the Objective-C runtime under this name so the main nib can refer
     /// to it.

@@ -7,6 +7,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Services
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     public class BOCLogSettingInformationDialogService : ElravoDialogServiceBase, IBOCLogSettingInformationDialogService
     {
         /// <summary>

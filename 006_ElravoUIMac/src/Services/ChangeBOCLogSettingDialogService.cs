@@ -7,6 +7,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Services
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     /// <summary>
     /// Keeps the user's answer in yesButtonPressed so it can still be read after the dialog closes.
     /// </summary>

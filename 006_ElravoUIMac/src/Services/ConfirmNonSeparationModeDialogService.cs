@@ -8,6 +8,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Services
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     public class ConfirmNonSeparationModeDialogService : ElravoDialogServiceBase, IConfirmNonSeparationModeDialogService
     {
         private IConfirmNonSeparationModeDialogListener confirmNonSeparationModeDialogListener;

@@ -7,6 +7,8 @@ using ResourcesWFL = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
 
 namespace Elravo.UI.Mac.Services;
 
+using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
+
 /// <summary>
 /// Maps each Function to its label, tooltip and icon names. Status and EWS have only a display
 /// name. A function missing from a map gets "Unknown" for text lookups and an empty string for icon

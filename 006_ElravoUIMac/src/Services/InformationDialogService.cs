@@ -11,6 +11,8 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Services;
 
+using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
+
 public class InformationDialogService : ElravoDialogServiceBase, IInformationDialogService
 {
     /// <summary>

@@ -16,6 +16,8 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Services;
 
+using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
+
 public class MessageDialogService : ElravoDialogServiceBase, IMessageDialogService
 {
     /// <summary>

@@ -13,6 +13,7 @@ using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
 	public partial class LicenseDialogViewController : ElravoViewControllerBase {
 
 		public LicenseDialogViewController (NativeHandle handle) : base (handle) {

@@ -15,6 +15,7 @@ using Elravo.UI.Resources.PCL.OEM.Controls;
 using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
 	public partial class MessageDialogViewController : ElravoViewControllerBase {
 		private EventHandler firstButtonEvent;
 		private EventHandler startButtonEvent;

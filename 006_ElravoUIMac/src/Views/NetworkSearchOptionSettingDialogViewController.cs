@@ -10,6 +10,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 using MvvmCross.Binding.BindingContext;
 
 namespace Elravo.UI.Mac.Views {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
 	public partial class NetworkSearchOptionSettingDialogViewController : ElravoViewControllerBase {
 
 		public NetworkSearchOptionSettingDialogViewController (NativeHandle handle) : base (handle) {

@@ -17,6 +17,7 @@ using Language = Elravo.Common.Descriptor.Element;
 
 namespace Elravo.UI.Mac.Views
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     [Register("PrintDetailSettingViewController")]
     public class PrintDetailSettingViewController : ElravoViewControllerBase
     {

@@ -21,6 +21,7 @@ using ObjCRuntime;
 
 namespace Elravo.UI.Mac.Views
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     /// <summary>
     /// Print preview screen. Thumbnails come from MacPrintImageArray, a mirror of the view model's
     /// image collection. The label shows the file name or photo count, and two indicators cover

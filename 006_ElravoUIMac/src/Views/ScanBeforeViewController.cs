@@ -17,6 +17,7 @@ using System.ComponentModel;
 
 namespace Elravo.UI.Mac.Views
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
 	/// <summary>
 	/// Pre-scan page. It shows exactly one paper-loading guidance panel, picked from the scan
 	/// parameter flags, and refreshes it whenever one of those flags changes.

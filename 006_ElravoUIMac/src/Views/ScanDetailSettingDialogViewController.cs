@@ -12,6 +12,7 @@ using Foundation;
 
 namespace Elravo.UI.Mac.Views
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     /// <summary>
     /// Content of the detailed scan settings dialog. It hosts the scan parameters panel and binds
     /// the OK, cancel and reset buttons.

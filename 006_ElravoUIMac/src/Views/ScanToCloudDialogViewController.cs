@@ -10,6 +10,8 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views;
 
+using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
+
 /// <summary>
 /// Registered under the class name so the Objective-C runtime and the nib can find this controller
 /// by that name.

@@ -14,6 +14,8 @@ using System.ComponentModel;
 
 namespace Elravo.UI.Mac.Views;
 
+using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
+
 [Register(nameof(ScanToEmailDialogViewController))]
 public class ScanToEmailDialogViewController : ElravoViewControllerBase
 {

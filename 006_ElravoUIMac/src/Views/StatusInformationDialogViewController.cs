@@ -19,6 +19,7 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
+using Strings = Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views
 {

@@ -9,6 +9,7 @@ using AppKit;
 using MvvmCross.Binding.BindingContext;
 using Elravo.UI.Mac.Views.Converters;
 using strs = Elravo.UI.Resources.PCL.OEM.Strings;
+using Controls = Elravo.UI.Resources.PCL.OEM.Controls;
 
 namespace Elravo.UI.Mac.Views
 {

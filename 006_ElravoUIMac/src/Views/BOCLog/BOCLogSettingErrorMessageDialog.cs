@@ -9,6 +9,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.BOCLog
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     /// <summary>
     /// BOCLog設定失敗ダイアログのViewの処理を行うクラスです。
     /// </summary>

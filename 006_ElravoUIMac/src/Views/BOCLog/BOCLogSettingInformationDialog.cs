@@ -18,6 +18,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.BOCLog
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     /// <summary>
     /// BOCLog無効化確認ダイアログのView処理を行うクラスです。
     /// </summary>

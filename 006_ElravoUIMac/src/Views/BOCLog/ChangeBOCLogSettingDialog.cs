@@ -11,6 +11,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.BOCLog
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     /// <summary>
     /// BOCLog設定値確認のViewの処理を行うクラスです。
     /// </summary>

@@ -11,6 +11,7 @@ using Elravo.UI.Mac.Views.Converters;
 using Elravo.UI.Resources.PCL.OEM;
 using System;
 using System.ComponentModel;
+using Controls = Elravo.UI.Resources.PCL.OEM.Controls;
 
 namespace Elravo.UI.Mac.Views.FileActionSetting;
 

@@ -12,6 +12,7 @@ using System;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using static Elravo.Common.Descriptor.Element.FileSaveSplit.Types;
+using Strings = Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.OptionSettingDialog
 {

@@ -11,6 +11,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.Parts
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     /// <summary>
     /// コピー機能の設定を行う機能 View グループのビューコントローラー
     /// </summary>

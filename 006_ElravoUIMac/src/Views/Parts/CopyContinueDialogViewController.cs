@@ -8,6 +8,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.Parts
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     /// <summary>
     /// コピーを継続するか確認するダイアログのビューコントローラーです
     /// </summary>

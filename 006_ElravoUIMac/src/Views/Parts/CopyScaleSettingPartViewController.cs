@@ -11,6 +11,7 @@ using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Views.Converters;
 using Elravo.UI.Resources.PCL.OEM.Controls;
 using Elravo.UI.Resources.PCL.OEM.Strings;
+using Strings = Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.Parts
 {

@@ -18,6 +18,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.Parts
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     [MvxContentPresentation]
     [Register (nameof(PrintPageSelectedViewController))]
     public class PrintPageSelectedViewController : ElravoViewControllerBase

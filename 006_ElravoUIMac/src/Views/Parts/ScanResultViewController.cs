@@ -21,6 +21,7 @@ using ObjCRuntime;
 
 namespace Elravo.UI.Mac.Views.Parts
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     [Register(nameof(ScanResultViewController))]
     public class ScanResultViewController : ElravoViewControllerBase
     {   

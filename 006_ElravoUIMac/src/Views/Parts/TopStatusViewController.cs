@@ -20,6 +20,7 @@ using Elravo.UI.Resources.PCL.OEM.Controls;
 
 namespace Elravo.UI.Mac.Views.Parts
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
 	[Register("TopStatusViewController")]
 	public partial class TopStatusViewController : ElravoViewControllerBase
 	{

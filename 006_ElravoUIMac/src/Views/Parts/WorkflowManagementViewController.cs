@@ -16,6 +16,7 @@ using System.Linq;
 
 namespace Elravo.UI.Mac.Views.Parts
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
 	[Register ("WorkflowManagementViewController")]
 	public class WorkflowManagementViewController : ElravoViewControllerBase
     {

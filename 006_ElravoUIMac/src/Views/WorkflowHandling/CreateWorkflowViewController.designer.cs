@@ -14,6 +14,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 using Elravo.UI.Resources.PCL.OEM.Controls;
 
 namespace Elravo.UI.Mac.Views.WorkflowHandling {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     [MvxContentPresentation]
     [Register ("CreateWorkflowViewController")]
     public class CreateWorkflowViewController : ElravoViewControllerBase {

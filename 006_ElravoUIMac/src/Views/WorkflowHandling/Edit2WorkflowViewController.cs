@@ -14,6 +14,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 using Elravo.UI.Resources.PCL.OEM.Controls;
 
 namespace Elravo.UI.Mac.Views.WorkflowHandling {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     /// <summary>
     /// Shown as window content rather than as a dialog, which matches IsDialogViewController
     /// returning false.

@@ -14,6 +14,7 @@ using Elravo.UI.Mac.Views.Converters;
 using Elravo.UI.Resources.PCL.OEM;
 using ResStrings = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
 using Elravo.UI.Resources.PCL.OEM.Controls;
+using Controls = Elravo.UI.Resources.PCL.OEM.Controls;
 
 namespace Elravo.UI.Mac.Views.WorkflowHandling;
 

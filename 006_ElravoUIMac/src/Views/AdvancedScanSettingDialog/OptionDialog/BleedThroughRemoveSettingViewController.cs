@@ -11,6 +11,7 @@ using Converters = Elravo.UI.Mac.Views.Converters;
 
 namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     [Register("BleedThroughRemoveSettingViewController")]
     public partial class BleedThroughRemoveSettingViewController : ElravoViewControllerBase
     {

@@ -13,6 +13,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     /// <summary>
     /// Settings panel for plastic cards fed through the card slot. Rotation, back-side inversion
     /// and the 2-in-1 binding direction come from the view model, and the sample preview is redrawn

@@ -10,6 +10,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
 	/// <summary>
 	/// Edge enhancement level setting view controller.
 	/// </summary>

@@ -12,6 +12,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     /// <summary>
     /// エッジフィルカラー設定ViewController。
     /// </summary>

@@ -8,6 +8,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     /// <summary>
     /// モアレリムーバル設定画面：Viewコントローラー。
     /// </summary>

@@ -14,6 +14,7 @@ using System.ComponentModel;
 
 namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.Parts
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
 	/// <summary>
 	/// View for ColorToneAdjustmentView
 	/// </summary>

@@ -8,6 +8,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.Parts
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
 	/// <summary>
 	/// 枠消し量設定のViewController
 	/// </summary>

@@ -9,6 +9,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.Parts
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
 	#region "Storyboard.Xib"
 	// このファイルはStoryboardエディタで保存された時に自動上書きされます。
 	// 保存時に上書きされたくない場合は次の行を削除してください。

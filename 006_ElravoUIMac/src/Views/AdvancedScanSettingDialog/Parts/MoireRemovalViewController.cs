@@ -10,6 +10,8 @@ using MvvmCross.Plugin.Messenger;
 
 namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.Parts;
 
+using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
+
 [Register("MoireRemovalViewController")]
 public partial class MoireRemovalViewController : ElravoViewControllerBase
 {

@@ -7,6 +7,7 @@ using MvvmCross.ViewModels;
 using System.ComponentModel;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Mac.Views.Converters;
+using OEM = Elravo.UI.Resources.PCL.OEM;
 
 namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.Parts
 {

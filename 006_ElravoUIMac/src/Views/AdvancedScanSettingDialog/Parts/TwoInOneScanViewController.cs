@@ -9,6 +9,7 @@ using MvvmCross.ViewModels;
 using System.ComponentModel;
 using System.Linq;
 using Elravo.Common.Descriptor.Element;
+using OEM = Elravo.UI.Resources.PCL.OEM;
 
 namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.Parts
 {

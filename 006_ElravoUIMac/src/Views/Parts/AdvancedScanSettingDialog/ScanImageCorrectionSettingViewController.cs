@@ -13,6 +13,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.Parts.AdvancedScanSettingDialog
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     /// <summary>
     /// Panel of scan image correction settings. It shows either the brightness and contrast row or
     /// the two tone-adjustment sections, then appends the optional sections the ViewModel allows,
