@@ -298,7 +298,7 @@ namespace Elravo.UI.Mac
         [Action("PushAboutMenuItem:")]
         void PushAboutMenuItem(NSObject sender)
         {
-            Mvx.IoCProvider.Resolve<IInformationDialogService>().Show(InformationType.about);
+            Mvx.IoCProvider.Resolve<IInformationDialogService>().Show(InformationType.Version);
         }
         #endregion
 

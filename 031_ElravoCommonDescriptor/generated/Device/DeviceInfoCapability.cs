@@ -196,6 +196,9 @@ namespace Elravo.Common.Descriptor.Device {
         Mfp = NONE,
         Single = TALC,
         Color = K4,
+        // named by the Mac front end's device table (006 DeviceTableService_OEMbase)
+        Monochrome = 6,
+        ColorMfpHat = 7,
 
       }
 
