@@ -60,10 +60,10 @@ public class FunctionListService : IFunctionListService
                 return Function.Fax;
             case DeviceInfoCapability.Types.SupportFunction.Copy://DeviceInfoCapability.SupportFunction::COPY：
                 return Function.Copy;
-            // Any value without a case of its own maps to Unknown, which the intersection then
+            // Any value without a case of its own maps to None, which the intersection then
             // drops.
             default://DeviceInfoCapability.SupportFunction::UNKNOWN or IsSupport=false：
-                return Function.Unknown;
+                return Function.None;
         }
     }
 }

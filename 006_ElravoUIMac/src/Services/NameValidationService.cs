@@ -42,7 +42,7 @@ public class NameValidationService : INameValidationService
         // has no invalid character.
         if (string.IsNullOrEmpty(name))
         {
-            return FileNameError.NullOrEmpty;
+            return FileNameError.EmptyFileName;
         }
 
         var invalidChars = new List<char>();
@@ -57,16 +57,16 @@ public class NameValidationService : INameValidationService
 
         if (name.IndexOfAny(invalidChars.Distinct().ToArray()) >= 0)
         {
-            return FileNameError.InvalidChar;
+            return FileNameError.InvalidFileName;
         }
 
         // The colon is checked on its own, so it is rejected even without additional characters.
         // Both checks give the same InvalidChar result.
         if (name.IndexOfAny(specifiedInvalidChars) >= 0)
         {
-            return FileNameError.InvalidChar;
+            return FileNameError.InvalidFileName;
         }
 
-        return FileNameError.Valid;
+        return FileNameError.None;
     }
 }

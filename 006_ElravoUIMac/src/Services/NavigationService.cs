@@ -183,13 +183,13 @@ namespace Elravo.UI.Mac.Services
                                         break;
 
                                     case Elravo.Common.Error.ElravoCoreErrorCode.DocumentConvert_FileSizeExceedError:
-                                        convertError = DocumentError.FileSizeExceedError;
+                                        convertError = DocumentError.TooLargeFileSize;
                                         break;
 
                                     case Elravo.Common.Error.ElravoCoreErrorCode.ErrorInfoNotFind:
                                     case Elravo.Common.Error.ElravoCoreErrorCode.UnexpectedException:
                                     default:
-                                        convertError = DocumentError.UnexpectedError;
+                                        convertError = DocumentError.OtherError;
                                         break;
                                 }
                             }
@@ -301,13 +301,13 @@ namespace Elravo.UI.Mac.Services
                     viewModelType = typeof(ScanAfterViewModel);
                     break;
 
-                case Pages.WorkflowCreate:
+                case Pages.CreateWorkflow:
                     viewModelType = typeof(CreateWorkflowViewModel);
                     break;
-                case Pages.WorkflowEdit:
+                case Pages.EditWorkflow2:
                     viewModelType = typeof(EditWorkflow2ViewModel);
                     break;
-                case Pages.WorkflowRun:
+                case Pages.RunWorkflow:
                     viewModelType = typeof(RunWorkflowViewModel);
                     break;
 

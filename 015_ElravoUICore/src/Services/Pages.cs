@@ -60,6 +60,8 @@ namespace Elravo.UI.Core.Services
         MacDocumentSelect = 13,
         ThankyouOfferingBOCSelect = 14,
         WorkflowHandlingSetting = 15,
+        // named by the Mac front end (006 NavigationService)
+        PrintPageSelect = 16,
     }
 
     #endregion 

@@ -38,6 +38,8 @@ namespace Elravo.UI.Core.ValueObjects
         /// <summary>
         /// Generic error of file.
         /// </summary>
-        OtherError
+        OtherError,
+        // named by the Mac front end (006 NavigationService)
+        PageExceedError
     }
 }
