@@ -92,7 +92,12 @@ namespace MvvmCross.Base
         protected IMvxMainThreadDispatcher Dispatcher => MvxSingleton<IMvxMainThreadDispatcher>.Instance;
 
         /// <summary>Hands the action to the front end's dispatcher; with none set (no UI, tests) it runs here and now.</summary>
-        protected void InvokeOnMainThread(Action action, bool maskExceptions = true)
+        protected void InvokeOnMainThread(Action action)
+        {
+            MvxMainThread.Run(action);
+        }
+
+        protected void InvokeOnMainThread(Action action, bool maskExceptions)
         {
             MvxMainThread.Run(action, maskExceptions);
         }

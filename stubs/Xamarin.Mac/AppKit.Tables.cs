@@ -293,6 +293,7 @@ namespace AppKit
 
         public virtual NSCollectionViewItem GetItem(nint index) => index >= 0 && index < items.Count ? items[(int)index] : null;
         public virtual CGRect GetFrameForItemAtIndex(nuint index) => CGRect.Empty;
+        public virtual CGRect GetFrameForItem(nint index) => CGRect.Empty;
         public virtual void ReloadData() => Content = content;
     }
 

@@ -100,6 +100,8 @@ namespace AppKit
         public virtual NSView ViewWithTag(nint aTag) => Tag == aTag ? this : subviews.Select(v => v.ViewWithTag(aTag)).FirstOrDefault(v => v != null);
         public virtual NSView HitTest(CGPoint aPoint) => Frame.Contains(aPoint) ? this : null;
         public virtual void ScrollPoint(CGPoint aPoint) { }
+        public virtual bool ScrollRectToVisible(CGRect aRect) => false;
+        public virtual NSShadow Shadow { get; set; }
         public virtual void ReplaceSubviewWith(NSView oldView, NSView newView)
         {
             var index = subviews.IndexOf(oldView);
