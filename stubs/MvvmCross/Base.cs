@@ -97,6 +97,7 @@ namespace MvvmCross.Base
             MvxMainThread.Run(action);
         }
 
+        /// <summary>The newer form (006 passes maskExceptions); the one-argument form stays for callers that hand the method on as an Action&lt;Action&gt;.</summary>
         protected void InvokeOnMainThread(Action action, bool maskExceptions)
         {
             MvxMainThread.Run(action, maskExceptions);
