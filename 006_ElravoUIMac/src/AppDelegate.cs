@@ -10,16 +10,16 @@ using Elravo.Common.Log;
 using Elravo.UI.Core;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
-using Elravo.UI.Core.ViewModels.OEM;
 using Elravo.UI.Mac.Services;
 using Elravo.UI.Mac.Services.PushScan;
-using Elravo.UI.Mac.Services.PushScan.UserNortificationService;
+using static Elravo.UI.Mac.Services.PushScan.UserNortificationService;
 using Elravo.UI.Mac.Views;
 using Elravo.UI.PushWorkflow;
 using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     /// <summary>
     /// Registers the class with the Objective-C runtime under this name so the main nib can refer
     /// to it.
@@ -298,7 +298,7 @@ namespace Elravo.UI.Mac
         [Action("PushAboutMenuItem:")]
         void PushAboutMenuItem(NSObject sender)
         {
-            Mvx.IoCProvider.Resolve<IInformationDialogService>().Show(InformationType.about);
+            Mvx.IoCProvider.Resolve<IInformationDialogService>().Show(InformationType.Version);
         }
         #endregion
 

@@ -6,7 +6,6 @@ using System.Net;
 using System.Threading.Tasks;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Error;
-using Elravo.Libraries.Common.Models;
 using Elravo.Libraries.Common.Util;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Mac.Utils;
@@ -41,7 +40,7 @@ namespace Elravo.UI.Mac.Services
         /// fetched. If no network attempt succeeds, queued callbacks stay pending until a later
         /// request for the same path succeeds.
         /// </summary>
-        public void GetDeviceIcon(DeviceInfoCapability device, IDirectory cacheDirectory, Action<string> onDownloadedAction)
+        public void GetDeviceIcon(DeviceInfoCapability device, IDirectory cacheDirectory, Action<string> onDownloadedAction, byte[] IconData = null)
         {
             try
             {

@@ -2,7 +2,6 @@ using System.IO;
 
 using AppKit;
 
-using Elravo.Common.Resources.Device;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Mac.Utils;
@@ -11,6 +10,8 @@ using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Services;
+
+using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
 
 public class InformationDialogService : ElravoDialogServiceBase, IInformationDialogService
 {

@@ -7,7 +7,6 @@ using MvvmCross.Platforms.Mac.Presenters.Attributes;
 using ObjCRuntime;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
-using Elravo.UI.Mac.Common.Converters;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Views.Converters;
@@ -18,6 +17,7 @@ using System.ComponentModel;
 
 namespace Elravo.UI.Mac.Views
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
 	/// <summary>
 	/// Pre-scan page. It shows exactly one paper-loading guidance panel, picked from the scan
 	/// parameter flags, and refreshes it whenever one of those flags changes.

@@ -2,13 +2,10 @@ using AppKit;
 using Foundation;
 using MvvmCross.Binding.BindingContext;
 using ObjCRuntime;
-using Elravo.UI.Core.Assertion;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ViewModels;
-using Elravo.UI.Mac.Presenters;
-using Elravo.UI.Mac.Strategies;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Views.Converters;
@@ -22,6 +19,7 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
+using Strings = Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views
 {

@@ -69,6 +69,8 @@ namespace Elravo.UI.Core.Services
         PrintPreviewPage = 22,
         ScanPage = 23,
         ScanPreviewPage = 24,
+        // named by the Mac front end (006 NavigationService)
+        PrintPageSelect = 25,
     }
 
     #endregion 

@@ -45,5 +45,7 @@ namespace Elravo.UI.Core.ValueObjects
         FileOpenError = 10,
         InvalidPasswordError = 11,
         PrintPasswordError = 12,
+        // named by the Mac front end (006 NavigationService)
+        PageExceedError
     }
 }

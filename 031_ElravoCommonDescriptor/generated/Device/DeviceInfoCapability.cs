@@ -208,6 +208,10 @@ namespace Elravo.Common.Descriptor.Device {
         Color = K4,
         Lcd = 6,
         Smart = 7,
+        // named by the Mac front end's device table (006 DeviceTableService_OEMbase)
+        Monochrome = 8,
+        ColorMfpHat = 9,
+
       }
 
       public enum BolAuthPanelType {

@@ -3,13 +3,13 @@ using AppKit;
 using Foundation;
 using ObjCRuntime;
 using MvvmCross.Binding.BindingContext;
-using Elravo.Common.Models;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.BOCLog
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     /// <summary>
     /// BOCLog設定失敗ダイアログのViewの処理を行うクラスです。
     /// </summary>

@@ -7,9 +7,6 @@ using MvvmCross;
 using MvvmCross.Binding;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Converters;
-using Elravo.Common.Models;
-using Elravo.UI.Mac.Defines;
-using Elravo.UI.Core.Interfaces;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Mac.Services;
 using Elravo.UI.Mac.Utils;
@@ -21,6 +18,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.BOCLog
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     /// <summary>
     /// BOCLog無効化確認ダイアログのView処理を行うクラスです。
     /// </summary>

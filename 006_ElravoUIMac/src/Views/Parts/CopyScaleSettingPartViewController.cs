@@ -6,12 +6,12 @@ using Foundation;
 using MvvmCross.Binding.BindingContext;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
-using Elravo.UI.Core.ViewModels.Base;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Views.Converters;
 using Elravo.UI.Resources.PCL.OEM.Controls;
 using Elravo.UI.Resources.PCL.OEM.Strings;
+using Strings = Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.Parts
 {

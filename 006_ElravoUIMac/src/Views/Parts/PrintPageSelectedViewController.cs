@@ -13,12 +13,12 @@ using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Views.Converters;
 using Elravo.UI.Mac.Views.Custom;
-using Elravo.UI.Mac.Views.Extensions;
 using Elravo.UI.Resources.PCL.OEM.Controls;
 using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.Parts
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     [MvxContentPresentation]
     [Register (nameof(PrintPageSelectedViewController))]
     public class PrintPageSelectedViewController : ElravoViewControllerBase

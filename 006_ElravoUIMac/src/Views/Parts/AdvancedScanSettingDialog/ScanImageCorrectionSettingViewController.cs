@@ -3,10 +3,8 @@ using CoreGraphics;
 using Foundation;
 using MvvmCross.Binding.BindingContext;
 using ObjCRuntime;
-using Elravo.UI.Core.Libraries;
 using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog;
 using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts;
-using Elravo.UI.Mac.Libraries;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.AdvancedScanSettingDialog.Parts;
 using Elravo.UI.Mac.Views.Base;
@@ -15,6 +13,7 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.Parts.AdvancedScanSettingDialog
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
     /// <summary>
     /// Panel of scan image correction settings. It shows either the brightness and contrast row or
     /// the two tone-adjustment sections, then appends the optional sections the ViewModel allows,
