@@ -1,0 +1,12 @@
+using System.Windows;
+
+namespace Elravo.UI.Wpf.Views
+{
+    public partial class RemoteSetupInstallErrorDialogView : Window
+    {
+        public RemoteSetupInstallErrorDialogView()
+        {
+            InitializeComponent();
+        }
+    }
+}
