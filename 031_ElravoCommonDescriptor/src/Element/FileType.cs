@@ -73,17 +73,19 @@ namespace Elravo.Common.Descriptor.Element
         OutputFileType_Tiff = 61,
         OutputFileType_Txt = 62,
         OutputFileType_Xps = 63,
+        Audio = 64,
+        CSV = 65,
+        Dropbox = 66,
+        Google = 67,
+        OOXML = 68,
+        Office365 = 69,
+        OneDrive = 70,
+        Text = 71,
+        UsbMemory = 72,
+        Xdw = 73,
         // Named by Elravo.Libraries.Windows (024) and not held above
-        Jtif = 64,
-        Audio = 65,
-        CSV = 66,
-        Dropbox = 67,
-        Google = 68,
-        OOXML = 69,
-        Office365 = 70,
-        OneDrive = 71,
-        Text = 72,
-        UsbMemory = 73,
-        Xdw = 74,
+        Jtif = 74,
+
+
     }
 }

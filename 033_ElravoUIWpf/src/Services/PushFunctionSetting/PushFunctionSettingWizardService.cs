@@ -11,6 +11,7 @@ using Elravo.UI.Core.Services.PushFunctionSetting;
 using Elravo.UI.Core.ViewModels.PushFunctionSetting;
 using Elravo.UI.Wpf.ViewModels.PushFunctionSetting;
 using Elravo.UI.Wpf.Views.PushFunctionSetting;
+using Elravo.UI.Wpf.ExternalLibs;
 
 namespace Elravo.UI.Wpf.Services.PushFunctionSetting
 {
@@ -106,11 +107,11 @@ namespace Elravo.UI.Wpf.Services.PushFunctionSetting
                 return;
             }
 
-            // The back button is only offered on the setting page, not on the completion page.
+            // Closing asks for confirmation only on the setting page, not on the completion page.
             if (!Setuped)
-                vm.UpdateCurrentViewModel(new PushFunctionSettingViewModel(this, deviceContext), isBackEnabled: true);
+                vm.UpdateCurrentViewModel(new PushFunctionSettingViewModel(this, deviceContext), needCloseCheck: true);
             else
-                vm.UpdateCurrentViewModel(new PushFunctionSettingCompleteViewModel(this), isBackEnabled: false);
+                vm.UpdateCurrentViewModel(new PushFunctionSettingCompleteViewModel(this), needCloseCheck: false);
         }
 
         public bool ShowRestartDialogIfNeed(DeviceContext context)
