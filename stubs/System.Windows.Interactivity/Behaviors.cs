@@ -69,7 +69,7 @@ namespace System.Windows.Interactivity
         protected override Freezable CreateInstanceCore() => new BehaviorCollection(owner);
     }
 
-    public static class Interaction
+    public static partial class Interaction
     {
         private static readonly DependencyProperty BehaviorsProperty =
             DependencyProperty.RegisterAttached("ShadowBehaviors", typeof(BehaviorCollection), typeof(Interaction), new PropertyMetadata(null));
