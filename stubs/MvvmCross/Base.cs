@@ -96,15 +96,21 @@ namespace MvvmCross.Base
         {
             MvxMainThread.Run(action);
         }
+
+        /// <summary>The newer form (006 passes maskExceptions); the one-argument form stays for callers that hand the method on as an Action&lt;Action&gt;.</summary>
+        protected void InvokeOnMainThread(Action action, bool maskExceptions)
+        {
+            MvxMainThread.Run(action, maskExceptions);
+        }
     }
 
     internal static class MvxMainThread
     {
-        internal static void Run(Action action)
+        internal static void Run(Action action, bool maskExceptions = true)
         {
             var dispatcher = MvxSingleton<IMvxMainThreadDispatcher>.Instance;
             if (dispatcher == null) action();
-            else dispatcher.RequestMainThreadAction(action);
+            else dispatcher.RequestMainThreadAction(action, maskExceptions);
         }
 
         internal static Task RunAsync(Action action)

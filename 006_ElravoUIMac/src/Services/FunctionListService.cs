@@ -13,7 +13,7 @@ namespace Elravo.UI.Mac.Services;
 /// </summary>
 public class FunctionListService : IFunctionListService
 {
-    public IEnumerable<Function> GetFunctionList(DeviceInfoCapability deviceInfoCapability)
+    public IEnumerable<Function> GetFunctionList(DeviceInfoCapability deviceInfoCapability, ServiceInformation serviceInformation = null)
     {
         var functionList = new List<Function>() { Function.Print, Function.Scan, Function.Copy };
 
@@ -60,10 +60,10 @@ public class FunctionListService : IFunctionListService
                 return Function.Fax;
             case DeviceInfoCapability.Types.SupportFunction.Copy://DeviceInfoCapability.SupportFunction::COPY：
                 return Function.Copy;
-            // Any value without a case of its own maps to Unknown, which the intersection then
+            // Any value without a case of its own maps to None, which the intersection then
             // drops.
             default://DeviceInfoCapability.SupportFunction::UNKNOWN or IsSupport=false：
-                return Function.Unknown;
+                return Function.None;
         }
     }
 }
