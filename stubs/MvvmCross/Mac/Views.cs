@@ -56,6 +56,10 @@ namespace MvvmCross.Platforms.Mac.Views
         }
 
         public MvxViewModelRequest Request { get; set; }
+
+        /// <summary>A binding set on this view controller (the controllers call it as their own member).</summary>
+        public MvxFluentBindingDescriptionSet<TOwner, TSource> CreateBindingSet<TOwner, TSource>() where TOwner : class, IMvxBindingContextOwner
+            => new MvxFluentBindingDescriptionSet<TOwner, TSource>((TOwner)(object)this);
     }
 
     /// <summary>
