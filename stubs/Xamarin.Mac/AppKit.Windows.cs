@@ -36,6 +36,27 @@ namespace AppKit
     {
     }
 
+    /// <summary>The optional delegate methods, sent as Objective-C sends them: the method the delegate exports under the selector answers; a delegate without it gets the default.</summary>
+    public static class NSWindowDelegate_Extensions
+    {
+        public static bool WindowShouldClose(this INSWindowDelegate This, NSObject sender)
+        {
+            if (This is NSWindowDelegate windowDelegate)
+            {
+                return windowDelegate.WindowShouldClose(sender);
+            }
+            foreach (var method in This.GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+            {
+                var export = (ExportAttribute)Attribute.GetCustomAttribute(method, typeof(ExportAttribute));
+                if (export?.Selector == "windowShouldClose:")
+                {
+                    return (bool)method.Invoke(This, new object[] { sender });
+                }
+            }
+            return true;
+        }
+    }
+
     public class NSWindowDelegate : NSObject, INSWindowDelegate
     {
         public NSWindowDelegate() { }

@@ -36,6 +36,10 @@ namespace Foundation
             var path = System.IO.Path.Combine(ResourcePath, string.IsNullOrEmpty(ofType) ? name : name + "." + ofType);
             return System.IO.File.Exists(path) || System.IO.Directory.Exists(path) ? path : null;
         }
+        public string PathForResource(string name, string ofType, string inDirectory)
+        {
+            return PathForResource(string.IsNullOrEmpty(inDirectory) ? name : System.IO.Path.Combine(inDirectory, name), ofType);
+        }
         public NSUrl GetUrlForResource(string name, string fileExtension)
         {
             var path = PathForResource(name, fileExtension);
