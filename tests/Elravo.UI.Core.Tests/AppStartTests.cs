@@ -32,7 +32,7 @@ namespace Elravo.UI.Core.Tests
         }
 
         /// <summary>A front-end service on a fresh install: its directories are one temporary directory, its lists and settings new and empty; other calls as FrontEndServiceDouble.</summary>
-        private class StartupDouble : DispatchProxy
+        internal class StartupDouble : DispatchProxy
         {
             private static readonly string root = Directory.CreateTempSubdirectory("elravo-ui-core").FullName;
 
@@ -126,7 +126,7 @@ namespace Elravo.UI.Core.Tests
         }
 
         /// <summary>Starts the app as a front end does and gives back what its presenter was asked to show.</summary>
-        private static (List<IMvxViewModel> Shown, IMessageDialogService MessageDialog, ISettingStoreToXMLService Settings, IFileService Files) StartApp()
+        internal static (List<IMvxViewModel> Shown, IMessageDialogService MessageDialog, ISettingStoreToXMLService Settings, IFileService Files) StartApp()
         {
             TestIoC.Reset();
             var presenter = new LoadingPresenter();

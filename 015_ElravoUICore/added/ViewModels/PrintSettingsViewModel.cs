@@ -162,23 +162,21 @@ namespace Elravo.UI.Core.ViewModels
         }
 
         /// <summary>
-        /// Takes the capability the device context holds, or reads it from the device; builds the settings from it and the
+        /// Reads the device's print capability (or takes the one its context holds); builds the settings from it and the
         /// defaults for the print source, and the preview with them.
         /// </summary>
-        public async Task OnViewLoaded()
+        private async Task OnViewLoaded()
         {
             this.currentPrintSource = this.store.PrintMode == PrintMode.Photo ? PrintSource.Photo : PrintSource.Document;
             this.originalFileType = this.store.PrintMode == PrintMode.Document && this.store.SelectedDocumentFile != null
                 ? FileTypeManager.GetFileTypeByFilePath(this.store.SelectedDocumentFile.Entry.Path)
                 : (FileType?)null;
 
-            this.capability = ApplicationService.Instance.DeviceManager.CurrentDevice?.PrintCapability;
-            if (this.capability == null)
-            {
-                this.ShowIndicatorForGetCapability = true;
-                this.capability = await this.Provider.GetPrintCapability();
-                this.ShowIndicatorForGetCapability = false;
-            }
+            // The device is asked again (the provider prints with what it reads); when it gives none, the capability its
+            // context holds from the device selection serves.
+            this.ShowIndicatorForGetCapability = true;
+            this.capability = await this.Provider.GetPrintCapability() ?? ApplicationService.Instance.DeviceManager.CurrentDevice?.PrintCapability;
+            this.ShowIndicatorForGetCapability = false;
 
             if (this.capability == null)
             {
@@ -377,7 +375,7 @@ namespace Elravo.UI.Core.ViewModels
         /// Checks the setting against the device's rules, then prints with a progress dialog; a failed print shows the
         /// error for its code.
         /// </summary>
-        public async Task<PrintResult> Print()
+        private async Task<PrintResult> Print()
         {
             var validity = new PrintSettingValidator(this.localizeService).CheckValidity(this.DeviceInfo, this.UICurrentPrintSetting, this.displayNameService, this.errorMessageService);
             if (!validity.IsValid)

@@ -10,9 +10,9 @@ namespace Elravo.Common.Descriptor.Element
         FLIP_ON_SHORT_EDGE,
         CardSlotPlasticCardDuplexON = 3,
         // Named by Elravo.ADK (037/048) and not held above
-        LongEdge = 4,
-        Off = 5,
-        ShortEdge = 6,
+        LongEdge = FLIP_ON_LONG_EDGE,
+        Off = SIMPLEX,
+        ShortEdge = FLIP_ON_SHORT_EDGE,
         DUPLEX = 7,
         DUPLEXTUMBLE = 8,
         DuplexLongEdgeBinding = 9,

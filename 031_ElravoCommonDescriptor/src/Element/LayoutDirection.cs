@@ -10,10 +10,10 @@ namespace Elravo.Common.Descriptor.Element
         LEFT_THEN_BOTTOM,
         BOTTOM_THEN_LEFT,
         // Named by Elravo.ADK (037/048) and not held above
-        DownLeft = 6,
-        DownRight = 7,
-        LeftDown = 4,
-        RightDown = 5,
+        DownLeft = BOTTOM_THEN_LEFT,
+        DownRight = BOTTOM_THEN_RIGHT,
+        LeftDown = LEFT_THEN_BOTTOM,
+        RightDown = RIGHT_THEN_BOTTOM,
 
     }
 }

@@ -86,7 +86,7 @@ namespace Elravo.Common.Descriptor.Element
         PostcardEj,
         Size_L_90x130,
         A3 = 67,
-        A4 = 68,
+        A4 = MEDIASIZE_ISO_A4,
         A5 = 69,
         A5Rotated = 70,
         CustomA4203x297mm = 71,

@@ -14,8 +14,8 @@ namespace Elravo.Common.Descriptor.Element
 		Monochrome = 6,
 		// Named by Elravo.ADK (037/048) and not held above
 		AutoSelect = 7,
-		ColorOff = 8,
-		ColorOn = 9,
+		ColorOff = Monochrome,
+		ColorOn = FULL_COLOR,
 		GrayScale = GRAY_SCALE,
 		Color = 10,
 	}

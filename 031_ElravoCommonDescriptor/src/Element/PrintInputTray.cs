@@ -14,7 +14,7 @@ namespace Elravo.Common.Descriptor.Element
 		MANUAL_TRAY,
 		TRAY5,
 		AUTO_TRAY,
-		Auto = 9,
+		Auto = AutoSelect,
 		AutoSelect = 10,
 		Mp = 11,
 		// Named by Elravo.ADK (037/048) and not held above

@@ -24,7 +24,7 @@ namespace Elravo.Common.Descriptor.Element
 		AutoCoated = 15,
 		AutoHeavy = 16,
 		AutoLight = 17,
-		AutoPlain = 18,
+		AutoPlain = Unknown,
 		AutoRegular = 19,
 		AutoSelect = 20,
 		Glossy = 21,

@@ -599,7 +599,7 @@ namespace Elravo.Common.Descriptor.Element {
         ScalingTypeWrapPageW3 = 14,
         // Named by Elravo.ADK (037/048) and not held above
         Fifty = 15,
-        Fit = 16,
+        Fit = ScalingTypeAutoFit,
         Max = 17,
         OneHundred = 18,
         OneHundredFifteen = 19,
