@@ -430,5 +430,37 @@ namespace Elravo.UI.Mac.Services
                 return new FileSystemResult<bool>(false, FileSystemError.UnknownError);
             }
         }
+
+        // The core's newer folders (IDataStoreService): print files under the temp tree like the scan folders,
+        // the others under the app data root.
+        public IDirectory GetPrintDirectory()
+        {
+            return DataStoreServiceUtil.GetPrintDirectory(this);
+        }
+
+        public IDirectory GetWarningNotificationDirectory()
+        {
+            return GetDirectory(Path.Combine(UserApplicationDataPath, "WarningNotification"), createIfNotExists: true);
+        }
+
+        public IDirectory GetOfferingDirectory()
+        {
+            return GetDirectory(Path.Combine(UserApplicationDataPath, "Offering"), createIfNotExists: true);
+        }
+
+        public IDirectory GetPotosAccountDirectory()
+        {
+            return GetDirectory(Path.Combine(UserApplicationDataPath, "PotosAccount"), createIfNotExists: true);
+        }
+
+        public IDirectory GetAccessTokensDirectory()
+        {
+            return GetDirectory(Path.Combine(UserApplicationDataPath, "AccessTokens"), createIfNotExists: true);
+        }
+
+        public IDirectory GetRefreshTokenDirectory()
+        {
+            return GetDirectory(Path.Combine(UserApplicationDataPath, "RefreshToken"), createIfNotExists: true);
+        }
     }
 }

@@ -17,13 +17,13 @@ namespace Elravo.UI.Mac.Services
                 case FileActionType.None:
                     return string.Empty;
 
-                case FileActionType.ScanToApp:
+                case FileActionType.OPEN_APPLICATION:
                     return DataStoreServiceUtil.GetScanToAppDirectory(dataStoreService).Path;
 
-                case FileActionType.ScanToEmail:
+                case FileActionType.SEND_EMAIL:
                     return DataStoreServiceUtil.GetScanToEmailDirectory(dataStoreService).Path;
 
-                case FileActionType.ScanToCloud:
+                case FileActionType.SAVE_TO_CLOUD:
                     return DataStoreServiceUtil.GetScanToCloudDirectory(dataStoreService).Path;
 
                 default:
@@ -38,6 +38,14 @@ namespace Elravo.UI.Mac.Services
         public string GetWorkflowExportPath()
         {
             return null;
+        }
+
+        /// <summary>
+        /// The index file's default folder: the same default as GetPath's, the cache directory.
+        /// </summary>
+        public string GetIndexDefaultPath()
+        {
+            return new DataStoreService().GetCacheDirectory().Path;
         }
     }
 }

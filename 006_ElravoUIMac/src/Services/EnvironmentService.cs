@@ -8,6 +8,14 @@ namespace Elravo.UI.Mac.Services
 {
 	public class EnvironmentService : IEnvironmentService
 	{
+		/// <summary>
+		/// The signed-in user's account name.
+		/// </summary>
+		public string GetUserName()
+		{
+			return Environment.UserName;
+		}
+
 		public IWebProxy GetWebProxy()
 		{
             var proxy = HttpClient.DefaultProxy;

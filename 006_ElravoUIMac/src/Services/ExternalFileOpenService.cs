@@ -121,7 +121,7 @@ namespace Elravo.UI.Mac.Services {
         try {
           return new FileSystemResult<IDirectory>(new DirectoryImpl(new System.IO.DirectoryInfo(dialog.Urls[0].Path)), FileSystemError.None);
         } catch {
-          return new FileSystemResult<IDirectory>(null, FileSystemError.Unexpected);
+          return new FileSystemResult<IDirectory>(null, FileSystemError.OtherError);
         }
       } else {
         return new FileSystemResult<IDirectory>(null, FileSystemError.None);

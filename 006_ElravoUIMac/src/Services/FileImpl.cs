@@ -46,10 +46,10 @@ namespace Elravo.UI.Mac.Services {
 
         error = FileSystemError.None;
       } catch (UnauthorizedAccessException) {
-        error = FileSystemError.Unauthorized;
+        error = FileSystemError.AccessUnauthorized;
         parent = null;
       } catch (Exception) {
-        error = FileSystemError.Unexpected;
+        error = FileSystemError.OtherError;
         parent = null;
       }
       return new FileSystemResult<IDirectory>(parent, error);

@@ -15,13 +15,13 @@ namespace Elravo.UI.Mac.Services {
     private const int ERROR_DISK_FULL = 112;
 
     /// <summary>
-    /// CreateNoerror maps to CreateNew, which fails if the file already exists. A mode missing from
+    /// CreateNew maps to FileMode.CreateNew, which fails if the file already exists. A mode missing from
     /// this map makes GetFileStream throw KeyNotFoundException.
     /// </summary>
     private Dictionary<FileOpenMode, FileMode> fileOpenModeDictionary = new Dictionary<FileOpenMode, FileMode> {
       {FileOpenMode.Append, FileMode.Append },
       {FileOpenMode.Create, FileMode.Create },
-      {FileOpenMode.CreateNoerror, FileMode.CreateNew },
+      {FileOpenMode.CreateNew, FileMode.CreateNew },
       {FileOpenMode.Open, FileMode.Open },
       {FileOpenMode.OpenOrCreate, FileMode.OpenOrCreate },
       {FileOpenMode.Truncate, FileMode.Truncate },
@@ -53,32 +53,32 @@ namespace Elravo.UI.Mac.Services {
         error = FileSystemError.None;
       } catch (PathTooLongException) {
         result = false;
-        error = FileSystemError.LongPath;
+        error = FileSystemError.PathTooLongException;
       } catch (DirectoryNotFoundException) {
         result = false;
-        error = FileSystemError.NotFoundDirectory;
+        error = FileSystemError.DirectoryNotFoundException;
       } catch (FileNotFoundException) {
         result = false;
-        error = FileSystemError.NotFoundFile;
+        error = FileSystemError.FileNotFoundException;
       } catch (IOException exception) {
         result = false;
         if (GetErrorCode(exception.HResult) == ERROR_DISK_FULL) {
-          error = FileSystemError.OverCapacity;
+          error = FileSystemError.DiskFull;
         } else {
           error = FileSystemError.IOException;
         }
       } catch (System.UnauthorizedAccessException) {
         result = false;
-        error = FileSystemError.Unauthorized;
+        error = FileSystemError.AccessUnauthorized;
       } catch (ArgumentNullException) {
         result = false;
-        error = FileSystemError.Undefined;
+        error = FileSystemError.ArgumentNullException;
       } catch (ArgumentException) {
         result = false;
-        error = FileSystemError.IllegalArgument;
+        error = FileSystemError.ArgumentException;
       } catch (NotSupportedException) {
         result = false;
-        error = FileSystemError.NotSupport;
+        error = FileSystemError.NotSupportedException;
       }
 
       return new FileSystemResult<bool>(result, error);
@@ -104,28 +104,28 @@ namespace Elravo.UI.Mac.Services {
         error = FileSystemError.None;
       } catch (PathTooLongException) {
         result = false;
-        error = FileSystemError.LongPath;
+        error = FileSystemError.PathTooLongException;
       } catch (DirectoryNotFoundException) {
         result = false;
-        error = FileSystemError.NotFoundDirectory;
+        error = FileSystemError.DirectoryNotFoundException;
       } catch (FileNotFoundException) {
         result = false;
-        error = FileSystemError.NotFoundFile;
+        error = FileSystemError.FileNotFoundException;
       } catch (IOException) {
         result = false;
         error = FileSystemError.IOException;
       } catch (UnauthorizedAccessException) {
         result = false;
-        error = FileSystemError.Unauthorized;
+        error = FileSystemError.AccessUnauthorized;
       } catch (ArgumentNullException) {
         result = false;
-        error = FileSystemError.Undefined;
+        error = FileSystemError.ArgumentNullException;
       } catch (ArgumentException) {
         result = false;
-        error = FileSystemError.IllegalArgument;
+        error = FileSystemError.ArgumentException;
       } catch (NotSupportedException) {
         result = false;
-        error = FileSystemError.NotSupport;
+        error = FileSystemError.NotSupportedException;
       }
 
       return new FileSystemResult<bool>(result, error);

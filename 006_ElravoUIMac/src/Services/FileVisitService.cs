@@ -41,9 +41,9 @@ namespace Elravo.UI.Mac.Services {
 
         return new FileSystemResult<IEnumerable<FileInfo>>(content, FileSystemError.None);
       } catch (UnauthorizedAccessException) {
-        return new FileSystemResult<IEnumerable<FileInfo>>(Enumerable.Empty<FileInfo>(), FileSystemError.Unauthorized);
+        return new FileSystemResult<IEnumerable<FileInfo>>(Enumerable.Empty<FileInfo>(), FileSystemError.AccessUnauthorized);
       } catch (Exception) {
-        return new FileSystemResult<IEnumerable<FileInfo>>(Enumerable.Empty<FileInfo>(), FileSystemError.Unexpected);
+        return new FileSystemResult<IEnumerable<FileInfo>>(Enumerable.Empty<FileInfo>(), FileSystemError.OtherError);
       }
     }
 

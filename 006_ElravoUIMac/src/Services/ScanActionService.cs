@@ -23,11 +23,11 @@ namespace Elravo.UI.Mac.Services
         /// </summary>
         public IEnumerable<ScanAction> GetScanActions(bool isHighEndModel = false)
         {
-            yield return ScanAction.LocalSave;
-            yield return ScanAction.ScanToApp;
+            yield return ScanAction.SaveToLocal;
+            yield return ScanAction.OpenInApp;
             if (_mailerManager.GetSupportedMailers().Any())
             {
-                yield return ScanAction.AttachToEmail;
+                yield return ScanAction.SendEmail;
             }
         }
 

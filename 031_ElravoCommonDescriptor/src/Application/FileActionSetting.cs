@@ -158,6 +158,8 @@ namespace Elravo.Common.Descriptor.Application {
         Sharepoint = 40,
         UPLOAD_CLOUD = 41,
         UploadFTPServer = 42,
+        // named by the Mac front end (006 DefaultDirectoryService)
+        None = 43,
       }
       
     }

@@ -35,6 +35,8 @@ namespace Elravo.Common.Descriptor.Element {
     ConnectionType_Usb = USB,
     Ethernet = IPV4_NETWORK,
     none = 11,
+    // named by the Mac push scan (006 PushScanInfo)
+    WIFI = 12,
   }
   
   #endregion

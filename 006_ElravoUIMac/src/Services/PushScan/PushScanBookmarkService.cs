@@ -45,7 +45,7 @@ namespace Elravo.UI.Mac.Services.PushScan
             ScanKeyTypeDic = new Dictionary<PushScanSettingInfo.Types.ScanKeyType, PushScanBookmarkKey>()
         {
             {
-                PushScanSettingInfo.Types.ScanKeyType.VALUE_0,
+                PushScanSettingInfo.Types.ScanKeyType.FILE,
                 PushScanBookmarkKey.File
             },
         };
@@ -79,7 +79,7 @@ namespace Elravo.UI.Mac.Services.PushScan
         /// <param name="url">URL.</param>
         public static BookmarkError SaveUrl(PushScanSettingInfo.Types.ScanKeyType scanKeyType, DeviceInfoCapability deviceInfo, NSUrl url)
         {
-            // Only ScanKeyType.VALUE_0 is mapped. Any other type yields null here and fails the
+            // Only ScanKeyType.FILE is mapped. Any other type yields null here and fails the
             // same way as a missing key.
             var keyType = GetKeyType(scanKeyType);
             if (keyType != null)

@@ -162,7 +162,7 @@ namespace Elravo.UI.Mac.Services.PushScan
             {
                 case Elravo.Common.Descriptor.Element.ConnectionType.USB:
                     return ServerNortificationService.SendEventType.UpdateUSB;
-                case Elravo.Common.Descriptor.Element.ConnectionType.NETWORK:
+                case Elravo.Common.Descriptor.Element.ConnectionType.Network:
                     return ServerNortificationService.SendEventType.UpdateNET;
                 // Any interface other than USB, including unknown ones, is reported as a network
                 // update.
