@@ -339,35 +339,35 @@ namespace Elravo.UI.Mac.Services
             }
             catch (System.IO.DirectoryNotFoundException)
             {
-                return new FileSystemResult<bool>(false, FileSystemError.PathNotFoundError);
+                return new FileSystemResult<bool>(false, FileSystemError.DirectoryNotFoundException);
             }
             catch (PathTooLongException)
             {
-                return new FileSystemResult<bool>(false, FileSystemError.PathTooLongError);
+                return new FileSystemResult<bool>(false, FileSystemError.PathTooLongException);
             }
             catch (NotSupportedException)
             {
-                return new FileSystemResult<bool>(false, FileSystemError.NotSupportedError);
+                return new FileSystemResult<bool>(false, FileSystemError.NotSupportedException);
             }
             catch (UnauthorizedAccessException)
             {
-                return new FileSystemResult<bool>(false, FileSystemError.UnauthorizedAccessError);
+                return new FileSystemResult<bool>(false, FileSystemError.AccessUnauthorized);
             }
             catch (ArgumentNullException)
             {
-                return new FileSystemResult<bool>(false, FileSystemError.ArgumentNullError);
+                return new FileSystemResult<bool>(false, FileSystemError.ArgumentNullException);
             }
             catch (ArgumentException)
             {
-                return new FileSystemResult<bool>(false, FileSystemError.ArgumentError);
+                return new FileSystemResult<bool>(false, FileSystemError.ArgumentException);
             }
             catch (IOException)
             {
-                return new FileSystemResult<bool>(false, FileSystemError.IOError);
+                return new FileSystemResult<bool>(false, FileSystemError.IOException);
             }
             catch (Exception)
             {
-                return new FileSystemResult<bool>(false, FileSystemError.UnknownError);
+                return new FileSystemResult<bool>(false, FileSystemError.OtherError);
             }
         }
 
@@ -407,27 +407,27 @@ namespace Elravo.UI.Mac.Services
             }
             catch (DirectoryNotFoundException)
             {
-                return new FileSystemResult<bool>(false, FileSystemError.PathNotFoundError);
+                return new FileSystemResult<bool>(false, FileSystemError.DirectoryNotFoundException);
             }
             catch (PathTooLongException)
             {
-                return new FileSystemResult<bool>(false, FileSystemError.PathTooLongError);
+                return new FileSystemResult<bool>(false, FileSystemError.PathTooLongException);
             }
             catch (NotSupportedException)
             {
-                return new FileSystemResult<bool>(false, FileSystemError.NotSupportedError);
+                return new FileSystemResult<bool>(false, FileSystemError.NotSupportedException);
             }
             catch (UnauthorizedAccessException)
             {
-                return new FileSystemResult<bool>(false, FileSystemError.UnauthorizedAccessError);
+                return new FileSystemResult<bool>(false, FileSystemError.AccessUnauthorized);
             }
             catch (IOException)
             {
-                return new FileSystemResult<bool>(false, FileSystemError.IOError);
+                return new FileSystemResult<bool>(false, FileSystemError.IOException);
             }
             catch (Exception)
             {
-                return new FileSystemResult<bool>(false, FileSystemError.UnknownError);
+                return new FileSystemResult<bool>(false, FileSystemError.OtherError);
             }
         }
 

@@ -36,7 +36,7 @@ namespace Elravo.UI.Mac.Services
 
 		public PlatformType GetPlatformType()
 		{
-			return PlatformType.MAC;
+			return PlatformType.Mac;
 		}
 
 		public ArchitectureType GetArchitectureType()
@@ -44,9 +44,9 @@ namespace Elravo.UI.Mac.Services
 			// Checks the OS bitness, not the process; anything not 32-bit reports 64.
 			if (!Environment.Is64BitOperatingSystem)
 			{
-				return ArchitectureType.ARCHITECTURE_32;
+				return ArchitectureType.x86;
 			}
-			return ArchitectureType.ARCHITECTURE_64;
+			return ArchitectureType.x64;
 		}
 	}
 }

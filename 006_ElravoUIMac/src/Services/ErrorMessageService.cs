@@ -1067,7 +1067,7 @@ namespace Elravo.UI.Mac.Services
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .APP_ACCESS_UNAUTHORIZED_WRITE_ERROR_MESSAGE;
                     break;
-                case FileSystemError.PathTooLongError:
+                case FileSystemError.PathTooLongException:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .APP_PATH_TOO_LONG_WRITE_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
@@ -1124,7 +1124,7 @@ namespace Elravo.UI.Mac.Services
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .APP_ACCESS_UNAUTHORIZED_EXPORT_ERROR_MESSAGE;
                     break;
-                case FileSystemError.PathTooLongError:
+                case FileSystemError.PathTooLongException:
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .APP_PATH_TOO_LONG_EXPORT_ERROR_MESSAGE;
                     break;

@@ -43,7 +43,7 @@ namespace Elravo.UI.Mac.Services {
         ///
         /// <param name="filePath">Name of a file containing an object graph.</param>
         ///
-        /// <returns>If succeed : FileSystemError.Ok, it appears FileSystemError.* in Error, if an error is occurred</returns>
+        /// <returns>If succeed : FileSystemError.OK, it appears FileSystemError.* in Error, if an error is occurred</returns>
         public static FileSystemResult<T> LoadFromFile<T>(string filePath,
             IEnumerable<Type> knownTypes) where T : class {
             // FileNotFound, DirectoryNotFound and PathTooLong derive from IOException, so they
@@ -53,28 +53,28 @@ namespace Elravo.UI.Mac.Services {
                 var serializer = new DataContractSerializer(typeof(T), knownTypes);
                 using var stream = File.OpenRead(filePath);
                 // Ok can still carry a null value when the cast to T fails.
-                return new FileSystemResult<T>(serializer.ReadObject(stream) as T, FileSystemError.Ok);
+                return new FileSystemResult<T>(serializer.ReadObject(stream) as T, FileSystemError.OK);
             }
             catch (FileNotFoundException) {
-                return new FileSystemResult<T>(null, FileSystemError.NotFound);
+                return new FileSystemResult<T>(null, FileSystemError.FileNotFoundException);
             }
             catch (DirectoryNotFoundException) {
-                return new FileSystemResult<T>(null, FileSystemError.DirectoryNotFound);
+                return new FileSystemResult<T>(null, FileSystemError.DirectoryNotFoundException);
             }
             catch (PathTooLongException) {
-                return new FileSystemResult<T>(null, FileSystemError.PathTooLong);
+                return new FileSystemResult<T>(null, FileSystemError.PathTooLongException);
             }
             catch (NotSupportedException) {
-                return new FileSystemResult<T>(null, FileSystemError.InvalidPath);
+                return new FileSystemResult<T>(null, FileSystemError.NotSupportedException);
             }
             catch (UnauthorizedAccessException) {
-                return new FileSystemResult<T>(null, FileSystemError.SecurityError);
+                return new FileSystemResult<T>(null, FileSystemError.AccessUnauthorized);
             }
             catch (IOException) {
-                return new FileSystemResult<T>(null, FileSystemError.IOError);
+                return new FileSystemResult<T>(null, FileSystemError.IOException);
             }
             catch (Exception) {
-                return new FileSystemResult<T>(null, FileSystemError.GeneralError);
+                return new FileSystemResult<T>(null, FileSystemError.OtherError);
             }
         }
 
@@ -117,25 +117,25 @@ namespace Elravo.UI.Mac.Services {
                 serializer.WriteObject(stream, graph);
                 // Value is true only on success; every error case returns false with its specific
                 // error.
-                return new FileSystemResult<bool>(true, FileSystemError.Ok);
+                return new FileSystemResult<bool>(true, FileSystemError.OK);
             }
             catch (DirectoryNotFoundException) {
-                return new FileSystemResult<bool>(false, FileSystemError.DirectoryNotFound);
+                return new FileSystemResult<bool>(false, FileSystemError.DirectoryNotFoundException);
             }
             catch (PathTooLongException) {
-                return new FileSystemResult<bool>(false, FileSystemError.PathTooLong);
+                return new FileSystemResult<bool>(false, FileSystemError.PathTooLongException);
             }
             catch (NotSupportedException) {
-                return new FileSystemResult<bool>(false, FileSystemError.InvalidPath);
+                return new FileSystemResult<bool>(false, FileSystemError.NotSupportedException);
             }
             catch (UnauthorizedAccessException) {
-                return new FileSystemResult<bool>(false, FileSystemError.SecurityError);
+                return new FileSystemResult<bool>(false, FileSystemError.AccessUnauthorized);
             }
             catch (IOException) {
-                return new FileSystemResult<bool>(false, FileSystemError.IOError);
+                return new FileSystemResult<bool>(false, FileSystemError.IOException);
             }
             catch (Exception) {
-                return new FileSystemResult<bool>(false, FileSystemError.GeneralError);
+                return new FileSystemResult<bool>(false, FileSystemError.OtherError);
             }
         }
     }
