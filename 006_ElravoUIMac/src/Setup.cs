@@ -20,6 +20,7 @@ using Elravo.Libraries.Common.Cloud;
 using Elravo.Libraries.Common.Converter;
 using Elravo.Libraries.Common.Device;
 using Elravo.Libraries.Common.Email;
+using Elravo.Libraries.Common.PDF;
 using Elravo.Libraries.Common.Util;
 using Elravo.Libraries.ExecutionEnvironment;
 using Elravo.Libraries.Util;

@@ -26,7 +26,7 @@ namespace Elravo.UI.Mac.Services {
         {FileType.Gif, new List<string>{"gif" } },
         {FileType.Xps, new List<string>{"xps" } },
         {FileType.Pdf, new List<string>{"pdf" } },
-        {FileType.Word, new List<string>{"doc","docx" } },
+        {FileType.Msword, new List<string>{"doc","docx" } },
         {FileType.Excel, new List<string>{"xls","xlsx" } },
         {FileType.Powerpoint, new List<string>{"ppt","pptx" } },
         {FileType.Text, new List<string>{"txt","text" } },

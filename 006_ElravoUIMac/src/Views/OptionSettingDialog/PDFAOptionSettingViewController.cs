@@ -176,7 +176,7 @@ namespace Elravo.UI.Mac.Views.OptionSettingDialog
                         DocumentsCountSpecifiedRadioButton.State = NSCellStateValue.Off;
                         break;
                     // ドキュメント数指定
-                    case Elravo.Common.Descriptor.Element.FileSaveSplit.Types.SplitType.DOCUMENT:
+                    case Elravo.Common.Descriptor.Element.FileSaveSplit.Types.SplitType.Documents:
                         index = RadioButtonIndex.FileSplit;
                         PagesCountSpecifiedRadioButton.State = NSCellStateValue.Off;
                         DocumentsCountSpecifiedRadioButton.State = NSCellStateValue.On;
@@ -412,7 +412,7 @@ namespace Elravo.UI.Mac.Views.OptionSettingDialog
         partial void SecondRadioButtonSelected(NSObject sender)
         {
             // ビューモデルの値を数オプション（ドキュメント数指定）にする
-            ViewModel.SplitType = Elravo.Common.Descriptor.Element.FileSaveSplit.Types.SplitType.DOCUMENT;
+            ViewModel.SplitType = Elravo.Common.Descriptor.Element.FileSaveSplit.Types.SplitType.Documents;
 
             // index must be set before UpdateRadioButtonView, which reads nothing else.
             index = RadioButtonIndex.FileSplit;

@@ -203,13 +203,13 @@ namespace Elravo.UI.Mac.Views.OptionSettingDialog
             }
             switch (ViewModel.SplitType)
             {
-                case SplitType.PageSplit:
+                case SplitType.Pages:
                     // ページ分割指定
                     index = RadioButtonIndex.PageSplit;
                     PagesCountSpecifiedRadioButton.State = NSCellStateValue.On;
                     DocumentsCountSpecifiedRadioButton.State = NSCellStateValue.Off;
                     break;
-                case SplitType.FileSplit:
+                case SplitType.Documents:
                     // ファイル分割指定
                     index = RadioButtonIndex.FileSplit;
                     PagesCountSpecifiedRadioButton.State = NSCellStateValue.Off;
@@ -475,7 +475,7 @@ namespace Elravo.UI.Mac.Views.OptionSettingDialog
         {
             // SplitType changes are not handled in ViewModel_PropertyChanged, so the index, button
             // states and enabled fields are set here directly.
-            ViewModel.SplitType = SplitType.PageSplit;
+            ViewModel.SplitType = SplitType.Pages;
             index = RadioButtonIndex.PageSplit;
             PagesCountSpecifiedRadioButton.State = NSCellStateValue.On;
             DocumentsCountSpecifiedRadioButton.State = NSCellStateValue.Off;
@@ -504,7 +504,7 @@ namespace Elravo.UI.Mac.Views.OptionSettingDialog
         {
             // Same as the first radio button: nothing reacts to the SplitType change, so the view
             // is updated here.
-            ViewModel.SplitType = SplitType.FileSplit;
+            ViewModel.SplitType = SplitType.Documents;
             index = RadioButtonIndex.FileSplit;
             PagesCountSpecifiedRadioButton.State = NSCellStateValue.Off;
             DocumentsCountSpecifiedRadioButton.State = NSCellStateValue.On;

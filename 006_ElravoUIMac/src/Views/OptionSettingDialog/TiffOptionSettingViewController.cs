@@ -126,12 +126,12 @@ namespace Elravo.UI.Mac.Views.OptionSettingDialog
             // value.
             switch (this.ViewModel.SplitType)
             {
-                case FileSaveSplit.Types.SplitType.PageSplit:
+                case FileSaveSplit.Types.SplitType.Pages:
                     this.index = RadioButtonIndex.PageSplit;
                     this.PagesCountSpecifiedRadioButton.State = NSCellStateValue.On;
                     this.DocumentsCountSpecifiedRadioButton.State = NSCellStateValue.Off;
                     break;
-                case FileSaveSplit.Types.SplitType.FileSplit:
+                case FileSaveSplit.Types.SplitType.Documents:
                     this.index = RadioButtonIndex.FileSplit;
                     this.PagesCountSpecifiedRadioButton.State = NSCellStateValue.Off;
                     this.DocumentsCountSpecifiedRadioButton.State = NSCellStateValue.On;
@@ -310,7 +310,7 @@ namespace Elravo.UI.Mac.Views.OptionSettingDialog
         [Action ("FirstRadioButtonSelected:")]
         private void FirstRadioButtonSelected (NSObject sender)
         {
-            this.ViewModel.SplitType = FileSaveSplit.Types.SplitType.PageSplit;
+            this.ViewModel.SplitType = FileSaveSplit.Types.SplitType.Pages;
             this.index = RadioButtonIndex.PageSplit;
             this.PagesCountSpecifiedRadioButton.State = NSCellStateValue.On;
             this.DocumentsCountSpecifiedRadioButton.State = NSCellStateValue.Off;
@@ -330,7 +330,7 @@ namespace Elravo.UI.Mac.Views.OptionSettingDialog
         private void SecondRadioButtonSelected (NSObject sender)
         {
             // Mirror of FirstRadioButtonSelected for splitting by documents.
-            this.ViewModel.SplitType = FileSaveSplit.Types.SplitType.FileSplit;
+            this.ViewModel.SplitType = FileSaveSplit.Types.SplitType.Documents;
             this.index = RadioButtonIndex.FileSplit;
             this.PagesCountSpecifiedRadioButton.State = NSCellStateValue.Off;
             this.DocumentsCountSpecifiedRadioButton.State = NSCellStateValue.On;

@@ -4172,5 +4172,83 @@ namespace Elravo.UI.Resources.PCL.OEM.Strings {
                 return ResourceManager.GetString("WFL_WORKFLOW_NAME_MESSAGE", resourceCulture);
             }
         }
+
+        public static string CPY_ENLARGE_REDUCE {
+            get {
+                return ResourceManager.GetString("CPY_ENLARGE_REDUCE", resourceCulture);
+            }
+        }
+
+        public static string CPY_MAGNIFICATION {
+            get {
+                return ResourceManager.GetString("CPY_MAGNIFICATION", resourceCulture);
+            }
+        }
+
+        public static string DEV_BUY_CARTRIDGE_FUNCTION {
+            get {
+                return ResourceManager.GetString("DEV_BUY_CARTRIDGE_FUNCTION", resourceCulture);
+            }
+        }
+
+        public static string DEV_CARTRIDGE_VOLUME {
+            get {
+                return ResourceManager.GetString("DEV_CARTRIDGE_VOLUME", resourceCulture);
+            }
+        }
+
+        public static string DEV_REMPAGESETTINGS_FUNCTION {
+            get {
+                return ResourceManager.GetString("DEV_REMPAGESETTINGS_FUNCTION", resourceCulture);
+            }
+        }
+
+        public static string DEV_REMPAGE_ANNOTATION_MESSAGE {
+            get {
+                return ResourceManager.GetString("DEV_REMPAGE_ANNOTATION_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string DEV_REMPAGE_MESSAGE {
+            get {
+                return ResourceManager.GetString("DEV_REMPAGE_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string DEV_SUBTANK_VOLUME {
+            get {
+                return ResourceManager.GetString("DEV_SUBTANK_VOLUME", resourceCulture);
+            }
+        }
+
+        public static string DEV_SUPPLY_NONGENUINE_MESSAGE {
+            get {
+                return ResourceManager.GetString("DEV_SUPPLY_NONGENUINE_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string SCN_CONFIRM_PASSWORD {
+            get {
+                return ResourceManager.GetString("SCN_CONFIRM_PASSWORD", resourceCulture);
+            }
+        }
+
+        public static string SCN_HIGH_COMPRESSION_PDF_MESSAGE {
+            get {
+                return ResourceManager.GetString("SCN_HIGH_COMPRESSION_PDF_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string SCN_PASSWORD {
+            get {
+                return ResourceManager.GetString("SCN_PASSWORD", resourceCulture);
+            }
+        }
+
+        public static string SCN_SEARCHABLE_PDF_MESSAGE {
+            get {
+                return ResourceManager.GetString("SCN_SEARCHABLE_PDF_MESSAGE", resourceCulture);
+            }
+        }
     }
 }
