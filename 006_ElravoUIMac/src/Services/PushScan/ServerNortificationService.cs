@@ -129,10 +129,10 @@ namespace Elravo.UI.Mac.Services.PushScan
 
         private static readonly Dictionary<NSString, ScanKeyType> scanKeyTypeDic = new()
                                                                                    {
-                                                                                       { "IMAGE".ToNSString(), ScanKeyType.Image },
-                                                                                       { "EMAIL".ToNSString(), ScanKeyType.Email },
-                                                                                       { "OCR".ToNSString(), ScanKeyType.Ocr },
-                                                                                       { "FILE".ToNSString(), ScanKeyType.File }
+                                                                                       { "IMAGE".ToNSString(), ScanKeyType.IMAGE },
+                                                                                       { "EMAIL".ToNSString(), ScanKeyType.EMAIL },
+                                                                                       { "OCR".ToNSString(), ScanKeyType.OCR },
+                                                                                       { "FILE".ToNSString(), ScanKeyType.FILE }
                                                                                    };
 
         #endregion
