@@ -41,6 +41,8 @@ namespace Elravo.Common.Descriptor.Element {
     CT_USB = 15,
     LPD = 16,
     WSD = 17,
+    // named by the Mac push scan (006 PushScanInfo)
+    WIFI = 18,
   }
   
   #endregion
