@@ -174,6 +174,8 @@ namespace Elravo.Common.Descriptor.Application {
         ScanToCloud = 56,
         ScanToEmail = 57,
         ScanToSharePoint = 58,
+        // named by the Mac front end (006 DefaultDirectoryService)
+        None = 59,
       }
       
     }
