@@ -13,6 +13,7 @@ using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Views.PushScanSettingDialog;
 using System.Collections.Generic;
 using System.Linq;
+using FileActionSettingViewModel = Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
 
 namespace Elravo.UI.Mac.Services
 {

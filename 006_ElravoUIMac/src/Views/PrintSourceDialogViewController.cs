@@ -10,10 +10,11 @@ using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Resources.PCL.OEM.Controls;
-using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views
 {
+    using Elravo.UI.Resources.PCL.OEM.Strings;
+
     /// <summary>
     /// Lists the view model's print sources as MacPrintSourceDisplayInfo items in a collection
     /// view. Clicking one passes its PrintSource to ItemSelectedCommand.

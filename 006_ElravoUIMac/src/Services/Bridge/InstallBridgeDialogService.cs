@@ -4,6 +4,7 @@ using Elravo.UI.Core.Services.Bridge;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Views.Bridge;
+using Elravo.UI.Core.ViewModels.Bridge;
 
 namespace Elravo.UI.Mac.Services.Bridge
 {

@@ -2,6 +2,7 @@ using Elravo.UI.Core.Services.Bridge;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Bridge;
 using Elravo.Common.Descriptor.Device;
+using Elravo.UI.Core.ViewModels.Bridge;
 
 namespace Elravo.UI.Mac.Services.Bridge
 {

@@ -8,6 +8,7 @@ using Elravo.UI.Resources.PCL.OEM;
 using Elravo.UI.Mac.Views.Converters;
 using Elravo.UI.Mac.Views.Base;
 using ResourceText = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
+using Elravo.UI.Core.ViewModels.Bridge;
 
 namespace Elravo.UI.Mac.Views.Bridge
 {

@@ -4,10 +4,12 @@ using Foundation;
 using ObjCRuntime;
 using MvvmCross.Binding.BindingContext;
 using Elravo.UI.Mac.Views.Base;
-using Elravo.UI.Resources.PCL.OEM.Strings;
+using Elravo.UI.Core.ViewModels.Bridge;
 
 namespace Elravo.UI.Mac.Views.Bridge
 {
+    using Elravo.UI.Resources.PCL.OEM.Strings;
+
     /// <summary>
     /// ブリッジ機能以外に追加の印刷アプリを実行し、ブリッジ機能実行後にブリッジをスキップ可能であることを示すダイアログ表示の処理を行うクラスです。
     /// </summary>

@@ -59,13 +59,13 @@ namespace Elravo.UI.Mac.Views.Parts
         public new OtherInfomationView View => (OtherInfomationView)base.View;
 
         /// <summary>
-        /// <see cref="OtherInfomationViewModel"/>を返します。
+        /// <see cref="GeneralInformationViewModel"/>を返します。
         /// </summary>
-        public new OtherInfomationViewModel ViewModel
+        public new GeneralInformationViewModel ViewModel
         {
             // The cast throws if the base ViewModel is of another type; a null ViewModel is
             // returned as null.
-            get => (OtherInfomationViewModel)base.ViewModel;
+            get => (GeneralInformationViewModel)base.ViewModel;
             set => base.ViewModel = value;
         }
 
@@ -111,7 +111,7 @@ namespace Elravo.UI.Mac.Views.Parts
         /// </summary>
         protected override void SetBindings()
         {
-            var set = this.CreateBindingSet<OtherInfomationViewController, OtherInfomationViewModel>();
+            var set = this.CreateBindingSet<OtherInfomationViewController, GeneralInformationViewModel>();
             // コマンド
             set.Bind(VersionButton)
                 .For(nameof(VersionButton.Activated))

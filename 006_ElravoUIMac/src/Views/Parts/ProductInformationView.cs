@@ -45,7 +45,7 @@ namespace Elravo.UI.Mac.Views.Parts
 
         protected override void SetBindings()
         {
-            var set = this.CreateBindingSet<ProductInformationViewController, ProductInformationViewModel>();
+            var set = this.CreateBindingSet<ProductInformationViewController, GuidanceViewModel>();
             // Binds the button's "Activated" event by name, so each click runs
             // OpenGuidanceCommand.
             set.Bind(this.GuiadnceButton).For("Activated").To(vm => vm.OpenGuidanceCommand);
