@@ -7,9 +7,4 @@ namespace Elravo.UI.Core.ViewModels
     public class AccountInformationViewModel : MvxViewModel
     {
     }
-
-    /// <summary>The scan key settings page of the information screen.</summary>
-    public class ScanKeySettingManagementViewModel : MvxViewModel
-    {
-    }
 }

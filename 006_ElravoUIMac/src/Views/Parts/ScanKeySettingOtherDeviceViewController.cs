@@ -5,7 +5,6 @@ using System;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Resources.PCL.OEM.Controls;
-using Elravo.UI.Resources.PCL.OEM.Strings;
 using Elravo.UI.Mac.Views.Base;
 using MvvmCross.Binding.BindingContext;
 using CoreGraphics;
@@ -17,6 +16,8 @@ using System.Globalization;
 
 namespace Elravo.UI.Mac.Views.Parts
 {
+    using Elravo.UI.Resources.PCL.OEM.Strings;
+
     [Register("ScanKeySettingOtherDeviceViewController")]
     public class ScanKeySettingOtherDeviceViewController : ElravoViewControllerBase
     {
