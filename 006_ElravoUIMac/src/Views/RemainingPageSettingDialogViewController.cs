@@ -111,7 +111,7 @@ namespace Elravo.UI.Mac.Views
         {
             switch (ViewModel.RemainingPageType)
             {
-                case Core.ViewModels.RemainingPageType.Usage:
+                case Core.ViewModels.RemainingPageType.Coverage:
                     IsoRadioButton.State = NSCellStateValue.Off;
                     UsageRadioButton.State = NSCellStateValue.On;
                     break;
@@ -136,7 +136,7 @@ namespace Elravo.UI.Mac.Views
         [Action("UsageRadioButtonAction:")]
         void UsageRadioButtonAction(NSButton sender)
         {
-            ViewModel.RemainingPageType = Core.ViewModels.RemainingPageType.Usage;
+            ViewModel.RemainingPageType = Core.ViewModels.RemainingPageType.Coverage;
         }
         #pragma warning restore confidential
 

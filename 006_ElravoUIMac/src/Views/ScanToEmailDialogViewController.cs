@@ -63,13 +63,13 @@ public class ScanToEmailDialogViewController : ElravoViewControllerBase
         base.OnViewAppearAtFirstTime();
         // Subscribed on first appearance and removed in OnWindowClose, so the handler does not
         // outlive the window. Removing a handler that was never added has no effect.
-        ViewModel.FileSaveSettingViewModel.PropertyChanged += FileSaveSettingViewModel_PropertyChanged;
+        ViewModel.FileActionSettingContent.FileSaveSettingViewModel.PropertyChanged += FileSaveSettingViewModel_PropertyChanged;
     }
 
     protected override void OnWindowClose()
     {
         base.OnWindowClose();
-        ViewModel.FileSaveSettingViewModel.PropertyChanged -= FileSaveSettingViewModel_PropertyChanged;
+        ViewModel.FileActionSettingContent.FileSaveSettingViewModel.PropertyChanged -= FileSaveSettingViewModel_PropertyChanged;
     }
     #endregion
 
@@ -97,15 +97,15 @@ public class ScanToEmailDialogViewController : ElravoViewControllerBase
         // The popup is rebuilt in FileTypeCollection order, so popup index N is collection item N.
         // SelectedFileTypeIndex relies on this in both directions.
         FileTypePopUp.RemoveAllItems();
-        foreach (var type in ViewModel.FileSaveSettingViewModel.FileTypeCollection)
+        foreach (var type in ViewModel.FileActionSettingContent.FileSaveSettingViewModel.FileTypeCollection)
             FileTypePopUp.AddItem(type.DisplayName);
-        FileTypePopUp.SelectItem(ViewModel.FileSaveSettingViewModel.SelectedFileTypeIndex);
+        FileTypePopUp.SelectItem(ViewModel.FileActionSettingContent.FileSaveSettingViewModel.SelectedFileTypeIndex);
 
         // Only the first mailer's name is shown, and only when at least one mailer exists. The
         // icon is looked up by the Mail bundle identifier.
-        if (ViewModel.MailerCollection.Count > 0)
+        if (ViewModel.FileActionSettingContent.MailerCollection.Count > 0)
         {
-            AppDescriptionLabel.StringValue = ViewModel.MailerCollection[0].DisplayName;
+            AppDescriptionLabel.StringValue = ViewModel.FileActionSettingContent.MailerCollection[0].DisplayName;
             var iconPath = NSWorkspace.SharedWorkspace.AbsolutePathForAppBundle("com.apple.mail");
             var icon = NSWorkspace.SharedWorkspace.IconForFile(iconPath);
             // If no icon is found, the image set in the nib stays.
@@ -123,19 +123,19 @@ public class ScanToEmailDialogViewController : ElravoViewControllerBase
         var bindingSet = this.CreateBindingSet<ScanToEmailDialogViewController, ScanToEmailDialogViewModel>();
 
         // ファイル名入力エリア
-        bindingSet.Bind(FileNameTextField).For(v => v.StringValue).To(vm => vm.FileSaveSettingViewModel.BaseFileName)
+        bindingSet.Bind(FileNameTextField).For(v => v.StringValue).To(vm => vm.FileActionSettingContent.FileSaveSettingViewModel.BaseFileName)
             .WithConversion(new StringToLimitedCharsConverter(FileNameTextField, ScanActionService.ScanFileNameLimitCount), null);
 
-        bindingSet.Bind(FileNameErrorMessageLabel).For(v => v.StringValue).To(vm => vm.FileSaveSettingViewModel.FileNameErrorMessage);
-        bindingSet.Bind(FileNameGuidanceLabel).For(v => v.StringValue).To(vm => vm.FileSaveSettingViewModel.FileNameGuidance);
-        bindingSet.Bind(BaseFileNameExampleLabel).For(v => v.StringValue).To(vm => vm.FileSaveSettingViewModel.BaseFileNameExample);
+        bindingSet.Bind(FileNameErrorMessageLabel).For(v => v.StringValue).To(vm => vm.FileActionSettingContent.FileSaveSettingViewModel.FileNameErrorMessage);
+        bindingSet.Bind(FileNameGuidanceLabel).For(v => v.StringValue).To(vm => vm.FileActionSettingContent.FileSaveSettingViewModel.FileNameGuidance);
+        bindingSet.Bind(BaseFileNameExampleLabel).For(v => v.StringValue).To(vm => vm.FileActionSettingContent.FileSaveSettingViewModel.BaseFileNameExample);
 
-        bindingSet.Bind(FileTypeMessageLabel).For(v => v.StringValue).To(vm => vm.FileSaveSettingViewModel.SetOptions);
+        bindingSet.Bind(FileTypeMessageLabel).For(v => v.StringValue).To(vm => vm.FileActionSettingContent.FileSaveSettingViewModel.SetOptions);
 
         // "Activated" binds the command to the button's click event rather than to a property.
-        bindingSet.Bind(OptionButton).For("Activated").To(vm => vm.FileSaveSettingViewModel.OpenOptionDillogCommand);
+        bindingSet.Bind(OptionButton).For("Activated").To(vm => vm.FileActionSettingContent.FileSaveSettingViewModel.OpenOptionDillogCommand);
         // The option button is hidden whenever the selected file type has no options.
-        bindingSet.Bind(OptionButton).For(v => v.Hidden).To(vm => vm.FileSaveSettingViewModel.FileTypeOptionAvaiablility)
+        bindingSet.Bind(OptionButton).For(v => v.Hidden).To(vm => vm.FileActionSettingContent.FileSaveSettingViewModel.FileTypeOptionAvaiablility)
             .WithConversion(new InvertBoolConverter(), null);
 
         bindingSet.Bind(DefaultButton).For("Activated").To(vm => vm.SetToDefaultCommand);
@@ -147,11 +147,11 @@ public class ScanToEmailDialogViewController : ElravoViewControllerBase
 
         // The error label is shown only when HasFileNameError is true. The example, its caption
         // and the guidance are hidden in that case, so only one of the two groups shows at a time.
-        bindingSet.Bind(FileNameErrorMessageLabel).For(v => v.Hidden).To(vm => vm.FileSaveSettingViewModel.HasFileNameError)
+        bindingSet.Bind(FileNameErrorMessageLabel).For(v => v.Hidden).To(vm => vm.FileActionSettingContent.FileSaveSettingViewModel.HasFileNameError)
             .WithConversion(new InvertBoolConverter(), null);
-        bindingSet.Bind(BaseFileNameExampleLabel).For(v => v.Hidden).To(vm => vm.FileSaveSettingViewModel.HasFileNameError);
-        bindingSet.Bind(FileNameExampleLabel).For(v => v.Hidden).To(vm => vm.FileSaveSettingViewModel.HasFileNameError);
-        bindingSet.Bind(FileNameGuidanceLabel).For(v => v.Hidden).To(vm => vm.FileSaveSettingViewModel.HasFileNameError);
+        bindingSet.Bind(BaseFileNameExampleLabel).For(v => v.Hidden).To(vm => vm.FileActionSettingContent.FileSaveSettingViewModel.HasFileNameError);
+        bindingSet.Bind(FileNameExampleLabel).For(v => v.Hidden).To(vm => vm.FileActionSettingContent.FileSaveSettingViewModel.HasFileNameError);
+        bindingSet.Bind(FileNameGuidanceLabel).For(v => v.Hidden).To(vm => vm.FileActionSettingContent.FileSaveSettingViewModel.HasFileNameError);
 
         bindingSet.Apply();
     }
@@ -168,9 +168,9 @@ public class ScanToEmailDialogViewController : ElravoViewControllerBase
     /// </summary>
     private void FileSaveSettingViewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
     {
-        if (e.PropertyName == nameof(ViewModel.FileSaveSettingViewModel.SelectedFileTypeIndex))
+        if (e.PropertyName == nameof(ViewModel.FileActionSettingContent.FileSaveSettingViewModel.SelectedFileTypeIndex))
         {
-            var selectedFileTypeIndex = ViewModel.FileSaveSettingViewModel.SelectedFileTypeIndex;
+            var selectedFileTypeIndex = ViewModel.FileActionSettingContent.FileSaveSettingViewModel.SelectedFileTypeIndex;
             // Comparing first avoids reselecting an item the user has just picked.
             if (FileTypePopUp.IndexOfSelectedItem != selectedFileTypeIndex)
                 FileTypePopUp.SelectItem(selectedFileTypeIndex);
@@ -189,8 +189,8 @@ public class ScanToEmailDialogViewController : ElravoViewControllerBase
         var selectedIndex = (int)(sender as NSPopUpButton).IndexOfSelectedItem;
         // The guard means the PropertyChanged handler finds the popup already on this index, so
         // selection does not bounce between view and view model.
-        if (ViewModel.FileSaveSettingViewModel.SelectedFileTypeIndex != selectedIndex)
-            ViewModel.FileSaveSettingViewModel.SelectedFileTypeIndex = selectedIndex;
+        if (ViewModel.FileActionSettingContent.FileSaveSettingViewModel.SelectedFileTypeIndex != selectedIndex)
+            ViewModel.FileActionSettingContent.FileSaveSettingViewModel.SelectedFileTypeIndex = selectedIndex;
     }
 
     #endregion

@@ -120,6 +120,9 @@ namespace Elravo.UI.Core.ViewModels
 
         private bool sendBOCLogSetCommandResavation;
 
+        /// <summary>Whether the log setting will be sent (the dialog shows it as on or off).</summary>
+        public bool SendBOCLogSetCommandResavation => sendBOCLogSetCommandResavation;
+
         private ElravoMvxCommand openBOCLogSettingDialogCommand;
 
         /// <summary>
@@ -145,6 +148,7 @@ namespace Elravo.UI.Core.ViewModels
 
                     // Yesが押された場合には現在のフラグを反対の値に設定、Noが押された場合には変更しない
                     sendBOCLogSetCommandResavation = this.changeBocLogSettingDialogService.GetYesButtonPressed() ? !sendBOCLogSetCommandResavation : sendBOCLogSetCommandResavation;
+                    RaisePropertyChanged(() => SendBOCLogSetCommandResavation);
 
                 }));
             }

@@ -123,6 +123,9 @@ namespace Elravo.UI.Core.ViewModels
             }
         }
 
+        /// <summary>The link to the remaining-page information shows only when there is a URL to open.</summary>
+        public bool ShowRemainingPageUrl => !string.IsNullOrEmpty(remainingPageURLService.Url);
+
         public ElravoMvxCommand BrowseRemainingPageUrlCommand
         {
             get

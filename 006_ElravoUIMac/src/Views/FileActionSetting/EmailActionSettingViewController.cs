@@ -196,7 +196,7 @@ public class EmailActionSettingViewController : ElravoViewControllerBase
 	/// </summary>
 	protected override void SetBindings()
 	{
-		MvvmCross.Binding.BindingContext.MvxFluentBindingDescriptionSet<EmailActionSettingViewController, Core.ViewModels.ScanToEmailDialogViewModel> bindingSet = this.CreateBindingSet<EmailActionSettingViewController, Core.ViewModels.ScanToEmailDialogViewModel>();
+		MvvmCross.Binding.BindingContext.MvxFluentBindingDescriptionSet<EmailActionSettingViewController, EmailActionSettingViewModel> bindingSet = this.CreateBindingSet<EmailActionSettingViewController, EmailActionSettingViewModel>();
 		// ファイル名
 		bindingSet.Bind(this.FileNameTextField).For(v => v.StringValue).To(vm => vm.FileSaveSettingViewModel.BaseFileName).WithConversion(new StringToLimitedCharsConverter(this.FileNameTextField, ScanActionService.ScanFileNameLimitCount));
 		// ファイル名エラーメッセージ
