@@ -11,6 +11,7 @@ using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Mac.Utils;
 using strs = Elravo.UI.Resources.PCL.OEM.Strings;
 using FileActionSettingTypes = Elravo.Common.Descriptor.Application.FileActionSetting.Types;
+using FileActionSettingViewModel = Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
 
 namespace Elravo.UI.Mac.Views
 {
@@ -200,7 +201,7 @@ namespace Elravo.UI.Mac.Views
             // StackView empty.
             switch (ViewModel.ActionSettingContent.SettingContainer.FileActionSetting.FileActionType)
             {
-                case FileActionSettingTypes.FileActionType.Save:
+                case FileActionSettingTypes.FileActionType.SAVE_TO_LOCAL:
                     {
                         var saveActionViewController =
                             ViewUtil.CreateViewController(ViewModel.ActionSettingContent.FileSaveSettingViewModel);
@@ -210,7 +211,7 @@ namespace Elravo.UI.Mac.Views
                         this.StackView.AddView(saveActionViewController.View, NSStackViewGravity.Leading);
                         break;
                     }
-                case FileActionSettingTypes.FileActionType.OpenByApp:
+                case FileActionSettingTypes.FileActionType.OPEN_APPLICATION:
                     {
                         var openActionViewController =
                             ViewUtil.CreateViewController(this.ViewModel.ActionSettingContent as FileActionSettingViewModel.OpenByAppActionSettingViewModel);
@@ -218,7 +219,7 @@ namespace Elravo.UI.Mac.Views
                         this.StackView.AddView(openActionViewController.View, NSStackViewGravity.Leading);
                         break;
                     }
-                case FileActionSettingTypes.FileActionType.Email:
+                case FileActionSettingTypes.FileActionType.SEND_EMAIL:
                     {
                         var emailActionViewController =
                             ViewUtil.CreateViewController(this.ViewModel.ActionSettingContent as FileActionSettingViewModel.EmailActionSettingViewModel);
@@ -226,7 +227,7 @@ namespace Elravo.UI.Mac.Views
                         this.StackView.AddView(emailActionViewController.View, NSStackViewGravity.Leading);
                         break;
                     }
-                case FileActionSettingTypes.FileActionType.Cloud:
+                case FileActionSettingTypes.FileActionType.SAVE_TO_CLOUD:
                     {
                         var cloudActionViewController =
                             ViewUtil.CreateViewController(this.ViewModel.ActionSettingContent as FileActionSettingViewModel.SaveCloudActionSettingViewModel);
