@@ -46,11 +46,11 @@ namespace Elravo.UI.Mac.Views
         /// </summary>
         private Dictionary<string, WeakReference<NSView>> viewDic = new()
         {
-            {"ProductInformationViewModel" , new WeakReference<NSView>(ViewUtil.CreateViewController<ProductInformationViewModel, ProductInformationViewController>().View) },
+            {"GuidanceViewModel" , new WeakReference<NSView>(ViewUtil.CreateViewController<GuidanceViewModel, ProductInformationViewController>().View) },
             {"AccountInformationViewModel" , new WeakReference<NSView>(ViewUtil.CreateViewController<AccountInformationViewModel, AccountInformationViewController>().View) },
             {"WorkflowManagementViewModel" , new WeakReference<NSView>(ViewUtil.CreateViewController<WorkflowManagementViewModel, WorkflowManagementViewController>().View) },
             {"ScanKeySettingManagementViewModel" , new WeakReference<NSView>(ViewUtil.CreateViewController<ScanKeySettingManagementViewModel, ScanKeySettingManagementViewController>().View) },
-            {"OtherInfomationViewModel" ,  new WeakReference<NSView>(ViewUtil.CreateViewController<OtherInfomationViewModel, OtherInfomationViewController>().View) }
+            {"GeneralInformationViewModel" ,  new WeakReference<NSView>(ViewUtil.CreateViewController<GeneralInformationViewModel, OtherInfomationViewController>().View) }
         };
 
         /// <summary>
