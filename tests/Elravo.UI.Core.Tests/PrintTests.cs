@@ -152,8 +152,19 @@ namespace Elravo.UI.Core.Tests
             var screen = new PrintPreviewViewModel(Mvx.Resolve<INavigationService>(), Mvx.Resolve<ISettingStoreService>());
             screen.Init(null);
             var settings = screen.PrintSettingsViewModel;
+            // The preview takes the print's lock: the panel is loaded once its preview has been built.
+            var container = screen.PrintPreviewImageContainer;
+            bool creating = false, previewed = false;
+            container.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == nameof(PrintPreviewImageContainer.PrintPreviewIsUnderCreating))
+                {
+                    previewed |= creating && !container.PrintPreviewIsUnderCreating;
+                    creating |= container.PrintPreviewIsUnderCreating;
+                }
+            };
             settings.ViewLoadedCommand.Execute();
-            WaitUntil(() => settings.UICurrentPrintCapability != null && !screen.PrintPreviewImageContainer.PrintPreviewIsUnderCreating, "the settings panel loaded");
+            WaitUntil(() => settings.UICurrentPrintCapability != null && previewed, "the settings panel loaded");
             return (settings, messageDialog, errors);
         }
 
