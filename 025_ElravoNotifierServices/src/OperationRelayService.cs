@@ -102,34 +102,34 @@ namespace Elravo.Notifier.Services
 
             switch (screenIDs)
             {
-                case ScreenIDs.Home:
+                case ScreenIDs.home:
                     args += "home";
                     break;
-                case ScreenIDs.SettingGuidance:
+                case ScreenIDs.setting_guidance:
                     args += "setting_guidance";
                     break;
-                case ScreenIDs.SettingGeneral:
+                case ScreenIDs.setting_general:
                     args += "setting_general";
                     break;
-                case ScreenIDs.SettingNotification:
+                case ScreenIDs.setting_notification:
                     args += "setting_notification";
                     break;
-                case ScreenIDs.SettingAccount:
+                case ScreenIDs.setting_account:
                     args += "setting_account";
                     break;
-                case ScreenIDs.SettingOfferings:
+                case ScreenIDs.setting_offerings:
                     args += "setting_offerings";
                     break;
-                case ScreenIDs.SettingWorkflow:
+                case ScreenIDs.setting_workflow:
                     args += "setting_workflow";
                     break;
-                case ScreenIDs.SettingCloud:
+                case ScreenIDs.setting_cloud:
                     args += "setting_cloud";
                     break;
-                case ScreenIDs.SettingScan:
+                case ScreenIDs.setting_scan:
                     args += "setting_scan";
                     break;
-                case ScreenIDs.SettingDevices:
+                case ScreenIDs.setting_devices:
                     args += "setting_devices";
                     break;
             }

@@ -2,6 +2,7 @@ using Elravo.Common.Descriptor.Application;
 using Google.Protobuf;
 using Google.Protobuf.WellKnownTypes;
 using Elravo.UI.Grpc.PB;
+using Elravo.UI.Core.Services;
 using System;
 using System.IO;
 using System.Threading.Tasks;
