@@ -322,16 +322,16 @@ namespace Elravo.UI.Wpf
 			// loaded and saved.
 			RDI.RegisterType<IFeatureCustomizeSettingService, FeatureCustomizeSettingService>();
 			// The services that the core and this app resolve and that no part implemented (written from their callers;
-			// those of the core's OfferingStandIns.cs, OperationRelayServiceStandIn.cs and WindowsProgramStandIns.cs
-			// stand in for servers and programs that are not here). They are registered before
-			// InitializeApp, which resolves ICurrentDeviceService, IUpdateInsertNameRuleService and ICheckHighEndModelService.
+			// those of the core's OfferingStandIns.cs and WindowsProgramStandIns.cs stand in for servers and programs that
+			// are not here; IOperationRelayService is 049's gRPC client of the tray notifier's operation relay). They are
+			// registered before InitializeApp, which resolves ICurrentDeviceService, IUpdateInsertNameRuleService and ICheckHighEndModelService.
 			MvvmCross.Platform.Mvx.RegisterType<ICurrentDeviceService, CurrentDeviceService>();
 			RDI.RegisterType<IUpdateInsertNameRuleService, UpdateInsertNameRuleService>();
 			RDI.RegisterType<ICheckHighEndModelService, CheckHighEndModelService>();
 			MvvmCross.Platform.Mvx.RegisterType<IDnsService, DnsService>();
 			MvvmCross.Platform.Mvx.RegisterType<IInternetService, InternetService>();
 			MvvmCross.Platform.Mvx.RegisterSingleton<IOperationLogInformationManagementService>(new OperationLogInformationManagementService());
-			MvvmCross.Platform.Mvx.RegisterSingleton<IOperationRelayService>(new OperationRelayServiceStandIn());
+			MvvmCross.Platform.Mvx.RegisterSingleton<IOperationRelayService>(new Elravo.UI.Grpc.OperationRelayClient());
 			MvvmCross.Platform.Mvx.RegisterType<IIPSProcessControlService, IPSProcessControlService>();
 			RDI.RegisterType<IIPSProcessControlService, IPSProcessControlService>();
 			RDI.RegisterType<IMonitorSettingService, MonitorSettingService>();
