@@ -4,7 +4,6 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
 using AppKit;
-using CoreData;
 using Foundation;
 using MvvmCross.Base;
 using MvvmCross.Binding;

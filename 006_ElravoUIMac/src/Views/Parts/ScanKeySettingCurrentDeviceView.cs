@@ -1,4 +1,3 @@
-using AppControl.Mac.Common.UI;
 using AppKit;
 using Foundation;
 using MvvmCross.Base;

@@ -51,8 +51,8 @@ public class RegisterDeviceService : IRegisterDeviceService
         LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, $"USB {commandKind}").Wait();
         USBConnectionInformation param = new USBConnectionInformation();
         param.ID = device.UniqueId;
-        param.VendorID = device.ConnectionInfo.VendorId;
-        param.ProductID = device.ConnectionInfo.ProductId;
+        param.VendorID = (int)device.ConnectionInfo.VendorId;
+        param.ProductID = (int)device.ConnectionInfo.ProductId;
         param.SerialNumber = device.SerialNumber;
 
         var client = new AppControlNamedPipeClient(WorkflowCommand.Common.Definition.USBControlServicePluginNumber, USBControlPipeName, USBControlPipeServiceName, TIMEOUT);
