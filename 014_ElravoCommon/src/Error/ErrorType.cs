@@ -371,6 +371,14 @@ namespace Elravo.Common.Error
         SaveFileToLocalPagesDeletedByseparation = 0x001500D7, // 分割処理でページが全て削除
         SaveFileToLocalIndexWriteFailure = 0x01500DA,         // PDF作成:インデックスファイルの書き込みに失敗
         SaveFileToLocalAllFileWriteFailure = 0x01500DB,       // PDF作成:総合ファイルの書き込みに失敗
+        // Named by the executors' constants that 006's push scan reads (a job that ended with part of its output, memory, disk)
+        SaveFileToLocalPartialSuccess = 0x0015FFFE,
+        SaveFileToLocalLowMemory = 0x0015000E,
+        SaveFileToLocalDiskFull = 0x001500DC,
+        ScanPartialSuccess = 0x0002FFFE,
+        OpenByApplicationPartialSuccess = 0x0017FFFE,
+        SendEmailPartialSuccess = 0x0018FFFE,
+        PushScanSaveFilePartialSuccess = 0x007BFFFE,
         #endregion
 
         #region アプリケーションによる起動

@@ -195,6 +195,7 @@ namespace Elravo.Common.Error
         S00 = 111*65536,
         SGC = 119*65536,
         UnitTest = 122*65536,
+        PushScanSaveFile = 123*65536,
         WFExceptionJob = 124*65536,
         ADK_PRINT = ADKPrint,
         DATA_CONTROL = DataControl,

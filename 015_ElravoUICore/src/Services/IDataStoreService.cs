@@ -12,6 +12,7 @@ namespace Elravo.UI.Core.Services
         IDirectory GetUserApplicationDataDirectory();
         IDirectory GetWorkflowDataDirectory();
         IDirectory GetImportWorkflowDataDirectory();
+        IDirectory GetButtonRegistrationDataDirectory();
         IDirectory GetDeviceMgrDirectory();
         IDirectory GetScanToAppInfoDirectory();
         IDirectory GetDeviceDirectory();

@@ -130,5 +130,9 @@ namespace Elravo.UI.Core.Services
         PathTooLong = PathTooLongException,
         TOO_LONG_DIRECTORY_PATH = PathTooLongException,
         Unexpected = OtherError,
+        FileNameLength = PathTooLongException,
+        FileDirectoryInsufficientAccessRights = AccessUnauthorized,
+        NotEnoughDiskSpace = DiskFull,
+        FilePartialSuccess = 18,
     }
 }

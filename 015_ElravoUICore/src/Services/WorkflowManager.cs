@@ -160,6 +160,12 @@ namespace Elravo.UI.Core.Services
 				}
 			}
 		}
+		// Saves a scan button's workflow (006's push scan and button-registration pages) under its UUID in the button-registration data directory.
+		public static bool SaveButtonRegistration(Workflow workflow, ISettingStoreService settingStoreService)
+		{
+			return settingStoreService.SaveExportWorkflow(MvvmCross.Platform.Mvx.Resolve<IDataStoreService>().GetButtonRegistrationDataDirectory(), workflow.Uuid, workflow).Value;
+		}
+
 		private static bool SaveWorkflowData(Workflow workflow, ISettingStoreService settingStoreService)
 		{
 			return settingStoreService.SaveWorkflow(workflow.Uuid, workflow);

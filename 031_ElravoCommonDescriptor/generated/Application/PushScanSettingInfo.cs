@@ -49,6 +49,7 @@ namespace Elravo.Common.Descriptor.Application {
         Save = 9,
         ScanToImage = 10,
         ScanToJpeg = 11,
+        EXTERNAL_APP = 12,
       }
 
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

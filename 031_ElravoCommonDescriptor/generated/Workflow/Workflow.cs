@@ -761,6 +761,8 @@ namespace Elravo.Common.Descriptor.Workflow {
         Functional = 6,
         ScanWorkflow = 7,
         WorkflowTypePush = 8,
+        PUSH_SCAN = WorkflowTypePush,
+        ScanFromMultiFuncPrinter = WorkflowTypePush,
       }
 
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

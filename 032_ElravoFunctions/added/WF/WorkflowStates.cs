@@ -21,6 +21,14 @@ namespace Elravo.Functions.WF
         WS_FAILED = 15,
         WS_INPROGRESS = 16,
         WS_SUCCESSFUL = 17,
+        BEGIN = InProgress,
+        ERROR = Error,
+        CANCELED = Cancel,
+        FINISHED = Complete,
+        WorkflowPending = InProgress,
+        WorkflowCanceled = Cancel,
+        WorkflowSucceeded = Complete,
+        WorkflowFailed = Error,
     }
 
     /// <summary>Step of a run that WorkflowProgress reports.</summary>
@@ -32,6 +40,8 @@ namespace Elravo.Functions.WF
         Running = 3,
         INPUT = 4,
         Started = 5,
+        BEGIN_EXECUTE = Execute,
+        Document = 6,
     }
 
     /// <summary>State of one job within a step (WorkflowProgress.JobState).</summary>
@@ -55,6 +65,14 @@ namespace Elravo.Functions.WF
         JS_PENDING = 16,
         Pausing = 17,
         Standby = 18,
+        ERROR = Error,
+        CANCELED = Cancel,
+        FINISHED = Complete,
+        TIMEOUT = 19,
+        JobPending = JS_PENDING,
+        JobStarted = InProgress,
+        JobCanceled = Cancel,
+        JobFailed = Error,
     }
 
     /// <summary>Kind of event a job raises through WorkflowProgress.JobEvent.</summary>
@@ -64,6 +82,7 @@ namespace Elravo.Functions.WF
         WaitForProcessing,
         Warning,
         Confirm = 3,
+        NOTIFY = 4,
     }
 
     /// <summary>State of an item in the QueueManager.</summary>

@@ -73,6 +73,12 @@ namespace Elravo.UI.Wpf.Services
 			return GetDirectory(WorkflowDataPath, createIfNotExists: true);
 		}
 
+		// The workflows of the device's scan buttons, under the device manager's folder as the Mac app keeps them (006's DataStoreService)
+		public IDirectory GetButtonRegistrationDataDirectory()
+		{
+			return GetDirectory(Path.Combine(DeviceMgrPath, "ButtonRegistration"), createIfNotExists: true);
+		}
+
 		public IDirectory GetImportWorkflowDataDirectory()
 		{
 			return GetDirectory(ImportWorkflowDataPath, createIfNotExists: true);

@@ -219,7 +219,7 @@ namespace Elravo.UI.Mac.Services.PushScan
             // BuildPartial skips the protocol buffer required-field check. The result then goes
             // through CreateWorkflow and CreateValidatedWorkflow.
             Elravo.Common.Descriptor.Workflow.Workflow workflow = WorkflowManager.CreateWorkflow(workflowBuilder.BuildPartial());
-            return WorkflowManager.CreateValidatedWorkflow(workflow, isExport: false);
+            return WorkflowManager.CreateValidatedWorkflow(workflow);
         }
 
         /// <summary>
@@ -541,26 +541,26 @@ namespace Elravo.UI.Mac.Services.PushScan
                     }
                     break;
 
-                case SaveToLocalExecutor.FUNCTION_CODE:
+                case SaveFileToLocalExecutor.FUNCTION_CODE:
                     switch (errorCode)
                     {
-                        case SaveToLocalExecutor.ELRAVO_CORE_ERROR_CODE_FILE_NAME_LENGTH:
+                        case SaveFileToLocalExecutor.ELRAVO_CORE_ERROR_CODE_FILE_NAME_LENGTH:
                             errorInfo = messageService.GetSaveFileToLocalErrorInfo(FileSystemError.FileNameLength);
                             break;
 
-                        case SaveToLocalExecutor.ELRAVO_CORE_ERROR_CODE_FILE_DIRECTORY_INSUFFICIENT_ACCESS_RIGHTS:
+                        case SaveFileToLocalExecutor.ELRAVO_CORE_ERROR_CODE_FILE_DIRECTORY_INSUFFICIENT_ACCESS_RIGHTS:
                             errorInfo = messageService.GetSaveFileToLocalErrorInfo(FileSystemError.FileDirectoryInsufficientAccessRights);
                             break;
 
                         // Out of memory is shown with the not-enough-disk-space message.
-                        case SaveToLocalExecutor.ELRAVO_CORE_ERROR_CODE_OUT_OF_MEMORY:
-                        case SaveToLocalExecutor.ELRAVO_CORE_ERROR_CODE_NOT_ENOUGH_DISK_SPACE:
+                        case SaveFileToLocalExecutor.ELRAVO_CORE_ERROR_CODE_OUT_OF_MEMORY:
+                        case SaveFileToLocalExecutor.ELRAVO_CORE_ERROR_CODE_NOT_ENOUGH_DISK_SPACE:
                             errorInfo = messageService.GetSaveFileToLocalErrorInfo(FileSystemError.NotEnoughDiskSpace);
                             break;
 
                         // A partial save with at least one image path is not treated as an error.
                         // Null is returned and the caller shows the completion notice.
-                        case SaveToLocalExecutor.ELRAVO_CORE_ERROR_CODE_PARTIAL_SUCCESS:
+                        case SaveFileToLocalExecutor.ELRAVO_CORE_ERROR_CODE_PARTIAL_SUCCESS:
                             if (this.imagePathList != null && this.imagePathList.Count > 0)
                             {
                                 errorInfo = null;

@@ -3,6 +3,7 @@ using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Descriptor.Workflow;
+using Elravo.Common.Error;
 using Elravo.Functions.WF;
 using Elravo.Functions.WF.Job;
 using Elravo.Functions.WF.Job.Input;
@@ -122,7 +123,7 @@ namespace Elravo.UI.Mac.Services.PushScan
             {
                 case JobState.JobPending:
                 case JobState.JobStarted:
-                    if (progress.JobKind == Job.JobKind.Input && progress.Stage == WorkflowStage.Document)
+                    if (progress.JobKind == JobKind.Input && progress.Stage == WorkflowStage.Document)
                     {
                         var notification = CreateNotification(StringResources.WFL_PUSHWORKFLOW_NOTIFY_START_WORKFLOW_MESSAGE, workflowName,
                                                               PushServiceUserNotificationInfo.PushServiceNotificationState.Start);
@@ -191,7 +192,7 @@ namespace Elravo.UI.Mac.Services.PushScan
 
             var errorMessageService = new ErrorMessageService();
             var displayStringService = MvvmCross.Mvx.IoCProvider.Resolve<IDisplayStringService>();
-            if (errorCode.GetFunctionCode() == ElravoCoreErrorCode.CANNOTCONNECT_DESTINATION && errorCode == ElravoCoreErrorCode.CANNOT_CONNECT_TO_DESTINATION_HOST_NOT_FOUND)
+            if (errorCode.GetFunctionCode() == ElravoCoreErrorCode.CANNOTCONNECT_DESTINATION.GetFunctionCode() && errorCode == ElravoCoreErrorCode.CANNOT_CONNECT_TO_DESTINATION_HOST_NOT_FOUND)
             {
                 return new ErrorInfo(workflowName, StringResources.WFL_PUSHWORKFLOW_NOTIFY_CANCEL_WORKFLOW_TITLE);
             }
@@ -211,7 +212,7 @@ namespace Elravo.UI.Mac.Services.PushScan
                 return new ErrorInfo(StringResources.WFL_PUSHWORKFLOW_APP_NOT_FOUND_ERROR_MESSAGE, messageTitle);
             }
 
-            var errorInfo = WorkflowExecutor.GetErrorInfo(errorCode, deviceInfo);
+            var errorInfo = Elravo.UI.Core.Services.WorkflowExecutor.GetErrorInfo(errorCode, deviceInfo);
             if (errorInfo == null)
             {
                 errorInfo = new ErrorInfo(errorMessage, messageTitle);

@@ -42,6 +42,7 @@ namespace Elravo.Functions.WF.Metadata
         CloudLogInUserInfo = 22,
         ConfirmType = 23,
         Value = 24,
+        EVENT_VALUE = 25,
     }
 
     /// <summary>

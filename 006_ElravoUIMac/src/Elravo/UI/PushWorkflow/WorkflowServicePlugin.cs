@@ -150,9 +150,9 @@ public class WorkflowServicePlugin : ServicePlugin, IDisposable
 
                     bool remainLists = false;
                     // Only this result decides the answer, and a null list is sent as NotFound.
-                    // NextPage carries the flag that GetMatchedItems sets through its out
+                    // NextPage carries the flag that GetMatchedItems sets through its ref
                     // parameter.
-                    var resultIDs = WorkflowUtil.GetMatchedItems(matchedItems, messageListRequest.StartIndex, messageListRequest.Count, messageListRequest.SortOrder, out remainLists, request.CharSet);
+                    var resultIDs = WorkflowUtil.GetMatchedItems(matchedItems, messageListRequest.StartIndex, messageListRequest.Count, messageListRequest.SortOrder, ref remainLists, request.CharSet);
                     if (resultIDs != null)
                     {
                         var responseMessage = new WorkflowCommand.Message.ListWorkflowsResponse
@@ -184,8 +184,8 @@ public class WorkflowServicePlugin : ServicePlugin, IDisposable
 
                     bool remainLists2 = false;
                     // Same paging rule as ListWorkflows: a null list is sent as NotFound,
-                    // otherwise NextPage carries the out flag.
-                    var resultIDs2 = WorkflowUtil.GetMatchedItems(matchedItems2, messageNetworkListRequest.StartIndex, messageNetworkListRequest.Count, messageNetworkListRequest.SortOrder, out remainLists2, request.CharSet);
+                    // otherwise NextPage carries the ref flag.
+                    var resultIDs2 = WorkflowUtil.GetMatchedItems(matchedItems2, messageNetworkListRequest.StartIndex, messageNetworkListRequest.Count, messageNetworkListRequest.SortOrder, ref remainLists2, request.CharSet);
                     if (resultIDs2 != null)
                     {
                         var responseMessage = new WorkflowCommand.Message.ListWorkflowsResponse

@@ -31,6 +31,9 @@ namespace Elravo.Functions.WF.Job.Input
     /// </summary>
     public class ScanJobExecutor : SuccessiveInputJobBase<ScanJobParam>
     {
+        // The function code of this job's errors and the code of a scan that ended with part of its pages (006's push scan reads them)
+        public const global::Elravo.Common.Error.FunctionCode FUNCTION_CODE = global::Elravo.Common.Error.FunctionCode.Scan;
+        public const global::Elravo.Common.Error.ElravoCoreErrorCode ELRAVO_CORE_ERROR_CODE_PARTIAL_SUCCESS = global::Elravo.Common.Error.ElravoCoreErrorCode.ScanPartialSuccess;
         /// <summary>
         /// Guards duringExecutionProvider, which DoCancel reads while a scan runs on another task.
         /// </summary>

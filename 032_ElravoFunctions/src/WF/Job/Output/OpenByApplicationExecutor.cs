@@ -23,6 +23,8 @@ namespace Elravo.Functions.WF.Job.Output
   /// </summary>
   public class OpenByApplicationExecutor : OutputJobBase<FileActionSetting>
   {
+    public const global::Elravo.Common.Error.FunctionCode FUNCTION_CODE = global::Elravo.Common.Error.FunctionCode.OpenByApplication;
+    public const global::Elravo.Common.Error.ElravoCoreErrorCode ELRAVO_CORE_ERROR_CODE_PARTIAL_SUCCESS = global::Elravo.Common.Error.ElravoCoreErrorCode.OpenByApplicationPartialSuccess;
     /// <summary>
     /// Resolved once in the constructor, so every execution of this job uses the same service
     /// instances.

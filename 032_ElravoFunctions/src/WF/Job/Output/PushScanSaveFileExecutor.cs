@@ -13,6 +13,8 @@ namespace Elravo.Functions.WF.Job.Output
 {
     public class PushScanSaveFileExecutor : SaveFileToLocalExecutor
     {
+        public new const global::Elravo.Common.Error.FunctionCode FUNCTION_CODE = global::Elravo.Common.Error.FunctionCode.PushScanSaveFile;
+        public new const global::Elravo.Common.Error.ElravoCoreErrorCode ELRAVO_CORE_ERROR_CODE_PARTIAL_SUCCESS = global::Elravo.Common.Error.ElravoCoreErrorCode.PushScanSaveFilePartialSuccess;
         /// <summary>
         /// Warning value sent with the job event when the device asked for HTML.
         /// </summary>

@@ -29,6 +29,12 @@ namespace Elravo.Functions.WF.Job.Output
 {
 	public class SaveFileToLocalExecutor : OutputJobBase<SaveFileToLocalJobParam>
 	{
+		public const global::Elravo.Common.Error.FunctionCode FUNCTION_CODE = global::Elravo.Common.Error.FunctionCode.SaveFileToLocal;
+		public const global::Elravo.Common.Error.ElravoCoreErrorCode ELRAVO_CORE_ERROR_CODE_PARTIAL_SUCCESS = global::Elravo.Common.Error.ElravoCoreErrorCode.SaveFileToLocalPartialSuccess;
+		public const global::Elravo.Common.Error.ElravoCoreErrorCode ELRAVO_CORE_ERROR_CODE_FILE_NAME_LENGTH = global::Elravo.Common.Error.ElravoCoreErrorCode.SaveFileToLocalPathTooLong;
+		public const global::Elravo.Common.Error.ElravoCoreErrorCode ELRAVO_CORE_ERROR_CODE_FILE_DIRECTORY_INSUFFICIENT_ACCESS_RIGHTS = global::Elravo.Common.Error.ElravoCoreErrorCode.SaveFileToLocalPermissionDenied;
+		public const global::Elravo.Common.Error.ElravoCoreErrorCode ELRAVO_CORE_ERROR_CODE_OUT_OF_MEMORY = global::Elravo.Common.Error.ElravoCoreErrorCode.SaveFileToLocalLowMemory;
+		public const global::Elravo.Common.Error.ElravoCoreErrorCode ELRAVO_CORE_ERROR_CODE_NOT_ENOUGH_DISK_SPACE = global::Elravo.Common.Error.ElravoCoreErrorCode.SaveFileToLocalDiskFull;
 		private static JobType[] _jobType = new[] {
 			JobType.OutputJob,
 			JobType.FilterJob

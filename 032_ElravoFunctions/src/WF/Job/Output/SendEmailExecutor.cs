@@ -22,6 +22,8 @@ namespace Elravo.Functions.WF.Job.Output
     /// </summary>
     public class SendEmailExecutor : OutputJobBase<EmailSetting>
     {
+        public const global::Elravo.Common.Error.FunctionCode FUNCTION_CODE = global::Elravo.Common.Error.FunctionCode.SendEmail;
+        public const global::Elravo.Common.Error.ElravoCoreErrorCode ELRAVO_CORE_ERROR_CODE_PARTIAL_SUCCESS = global::Elravo.Common.Error.ElravoCoreErrorCode.SendEmailPartialSuccess;
         /// <summary>
         /// メーラオブジェクト
         /// メール送信に使われる
