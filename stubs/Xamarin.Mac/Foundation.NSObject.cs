@@ -68,5 +68,8 @@ namespace Foundation
         }
 
         protected virtual void Dispose(bool disposing) { }
+
+        /// <summary>Cocoa bindings are made in nibs, and no nib is shipped: no binding holds information.</summary>
+        public virtual NSDictionary GetBindingInfo(NSString binding) => new NSDictionary();
     }
 }

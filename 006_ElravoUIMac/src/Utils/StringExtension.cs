@@ -17,5 +17,19 @@ namespace Elravo.UI.Mac.Utils
             // Each call creates a new native string; nothing is cached or shared between calls.
             return new Foundation.NSString(str);
         }
+
+        /// <summary>
+        /// The digits of the string alone, full-width digits made half-width ("１2-a3" gives "123").
+        /// </summary>
+        public static string ToNumberOnlyString(this string str)
+        {
+            var digits = new System.Text.StringBuilder();
+            foreach (char c in str)
+            {
+                if (c >= '0' && c <= '9') digits.Append(c);
+                else if (c >= '０' && c <= '９') digits.Append((char)('0' + (c - '０')));
+            }
+            return digits.ToString();
+        }
     }
 }

@@ -97,9 +97,9 @@ namespace Elravo.UI.Mac.Views
         /// </summary>
         Dictionary<MessageDialogType,string> iconDic = new Dictionary<MessageDialogType, string>
         {
-            { MessageDialogType.info, "dialog_infomation" },
-            { MessageDialogType.warning, "dialog_alart" },
-            { MessageDialogType.question, "dialog_question" }
+            { MessageDialogType.Information, "dialog_infomation" },
+            { MessageDialogType.Warning, "dialog_alart" },
+            { MessageDialogType.Question, "dialog_question" }
         };
 
         #endregion
@@ -143,9 +143,9 @@ namespace Elravo.UI.Mac.Views
             if(ViewModel.Buttons.Count == 1 ||
                ViewModel.Buttons.Count == 2)
             {
-                // The first entry goes to StartButton when its type is Start and to FirstButton
+                // The first entry goes to StartButton when its type is Execution and to FirstButton
                 // otherwise. The two are never shown together.
-                if(ViewModel.Buttons[0].Type == MessageDialogButtonType.Start)
+                if(ViewModel.Buttons[0].Type == MessageDialogButtonType.Execution)
                 {
                     StartButton.Hidden = false;
                     StartButton.Title = ViewModel.Buttons[0].Title;

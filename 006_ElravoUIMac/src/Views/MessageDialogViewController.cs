@@ -25,8 +25,8 @@ namespace Elravo.UI.Mac.Views {
 		/// InitializeViews.
 		/// </summary>
 		Dictionary<MessageDialogType, string> iconDic = new Dictionary<MessageDialogType, string>() {
-			{ MessageDialogType.Infomation, "dialog_infomation" },
-			{ MessageDialogType.Alart, "dialog_alart" },
+			{ MessageDialogType.Information, "dialog_infomation" },
+			{ MessageDialogType.Warning, "dialog_alart" },
 			{ MessageDialogType.Question, "dialog_question" }
 		};
 
@@ -88,8 +88,8 @@ namespace Elravo.UI.Mac.Views {
 			// even the site button.
 			if(ViewModel.Buttons.Count == 1 || ViewModel.Buttons.Count == 2) {
 
-				// 先頭のボタン：種別が Start なら StartButton として表示
-				if(ViewModel.Buttons[0].Type == MessageDialogButtonType.Start) {
+				// 先頭のボタン：種別が Execution なら StartButton として表示
+				if(ViewModel.Buttons[0].Type == MessageDialogButtonType.Execution) {
 					// Only the first entry may use StartButton; the second always uses
 					// SecondButton.
 					StartButton.Hidden = false;

@@ -169,7 +169,7 @@ namespace Elravo.UI.Mac.Views
             {
                 popupIndex++;
             }
-            if (SetupPopupButton(popupButtons[popupIndex], popupButtonTitles[popupIndex], ViewModel.PrintColorTypeDisplayInfo, SettingType.Color))
+            if (SetupPopupButton(popupButtons[popupIndex], popupButtonTitles[popupIndex], ViewModel.PrintColorTypeDisplayInfo, SettingType.PrintColorMono))
             {
                 popupIndex++;
             }
@@ -229,7 +229,7 @@ namespace Elravo.UI.Mac.Views
 
                 if (e.PropertyName.Equals("SelectedPrintColorType"))
                 {
-                    ChangePopupButtonSelectedItem(ViewModel.PrintColorTypeDisplayInfo, SettingType.Color);
+                    ChangePopupButtonSelectedItem(ViewModel.PrintColorTypeDisplayInfo, SettingType.PrintColorMono);
                 }
 
                 if (e.PropertyName.Equals("SelectedPrintQualityType"))
@@ -299,7 +299,7 @@ namespace Elravo.UI.Mac.Views
                             popupButton.SelectItem(popupButton.LastItem);
                         }
                         break;
-                    case SettingType.Color:
+                    case SettingType.PrintColorMono:
                         if (item.RawValue.Equals(ViewModel.SelectedPrintColorType))
                         {
                             popupButton.SelectItem(popupButton.LastItem);
@@ -363,7 +363,7 @@ namespace Elravo.UI.Mac.Views
                         return selectedItemTitle == paramObj.Name;
                     }).RawValue;
                     break;
-                case SettingType.Color:
+                case SettingType.PrintColorMono:
                     ViewModel.SelectedPrintColorType = ViewModel.PrintColorTypeDisplayInfo.Items.FirstOrDefault(paramObj =>
                     {
                         return selectedItemTitle == paramObj.Name;

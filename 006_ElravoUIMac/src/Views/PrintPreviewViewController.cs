@@ -197,7 +197,7 @@ namespace Elravo.UI.Mac.Views
 
             // Removes the second-to-last navigation entry, so this needs at least two entries;
             // with one, RemoveAt(-1) throws ArgumentOutOfRangeException.
-            if (NavigationDataStore.GetInstance().PrintMode != PrintMode.Copy)
+            if (NavigationDataStore.GetInstance().PrintMode != PrintMode.Document)
             {
                 //コピー以外の場合は設定画面タブを削除する
                 ViewModel.NavigationStackViewModel.NavigationInfoCollection.RemoveAt(ViewModel.NavigationStackViewModel.NavigationInfoCollection.Count - 2);
@@ -241,7 +241,7 @@ namespace Elravo.UI.Mac.Views
             var bindingSet = CreateBindingSet<PrintPreviewViewController, PrintPreviewViewModel>();
             // Copy mode labels the preview with the document file name, other modes with the
             // selected photo count.
-            if (store.PrintMode == PrintMode.Copy)
+            if (store.PrintMode == PrintMode.Document)
             {
                 bindingSet.Bind(SelectedPhotoLabel).For(v => v.StringValue).To(vm => vm.SelectedDocumentFileName).WithConversion(new SelectedDocumentConverter());
             }

@@ -179,9 +179,9 @@ namespace Elravo.UI.Mac.Views
 			nSBindings.Bind (PlasticCardModeFixedSetting).For (v => v.StringValue).To (vm => vm.PlasticCardFixedSetting);
 			nSBindings.Bind (CardSlotPlasticCardModeFixedSetting).For (v => v.StringValue).To (vm => vm.PlasticCardFixedSetting);
             nSBindings.Bind (LetterLegalMixFixedSetting).For (v => v.StringValue).To (vm => vm.LetterLegalMixFixedSetting);
-            // The binding sets Hidden only when SupportsBusPower changes. UpdateGuidanceView also
+            // The binding sets Hidden only when ShowBusPowerWarningMessage changes. UpdateGuidanceView also
             // writes Hidden directly, and whichever write comes last wins.
-            nSBindings.Bind (SupportsBusPowerGuidanceLabel).For (v => v.Hidden).To (vm => vm.SupportsBusPower).WithConversion (new InvertBoolConverter (), null).Mode (MvvmCross.Binding.MvxBindingMode.OneWay);
+            nSBindings.Bind (SupportsBusPowerGuidanceLabel).For (v => v.Hidden).To (vm => vm.ShowBusPowerWarningMessage).WithConversion (new InvertBoolConverter (), null).Mode (MvvmCross.Binding.MvxBindingMode.OneWay);
             nSBindings.Apply ();
 		}
 
@@ -261,7 +261,7 @@ namespace Elravo.UI.Mac.Views
                         var deviceTableSrv = Mvx.IoCProvider.Resolve<IDeviceTableService>();
                         if (deviceTableSrv.IsCDS2(ViewModel.DeviceStatusViewModel.CurrentDevice.DeviceName))
                         {
-                            SupportsBusPowerGuidanceLabel.Hidden = !ViewModel.SupportsBusPower;
+                            SupportsBusPowerGuidanceLabel.Hidden = !ViewModel.ShowBusPowerWarningMessage;
                         }
                     }
                     break;

@@ -79,29 +79,29 @@ namespace Elravo.UI.Mac.Views
 				if (ApplicationService.Instance.DeviceManager.CurrentDevice.DeviceInfoCapability.SupportedFunctionsList.Contains(SupportFunction.Scanpush) ||
 					ApplicationService.Instance.DeviceManager.CurrentDevice.DeviceInfoCapability.SupportedFunctionsList.Contains(SupportFunction.Scanpushfile))
 				{
-					// A server that is missing or unsupported reports NotAvailable. The running
+					// A server that is missing or unsupported reports NotInstalled. The running
 					// check is made only when the server is installed and supported, so NotRunning
-					// never hides NotAvailable.
+					// never hides NotInstalled.
 					if (!CheckPushFunctionServerService.IsPushWorkflowServerInstalled() ||
 						!CheckPushFunctionServerService.IsPushWorkflowServerSupported())
 					{
-						errorStatus = PushScanError.PushscanServerNotAvailable;
+						errorStatus = PushScanError.NotInstalled;
 					}
 					else if (!CheckPushFunctionServerService.IsPushWorkflowServerRunning())
 					{
-						errorStatus = PushScanError.PushscanServerNotRunning;
+						errorStatus = PushScanError.NotRunning;
 					}
 				}
 				else if (!CheckPushFunctionServerService.IsPushScanServerInstalled() ||
 					!CheckPushFunctionServerService.IsPushScanServerSupported())
 				{
-					errorStatus = PushScanError.PushscanServerNotAvailable;
+					errorStatus = PushScanError.NotInstalled;
 				}
 				else if (!CheckPushFunctionServerService.IsPushScanServerRunning())
 				{
-					errorStatus = PushScanError.PushscanServerNotRunning;
+					errorStatus = PushScanError.NotRunning;
 				}
-				if (errorStatus == PushScanError.PushscanServerNotAvailable || errorStatus == PushScanError.PushscanServerNotRunning)
+				if (errorStatus == PushScanError.NotInstalled || errorStatus == PushScanError.NotRunning)
 				{
 					var error = new ErrorMessageService().GetPushScanServerError(errorStatus);
 					PushScanGuidanceTextField.StringValue = error.Message;
@@ -123,9 +123,9 @@ namespace Elravo.UI.Mac.Views
 			set.Bind(ConnectionDescription).For(v => v.StringValue).To(vm => vm.CurrentDevice.ConnectionDescription);
 			set.Bind(CapabillityMessage).For(v => v.StringValue).To(vm => vm.CapabillityMessage);
 			set.Bind(FunctionCollection).For(v => v.StringValue).To(vm => vm.FunctionCollection).WithConversion(new FunctionCollectionConverter(), null);
-			// The OK button's Activated event triggers DismissDialogCommand.
-			set.Bind(OkButton).For("Activated").To(vm => vm.DismissDialogCommand);
-			set.Bind(LocationLabel).For(v => v.StringValue).To(vm => vm.deviceStatusDisplayObject.CurrentDevice.Location);
+			// The OK button's Activated event triggers CloseCommand.
+			set.Bind(OkButton).For("Activated").To(vm => vm.CloseCommand);
+			set.Bind(LocationLabel).For(v => v.StringValue).To(vm => vm.CurrentDevice.Location);
 
 			set.Apply();
 		}

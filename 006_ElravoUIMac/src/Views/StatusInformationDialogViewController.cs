@@ -448,16 +448,16 @@ namespace Elravo.UI.Mac.Views
             // normal status, hides the icon so that only problem states are flagged.
             switch (type)
             {
-                case SupplyStatusType.Empty:
+                case SupplyStatusType.EmptyOrError:
                 case SupplyStatusType.NeedSupply:
                     imageView.Image = NSImage.ImageNamed("ink_empty");
                     imageView.Hidden = false;
                     break;
-                case SupplyStatusType.Low:
+                case SupplyStatusType.NearEmptyOrWarning:
                     imageView.Image = NSImage.ImageNamed("ink_low");
                     imageView.Hidden = false;
                     break;
-                case SupplyStatusType.Unknown:
+                case SupplyStatusType.None:
                     imageView.Image = NSImage.ImageNamed("ink_unknown");
                     imageView.Hidden = false;
                     break;

@@ -395,12 +395,12 @@ namespace Elravo.UI.Mac.Views
 
             bindingSet.Bind(StatusInformationButton)
                 .For(v => v.Image)
-                .To(vm => vm.StatusInformationButtonsIcon)
+                .To(vm => vm.MachineSettingButtonIcon)
                 .WithConversion(new IconNameToNSImageConverter(), null);
 
             bindingSet.Bind(StatusInformationButton)
                 .For(v => v.Title)
-                .To(vm => vm.StatusInformationButtonsTitle);
+                .To(vm => vm.MachineSettingButtonTitle);
 
             bindingSet.Apply();
 

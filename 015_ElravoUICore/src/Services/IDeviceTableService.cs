@@ -57,6 +57,11 @@ namespace Elravo.UI.Core.Services
         /// CDS3か?
         /// </summary>
         bool IsCds3(string modelName);
+
+        /// <summary>
+        /// CDS2か?
+        /// </summary>
+        bool IsCDS2(string modelName);
       
 
         /// <summary>

@@ -37,5 +37,8 @@ namespace Elravo.UI.Core.ValueObjects
         NearEnd = 6,
         NoConsumable = 7,
         Warning = 8,
+        VeryLow = 9,
+        NeedSupply = 10,
+        IS_EMPTY = 11,
     }
 }

@@ -119,6 +119,9 @@ namespace Elravo.Common.Descriptor.Device {
         HttpToUsb = 71,
         ScanView = 72,
         WorkflowCommandSystem = 73,
+        // Named by the Mac app (006) and not held above
+        Scanpush = 74,
+        Scanpushfile = 75,
       }
 
       public enum DeviceCategory {

@@ -242,5 +242,16 @@ namespace Elravo.Common.Descriptor.Element
         Tabloid = 216,
         a6 = 217,
         b5 = 218,
+        // Named by the Mac app (006) and not held above
+        AllForOneSide = 219,
+        AllForTwoSideLongEdge = 220,
+        AllForTwoSideShortEdge = 221,
+        FiveByEight = 222,
+        FourByFive = 223,
+        Oficio = 224,
+        Dcd = 225,
+        FourSixReceipt = 226,
+        EightHalfByNineHalf = 227,
+        CabinetSize = 228,
     }
 }

@@ -85,5 +85,8 @@ namespace Elravo.Common.Descriptor.Element
         Xdw = 73,
         // Named by Elravo.Libraries.Windows (024) and not held above
         Jtif = 74,
+        // Named by the Mac app (006) and not held above
+        SecurePdfType2 = 75,
+        Dfax = 76,
     }
 }

@@ -35,5 +35,7 @@ namespace Elravo.Common.Descriptor.Element
 		Grayscale = 26,
 		Line = 27,
 		Lineart = 28,
+		// Named by the Mac app (006) and not held above
+		Ncs = 29,
 	}
 }

@@ -245,6 +245,8 @@ namespace Elravo.UI.Wpf.Services
 
         public bool IsCds3(string modelName) => NoModels.Contains(modelName);
 
+        public bool IsCDS2(string modelName) => NoModels.Contains(modelName);
+
         public bool IsSupportPowerDelivery(string modelName) => NoModels.Contains(modelName);
 
         public bool Is_ADS4_High(string modelName) => NoModels.Contains(modelName);

@@ -283,7 +283,7 @@ namespace MvvmCross.Binding.BindingContext
             foreach (var name in SourcePath.Split('.'))
             {
                 if (value == null) return true;
-                var property = value.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+                var property = value.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
                 if (property == null) return false;
                 value = property.GetValue(value);
             }

@@ -146,7 +146,7 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog
         private void InitializeDic()
         {
             // カテゴリごとのViewModelを作成
-            var bResult = ViewModel.viewModelDic.TryGetValue(AdvancedScanSettingCategory.ScanBasicSetting, out var viewModel);
+            var bResult = ViewModel.viewModelDic.TryGetValue(AdvancedScanSettingCategory.Basic, out var viewModel);
             // Tests the value, not bResult, so a category that is missing or mapped to null gets
             // no panel and no dictionary key.
             if (viewModel != null)
@@ -156,7 +156,7 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog
                 viewDic.Add("ScanBasicSettingViewModel", viewController.View);
             }
 
-            bResult = ViewModel.viewModelDic.TryGetValue(AdvancedScanSettingCategory.ScanDocumentCorrectionSetting, out viewModel);
+            bResult = ViewModel.viewModelDic.TryGetValue(AdvancedScanSettingCategory.DocumentCorrection, out viewModel);
             if (viewModel != null)
             {
                 // HasItemがTrueならViewを作成（厚み検知設定とDF拡張機能は両方Falseになることはなさそう）
@@ -173,7 +173,7 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog
                     {
                         // A category with no items is removed from both the list and viewModelDic,
                         // so it gets no row and no panel.
-                        if (item.AdvancedScanSettingCategory == AdvancedScanSettingCategory.ScanDocumentCorrectionSetting)
+                        if (item.AdvancedScanSettingCategory == AdvancedScanSettingCategory.DocumentCorrection)
                         {
                             ViewModel.AdvancedScanSettingCategoryDisplayObjectCollection.Remove(item);
                             // Required, because removing from the collection inside foreach would
@@ -182,11 +182,11 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog
                         }
                     }
                     // DispObjと対応するViewModelを削除
-                    ViewModel.viewModelDic.Remove(AdvancedScanSettingCategory.ScanDocumentCorrectionSetting);
+                    ViewModel.viewModelDic.Remove(AdvancedScanSettingCategory.DocumentCorrection);
                 }
             }
 
-            bResult = ViewModel.viewModelDic.TryGetValue(AdvancedScanSettingCategory.ScanImageCorrectionSetting, out viewModel);
+            bResult = ViewModel.viewModelDic.TryGetValue(AdvancedScanSettingCategory.ImageCorrection, out viewModel);
             if (viewModel != null)
             {
                 var viewController = ViewUtil.CreateViewController<ScanImageCorrectionSettingViewModel, ScanImageCorrectionSettingViewController>();
@@ -194,7 +194,7 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog
                 viewDic.Add("ScanImageCorrectionSettingViewModel", viewController.View);
             }
 
-            bResult = ViewModel.viewModelDic.TryGetValue(AdvancedScanSettingCategory.ScanTextCorrectionSetting, out viewModel);
+            bResult = ViewModel.viewModelDic.TryGetValue(AdvancedScanSettingCategory.TextCorrection, out viewModel);
             if (viewModel != null)
             {
                 var viewController = ViewUtil.CreateViewController<ScanTextCorrectionSettingViewModel, ScanTextCorrectionSettingViewController>();
@@ -202,7 +202,7 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog
                 viewDic.Add("ScanTextCorrectionSettingViewModel", viewController.View);
             }
 
-            bResult = ViewModel.viewModelDic.TryGetValue(AdvancedScanSettingCategory.ScanFeedSetting, out viewModel);
+            bResult = ViewModel.viewModelDic.TryGetValue(AdvancedScanSettingCategory.Feed, out viewModel);
             if (viewModel != null)
             {
                 var viewController = ViewUtil.CreateViewController<ScanFeedSettingViewModel, ScanFeedSettingViewController>();

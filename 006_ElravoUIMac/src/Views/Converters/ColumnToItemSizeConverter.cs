@@ -65,7 +65,7 @@ namespace Elravo.UI.Mac.Views.Converters
                     IList<Core.DisplayObjects.PrintImage> printImages = vm.store.SelectedDocumentImageBaseCollection;
                     if (printImages.Count > 0)
                     {
-                        imagePath = printImages[0].DocumentOriginalImagePath;
+                        imagePath = printImages[0].OriginalImagePath;
                     }
 
                     break;

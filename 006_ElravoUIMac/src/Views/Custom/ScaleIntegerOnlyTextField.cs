@@ -1,6 +1,7 @@
 using System;
 using AppKit;
 using Foundation;
+using Elravo.UI.Mac.Utils;
 
 namespace Elravo.UI.Mac.Views.Custom
 {

@@ -95,13 +95,13 @@ namespace Elravo.UI.Mac.Views.Parts
             bindingSet.Bind(StatusIcon).For(v => v.Hidden).To(vm => vm.IsValid);
 
             // カラー選択ボタンの状態
-            bindingSet.Bind(ColorSettingButton).For(v => v.State).To(vm => vm.ColorModeChecked).WithConversion(new RemoveBackGroudColorConverter(), Elravo.Common.Descriptor.Element.CopyColorMode.COLOR);
+            bindingSet.Bind(ColorSettingButton).For(v => v.State).To(vm => vm.ColorModeChecked).WithConversion(new RemoveBackGroudColorConverter(), Elravo.Common.Descriptor.Element.CopyColorMode.COLORMODE_COLOR);
 
             // 白黒or白黒以外の選択をViewModelに返す
             bindingSet.Bind(ColorSettingButton).For("Activated").To(vm => vm.ChangeRemoveBackgroundStatusToColorCommand);
 
             // 白黒選択ボタンの状態
-            bindingSet.Bind(MonoSettingButton).For(v => v.State).To(vm => vm.ColorModeChecked).WithConversion(new RemoveBackGroudColorConverter(), Elravo.Common.Descriptor.Element.CopyColorMode.MONO);
+            bindingSet.Bind(MonoSettingButton).For(v => v.State).To(vm => vm.ColorModeChecked).WithConversion(new RemoveBackGroudColorConverter(), Elravo.Common.Descriptor.Element.CopyColorMode.COLORMODE_MONO);
 
             // 白黒or白黒以外の選択をViewModelに返す
             bindingSet.Bind(MonoSettingButton).For("Activated").To(vm => vm.ChangeRemoveBackgroundStatusToMonoCommand);

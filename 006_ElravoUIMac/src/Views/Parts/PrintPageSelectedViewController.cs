@@ -274,7 +274,7 @@ namespace Elravo.UI.Mac.Views.Parts
 
         void PrintPreviewImageContainer_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName != nameof(ViewModel.PrintPreviewImageContainer.SelectedDocumentImageBaseCollection))
+            if (e.PropertyName != nameof(NavigationDataStore.SelectedDocumentImageBaseCollection))
             {
                 return;
             }
@@ -532,7 +532,7 @@ namespace Elravo.UI.Mac.Views.Parts
                     // reuse OriginObj.Image while it stays non-null.
                     if (OriginObj.Image == null)
                     {
-                        OriginObj.LoadDocumentPreviewImage(700);
+                        OriginObj.LoadImage(700);
                     }
                     return OriginObj.Image as NSImage;
                 }

@@ -185,12 +185,12 @@ namespace Elravo.UI.Mac.Views.Parts
             var messenger = Mvx.IoCProvider.Resolve<MvvmCross.Plugin.Messenger.IMvxMessenger>();
             // The token is kept in a field because the messenger holds subscriptions weakly by
             // default, and a dropped token lets the handler be collected. HasFlag means any
-            // message that includes PageInsertedFromScan triggers a rebuild, even when other flags
+            // message that includes AddScanCompleted triggers a rebuild, even when other flags
             // are set too.
             scanActedToken = messenger.Subscribe<ScanActedMessage>(message =>
             {
                 var e = message.ScanEvent;
-                if (e.HasFlag(ScanActedMessage.EventKind.PageInsertedFromScan))
+                if (e.HasFlag(ScanActedMessage.EventKind.AddScanCompleted))
                 {
                     SetMacScanedImageArray();
                 }

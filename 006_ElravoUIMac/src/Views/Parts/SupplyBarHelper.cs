@@ -109,16 +109,16 @@ namespace Elravo.UI.Mac.Views.Parts
             // EMPTY and IS_EMPTY share one icon; any other type hides the icon.
             switch (statusType)
             {
-                case SupplyStatusType.EMPTY:
+                case SupplyStatusType.EmptyOrError:
                 case SupplyStatusType.IS_EMPTY:
                     imageView.Image = NSImage.ImageNamed("ink_empty");
                     imageView.Hidden = false;
                     break;
-                case SupplyStatusType.LOW:
+                case SupplyStatusType.NearEmptyOrWarning:
                     imageView.Image = NSImage.ImageNamed("ink_low");
                     imageView.Hidden = false;
                     break;
-                case SupplyStatusType.UNKNOWN:
+                case SupplyStatusType.None:
                     imageView.Image = NSImage.ImageNamed("ink_unknown");
                     imageView.Hidden = false;
                     break;

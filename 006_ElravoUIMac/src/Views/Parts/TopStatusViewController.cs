@@ -84,7 +84,7 @@ namespace Elravo.UI.Mac.Views.Parts
 			};
 			// This handler and the CollectionChanged one below are removed in OnWindowClose. Keep
 			// each add paired with a remove there.
-			ViewModel.DeviceStatusDisplayObject.PropertyChanged += DeviceStatusDisplayObject_PropertyChanged;
+			TopStatusViewModel.DeviceStatusDisplayObject.PropertyChanged += DeviceStatusDisplayObject_PropertyChanged;
 
 			// Four rows, one per supply position, each with a cartridge bar and a tank bar.
 			simpleCartridgeVarViewCollection = new Collection<SimpleCartridgeVarViewCollection>()
@@ -115,10 +115,10 @@ namespace Elravo.UI.Mac.Views.Parts
 					}
 				};
 
-			ViewModel.DeviceStatusDisplayObject.InkTonerSupplyStatusDisplayObjectCollection.CollectionChanged += UpdateDisplayObject;
+			TopStatusViewModel.DeviceStatusDisplayObject.InkTonerSupplyStatusDisplayObjectCollection.CollectionChanged += UpdateDisplayObject;
 			// CollectionChanged reports only later changes, so items already present are drawn
 			// here.
-			InitializeSimpleCartridge(ViewModel.DeviceStatusDisplayObject);
+			InitializeSimpleCartridge(TopStatusViewModel.DeviceStatusDisplayObject);
 			// Hidden at start. The ExistsSolutionUrl binding shows it afterwards.
 			StatusLinkButton.Hidden = true;
 		}
@@ -164,7 +164,7 @@ namespace Elravo.UI.Mac.Views.Parts
 
 			// When the device has no cartridge-and-tank supply info, the rows are left as they
 			// are.
-			if (!ViewModel.DeviceStatusDisplayObject.ShowSimpleCartridgeSupplyInfo)
+			if (!TopStatusViewModel.DeviceStatusDisplayObject.ShowSimpleCartridgeSupplyInfo)
 			{
 				return;
 			}
@@ -180,7 +180,7 @@ namespace Elravo.UI.Mac.Views.Parts
 
 		private void ShowSimpleCartridge()
 		{
-			SimpleCartridgeSupplyBarView.Hidden = !ViewModel.DeviceStatusDisplayObject.ShowSimpleCartridgeSupplyInfo;
+			SimpleCartridgeSupplyBarView.Hidden = !TopStatusViewModel.DeviceStatusDisplayObject.ShowSimpleCartridgeSupplyInfo;
 		}
 
 		/// <summary>
@@ -199,11 +199,11 @@ namespace Elravo.UI.Mac.Views.Parts
 			{
 				// Very low and empty share one icon.
 				case SupplyStatusType.VeryLow:
-				case SupplyStatusType.Empty:
+				case SupplyStatusType.EmptyOrError:
 					imageView.Image = NSImage.ImageNamed("ink_empty");
 					imageView.Hidden = false;
 					break;
-				case SupplyStatusType.Low:
+				case SupplyStatusType.NearEmptyOrWarning:
 					imageView.Image = NSImage.ImageNamed("ink_low");
 					// Any null along this chain gives null, so the Low icon stays visible. It is
 					// hidden only when the annotation setting contains "On".
@@ -215,7 +215,7 @@ namespace Elravo.UI.Mac.Views.Parts
 					}
 					imageView.Hidden = false;
 					break;
-				case SupplyStatusType.Unknown:
+				case SupplyStatusType.None:
 					imageView.Image = NSImage.ImageNamed("ink_unknown");
 					imageView.Hidden = false;
 					break;
@@ -256,65 +256,65 @@ namespace Elravo.UI.Mac.Views.Parts
 
 			bindingSet.Bind(DeviceIconImage)
 				.For(v => v.Image)
-				.To(vm => vm.DeviceStatusDisplayObject.DeviceIconPath).WithConversion(new DeviceIconConverter(), "top");
+				.To(vm => TopStatusViewModel.DeviceStatusDisplayObject.DeviceIconPath).WithConversion(new DeviceIconConverter(), "top");
 
 			bindingSet.Bind(DeviceNameLabel)
 				.For(v => v.StringValue)
-				.To(vm => vm.DeviceStatusDisplayObject.CurrentDevice.ShortDeviceName);
+				.To(vm => TopStatusViewModel.DeviceStatusDisplayObject.CurrentDevice.ShortDeviceName);
 			
 			bindingSet.Bind(ConnectionDescriptionLabel)
 				.For(v => v.StringValue)
-				.To(vm => vm.DeviceStatusDisplayObject.CurrentDevice.ConnectionDescription);
+				.To(vm => TopStatusViewModel.DeviceStatusDisplayObject.CurrentDevice.ConnectionDescription);
 			
 			bindingSet.Bind(LocationLabel)
 				.For(v => v.StringValue)
-				.To(vm => vm.DeviceStatusDisplayObject.CurrentDevice.Location);
+				.To(vm => TopStatusViewModel.DeviceStatusDisplayObject.CurrentDevice.Location);
 			
 			bindingSet.Bind(LocationLabel)
 				.For(v => v.Hidden)
-				.To(vm => vm.DeviceStatusDisplayObject.CurrentDevice.CanLocation)
+				.To(vm => TopStatusViewModel.DeviceStatusDisplayObject.CurrentDevice.CanLocation)
 				.WithConversion(new InvertBoolConverter(), null);
 			
 			bindingSet.Bind(NoDeviceLabel)
 				.For(v => v.Hidden)
-				.To(vm => vm.DeviceStatusDisplayObject.CurrentDevice.DeviceInfo);
+				.To(vm => TopStatusViewModel.DeviceStatusDisplayObject.CurrentDevice.DeviceInfo);
 			
 			bindingSet.Bind(StatusIconImage)
 				.For(v => v.Hidden)
-				.To(vm => vm.DeviceStatusDisplayObject.ShowStatusMessageAndIcon)
+				.To(vm => TopStatusViewModel.DeviceStatusDisplayObject.ShowStatusMessageAndIcon)
 				.WithConversion(new InvertBoolConverter(), null);
 
 			bindingSet.Bind(StatusMessageText)
 				.For(v => v.Hidden)
-				.To(vm => vm.DeviceStatusDisplayObject.ShowStatusMessageAndIcon)
+				.To(vm => TopStatusViewModel.DeviceStatusDisplayObject.ShowStatusMessageAndIcon)
 				.WithConversion(new InvertBoolConverter(), null);
 
 			bindingSet.Bind(StatusIconImage)
 				.For(v => v.Image)
-				.To(vm => vm.DeviceStatusDisplayObject.StatusIcon)
+				.To(vm => TopStatusViewModel.DeviceStatusDisplayObject.StatusIcon)
 				.WithConversion(new IconNameToNSImageConverter(), null);
 
 			bindingSet.Bind(StatusMessageText)
 				.For(v => v.StringValue)
-				.To(vm => vm.DeviceStatusDisplayObject.StatusMessage);
+				.To(vm => TopStatusViewModel.DeviceStatusDisplayObject.StatusMessage);
 			
 			bindingSet.Bind(StatusLinkButton)
 				.For("Activated")
-				.To(vm => vm.DeviceStatusDisplayObject.BrowseSolutionUrlCommand);
+				.To(vm => TopStatusViewModel.DeviceStatusDisplayObject.BrowseSolutionUrlCommand);
 			
 			bindingSet.Bind(StatusLinkButton)
 				.For(v => v.Hidden)
-				.To(vm => vm.DeviceStatusDisplayObject.ExistsSolutionUrl)
+				.To(vm => TopStatusViewModel.DeviceStatusDisplayObject.ExistsSolutionUrl)
 				.WithConversion(new InvertBoolConverter(), null);
 
 			bindingSet.Bind(SupplyBarView)
 				.For(v => v.Hidden)
-				.To(vm => vm.DeviceStatusDisplayObject.ShowInkTonerSupplyInfo)
+				.To(vm => TopStatusViewModel.DeviceStatusDisplayObject.ShowInkTonerSupplyInfo)
 				.WithConversion(new InvertBoolConverter(), null);
 
 			bindingSet.Bind(SimpleCartridgeSupplyBarView)
 				.For(v => v.Hidden)
-				.To(vm => vm.DeviceStatusDisplayObject.ShowSimpleCartridgeSupplyInfo)
+				.To(vm => TopStatusViewModel.DeviceStatusDisplayObject.ShowSimpleCartridgeSupplyInfo)
 				.WithConversion(new InvertBoolConverter(), null);
 
 			bindingSet.Apply();
@@ -325,14 +325,14 @@ namespace Elravo.UI.Mac.Views.Parts
 		{
 			// With a URL, priority 1000 keeps the link button shown in the stack view. With none,
 			// priority 0 detaches it from the stack view.
-			float priority = ViewModel.DeviceStatusDisplayObject.ExistsSolutionUrl ? 1000f : 0f;
+			float priority = TopStatusViewModel.DeviceStatusDisplayObject.ExistsSolutionUrl ? 1000f : 0f;
 			DeviceInformationView.SetVisibilityPriority(priority, StatusLinkButton);
 		}
 
 		private void DeviceStatusDisplayObject_PropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
 			// Only a change to ExistsSolutionUrl affects the stack layout.
-			if (e.PropertyName == nameof(ViewModel.DeviceStatusDisplayObject.ExistsSolutionUrl))
+			if (e.PropertyName == nameof(TopStatusViewModel.DeviceStatusDisplayObject.ExistsSolutionUrl))
 			{
 				UpdateStatusStackView();
 			}
@@ -341,8 +341,8 @@ namespace Elravo.UI.Mac.Views.Parts
 		protected override void OnWindowClose()
 		{
 			// Removed before base.OnWindowClose so no handler runs against views being torn down.
-			ViewModel.DeviceStatusDisplayObject.InkTonerSupplyStatusDisplayObjectCollection.CollectionChanged -= UpdateDisplayObject;
-			ViewModel.DeviceStatusDisplayObject.PropertyChanged -= DeviceStatusDisplayObject_PropertyChanged;
+			TopStatusViewModel.DeviceStatusDisplayObject.InkTonerSupplyStatusDisplayObjectCollection.CollectionChanged -= UpdateDisplayObject;
+			TopStatusViewModel.DeviceStatusDisplayObject.PropertyChanged -= DeviceStatusDisplayObject_PropertyChanged;
 			base.OnWindowClose();
 		}
 

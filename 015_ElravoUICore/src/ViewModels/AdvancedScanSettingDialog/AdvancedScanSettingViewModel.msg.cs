@@ -55,6 +55,19 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
             return false;
         }
 
+        private ElravoMvxCommand cancelCommand;
+
+        /// <summary>
+        /// キャンセル: the closing checks of OnClosing; the dialog is dismissed unless they keep it open.
+        /// </summary>
+        public ElravoMvxCommand CancelCommand => cancelCommand ?? (cancelCommand = new ElravoMvxCommand(() =>
+        {
+            if (!this.OnClosing())
+            {
+                this.advancedScanSettingDialogService.Dismiss();
+            }
+        }));
+
 	        /// <summary>
         /// 初期化について
         /// </summary>

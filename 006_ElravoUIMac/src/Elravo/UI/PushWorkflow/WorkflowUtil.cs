@@ -100,7 +100,7 @@ namespace Elravo.UI.PushWorkflow
 
             foreach (var wf in wfs)
             {
-                if (wf.WorkflowType == Workflow.Types.WorkflowType.Push)
+                if (wf.WorkflowType == Workflow.Types.WorkflowType.WorkflowTypePush)
                 {
                     var scannerInfo = GetScannerInfo(wf);
                     // The model matches either exactly (ignoring case) or when one name contains
@@ -215,7 +215,7 @@ namespace Elravo.UI.PushWorkflow
                 {
                     var wf = GetWorkflow(file);
 
-                    if (wf.WorkflowType == Workflow.Types.WorkflowType.Push)
+                    if (wf.WorkflowType == Workflow.Types.WorkflowType.WorkflowTypePush)
                     {
                         var scannerInfo = GetScannerInfo(wf);
                         if ((!string.IsNullOrEmpty(modelName) && string.Equals(modelName, scannerInfo.ModelName, StringComparison.InvariantCultureIgnoreCase))
@@ -336,10 +336,10 @@ namespace Elravo.UI.PushWorkflow
             {Elravo.Common.Descriptor.Element.FileType.SecurePdfType2, WorkflowCommand.Message.FileType.SecurePdfType2},
             {Elravo.Common.Descriptor.Element.FileType.Bmp, WorkflowCommand.Message.FileType.Bmp},
             {Elravo.Common.Descriptor.Element.FileType.Jpeg, WorkflowCommand.Message.FileType.Jpeg},
-            {Elravo.Common.Descriptor.Element.FileType.Gif, WorkflowCommand.Message.FileType.Gif},
-            {Elravo.Common.Descriptor.Element.FileType.Txt, WorkflowCommand.Message.FileType.Txt},
+            {Elravo.Common.Descriptor.Element.FileType.GIF, WorkflowCommand.Message.FileType.Gif},
+            {Elravo.Common.Descriptor.Element.FileType.TXT, WorkflowCommand.Message.FileType.Txt},
             {Elravo.Common.Descriptor.Element.FileType.Tiff, WorkflowCommand.Message.FileType.Tiff},
-            {Elravo.Common.Descriptor.Element.FileType.Html, WorkflowCommand.Message.FileType.Html}
+            {Elravo.Common.Descriptor.Element.FileType.HTML, WorkflowCommand.Message.FileType.Html}
         };
 
         /// <summary>
@@ -375,12 +375,12 @@ namespace Elravo.UI.PushWorkflow
                          fileActionParam.FileSaveSetting.FileTypeOption == param.FileActionSetting.CurrentFileType &&
                          fileActionParam.FileSaveSetting.HasSplitOption && fileActionParam.FileSaveSetting.SplitOption.Enabled)
                         {
-                            if (fileActionParam.FileSaveSetting.SplitOption.HasType && fileActionParam.FileSaveSetting.SplitOption.Type == FileSaveSplit.Types.SplitType.DocumentsCount &&
+                            if (fileActionParam.FileSaveSetting.SplitOption.HasType && fileActionParam.FileSaveSetting.SplitOption.Type == FileSaveSplit.Types.SplitType.DocumentsCountSpecified &&
                                 fileActionParam.FileSaveSetting.SplitOption.HasDocumentsCount && fileActionParam.FileSaveSetting.SplitOption.DocumentsCount == 1)
                             {
                                 return false;
                             }
-                            else if (fileActionParam.FileSaveSetting.SplitOption.HasType && fileActionParam.FileSaveSetting.SplitOption.Type == FileSaveSplit.Types.SplitType.PagesCount &&
+                            else if (fileActionParam.FileSaveSetting.SplitOption.HasType && fileActionParam.FileSaveSetting.SplitOption.Type == FileSaveSplit.Types.SplitType.PagesCountSpecified &&
                                 fileActionParam.FileSaveSetting.SplitOption.HasPagesCount && fileActionParam.FileSaveSetting.SplitOption.PagesCount == 1)
                             {
                                 return false;
@@ -396,9 +396,9 @@ namespace Elravo.UI.PushWorkflow
 
         private static readonly Dictionary<Elravo.Common.Descriptor.Element.Duplex, WorkflowCommand.Message.Duplex> _duplexDict = new Dictionary<Elravo.Common.Descriptor.Element.Duplex, WorkflowCommand.Message.Duplex>
         {
-            { Elravo.Common.Descriptor.Element.Duplex.False, WorkflowCommand.Message.Duplex.OneSide },
-            { Elravo.Common.Descriptor.Element.Duplex.TrueLongEdge, WorkflowCommand.Message.Duplex.TwoSideLongEdge },
-            { Elravo.Common.Descriptor.Element.Duplex.TrueShortEdge, WorkflowCommand.Message.Duplex.TwoSideShortEdge }
+            { Elravo.Common.Descriptor.Element.Duplex.Off, WorkflowCommand.Message.Duplex.OneSide },
+            { Elravo.Common.Descriptor.Element.Duplex.LongEdge, WorkflowCommand.Message.Duplex.TwoSideLongEdge },
+            { Elravo.Common.Descriptor.Element.Duplex.ShortEdge, WorkflowCommand.Message.Duplex.TwoSideShortEdge }
         };
 
         private static readonly Dictionary<Elravo.Common.Descriptor.Element.ScanColorType, WorkflowCommand.Message.ScanColorType> _scanColorDict = new Dictionary<Elravo.Common.Descriptor.Element.ScanColorType, WorkflowCommand.Message.ScanColorType>
@@ -416,7 +416,7 @@ namespace Elravo.UI.PushWorkflow
             {Elravo.Common.Descriptor.Element.DocumentSize.A4, WorkflowCommand.Message.DocumentSize.A4},
             {Elravo.Common.Descriptor.Element.DocumentSize.A5, WorkflowCommand.Message.DocumentSize.A5},
             {Elravo.Common.Descriptor.Element.DocumentSize.A6, WorkflowCommand.Message.DocumentSize.A6},
-            {Elravo.Common.Descriptor.Element.DocumentSize.B4, WorkflowCommand.Message.DocumentSize.B4},
+            {Elravo.Common.Descriptor.Element.DocumentSize.SizeB4, WorkflowCommand.Message.DocumentSize.B4},
             {Elravo.Common.Descriptor.Element.DocumentSize.B5, WorkflowCommand.Message.DocumentSize.B5},
             {Elravo.Common.Descriptor.Element.DocumentSize.B6, WorkflowCommand.Message.DocumentSize.B6},
             {Elravo.Common.Descriptor.Element.DocumentSize.Letter, WorkflowCommand.Message.DocumentSize.Letter},
@@ -427,7 +427,7 @@ namespace Elravo.UI.PushWorkflow
             {Elravo.Common.Descriptor.Element.DocumentSize.AllForTwoSideLongEdge, WorkflowCommand.Message.DocumentSize.A4CardSize},
             {Elravo.Common.Descriptor.Element.DocumentSize.AllForTwoSideShortEdge, WorkflowCommand.Message.DocumentSize.JapaneseLetterCardSize},
             {Elravo.Common.Descriptor.Element.DocumentSize.FiveByEight, WorkflowCommand.Message.DocumentSize.Photo5x8},
-            {Elravo.Common.Descriptor.Element.DocumentSize.Photo, WorkflowCommand.Message.DocumentSize.Photo5x8},
+            {Elravo.Common.Descriptor.Element.DocumentSize.PHOTO, WorkflowCommand.Message.DocumentSize.Photo5x8},
             {Elravo.Common.Descriptor.Element.DocumentSize.FourByFive, WorkflowCommand.Message.DocumentSize.Photo4x5},
             {Elravo.Common.Descriptor.Element.DocumentSize.Folio, WorkflowCommand.Message.DocumentSize.Folio},
             {Elravo.Common.Descriptor.Element.DocumentSize.Oficio, WorkflowCommand.Message.DocumentSize.Oficio},
@@ -435,7 +435,7 @@ namespace Elravo.UI.PushWorkflow
             {Elravo.Common.Descriptor.Element.DocumentSize.FourSixReceipt, WorkflowCommand.Message.DocumentSize.FourSixReceipt},
             {Elravo.Common.Descriptor.Element.DocumentSize.EightHalfByNineHalf, WorkflowCommand.Message.DocumentSize.EightHalfByNineHalf},
             {Elravo.Common.Descriptor.Element.DocumentSize.CabinetSize, WorkflowCommand.Message.DocumentSize.CabinetSize},
-            {Elravo.Common.Descriptor.Element.DocumentSize.CardSize, WorkflowCommand.Message.DocumentSize.BusinessCard}
+            {Elravo.Common.Descriptor.Element.DocumentSize.BUSINESS_CARD, WorkflowCommand.Message.DocumentSize.BusinessCard}
         };
 
         /// <summary>
@@ -513,7 +513,7 @@ namespace Elravo.UI.PushWorkflow
             {
                 var codePage = (CodePage)Enum.ToObject(typeof(CodePage), charSet);
 
-                if (codePage == CodePage.DefaultCp)
+                if (codePage == CodePage.CODE_PAGE_UNKNOWN)
                 {
                     throw new ArgumentOutOfRangeException("Invalid char code");
                 }

@@ -40,10 +40,10 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
         private static Dictionary<Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree, int> RotateDegreeTable = new Dictionary<
             Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree, int>()
             {
-                {  Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.Degree0, 0  },
-                {  Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.Degree90, 270  },
-                {  Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.Degree180, 180  },
-                {  Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.Degree270, 90  },
+                {  Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_0, 0  },
+                {  Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_90, 270  },
+                {  Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_180, 180  },
+                {  Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_270, 90  },
             };
             
         #region コンストラクタ
@@ -118,14 +118,14 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
             DirectionVerticalRadioButton.Title = Resources.SCN_BINDING_METHOD_VERTICAL;
             SampleImageLabel.StringValue = Resources.SCN_SAMPLE_IMAGE;
 
-            // The guidance image depends on the card mode. Any mode other than MDSMode or ADSMode
+            // The guidance image depends on the card mode. Any mode other than the card-slot or ADS-4 mode
             // gets the generic image.
             switch (ViewModel.CurrentPlasticCardMode)
             {
-                case CardSlotPlasticCardSettingViewModel.PlasticCardMode.MDSMode:
+                case CardSlotPlasticCardSettingViewModel.PlasticCardMode.CardSlotPlasticCard:
                     CardSlotGuidanceImage.Image = NSImage.ImageNamed("setting_cardslot_mds3");
                     break;
-                case CardSlotPlasticCardSettingViewModel.PlasticCardMode.ADSMode:
+                case CardSlotPlasticCardSettingViewModel.PlasticCardMode.ADFPlasticCardForADS4:
                     CardSlotGuidanceImage.Image = NSImage.ImageNamed("setting_cardslot_ads4");
                     break;
                 default:
@@ -214,11 +214,11 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
             // Scan2in1Method other than these two leaves both states as they were.
             switch (ViewModel.PlasticCardScan2in1Method)
             {
-                case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.Scan2in1Method.Horizonatal:
+                case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.Scan2in1Method.FRONT_ON_LEFT:
                     DirectionHorizontalRadioButton.State = NSCellStateValue.On;
                     DirectionVerticalRadioButton.State = NSCellStateValue.Off;
                     break;
-                case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.Scan2in1Method.Vertical:
+                case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.Scan2in1Method.FRONT_ON_TOP:
                     DirectionHorizontalRadioButton.State = NSCellStateValue.Off;
                     DirectionVerticalRadioButton.State = NSCellStateValue.On;
                     break;
@@ -248,36 +248,36 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
                 // The outer view follows the binding method and the inner one follows card
                 // orientation. 0 and 180 degrees keep the card's original orientation, while 90
                 // and 270 turn it on its side, so the other inner layout is shown.
-                case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.Scan2in1Method.Horizonatal:
+                case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.Scan2in1Method.FRONT_ON_LEFT:
                     HorizontalCardSampleView.Hidden = false;
                     VerticalCardSampleView.Hidden = true;
                     switch (ViewModel.SelectedRotateDegree.RotateDegree)
                     {
-                        case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.Degree0:
-                        case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.Degree180:
+                        case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_0:
+                        case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_180:
                             HorizontalHorizontalSampleView.Hidden = false;
                             HorizontalVerticalSampleView.Hidden = true;
                             break;
-                        case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.Degree90:
-                        case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.Degree270:
+                        case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_90:
+                        case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_270:
                             HorizontalHorizontalSampleView.Hidden = true;
                             HorizontalVerticalSampleView.Hidden = false;
                             break;
                     }
                     
                     break;
-                case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.Scan2in1Method.Vertical:
+                case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.Scan2in1Method.FRONT_ON_TOP:
                     HorizontalCardSampleView.Hidden = true;
                     VerticalCardSampleView.Hidden = false;
                     switch (ViewModel.SelectedRotateDegree.RotateDegree)
                     {
-                        case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.Degree0:
-                        case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.Degree180:
+                        case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_0:
+                        case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_180:
                             VerticalHorizontalSampleView.Hidden = false;
                             VerticalVerticalSampleView.Hidden = true;
                             break;
-                        case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.Degree90:
-                        case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.Degree270:
+                        case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_90:
+                        case Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_270:
                             VerticalHorizontalSampleView.Hidden = true;
                             VerticalVerticalSampleView.Hidden = false;
                             break;
@@ -421,13 +421,13 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
         {
             // Only updates the view model. The radio button states are then set by
             // UpdateRadioButtonState via PropertyChanged.
-            ViewModel.PlasticCardScan2in1Method = Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.Scan2in1Method.Horizonatal;
+            ViewModel.PlasticCardScan2in1Method = Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.Scan2in1Method.FRONT_ON_LEFT;
         }
 
         [Action("DirectionVerticalRadioButtonAction:")]
         void DirectionVerticalRadioButtonAction(NSButton sender)
         {
-            ViewModel.PlasticCardScan2in1Method = Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.Scan2in1Method.Vertical;
+            ViewModel.PlasticCardScan2in1Method = Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.Scan2in1Method.FRONT_ON_TOP;
         }
 
         [Action("ImageRotationPopupButtonAction:")]

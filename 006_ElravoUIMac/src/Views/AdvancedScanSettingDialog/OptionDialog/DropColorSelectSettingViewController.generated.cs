@@ -43,16 +43,16 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
 		[Foundation.Action ("BlueRadioButtonAction:")]
 		private void BlueRadioButtonAction (AppKit.NSButton sender)
 		{
-			ViewModel.DropColor = Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.BlueColor;
+			ViewModel.DropColor = Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.DROPCOLOR_BLUE;
 		}
 
 		/// <summary>
-		/// The chromatic option maps to AutoColor rather than to a colour of its own.
+		/// The chromatic option maps to DROPCOLOR_CHROMATIC_COLOR rather than to a colour of its own.
 		/// </summary>
 		[Foundation.Action ("ChromaticRadioButtonAction:")]
 		private void ChromaticRadioButtonAction (AppKit.NSButton sender)
 		{
-			ViewModel.DropColor = Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.AutoColor;
+			ViewModel.DropColor = Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.DROPCOLOR_CHROMATIC_COLOR;
 		}
 
 		/// <summary>
@@ -75,19 +75,19 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
 		[Foundation.Action ("CustomRadioButtonAction:")]
 		private void CustomRadioButtonAction (AppKit.NSButton sender)
 		{
-			ViewModel.DropColor = Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.UserColor;
+			ViewModel.DropColor = Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.DROPCOLOR_CUSTOM;
 		}
 
 		[Foundation.Action ("GreenRadioButtonAction:")]
 		private void GreenRadioButtonAction (AppKit.NSButton sender)
 		{
-			ViewModel.DropColor = Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.GreenColor;
+			ViewModel.DropColor = Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.DROPCOLOR_GREEN;
 		}
 
 		[Foundation.Action ("RedRadioButtonAction:")]
 		private void RedRadioButtonAction (AppKit.NSButton sender)
 		{
-			ViewModel.DropColor = Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.RedColor;
+			ViewModel.DropColor = Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.DROPCOLOR_RED;
 		}
 
 		#endregion
@@ -163,7 +163,7 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
 		{
 			// コントロールの状態を更新
 			switch (ViewModel.DropColor) {
-			case Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.AutoColor:
+			case Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.DROPCOLOR_CHROMATIC_COLOR:
 				// 無彩色
 				ChromaticRadioButton.State = NSCellStateValue.NSOnState;
 				RedRadioButton.State = NSCellStateValue.NSOffState;
@@ -171,7 +171,7 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
 				BlueRadioButton.State = NSCellStateValue.NSOffState;
 				CustomRadioButton.State = NSCellStateValue.NSOffState;
 				break;
-			case Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.RedColor:
+			case Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.DROPCOLOR_RED:
 				// 赤
 				ChromaticRadioButton.State = NSCellStateValue.NSOffState;
 				RedRadioButton.State = NSCellStateValue.NSOnState;
@@ -179,7 +179,7 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
 				BlueRadioButton.State = NSCellStateValue.NSOffState;
 				CustomRadioButton.State = NSCellStateValue.NSOffState;
 				break;
-			case Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.GreenColor:
+			case Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.DROPCOLOR_GREEN:
 				// 緑
 				ChromaticRadioButton.State = NSCellStateValue.NSOffState;
 				RedRadioButton.State = NSCellStateValue.NSOffState;
@@ -187,7 +187,7 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
 				BlueRadioButton.State = NSCellStateValue.NSOffState;
 				CustomRadioButton.State = NSCellStateValue.NSOffState;
 				break;
-			case Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.BlueColor:
+			case Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.DROPCOLOR_BLUE:
 				// 青
 				ChromaticRadioButton.State = NSCellStateValue.NSOffState;
 				RedRadioButton.State = NSCellStateValue.NSOffState;
@@ -195,7 +195,7 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
 				BlueRadioButton.State = NSCellStateValue.NSOnState;
 				CustomRadioButton.State = NSCellStateValue.NSOffState;
 				break;
-			case Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.UserColor:
+			case Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.DROPCOLOR_CUSTOM:
 				// カスタム
 				ChromaticRadioButton.State = NSCellStateValue.NSOffState;
 				RedRadioButton.State = NSCellStateValue.NSOffState;
@@ -220,13 +220,13 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
 		#region 色抜きユーザー色関連メソッド
 
 		/// <summary>
-		/// The setting and swatch buttons are enabled only while UserColor is selected, and they
+		/// The setting and swatch buttons are enabled only while DROPCOLOR_CUSTOM is selected, and they
 		/// are re-evaluated on every DropColor change.
 		/// </summary>
 		private void UpdateCustomColorButtonsState ()
 		{
 			// カスタムオプションが指定している時のみ
-			var enable = ViewModel.DropColor == Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.UserColor;
+			var enable = ViewModel.DropColor == Common.Descriptor.Element.ScanAdvancedOption.Types.DropColor.DROPCOLOR_CUSTOM;
 			CustomColorSettingButton.Enabled = enable;
 			CustomColorDisplayButton.Enabled = enable;
 		}

@@ -189,7 +189,7 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
         {
             // Only the view model is set here. The radio buttons and icon follow through the
             // PropertyChanged handler.
-            ViewModel.EdgeFillColor = StringElement.White;
+            ViewModel.EdgeFillColor = StringElement.WHITE;
         }
 
         /// <summary>
@@ -197,7 +197,7 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
         /// </summary>
         partial void BlackRadioButtonAction(NSButton sender)
         {
-            ViewModel.EdgeFillColor = StringElement.Black;
+            ViewModel.EdgeFillColor = StringElement.BLACK;
         }
 
         /// <summary>
@@ -257,12 +257,12 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
             switch (ViewModel.EdgeFillColor)
             {
                 // 白
-                case StringElement.White:
+                case StringElement.WHITE:
                     IconImageView1.Image = NSImage.ImageNamed("setting_sample_edgefill_white");
                     break;
 
                 // 黒
-                case StringElement.Black:
+                case StringElement.BLACK:
                     IconImageView1.Image = NSImage.ImageNamed("setting_sample_edgefill_black");
                     break;
 
@@ -282,13 +282,13 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
             switch (ViewModel.EdgeFillColor)
             {
                 // 白
-                case StringElement.White:
+                case StringElement.WHITE:
                     WhiteRadioButton.State = NSCellStateValue.On;
                     BlackRadioButton.State = NSCellStateValue.Off;
                     break;
 
                 // 黒
-                case StringElement.Black:
+                case StringElement.BLACK:
                     WhiteRadioButton.State = NSCellStateValue.Off;
                     BlackRadioButton.State = NSCellStateValue.On;
                     break;

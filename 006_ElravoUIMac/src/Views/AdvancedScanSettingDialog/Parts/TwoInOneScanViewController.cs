@@ -130,13 +130,13 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.Parts
             LeftToRightRadio.Enabled = UpToDownRadio.Enabled = ViewModel.IsEnabled ? ViewModel.ShouldSet : false;
             switch (this.ViewModel.Scan2in1Method)
             {
-                case ScanAdvancedOption.Types.Scan2in1Method.LeftToRight:
+                case ScanAdvancedOption.Types.Scan2in1Method.FRONT_ON_LEFT:
                     LeftToRightRadio.State = NSCellStateValue.On;
                     UpToDownRadio.State = NSCellStateValue.Off;
 
                     break;
 
-                case ScanAdvancedOption.Types.Scan2in1Method.UpToDown:
+                case ScanAdvancedOption.Types.Scan2in1Method.FRONT_ON_TOP:
                     UpToDownRadio.State = NSCellStateValue.On;
                     LeftToRightRadio.State = NSCellStateValue.Off;
                     break;
@@ -156,13 +156,13 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.Parts
         [Action("LeftToRightRadioAction:")]
         private void LeftToRightRadioAction(NSObject sender)
         {
-            this.ViewModel.Scan2in1Method = ScanAdvancedOption.Types.Scan2in1Method.LeftToRight;
+            this.ViewModel.Scan2in1Method = ScanAdvancedOption.Types.Scan2in1Method.FRONT_ON_LEFT;
         }
 
         [Action("UpToDownRadioAction:")]
         private void UpToDownRadioAction(NSObject sender)
         {
-            this.ViewModel.Scan2in1Method = ScanAdvancedOption.Types.Scan2in1Method.UpToDown;
+            this.ViewModel.Scan2in1Method = ScanAdvancedOption.Types.Scan2in1Method.FRONT_ON_TOP;
         }
         #endregion
 

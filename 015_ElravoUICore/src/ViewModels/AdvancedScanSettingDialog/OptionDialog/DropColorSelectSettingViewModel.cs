@@ -57,6 +57,11 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             }
         }
 
+        /// <summary>
+        /// Whether the custom colour option is hidden, as the front end's IDropColorSelectSettingService says.
+        /// </summary>
+        public bool DropColorCustomHidden => RDI.Resolve<IDropColorSelectSettingService>().DropColorCustomHidden();
+
         #region [登録色設定ダイアログ表示]
 
         /// <summary>
