@@ -107,16 +107,16 @@ namespace Elravo.UI.Mac.Views.WorkflowHandling
             // NotPreparedMessageLabelString or this method throws.
             NotificationOnWhenNotPreparedLabel.StringValue = NotPreparedMessageLabelString;
 
-            // In SelectRunning mode the settings button is hidden, whatever the command's
+            // In Run mode the settings button is hidden, whatever the command's
             // Executable state.
-            if (ViewModel.Mode == WorkflowMode.SelectRunning)
+            if (ViewModel.Mode == WorkflowMode.Run)
             {
                 ActionSettingButton.Hidden = true;
             }
 
-            // Only the workflow edit page lets the user switch actions through the popup; every
-            // other page shows the name as a plain label.
-            if (ViewModel.Page == CurrentPage.WorkflowEdit)
+            // Only where the view model offers the choice (an output step of a button registration)
+            // can the user switch actions through the popup; elsewhere the name is a plain label.
+            if (ViewModel.ShowWorkflowComboBox)
             {
                 ActionNameLabel.Hidden = true;
                 ActionNamePopUpButton.Hidden = false;
@@ -145,13 +145,18 @@ namespace Elravo.UI.Mac.Views.WorkflowHandling
         }
 
         /// <summary>
-        /// IndexOfSelectedItem is -1 when nothing is selected. The index counts only the items
-        /// SetupPopupButton added, so it matches a position in GetWFLScanActions only when every
-        /// returned action is one of the four handled cases.
+        /// IndexOfSelectedItem is -1 when nothing is selected, and then nothing is chosen. The index
+        /// counts only the items SetupPopupButton added, so it matches a position in the view model's
+        /// template list (built from GetWFLScanActions in the same order) only when every returned
+        /// action is one of the four handled cases.
         /// </summary>
         private void adaptSettingChange(NSPopUpButton button)
         {
-            ViewModel.PopupActionSettingCommand.Execute((int)button.IndexOfSelectedItem);
+            var index = (int)button.IndexOfSelectedItem;
+            if (index >= 0 && index < ViewModel.WorkflowActionTemplateCollection.Count)
+            {
+                ViewModel.SelectedWorkflowAction = ViewModel.WorkflowActionTemplateCollection[index];
+            }
         }
 
 
@@ -337,26 +342,26 @@ namespace Elravo.UI.Mac.Views.WorkflowHandling
 
             var scanActionService = Mvx.IoCProvider.Resolve<IScanActionService>();
 
-            foreach (var scanAction in scanActionService.GetWFLScanActions())
+            foreach (var scanAction in scanActionService.GetWFLScanActions(navigationDataStore.WorkflowTargetDeviceContext?.DeviceInfoCapability?.IsHighEndModel ?? false))
             {
                 // Scan actions other than these four add no item.
                 switch (scanAction)
                 {
-                    case ScanAction.PCSaveSetting:
+                    case ScanAction.SaveToLocal:
                         {
                             popupButton.AddItem(displayStringService.GetString("WFL_TEMPLATE_SCAN_SAVE_TO_PC"));
                             break;
                         }
-                    case ScanAction.HotFolder: {
+                    case ScanAction.OpenInApp: {
                             popupButton.AddItem(displayStringService.GetString("WFL_TEMPLATE_SCAN_OPEN_APPLICATION"));
                             break;
                         }
-                    case ScanAction.EmailSetting:
+                    case ScanAction.SendEmail:
                         {
                             popupButton.AddItem(displayStringService.GetString("WFL_TEMPLATE_SCAN_SEND_EMAIL"));
                             break;
                         }
-                    case ScanAction.CloudStorageSetting:
+                    case ScanAction.SaveToCloud:
                         {
                             popupButton.AddItem(displayStringService.GetString("WFL_TEMPLATE_SCAN_TO_CLOUD"));
                             break;
