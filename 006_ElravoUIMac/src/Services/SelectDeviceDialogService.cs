@@ -1,7 +1,6 @@
 using AppKit;
 using MvvmCross;
 using MvvmCross.Platforms.Mac.Views;
-using MvvmCross.Platforms.Mac.Views.Presenters;
 using MvvmCross.ViewModels;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
@@ -89,7 +88,7 @@ namespace Elravo.UI.Mac.Services
             selectDeviceViewModel.UsbDeviceSearchResultViewModel.StartSearch();
             // The timer starts only after both searches are running.
             t.Start();
-            indicatorDialogService.Show(Strings.DEV_SEARCHING_DEVICE_MESSAGE, startsDeterminateAnimation:true);
+            indicatorDialogService.Show(Strings.DEV_SEARCHING_DEVICE_MESSAGE);
             selectDeviceViewModel.NetworkDeviceSearchResultViewModel.FoundDevicePool.CollectionChanged -= indicatorStopCondition;
             selectDeviceViewModel.UsbDeviceSearchResultViewModel.FoundDevicePool.CollectionChanged -= indicatorStopCondition;
         }

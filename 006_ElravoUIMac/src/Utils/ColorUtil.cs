@@ -12,7 +12,7 @@ namespace Elravo.UI.Mac.Utils
         /// </summary>
         /// <returns>NSColor</returns>
         /// <param name="colorString">文字列</param>
-        public static NSColor ConvertNSColorFromString(String colorString)
+        public static NSColor ConvertNSColorFromString(this String colorString)
         {
             // Expects "#AARRGGBB": the first character is skipped and alpha comes first. For
             // example, "#80FF0000" gives red with alpha 128/255 ≈ 0.5. Characters after the eighth

@@ -78,7 +78,7 @@ namespace Elravo.UI.Mac.Utils
         /// <param name="parentView">実際に追加を行う Superviewビュー</param>
         /// <param name="placeHolderView">ビューを置き換えるテンプレートとして配置した、仮のビュー</param>
         /// <param name="actualView">テンプレートビューと置き換える、実際に使用するビュー</param>
-        public static void ReplacePlaceHolderView(NSView parentView, NSView placeHolderView, NSView actualView)
+        public static void ReplacePlaceHolderView(this NSView parentView, NSView placeHolderView, NSView actualView)
         {
             // Frame and autoresizing mask are copied before the swap, so the new view takes the
             // placeholder's exact position and resizing behaviour.

@@ -338,7 +338,7 @@ namespace Elravo.UI.Mac.Views
 
 			// Show is called after the task is queued. The task's Dismiss calls go through the
 			// main thread, so they queue behind this handler.
-			circleIndicatorDialogService.Show(Elravo.UI.Resources.PCL.OEM.Strings.Resources.DEV_SETUP_DEVICE_MESSAGE, true);
+			circleIndicatorDialogService.Show(Elravo.UI.Resources.PCL.OEM.Strings.Resources.DEV_SETUP_DEVICE_MESSAGE);
         }
 
 		/// <summary>

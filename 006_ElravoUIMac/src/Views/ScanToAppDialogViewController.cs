@@ -26,6 +26,8 @@ using Elravo.UI.Resources.PCL.OEM.Controls;
 
 namespace Elravo.UI.Mac.Views
 {
+    using Elravo.UI.Resources.PCL.OEM.Strings;
+
     [Register("ScanToAppDialogViewController")]
     public class ScanToAppDialogViewController : ElravoViewControllerBase
     {
@@ -109,9 +111,9 @@ namespace Elravo.UI.Mac.Views
             var index = (int)(sender as NSPopUpButton).IndexOfSelectedItem;
             // Assigning only on a real change avoids a redundant PropertyChanged that would come
             // back to FileSaveSettingViewModel_PropertyChanged.
-            if (ViewModel.FileSaveSettingViewModel.SelectedFileTypeIndex != index)
+            if (ViewModel.FileActionSettingContent.FileSaveSettingViewModel.SelectedFileTypeIndex != index)
             {
-                ViewModel.FileSaveSettingViewModel.SelectedFileTypeIndex = index;
+                ViewModel.FileActionSettingContent.FileSaveSettingViewModel.SelectedFileTypeIndex = index;
             }
         }
         #endregion
@@ -166,8 +168,8 @@ namespace Elravo.UI.Mac.Views
             ViewModel.PropertyChanged += ViewModel_PropertyChanged;
             // These three subscriptions are removed in OnWindowClose, and both lists must stay
             // matched.
-            ViewModel.AppCollection.CollectionChanged += AppCollection_CollectionChanged;
-            ViewModel.FileSaveSettingViewModel.PropertyChanged += FileSaveSettingViewModel_PropertyChanged;
+            ViewModel.FileActionSettingContent.AppCollection.CollectionChanged += AppCollection_CollectionChanged;
+            ViewModel.FileActionSettingContent.FileSaveSettingViewModel.PropertyChanged += FileSaveSettingViewModel_PropertyChanged;
 
             // Makes the dialog's root view receive keyboard events first.
             View.Window.MakeFirstResponder(View);
@@ -178,8 +180,8 @@ namespace Elravo.UI.Mac.Views
             base.OnWindowClose();
 
             ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
-            ViewModel.AppCollection.CollectionChanged -= AppCollection_CollectionChanged;
-            ViewModel.FileSaveSettingViewModel.PropertyChanged -= FileSaveSettingViewModel_PropertyChanged;
+            ViewModel.FileActionSettingContent.AppCollection.CollectionChanged -= AppCollection_CollectionChanged;
+            ViewModel.FileActionSettingContent.FileSaveSettingViewModel.PropertyChanged -= FileSaveSettingViewModel_PropertyChanged;
         }
 
         protected override void InitializeViews()
@@ -197,24 +199,24 @@ namespace Elravo.UI.Mac.Views
             // ファイル形式選択の準備
             // ファイル形式選択の「ファイル形式最適化」以外の設定項目を追加する。
             FileTypePopUp.RemoveAllItems();
-            foreach (var fileType in ViewModel.FileSaveSettingViewModel.FileTypeCollection)
+            foreach (var fileType in ViewModel.FileActionSettingContent.FileSaveSettingViewModel.FileTypeCollection)
             {
                 FileTypePopUp.AddItem(fileType.DisplayName);
             }
             // Items were added in FileTypeCollection order, so the view model index is used
             // directly as the popup index.
-            FileTypePopUp.SelectItem(ViewModel.FileSaveSettingViewModel.SelectedFileTypeIndex);
+            FileTypePopUp.SelectItem(ViewModel.FileActionSettingContent.FileSaveSettingViewModel.SelectedFileTypeIndex);
 
             // アプリケーション選択ダイアログの準備
             // アプリケーション選択ダイアログのアプリケーションリストを作成する。
 
-            if (ViewModel.AppCollection.Count > 0)
+            if (ViewModel.FileActionSettingContent.AppCollection.Count > 0)
             {
                 // AppCollectionと同じ内容の配列を作成し、AppItemViewが表示するAppItemArrayの初期値にする。
                 // AppCollection自体を直接Bindingしてリストを表示するとCollectionChangedイベントが発生するが、
                 // オーバーライドすることが不可能だったため、元になるAppCollectionとは異なるAppItemArrayを使用し、
                 // AppItemArrayの書き換えをKVO通知によって伝える方法をとった。
-                AppItemArray = ConvertToNSMutableArray(ViewModel.AppCollection);
+                AppItemArray = ConvertToNSMutableArray(ViewModel.FileActionSettingContent.AppCollection);
 
                 // ViewModelからわたされたアプリケーションを選択状態にする。
                 AppCollectionView.SelectionIndexes = GetCurrentIndexSet(ViewModel) ?? new NSIndexSet(0);
@@ -234,19 +236,19 @@ namespace Elravo.UI.Mac.Views
             var set = this.CreateBindingSet<ScanToAppDialogViewController, ScanToAppDialogViewModel>();
 
             // ファイル形式選択
-            set.Bind(FileTypeMessageLabel).For(v => v.StringValue).To(vm => vm.FileSaveSettingViewModel.SetOptions);
-            set.Bind(OptionButton).For("Activated").To(vm => vm.FileSaveSettingViewModel.OpenOptionDillogCommand);
+            set.Bind(FileTypeMessageLabel).For(v => v.StringValue).To(vm => vm.FileActionSettingContent.FileSaveSettingViewModel.SetOptions);
+            set.Bind(OptionButton).For("Activated").To(vm => vm.FileActionSettingContent.FileSaveSettingViewModel.OpenOptionDillogCommand);
             // The button is hidden when the current file type has no options.
-            set.Bind(OptionButton).For(v => v.Hidden).To(vm => vm.FileSaveSettingViewModel.FileTypeOptionAvaiablility).WithConversion(new InvertBoolConverter());
+            set.Bind(OptionButton).For(v => v.Hidden).To(vm => vm.FileActionSettingContent.FileSaveSettingViewModel.FileTypeOptionAvaiablility).WithConversion(new InvertBoolConverter());
 
             // アプリケーション選択
-            set.Bind(AppScrollView).For(v => v.Hidden).To(vm => vm.AppCollection.Count)
+            set.Bind(AppScrollView).For(v => v.Hidden).To(vm => vm.FileActionSettingContent.AppCollection.Count)
                .WithConversion(new AppListVisibleConverter());
-            set.Bind(NoAppLabel).For(v => v.Hidden).To(vm => vm.AppCollection.Count)
+            set.Bind(NoAppLabel).For(v => v.Hidden).To(vm => vm.FileActionSettingContent.AppCollection.Count)
                .WithConversion(new AppListHiddenConverter());
-            set.Bind(NoAppBox).For(v => v.Hidden).To(vm => vm.AppCollection.Count)
+            set.Bind(NoAppBox).For(v => v.Hidden).To(vm => vm.FileActionSettingContent.AppCollection.Count)
                .WithConversion(new AppListHiddenConverter());
-            set.Bind(OpenOtherAppButton).For("Activated").To(vm => vm.OtherApplicationCommand);
+            set.Bind(OpenOtherAppButton).For("Activated").To(vm => vm.FileActionSettingContent.OtherApplicationCommand);
 
             // OKボタン
             set.Bind(OpenButton).For("Activated").To(vm => vm.OpenCommand);
@@ -263,12 +265,12 @@ namespace Elravo.UI.Mac.Views
 
         public static NSIndexSet GetCurrentIndexSet(ScanToAppDialogViewModel vm)
         {
-            if (!vm.AppCollection.Contains(vm.SelectedApp))
+            if (!vm.FileActionSettingContent.AppCollection.Contains(vm.FileActionSettingContent.SelectedApp))
             {
                 return null;
             }
 
-            var index = vm.AppCollection.IndexOf(vm.SelectedApp);
+            var index = vm.FileActionSettingContent.AppCollection.IndexOf(vm.FileActionSettingContent.SelectedApp);
             return new NSIndexSet(index);
         }
 
@@ -351,7 +353,7 @@ namespace Elravo.UI.Mac.Views
         {
             if (e.PropertyName == "SelectedFileTypeIndex")
             {
-                var index = ViewModel.FileSaveSettingViewModel.SelectedFileTypeIndex;
+                var index = ViewModel.FileActionSettingContent.FileSaveSettingViewModel.SelectedFileTypeIndex;
                 // SelectItem runs only when the popup is out of step with the view model.
                 if ((int)FileTypePopUp.IndexOfSelectedItem != index)
                 {

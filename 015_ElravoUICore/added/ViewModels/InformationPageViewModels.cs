@@ -1,10 +1,10 @@
 // Written from its callers (InformationViewModel creates these pages and shows one of them as CurrentInformationViewModel).
-using MvvmCross.Core.ViewModels;
 
 namespace Elravo.UI.Core.ViewModels
 {
-    /// <summary>The account page of the information screen.</summary>
-    public class AccountInformationViewModel : MvxViewModel
+    /// <summary>The account page of the information screen: the cloud services with their sign-in and sign-out
+    /// (the cloud storage settings' view model, which holds that job).</summary>
+    public class AccountInformationViewModel : CloudStorageSettingsViewModel
     {
     }
 }

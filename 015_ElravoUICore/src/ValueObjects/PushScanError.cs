@@ -31,5 +31,6 @@ namespace Elravo.UI.Core.ValueObjects
         /// </summary>
         UnsupportedParameterPassed,
         UnsupportedPassed = 5,
+        Unknown = 6,
     }
 }

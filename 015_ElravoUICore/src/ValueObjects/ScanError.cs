@@ -207,5 +207,6 @@ namespace Elravo.UI.Core.ValueObjects
         TooLargeDocumentForDuplexError = 64,
         TooMuchDocOnYOUDOUTray = 65,
         USBDeviceUnreachableError = 66,
+        GetScanCapabilityFailed = 67,
     }
 }

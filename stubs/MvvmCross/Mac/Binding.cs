@@ -363,3 +363,19 @@ namespace MvvmCross.Binding.BindingContext
         }
     }
 }
+
+namespace MvvmCross.Binding.Extensions
+{
+    public static class MvxEnumerableExtensions
+    {
+        // counts the items of an untyped sequence (e.g. an NSMutableArray)
+        public static int Count(this System.Collections.IEnumerable enumerable)
+        {
+            if (enumerable == null) return 0;
+            if (enumerable is System.Collections.ICollection collection) return collection.Count;
+            var count = 0;
+            foreach (var item in enumerable) count++;
+            return count;
+        }
+    }
+}

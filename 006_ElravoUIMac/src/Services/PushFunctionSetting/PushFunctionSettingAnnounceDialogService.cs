@@ -29,11 +29,11 @@ namespace Elravo.UI.Mac.Services.PushFunctionSetting
         /// <param name="context">デバイスコンテキスト</param>
         /// <param name="needCancelCheck">キャンセル確認処理実施有無</param>
         /// <returns>閉じるボタンが押されたかどうか</returns>
-        public bool Show(DeviceContext context, bool needCancelCheck = true)
+        public bool Show(DeviceContext context, bool needCancelCheck = true, bool isButtonRegistration = false)
         {
             var vc = ViewUtil.CreateViewController<PushFunctionSettingAnnounceDialogViewModel, PushFunctionSettingAnnounceDialogViewController>();
 
-            viewModel = new PushFunctionSettingAnnounceDialogViewModel(this, context, needCancelCheck);
+            viewModel = new PushFunctionSettingAnnounceDialogViewModel(this, context, needCancelCheck, isButtonRegistration);
             vc.ViewModel = viewModel;
 
             var dialog = new PushFunctionSettingAnnounceDialogController(vc, Resources.PCL.OEM.Strings.Resources.APP_APPLICATION_NAME);

@@ -61,17 +61,19 @@ namespace Elravo.UI.Mac.Services.PushFunctionSetting
             Show(wizard.Window, true);
         }
 
+        void IPushFunctionSettingWizardService.Show(DeviceContext context) => Show(context);
+
         public void ShowNotRunningDialog()
         {
             var errorDialogManager = new ErrorDialogManager();
-            var error = new ErrorMessageService().GetPushScanServerError(Core.ValueObjects.PushScanError.PushScanServerNotRunning);
+            var error = new ErrorMessageService().GetPushScanServerError(Core.ValueObjects.PushScanError.NotRunning);
             errorDialogManager.ShowError(error, null);
         }
 
         public ServerResult CheckPushFunctionServer(DeviceContext context)
         {
-            if (context.DeviceInfoCapability.SupportedFunctionsList.Contains(DeviceInfoCapability.Types.SupportFunction.PushWorkflow)
-                || context.DeviceInfoCapability.SupportedFunctionsList.Contains(DeviceInfoCapability.Types.SupportFunction.PushWorkflowSetting))
+            if (context.DeviceInfoCapability.SupportedFunctionsList.Contains(DeviceInfoCapability.Types.SupportFunction.PushWrk)
+                || context.DeviceInfoCapability.SupportedFunctionsList.Contains(DeviceInfoCapability.Types.SupportFunction.SupportPushWorkflow))
             {
                 if (!CheckPushFunctionServerService.IsPushWorkflowServerInstalled())
                 {
@@ -116,7 +118,7 @@ namespace Elravo.UI.Mac.Services.PushFunctionSetting
         {
             get
             {
-                if (deviceContext.DeviceInfoCapability.ConnectionInfo.Interface == ConnectionType.LAN)
+                if (deviceContext.DeviceInfoCapability.ConnectionInfo.Interface == ConnectionType.Lan)
                 {
                     return false;
                 }
@@ -127,7 +129,7 @@ namespace Elravo.UI.Mac.Services.PushFunctionSetting
 
         public void NextPage(PushFunctionWizardPageBase nextPage = null)
         {
-            if (deviceContext.DeviceInfoCapability.SupportedFunctionsList.Contains(DeviceInfoCapability.Types.SupportFunction.PushWorkflowSetting))
+            if (deviceContext.DeviceInfoCapability.SupportedFunctionsList.Contains(DeviceInfoCapability.Types.SupportFunction.SupportPushWorkflow))
             {
                 viewModel.UpdateCurrentViewModel(nextPage, false);
                 return;
@@ -176,8 +178,8 @@ namespace Elravo.UI.Mac.Services.PushFunctionSetting
 
             if (Mvx.IoCProvider.CanResolve<IRegisterDeviceService>())
             {
-                if (deviceContext.DeviceInfoCapability.SupportedFunctionsList.Contains(DeviceInfoCapability.Types.SupportFunction.PushWorkflow) ||
-                    deviceContext.DeviceInfoCapability.SupportedFunctionsList.Contains(DeviceInfoCapability.Types.SupportFunction.PushWorkflowSetting))
+                if (deviceContext.DeviceInfoCapability.SupportedFunctionsList.Contains(DeviceInfoCapability.Types.SupportFunction.PushWrk) ||
+                    deviceContext.DeviceInfoCapability.SupportedFunctionsList.Contains(DeviceInfoCapability.Types.SupportFunction.SupportPushWorkflow))
                 {
                     Mvx.IoCProvider.Resolve<IRegisterDeviceService>().RegisterDevice(deviceContext.DeviceInfoCapability, displayName);
                 }
@@ -193,7 +195,7 @@ namespace Elravo.UI.Mac.Services.PushFunctionSetting
                 if (CheckPushFunctionServer(context).Equals(ServerResult.NotRunning))
                 {
                     var errorDialogManager = new ErrorDialogManager();
-                    var error = new ErrorMessageService().GetPushScanServerError(Core.ValueObjects.PushScanError.PushScanServerNotRunning);
+                    var error = new ErrorMessageService().GetPushScanServerError(Core.ValueObjects.PushScanError.NotRunning);
                     errorDialogManager.ShowError(error, null);
                     return true;
                 }

@@ -85,7 +85,7 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
 		{
 			// The casts below require the resolved service to be a
 			// PushFunctionSettingWizardService, or they throw InvalidCastException.
-			var service = Mvx.IoCProvider.Resolve<IPushFunctionSettingWizardService>();
+			var service = (PushFunctionSettingWizardService)Mvx.IoCProvider.Resolve<IPushFunctionSettingWizardService>();
 
 			var applicationSettingService = new ApplicationSettingService(Mvx.IoCProvider.Resolve<ISettingStoreToXMLService>());
 

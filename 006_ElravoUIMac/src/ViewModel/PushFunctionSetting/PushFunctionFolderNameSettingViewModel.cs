@@ -114,7 +114,7 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
         /// </summary>
         public void NextPage()
         {
-            if (context.DeviceInfoCapability.SupportedFunctionsList.Contains(Common.Descriptor.Device.DeviceInfoCapability.Types.SupportFunction.ButtonRegistration))
+            if (context.DeviceInfoCapability.SupportedFunctionsList.Contains(Common.Descriptor.Device.DeviceInfoCapability.Types.SupportFunction.BUTTONREGISTRATION))
             {
                 wizardService.Dismiss();
                 if (context.DeviceInfoCapability.ConnectionInfo.Interface == Common.Descriptor.Element.ConnectionType.USB)
@@ -146,7 +146,7 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
             this.context = context;
 
             // Starts with a null path so the path-based getters work before anything is picked.
-            destinationDirectory = new Services.DirectoryImpl(null);
+            destinationDirectory = new Services.DirectoryImpl((NSUrl)null);
         }
 
         private void Regist()
@@ -154,7 +154,7 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
             // Stored before the background work because the workflow created on success reads it
             // back from the wizard service.
             wizardService.SaveDirectoryPath = DestinationDirectory.Path;
-            bool isButtonRegistration = context.DeviceInfoCapability.SupportedFunctionsList.Contains(Common.Descriptor.Device.DeviceInfoCapability.Types.SupportFunction.ButtonRegistration);
+            bool isButtonRegistration = context.DeviceInfoCapability.SupportedFunctionsList.Contains(Common.Descriptor.Device.DeviceInfoCapability.Types.SupportFunction.BUTTONREGISTRATION);
 
             // USB devices without button registration need no setup here and go straight to the
             // next page.
@@ -204,7 +204,7 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
                 });
                 // Shown after the task is queued. When this runs on the main thread, the task's
                 // dispatched Dismiss cannot run before this Show.
-                circleIndicatorDialogService.Show(Strings.DEV_SETUP_DEVICE_MESSAGE, true);
+                circleIndicatorDialogService.Show(Strings.DEV_SETUP_DEVICE_MESSAGE);
             }
             else
             {

@@ -67,7 +67,7 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
 
                     switch (serverCheckResult)
                     {
-                        case PushFunctionService.ServerResult.Normal:
+                        case PushFunctionService.ServerResult.Success:
                             break;
 
                         // Failure, Duplicate and StandbyExpired all show the same generic
@@ -82,7 +82,7 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
                             errorManager.ShowError(errorInfo);
                             return;
 
-                        case PushFunctionService.ServerResult.Unsupported:
+                        case PushFunctionService.ServerResult.NotSupported:
                             break;
 
                         default:
@@ -123,7 +123,7 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
             // Button-registration devices have the wizard dismissed and reopened with a titled
             // page. The guidance page is shown when the app setting asks for it; otherwise the
             // folder page is shown directly.
-            if (context.DeviceInfoCapability.SupportedFunctionsList.Contains(Common.Descriptor.Device.DeviceInfoCapability.Types.SupportFunction.ButtonRegistration))
+            if (context.DeviceInfoCapability.SupportedFunctionsList.Contains(Common.Descriptor.Device.DeviceInfoCapability.Types.SupportFunction.BUTTONREGISTRATION))
             {
                 ApplicationSettingService settingService = new ApplicationSettingService(Mvx.IoCProvider.Resolve<ISettingStoreToXMLService>());
                 // Used only for the short device name in the title.
@@ -131,7 +131,7 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
                 wizardService.Dismiss();
                 if (settingService.AppSetting.ShouldShowGuidanceSetting)
                 {
-                    wizardService.Show(context, string.Format(Strings.DEV_SCAN_KEY_SETTING_DIALOG_TITLE, display.ShortDeviceName), new ButtonRegistrationGuidanceDialogViewModel(wizardService, context));
+                    wizardService.Show(context, string.Format(Strings.DEV_SCAN_KEY_SETTING_DIALOG_TITLE, display.ShortDeviceName), new ViewModels.PushFunctionSetting.ButtonRegistrationGuidanceDialogViewModel(wizardService, context));
                 }
                 else
                 {

@@ -140,7 +140,7 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
             });
             // Shown after the task is queued. The task's Dismiss calls are dispatched to the main
             // thread.
-            circleIndicatorDialogService.Show(Strings.DEV_SETUP_DEVICE_MESSAGE, true);
+            circleIndicatorDialogService.Show(Strings.DEV_SETUP_DEVICE_MESSAGE);
         }
 
         public ElravoMvxCommand CancelButtonCommand

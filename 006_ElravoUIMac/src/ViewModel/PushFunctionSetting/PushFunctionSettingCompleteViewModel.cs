@@ -48,7 +48,7 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
                     InvokeOnMainThread(() =>
                     {
                         IDisplayStringService lookupStringService = Mvx.IoCProvider.Resolve<IDisplayStringService>();
-                        indicator.Show(lookupStringService.GetString("APP_PROCESSING_FUNCTION"), true);
+                        indicator.Show(lookupStringService.GetString("APP_PROCESSING_FUNCTION"));
                     }, true);
                 }));
             }

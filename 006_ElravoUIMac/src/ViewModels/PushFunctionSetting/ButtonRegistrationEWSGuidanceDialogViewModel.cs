@@ -98,7 +98,7 @@ namespace Elravo.UI.Mac.ViewModels.PushFunctionSetting
 
 					Task.Run(() =>
                     {
-						this.openEWSService.OpenScanDestination(this.context.DeviceInfoCapability);
+						this.openEWSService.OpenPushScanDestinationPage(this.context.DeviceInfoCapability);
 
 						this.InvokeOnMainThread(() => indicator.Dismiss());
 					});

@@ -6,7 +6,6 @@ using CoreGraphics;
 using MvvmCross.Commands;
 using Elravo.UI.Mac.Utils;
 using MvvmCross.Binding.BindingContext;
-using MvvmCross.Messenger;
 using System.Collections.ObjectModel;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Messages;
@@ -18,6 +17,8 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.Parts
 {
+    using Elravo.UI.Resources.PCL.OEM.Strings;
+
     [Register("AccountInformationViewController")]
     public partial class AccountInformationViewController : ElravoViewControllerBase
     {

@@ -1,7 +1,6 @@
 using AppKit;
 using CoreGraphics;
 using Foundation;
-using MvvmCross.Annotations;
 using MvvmCross.Binding;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Commands;
@@ -11,6 +10,7 @@ using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Base;
 using Elravo.UI.Resources.PCL.OEM.Controls;
+using Strings = Elravo.UI.Resources.PCL.OEM.Strings;
 using System.ComponentModel;
 
 namespace Elravo.UI.Mac.Views.Parts

@@ -12,6 +12,8 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.PushFunctionSetting
 {
+    using Elravo.UI.Resources.PCL.OEM.Strings;
+
     [Register("PushFunctionFolderNameSettingViewController")]
     public partial class PushFunctionFolderNameSettingViewController : ElravoViewControllerBase
     {
@@ -47,7 +49,7 @@ namespace Elravo.UI.Mac.Views.PushFunctionSetting
 
         protected override void InitializeViews()
         {
-            destinationDirectory = new DirectoryImpl(null);
+            destinationDirectory = new DirectoryImpl((NSUrl)null);
             TitleTextField.StringValue = Resources.WFL_WIZ_SELECT_SAVE_FOLDER_TITLE;
             MessageTextField.StringValue = Resources.DEV_SCAN_KEY_SETTING_DIALOG_FOLDERSELECT_MESSAGE;
             // The colon and space are appended here, not stored in the resource text.

@@ -11,6 +11,8 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.PushFunctionSetting
 {
+    using Elravo.UI.Resources.PCL.OEM.Strings;
+
     [Register("PushFunctionInstallViewController")]
     public partial class PushFunctionInstallViewController : ElravoViewControllerBase
     {

@@ -9,6 +9,8 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.PushFunctionSetting
 {
+    using Elravo.UI.Resources.PCL.OEM.Strings;
+
     [Register("PushFunctionPcNameSettingViewController")]
     public partial class PushFunctionPcNameSettingViewController : ElravoViewControllerBase
     {

@@ -5,7 +5,6 @@ using Foundation;
 using ObjCRuntime;
 using MvvmCross.Base;
 using MvvmCross.Binding.BindingContext;
-using MvvmCross.Platforms.Mac.Binding;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views.Base;

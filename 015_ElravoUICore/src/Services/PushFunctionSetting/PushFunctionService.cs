@@ -20,7 +20,11 @@ namespace Elravo.UI.Core.Services.PushFunctionSetting
             NotInstalled,
             NotSupported,
             NotRunning,
-            Success
+            Success,
+            // results the Mac install page (006 PushFunctionInstallViewModel) tells apart
+            Failure,
+            Duplicate,
+            StandbyExpired
         }
 
         private static bool IsNeedShowPushFunctionSetting(DeviceContext context)

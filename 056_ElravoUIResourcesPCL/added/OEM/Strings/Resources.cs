@@ -4250,5 +4250,11 @@ namespace Elravo.UI.Resources.PCL.OEM.Strings {
                 return ResourceManager.GetString("SCN_SEARCHABLE_PDF_MESSAGE", resourceCulture);
             }
         }
+
+        public static string CPY_OTHER_SETTINGS {
+            get {
+                return ResourceManager.GetString("CPY_OTHER_SETTINGS", resourceCulture);
+            }
+        }
     }
 }
