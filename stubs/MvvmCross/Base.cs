@@ -54,11 +54,17 @@ namespace MvvmCross.Base
         bool RequestMainThreadAction(Action action, bool maskExceptions = true);
     }
 
+    /// <summary>The newer dispatcher's awaitable form: the task completes once the action has run on the main thread.</summary>
+    public interface IMvxMainThreadAsyncDispatcher
+    {
+        System.Threading.Tasks.Task ExecuteOnMainThreadAsync(Action action, bool maskExceptions = true);
+    }
+
     /// <summary>
     /// The front end derives its UI-thread dispatcher from this (WPF Dispatcher, AppKit main queue);
     /// creating it makes it the dispatcher every view model and command uses.
     /// </summary>
-    public abstract class MvxMainThreadDispatcher : MvxSingleton<IMvxMainThreadDispatcher>, IMvxMainThreadDispatcher
+    public abstract class MvxMainThreadDispatcher : MvxSingleton<IMvxMainThreadDispatcher>, IMvxMainThreadDispatcher, IMvxMainThreadAsyncDispatcher
     {
         protected MvxMainThreadDispatcher()
         {
@@ -66,6 +72,18 @@ namespace MvvmCross.Base
         }
 
         public abstract bool RequestMainThreadAction(Action action, bool maskExceptions = true);
+
+        public System.Threading.Tasks.Task ExecuteOnMainThreadAsync(Action action, bool maskExceptions = true)
+        {
+            var done = new System.Threading.Tasks.TaskCompletionSource<bool>(System.Threading.Tasks.TaskCreationOptions.RunContinuationsAsynchronously);
+            var requested = RequestMainThreadAction(() =>
+            {
+                try { action(); done.TrySetResult(true); }
+                catch (Exception exception) { done.TrySetException(exception); throw; }
+            }, maskExceptions);
+            if (!requested) done.TrySetResult(false);
+            return done.Task;
+        }
 
         protected override void Dispose(bool isDisposing)
         {

@@ -92,6 +92,22 @@ namespace ImageIO
 
         public nint ImageCount => Decoded()?.Frames.Count ?? 0;
 
+        /// <summary>The uniform type identifier of the image's format, or null when the bytes are no image this stand-in reads.</summary>
+        public string TypeIdentifier
+        {
+            get
+            {
+                switch (Image.DetectFormat(bytes)?.Name)
+                {
+                    case "JPEG": return "public.jpeg";
+                    case "PNG": return "public.png";
+                    case "BMP": return "com.microsoft.bmp";
+                    case "TIFF": return "public.tiff";
+                    default: return null;
+                }
+            }
+        }
+
         /// <summary>The pixel size and resolution of an image, or null when the bytes are no image.</summary>
         public CGImageProperties GetProperties(int index, CGImageOptions options = null)
         {

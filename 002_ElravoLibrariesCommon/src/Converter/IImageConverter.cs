@@ -38,6 +38,7 @@ namespace Elravo.Libraries.Common.Converter
         Test,
         Development,
         Usb,
+        Local,
     }
 
     /// <summary>

@@ -51,7 +51,7 @@ namespace Elravo.UI.Mac.Services
                         yield return value;
                         break;
                     //文字補正
-                    case AdvancedScanSettingCategory.StringCorrection:
+                    case AdvancedScanSettingCategory.TextCorrection:
                         // Text correction needs both capabilities; having only one hides the
                         // category.
                         if (capability.CanThickText && capability.CanDotTextCombine)
@@ -65,13 +65,13 @@ namespace Elravo.UI.Mac.Services
                         // when none of the capabilities below is present.
                         var deviceTableService = MvvmCross.Mvx.IoCProvider.Resolve<IDeviceTableService>();
                         // Any one of these capabilities shows 2in1. Without them, it is hidden
-                        // only in ReserveScan mode when the device table says push scan must
+                        // only in push-scan mode when the device table says push scan must
                         // disable it.
                         if (capability.CanMultiFeedDetection || capability.CanCarrieSheet || capability.CanADFPlasticCard || capability.CanCardSlotPlasticCard || capability.CanADF600DPIPlasticCard || capability.CanContinuousScan)
                         {
                             yield return value;
                         }
-                        else if (mode != ScanParametersPanelViewModel.ScanSettingMode.ReserveScan || !deviceTableService.ShouldDisableTwoinoneScanForPushScan(deviceInfoCapability))
+                        else if (mode != ScanParametersPanelViewModel.ScanSettingMode.Push || !deviceTableService.ShouldDisableTwoinoneScanForPushScan(deviceInfoCapability))
                         {
                             yield return value;
                         }

@@ -35,11 +35,14 @@ namespace Elravo.UI.Mac.Services
         /// <param name="capabilities">スキャン機能</param>
         /// <param name="currentSettings">現在のスキャン設定値</param>
         /// <param name="defaultUISetting">規格適合とされているスキャン設定値</param>
-        /// <param name="mode">ダイアログが表示されている画面種別</param>
+        /// <param name="scanParametersPanelViewModel">スキャン設定パネル</param>
         /// <param name="presetSettingType">プリセットの設定タイプ</param>
+        /// <param name="initCategory">初期カテゴリ</param>
+        /// <param name="scanMode">ダイアログが表示されている画面種別</param>
         public void Show(IAdvancedScanSettingDialogListener listener, UIScanDisplayCapability capabilities,
             UIScanDisplaySetting currentSettings, UIScanDisplaySetting defaultUISetting,
-            ScanParametersPanelViewModel.ScanSettingMode mode, PresetSettingType presetSettingType)
+            ScanParametersPanelViewModel scanParametersPanelViewModel, PresetSettingType presetSettingType,
+            AdvancedScanSettingCategory initCategory, ScanMode scanMode)
         {
             // Stays null unless the listener is a ScanParametersPanelViewModel, and is passed to
             // the view model as is.
@@ -54,7 +57,7 @@ namespace Elravo.UI.Mac.Services
             }
             // The view model receives this service, so the dialog can reach the listener through
             // GetListener.
-            viewController.ViewModel = new AdvancedScanSettingViewModel(this, capabilities, currentSettings, defaultUISetting, mode, deviceInfoCapability);
+            viewController.ViewModel = new AdvancedScanSettingViewModel(this, capabilities, currentSettings, defaultUISetting, scanParametersPanelViewModel, deviceInfoCapability, initCategory);
 
             string windowTitle = string.Empty;
             // ウィンドウのタイトルを設定

@@ -21,7 +21,7 @@ namespace Elravo.UI.Mac.Services
             var dialogViewCtr = ViewUtil.CreateViewController<Core.ViewModels.InformationViewModel, Views.InformationViewController>();
             var displayNameService = MvvmCross.Mvx.IoCProvider.Resolve<IDisplayNameService>();
 
-            var controller = new ApplicationSettingDialogController(dialogViewCtr, displayNameService.Get(Core.Services.Pages.InfomationPage));
+            var controller = new ApplicationSettingDialogController(dialogViewCtr, displayNameService.Get(Core.Services.Pages.InformationPage));
             //ダイアログを表示
             base.Show(controller.Window, true);
         }

@@ -7,6 +7,8 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Services
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
+
     /// <summary>
     /// Error dialog for the usage-log setting; at most one window is held at a time through
     /// windowController.
@@ -14,7 +16,7 @@ namespace Elravo.UI.Mac.Services
     public class BOCLogSettingErrorMessageDialogService : ElravoDialogServiceBase, IBOCLogSettingErrorMessageDialogService
     {
         public BOCLogDialogController windowController;
-        public void Show()
+        public void Show(Elravo.Common.Descriptor.Device.DeviceInfoCapability deviceInfoCapability)
         {
             InvokeOnMainThread(() =>
             {
@@ -23,7 +25,7 @@ namespace Elravo.UI.Mac.Services
                 if (windowController != null) { return; }
 
                 var viewController = ViewUtil.CreateViewController<BOCLogSettingErrorMessageDialogViewModel, BOCLogSettingErrorMessageDialogController>();
-                viewController.ViewModel = new BOCLogSettingErrorMessageDialogViewModel(this);
+                viewController.ViewModel = new BOCLogSettingErrorMessageDialogViewModel(this, deviceInfoCapability);
                 windowController = new BOCLogDialogController(viewController, Resources.APP_APPLICATION_NAME);
                 Show(windowController.Window);
             });

@@ -185,5 +185,66 @@ namespace Elravo.UI.Mac.Services
             }
         }
 
+        /// <summary>
+        /// 指定したバイト列の画像の大きさを取得する
+        /// </summary>
+        /// <param name="bytes">バイト列</param>
+        /// <returns>幅、高さ</returns>
+        public PixelSize GetImageSize(byte[] bytes)
+        {
+            try
+            {
+                using (CGDataProvider dataProvider = new CGDataProvider(bytes, 0, bytes.Length))
+                using (CGImageSource source = CGImageSource.FromDataProvider(dataProvider))
+                {
+                    CGImageProperties properties = source.GetProperties(0);
+                    return new PixelSize(properties?.PixelWidth ?? 0, properties?.PixelHeight ?? 0);
+                }
+            }
+            catch
+            {
+                return new PixelSize(0, 0);
+            }
+        }
+
+        /// <summary>
+        /// 画像の白黒を反転して同じ形式で上書き保存します (8ビットの色成分を反転し、アルファは残す)
+        /// </summary>
+        /// <param name="filePath">画像のPath</param>
+        /// <returns>保存できたらtrue</returns>
+        public bool InvertBlackAndWhite(string filePath)
+        {
+            try
+            {
+                using (CGImageSource source = CGImageSource.FromUrl(NSUrl.FromFilename(filePath)))
+                using (CGImage image = source.CreateImage(0, new CGImageOptions()))
+                {
+                    byte[] pixels = image.DataProvider.CopyData().ToArray();
+                    int bytesPerPixel = (int)image.BitsPerPixel / 8;
+                    var alpha = image.AlphaInfo;
+                    bool alphaFirst = alpha == CGImageAlphaInfo.First || alpha == CGImageAlphaInfo.PremultipliedFirst || alpha == CGImageAlphaInfo.NoneSkipFirst;
+                    bool little = (image.BitmapInfo & CGBitmapFlags.ByteOrderMask) == CGBitmapFlags.ByteOrder32Little;
+                    int alphaIndex = alpha == CGImageAlphaInfo.None ? -1 : (alphaFirst != little ? 0 : bytesPerPixel - 1);
+                    for (int i = 0; i < pixels.Length; i++)
+                    {
+                        if (i % bytesPerPixel != alphaIndex)
+                        {
+                            pixels[i] = (byte)(255 - pixels[i]);
+                        }
+                    }
+                    using (CGImage inverted = new CGImage((int)image.Width, (int)image.Height, (int)image.BitsPerComponent, (int)image.BitsPerPixel, (int)image.BytesPerRow,
+                        image.ColorSpace, image.BitmapInfo, new CGDataProvider(pixels, 0, pixels.Length), null, image.ShouldInterpolate, image.RenderingIntent))
+                    using (CGImageDestination destination = CGImageDestination.Create(NSUrl.FromFilename(filePath), source.TypeIdentifier, 1))
+                    {
+                        destination.AddImage(inverted, (NSDictionary)null);
+                        return destination.Close();
+                    }
+                }
+            }
+            catch
+            {
+                return false;
+            }
+        }
     }
 }

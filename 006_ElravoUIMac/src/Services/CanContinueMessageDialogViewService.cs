@@ -9,6 +9,8 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Services
 {
+    using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
+
     public class CanContinueMessageDialogViewService : ElravoDialogServiceBase, ICanContinueMessageDialogViewService
     {
         private ICanContinueMessageDialogListener listener;
@@ -17,7 +19,7 @@ namespace Elravo.UI.Mac.Services
         /// Builds and orders AppKit windows directly, so it must be called on the main thread. The
         /// listener is kept for GetListener until the next Show.
         /// </summary>
-        public void Show(ICanContinueMessageDialogListener listener, MessageDialogType type, string title, string message, List<MessageDialogButton> buttons, bool shouldShowSupportSiteButton = false, string url = "")
+        public void Show(ICanContinueMessageDialogListener listener, MessageDialogType type, string title, string message, List<MessageDialogButton> buttons, bool shouldShowSupportSiteButton = false, string url = "", bool canClose = false, System.Action formClosedAction = null)
         {
             this.listener = listener;
 

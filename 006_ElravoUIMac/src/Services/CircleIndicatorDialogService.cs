@@ -38,5 +38,30 @@ namespace Elravo.UI.Mac.Services
         {
             vm.IsCompleted = isCompleted;
         }
+
+        void ICircleIndicatorDialogService.Show(string message, System.Windows.WindowStartupLocation pStartupLocationType, string callerFilePath, string callerMethod, int callerLineNumber) => Show(message, true);
+
+        void ICircleIndicatorDialogService.UpdateMessage(string message, string callerFilePath, string callerMethod, int callerLineNumber) => UpdateMessage(message);
+
+        void ICircleIndicatorDialogService.SetIsCompleted(bool isCompleted, string callerFilePath, string callerMethod, int callerLineNumber) => SetIsCompleted(isCompleted);
+
+        void ICircleIndicatorDialogService.Dismiss(string callerFilePath, string callerMethod, int callerLineNumber) => Dismiss();
+
+        /// <summary>
+        /// Shows the indicator while the work runs and closes it on the main thread when the work ends.
+        /// </summary>
+        public async System.Threading.Tasks.Task<T> RunAsync<T>(string message, System.Func<System.Threading.Tasks.Task<T>> work)
+        {
+            var task = work();
+            _ = task.ContinueWith(t => InvokeOnMainThread(() => Dismiss()));
+            if (!task.IsCompleted)
+            {
+                Show(message, true);
+            }
+            return await task;
+        }
+
+        public System.Threading.Tasks.Task RunAsync(string message, System.Func<System.Threading.Tasks.Task> work)
+            => RunAsync(message, async () => { await work(); return true; });
     }
 }

@@ -51,8 +51,8 @@ namespace Elravo.UI.Mac.Services
                         break;
                     case Common.Descriptor.Element.ConnectionType.Usb:
                         // USB needs a bridge registered in the IoC container and a device that
-                        // reports Usbdirect. Otherwise the caller gets an empty path.
-                        if (MvvmCross.Mvx.IoCProvider.CanResolve<IHttpToUsbBridgeService>() && device.SupportedFunctionsList.Contains(DeviceInfoCapability.Types.SupportFunction.Usbdirect))
+                        // reports HttpToUsb. Otherwise the caller gets an empty path.
+                        if (MvvmCross.Mvx.IoCProvider.CanResolve<IHttpToUsbBridgeService>() && device.SupportedFunctionsList.Contains(DeviceInfoCapability.Types.SupportFunction.HttpToUsb))
                         {
                             IHttpToUsbBridgeService httpToUsbBridge = MvvmCross.Mvx.IoCProvider.Resolve<IHttpToUsbBridgeService>();
                             // The bridge is looked up by vendor and product IDs written as four
@@ -314,7 +314,7 @@ namespace Elravo.UI.Mac.Services
             private Task<HttpResult<Stream>> GetAirPrintIconStream(string ipAddress, string nodeName)
             {
                 // Without an injected service, it uses one built with getIconAccessTimeout.
-                var service = new AirPrintIconService(httpService ?? new HttpService(getIconAccessTimeout));
+                var service = new AirPrintIconService(httpService ?? new Elravo.UI.Core.Services.HttpService(getIconAccessTimeout));
                 return service.GetIconStream(ipAddress, nodeName);
             }
 

@@ -19,13 +19,13 @@ namespace Elravo.UI.Mac.Services
             var image = "error_print_photo_noimage";
             switch (mediaType)
             {
-                case PrintMediaType.PLAIN:
+                case PrintMediaType.Plain:
                     image = "setting_type_plain";
                     break;
-                case PrintMediaType.INK_JET:
+                case PrintMediaType.Inkjet:
                     image = "setting_type_inkjet";
                     break;
-                case PrintMediaType.GLOSSY:
+                case PrintMediaType.Glossy:
                     image = "setting_type_glossy";
                     break;
                 default:
@@ -62,13 +62,13 @@ namespace Elravo.UI.Mac.Services
             var image = "error_print_photo_noimage";
             switch (layoutType)
             {
-                case LayoutType.LAYOUT_1_IN_1:
+                case LayoutType.L1IN1:
                     image = "setting_layout_1in1";
                     break;
-                case LayoutType.LAYOUT_2_IN_1:
+                case LayoutType.L2IN1:
                     image = "setting_layout_2in1";
                     break;
-                case LayoutType.LAYOUT_4_IN_1:
+                case LayoutType.L4IN1:
                     image = "setting_layout_4in1";
                     break;
                 default:
@@ -82,7 +82,7 @@ namespace Elravo.UI.Mac.Services
             var image = "error_print_photo_noimage";
             switch (duplex)
             {
-                case Duplex.OFF:
+                case Duplex.Off:
                     image = "setting_2sided_off";
                     break;
                 case Duplex.LongEdge:
@@ -114,10 +114,10 @@ namespace Elravo.UI.Mac.Services
             var image = "error_print_photo_noimage";
             switch (printColorType)
             {
-                case PrintColor.MONO_PRINT_TYPE_BLACK:
+                case PrintColor.Mono:
                     image = "setting_monoprint";
                     break;
-                case PrintColor.COLOR:
+                case PrintColor.Color:
                     image = "setting_colorprint";
                     break;
                 default:
@@ -134,10 +134,10 @@ namespace Elravo.UI.Mac.Services
             var image = "error_print_photo_noimage";
             switch (printQualityType)
             {
-                case PrintQualityType.NORMAL:
+                case PrintQualityType.Normal:
                     image = "quality_normal";
                     break;
-                case PrintQualityType.FINE:
+                case PrintQualityType.Fine:
                     image = "quality_fine";
                     break;
                 default:
@@ -151,22 +151,22 @@ namespace Elravo.UI.Mac.Services
             var image = "error_print_photo_noimage";
             switch (printInputTray)
             {
-                case PrintInputTray.AUTO_SELECTION:
+                case PrintInputTray.AutoSelect:
                     image = "error_print_photo_noimage";
                     break;
-                case PrintInputTray.CST_1:
+                case PrintInputTray.TRAY1:
                     image = "error_print_photo_noimage";
                     break;
-                case PrintInputTray.LCF_1:
+                case PrintInputTray.LCC1:
                     image = "error_print_photo_noimage";
                     break;
-                case PrintInputTray.LCF_2:
+                case PrintInputTray.LCC2:
                     image = "error_print_photo_noimage";
                     break;
                 case PrintInputTray.LCF_3:
                     image = "error_print_photo_noimage";
                     break;
-                case PrintInputTray.LCF_BYPASS:
+                case PrintInputTray.MP_TRAY:
                     image = "error_print_photo_noimage";
                     break;
                 default:
@@ -180,7 +180,7 @@ namespace Elravo.UI.Mac.Services
             var image = "error_print_photo_noimage";
             switch (printOutputBin)
             {
-                case PrintOutputBin.INNER_TRAY:
+                case PrintOutputBin.BUILTIN_BIN:
                     image = "error_print_photo_noimage";
                     break;
                 case PrintOutputBin.PUNCH_TOP_TRAY:
@@ -211,17 +211,41 @@ namespace Elravo.UI.Mac.Services
         {
             switch (action)
             {
-                case ScanAction.SaveToPc:
+                case ScanAction.SaveToLocal:
                     return "scan_pc";
                 case ScanAction.SaveToCloud:
                     return "scan_cloud";
-                case ScanAction.SendAsEmail:
+                case ScanAction.SendEmail:
                     return "scan_mail";
-                case ScanAction.OpenInApplication:
+                case ScanAction.OpenInApp:
                     return "scan_app";
                 default:
                     return null;
             }
+        }
+
+        /// <summary>
+        /// The multi-destination actions show the image of their single action.
+        /// </summary>
+        public string Get(ScanActionMulti actionMulti)
+        {
+            return this.Get(actionMulti == ScanActionMulti.SendEmailMulti ? ScanAction.SendEmail : ScanAction.SaveToSharePoint);
+        }
+
+        /// <summary>
+        /// The guidance dialog's content pages show the information image.
+        /// </summary>
+        public string Get(Core.ViewModels.WorkflowGuidanceDialogViewModel.ContentType contentType)
+        {
+            return "guidance_infoimage";
+        }
+
+        /// <summary>
+        /// The top screen shows one setting image for every device category.
+        /// </summary>
+        public string GetMachineSettingButtonIcon(Elravo.Common.Descriptor.Device.DeviceInfoCapability.Types.DeviceCategory category)
+        {
+            return "top_setting";
         }
 
         /// <summary>
@@ -241,13 +265,13 @@ namespace Elravo.UI.Mac.Services
             {
                 case ScanColorType.Auto:
                     return "setting_autocolor";
-                case ScanColorType.BinarizationBW:
+                case ScanColorType.COLORTYPE_BLACK_AND_WHITE:
                     return "setting_monoscan_bw";
                 case ScanColorType.Color:
                     return "setting_colorscan";
-                case ScanColorType.Monochrome:
+                case ScanColorType.COLORTYPE_TRUE_GRAY:
                     return "setting_monoscan";
-                case ScanColorType.MonochromeErrorDiffusion:
+                case ScanColorType.COLORTYPE_GRAY:
                     return "setting_monoscan_errordiffusion";
                 default:
                     return null;
@@ -302,9 +326,9 @@ namespace Elravo.UI.Mac.Services
                     return "scan_pc";
                 case ValueObjects.WorkflowHandling.WorkflowActionType.OpenInApplication:
                     return "scan_app";
-                case ValueObjects.WorkflowHandling.WorkflowActionType.SendAsEmail:
+                case ValueObjects.WorkflowHandling.WorkflowActionType.SendEmail:
                     return "scan_mail";
-                case ValueObjects.WorkflowHandling.WorkflowActionType.SaveToCloud:
+                case ValueObjects.WorkflowHandling.WorkflowActionType.SaveCloud:
                     return "scan_cloud";
                 default:
                     return null;
@@ -320,15 +344,15 @@ namespace Elravo.UI.Mac.Services
         /// </summary>
         public string GetWorkflowOutputJobIcon(string jobId)
         {
-            if (jobId.Equals(Core.Services.WorkflowJobHelper.GetJobId(ScanAction.SaveToPc)))
+            if (jobId.Equals(Core.Services.WorkflowJobHelper.GetJobId(ScanAction.SaveToLocal)))
             {
                 return "workflow_output_pc";
             }
-            if (jobId.Equals(Core.Services.WorkflowJobHelper.GetJobId(ScanAction.OpenInApplication)))
+            if (jobId.Equals(Core.Services.WorkflowJobHelper.GetJobId(ScanAction.OpenInApp)))
             {
                 return "workflow_output_openapp";
             }
-            if (jobId.Equals(Core.Services.WorkflowJobHelper.GetJobId(ScanAction.SendAsEmail)))
+            if (jobId.Equals(Core.Services.WorkflowJobHelper.GetJobId(ScanAction.SendEmail)))
             {
                 return "workflow_output_email";
             }
@@ -345,15 +369,15 @@ namespace Elravo.UI.Mac.Services
         /// </summary>
         public string GetManagedWorkflowOutputJobIcon(string jobId)
         {
-            if (jobId.Equals(Core.Services.WorkflowJobHelper.GetJobId(ScanAction.SaveToPc)))
+            if (jobId.Equals(Core.Services.WorkflowJobHelper.GetJobId(ScanAction.SaveToLocal)))
             {
                 return "information_workflow_output_pc";
             }
-            if (jobId.Equals(Core.Services.WorkflowJobHelper.GetJobId(ScanAction.OpenInApplication)))
+            if (jobId.Equals(Core.Services.WorkflowJobHelper.GetJobId(ScanAction.OpenInApp)))
             {
                 return "information_workflow_output_openapp";
             }
-            if (jobId.Equals(Core.Services.WorkflowJobHelper.GetJobId(ScanAction.SendAsEmail)))
+            if (jobId.Equals(Core.Services.WorkflowJobHelper.GetJobId(ScanAction.SendEmail)))
             {
                 return "information_workflow_output_email";
             }
@@ -376,9 +400,9 @@ namespace Elravo.UI.Mac.Services
                     return "workflow_output_pc";
                 case ValueObjects.WorkflowHandling.WorkflowActionType.OpenInApplication:
                     return "workflow_output_openapp";
-                case ValueObjects.WorkflowHandling.WorkflowActionType.SendAsEmail:
+                case ValueObjects.WorkflowHandling.WorkflowActionType.SendEmail:
                     return "workflow_output_email";
-                case ValueObjects.WorkflowHandling.WorkflowActionType.SaveToCloud:
+                case ValueObjects.WorkflowHandling.WorkflowActionType.SaveCloud:
                     return "workflow_output_cloud";
                 case ValueObjects.WorkflowHandling.WorkflowActionType.Scan:
                     return "workflow_input_scan";
@@ -447,11 +471,11 @@ namespace Elravo.UI.Mac.Services
         {
             switch (serviceType)
             {
-                case CloudServiceType.OneDrive:
+                case CloudServiceType.ONE_DRIVE:
                     return "cloud_onedrive";
-                case CloudServiceType.DropBox:
+                case CloudServiceType.DROPBOX:
                     return "cloud_dropbox";
-                case CloudServiceType.GoogleDrive:
+                case CloudServiceType.GOOGLE_DRIVE:
                     return "cloud_googledrive";
                 default:
                     return null;
@@ -466,11 +490,11 @@ namespace Elravo.UI.Mac.Services
         {
             switch (serviceType)
             {
-                case CloudServiceType.DropBox:
+                case CloudServiceType.DROPBOX:
                     return "workflow_output_dorpbox";
-                case CloudServiceType.GoogleDrive:
+                case CloudServiceType.GOOGLE_DRIVE:
                     return "workflow_output_googledrive";
-                case CloudServiceType.OneDrive:
+                case CloudServiceType.ONE_DRIVE:
                     return "workflow_output_onedrive";
                 default:
                     return null;
@@ -485,11 +509,11 @@ namespace Elravo.UI.Mac.Services
         {
             switch (serviceType)
             {
-                case CloudServiceType.DropBox:
+                case CloudServiceType.DROPBOX:
                     return "information_dropbox";
-                case CloudServiceType.GoogleDrive:
+                case CloudServiceType.GOOGLE_DRIVE:
                     return "information_googledrive";
-                case CloudServiceType.OneDrive:
+                case CloudServiceType.ONE_DRIVE:
                     return "information_onedrive";
                 default:
                     return "information_cloud";
@@ -503,11 +527,11 @@ namespace Elravo.UI.Mac.Services
         {
             switch (serviceType)
             {
-                case CloudServiceType.DropBox:
+                case CloudServiceType.DROPBOX:
                     return "information_workflow_output_dropbox";
-                case CloudServiceType.GoogleDrive:
+                case CloudServiceType.GOOGLE_DRIVE:
                     return "information_workflow_output_googledrive";
-                case CloudServiceType.OneDrive:
+                case CloudServiceType.ONE_DRIVE:
                     return "information_workflow_output_onedrive";
                 default:
                     return "information_workflow_output_cloud";
@@ -612,11 +636,11 @@ namespace Elravo.UI.Mac.Services
         {
             switch (page)
             {
-                case Core.ViewModels.WorkflowGuidanceDialogViewModel.WorkflowGuidancePage.InfoImage:
+                case Core.ViewModels.WorkflowGuidanceDialogViewModel.WorkflowGuidancePage.First:
                     return "guidance_infoimage";
-                case Core.ViewModels.WorkflowGuidanceDialogViewModel.WorkflowGuidancePage.Pushscan:
+                case Core.ViewModels.WorkflowGuidanceDialogViewModel.WorkflowGuidancePage.Second:
                     return "guidance_pushscan";
-                case Core.ViewModels.WorkflowGuidanceDialogViewModel.WorkflowGuidancePage.ButtonRegistration:
+                case Core.ViewModels.WorkflowGuidanceDialogViewModel.WorkflowGuidancePage.SecondForButtonRegistration:
                     return "guidance_button_registration_01";
                 default:
                     return "guidance_infoimage";
@@ -630,11 +654,11 @@ namespace Elravo.UI.Mac.Services
         public string Get(Elravo.Common.Descriptor.Element.CopyColorMode colorMode)
         {
             var image = "";
-            if (colorMode == CopyColorMode.MONO_COPY_TYPE_BLACK)
+            if (colorMode == CopyColorMode.COLORMODE_MONO)
             {
                 image = "setting_copy_mono";
             }
-            else if (colorMode == CopyColorMode.COLOR_COPY_TYPE_COLOR)
+            else if (colorMode == CopyColorMode.COLORMODE_COLOR)
             {
                 image = "setting_copy_color";
             }
@@ -649,23 +673,23 @@ namespace Elravo.UI.Mac.Services
             var image = "";
             // Portrait and landscape use separate image sets for 2-in-1 and 4-in-1 ("_p" and "_l"
             // suffixes). The ID and poster layouts only have portrait images.
-            if (layoutOrientation == CopyLayoutOrientation.PORTRAIT)
+            if (layoutOrientation == CopyLayoutOrientation.Portrait)
             {
                 switch (pagelayout)
                 {
-                    case CopyLayout.PAGE1_IN_ONEPAGE:
+                    case CopyLayout.LAYOUT_NORMAL:
                         image = "setting_layout_1in1";
                         break;
-                    case CopyLayout.PAGE2_IN_ONEPAGE:
+                    case CopyLayout.LAYOUT_2IN1:
                         image = "setting_layout_2in1_p";
                         break;
-                    case CopyLayout.PAGE2_IN_ONEPAGE_ID:
+                    case CopyLayout.LAYOUT_2IN1ID:
                         image = "setting_2in1id_vertical";
                         break;
-                    case CopyLayout.PAGE2_IN_ONEPAGE_IDROTATION:
+                    case CopyLayout.LAYOUT_2IN1ID_LR:
                         image = "setting_2in1id_horizon";
                         break;
-                    case CopyLayout.PAGE4_IN_ONEPAGE:
+                    case CopyLayout.LAYOUT_4IN1:
                         image = "setting_layout_4in1_p";
                         break;
                     case CopyLayout.PAGE9_IN_ONEPAGE:
@@ -675,16 +699,16 @@ namespace Elravo.UI.Mac.Services
                         break;
                 }
             }
-            else if (layoutOrientation == CopyLayoutOrientation.LANDSCAPE)
+            else if (layoutOrientation == CopyLayoutOrientation.Landscape)
             {
                 // In landscape, PAGE1_IN_ONEPAGE is not mapped, so it returns an empty name even
                 // though portrait uses "setting_layout_1in1".
                 switch (pagelayout)
                 {
-                    case CopyLayout.PAGE2_IN_ONEPAGE:
+                    case CopyLayout.LAYOUT_2IN1:
                         image = "setting_layout_2in1_l";
                         break;
-                    case CopyLayout.PAGE4_IN_ONEPAGE:
+                    case CopyLayout.LAYOUT_4IN1:
                         image = "setting_layout_4in1_l";
                         break;
                     default:
@@ -705,19 +729,19 @@ namespace Elravo.UI.Mac.Services
             var image = "";
             switch (removeBackgroundMono)
             {
-                case CopyRemoveBackgroundMono.OFF:
+                case CopyRemoveBackgroundMono.Off:
                     image = "setting_remove_bg_off";
                     break;
-                case CopyRemoveBackgroundMono.AUTO:
+                case CopyRemoveBackgroundMono.REMOVEBACKGROUNDMONO_AUTO:
                     image = "setting_remove_bg_auto";
                     break;
-                case CopyRemoveBackgroundMono.ADJUST_1:
+                case CopyRemoveBackgroundMono.REMOVEBACKGROUNDMONO_LOW:
                     image = "setting_remove_bg_low";
                     break;
-                case CopyRemoveBackgroundMono.ADJUST_2:
+                case CopyRemoveBackgroundMono.REMOVEBACKGROUNDMONO_MEDIUM:
                     image = "setting_remove_bg_medium";
                     break;
-                case CopyRemoveBackgroundMono.ADJUST_3:
+                case CopyRemoveBackgroundMono.REMOVEBACKGROUNDMONO_HIGH:
                     image = "setting_remove_bg_high";
                     break;
                 default:
@@ -735,16 +759,16 @@ namespace Elravo.UI.Mac.Services
             var image = "";
             switch (removeBackgroundColor)
             {
-                case CopyRemoveBackgroundColor.OFF:
+                case CopyRemoveBackgroundColor.Off:
                     image = "setting_remove_bg_off";
                     break;
-                case CopyRemoveBackgroundColor.ADJUST_1:
+                case CopyRemoveBackgroundColor.REMOVEBACKGROUNDCOLOR_LOW:
                     image = "setting_remove_bg_low";
                     break;
-                case CopyRemoveBackgroundColor.ADJUST_2:
+                case CopyRemoveBackgroundColor.REMOVEBACKGROUNDCOLOR_NORMAL:
                     image = "setting_remove_bg_medium";
                     break;
-                case CopyRemoveBackgroundColor.ADJUST_3:
+                case CopyRemoveBackgroundColor.REMOVEBACKGROUNDCOLOR_HIGH:
                     image = "setting_remove_bg_high";
                     break;
                 default:
@@ -762,19 +786,19 @@ namespace Elravo.UI.Mac.Services
             var image = "";
             switch (density)
             {
-                case CopySelection5.PLUS2:
+                case CopySelection5.SELECTION5_HIGHEST:
                     image = "setting_density+2";
                     break;
-                case CopySelection5.PLUS1:
+                case CopySelection5.SELECTION5_HIGHER:
                     image = "setting_density+1";
                     break;
-                case CopySelection5.ZERO:
+                case CopySelection5.SELECTION5_NORMAL:
                     image = "setting_density_0";
                     break;
-                case CopySelection5.MINUS1:
+                case CopySelection5.SELECTION5_LOWER:
                     image = "setting_density-1";
                     break;
-                case CopySelection5.MINUS2:
+                case CopySelection5.SELECTION5_LOWEST:
                     image = "setting_density-2";
                     break;
                 default:
@@ -791,10 +815,10 @@ namespace Elravo.UI.Mac.Services
             var image = "";
             switch (quality)
             {
-                case CopyQuality.QUALITY_NORMAL:
+                case CopyQuality.COPYQUALITY_NORMAL:
                     image = "setting_quality_normal";
                     break;
-                case CopyQuality.QUALITY_BEST:
+                case CopyQuality.COPYQUALITY_BEST:
                     image = "setting_quality_best";
                     break;
                 default:
@@ -812,16 +836,16 @@ namespace Elravo.UI.Mac.Services
             var image = "";
             switch (paperType)
             {
-                case CopyPaperType.PLAIN:
+                case CopyPaperType.PAPERTYPE_PLAIN:
                     image = "setting_type_plain";
                     break;
-                case CopyPaperType.INK_JET:
+                case CopyPaperType.PAPERTYPE_INKJET:
                     image = "setting_type_inkjet";
                     break;
-                case CopyPaperType.BF71:
+                case CopyPaperType.PAPERTYPE_BP71:
                     image = "setting_type_bf71";
                     break;
-                case CopyPaperType.GLOSSY:
+                case CopyPaperType.GlossyPhotoPaper:
                     image = "setting_type_glossy";
                     break;
                 default:
@@ -839,16 +863,16 @@ namespace Elravo.UI.Mac.Services
             var image = "";
             switch (paperSize)
             {
-                case CopyPaperSize.STANDARD_SIZE_A4:
+                case CopyPaperSize.PAPERSIZE_A4:
                     image = "setting_size";
                     break;
-                case CopyPaperSize.STANDARD_SIZE_B5:
+                case CopyPaperSize.PAPERSIZE_B5:
                     image = "setting_size";
                     break;
-                case CopyPaperSize.STANDARD_SIZE_A5:
+                case CopyPaperSize.PAPERSIZE_A5:
                     image = "setting_size";
                     break;
-                case CopyPaperSize.STANDARD_SIZE_A5R:
+                case CopyPaperSize.PAPERSIZE_A5L:
                     image = "setting_size";
                     break;
                 default:

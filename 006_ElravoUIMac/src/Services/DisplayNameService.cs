@@ -63,7 +63,7 @@ namespace Elravo.UI.Mac.Services
             string returnName = "";
             switch (mediaSize)
             {
-                case MediaSize.Size_4x6:
+                case MediaSize.MEDIASIZE_NA_INDEX4x6:
                     // The region is read only for sizes that have an inch variant. A null
                     // localizeService therefore throws only when one of these three sizes is asked
                     // for; the other sizes never touch it.
@@ -76,7 +76,7 @@ namespace Elravo.UI.Mac.Services
                         returnName = Resources.PRT_PAPER_SIZE_4x6;
                     }
                     break;
-                case MediaSize.Size_Photo_L:
+                case MediaSize.MEDIASIZE_NA_PHOTOL:
                     if (IsInchNotation(localizeService.GetCurrentRegion()))
                     {
                         returnName = Resources.PRT_PAPER_SIZE_PHOTO_L_INCH;
@@ -86,7 +86,7 @@ namespace Elravo.UI.Mac.Services
                         returnName = Resources.PRT_PAPER_SIZE_PHOTO_L;
                     }
                     break;
-                case MediaSize.Size_Photo_2L:
+                case MediaSize.MEDIASIZE_NA_PHOTO2L:
                     if (IsInchNotation(localizeService.GetCurrentRegion()))
                     {
                         returnName = Resources.PRT_PAPER_SIZE_PHOTO_2L_INCH;
@@ -97,13 +97,13 @@ namespace Elravo.UI.Mac.Services
                     }
                     break;
                 // Hagaki has a single label in every region, unlike the three photo sizes above.
-                case MediaSize.Size_Hagaki:
+                case MediaSize.MEDIASIZE_JP_HAGAKI:
                     returnName = Resources.PRT_PAPER_SIZE_HAGAKI;
                     break;
                 case MediaSize.A4:
                     returnName = Resources.PRT_PAPER_SIZE_A4;
                     break;
-                case MediaSize.B5:
+                case MediaSize.b5:
                     returnName = Resources.PRT_PAPER_SIZE_B5;
                     break;
                 case MediaSize.Letter:
@@ -115,7 +115,7 @@ namespace Elravo.UI.Mac.Services
                 case MediaSize.A3:
                     returnName = Resources.PRT_PAPER_SIZE_A3;
                     break;
-                case MediaSize.B4:
+                case MediaSize.MEDIASIZE_JIS_B4:
                     returnName = Resources.PRT_PAPER_SIZE_B4;
                     break;
                 case MediaSize.Ledger:
@@ -187,13 +187,13 @@ namespace Elravo.UI.Mac.Services
             string returnName = "";
             switch (layoutType)
             {
-                case LayoutType.One_in_one:
+                case LayoutType.L1IN1:
                     returnName = Resources.PRT_LAYOUT_1in1;
                     break;
-                case LayoutType.Two_in_one:
+                case LayoutType.L2IN1:
                     returnName = Resources.PRT_LAYOUT_2in1;
                     break;
-                case LayoutType.Four_in_one:
+                case LayoutType.L4IN1:
                     returnName = Resources.PRT_LAYOUT_4in1;
                     break;
             }
@@ -261,9 +261,9 @@ namespace Elravo.UI.Mac.Services
         {
             switch (settingType)
             {
-                case SettingType.BorderlessPrint:
+                case SettingType.PrintBorderless:
                     return Resources.PRT_BORDERLESS_PRINT;
-                case SettingType.ColorType:
+                case SettingType.PrintColorMono:
                     return Resources.PRT_COLO_TYPE;
                 case SettingType.Duplex:
                     return Resources.PRT_DUPLEX;
@@ -271,44 +271,44 @@ namespace Elravo.UI.Mac.Services
                     return Resources.PRT_LAYOUT;
                 case SettingType.MediaType:
                     return Resources.PRT_MEDIA_TYPE;
-                case SettingType.PaperSizee:
+                case SettingType.PrintPaperSize:
                     return Resources.PRT_PAPER_SIZE;
                 case SettingType.Quality:
                     return Resources.PRT_QUALITY;
-                case SettingType.DocumentsSize:
+                case SettingType.ScanDocumentSize:
                     return Resources.SCN_DOCUMENT_SIZE;
-                case SettingType.ScanColorSetting:
+                case SettingType.ScanColorType:
                     return Resources.SCN_COLOR_SETTING;
                 case SettingType.ScanDuplex:
                     return Resources.SCN_DUPLEX;
                 case SettingType.Resolution:
                     return Resources.SCN_RESOLUTION;
-                case SettingType.FileName:
+                case SettingType.SaveFileName:
                     return Resources.SCN_FILE_NAME;
-                case SettingType.SaveLocation:
+                case SettingType.SaveDirectoryName:
                     return Resources.SCN_SAVE_PLACE;
-                case SettingType.FileType:
+                case SettingType.SaveFileType:
                     return Resources.SCN_FILE_TYPE;
-                case SettingType.SearchablePdf:
+                case SettingType.SearchablePDF:
                     return Resources.SCN_SEARCHABLE_PDF;
-                case SettingType.HighComPressionPdf:
+                case SettingType.HighCompressionPDF:
                     return Resources.SCN_HIGH_COMPRESSION_PDF;
-                case SettingType.PasswordPdf:
+                case SettingType.PasswordPDF:
                     return Resources.SCN_PASSWORD_PDF;
-                case SettingType.CompressImage:
+                case SettingType.CompressionImage:
                     return Resources.SCN_COMPRESS_IMAGE;
-                case SettingType.SplitPage:
+                case SettingType.PageSplit:
                     return Resources.SCN_PAGE_SPLIT;
-                case SettingType.CompressionType:
+                case SettingType.TiffCompressionType:
                     return Resources.SCN_COMPRESSION_TYPE;
-                case SettingType.PlasticCardSettingItem:
+                case SettingType.PlasticCard:
                     return Resources.SCN_PLASTIC_CARD_MODE;
-                case SettingType.CarrierSheetSettingItem:
+                case SettingType.CarrieSheet:
                     return Resources.SCN_CARRIER_SHEET_MODE;
                 case SettingType.CopyColorMode:
                     // Copy color mode uses the same caption as print color type.
                     return Resources.PRT_COLO_TYPE;
-                case SettingType.CopyCount:
+                case SettingType.CopyNumCopies:
                     return Resources.PRT_COPY;
                 case SettingType.CopyLayout:
                     return Resources.CPY_LAYOUT;
@@ -316,13 +316,13 @@ namespace Elravo.UI.Mac.Services
                     return Resources.CPY_CUSTOM_MAGNIFICATION;
                 case SettingType.CopyPaperSizeScale:
                     return Resources.CPY_FIXED_MAGNIFICATION;
-                case SettingType.CopyRemoveBackGroundMono:
+                case SettingType.CopyRemoveBackgroundMono:
                     return Resources.CPY_REMOVE_BACKGROUND_MONO;
-                case SettingType.CopyRemoveBackGroundColor:
+                case SettingType.CopyRemoveBackgroundColor:
                     return Resources.CPY_REMOVE_BACKGROUND_COLOR;
                 case SettingType.CopyDensity:
                     return Resources.CPY_DENSITY;
-                case SettingType.Copyquality:
+                case SettingType.CopyQuality:
                     return Resources.CPY_QUALITY;
                 case SettingType.CopyPaperType:
                     return Resources.CPY_PAPER_TYPE;
@@ -342,17 +342,17 @@ namespace Elravo.UI.Mac.Services
         {
             switch (page)
             {
-                case Pages.PrintPhoto:
+                case Pages.PhotoSelect:
                     return Resources.PRT_PHOTO_PRINT_WINDOWTITLE;
-                case Pages.PrintDocuments:
+                case Pages.DocumentSelect:
                 // Both document print pages show the same window title.
                 case Pages.PrintDocumentsOther:
                     return Resources.PRT_DOCUMENT_PRINT_WINDOWTITLE;
                 case Pages.PrintPreview:
                     return Resources.PRT_PRINT_PREVIEW_WINDOWTITLE;
-                case Pages.Scan:
+                case Pages.ScanBefore:
                     return Resources.SCN_SCAN_WINDOWTITLE;
-                case Pages.ScanPreview:
+                case Pages.ScanPreviewPage:
                     return Resources.SCN_SCAN_PREVIEW_WINDOWTITLE;
                 case Pages.Information:
                     return Resources.INF_INFORMATION_WINDOWTITLE;
@@ -367,9 +367,9 @@ namespace Elravo.UI.Mac.Services
         {
             switch (action)
             {
-                case ScanAction.SaveToPc:
+                case ScanAction.SaveToLocal:
                     return Resources.SCN_SAVE_TO_PC_FUNCTION;
-                case ScanAction.OpenInApllication:
+                case ScanAction.OpenInApp:
                     return Resources.SCN_OPEN_IN_APPLICATION_FUNCTION;
                 case ScanAction.AttachToEmail:
                     return Resources.SCN_ATTACH_TO_EMAIL_AND_SEND;
@@ -379,6 +379,57 @@ namespace Elravo.UI.Mac.Services
                     return string.Empty;
             }
         }
+
+        /// <summary>
+        /// The multi-destination actions show the name of their single action.
+        /// </summary>
+        public string Get(ScanActionMulti actionMulti)
+        {
+            return this.Get(actionMulti == ScanActionMulti.SendEmailMulti ? ScanAction.AttachToEmail : ScanAction.SaveToSharePoint);
+        }
+
+        /// <summary>
+        /// The device's own setting (web) page is named the same for every category.
+        /// </summary>
+        public string GetMachineSettingButtonTitle(DeviceInfoCapability.Types.DeviceCategory category)
+        {
+            return Resources.DEV_MACHINE_SETTING_TOOLTIP2;
+        }
+
+        public string GetTitle(ContentType contentType)
+        {
+            return this.GetTitle(WorkflowGuidancePage.First);
+        }
+
+        public string GetMessage(ContentType contentType)
+        {
+            return this.GetMessage(WorkflowGuidancePage.First);
+        }
+
+        /// <summary>The English name of an OCR language given by its culture name ("en", "zh-cn" ...).</summary>
+        public string GetOCRLanguageFullNameOfEnglish(string languageID)
+        {
+            try { return System.Globalization.CultureInfo.GetCultureInfo(languageID).EnglishName; }
+            catch (System.Globalization.CultureNotFoundException) { return languageID; }
+        }
+
+        /// <summary>The OCR language's name in the user's language.</summary>
+        public string GetTranslatedOCRLanguage(string languageID)
+        {
+            return this.GetOCRLanguage(languageID);
+        }
+
+        public string GetSeparationTypeName(SeparationType type) => type.ToString();
+
+        // Automation IDs (UI automation) of the setting items: the member's name.
+        public string GetAutomationID(AdvancedScanSettingCategory advancedScanSettingCategory) => advancedScanSettingCategory.ToString();
+        public string GetAutomationID(Duplex duplex) => duplex.ToString();
+        public string GetAutomationID(FileType fileType) => fileType.ToString();
+        public string GetAutomationID(Resolution resolution) => resolution.ToString();
+        public string GetAutomationID(ScanAction action) => action.ToString();
+        public string GetAutomationID(ScanActionMulti actionMulti) => actionMulti.ToString();
+        public string GetAutomationID(ScanColorType scanColorType) => scanColorType.ToString();
+        public string GetAutomationID(UIDocumentSize documentSize) => documentSize.ToString();
 
         public string Get(MacroPreset macroPreset)
         {
@@ -409,7 +460,7 @@ namespace Elravo.UI.Mac.Services
         {
             switch (fileType)
             {
-                case FileType.Bitmap:
+                case FileType.Bmp:
                     // These format names are fixed literals and are shown unchanged in every UI
                     // language.
                     return "Bitmap";
@@ -417,23 +468,23 @@ namespace Elravo.UI.Mac.Services
                     return "JPEG";
                 case FileType.Tiff:
                     return "TIFF";
-                case FileType.PNG:
+                case FileType.Png:
                     return "PNG";
-                case FileType.GIF:
+                case FileType.Gif:
                     return "GIF";
                 case FileType.Xps:
                     return "XPS";
-                case FileType.PDF:
+                case FileType.Pdf:
                     return "PDF";
-                case FileType.PDFA:
+                case FileType.Pdfa:
                     return "PDF/A";
-                case FileType.Word:
+                case FileType.Msword:
                     return "MS Word";
                 case FileType.Excel:
                     return "MS Excel";
-                case FileType.PowerPoint:
+                case FileType.Powerpoint:
                     return "MS PowerPoint";
-                case FileType.Txt:
+                case FileType.Text:
                     return "Text";
                 case FileType.Rtf:
                     return "RTF";
@@ -479,7 +530,7 @@ namespace Elravo.UI.Mac.Services
                             returnName = Resources.SCN_DOCUMENT_SIZE_POST_CARD;
                         }
                         break;
-                    case DocumentSize.Size_Photo_L:
+                    case DocumentSize.NA_PHOTO_L:
                         if (IsInchNotation(localizeService.GetCurrentRegion()))
                         {
                             returnName = Resources.SCN_DOCUMENT_SIZE_PHOTO_L_INCH;
@@ -489,7 +540,7 @@ namespace Elravo.UI.Mac.Services
                             returnName = Resources.SCN_DOCUMENT_SIZE_PHOTO_L;
                         }
                         break;
-                    case DocumentSize.Size_Photo_2L:
+                    case DocumentSize.NA_PHOTO_2L:
                         if (IsInchNotation(localizeService.GetCurrentRegion()))
                         {
                             returnName = Resources.SCN_DOCUMENT_SIZE_PHOTO_2L_INCH;
@@ -509,7 +560,7 @@ namespace Elravo.UI.Mac.Services
                             returnName = Resources.SCN_DOCUMENT_SIZE_BUISINESS_CARD;
                         }
                         break;
-                    case DocumentSize.Size_90x60:
+                    case DocumentSize.BCARD90X60:
                         if (IsInchNotation(localizeService.GetCurrentRegion()))
                         {
                             returnName = Resources.SCN_DOCUMENT_SIZE_BUISINESS_CARD_90_60_INCH;
@@ -519,7 +570,7 @@ namespace Elravo.UI.Mac.Services
                             returnName = Resources.SCN_DOCUMENT_SIZE_BUISINESS_CARD_90_60;
                         }
                         break;
-                    case DocumentSize.Hagaki:
+                    case DocumentSize.HAGAKI:
                         returnName = Resources.SCN_DOCUMENT_SIZE_HAGAKI;
                         break;
                     case DocumentSize.Legal:
@@ -528,7 +579,7 @@ namespace Elravo.UI.Mac.Services
                     case DocumentSize.A3:
                         returnName = Resources.SCN_DOCUMENT_SIZE_A3;
                         break;
-                    case DocumentSize.B4:
+                    case DocumentSize.JIS_B4:
                         returnName = Resources.SCN_DOCUMENT_SIZE_B4;
                         break;
                     case DocumentSize.Ledger:
@@ -556,7 +607,7 @@ namespace Elravo.UI.Mac.Services
                             returnName = Resources.SCN_DOCUMENT_SIZE_INDEX_CARD;
                         }
                         break;
-                    case DocumentSize.PostCard2:
+                    case DocumentSize.POSTCARD2:
                         if (IsInchNotation(localizeService.GetCurrentRegion()))
                         {
                             returnName = Resources.SCN_DOCUMENT_SIZE_POST_CARD_2_INCH;
@@ -570,10 +621,10 @@ namespace Elravo.UI.Mac.Services
                     case DocumentSize.Folio:
                         returnName = Resources.SCN_DOCUMENT_SIZE_FOLIO;
                         break;
-                    case DocumentSize.MexicoLegal:
+                    case DocumentSize.MEXICANLEGAL:
                         returnName = Resources.SCN_DOCUMENT_SIZE_MEXICO_LEGAL;
                         break;
-                    case DocumentSize.IndiaLegal:
+                    case DocumentSize.INDIALEGAL:
                         returnName = Resources.SCN_DOCUMENT_SIZE_INDIA_LEGAL;
                         break;
                     case DocumentSize.LongPaperNarrowWidth:
@@ -598,9 +649,9 @@ namespace Elravo.UI.Mac.Services
                     return Resources.SCN_COLOR_SETTING_AUTO;
                 case ScanColorType.BlackWhite:
                     return Resources.SCN_COLOR_SETTING_BLACK_WHITE;
-                case ScanColorType.GrayScale:
+                case ScanColorType.Grayscale:
                     return Resources.SCN_COLOR_SETTING_GRAY;
-                case ScanColorType.TrueGray:
+                case ScanColorType.COLORTYPE_TRUE_GRAY:
                     return Resources.SCN_COLOR_SETTING_TRUE_GRAY;
                 case ScanColorType.Color:
                     return Resources.SCN_COLOR_SETTING_COLOR;
@@ -645,7 +696,7 @@ namespace Elravo.UI.Mac.Services
                 // later, shows nothing.
                 case DeviceSelectState.Usb:
                     return Resources.DEV_INTERFACE_USB;
-                case DeviceSelectState.SpecifyIp:
+                case DeviceSelectState.ManualIp:
                     return string.Empty;
                 case DeviceSelectState.IpAddresssSetting:
                     return string.Empty;
@@ -794,11 +845,11 @@ namespace Elravo.UI.Mac.Services
                     return Resources.SCN_CATEGOLY_BASIC_SETTING;
                 case AdvancedScanSettingCategory.DocumentCorrection:
                     return Resources.SCN_CATEGOLY_DOCUMENT_CORRECTION;
-                case AdvancedScanSettingCategory.PictureCorrection:
+                case AdvancedScanSettingCategory.ImageCorrection:
                     return Resources.SCN_CATEGOLY_IMAGE_CORRECTION;
                 case AdvancedScanSettingCategory.TextCorrection:
                     return Resources.SCN_CATEGOLY_TEXT_CORRECTION;
-                case AdvancedScanSettingCategory.PaperFeedSettings:
+                case AdvancedScanSettingCategory.Feed:
                     return Resources.SCN_CATEGOLY_FEED_CONTROL;
                 default:
                     // Unknown categories give null rather than the empty string.
@@ -814,7 +865,7 @@ namespace Elravo.UI.Mac.Services
                 // category gives null.
                 case DeviceInfoCapability.Types.DeviceCategory.Printer:
                     return Resources.DEV_INK_CARTRIDGE_MODEL;
-                case DeviceInfoCapability.Types.DeviceCategory.Copier:
+                case DeviceInfoCapability.Types.DeviceCategory.CopierMfp:
                     return Resources.DEV_TONER_CARTRIDGE_MODEL;
                 default:
                     return null;
@@ -846,13 +897,13 @@ namespace Elravo.UI.Mac.Services
         {
             switch (type)
             {
-                case FileActionSetting.Types.FileActionType.SaveToPc:
+                case FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL:
                     return Resources.WFL_SCAN_SAVE_TO_PC_SETTING;
-                case FileActionSetting.Types.FileActionType.SaveToCloud:
+                case FileActionSetting.Types.FileActionType.SAVE_TO_CLOUD:
                     return Resources.WFL_SCAN_TO_CLOUD_SETTING;
-                case FileActionSetting.Types.FileActionType.OpenInApllication:
+                case FileActionSetting.Types.FileActionType.OPEN_APPLICATION:
                     return Resources.WFL_SCAN_OPEN_APPLICATION_SETTING;
-                case FileActionSetting.Types.FileActionType.AttachToEmail:
+                case FileActionSetting.Types.FileActionType.SEND_EMAIL:
                     return Resources.WFL_SCAN_ATTACH_TO_EMAIL_SETTING;
                 default:
                     // Unhandled file action types give the empty string.
@@ -903,22 +954,22 @@ namespace Elravo.UI.Mac.Services
             {
                 switch (pagelayout)
                 {
-                    case CopyLayout.Copy1in1:
+                    case CopyLayout.LAYOUT_NORMAL:
                         returnName = Resources.CPY_LAYOUT_OFF;
                         break;
-                    case CopyLayout.Copy2in1:
+                    case CopyLayout.LAYOUT_2IN1:
                         returnName = Resources.CPY_LAYOUT_2IN1_PORTRAIT;
                         break;
-                    case CopyLayout.Copy2in1ID_Vertical:
+                    case CopyLayout.LAYOUT_2IN1ID:
                         returnName = Resources.CPY_LAYOUT_2IN1_ID_VERTICAL;
                         break;
-                    case CopyLayout.Copy2in1ID_Horizontal:
+                    case CopyLayout.LAYOUT_2IN1ID_LR:
                         returnName = Resources.CPY_LAYOUT_2IN1_ID_HORIZONTAL;
                         break;
-                    case CopyLayout.Copy4in1:
+                    case CopyLayout.LAYOUT_4IN1:
                         returnName = Resources.CPY_LAYOUT_4IN1_PORTRAIT;
                         break;
-                    case CopyLayout.CopyPoster3x3:
+                    case CopyLayout.LAYOUT_POSTER1TO3X3:
                         returnName = Resources.CPY_LAYOUT_POSTER_3x3;
                         break;
                 }
@@ -929,10 +980,10 @@ namespace Elravo.UI.Mac.Services
                 // poster layout give the empty string under Landscape.
                 switch (pagelayout)
                 {
-                    case CopyLayout.Copy2in1:
+                    case CopyLayout.LAYOUT_2IN1:
                         returnName = Resources.CPY_LAYOUT_2IN1_LANDSCAPE;
                         break;
-                    case CopyLayout.Copy4in1:
+                    case CopyLayout.LAYOUT_4IN1:
                         returnName = Resources.CPY_LAYOUT_4IN1_LANDSCAPE;
                         break;
                 }
@@ -945,10 +996,10 @@ namespace Elravo.UI.Mac.Services
             string returnName = "";
             switch (enlargeReduce)
             {
-                case CopyEnlargeReduceType.Copy100:
+                case CopyEnlargeReduceType.Percent_100:
                     returnName = Resources.CPY_CUSTOM_MAGNIFICATION;
                     break;
-                case CopyEnlargeReduceType.FittoPage:
+                case CopyEnlargeReduceType.COPYENLARGEREDUCETYPE_FITTOPAGE:
                     returnName = Resources.CPY_FIT_TO_PAGE;
                     break;
             }
@@ -969,7 +1020,7 @@ namespace Elravo.UI.Mac.Services
                 case CopyRemoveBackgroundMono.Low:
                     returnName = Resources.CPY_REMOVE_BACKGROUND_LOW;
                     break;
-                case CopyRemoveBackgroundMono.Middle:
+                case CopyRemoveBackgroundMono.REMOVEBACKGROUNDMONO_MEDIUM:
                     returnName = Resources.CPY_REMOVE_BACKGROUND_MEDIUM;
                     break;
                 case CopyRemoveBackgroundMono.High:
@@ -992,7 +1043,7 @@ namespace Elravo.UI.Mac.Services
                 case CopyRemoveBackgroundColor.Low:
                     returnName = Resources.CPY_REMOVE_BACKGROUND_LOW;
                     break;
-                case CopyRemoveBackgroundColor.Middle:
+                case CopyRemoveBackgroundColor.REMOVEBACKGROUNDCOLOR_NORMAL:
                     returnName = Resources.CPY_REMOVE_BACKGROUND_MEDIUM;
                     break;
                 case CopyRemoveBackgroundColor.High:
@@ -1018,61 +1069,61 @@ namespace Elravo.UI.Mac.Services
 
             switch (paperSizeScale)
             {
-                case CopyPaperSizeScale.Size198:
+                case CopyPaperSizeScale.PAPERSIZESCALE_198_4TIMES6_TO_A4:
                     // IsInchNotationArea() is asked again in each case that needs it, rather than
                     // once per call. Its answer is expected not to change while one label is
                     // built.
                     returnName = localizeService.IsInchNotationArea() ? Resources.CPY_FIXED_MAGNIFICATION_198_INCH : Resources.CPY_FIXED_MAGNIFICATION_198;
                     break;
-                case CopyPaperSizeScale.Size186:
+                case CopyPaperSizeScale.PAPERSIZESCALE_186_4TIMES6_TO_LETTER:
                     returnName = localizeService.IsInchNotationArea() ? Resources.CPY_FIXED_MAGNIFICATION_186_INCH : Resources.CPY_FIXED_MAGNIFICATION_186;
                     break;
-                case CopyPaperSizeScale.Size141:
+                case CopyPaperSizeScale.PAPERSIZESCALE_141_A5_TO_A4:
                     returnName = Resources.CPY_FIXED_MAGNIFICATION_141;
                     break;
-                case CopyPaperSizeScale.SameScale:
+                case CopyPaperSizeScale.PAPERSIZESCALE_100:
                     returnName = Resources.CPY_SAME_SCALE;
                     break;
-                case CopyPaperSizeScale.Size97:
+                case CopyPaperSizeScale.PAPERSIZESCALE_97_LETTER_TO_A4:
                     returnName = Resources.CPY_FIXED_MAGNIFICATION_97;
                     break;
-                case CopyPaperSizeScale.Size93:
+                case CopyPaperSizeScale.PAPERSIZESCALE_93_A4_TO_LETTER:
                     returnName = Resources.CPY_FIXED_MAGNIFICATION_93;
                     break;
-                case CopyPaperSizeScale.Size69:
+                case CopyPaperSizeScale.PAPERSIZESCALE_69_A4_TO_A5:
                     returnName = Resources.CPY_FIXED_MAGNIFICATION_69;
                     break;
-                case CopyPaperSizeScale.Size47:
+                case CopyPaperSizeScale.PAPERSIZESCALE_47_A4_TO_4TIMES6:
                     returnName = localizeService.IsInchNotationArea() ? Resources.CPY_FIXED_MAGNIFICATION_47_INCH : Resources.CPY_FIXED_MAGNIFICATION_47;
                     break;
-                case CopyPaperSizeScale.Size46:
+                case CopyPaperSizeScale.PAPERSIZESCALE_46_LETTER_TO_4TIMES6:
                     returnName = localizeService.IsInchNotationArea() ? Resources.CPY_FIXED_MAGNIFICATION_46_INCH : Resources.CPY_FIXED_MAGNIFICATION_46;
                     break;
-                case CopyPaperSizeScale.SizePhotoL2A4:
+                case CopyPaperSizeScale.PAPERSIZESCALE_240_PHOTOL_TO_A4:
                     returnName = localizeService.IsInchNotationArea() ? string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_PHOTO_L_INCH, Resources.PRT_PAPER_SIZE_A4) : string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_PHOTO_L, Resources.PRT_PAPER_SIZE_A4);
                     break;
                 case CopyPaperSizeScale.Size2L2A4:
                     returnName = string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, size, Resources.PRT_PAPER_SIZE_A4);
                     break;
-                case CopyPaperSizeScale.SizeA4toA3:
+                case CopyPaperSizeScale.PAPERSIZESCALE_141_A4_TO_A3:
                     returnName = string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_A4, Resources.PRT_PAPER_SIZE_A3);
                     break;
-                case CopyPaperSizeScale.SizeLetter2Ledger:
+                case CopyPaperSizeScale.PAPERSIZESCALE_130_LETTER_TO_Ledger:
                     returnName = string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_LETTER, Resources.PRT_PAPER_SIZE_LEDGER);
                     break;
-                case CopyPaperSizeScale.SizeA4toB4:
+                case CopyPaperSizeScale.PAPERSIZESCALE_123_A4_TO_B4:
                     returnName = string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_A4, Resources.PRT_PAPER_SIZE_B4);
                     break;
-                case CopyPaperSizeScale.SizeA5toB5:
+                case CopyPaperSizeScale.PAPERSIZESCALE_123_A5_TO_B5:
                     returnName = string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.SCN_DOCUMENT_SIZE_A5, Resources.PRT_PAPER_SIZE_B5);
                     break;
-                case CopyPaperSizeScale.SizeB4toA3:
+                case CopyPaperSizeScale.PAPERSIZESCALE_115_B4_TO_A3:
                     returnName = string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_B4, Resources.PRT_PAPER_SIZE_A3);
                     break;
-                case CopyPaperSizeScale.SizeB5toA4:
+                case CopyPaperSizeScale.PAPERSIZESCALE_115_B5_TO_A4:
                     returnName = string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_B5, Resources.PRT_PAPER_SIZE_A4);
                     break;
-                case CopyPaperSizeScale.SizelettertoExe:
+                case CopyPaperSizeScale.PAPERSIZESCALE_85_LETTER_TO_EXECUTIVE:
                     returnName = string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.SCN_DOCUMENT_SIZE_EXECUTIVE, Resources.PRT_PAPER_SIZE_LETTER);
                     break;
                 case CopyPaperSizeScale.SizeLedgerA3:
@@ -1081,45 +1132,45 @@ namespace Elravo.UI.Mac.Services
                 case CopyPaperSizeScale.SizeA4toLtr:
                     returnName = string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_A4, Resources.PRT_PAPER_SIZE_B5);
                     break;
-                case CopyPaperSizeScale.SizeExe2Ltr:
+                case CopyPaperSizeScale.PAPERSIZESCALE_104_EXECUTIVE_TO_LETTER:
                     returnName = string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_LETTER, Resources.SCN_DOCUMENT_SIZE_EXECUTIVE);
                     break;
-                case CopyPaperSizeScale.SizeLgl2Ltr:
+                case CopyPaperSizeScale.PAPERSIZESCALE_78_LEGAL_TO_LETTER:
                     returnName = string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_LEGAL, Resources.PRT_PAPER_SIZE_A4);
                     break;
-                case CopyPaperSizeScale.SizeB42A4:
+                case CopyPaperSizeScale.PAPERSIZESCALE_81_B4_TO_A4:
                     returnName = string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_B4, Resources.PRT_PAPER_SIZE_A4);
                     break;
-                case CopyPaperSizeScale.SizeB52A5:
+                case CopyPaperSizeScale.PAPERSIZESCALE_81_B5_TO_A5:
                     returnName = string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_B5, Resources.SCN_DOCUMENT_SIZE_A5);
                     break;
                 case CopyPaperSizeScale.SizeLgl2Ltr1:
                     returnName = string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_LEGAL, Resources.PRT_PAPER_SIZE_LETTER);
                     break;
-                case CopyPaperSizeScale.Size78:
+                case CopyPaperSizeScale.PAPERSIZESCALE_78:
                     // The percentage goes into the scale format as an int, formatted with the
                     // current culture.
                     returnName = string.Format(Resources.CPY_FIXED_MAGNIFICATION_SCALE, 78);
                     break;
-                case CopyPaperSizeScale.SizeA32A4:
+                case CopyPaperSizeScale.PAPERSIZESCALE_69_A3_TO_A4:
                     returnName = string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_A3, Resources.PRT_PAPER_SIZE_A4);
                     break;
-                case CopyPaperSizeScale.SizeB4toB5:
+                case CopyPaperSizeScale.PAPERSIZESCALE_69_B4_TO_B5:
                     returnName = string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_B4, Resources.PRT_PAPER_SIZE_B5);
                     break;
-                case CopyPaperSizeScale.SizeLend2LtR:
+                case CopyPaperSizeScale.PAPERSIZESCALE_64_LEDGER_TO_Letter:
                     returnName = string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_LEDGER, Resources.PRT_PAPER_SIZE_LETTER);
                     break;
                 case CopyPaperSizeScale.SizeA4toSize2L:
                     returnName = string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_A4, size);
                     break;
-                case CopyPaperSizeScale.SizeA4TosizePhotoL:
+                case CopyPaperSizeScale.PAPERSIZESCALE_40_A4_T_PHOTOL:
                     returnName = localizeService.IsInchNotationArea() ? string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_A4, Resources.PRT_PAPER_SIZE_PHOTO_L_INCH) : string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_A4, Resources.PRT_PAPER_SIZE_PHOTO_L);
                     break;
                 case CopyPaperSizeScale.SizeSizePhotoL2A4:
                     returnName = localizeService.IsInchNotationArea() ? string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_PHOTO_L_INCH, size) : string.Format(Resources.CPY_FIXED_MAGNIFICATION_TO, Resources.PRT_PAPER_SIZE_PHOTO_L, size);
                     break;
-                case CopyPaperSizeScale.Size83:
+                case CopyPaperSizeScale.PAPERSIZESCALE_83:
                     // Same as Size78: 83 is formatted into the scale string rather than taken from
                     // a fixed resource.
                     returnName = string.Format(Resources.CPY_FIXED_MAGNIFICATION_SCALE, 83);
@@ -1133,21 +1184,21 @@ namespace Elravo.UI.Mac.Services
             string returnName = "";
             switch (density)
             {
-                case CopySelection5.Plus2:
+                case CopySelection5.SELECTION5_HIGHEST:
                     // The five density steps are shown as signed offsets around 0, which stands
                     // for Default.
                     returnName = "+2"; // ローカライズ対象外
                     break;
-                case CopySelection5.Plus1:
+                case CopySelection5.SELECTION5_HIGHER:
                     returnName = "+1"; // ローカライズ対象外
                     break;
-                case CopySelection5.Default:
+                case CopySelection5.SELECTION5_NORMAL:
                     returnName = "0"; // ローカライズ対象外
                     break;
-                case CopySelection5.Negative1:
+                case CopySelection5.SELECTION5_LOWER:
                     returnName = "-1"; // ローカライズ対象外
                     break;
-                case CopySelection5.Negative2:
+                case CopySelection5.SELECTION5_LOWEST:
                     returnName = "-2"; // ローカライズ対象外
                     break;
             }
@@ -1174,19 +1225,19 @@ namespace Elravo.UI.Mac.Services
             string returnName = "";
             switch (paperType)
             {
-                case CopyPaperType.Normal:
+                case CopyPaperType.PAPERTYPE_PLAIN:
                     // Plain and inkjet copy paper reuse the print media type labels.
                     returnName = Resources.PRT_MEDIA_TYPE_PLAIN;
                     break;
                 case CopyPaperType.Inkjet:
                     returnName = Resources.PRT_MEDIA_TYPE_INKJET;
                     break;
-                case CopyPaperType.Glossy:
+                case CopyPaperType.GlossyPhotoPaper:
                     // Glossy copy paper uses its own copy resource rather than the print glossy
                     // label.
                     returnName = Resources.CPY_PAPER_TYPE_BP71;
                     break;
-                case CopyPaperType.OtherGloss:
+                case CopyPaperType.PAPERTYPE_OTHER:
                     returnName = Resources.CPY_PAPER_TYPE_OTHER_GLOSY;
                     break;
             }
@@ -1198,19 +1249,19 @@ namespace Elravo.UI.Mac.Services
             string returnName = "";
             switch (paperSize)
             {
-                case CopyPaperSize.Size_A4:
+                case CopyPaperSize.PAPERSIZE_A4:
                     returnName = Resources.PRT_PAPER_SIZE_A4;
                     break;
-                case CopyPaperSize.Size_A5:
+                case CopyPaperSize.PAPERSIZE_A5:
                     returnName = Resources.SCN_DOCUMENT_SIZE_A5;
                     break;
-                case CopyPaperSize.Size_4x6:
+                case CopyPaperSize.PAPERSIZE_4TIMES6:
                     returnName = localizeService.IsInchNotationArea() ? Resources.PRT_PAPER_SIZE_4x6_INCH : Resources.PRT_PAPER_SIZE_4x6;
                     break;
-                case CopyPaperSize.Size_Letter:
+                case CopyPaperSize.PAPERSIZE_LETTER:
                     returnName = Resources.PRT_PAPER_SIZE_LETTER;
                     break;
-                case CopyPaperSize.Size_A3:
+                case CopyPaperSize.PAPERSIZE_A3:
                     returnName = Resources.PRT_PAPER_SIZE_A3;
                     break;
                 // Size_Card_A5 and Size_A5 show the same A5 label.
@@ -1220,19 +1271,19 @@ namespace Elravo.UI.Mac.Services
                 case CopyPaperSize.Size_Card_A6:
                     returnName = Resources.SCN_DOCUMENT_SIZE_A6;
                     break;
-                case CopyPaperSize.Size_B4:
+                case CopyPaperSize.PAPERSIZE_B4:
                     returnName = Resources.SCN_DOCUMENT_SIZE_B4;
                     break;
-                case CopyPaperSize.Size_B5:
+                case CopyPaperSize.PAPERSIZE_B5:
                     returnName = Resources.SCN_DOCUMENT_SIZE_B5;
                     break;
-                case CopyPaperSize.Size_B6:
+                case CopyPaperSize.PAPERSIZE_B6:
                     returnName = Resources.SCN_DOCUMENT_SIZE_B6;
                     break;
-                case CopyPaperSize.Size_Legal:
+                case CopyPaperSize.PAPERSIZE_LEGAL:
                     returnName = Resources.PRT_PAPER_SIZE_LEGAL;
                     break;
-                case CopyPaperSize.Size_Executive:
+                case CopyPaperSize.PAPERSIZE_EXECUTIVE:
                     returnName = Resources.SCN_DOCUMENT_SIZE_EXECUTIVE;
                     break;
                 case CopyPaperSize.Size_Card:
@@ -1240,25 +1291,25 @@ namespace Elravo.UI.Mac.Services
                     // back to one paper size.
                     returnName = localizeService.IsInchNotationArea() ? Resources.PRT_PAPER_SIZE_4x6_INCH : Resources.PRT_PAPER_SIZE_4x6;
                     break;
-                case CopyPaperSize.Size_PhotoL:
+                case CopyPaperSize.PAPERSIZE_PHOTOL:
                     returnName = localizeService.IsInchNotationArea() ? Resources.PRT_PAPER_SIZE_PHOTO_L_INCH : Resources.PRT_PAPER_SIZE_PHOTO_L;
                     break;
-                case CopyPaperSize.Size_Photo2L:
+                case CopyPaperSize.PAPERSIZE_PHOTO2L:
                     returnName = localizeService.IsInchNotationArea() ? Resources.PRT_PAPER_SIZE_PHOTO_2L_INCH : Resources.PRT_PAPER_SIZE_PHOTO_2L;
                     break;
-                case CopyPaperSize.Size_Hagaki:
+                case CopyPaperSize.PAPERSIZE_HAGAKI:
                     returnName = Resources.PRT_PAPER_SIZE_HAGAKI;
                     break;
-                case CopyPaperSize.Size_Ledger:
+                case CopyPaperSize.PAPERSIZE_LEDGER:
                     returnName = Resources.PRT_PAPER_SIZE_LEDGER;
                     break;
-                case CopyPaperSize.Size_Folio:
+                case CopyPaperSize.PAPERSIZE_FOLIO:
                     returnName = Resources.SCN_DOCUMENT_SIZE_FOLIO;
                     break;
-                case CopyPaperSize.Size_MexicoLegal:
+                case CopyPaperSize.PAPERSIZE_MEXICOLEGAL:
                     returnName = Resources.SCN_DOCUMENT_SIZE_MEXICO_LEGAL;
                     break;
-                case CopyPaperSize.Size_IndiaLegal:
+                case CopyPaperSize.PAPERSIZE_INDIALEGAL:
                     returnName = Resources.SCN_DOCUMENT_SIZE_INDIA_LEGAL;
                     break;
             }
@@ -1308,11 +1359,11 @@ namespace Elravo.UI.Mac.Services
         {
             switch (type)
             {
-                case WorkflowActionType.SaveToPc:
+                case WorkflowActionType.SaveLocal:
                     return Resources.SCN_SAVE_TO_PC_FUNCTION;
-                case WorkflowActionType.SaveToCloud:
+                case WorkflowActionType.SaveCloud:
                     return Resources.SCN_SCAN_TO_CLOUD_FUNCTION;
-                case WorkflowActionType.OpenInApllication:
+                case WorkflowActionType.OpenApplication:
                     return Resources.SCN_OPEN_IN_APPLICATION_FUNCTION;
                 case WorkflowActionType.AttachToEmail:
                     return Resources.SCN_ATTACH_TO_EMAIL_AND_SEND;
@@ -1326,13 +1377,13 @@ namespace Elravo.UI.Mac.Services
         {
             switch (type)
             {
-                case WorkflowActionType.SaveToPc:
+                case WorkflowActionType.SaveLocal:
                     return Resources.WFL_SCAN_SAVE_TO_PC_SETTING_FUNCTION;
-                case WorkflowActionType.SaveToCloud:
+                case WorkflowActionType.SaveCloud:
                 // Cloud, email and open-in-application share one generic settings label. Only
                 // save-to-PC and scan have their own button text.
                 case WorkflowActionType.AttachToEmail:
-                case WorkflowActionType.OpenInApllication:
+                case WorkflowActionType.OpenApplication:
                     return Resources.APP_SETTING_FUNCTION;
                 case WorkflowActionType.Scan:
                     return Resources.WFL_SCAN_SETTING_FUNCTION;
@@ -1346,11 +1397,11 @@ namespace Elravo.UI.Mac.Services
         {
             switch (serviceType)
             {
-                case CloudServiceType.Dropbox:
+                case CloudServiceType.DROPBOX:
                     return Resources.APP_SERVICE_TYPE_DROPBOX;
-                case CloudServiceType.GoogleDrive:
+                case CloudServiceType.GOOGLE_DRIVE:
                     return Resources.APP_SERVICE_TYPE_GOOGLEDRIVE;
-                case CloudServiceType.OneDrive:
+                case CloudServiceType.ONE_DRIVE:
                     return Resources.APP_SERVICE_TYPE_ONEDRIVE;
                 default:
                     // Unlisted services give null rather than the empty string.
@@ -1363,7 +1414,7 @@ namespace Elravo.UI.Mac.Services
         {
             switch (degree)
             {
-                case ScanAdvancedOption.Types.RotateDegree.Off:
+                case ScanAdvancedOption.Types.RotateDegree.RotateDegreeNone:
                     return Resources.SCN_ROTATE_IMAGE_OFF;
                 case ScanAdvancedOption.Types.RotateDegree.RotateDegree90:
                     return Resources.SCN_ROTATE_IMAGE_CLOCKWISE_90;
@@ -1381,11 +1432,11 @@ namespace Elravo.UI.Mac.Services
         {
             switch (page)
             {
-                case WorkflowGuidancePage.Page1:
+                case WorkflowGuidancePage.First:
                     return Resources.INF_RECOMMENDED_INFORMATION_TITLE;
-                case WorkflowGuidancePage.Page2:
+                case WorkflowGuidancePage.Second:
                     return Resources.INF_RECOMMENDED_INFORMATION_TITLE2;
-                case WorkflowGuidancePage.Page3:
+                case WorkflowGuidancePage.SecondForButtonRegistration:
                     // Page 3 borrows the scan-key category label as its title.
                     return Resources.INF_CATEGORY_SCANKEY;
                 default:
@@ -1398,11 +1449,11 @@ namespace Elravo.UI.Mac.Services
         {
             switch (page)
             {
-                case WorkflowGuidancePage.Page1:
+                case WorkflowGuidancePage.First:
                     return Resources.INF_RECOMMENDED_INFORMATION_MESSAGE;
-                case WorkflowGuidancePage.Page2:
+                case WorkflowGuidancePage.Second:
                     return Resources.INF_RECOMMENDED_INFORMATION_MESSAGE2;
-                case WorkflowGuidancePage.Page3:
+                case WorkflowGuidancePage.SecondForButtonRegistration:
                     // Page 3 uses the button registration guidance text, matching the scan-key
                     // title above.
                     return Resources.BTNREG_GUIDANCE_MESSAGE;

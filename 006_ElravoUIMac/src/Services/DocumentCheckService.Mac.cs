@@ -19,7 +19,7 @@ public class DocumentCheckService
             ElravoCoreErrorCode? printPermitButWarning = await converter.IsPrintPermitted(documentFile.Path, convertWay);
             // A DRM warning maps to WARN_DRM; any other non-success result, including null,
             // becomes CONTENT.
-            return printPermitButWarning is ElravoCoreErrorCode.ELRAVO_CIF_SUCCESS ? DocumentError.NONE :
+            return printPermitButWarning is ElravoCoreErrorCode.ELRAVO_CIF_SUCCESS ? DocumentError.None :
                 printPermitButWarning is ElravoCoreErrorCode.ELRAVO_CIF_DOCUMENT_WARN_DRM ? DocumentError.WARN_DRM : DocumentError.CONTENT;
         }
         else if (rc is ElravoCoreErrorCode.ELRAVO_CIF_DOCUMENT_ERR_INVALID_CERTIFICATE)

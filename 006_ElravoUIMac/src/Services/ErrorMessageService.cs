@@ -31,7 +31,7 @@ namespace Elravo.UI.Mac.Services
 
             // Only PrintPreviewError gets text. Any other value returns an ErrorInfo with an empty
             // title and message.
-            if (printPreviewError == PrintPreviewError.PrintPreviewError)
+            if (printPreviewError == PrintPreviewError.ErrorPrintPreviewOthers)
             {
                 title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.PRT_GENERIC_PRINT_PREVIEW_ERROR_TITLE;
                 message =
@@ -62,11 +62,11 @@ namespace Elravo.UI.Mac.Services
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.PRT_PAPER_JAM_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.PRT_PAPER_JAM_ERROR_MESSAGE;
                     break;
-                case PrintError.NotEnoughMemory:
+                case PrintError.PrintLowMemory:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.PRT_MEMORY_FULL_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.PRT_MEMORY_FULL_ERROR_MESSAGE;
                     break;
-                case PrintError.JobCanceled:
+                case PrintError.Canceled:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.PRT_JOB_CANCELED_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.PRT_JOB_CANCELED_ERROR_MESSAGE;
                     break;
@@ -78,15 +78,15 @@ namespace Elravo.UI.Mac.Services
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.PRT_NETWORK_UNAVAILABLE_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.PRT_NETWORK_UNAVAILABLE_ERROR_MESSAGE;
                     break;
-                case PrintError.DeviceUnreachableUSB:
+                case PrintError.USBDeviceUnreachable:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.PRT_USB_DEVICE_UNREACHABLE_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.PRT_USB_DEVICE_UNREACHABLE_ERROR_MESSAGE;
                     break;
-                case PrintError.DeviceUnreachableNetwork:
+                case PrintError.NetworkDeviceUnreachable:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.PRT_NETWORK_DEVICE_UNREACHABLE_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.PRT_NETWORK_DEVICE_UNREACHABLE_ERROR_MESSAGE;
                     break;
-                case PrintError.CapabilityError:
+                case PrintError.CapabilityOthers:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.APP_CAPABILITY_GENERIC_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.APP_CAPABILITY_GENERIC_ERROR_MESSAGE;
                     break;
@@ -117,7 +117,7 @@ namespace Elravo.UI.Mac.Services
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_SCAN_PAPER_JAM_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_SCAN_PAPER_JAM_ERROR_MESSAGE;
                     break;
-                case ScanError.PaperJamLowPower:
+                case ScanError.PaperJamWithBusPowerDevice:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_SCAN_PAPER_JAM_ERROR_TITLE;
                     // The jam message and the bus-power hint are joined with Environment.NewLine,
                     // which is "\n" on macOS. The title stays the plain paper-jam title, so both
@@ -127,7 +127,7 @@ namespace Elravo.UI.Mac.Services
                               global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                                   .SCN_SCAN_PAPER_USING_BUSPOWER_MESSAGE;
                     break;
-                case ScanError.PaperJamEmboosedCard:
+                case ScanError.PaperJamWithLimitedEmbossedCardSupportedDevice:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_SCAN_PAPER_JAM_ERROR_TITLE;
                     // The embossed-card hint goes on its own line below the jam message, under the
                     // plain paper-jam title.
@@ -136,11 +136,11 @@ namespace Elravo.UI.Mac.Services
                               global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                                   .SCN_SCAN_EMBOSSED_CARD_MESSAGE;
                     break;
-                case ScanError.CardJam:
+                case ScanError.JamInCardSlot:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_SCAN_CARD_JAM_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_SCAN_CARD_JAM_ERROR_MESSAGE;
                     break;
-                case ScanError.CardJamLowPower:
+                case ScanError.JamInCardSlotWithBusPowerDevice:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_SCAN_CARD_JAM_ERROR_TITLE;
                     // The card-jam message and the bus-power hint are joined by
                     // Environment.NewLine under the plain card-jam title.
@@ -149,7 +149,7 @@ namespace Elravo.UI.Mac.Services
                               global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                                   .SCN_SCAN_CARD_USING_BUSPOWER_MESSAGE;
                     break;
-                case ScanError.JobCanceled:
+                case ScanError.Canceled:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_JOB_CANCELED_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_JOB_CANCELED_ERROR_MESSAGE;
                     break;
@@ -163,13 +163,13 @@ namespace Elravo.UI.Mac.Services
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .SCN_NETWORK_UNAVAILABLE_ERROR_MESSAGE;
                     break;
-                case ScanError.DeviceUnreachableUSB:
+                case ScanError.USBDeviceUnreachable:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .SCN_USB_DEVICE_UNREACHABLE_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .SCN_USB_DEVICE_UNREACHABLE_ERROR_MESSAGE;
                     break;
-                case ScanError.DeviceUnreachableNetwork:
+                case ScanError.NetworkDeviceUnreachable:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .SCN_NETWORK_DEVICE_UNREACHABLE_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
@@ -179,27 +179,27 @@ namespace Elravo.UI.Mac.Services
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_NO_PAPER_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_NO_PAPER_ERROR_MESSAGE;
                     break;
-                case ScanError.ScanTimeout:
+                case ScanError.Timeout:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_TIMEOUT_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_TIMEOUT_ERROR_MESSAGE;
                     break;
-                case ScanError.CapabilityError:
+                case ScanError.CapabilityOthers:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.APP_CAPABILITY_GENERIC_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .APP_CAPABILITY_GENERIC_ERROR_MESSAGE;
                     break;
-                case ScanError.AllBlack:
+                case ScanError.AllPagesBlank:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_ALLBLANK_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_ALLBLANK_ERROR_MESSAGE;
                     break;
-                case ScanError.MemoryFull:
+                case ScanError.LowMemory:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_MEMORY_FULL_ERROR_TITLE;
                     // The title is scan-specific, but the message is the print memory-full
                     // resource. Editing that resource changes the print, copy and scan dialogs
                     // together.
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.PRT_MEMORY_FULL_ERROR_MESSAGE;
                     break;
-                case ScanError.PaperLength:
+                case ScanError.PaperJamOrTooLong:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_SCAN_GENERIC_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_CANNOT_SCAN_LONGPAPER;
                     break;
@@ -207,15 +207,15 @@ namespace Elravo.UI.Mac.Services
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_SCAN_GENERIC_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_WRONG_SWITCH_ERROR;
                     break;
-                case ScanError.SetInBoth:
+                case ScanError.InsertPaperIntoBoth:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_SCAN_GENERIC_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_SET_IN_BOTH_ERROR;
                     break;
-                case ScanError.NoCard:
+                case ScanError.NoCardInCardSlot:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_NO_CARD_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_NO_CARD_ERROR_MESSAGE;
                     break;
-                case ScanError.SetAutoScan:
+                case ScanError.DeviceInAutoStartScanMode:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_SCAN_GENERIC_ERROR_TITLE;
                     message =
                         global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_SET_AUTOSCAN_ERROR_MESSAGE;
@@ -232,15 +232,15 @@ namespace Elravo.UI.Mac.Services
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .SCN_TOOLARGEDOCUMENT_FOR_DUPLEX_ERROR_MESSAGE;
                     break;
-                case ScanError.ClosedCardTray:
+                case ScanError.CardTrayClose:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_CARDTRAY_CLOSE_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_CARDTRAY_CLOSE_ERROR_MESSAGE;
                     break;
-                case ScanError.OpenedCardTray:
+                case ScanError.CardTrayOpen:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_CARDTRAY_OPEN_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_CARDTRAY_OPEN_ERROR_MESSAGE;
                     break;
-                case ScanError.CoverOpen:
+                case ScanError.FBCoverOpen:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_COVER_OPEN_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_COVER_OPEN_ERROR_MESSAGE;
                     break;
@@ -250,12 +250,12 @@ namespace Elravo.UI.Mac.Services
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .SCN_BATTERY_INSUFFICIENT_CURRENT_ERROR_MESSAGE;
                     break;
-                case ScanError.TooMuchDocInYoudouTray:
+                case ScanError.OverLoaded:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_SCAN_GENERIC_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .SCN_TOOMUCHDOC_IN_YOUDOU_TRAY_ERROR_MESSAGE;
                     break;
-                case ScanError.SecurescanAccountLock:
+                case ScanError.LockUserAuthentication:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_SCAN_GENERIC_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_SECURESCAN_ACCOUNTLOCK_ERROR;
                     break;
@@ -280,19 +280,19 @@ namespace Elravo.UI.Mac.Services
             string message;
             string title;
 
-            // DocumentProtected and DocumentInvalidPassword share the protected-document text.
+            // PasswordLockedFile and PasswordIsInvalid share the protected-document text.
             // Every other value, including values added later, shows the open-error text.
             switch (documentError)
             {
-                case DocumentError.DocumentRestricted:
+                case DocumentError.PrintRestricted:
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .PRT_PRINT_RESTRICTED_DOCUMENT_ERROR_MESSAGE;
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .PRT_PRINT_RESTRICTED_DOCUMENT_ERROR_TITLE;
                     break;
 
-                case DocumentError.DocumentProtected:
-                case DocumentError.DocumentInvalidPassword:
+                case DocumentError.PasswordLockedFile:
+                case DocumentError.PasswordIsInvalid:
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .PRT_DOCUMENT_PROTECTED_ERROR_MESSAGE;
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.PRT_DOCUMENT_PROTECTED_ERROR_TITLE;
@@ -347,14 +347,14 @@ namespace Elravo.UI.Mac.Services
             // two listed give an empty message.
             switch (fileNameError)
             {
-                case FileNameError.FileNameEmpty:
+                case FileNameError.EmptyFileName:
                     {
                         message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                             .SCN_GUIDE_INPUT_FILE_MESSAGE;
                     }
 
                     break;
-                case FileNameError.FileNameInvalid:
+                case FileNameError.InvalidFileName:
                     {
                         // The guide text and the character list are separated by exactly one
                         // space.
@@ -427,7 +427,7 @@ namespace Elravo.UI.Mac.Services
             var title = string.Empty;
             string message;
 
-            if (workflowNameError == WorkflowNameError.FileNameInvalid)
+            if (workflowNameError == WorkflowNameError.InvalidWorkflowName)
             {
                 // Unlike the file-name overload, workflow names list only the resource characters.
                 // There is no caller-supplied extra set and no duplicate removal.
@@ -457,11 +457,11 @@ namespace Elravo.UI.Mac.Services
             // empty title and message.
             switch (workflowError)
             {
-                case WorkflowError.ReadWorkflow:
+                case WorkflowError.Unreadable:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.WFL_READ_WORKFLOW_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.WFL_READ_WORKFLOW_ERROR_MESSAGE;
                     break;
-                case WorkflowError.SaveWorkflow:
+                case WorkflowError.SaveWorkflowSetting:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.WFL_SAVE_WORKFLOW_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.WFL_SAVE_WORKFLOW_ERROR_MESSAGE;
                     break;
@@ -494,11 +494,11 @@ namespace Elravo.UI.Mac.Services
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .DEV_SETUP_DEVICE_UNREACHABLE_ERROR_MESSAGE;
                     break;
-                case SetupError.CancelUac:
+                case SetupError.CancelUAC:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.DEV_CANCEL_UAC_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.DEV_CANCEL_UAC_ERROR_MESSAGE;
                     break;
-                case SetupError.Confirmation:
+                case SetupError.DriverInstallConfirmation:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.DEV_SETUP_DEVICE_CONFIRMATION_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .DEV_SETUP_DEVICE_CONFIRMATION_MESSAGE;
@@ -617,7 +617,7 @@ namespace Elravo.UI.Mac.Services
                         // created on each call.
                         if (deviceTable.ShouldDisplayEmbossedCardMessage(deviceInfo.ModelName))
                         {
-                            return GetErrorInfo(ScanError.PaperJamEmboosedCard);
+                            return GetErrorInfo(ScanError.PaperJamWithLimitedEmbossedCardSupportedDevice);
                         }
 
                         // Models the table does not flag get the jam-or-too-long dialog, the same
@@ -633,20 +633,20 @@ namespace Elravo.UI.Mac.Services
                         // jam-or-too-long text.
                         if (deviceTable.ShouldDisplayEmbossedCardMessage(deviceInfo.ModelName))
                         {
-                            return GetErrorInfo(ScanError.PaperJamEmboosedCard);
+                            return GetErrorInfo(ScanError.PaperJamWithLimitedEmbossedCardSupportedDevice);
                         }
 
-                        return GetErrorInfo(ScanError.PaperJamLowPower);
+                        return GetErrorInfo(ScanError.PaperJamWithBusPowerDevice);
                     }
 
                 case PaperJamErrorCard:
-                    return GetErrorInfo(ScanError.CardJam);
+                    return GetErrorInfo(ScanError.JamInCardSlot);
 
                 case PaperJamErrorCardUsingOTG:
-                    return GetErrorInfo(ScanError.CardJamLowPower);
+                    return GetErrorInfo(ScanError.JamInCardSlotWithBusPowerDevice);
 
                 case ScanCanceled:
-                    return GetErrorInfo(ScanError.JobCanceled);
+                    return GetErrorInfo(ScanError.Canceled);
 
                 case ConnectionError:
                     return GetErrorInfo(ScanError.ConnectionFailure);
@@ -661,66 +661,66 @@ namespace Elravo.UI.Mac.Services
                     // network-unreachable text.
                     if (deviceInfo.ConnectionInfo.Interface == ConnectionType.USB)
                     {
-                        return GetErrorInfo(ScanError.DeviceUnreachableUSB);
+                        return GetErrorInfo(ScanError.USBDeviceUnreachable);
                     }
 
-                    return GetErrorInfo(ScanError.DeviceUnreachableNetwork);
+                    return GetErrorInfo(ScanError.NetworkDeviceUnreachable);
 
                 case OpenMemoryFullError:
-                    return GetErrorInfo(ScanError.MemoryFull);
+                    return GetErrorInfo(ScanError.LowMemory);
 
                 case ScanTimeoutError:
-                    return GetErrorInfo(ScanError.ScanTimeout);
+                    return GetErrorInfo(ScanError.Timeout);
 
                 case PaperUserLenSizeError:
-                    return GetErrorInfo(ScanError.PaperLength);
+                    return GetErrorInfo(ScanError.PaperJamOrTooLong);
 
                 // AlreadyBeginningScanError gets the set-auto-scan text. Its jam variant,
                 // AlreadyBeginningScanJamError, is handled with the paper jams above.
                 case AlreadyBeginningScanError:
-                    return GetErrorInfo(ScanError.SetAutoScan);
+                    return GetErrorInfo(ScanError.DeviceInAutoStartScanMode);
 
                 case FullDuplexSettingError:
                     return GetErrorInfo(ScanError.WrongSwitch);
 
                 case BothSettingError:
-                    return GetErrorInfo(ScanError.SetInBoth);
+                    return GetErrorInfo(ScanError.InsertPaperIntoBoth);
 
                 case NoCardError:
-                    return GetErrorInfo(ScanError.NoCard);
+                    return GetErrorInfo(ScanError.NoCardInCardSlot);
 
                 case DualInterfacePaperJamError:
                     return GetErrorInfo(ScanError.PaperJamAutoScanDual);
 
                 case BlankPageAreNotImported:
-                    return GetErrorInfo(ScanError.AllBlack);
+                    return GetErrorInfo(ScanError.AllPagesBlank);
 
                 case BigDataError:
                     return GetErrorInfo(ScanError.TooLargeDocumentForDuplex);
 
                 case CloseCardTrayNotice:
-                    return GetErrorInfo(ScanError.ClosedCardTray);
+                    return GetErrorInfo(ScanError.CardTrayClose);
 
                 case OpenCardTrayNotice:
-                    return GetErrorInfo(ScanError.OpenedCardTray);
+                    return GetErrorInfo(ScanError.CardTrayOpen);
 
                 case CoverOpenError:
-                    return GetErrorInfo(ScanError.CoverOpen);
+                    return GetErrorInfo(ScanError.FBCoverOpen);
 
                 case PaperJamErrorUsingOTGLowCurrent:
                     return GetErrorInfo(ScanError.PaperJamLowCurrent);
 
                 case YoudouTrayCapacityOver:
-                    return GetErrorInfo(ScanError.TooMuchDocInYoudouTray);
+                    return GetErrorInfo(ScanError.OverLoaded);
 
                 case AccountLock:
-                    return GetErrorInfo(ScanError.SecurescanAccountLock);
+                    return GetErrorInfo(ScanError.LockUserAuthentication);
 
                 default:
                     // ScanGenericError has no case of its own in the ScanError switch. It
                     // therefore reaches that switch's default branch and yields the generic scan
                     // title and message.
-                    return GetErrorInfo(ScanError.ScanGenericError);
+                    return GetErrorInfo(ScanError.Others);
             }
         }
 
@@ -744,12 +744,12 @@ namespace Elravo.UI.Mac.Services
                 case Elravo.Common.Error.ElravoCoreErrorCode.CommunicationError:
                     if (deviceInfo.ConnectionInfo.Interface == ConnectionType.USB)
                     {
-                        return GetErrorInfo(ScanError.DeviceUnreachableUSB);
+                        return GetErrorInfo(ScanError.USBDeviceUnreachable);
                     }
 
-                    return GetErrorInfo(ScanError.DeviceUnreachableNetwork);
+                    return GetErrorInfo(ScanError.NetworkDeviceUnreachable);
                 default:
-                    return GetErrorInfo(ScanError.CapabilityError);
+                    return GetErrorInfo(ScanError.CapabilityOthers);
             }
         }
 
@@ -766,18 +766,18 @@ namespace Elravo.UI.Mac.Services
                 case PrintPaperJamError:
                     return GetErrorInfo(PrintError.PaperJam);
                 case PrintMemoryFullError:
-                    return GetErrorInfo(PrintError.NotEnoughMemory);
+                    return GetErrorInfo(PrintError.PrintLowMemory);
                 case PrintCanceled:
-                    return GetErrorInfo(PrintError.JobCanceled);
+                    return GetErrorInfo(PrintError.Canceled);
                 case PrintCommunicationError:
                     // deviceInfo is read only on this path. Any interface other than USB is shown
                     // the network-unreachable text.
                     if (deviceInfo.ConnectionInfo.Interface == ConnectionType.USB)
                     {
-                        return GetErrorInfo(PrintError.DeviceUnreachableUSB);
+                        return GetErrorInfo(PrintError.USBDeviceUnreachable);
                     }
 
-                    return GetErrorInfo(PrintError.DeviceUnreachableNetwork);
+                    return GetErrorInfo(PrintError.NetworkDeviceUnreachable);
                 case PrintConnectionError:
                     return GetErrorInfo(PrintError.ConnectionFailure);
                 case PrintNetworkUnavailableError:
@@ -786,7 +786,7 @@ namespace Elravo.UI.Mac.Services
                     // PrintGenericError has no case of its own in the PrintError switch. It
                     // therefore reaches that switch's default branch and yields the generic print
                     // title and message.
-                    return GetErrorInfo(PrintError.PrintGenericError);
+                    return GetErrorInfo(PrintError.Others);
             }
         }
 
@@ -805,22 +805,22 @@ namespace Elravo.UI.Mac.Services
                 case Elravo.Common.Error.ElravoCoreErrorCode.PrintPaperJamError:
                 case Elravo.Common.Error.ElravoCoreErrorCode.PrintMemoryFullError:
                 case Elravo.Common.Error.ElravoCoreErrorCode.PrintCanceled:
-                    return GetErrorInfo(PrintError.CapabilityError);
+                    return GetErrorInfo(PrintError.CapabilityOthers);
                 case Elravo.Common.Error.ElravoCoreErrorCode.PrintCommunicationError:
                     // deviceInfo is dereferenced only for this code. Any interface other than USB
                     // is shown the network-unreachable text.
                     if (deviceInfo.ConnectionInfo.Interface == ConnectionType.USB)
                     {
-                        return GetErrorInfo(PrintError.DeviceUnreachableUSB);
+                        return GetErrorInfo(PrintError.USBDeviceUnreachable);
                     }
 
-                    return GetErrorInfo(PrintError.DeviceUnreachableNetwork);
+                    return GetErrorInfo(PrintError.NetworkDeviceUnreachable);
                 case Elravo.Common.Error.ElravoCoreErrorCode.PrintNetworkUnavailableError:
                     return GetErrorInfo(PrintError.NetworkUnavailable);
                 case Elravo.Common.Error.ElravoCoreErrorCode.PrintConnectionError:
                     return GetErrorInfo(PrintError.ConnectionFailure);
                 default:
-                    return GetErrorInfo(PrintError.CapabilityError);
+                    return GetErrorInfo(PrintError.CapabilityOthers);
             }
         }
 
@@ -1076,13 +1076,13 @@ namespace Elravo.UI.Mac.Services
                 // This overload uses the _WRITE_ variants of the directory-not-found resources,
                 // which differ from those used for ObjectNotFoundError in the ElravoCoreErrorCode
                 // overload.
-                case FileSystemError.PathNotFoundError:
+                case FileSystemError.PathNotFound:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .APP_DIRECTORY_NOT_FOUND_WRITE_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .APP_DIRECTORY_NOT_FOUND_WRITE_ERROR_MESSAGE;
                     break;
-                case FileSystemError.InsufficientDiskStorageError:
+                case FileSystemError.DiskFull:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.APP_DISK_FULL_WRITE_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .APP_DISK_FULL_WRITE_ERROR_MESSAGE;
@@ -1093,7 +1093,7 @@ namespace Elravo.UI.Mac.Services
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .SCN_UNSUPPORTED_IMAGE_SIZE_ERROR_MESSAGE;
                     break;
-                case FileSystemError.DPITooLowError:
+                case FileSystemError.TooLowDPI:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_DPI_TOO_LOW_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.SCN_DPI_TOO_LOW_ERROR_MESSAGE;
                     break;
@@ -1128,7 +1128,7 @@ namespace Elravo.UI.Mac.Services
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .APP_PATH_TOO_LONG_EXPORT_ERROR_MESSAGE;
                     break;
-                case FileSystemError.PathNotFoundError:
+                case FileSystemError.PathNotFound:
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .APP_DIRECTORY_NOT_FOUND_EXPORT_ERROR_MESSAGE;
                     break;
@@ -1172,7 +1172,7 @@ namespace Elravo.UI.Mac.Services
             var message = string.Empty;
 
             // Only SaveFileError gets text. Any other value returns an empty title and message.
-            if (scanActionError == ScanActionError.SaveFileError)
+            if (scanActionError == ScanActionError.SaveLocalPcGeneric)
             {
                 title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.APP_GENERIC_WRITE_ERROR_TITLE;
                 message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.APP_GENERIC_WRITE_ERROR_MESSAGE;
@@ -1270,7 +1270,7 @@ namespace Elravo.UI.Mac.Services
         {
             switch (errorType)
             {
-                case OptionSettingViewModelBase.OptionSettingErrorType.EmptyPassword:
+                case OptionSettingViewModelBase.OptionSettingErrorType.PasswordEmpty:
                     return new ErrorInfo(
                         global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.APP_PASSWORD_EMPTY_ERROR_MESSAGE,
                         global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.APP_PASSWORD_EMPTY_ERROR_TITLE);
@@ -1299,7 +1299,7 @@ namespace Elravo.UI.Mac.Services
 
             switch (pushScanError)
             {
-                case PushScanError.ServerNotInstalled:
+                case PushScanError.NotInstalled:
                 case PushScanError.AdditionalSoftwareNotInstalled:
                     // Both values share one title. Their message is built by a new
                     // DisplayNameService on each call rather than read from a resource. Values
@@ -1310,7 +1310,7 @@ namespace Elravo.UI.Mac.Services
                     message = displayNameService.GetConfirmAdditionalSoftwareMessage();
                     break;
 
-                case PushScanError.ServerNotRunning:
+                case PushScanError.NotRunning:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
                         .DEV_SCAN_KEY_CONFIRMATION_SERVER_NOTRUNNING_ERROR_TITLE;
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
@@ -1333,5 +1333,23 @@ namespace Elravo.UI.Mac.Services
                 Resources.APP_APPLICATION_INTERNAL_ERROR_MESSAGE,
                 Resources.APP_APPLICATION_INTERNAL_ERROR_TITLE);
         }
+
+        // The members below are called through IErrorMessageService: the device-taking forms give the same error
+        // as this class's own forms; the jobs this front end has no message of its own for give the internal error.
+        public ErrorInfo GetSharePointError(ElravoCoreErrorCode errorCode, bool isUpload, DeviceInfoCapability deviceInfo) => GetSharePointError(errorCode, isUpload);
+        public ErrorInfo GetSaveFileToLocalErrorInfo(ElravoCoreErrorCode errorCode, DeviceInfoCapability deviceInfo) => GetSaveFileToLocalErrorInfo(errorCode);
+        public ErrorInfo GetSaveFileToCloudErrorInfo(ElravoCoreErrorCode errorCode, DeviceInfoCapability deviceInfo) => GetSaveFileToCloudErrorInfo(errorCode);
+        public ErrorInfo GetOpenByApplicationErrorInfo(ElravoCoreErrorCode errorCode, DeviceInfoCapability deviceInfo) => GetOpenByApplicationErrorInfo(errorCode);
+        public ErrorInfo GetSendEmailErrorInfo(ElravoCoreErrorCode errorCode, DeviceInfoCapability deviceInfo) => GetSendEmailErrorInfo(errorCode);
+        public ErrorInfo GetSendToEmailErrorInfo(ElravoCoreErrorCode errorCode, DeviceInfoCapability deviceInfo) => GetSendEmailErrorInfo(errorCode);
+        public ErrorInfo GetSaveFileToSharePointOnlineErrorInfo(ElravoCoreErrorCode errorCode, DeviceInfoCapability deviceInfo) => GetSharePointError(errorCode, true);
+        public ErrorInfo GetMetadataAreaSpecifyingErrorInfo(ElravoCoreErrorCode errorCode, DeviceInfoCapability deviceInfo) => GetScanErrorInfo(errorCode, deviceInfo);
+        public ConfirmDialogErrorInfo GetWorkflowConfirmDialogErrorInfo(WorkflowMode workflowMode, IDisplayStringService displayStringService) => GetWorkflowConfirmDirlogErrorInfo(workflowMode, displayStringService);
+        public ErrorInfo FirmwareUpdateErrorInfo(ElravoCoreErrorCode errorCode, DeviceInfoCapability deviceInfo) => new ErrorInfo(Resources.APP_APPLICATION_INTERNAL_ERROR_MESSAGE, Resources.APP_APPLICATION_INTERNAL_ERROR_TITLE);
+        public ErrorInfo GetSaveFileToFTPServerErrorInfo(ElravoCoreErrorCode errorCode, DeviceInfoCapability deviceInfo) => new ErrorInfo(Resources.APP_APPLICATION_INTERNAL_ERROR_MESSAGE, Resources.APP_APPLICATION_INTERNAL_ERROR_TITLE);
+        public ErrorInfo GetSeparationSettingErrorInfo(ElravoCoreErrorCode errorCode, DeviceInfoCapability deviceInfo) => new ErrorInfo(Resources.APP_APPLICATION_INTERNAL_ERROR_MESSAGE, Resources.APP_APPLICATION_INTERNAL_ERROR_TITLE);
+        public ErrorInfo GetSetupServiceErrorInfo(string errorCode, bool isLedModel, IDisplayStringService displayStringService,
+            DeviceInfoCapability.Types.BolAuthPanelType bolAuthPanelType = DeviceInfoCapability.Types.BolAuthPanelType.UNKNOWN_PANEL, bool isELLELLeOneLineModel = false)
+            => new ErrorInfo(Resources.APP_APPLICATION_INTERNAL_ERROR_MESSAGE, Resources.APP_APPLICATION_INTERNAL_ERROR_TITLE);
     }
 }

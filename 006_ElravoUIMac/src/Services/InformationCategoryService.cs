@@ -18,9 +18,9 @@ public class InformationCategoryService : IInformationCategoryService
         {
             switch (category)
             {
-                case InformationCategory.Version:
-                case InformationCategory.License:
-                case InformationCategory.Privacy:
+                case InformationCategory.VERSION:
+                case InformationCategory.LICENSE:
+                case InformationCategory.PRIVACY:
                     yield return category;
                     break;
 

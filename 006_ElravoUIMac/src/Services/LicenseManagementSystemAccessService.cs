@@ -86,7 +86,7 @@ public class LicenseManagementSystemAccessService : ILicenseManagementSystemAcce
         catch (System.NotSupportedException)
         {
             // Wait() blocks this thread until the log write finishes.
-            LogOutput.LogWriteAsync(LogOutput.Event.Error, $"cultureInfo is not spported ", 1, obj: LogOutput.ObjectContainer(cultureInfo)).Wait();
+            LogOutput.LogWriteAsync(LogOutput.Event.Error, $"cultureInfo is not spported ", 1, null, obj: LogOutput.ObjectContainer(cultureInfo)).Wait();
 
             return string.Empty;
         }
@@ -169,7 +169,7 @@ public class LicenseManagementSystemAccessService : ILicenseManagementSystemAcce
             CLIENT_ID = clientID,// e.g. S123456
             CLIENT_BRANCH_ID = clientBranchID,            // e.g. S123456_EMP01
             CONSENT_DOCUMENT_ID = DocumentID,//e.g. T93456789
-            CONSENT_RESULT_FLG = lmsResult == LMSResult.ok, // LMSResult.ok ? true : false
+            CONSENT_RESULT_FLG = lmsResult == LMSResult.OK, // LMSResult.OK ? true : false
             CONSENT_UTC_DATE = concentDate,
             PRODUCT_SERIES_NAME = modelName,     // e.g. TG7622DW
             APPLICATION_ID = applcationID               // e.g. PS_MAC_iPrintAndScan

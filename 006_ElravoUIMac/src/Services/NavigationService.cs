@@ -166,7 +166,7 @@ namespace Elravo.UI.Mac.Services
                         .ConfigureAwait(false);
                         if (checkDocumentError == DocumentError.None)
                         {
-                            convertResult = await docConverter.Convert(param, LocalOrServer.Local);
+                            convertResult = await docConverter.Convert(param, null, LocalOrServer.Local);
                             if (convertResult == null)
                             {
                                 var errorInfo = docConverter.GetLastErrorInfo();

@@ -43,7 +43,7 @@ namespace Elravo.UI.Mac.Services
                 case ScanAction.AttachToEmail:
                     ShowAttachToEmailDialog(scannedData);
                     break;
-                case ScanAction.ScanToCloud:
+                case ScanAction.SaveToCloud:
                     ShowScanToCloudDialog(scannedData);
                     break;
                 // Any other action shows nothing and returns at once.
@@ -105,7 +105,7 @@ namespace Elravo.UI.Mac.Services
         }
         private void ShowAttachToEmailDialog(ScannedData scannedData)
         {
-            var fileActionSettingContainer = GetFileActionSettingContainer(Common.Descriptor.Application.FileActionSetting.Types.FileActionType.AttachToEmail);
+            var fileActionSettingContainer = GetFileActionSettingContainer(Common.Descriptor.Application.FileActionSetting.Types.FileActionType.SEND_EMAIL);
             var controller = ViewUtil.CreateViewController<ScanToEmailDialogViewModel, ScanToEmailDialogViewController>();
             controller.ViewModel = new ScanToEmailDialogViewModel(this, scannedData, fileActionSettingContainer);
 
@@ -136,11 +136,11 @@ namespace Elravo.UI.Mac.Services
             FileActionSettingContainer container;
             if (fileActionSetting == null)
             {
-                container = FileActionSettingContainer.CreateDefaultScanActionSetting(fileActionType, ScanMode.Default);
+                container = FileActionSettingContainer.CreateDefaultScanActionSetting(fileActionType, ScanMode.Normal);
             }
             else
             {
-                container = new FileActionSettingContainer(fileActionSetting, ScanMode.Default);
+                container = new FileActionSettingContainer(fileActionSetting, ScanMode.Normal);
             }
 
             return container;

@@ -2,6 +2,7 @@ using AppKit;
 using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Element;
+using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Mac.Utils;
@@ -30,15 +31,14 @@ namespace Elravo.UI.Mac.Services
 
         /// <summary>
         /// The listener is stored before the blocking modal run so the view model, which is given
-        /// this service, can reach it through GetListener while the dialog is open. The three
-        /// ScanParam values and the mode go to the view model unchanged.
+        /// this service, can reach it through GetListener while the dialog is open.
         /// </summary>
-        public void Show(IScanDetailSettingDialogListener listener, DeviceInfoCapability devInfo, Common.Descriptor.BaseFunc.ScanCapability scanCapability, ScanParam scanParam, ScanParam photoParam, ScanParam docParam, PresetSettingType presetSettingType, ScanParametersPanelViewModel.ScanSettingMode mode)
+        public void Show(IScanDetailSettingDialogListener listener, DeviceInfoCapability devInfo, Common.Descriptor.BaseFunc.ScanCapability scanCapability, WorkflowMode mode)
         {
             this.listener = listener;
 
             var controller = ViewUtil.CreateViewController<ScanDetailSettingDialogViewModel, ScanDetailSettingDialogViewController>();
-            controller.ViewModel = new ScanDetailSettingDialogViewModel(this, devInfo, scanCapability, scanParam, photoParam, docParam, presetSettingType, mode);
+            controller.ViewModel = new ScanDetailSettingDialogViewModel(this, devInfo, scanCapability, mode);
 
 
             WorkflowGuidanceDaialogController dialogController = new WorkflowGuidanceDaialogController(controller, Elravo.UI.Resources.PCL.OEM.Strings.Resources.WFL_SCAN_SETTING);

@@ -27,15 +27,15 @@ namespace Elravo.UI.Mac.Services
         {
             if (Mvx.IoCProvider.CanResolve<IDisableOCRFunction>() && Mvx.IoCProvider.Resolve<IDisableOCRFunction>().IsOCRFunctionDisabled(ApplicationService.Instance.CurrentDevice.ModelName))
             {
-                src.Remove(FileType.XPS);
-                src.Remove(FileType.OOXML_DOCX);
+                src.Remove(FileType.Xps);
+                src.Remove(FileType.Msword);
                 return src;
             }
             return src;
         }
         public List<FileType> GetScanFileTypeList()
         {
-            return RemoveOCRRequriedFileType(new List<FileType>() { FileType.JPEG, FileType.TIFF, FileType.PNG, FileType.PDF, FileType.XPS, FileType.BMP, FileType.OOXML_DOCX });
+            return RemoveOCRRequriedFileType(new List<FileType>() { FileType.Jpeg, FileType.Tiff, FileType.Png, FileType.Pdf, FileType.Xps, FileType.Bmp, FileType.Msword });
         }
 
 
@@ -44,26 +44,26 @@ namespace Elravo.UI.Mac.Services
             var ret = GetScanFileTypeList();
             // PNG stays only when the device lists SaveAsFileAppendTransparentPdf among its
             // advanced functions.
-            if (ret.Contains(FileType.PNG) && !scanCapability.AdvancedFunctionsList.Contains(ScanAdvancedFunction.SaveAsFileAppendTransparentPdf)) ret.Remove(FileType.PNG);
+            if (ret.Contains(FileType.Png) && !scanCapability.AdvancedFunctionsList.Contains(ScanAdvancedFunction.SaveAsFileAppendTransparentPdf)) ret.Remove(FileType.Png);
             return RemoveOCRRequriedFileType(ret);
         }
 
         public List<FileType> GetScanFileTypeList(PushScanSettingInfo.Types.ScanKeyType scanKeyType)
         {
             List<FileType> ret;
-            if(scanKeyType == ScanKeyType.PUSH_SCAN_TO_PC || scanKeyType == ScanKeyType.PUSH_SCAN_TO_EMAIL)
+            if(scanKeyType == ScanKeyType.IMAGE || scanKeyType == ScanKeyType.EMAIL)
             {
-                ret = new List<FileType>() { FileType.JPEG, FileType.TIFF, FileType.PNG, FileType.PDF, FileType.XPS, FileType.BMP, FileType.OOXML_DOCX };
+                ret = new List<FileType>() { FileType.Jpeg, FileType.Tiff, FileType.Png, FileType.Pdf, FileType.Xps, FileType.Bmp, FileType.Msword };
             }
-            else if(scanKeyType == ScanKeyType.PUSH_SCAN_TO_FILE)
+            else if(scanKeyType == ScanKeyType.FILE)
             {
-                ret = new List<FileType>() { FileType.JPEG, FileType.PDF, FileType.BMP, FileType.TIFF, FileType.PNG };
+                ret = new List<FileType>() { FileType.Jpeg, FileType.Pdf, FileType.Bmp, FileType.Tiff, FileType.Png };
             }
             else
             {
                 // Any other key type, such as PUSH_SCAN_TO_ANALYZE_IMAGE, gets TIFF, XPS and
                 // OOXML_DOCX. With OCR disabled this shrinks to TIFF alone.
-                ret = new List<FileType>() { FileType.TIFF, FileType.XPS, FileType.OOXML_DOCX };
+                ret = new List<FileType>() { FileType.Tiff, FileType.Xps, FileType.Msword };
             }
             return RemoveOCRRequriedFileType(ret);
         }

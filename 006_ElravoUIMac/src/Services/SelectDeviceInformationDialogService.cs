@@ -21,12 +21,11 @@ namespace Elravo.UI.Mac.Services {
             this.autoDeviceSelected = autoDeviceSelected;
         }
 
-        public void Show(DeviceInfoCapability deviceInfoCapability, DeviceStatusDisplayObject deviceStatusDisplayObject) {
+        public void Show(DeviceInfoCapability deviceInfoCapability) {
             var contentViewController = Utils.ViewUtil
                 .CreateViewController<SelectDeviceInformationDialogViewModel,
                     SelectDeviceInformationDialogViewController>();
-            contentViewController.ViewModel = new SelectDeviceInformationDialogViewModel(deviceInfoCapability,
-                deviceStatusDisplayObject, this, autoDeviceSelected);
+            contentViewController.ViewModel = new SelectDeviceInformationDialogViewModel(deviceInfoCapability, this);
             var controller =
                 new SelectDeviceInformationDialogController(contentViewController,
                     Resources.PCL.OEM.Strings.Resources.DEV_SELECT_DEVICE_WINDOWTITLE);

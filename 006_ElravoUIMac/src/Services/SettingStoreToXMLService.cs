@@ -128,7 +128,7 @@ namespace Elravo.UI.Mac.Services {
             var result = XmlUtility.LoadFromFile<WorkflowSetting>(filePath, WorkflowSetting.KnownTypes);
 
             // An Ok result with a null value counts as a failure too.
-            if (result.Error == FileSystemError.Ok && result.Value != null) return result.Value;
+            if (result.Error == FileSystemError.OK && result.Value != null) return result.Value;
 
             // A missing file, an unreadable file and a null value all give an empty setting, so
             // callers cannot tell them apart.
@@ -175,6 +175,33 @@ namespace Elravo.UI.Mac.Services {
 
         private string GetRemainingPageSettingPath() {
             return Path.Combine(dataStoreService.GetUserApplicationDataDirectory().Path, remainingPageSetting);
+        }
+
+        /// <summary>
+        /// The supplies last read from the current device, saved so that the home screen can compare the next
+        /// reading with them; stored like the remaining-page setting, beside it.
+        /// </summary>
+        public bool SaveCurrentDeviceSupplyStatus(System.Collections.Generic.List<Elravo.Functions.Device.DeviceStatus.SupplyStatus> supplyStatusList) {
+            try {
+                XmlUtility.SaveToFile(GetCurrentDeviceSupplyStatusPath(), supplyStatusList, typeof(System.Collections.Generic.List<Elravo.Functions.Device.DeviceStatus.SupplyStatus>));
+                return true;
+            }
+            catch (Exception) {
+                return false;
+            }
+        }
+
+        public System.Collections.Generic.List<Elravo.Functions.Device.DeviceStatus.SupplyStatus> LoadCurrentDeviceSupplyStatus() {
+            try {
+                return XmlUtility.LoadFromFile<System.Collections.Generic.List<Elravo.Functions.Device.DeviceStatus.SupplyStatus>>(GetCurrentDeviceSupplyStatusPath());
+            }
+            catch (Exception) {
+                return null;
+            }
+        }
+
+        private string GetCurrentDeviceSupplyStatusPath() {
+            return Path.Combine(dataStoreService.GetUserApplicationDataDirectory().Path, "CurrentDeviceSupplyStatus");
         }
     }
 }

@@ -140,11 +140,11 @@ namespace Elravo.UI.Mac.Services {
             }
 
             if (capability.RemoveBackgroundColorList.Count > 1) {
-                yield return SettingType.RemoveBackgroundColor;
+                yield return SettingType.BackGroundColor;
             }
 
             if (capability.RemoveBackgroundMonoList.Count > 1) {
-                yield return SettingType.RemoveBackgroundMono;
+                yield return SettingType.BackGroundMono;
             }
         }
     }

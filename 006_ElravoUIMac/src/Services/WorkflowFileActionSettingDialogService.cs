@@ -11,6 +11,7 @@ using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Mac.Views;
 using Elravo.UI.Mac.Views.Base;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 using ViewModelsFileActionSettingViewModelBase = Elravo.UI.Core.ViewModels.FileActionSettingViewModel.FileActionSettingViewModelBase;
 using ViewModelsWorkflowFileActionSettingDialogViewModel = Elravo.UI.Core.ViewModels.WorkflowFileActionSettingDialogViewModel;
 using ViewModelsWorkflowSaveActionSettingViewModel = Elravo.UI.Core.ViewModels.FileActionSettingViewModel.SaveActionSettingViewModel;
@@ -38,7 +39,7 @@ namespace Elravo.UI.Mac.Services {
         /// Show
         /// </summary>
         public void Show(IWorkflowFileActionSettingDialogListener listener,
-            WorkflowActionSettingContainer settingContainer, ScanCapability capability) {
+            FileActionSettingContainer settingContainer, ScanCapability capability, Elravo.UI.Core.DisplayObjects.WorkflowMode mode, ScanMode scanMode = ScanMode.Workflow) {
             // Set before the view model is built, because the view model gets this service and may
             // read GetListener.
             this.listener = listener;
@@ -48,7 +49,7 @@ namespace Elravo.UI.Mac.Services {
 
             // ViewModelに依存性を注入する
             ViewModelsWorkflowFileActionSettingDialogViewModel viewModel = new ViewModelsWorkflowFileActionSettingDialogViewModel(
-                this, CreateFileActionSettingViewModel(settingContainer, capability));
+                this, CreateFileActionSettingViewModel(settingContainer, capability), mode);
             contentViewController.ViewModel = viewModel;
 
             // Controllerを作る
@@ -60,14 +61,14 @@ namespace Elravo.UI.Mac.Services {
 
         /// <summary>
         /// Builds the file type list: start from the scan types and drop XPS unless the device
-        /// reports XPSOutputFormat.
+        /// reports ScanAdvance_OutputXPS.
         /// </summary>
         private ViewModelsFileActionSettingViewModelBase CreateFileActionSettingViewModel(
-            WorkflowActionSettingContainer settingContainer, ScanCapability capability) {
+            FileActionSettingContainer settingContainer, ScanCapability capability) {
             // 各ScnaTypeやscanSourceに合わせて指定できるものを変更
             List<FileType> typeList = Mvx.IoCProvider.Resolve<IScanFileTypeService>().GetScanFileTypeList();
             if (typeList.Contains(FileType.Xps) &&
-                !capability.AdvancedFunctionsList.Contains(ScanAdvancedFunction.XPSOutputFormat))
+                !capability.AdvancedFunctionsList.Contains(ScanAdvancedFunction.ScanAdvance_OutputXPS))
                 typeList.Remove(FileType.Xps);
 
             // Keeps only types the image converter can output. ConvertFileType maps each type to
@@ -76,17 +77,17 @@ namespace Elravo.UI.Mac.Services {
             var outputFileTypes = typeList.Where(item =>
                 settingContainer.ImageConverterCapability.supportedFileTypes.Output
                     .Contains(FileTypeManager.ConvertFileType(item)));
-            // Picks the settings view model for the action type. Andirect maps to the
+            // Picks the settings view model for the action type. OPEN_APPLICATION maps to the
             // open-by-application view model.
             switch (settingContainer.FileActionSetting.FileActionType) {
-                case FileActionSetting.Types.FileActionType.Save:
-                    return new ViewModelsWorkflowSaveActionSettingViewModel(settingContainer, outputFileTypes);
-                case FileActionSetting.Types.FileActionType.Andirect:
+                case FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL:
+                    return new ViewModelsWorkflowSaveActionSettingViewModel(settingContainer, outputFileTypes, null);
+                case FileActionSetting.Types.FileActionType.OPEN_APPLICATION:
                     return new ViewModelsWorkflowOpenByAppActionSettingViewModel(settingContainer, outputFileTypes);
-                case FileActionSetting.Types.FileActionType.Email:
-                    return new ViewModelsWorkflowEmailActionSettingViewModel(settingContainer, outputFileTypes);
-                case FileActionSetting.Types.FileActionType.SaveToCloud:
-                    return new ViewModelsWorkflowSaveToCloudActionSettingViewModel(settingContainer, outputFileTypes);
+                case FileActionSetting.Types.FileActionType.SEND_EMAIL:
+                    return new ViewModelsWorkflowEmailActionSettingViewModel(settingContainer, outputFileTypes, null);
+                case FileActionSetting.Types.FileActionType.SAVE_TO_CLOUD:
+                    return new ViewModelsWorkflowSaveToCloudActionSettingViewModel(settingContainer, outputFileTypes, null);
                 // Any action type without a case throws NotSupportedException, so a new type needs
                 // its own case here.
                 default:

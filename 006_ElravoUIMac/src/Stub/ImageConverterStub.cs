@@ -138,5 +138,22 @@ namespace Elravo.UI.Mac.Stub
                 // キャンセル処理中に発生した例外は無視する。
             }
         }
+
+        /// <summary>
+        /// 変換処理 保存ジョブの最初/最後のデータを指定する版
+        /// </summary>
+        public System.Threading.Tasks.Task<ImageConvertResult> Convert(ImageFormatConvertParam param, System.Action<ImageConvertCallbackResult> callback, bool isFirstSaveFileExecutor, bool isLastData)
+            => imageConverter.Convert(param, callback, isFirstSaveFileExecutor, isLastData);
+
+        public System.Threading.Tasks.Task<System.Collections.Generic.List<string>> AutoRotateFiles(System.Collections.Generic.List<string> inputFiles, System.Collections.Generic.List<string> languagesForDetection, System.Action<string> callback)
+            => imageConverter.AutoRotateFiles(inputFiles, languagesForDetection, callback);
+
+        public System.Threading.Tasks.Task<bool> ConvertTiffToInvertBlackAndWhite(string filePath)
+            => imageConverter.ConvertTiffToInvertBlackAndWhite(filePath);
+
+        public System.Threading.Tasks.Task<bool> DigitalImprinter(string filePath, Elravo.Libraries.Common.Imprinter.BsAdditionalImageProcessing.DigitalImprinterParam param)
+            => imageConverter.DigitalImprinter(filePath, param);
+
+        public void DoPostAction() => imageConverter.DoPostAction();
     }
 }

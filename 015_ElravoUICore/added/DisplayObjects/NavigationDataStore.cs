@@ -31,6 +31,9 @@ namespace Elravo.UI.Core.DisplayObjects
         /// <summary>The pages of the selected document, each with its print check (PrintPageSelectedViewModel).</summary>
         public System.Collections.ObjectModel.ObservableCollection<PrintImage> SelectedDocumentImageBaseCollection { get; set; }
 
+        /// <summary>The converted document's pages as the converter gave them (the Mac front end's document selection sets it).</summary>
+        public System.Collections.Generic.List<string> SelectedBaseDocumentImageList { get; set; }
+
         /// <summary>
         /// The navigation state recorded for the action page. No screen of this version records one, so this is null
         /// and the page decides from the settings it holds (SaveCloudActionPartsViewModel.GetState).

@@ -24,5 +24,9 @@ namespace Elravo.UI.Core.Services
         OptionFunction = 15,
         ScanFormat = 16,
         TextCorrection = 17,
+        JamCountermeasures = 18,
+        SmallDocument = 19,
+        ThroughReduction = 20,
+        TwoInOneScan = 21,
     }
 }

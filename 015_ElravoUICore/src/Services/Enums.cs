@@ -20,6 +20,7 @@ namespace Elravo.UI.Core.Services
         /// </summary>
         Cloud,
         CloudFile = 3,
+        Web = 4,
     }
 
     #endregion
@@ -137,6 +138,9 @@ namespace Elravo.UI.Core.Services
         Product = 24,
         SOFTWARE_UPDATED = 25,
         VERSION = 26,
+        EnvironmentSetup = 27,
+        Rating = 28,
+        SupportSite = 29,
     }
 
     /// <summary>

@@ -92,5 +92,9 @@ namespace Elravo.UI.Core.Services
         bool Is_ADS4_High(string modelName);
 
         bool Is_BHS21_Mono(string modelName);
+        /// <summary>Models whose driver support for IPS is refused (the Mac table holds the list); none by default.</summary>
+        bool IsInBlackList(string modelName) => false;
+        /// <summary>Models that cannot take PJL (the Mac table holds the list); none by default.</summary>
+        bool IsNotSupportSendPjl(string modelName) => false;
     }
 }

@@ -130,5 +130,7 @@ namespace Elravo.UI.Core.Services
         PathTooLong = PathTooLongException,
         TOO_LONG_DIRECTORY_PATH = PathTooLongException,
         Unexpected = OtherError,
+        // named by the Mac front end's services (006)
+        UnsupportedImageSizeError = 18,
     }
 }

@@ -71,6 +71,8 @@ namespace Elravo.UI.Core.Services
         ScanPreviewPage = 24,
         // named by the Mac front end (006 NavigationService)
         PrintPageSelect = 25,
+        // named by the Mac front end's services (006)
+        PrintDocumentsOther = 26,
     }
 
     #endregion 

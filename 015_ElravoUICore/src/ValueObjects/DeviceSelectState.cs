@@ -25,5 +25,7 @@ namespace Elravo.UI.Core.ValueObjects
         /// </summary>
         Bluetooth,
         ManualIp = 4,
+        // named by the Mac front end's services (006)
+        IpAddresssSetting = 5,
     }
 }

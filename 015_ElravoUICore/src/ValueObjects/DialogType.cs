@@ -44,5 +44,9 @@ namespace Elravo.UI.Core.ValueObjects
         MachineSetting = 7,
         SaveToPC = 8,
         UserSetting = 9,
+        // named by the Mac front end's services (006)
+        Code = 10,
+        Language = 11,
+        SaveFileName = 12,
     }
 }

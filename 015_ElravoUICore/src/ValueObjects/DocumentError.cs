@@ -46,6 +46,11 @@ namespace Elravo.UI.Core.ValueObjects
         InvalidPasswordError = 11,
         PrintPasswordError = 12,
         // named by the Mac front end (006 NavigationService)
-        PageExceedError
+        PageExceedError,
+        // named by the Mac front end's document check (006 DocumentCheckService.Mac)
+        WARN_DRM = 14,
+        CONTENT = 15,
+        CERTIFICATE = 16,
+        CERTIFICATE_DATE = 17,
     }
 }

@@ -10,5 +10,7 @@ namespace Elravo.UI.Core.ValueObjects
         /// </summary>
         IsNotReady,
         NotSetting = 1,
+        // named by the Mac front end's services (006)
+        DriveNotFound = 2,
     }
 }

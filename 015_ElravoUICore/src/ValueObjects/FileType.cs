@@ -80,5 +80,6 @@ namespace Elravo.UI.Core.ValueObjects
         /// </summary>
         Rtf = 14,
         ORG = 15,
+        Xdw = 16,
     }
 }

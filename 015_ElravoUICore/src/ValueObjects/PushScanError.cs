@@ -31,5 +31,7 @@ namespace Elravo.UI.Core.ValueObjects
         /// </summary>
         UnsupportedParameterPassed,
         UnsupportedPassed = 5,
+        // named by the Mac front end's services (006)
+        AdditionalSoftwareNotInstalled = 6,
     }
 }

@@ -207,5 +207,8 @@ namespace Elravo.UI.Core.ValueObjects
         TooLargeDocumentForDuplexError = 64,
         TooMuchDocOnYOUDOUTray = 65,
         USBDeviceUnreachableError = 66,
+        // named by the Mac front end's services (006)
+        PaperJamAutoScanDual = 67,
+        PaperJamLowCurrent = 68,
     }
 }

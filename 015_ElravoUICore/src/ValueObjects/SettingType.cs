@@ -240,5 +240,9 @@ namespace Elravo.UI.Core.ValueObjects
         Scan_TiffCompressionType = 81,
         Scan_TwoInOne = 82,
         TextList = 83,
+        // named by the Mac front end's services (006)
+        CopyLayoutIDCopyOrientation = 84,
+        ScanIncludingSheet = 85,
+        LetterLegalMixFixedSetting = 86,
     }
 }

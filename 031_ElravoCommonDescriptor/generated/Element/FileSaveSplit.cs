@@ -55,6 +55,8 @@ namespace Elravo.Common.Descriptor.Element {
         PAGE = 14,
         Document = 15,
         Image = 16,
+        // named by the Mac front end's services (006)
+        Default = 17,
       }
 
     }

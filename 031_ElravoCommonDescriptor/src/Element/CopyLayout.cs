@@ -41,6 +41,8 @@ namespace Elravo.Common.Descriptor.Element {
     Off = 25,
     PosterPortrai3x3 = 26,
     PosterPortrait = 27,
+    // named by the Mac front end's services (006)
+    PAGE9_IN_ONEPAGE = 28,
   }
   
   #endregion

@@ -73,6 +73,10 @@ namespace Elravo.Common.Descriptor.Element {
     SizeB4 = 49,
     SizeB5 = 50,
     SizeB6 = 51,
+    // named by the Mac front end's services (006)
+    Size_Card_A5 = 52,
+    Size_Card_A6 = 53,
+    Size_Card = 54,
   }
   
   #endregion

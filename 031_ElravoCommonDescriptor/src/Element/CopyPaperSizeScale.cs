@@ -153,5 +153,12 @@ namespace Elravo.Common.Descriptor.Element
         ReducePortraitLTR2EXE78Per = 132,
         ReducePortraitLedger2LETTER = 133,
         ReducePortraitLetter2EXE = 134,
+        // named by the Mac front end's services (006)
+        Size2L2A4 = 135,
+        SizeLedgerA3 = 136,
+        SizeA4toLtr = 137,
+        SizeLgl2Ltr1 = 138,
+        SizeA4toSize2L = 139,
+        SizeSizePhotoL2A4 = 140,
     }
 }

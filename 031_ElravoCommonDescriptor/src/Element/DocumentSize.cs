@@ -242,5 +242,7 @@ namespace Elravo.Common.Descriptor.Element
         Tabloid = 216,
         a6 = 217,
         b5 = 218,
+        // named by the Mac front end's services (006)
+        CdCard = 219,
     }
 }

@@ -85,5 +85,8 @@ namespace Elravo.Common.Descriptor.Element
         Xdw = 73,
         // Named by Elravo.Libraries.Windows (024) and not held above
         Jtif = 74,
+        // Named by the Mac front end's image converter (006) and not held above
+        FILETYPE_JBIG = 75,
+        FILETYPE_PRN = 76,
     }
 }

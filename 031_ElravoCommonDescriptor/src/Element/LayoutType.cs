@@ -50,5 +50,6 @@ namespace Elravo.Common.Descriptor.Element
         None = 40,
         OneInOne = 41,
         TwoInOne = 42,
+        Borderless = 43,
     }
 }

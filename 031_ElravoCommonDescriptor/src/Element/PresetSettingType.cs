@@ -28,5 +28,7 @@ namespace Elravo.Common.Descriptor.Element
 		Photo = 26,
 		PrintDocument = 27,
 		PrintPhoto = 28,
+		// named by the Mac front end's services (006)
+		AdvancedScan = 29,
 	}
 }

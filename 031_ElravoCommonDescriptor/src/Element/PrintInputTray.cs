@@ -29,5 +29,7 @@ namespace Elravo.Common.Descriptor.Element
 		InputTray1 = 16,
 		InputTray2 = 17,
 		ManualFeedTray = 18,
+		// named by the Mac front end's services (006)
+		LCF_3 = 19,
 	}
 }

@@ -31,5 +31,11 @@ LargeCapacity = 19,
         OutputBin2 = 22,
         OutputTray1 = 23,
         OutputTray2 = 24,
+        // named by the Mac front end's services (006)
+        PUNCH_TOP_TRAY = 25,
+        FINISHER_FACEDOWN_TRAY = 26,
+        FINISHER_SHIFT_SINGLE_FDL = 27,
+        FINISHER_3_INSERT_FDL = 28,
+        FINISHER_4_INSERT_FDL = 29,
 	}
 }

@@ -156,5 +156,7 @@ namespace Elravo.Common.Descriptor.Element
 		ExcelConversion = 138,
 		FeaturePack = 139,
 		ScanAdvance_OutputXPS = 140,
+		// named by the Mac front end's services (006)
+		SaveAsFileAppendTransparentPdf = 141,
 	}
 }

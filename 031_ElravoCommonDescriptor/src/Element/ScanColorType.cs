@@ -35,5 +35,7 @@ namespace Elravo.Common.Descriptor.Element
 		Grayscale = 26,
 		Line = 27,
 		Lineart = 28,
+		// named by the Mac front end's services (006)
+		Other = 29,
 	}
 }

@@ -62,6 +62,7 @@ namespace MvvmCross.Platforms.Mac.Core
 
             var dispatcher = new MvxMacViewDispatcher(Presenter);
             ioc.RegisterSingleton<IMvxMainThreadDispatcher>(dispatcher);
+            ioc.RegisterSingleton<IMvxMainThreadAsyncDispatcher>(dispatcher);
             ioc.RegisterSingleton<global::MvvmCross.Platform.Core.IMvxMainThreadDispatcher>(dispatcher);
             ioc.RegisterSingleton<IMvxViewDispatcher>(dispatcher);
             ioc.RegisterSingleton<IMvxViewPresenter>(Presenter);

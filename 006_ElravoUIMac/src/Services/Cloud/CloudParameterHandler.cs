@@ -13,13 +13,13 @@ namespace Elravo.UI.Mac.Services.Cloud
             var result = "";
             switch (type)
             {
-                case CloudServiceType.GoogleDrive:
+                case CloudServiceType.GOOGLE_DRIVE:
                     result = "YOUR_GOOGLE_DRIVE_CLIENT_ID";
                     break;
                 case CloudServiceType.Box:
                     result = "YOUR_BOX_CLIENT_ID";
                     break;
-                case CloudServiceType.Dropbox:
+                case CloudServiceType.DROPBOX:
                     result = "YOUR_DROPBOX_CLIENT_ID";
                     break;
                 default:
@@ -35,13 +35,13 @@ namespace Elravo.UI.Mac.Services.Cloud
             var result = "";
             switch (type)
             {
-                case CloudServiceType.GoogleDrive:
+                case CloudServiceType.GOOGLE_DRIVE:
                     result = "YOUR_GOOGLE_DRIVE_CLIENT_SECRET";
                     break;
                 case CloudServiceType.Box:
                     result = "YOUR_BOX_CLIENT_SECRET";
                     break;
-                case CloudServiceType.Dropbox:
+                case CloudServiceType.DROPBOX:
                     result = "YOUR_DROPBOX_CLIENT_SECRET";
                     break;
                 default:
@@ -57,7 +57,7 @@ namespace Elravo.UI.Mac.Services.Cloud
             var result = "";
             switch (type)
             {
-                case CloudServiceType.GoogleDrive:
+                case CloudServiceType.GOOGLE_DRIVE:
                     result = "http://localhost:55750/";
                     break;
 
@@ -65,7 +65,7 @@ namespace Elravo.UI.Mac.Services.Cloud
                 case CloudServiceType.Box:
                     result = "http://localhost:55750/";
                     break;
-                case CloudServiceType.Dropbox:
+                case CloudServiceType.DROPBOX:
                     result = "http://localhost:55750/";
                     break;
                 default:

@@ -79,7 +79,8 @@ namespace Elravo.UI.Mac.Services.Cloud
         /// <returns>サービス名</returns>
         private static string GetServiceName(CloudServiceType serviceType, TokenType tokenType)
         {
-            var tokenTypeString = (tokenType == TokenType.Data ? "data" : "binary");
+            // The refresh and the access token each get their own keychain item.
+            var tokenTypeString = (tokenType == TokenType.Refresh ? "data" : "binary");
             return $"{NSBundle.MainBundle.BundleIdentifier}.{serviceType.ToString()}.{tokenTypeString}";
         }
     }

@@ -4250,5 +4250,347 @@ namespace Elravo.UI.Resources.PCL.OEM.Strings {
                 return ResourceManager.GetString("SCN_SEARCHABLE_PDF_MESSAGE", resourceCulture);
             }
         }
+
+        public static string APP_ACCESS_UNAUTHORIZED_EXPORT_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("APP_ACCESS_UNAUTHORIZED_EXPORT_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string APP_ACCESS_UNAUTHORIZED_WRITE_ERROR_TITLE {
+            get {
+                return ResourceManager.GetString("APP_ACCESS_UNAUTHORIZED_WRITE_ERROR_TITLE", resourceCulture);
+            }
+        }
+
+        public static string APP_DIRECTORY_NOT_FOUND_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("APP_DIRECTORY_NOT_FOUND_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string APP_DIRECTORY_NOT_FOUND_EXPORT_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("APP_DIRECTORY_NOT_FOUND_EXPORT_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string APP_DIRECTORY_NOT_FOUND_WRITE_ERROR_TITLE {
+            get {
+                return ResourceManager.GetString("APP_DIRECTORY_NOT_FOUND_WRITE_ERROR_TITLE", resourceCulture);
+            }
+        }
+
+        public static string APP_DISK_FULL_WRITE_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("APP_DISK_FULL_WRITE_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string APP_FILE_SIZE_TOOLARGE_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("APP_FILE_SIZE_TOOLARGE_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string APP_FILE_SIZE_TOOLARGE_ERROR_TITLE {
+            get {
+                return ResourceManager.GetString("APP_FILE_SIZE_TOOLARGE_ERROR_TITLE", resourceCulture);
+            }
+        }
+
+        public static string APP_GENERIC_EXPORT_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("APP_GENERIC_EXPORT_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string APP_NOT_ENOUGH_CAPACITY_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("APP_NOT_ENOUGH_CAPACITY_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string APP_NOT_ENOUGH_CAPACITY_ERROR_TITLE {
+            get {
+                return ResourceManager.GetString("APP_NOT_ENOUGH_CAPACITY_ERROR_TITLE", resourceCulture);
+            }
+        }
+
+        public static string APP_PATH_TOO_LONG_EXPORT_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("APP_PATH_TOO_LONG_EXPORT_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string APP_PATH_TOO_LONG_WRITE_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("APP_PATH_TOO_LONG_WRITE_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string APP_PATH_TOO_LONG_WRITE_ERROR_TITLE {
+            get {
+                return ResourceManager.GetString("APP_PATH_TOO_LONG_WRITE_ERROR_TITLE", resourceCulture);
+            }
+        }
+
+        public static string APP_PROXY_AUTHENTICATION_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("APP_PROXY_AUTHENTICATION_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string APP_PROXY_AUTHENTICATION_ERROR_TITLE {
+            get {
+                return ResourceManager.GetString("APP_PROXY_AUTHENTICATION_ERROR_TITLE", resourceCulture);
+            }
+        }
+
+        public static string APP_SERVER_ACCESS_ERROR_MESSAGE_2 {
+            get {
+                return ResourceManager.GetString("APP_SERVER_ACCESS_ERROR_MESSAGE_2", resourceCulture);
+            }
+        }
+
+        public static string CPY_CANTDETECT_CARTRIDGE_ERROR_TITLE {
+            get {
+                return ResourceManager.GetString("CPY_CANTDETECT_CARTRIDGE_ERROR_TITLE", resourceCulture);
+            }
+        }
+
+        public static string CPY_REPLACE_INK_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("CPY_REPLACE_INK_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string CPY_WRONG_PAPER_SIZE_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("CPY_WRONG_PAPER_SIZE_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string DEV_NETWORK_DEVICE_NOT_FOUND_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("DEV_NETWORK_DEVICE_NOT_FOUND_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string DEV_SCAN_KEY_CONFIRMATION_SERVER_NOTRUNNING_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("DEV_SCAN_KEY_CONFIRMATION_SERVER_NOTRUNNING_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string DEV_SCAN_KEY_CONFIRMATION_SERVER_NOTRUNNING_ERROR_TITLE {
+            get {
+                return ResourceManager.GetString("DEV_SCAN_KEY_CONFIRMATION_SERVER_NOTRUNNING_ERROR_TITLE", resourceCulture);
+            }
+        }
+
+        public static string DEV_SETUP_DEVICE_CONFIRMATION_MESSAGE {
+            get {
+                return ResourceManager.GetString("DEV_SETUP_DEVICE_CONFIRMATION_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string DEV_SETUP_DEVICE_UNREACHABLE_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("DEV_SETUP_DEVICE_UNREACHABLE_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string DEV_SETUP_DEVICE_UNREACHABLE_ERROR_TITLE {
+            get {
+                return ResourceManager.GetString("DEV_SETUP_DEVICE_UNREACHABLE_ERROR_TITLE", resourceCulture);
+            }
+        }
+
+        public static string HOU_RUNFUNCTION_NEED_ADDITIONAL_APP_MESSAGE {
+            get {
+                return ResourceManager.GetString("HOU_RUNFUNCTION_NEED_ADDITIONAL_APP_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string HOU_RUNFUNCTION_RESTART_PC_MESSAGE {
+            get {
+                return ResourceManager.GetString("HOU_RUNFUNCTION_RESTART_PC_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string PRT_DOCUMENT_PROTECTED_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("PRT_DOCUMENT_PROTECTED_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string PRT_PRINT_RESTRICTED_DOCUMENT_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("PRT_PRINT_RESTRICTED_DOCUMENT_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string PRT_PRINT_RESTRICTED_DOCUMENT_ERROR_TITLE {
+            get {
+                return ResourceManager.GetString("PRT_PRINT_RESTRICTED_DOCUMENT_ERROR_TITLE", resourceCulture);
+            }
+        }
+
+        public static string SCN_BATTERY_INSUFFICIENT_CURRENT_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("SCN_BATTERY_INSUFFICIENT_CURRENT_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string SCN_BATTERY_INSUFFICIENT_CURRENT_ERROR_TITLE {
+            get {
+                return ResourceManager.GetString("SCN_BATTERY_INSUFFICIENT_CURRENT_ERROR_TITLE", resourceCulture);
+            }
+        }
+
+        public static string SCN_GUIDE_INPUT_FILE_MESSAGE {
+            get {
+                return ResourceManager.GetString("SCN_GUIDE_INPUT_FILE_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string SCN_GUIDE_UNUSABLE_CHARACTER_MESSAGE {
+            get {
+                return ResourceManager.GetString("SCN_GUIDE_UNUSABLE_CHARACTER_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string SCN_NETWORK_DEVICE_UNREACHABLE_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("SCN_NETWORK_DEVICE_UNREACHABLE_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string SCN_NETWORK_DEVICE_UNREACHABLE_ERROR_TITLE {
+            get {
+                return ResourceManager.GetString("SCN_NETWORK_DEVICE_UNREACHABLE_ERROR_TITLE", resourceCulture);
+            }
+        }
+
+        public static string SCN_NETWORK_UNAVAILABLE_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("SCN_NETWORK_UNAVAILABLE_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string SCN_SCAN_CARD_USING_BUSPOWER_MESSAGE {
+            get {
+                return ResourceManager.GetString("SCN_SCAN_CARD_USING_BUSPOWER_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string SCN_SCAN_EMBOSSED_CARD_MESSAGE {
+            get {
+                return ResourceManager.GetString("SCN_SCAN_EMBOSSED_CARD_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string SCN_SCAN_PAPER_JAM_OR_TOOLONG_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("SCN_SCAN_PAPER_JAM_OR_TOOLONG_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string SCN_SCAN_PAPER_JAM_OR_TOOLONG_ERROR_TITLE {
+            get {
+                return ResourceManager.GetString("SCN_SCAN_PAPER_JAM_OR_TOOLONG_ERROR_TITLE", resourceCulture);
+            }
+        }
+
+        public static string SCN_SCAN_PAPER_USING_BUSPOWER_MESSAGE {
+            get {
+                return ResourceManager.GetString("SCN_SCAN_PAPER_USING_BUSPOWER_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string SCN_TOOLARGEDOCUMENT_FOR_DUPLEX_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("SCN_TOOLARGEDOCUMENT_FOR_DUPLEX_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string SCN_TOOLARGEDOCUMENT_FOR_DUPLEX_ERROR_TITLE {
+            get {
+                return ResourceManager.GetString("SCN_TOOLARGEDOCUMENT_FOR_DUPLEX_ERROR_TITLE", resourceCulture);
+            }
+        }
+
+        public static string SCN_TOOMUCHDOC_IN_YOUDOU_TRAY_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("SCN_TOOMUCHDOC_IN_YOUDOU_TRAY_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string SCN_UNSUPPORTED_IMAGE_SIZE_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("SCN_UNSUPPORTED_IMAGE_SIZE_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string SCN_UNSUPPORTED_IMAGE_SIZE_ERROR_TITLE {
+            get {
+                return ResourceManager.GetString("SCN_UNSUPPORTED_IMAGE_SIZE_ERROR_TITLE", resourceCulture);
+            }
+        }
+
+        public static string SCN_USB_DEVICE_UNREACHABLE_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("SCN_USB_DEVICE_UNREACHABLE_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string SCN_USB_DEVICE_UNREACHABLE_ERROR_TITLE {
+            get {
+                return ResourceManager.GetString("SCN_USB_DEVICE_UNREACHABLE_ERROR_TITLE", resourceCulture);
+            }
+        }
+
+        public static string WFL_CREATE_CANCEL_FUNCTION {
+            get {
+                return ResourceManager.GetString("WFL_CREATE_CANCEL_FUNCTION", resourceCulture);
+            }
+        }
+
+        public static string WFL_CREATE_EXIT_FUNCTION {
+            get {
+                return ResourceManager.GetString("WFL_CREATE_EXIT_FUNCTION", resourceCulture);
+            }
+        }
+
+        public static string WFL_CREATE_USER_NOT_SAVED_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("WFL_CREATE_USER_NOT_SAVED_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string WFL_EDIT_CANCEL_FUNCTION {
+            get {
+                return ResourceManager.GetString("WFL_EDIT_CANCEL_FUNCTION", resourceCulture);
+            }
+        }
+
+        public static string WFL_EDIT_USER_NOT_SAVED_ERROR_MESSAGE {
+            get {
+                return ResourceManager.GetString("WFL_EDIT_USER_NOT_SAVED_ERROR_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string WFL_GUIDE_UNUSABLE_CHARACTER_MESSAGE {
+            get {
+                return ResourceManager.GetString("WFL_GUIDE_UNUSABLE_CHARACTER_MESSAGE", resourceCulture);
+            }
+        }
+
+        public static string WFL_USER_NOT_SAVED_ERROR_TITLE {
+            get {
+                return ResourceManager.GetString("WFL_USER_NOT_SAVED_ERROR_TITLE", resourceCulture);
+            }
+        }
     }
 }

@@ -9,6 +9,9 @@ namespace Elravo.UI.Services;
 
 public class CheckRequireBOCandThankyouPageService : ICheckRequireBOCandThankyouPageService
 {
+    public async Task<(bool, bool)> CheckAsync(DeviceContext deviceContext)
+        => await GetPastConnectionAsync(deviceContext, deviceContext.DeviceInfoCapability, new BocProvider(deviceContext.DeviceInfoCapability).IsUsable());
+
     /**
      * @summary: Get the past connection status for the device.
      */

@@ -124,6 +124,12 @@ public class OpenEWSService : IOpenEWSService
         }
     }
 
+    public void OpenPushScanDestinationPage(DeviceInfoCapability device) => OpenScanDestination(device);
+
+    public void OpenAdminPage(DeviceInfoCapability device, SetupErrorType errorType) => Open(device);
+
+    public void OpenFirmwareUpdatePage(DeviceInfoCapability device) => Open(device);
+
     public string GetHomePageUrl(DeviceInfoCapability device)
     {
         var url = GetBaseURL(device, false);
@@ -143,7 +149,7 @@ public class OpenEWSService : IOpenEWSService
     private bool IsCDS3(DeviceInfoCapability device)
     {
         return MvvmCross.Mvx.IoCProvider.CanResolve<IDeviceTableService>()
-            && MvvmCross.Mvx.IoCProvider.Resolve<IDeviceTableService>().IsCDS3(device.ModelName);
+            && MvvmCross.Mvx.IoCProvider.Resolve<IDeviceTableService>().IsCds3(device.ModelName);
     }
 
     private string GetBaseURL(DeviceInfoCapability device, bool isNodeName)
@@ -176,7 +182,7 @@ public class OpenEWSService : IOpenEWSService
                 break;
             case ConnectionType.Usb:
                 {
-                    if (device.SupportedFunctionsList.Contains(DeviceInfoCapability.Types.SupportFunction.EwsUsbBridge) &&
+                    if (device.SupportedFunctionsList.Contains(DeviceInfoCapability.Types.SupportFunction.HttpToUsb) &&
                         RDI.IsRegistered<IHttpToUsbBridgeService>())
                     {
                         var httptoUsbBridgeService = RDI.Resolve<IHttpToUsbBridgeService>();
