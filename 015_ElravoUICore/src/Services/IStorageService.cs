@@ -130,14 +130,11 @@ namespace Elravo.UI.Core.Services
         PathTooLong = PathTooLongException,
         TOO_LONG_DIRECTORY_PATH = PathTooLongException,
         Unexpected = OtherError,
-<<<<<<< HEAD
         FileNameLength = PathTooLongException,
         FileDirectoryInsufficientAccessRights = AccessUnauthorized,
         NotEnoughDiskSpace = DiskFull,
         FilePartialSuccess = 18,
-=======
         // named by the Mac front end's services (006)
-        UnsupportedImageSizeError = 18,
->>>>>>> h/macsvc
+        UnsupportedImageSizeError = 19,
     }
 }

@@ -31,11 +31,8 @@ namespace Elravo.UI.Core.ValueObjects
         /// </summary>
         UnsupportedParameterPassed,
         UnsupportedPassed = 5,
-<<<<<<< HEAD
         Unknown = 6,
-=======
         // named by the Mac front end's services (006)
-        AdditionalSoftwareNotInstalled = 6,
->>>>>>> h/macsvc
+        AdditionalSoftwareNotInstalled = 7,
     }
 }

@@ -207,12 +207,9 @@ namespace Elravo.UI.Core.ValueObjects
         TooLargeDocumentForDuplexError = 64,
         TooMuchDocOnYOUDOUTray = 65,
         USBDeviceUnreachableError = 66,
-<<<<<<< HEAD
         GetScanCapabilityFailed = 67,
-=======
         // named by the Mac front end's services (006)
-        PaperJamAutoScanDual = 67,
-        PaperJamLowCurrent = 68,
->>>>>>> h/macsvc
+        PaperJamAutoScanDual = 68,
+        PaperJamLowCurrent = 69,
     }
 }

@@ -242,7 +242,6 @@ namespace Elravo.Common.Descriptor.Element
         Tabloid = 216,
         a6 = 217,
         b5 = 218,
-<<<<<<< HEAD
         // Named by the Mac app (006) and not held above
         AllForOneSide = 219,
         AllForTwoSideLongEdge = 220,
@@ -254,9 +253,7 @@ namespace Elravo.Common.Descriptor.Element
         FourSixReceipt = 226,
         EightHalfByNineHalf = 227,
         CabinetSize = 228,
-=======
         // named by the Mac front end's services (006)
-        CdCard = 219,
->>>>>>> h/macsvc
+        CdCard = 229,
     }
 }

@@ -85,14 +85,11 @@ namespace Elravo.Common.Descriptor.Element
         Xdw = 73,
         // Named by Elravo.Libraries.Windows (024) and not held above
         Jtif = 74,
-<<<<<<< HEAD
         // Named by the Mac app (006) and not held above
         SecurePdfType2 = 75,
         Dfax = 76,
-=======
         // Named by the Mac front end's image converter (006) and not held above
-        FILETYPE_JBIG = 75,
-        FILETYPE_PRN = 76,
->>>>>>> h/macsvc
+        FILETYPE_JBIG = 77,
+        FILETYPE_PRN = 78,
     }
 }

@@ -35,12 +35,9 @@ namespace Elravo.Common.Descriptor.Element
 		Grayscale = 26,
 		Line = 27,
 		Lineart = 28,
-<<<<<<< HEAD
 		// Named by the Mac app (006) and not held above
 		Ncs = 29,
-=======
 		// named by the Mac front end's services (006)
-		Other = 29,
->>>>>>> h/macsvc
+		Other = 30,
 	}
 }
