@@ -39,3 +39,4 @@ namespace Elravo.UI.Grpc.PB {
   }
 }
 #endregion
+#pragma warning restore 1591, 0612, 3021, 8981
