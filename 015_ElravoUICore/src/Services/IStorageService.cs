@@ -134,5 +134,7 @@ namespace Elravo.UI.Core.Services
         FileDirectoryInsufficientAccessRights = AccessUnauthorized,
         NotEnoughDiskSpace = DiskFull,
         FilePartialSuccess = 18,
+        // named by the Mac front end's services (006)
+        UnsupportedImageSizeError = 19,
     }
 }

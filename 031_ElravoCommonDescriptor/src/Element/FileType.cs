@@ -88,5 +88,8 @@ namespace Elravo.Common.Descriptor.Element
         // Named by the Mac app (006) and not held above
         SecurePdfType2 = 75,
         Dfax = 76,
+        // Named by the Mac front end's image converter (006) and not held above
+        FILETYPE_JBIG = 77,
+        FILETYPE_PRN = 78,
     }
 }
