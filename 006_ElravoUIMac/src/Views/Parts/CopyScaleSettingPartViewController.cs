@@ -170,21 +170,21 @@ namespace Elravo.UI.Mac.Views.Parts
 
             // Bind Radio button
             set.Bind(EqualScaleButton).For(v => v.State).To(vm => vm.CurrentEnlargeReduce).WithConversion(
-                new EnlargeReduceToNSCellStatusConverter(), CopySettingValidator.EnlargeReduceType.EqualScale);
+                new EnlargeReduceToNSCellStatusConverter(), CopySettingValidator.EnlargeReduceType.COPYENLARGEREDUCETYPE_EQUAL);
             // Clicking runs this mode's command. The State bindings pass each button's own type to
             // the converter, so all four buttons follow the one CurrentEnlargeReduce value.
             set.Bind(EqualScaleButton).For("Activated").To(vm => vm.ChangeScaleStatusToEqualCommand);
 
             set.Bind(PaperSizeScaleButton).For(v => v.State).To(vm => vm.CurrentEnlargeReduce).WithConversion(
-                new EnlargeReduceToNSCellStatusConverter(), CopySettingValidator.EnlargeReduceType.PaperSizeScale);
+                new EnlargeReduceToNSCellStatusConverter(), CopySettingValidator.EnlargeReduceType.COPYENLARGEREDUCETYPE_PAPERSIZESCALE);
             set.Bind(PaperSizeScaleButton).For("Activated").To(vm => vm.ChangeScaleStatusToPaperSizeScaleCommand);
 
             set.Bind(FitToPageScaleButton).For(v => v.State).To(vm => vm.CurrentEnlargeReduce).WithConversion(
-                new EnlargeReduceToNSCellStatusConverter(), CopySettingValidator.EnlargeReduceType.FitToPage);
+                new EnlargeReduceToNSCellStatusConverter(), CopySettingValidator.EnlargeReduceType.COPYENLARGEREDUCETYPE_FITTOPAGE);
             set.Bind(FitToPageScaleButton).For("Activated").To(vm => vm.ChangeScaleStatusToFitToPageCommand);
 
             set.Bind(CustomRatioScaleButton).For(v => v.State).To(vm => vm.CurrentEnlargeReduce).WithConversion(
-                new EnlargeReduceToNSCellStatusConverter(), CopySettingValidator.EnlargeReduceType.Ratio);
+                new EnlargeReduceToNSCellStatusConverter(), CopySettingValidator.EnlargeReduceType.COPYENLARGEREDUCETYPE_RATIO);
             set.Bind(CustomRatioScaleButton).For("Activated").To(vm => vm.ChangeScaleStatusToRatioCommand);
             set.Bind(PaperSizeScaleDetail).For(v => v.StringValue).To(vm => vm.PaperSizeScaleTxt);
 
@@ -240,7 +240,7 @@ namespace Elravo.UI.Mac.Views.Parts
             {
                 SetupSpecificSettingCombox();
 
-                if (ViewModel.CurrentEnlargeReduce != CopySettingValidator.EnlargeReduceType.Ratio &&
+                if (ViewModel.CurrentEnlargeReduce != CopySettingValidator.EnlargeReduceType.COPYENLARGEREDUCETYPE_RATIO &&
                     CustomRatioScaleButton.State != NSCellStateValue.On)
                 {
                     // Leaving custom ratio mode clamps the typed value to 25..400. For example,

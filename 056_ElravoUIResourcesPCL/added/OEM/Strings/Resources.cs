@@ -4254,6 +4254,9 @@ namespace Elravo.UI.Resources.PCL.OEM.Strings {
         public static string CPY_OTHER_SETTINGS {
             get {
                 return ResourceManager.GetString("CPY_OTHER_SETTINGS", resourceCulture);
+            }
+        }
+
         public static string APP_ACCESS_UNAUTHORIZED_EXPORT_ERROR_MESSAGE {
             get {
                 return ResourceManager.GetString("APP_ACCESS_UNAUTHORIZED_EXPORT_ERROR_MESSAGE", resourceCulture);
