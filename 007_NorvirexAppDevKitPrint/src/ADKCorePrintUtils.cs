@@ -1913,6 +1913,39 @@ namespace Norvirex.AppDevKit.Print
         }
 
         /// <summary>
+        /// Sends a PJL job to the device through its print port (raw port 9100 or USB) and reads no answer.
+        /// </summary>
+        /// <param name="devInfo">DeviceInfo.</param>
+        /// <param name="pjl">The whole job, UEL to UEL.</param>
+        /// <param name="cancelToken">CancellationToken.</param>
+        /// <returns>false when the port can't be opened or a write fails.</returns>
+        public static bool SendPjl(DeviceInfo devInfo, string pjl, CancellationToken cancelToken)
+        {
+            byte[] data = Encoding.ASCII.GetBytes(pjl);
+            using (var port = new PrintPortController(cancelToken))
+            {
+                port.WriteTimeout = TimeOutTime;
+                if (!port.Connect(devInfo))
+                {
+                    return false;
+                }
+
+                for (int pos = 0; pos < data.Length;)
+                {
+                    int written = port.WriteData(data, pos, data.Length - pos);
+                    if (written < 0)
+                    {
+                        return false;
+                    }
+
+                    pos += written;
+                }
+
+                return true;
+            }
+        }
+
+        /// <summary>
         /// Internal usage PMLGetValues.
         /// </summary>
         /// <param name="devInfo">DeviceInfo.</param>

@@ -28,5 +28,10 @@ namespace Norvirex.AppDevKit.Query2.Communication.Command.PJLCommand.Common
         /// The whole job as sent to the device.
         /// </summary>
         public override string ToString() => UEL + "@PJL\r\n" + Command + "\r\n" + UEL;
+
+        /// <summary>
+        /// The whole job as sent to the device (the Mac front end sends it through the print port).
+        /// </summary>
+        public string SendPJLCommanString => ToString();
     }
 }
