@@ -31,7 +31,8 @@ namespace Elravo.UI.Core.ValueObjects
         /// </summary>
         UnsupportedParameterPassed,
         UnsupportedPassed = 5,
+        Unknown = 6,
         // named by the Mac front end's services (006)
-        AdditionalSoftwareNotInstalled = 6,
+        AdditionalSoftwareNotInstalled = 7,
     }
 }

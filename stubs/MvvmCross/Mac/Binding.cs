@@ -283,7 +283,7 @@ namespace MvvmCross.Binding.BindingContext
             foreach (var name in SourcePath.Split('.'))
             {
                 if (value == null) return true;
-                var property = value.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+                var property = value.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
                 if (property == null) return false;
                 value = property.GetValue(value);
             }
@@ -360,6 +360,22 @@ namespace MvvmCross.Binding.BindingContext
         {
             Unsubscribe();
             dataContext = null;
+        }
+    }
+}
+
+namespace MvvmCross.Binding.Extensions
+{
+    public static class MvxEnumerableExtensions
+    {
+        // counts the items of an untyped sequence (e.g. an NSMutableArray)
+        public static int Count(this System.Collections.IEnumerable enumerable)
+        {
+            if (enumerable == null) return 0;
+            if (enumerable is System.Collections.ICollection collection) return collection.Count;
+            var count = 0;
+            foreach (var item in enumerable) count++;
+            return count;
         }
     }
 }
