@@ -256,6 +256,53 @@ namespace Elravo.UI.Mac
             RDI.RegisterType<IADKScanCoreDataSaveAs, Elravo.ADK.ADKScanCoreDataSaveAs>();
             RDI.RegisterType<IExtraColorProfileService, Elravo.Libraries.Util.ExtraColorProfileService>();
 
+            // The services that the core and this app resolve and that no part implemented, as the Windows app's Setup (033)
+            // registers them: the core's platform-free ones (015 added/Services; those of OfferingStandIns.cs,
+            // OperationRelayServiceStandIn.cs and WindowsProgramStandIns.cs stand in for servers and programs that are not
+            // here: offers and subscriptions answer unpaid), and this app's dialog services (Services/Added). They are
+            // registered before InitializeApp, which resolves ICurrentDeviceService, IUpdateInsertNameRuleService and
+            // ICheckHighEndModelService.
+            Mvx.IoCProvider.RegisterType<ICurrentDeviceService, CurrentDeviceService>();
+            RDI.RegisterType<IUpdateInsertNameRuleService, UpdateInsertNameRuleService>();
+            RDI.RegisterType<ICheckHighEndModelService, CheckHighEndModelService>();
+            Mvx.IoCProvider.RegisterType<IDnsService, DnsService>();
+            Mvx.IoCProvider.RegisterType<IInternetService, InternetService>();
+            Mvx.IoCProvider.RegisterSingleton<IOperationLogInformationManagementService>(new OperationLogInformationManagementService());
+            Mvx.IoCProvider.RegisterSingleton<IOperationRelayService>(new OperationRelayServiceStandIn());
+            Mvx.IoCProvider.RegisterType<IIPSProcessControlService, Elravo.UI.Wpf.Services.IPSProcessControlService>();
+            RDI.RegisterType<IIPSProcessControlService, Elravo.UI.Wpf.Services.IPSProcessControlService>();
+            RDI.RegisterType<IMonitorSettingService, MonitorSettingService>();
+            RDI.RegisterType<IHelpFileService, HelpFileService>();
+            Mvx.IoCProvider.RegisterType<IOfferingCapability, OfferingCapability>();
+            Mvx.IoCProvider.RegisterType<IOfferingCapabilityRequestService, OfferingCapabilityRequestService>();
+            RDI.RegisterInstance<IOfferMessageHandlingService>(OfferMessageHandlingService.GetInstance());
+            Mvx.IoCProvider.RegisterType<IGetMonthlyAvgCountService, GetMonthlyAvgCntService>();
+            Mvx.IoCProvider.RegisterType<ISubscriptionService, SubscriptionService>();
+            Mvx.IoCProvider.RegisterType<ISubscriptionSetupService, SubscriptionSetupService>();
+            Mvx.IoCProvider.RegisterType<IServiceVisibilityChecker, ServiceVisibilityChecker>();
+            Mvx.IoCProvider.RegisterType<IInduceService, InduceService>();
+            Mvx.IoCProvider.RegisterType<IBasketInDialogService, BasketInDialogService>();
+            Mvx.IoCProvider.RegisterType<IOfferingPrepareDialogService, OfferingDialogsStandIn>();
+            Mvx.IoCProvider.RegisterType<IWebViewDialogService, OfferingDialogsStandIn>();
+            RDI.RegisterType<IStatusMonitorImportService, StatusMonitorImportServiceStandIn>();
+            Mvx.IoCProvider.RegisterType<IOpenRemoteSetupService, OpenRemoteSetupServiceStandIn>();
+            Mvx.IoCProvider.RegisterType<IAppInstanceInjectorService, AppInstanceInjectorServiceStandIn>();
+            Mvx.IoCProvider.RegisterType<IButtonRegistrationGuidanceDialogService, ButtonRegistrationGuidanceDialogService>();
+            Mvx.IoCProvider.RegisterType<IButtonRegistrationSettingDialogService, ButtonRegistrationSettingDialogService>();
+            Mvx.IoCProvider.RegisterType<IEWSGuidanceDialogService, EWSGuidanceDialogService>();
+            Mvx.IoCProvider.RegisterType<IRemoteSetupInstallErrorDialogService, RemoteSetupInstallErrorDialogService>();
+            Mvx.IoCProvider.RegisterType<IUserAuthenticationDialogService, UserAuthenticationDialogService>();
+            Mvx.IoCProvider.RegisterType<Elravo.UI.Core.Services.Email.IEmailPreviewDialogService, EmailPreviewDialogService>();
+            Mvx.IoCProvider.RegisterType<Elravo.UI.Core.Services.Email.IEmailSettingDialogService, EmailSettingDialogService>();
+            Mvx.IoCProvider.RegisterType<IMetadataAreaSpecifyingDialogService, MetadataAreaSpecifyingDialogService>();
+            RDI.RegisterType<IOpenChangeTheApplicationDialogService, OpenChangeTheApplicationDialogService>();
+            RDI.RegisterType<IOpenFTPServerSettingDialogService, OpenFTPServerSettingDialogService>();
+            RDI.RegisterType<IOpenIndexDataSettingDialogService, OpenIndexDataSettingDialogService>();
+            Mvx.IoCProvider.RegisterType<IWorkflowSettingDialogService, WorkflowSettingDialogService>();
+            Mvx.IoCProvider.RegisterType<IRestrictionPasswordService, RestrictionPasswordService>();
+            // The workflows' index files name their columns through IStringService: the app's display strings.
+            RDI.RegisterType<IStringService, DisplayStringService>();
+
             // The culture is set before InitializeApp so that the app and its resources start with
             // the user's language and region.
             SetCultureInfo();

@@ -3,7 +3,7 @@ using Strings = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
 
 namespace Elravo.UI.Mac.Services;
 
-public class DisplayStringService : IDisplayStringService
+public class DisplayStringService : IDisplayStringService, Elravo.Libraries.Common.Util.IStringService
 {
     /// <summary>
     /// Looks up the key in the culture set on Strings; a missing key returns null.
