@@ -295,6 +295,8 @@ namespace AppKit
         public virtual CGRect GetFrameForItemAtIndex(nuint index) => CGRect.Empty;
         public virtual CGRect GetFrameForItem(nint index) => CGRect.Empty;
         public virtual void ReloadData() => Content = content;
+        public virtual bool AllowsEmptySelection { get; set; } = true;
+        public virtual void DeselectAll(NSObject sender) => SelectionIndexes = new NSIndexSet();
     }
 
     public class NSCollectionViewItem : NSViewController
