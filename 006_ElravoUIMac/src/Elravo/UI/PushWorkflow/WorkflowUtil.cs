@@ -507,7 +507,7 @@ namespace Elravo.UI.PushWorkflow
                 retValue = retValue.Substring(0, maxLength);
             }
 
-            // If the charSet is unknown or maps to DefaultCp, or the conversion fails, the catch
+            // If the charSet is unknown or maps to CODE_PAGE_UNKNOWN, or the conversion fails, the catch
             // keeps the result of the character cut alone.
             try
             {
