@@ -253,5 +253,7 @@ namespace Elravo.Common.Descriptor.Element
         FourSixReceipt = 226,
         EightHalfByNineHalf = 227,
         CabinetSize = 228,
+        // named by the Mac front end's services (006)
+        CdCard = 229,
     }
 }

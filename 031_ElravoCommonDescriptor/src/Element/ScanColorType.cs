@@ -37,5 +37,7 @@ namespace Elravo.Common.Descriptor.Element
 		Lineart = 28,
 		// Named by the Mac app (006) and not held above
 		Ncs = 29,
+		// named by the Mac front end's services (006)
+		Other = 30,
 	}
 }
