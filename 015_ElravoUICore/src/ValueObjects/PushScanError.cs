@@ -33,5 +33,6 @@ namespace Elravo.UI.Core.ValueObjects
         UnsupportedPassed = 5,
         // named by the Mac front end's services (006)
         AdditionalSoftwareNotInstalled = 6,
+        Unknown = 7,
     }
 }

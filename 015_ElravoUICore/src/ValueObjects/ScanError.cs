@@ -210,5 +210,6 @@ namespace Elravo.UI.Core.ValueObjects
         // named by the Mac front end's services (006)
         PaperJamAutoScanDual = 67,
         PaperJamLowCurrent = 68,
+        GetScanCapabilityFailed = 69,
     }
 }

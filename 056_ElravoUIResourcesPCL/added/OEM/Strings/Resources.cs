@@ -4590,6 +4590,9 @@ namespace Elravo.UI.Resources.PCL.OEM.Strings {
         public static string WFL_USER_NOT_SAVED_ERROR_TITLE {
             get {
                 return ResourceManager.GetString("WFL_USER_NOT_SAVED_ERROR_TITLE", resourceCulture);
+        public static string CPY_OTHER_SETTINGS {
+            get {
+                return ResourceManager.GetString("CPY_OTHER_SETTINGS", resourceCulture);
             }
         }
     }
