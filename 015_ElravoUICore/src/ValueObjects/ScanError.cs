@@ -207,9 +207,9 @@ namespace Elravo.UI.Core.ValueObjects
         TooLargeDocumentForDuplexError = 64,
         TooMuchDocOnYOUDOUTray = 65,
         USBDeviceUnreachableError = 66,
+        GetScanCapabilityFailed = 67,
         // named by the Mac front end's services (006)
-        PaperJamAutoScanDual = 67,
-        PaperJamLowCurrent = 68,
-        GetScanCapabilityFailed = 69,
+        PaperJamAutoScanDual = 68,
+        PaperJamLowCurrent = 69,
     }
 }

@@ -4251,6 +4251,12 @@ namespace Elravo.UI.Resources.PCL.OEM.Strings {
             }
         }
 
+        public static string CPY_OTHER_SETTINGS {
+            get {
+                return ResourceManager.GetString("CPY_OTHER_SETTINGS", resourceCulture);
+            }
+        }
+
         public static string APP_ACCESS_UNAUTHORIZED_EXPORT_ERROR_MESSAGE {
             get {
                 return ResourceManager.GetString("APP_ACCESS_UNAUTHORIZED_EXPORT_ERROR_MESSAGE", resourceCulture);
@@ -4590,10 +4596,5 @@ namespace Elravo.UI.Resources.PCL.OEM.Strings {
         public static string WFL_USER_NOT_SAVED_ERROR_TITLE {
             get {
                 return ResourceManager.GetString("WFL_USER_NOT_SAVED_ERROR_TITLE", resourceCulture);
-        public static string CPY_OTHER_SETTINGS {
-            get {
-                return ResourceManager.GetString("CPY_OTHER_SETTINGS", resourceCulture);
-            }
-        }
     }
 }
