@@ -4596,5 +4596,7 @@ namespace Elravo.UI.Resources.PCL.OEM.Strings {
         public static string WFL_USER_NOT_SAVED_ERROR_TITLE {
             get {
                 return ResourceManager.GetString("WFL_USER_NOT_SAVED_ERROR_TITLE", resourceCulture);
+            }
+        }
     }
 }
