@@ -14,6 +14,7 @@ using Elravo.UI.Mac.Views.PushScanSettingDialog;
 using System.Collections.Generic;
 using System.Linq;
 using FileActionSettingViewModel = Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
+using FileType = Elravo.UI.Core.ValueObjects.FileType;
 
 namespace Elravo.UI.Mac.Services
 {
@@ -31,10 +32,10 @@ namespace Elravo.UI.Mac.Services
         public static readonly Dictionary<PushScanSettingInfo.Types.ScanKeyType, FileActionSetting.Types.FileActionType>
             ScanKeyToFileActionDictionary = new Dictionary<PushScanSettingInfo.Types.ScanKeyType, FileActionSetting.Types.FileActionType>
             {
-                {PushScanSettingInfo.Types.ScanKeyType.SaveScan, FileActionSetting.Types.FileActionType.LocalSave},
-                {PushScanSettingInfo.Types.ScanKeyType.AppScan, FileActionSetting.Types.FileActionType.ScanToApp},
-                {PushScanSettingInfo.Types.ScanKeyType.EMailScan, FileActionSetting.Types.FileActionType.AttachToEmail},
-                {PushScanSettingInfo.Types.ScanKeyType.OcrScan, FileActionSetting.Types.FileActionType.LocalSave}
+                {PushScanSettingInfo.Types.ScanKeyType.FILE, FileActionSetting.Types.FileActionType.LocalSave},
+                {PushScanSettingInfo.Types.ScanKeyType.IMAGE, FileActionSetting.Types.FileActionType.ScanToApp},
+                {PushScanSettingInfo.Types.ScanKeyType.EMAIL, FileActionSetting.Types.FileActionType.FILE_ACTION_ATTACH_TO_EMAIL},
+                {PushScanSettingInfo.Types.ScanKeyType.OCR, FileActionSetting.Types.FileActionType.LocalSave}
             };
 
         /// <summary>
@@ -49,7 +50,7 @@ namespace Elravo.UI.Mac.Services
             var pushScanSettingDialogViewModel = new PushScanSettingDialogViewModel
                                                      (this,
                                                       deviceContext,
-                                                      CreateFileActionSettingViewModel(deviceContext, scanKeyType));
+                                                      scanKeyType);
             var PushScanSettingDialogViewController = ViewUtil.CreateViewController(pushScanSettingDialogViewModel) as PushScanSettingDialogViewController;
 
             // On reuse, the new content controller is swapped in and the first frame is restored
@@ -98,15 +99,15 @@ namespace Elravo.UI.Mac.Services
             var candidateFileTypes = fileTypeList.Where(e => settingContainer.ImageConverterCapability.supportedFileTypes.Output.Contains(FileTypeManager.ConvertFileType(e)));
             switch ((scanKeyType))
             {
-                case PushScanSettingInfo.Types.ScanKeyType.SaveScan:
-                    return new FileActionSettingViewModel.SaveActionSettingViewModel(settingContainer, candidateFileTypes);
-                case PushScanSettingInfo.Types.ScanKeyType.AppScan:
-                    return new FileActionSettingViewModel.OpenByAppActionSettingViewModel(settingContainer, candidateFileTypes);
-                case PushScanSettingInfo.Types.ScanKeyType.EMailScan:
-                    return new FileActionSettingViewModel.EmailActionSettingViewModel(settingContainer, candidateFileTypes);
+                case PushScanSettingInfo.Types.ScanKeyType.FILE:
+                    return new FileActionSettingViewModel.SaveActionSettingViewModel(settingContainer, candidateFileTypes, null, ScanMode.Push);
+                case PushScanSettingInfo.Types.ScanKeyType.IMAGE:
+                    return new FileActionSettingViewModel.OpenByAppActionSettingViewModel(settingContainer, candidateFileTypes, ScanMode.Push);
+                case PushScanSettingInfo.Types.ScanKeyType.EMAIL:
+                    return new FileActionSettingViewModel.EmailActionSettingViewModel(settingContainer, candidateFileTypes, null, ScanMode.Push);
                 // Covers OcrScan and any key type not matched above.
                 default:
-                    return new FileActionSettingViewModel.OCRActionSettingViewModel(settingContainer, candidateFileTypes);
+                    return new FileActionSettingViewModel.OCRActionSettingViewModel(settingContainer, candidateFileTypes, ScanMode.Push);
             }
         }
 

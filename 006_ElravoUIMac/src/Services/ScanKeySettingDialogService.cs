@@ -131,7 +131,7 @@ namespace Elravo.UI.Mac.Services
             var currentSupportPushScans = context.ScanCapability.SupportPushScansList;
             // Items are always added in the order PC, analyze image, file, email, whatever the
             // order of the supported list. An empty list gives an empty result.
-            if (currentSupportPushScans.Contains(ScanSupportPushScan.PUSH_SCAN_TO_PC))
+            if (currentSupportPushScans.Contains(ScanSupportPushScan.PUSH_SCAN_FILE))
             {
                 // PC as the only push target gets the PC label and icon. Alongside other targets
                 // it gets the file label and scan_pc icon, still with key type PUSH_SCAN_TO_PC.
@@ -142,7 +142,7 @@ namespace Elravo.UI.Mac.Services
                         DisplayName = Strings.DEV_SCAN_KEY_SETTING_DIALOG_PC_FUNCTION,
                         NormalIconPath = "pushscan_pc",
                         PressedIconPath = "pushscan_pc",
-                        ScanKeyType = ScanKeyType.PUSH_SCAN_TO_PC
+                        ScanKeyType = ScanKeyType.FILE
                     });
                 }
                 else
@@ -152,38 +152,38 @@ namespace Elravo.UI.Mac.Services
                         DisplayName = Strings.DEV_SCAN_KEY_SETTING_DIALOG_FILE_FUNCTION,
                         NormalIconPath = "scan_pc",
                         PressedIconPath = "scan_pc",
-                        ScanKeyType = ScanKeyType.PUSH_SCAN_TO_PC
+                        ScanKeyType = ScanKeyType.FILE
                     });
                 }
             }
-            if (currentSupportPushScans.Contains(ScanSupportPushScan.PUSH_SCAN_TO_ANALYZE_IMAGE))
+            if (currentSupportPushScans.Contains(ScanSupportPushScan.PUSH_SCAN_OCR))
             {
                 ret.Add(new ScanKeySettingDisplayInfo()
                 {
                     DisplayName = Strings.DEV_SCAN_KEY_SETTING_DIALOG_OCR_FUNCTION,
                     NormalIconPath = "PushScan_OCR",
                     PressedIconPath = "PushScan_OCR",
-                    ScanKeyType = ScanKeyType.PUSH_SCAN_TO_ANALYZE_IMAGE
+                    ScanKeyType = ScanKeyType.OCR
                 });
             }
-            if (currentSupportPushScans.Contains(ScanSupportPushScan.PUSH_SCAN_TO_FILE))
+            if (currentSupportPushScans.Contains(ScanSupportPushScan.PUSH_SCAN_IMAGE))
             {
                 ret.Add(new ScanKeySettingDisplayInfo()
                 {
                     DisplayName = Strings.DEV_SCAN_KEY_SETTING_DIALOG_IMAGE_FUNCTION,
                     NormalIconPath = "PushScan_Image",
                     PressedIconPath = "PushScan_Image",
-                    ScanKeyType = ScanKeyType.PUSH_SCAN_TO_FILE
+                    ScanKeyType = ScanKeyType.IMAGE
                 });
             }
-            if (currentSupportPushScans.Contains(ScanSupportPushScan.PUSH_SCAN_TO_EMAIL))
+            if (currentSupportPushScans.Contains(ScanSupportPushScan.PUSH_SCAN_EMAIL))
             {
                 ret.Add(new ScanKeySettingDisplayInfo()
                 {
                     DisplayName = Strings.DEV_SCAN_KEY_SETTING_DIALOG_EMAIL_FUNCTION,
                     NormalIconPath = "scan_mail",
                     PressedIconPath = "scan_mail",
-                    ScanKeyType = ScanKeyType.PUSH_SCAN_TO_EMAIL
+                    ScanKeyType = ScanKeyType.EMAIL
                 });
             }
             return ret;

@@ -297,9 +297,9 @@ namespace Elravo.UI.Mac.Views
                     var ret = Elravo.UI.Mac.Services.PushScan.PushScanBookmarkService.SaveUrl((PushScanBookmarkKey)type, capability, directoryPath);
                     // A bookmark failure undoes registration, shows the write-access error and
                     // closes the dialog.
-                    if (ret != PushScanBookmarkService.PushScanBookmarkResult.Success)
+                    if (ret != BookmarkError.None)
                     {
-                        new ScanKeyDialogFunction(ViewModel.deviceContext).Unregister().Wait();
+                        new ScanKeyDialogFunction(ViewModel.deviceContext, IntPtr.Zero).Unregister().Wait();
 
                         this.DismissCircleIndicator(circleIndicatorDialogService, true);
                         return;
@@ -330,7 +330,7 @@ namespace Elravo.UI.Mac.Views
                 }
                 else
                 {
-                    new ScanKeyDialogFunction(ViewModel.deviceContext).Unregister().Wait();
+                    new ScanKeyDialogFunction(ViewModel.deviceContext, IntPtr.Zero).Unregister().Wait();
                 }
 
                 this.DismissCircleIndicator(circleIndicatorDialogService, false);
@@ -389,7 +389,7 @@ namespace Elravo.UI.Mac.Views
 			// the device lists PushWorkflow. It is unregistered and registered again so the new
 			// display name takes effect.
 			bool supportPushWorkflow = MvvmCross.Mvx.IoCProvider.CanResolve<IRegisterDeviceService>() &&
-				ViewModel.deviceContext.DeviceInfoCapability.SupportedFunctionsList.Contains(Common.Descriptor.Device.DeviceInfoCapability.Types.SupportFunction.PushWorkflow);
+				ViewModel.deviceContext.DeviceInfoCapability.SupportedFunctionsList.Contains(Common.Descriptor.Device.DeviceInfoCapability.Types.SupportFunction.PushWrk);
 
 			if (supportPushWorkflow)
 			{
@@ -420,13 +420,13 @@ namespace Elravo.UI.Mac.Views
 		}
 		private async Task<PushScanSettingResult> RegisterDevice(DeviceContext deviceContext, string displayName)
 		{
-			var scanKeyDialogFunction = new ScanKeyDialogFunction(deviceContext);
+			var scanKeyDialogFunction = new ScanKeyDialogFunction(deviceContext, IntPtr.Zero);
 			return await scanKeyDialogFunction.Register(displayName).ConfigureAwait(false);
 		}
 
 		private async Task UpdateDevice(DeviceContext deviceContext, string displayName)
 		{
-			var scanKeyDialogFunction = new ScanKeyDialogFunction(deviceContext);
+			var scanKeyDialogFunction = new ScanKeyDialogFunction(deviceContext, IntPtr.Zero);
 			await scanKeyDialogFunction.UpdateDeviceContextAndPushScanSetting(displayName).ConfigureAwait(false);
 		}
 

@@ -534,7 +534,7 @@ namespace Elravo.UI.Mac.Views
                         var i = (int)value.FirstIndex;
                         // Only the first selected index is used, and it must be valid in
                         // AppCollection, which matches the display array index for index.
-                        viewModel.SelectedApp = viewModel.AppCollection[i];
+                        viewModel.FileActionSettingContent.SelectedApp = viewModel.FileActionSettingContent.AppCollection[i];
                     }
                 }
 

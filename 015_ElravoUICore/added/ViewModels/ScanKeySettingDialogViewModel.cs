@@ -44,6 +44,9 @@ namespace Elravo.UI.Core.ViewModels
         /// <summary>The device offers a push workflow when the service gave the workflow button a name.</summary>
         public bool CanPushWorkflow => !string.IsNullOrEmpty(this.PushWorkflowDisplayInfo?.DisplayName);
 
+        /// <summary>LED-panel models are set up through the device's web page: the dialog shows the way there.</summary>
+        public bool ShouldShowEWSGuidance => LEDModelService.ShouldShowEWSGuidance(this.deviceContext.DeviceInfoCapability);
+
         public ElravoMvxCommand<ScanKeyType> ItemSelectedCommand { get; }
 
         public ElravoMvxCommand PushWorkflowSelectedCommand { get; }

@@ -80,5 +80,7 @@ namespace Elravo.UI.Core.ValueObjects
         /// </summary>
         Rtf = 14,
         ORG = 15,
+        // named by the Mac push-scan dialog (006 PushScanSettingDialogService)
+        RedactionPortableDocumentFormat = 17,
     }
 }

@@ -119,6 +119,8 @@ namespace Elravo.Common.Descriptor.Device {
         HttpToUsb = 71,
         ScanView = 72,
         WorkflowCommandSystem = 73,
+        // named by the Mac scan-key settings (006 ScanKeySettingDialogService)
+        FUNC_FILE_PATH = 74,
       }
 
       public enum DeviceCategory {

@@ -156,5 +156,7 @@ namespace Elravo.Common.Descriptor.Element
 		ExcelConversion = 138,
 		FeaturePack = 139,
 		ScanAdvance_OutputXPS = 140,
+		// named by the Mac push-scan dialog (006 PushScanSettingDialogService)
+		SupportRedactionPortableDocumentFormat = 141,
 	}
 }

@@ -16,6 +16,7 @@ using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Mac.Services;
 using MvvmCross.Plugin.Messenger;
+using FileActionSettingViewModel = Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
 
 namespace Elravo.UI.Mac.Views.PushScanSettingDialog
 {
