@@ -32,5 +32,7 @@ namespace Elravo.UI.Core.ValueObjects
         UnsupportedParameterPassed,
         UnsupportedPassed = 5,
         Unknown = 6,
+        // named by the Mac front end's services (006)
+        AdditionalSoftwareNotInstalled = 7,
     }
 }

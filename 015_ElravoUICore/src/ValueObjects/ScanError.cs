@@ -208,5 +208,8 @@ namespace Elravo.UI.Core.ValueObjects
         TooMuchDocOnYOUDOUTray = 65,
         USBDeviceUnreachableError = 66,
         GetScanCapabilityFailed = 67,
+        // named by the Mac front end's services (006)
+        PaperJamAutoScanDual = 68,
+        PaperJamLowCurrent = 69,
     }
 }

@@ -119,8 +119,11 @@ namespace Elravo.Common.Descriptor.Device {
         HttpToUsb = 71,
         ScanView = 72,
         WorkflowCommandSystem = 73,
+        // Named by the Mac app (006) and not held above
+        Scanpush = 74,
+        Scanpushfile = 75,
         // named by the Mac scan-key settings (006 ScanKeySettingDialogService)
-        FUNC_FILE_PATH = 74,
+        FUNC_FILE_PATH = 76,
       }
 
       public enum DeviceCategory {

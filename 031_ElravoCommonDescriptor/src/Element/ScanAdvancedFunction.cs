@@ -156,7 +156,9 @@ namespace Elravo.Common.Descriptor.Element
 		ExcelConversion = 138,
 		FeaturePack = 139,
 		ScanAdvance_OutputXPS = 140,
+		// named by the Mac front end's services (006)
+		SaveAsFileAppendTransparentPdf = 141,
 		// named by the Mac push-scan dialog (006 PushScanSettingDialogService)
-		SupportRedactionPortableDocumentFormat = 141,
+		SupportRedactionPortableDocumentFormat = 142,
 	}
 }
