@@ -81,5 +81,7 @@ namespace Elravo.UI.Core.ValueObjects
         Rtf = 14,
         ORG = 15,
         Xdw = 16,
+        // named by the Mac push-scan dialog (006 PushScanSettingDialogService)
+        RedactionPortableDocumentFormat = 17,
     }
 }
