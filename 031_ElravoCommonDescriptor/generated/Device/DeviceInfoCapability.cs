@@ -122,6 +122,8 @@ namespace Elravo.Common.Descriptor.Device {
         // Named by the Mac app (006) and not held above
         Scanpush = 74,
         Scanpushfile = 75,
+        // named by the Mac scan-key settings (006 ScanKeySettingDialogService)
+        FUNC_FILE_PATH = 76,
       }
 
       public enum DeviceCategory {

@@ -158,5 +158,7 @@ namespace Elravo.Common.Descriptor.Element
 		ScanAdvance_OutputXPS = 140,
 		// named by the Mac front end's services (006)
 		SaveAsFileAppendTransparentPdf = 141,
+		// named by the Mac push-scan dialog (006 PushScanSettingDialogService)
+		SupportRedactionPortableDocumentFormat = 142,
 	}
 }
