@@ -761,8 +761,6 @@ namespace Elravo.Common.Descriptor.Workflow {
         Functional = 6,
         ScanWorkflow = 7,
         WorkflowTypePush = 8,
-        PUSH_SCAN = WorkflowTypePush,
-        ScanFromMultiFuncPrinter = WorkflowTypePush,
       }
 
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

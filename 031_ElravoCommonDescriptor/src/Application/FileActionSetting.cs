@@ -176,7 +176,6 @@ namespace Elravo.Common.Descriptor.Application {
         ScanToSharePoint = 58,
         // named by the Mac front end (006 DefaultDirectoryService)
         None = 59,
-        FILE = SAVE_TO_LOCAL,
       }
       
     }

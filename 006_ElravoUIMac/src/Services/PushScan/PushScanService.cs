@@ -215,7 +215,7 @@ namespace Elravo.UI.Mac.Services.PushScan
             }
 
             workflowBuilder.SetRequireConfirmation(false);
-            workflowBuilder.SetWorkflowType(Elravo.Common.Descriptor.Workflow.Workflow.Types.WorkflowType.PUSH_SCAN);
+            workflowBuilder.SetWorkflowType(Elravo.Common.Descriptor.Workflow.Workflow.Types.WorkflowType.WorkflowTypePush);
             // BuildPartial skips the protocol buffer required-field check. The result then goes
             // through CreateWorkflow and CreateValidatedWorkflow.
             Elravo.Common.Descriptor.Workflow.Workflow workflow = WorkflowManager.CreateWorkflow(workflowBuilder.BuildPartial());
@@ -231,7 +231,7 @@ namespace Elravo.UI.Mac.Services.PushScan
         {
             for (int i = 0; i < capability.NumberOfButtonsForButtonRegistration; i++)
             {
-                WorkflowActionSettingContainer container = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.FILE);
+                WorkflowActionSettingContainer container = WorkflowActionSettingContainer.CreateDefaultWorkflowActionSetting(FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL);
                 container.UpdateFileSaveSettingOutputDirectoryToAllFileType(outputDir);
                 ScanJobParam scanJobParam = CreateScanJob();
                 SerializedJob input = CreateSerializedJob(typeof(ScanJobExecutor).FullName, scanJobParam.ToByteString());
@@ -240,7 +240,7 @@ namespace Elravo.UI.Mac.Services.PushScan
 				// Button numbers passed to CalculateUuid are 1-based, matching the names below.
 				// Without a DeviceId the UUID is left null.
 				var workflowBase = WorkflowManager.CreatePartialWorkflow(
-					Elravo.Common.Descriptor.Workflow.Workflow.Types.WorkflowType.PUSH_SCAN,
+					Elravo.Common.Descriptor.Workflow.Workflow.Types.WorkflowType.WorkflowTypePush,
 					input,
 					null,
 					output,

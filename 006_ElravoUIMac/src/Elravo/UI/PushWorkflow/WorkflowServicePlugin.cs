@@ -324,7 +324,7 @@ public class WorkflowServicePlugin : ServicePlugin, IDisposable
         var workflows = WorkflowUtil.GetWorkflows(fileVisitService, targetDirectory);
         foreach (var workflow in workflows)
         {
-            if (workflow.WorkflowType == Elravo.Common.Descriptor.Workflow.Workflow.Types.WorkflowType.ScanFromMultiFuncPrinter)
+            if (workflow.WorkflowType == Elravo.Common.Descriptor.Workflow.Workflow.Types.WorkflowType.WorkflowTypePush)
             {
                 var scannerInfo = WorkflowUtil.GetScannerInfo(workflow);
                 // A workflow without scanner info is logged by Uuid and skipped before any match

@@ -38,14 +38,14 @@ namespace Elravo.Libraries.Util
 		/// </summary>
 		public ExtraColorProfile Get(string path)
 		{
-			var type = ImageFileTypeChecker.GetImageFileType(path);
+			var type = Elravo.Libraries.Converter.ImageFileTypeChecker.GetImageFileType(path);
 			if(type != null)
 			{
 				switch (type)
 				{
-					case ImageFileType.Jpeg:
+					case ImageFileType.JPG:
 						return GetFromJpeg(path);
-					case ImageFileType.Tiff:
+					case ImageFileType.TIFF:
 						return GetFromTiff(path);
 				};
 			}
