@@ -13,43 +13,28 @@ using System.Windows.Controls;
 using System.Windows.Threading;
 using Google.ProtocolBuffers;
 using MvvmCross.Platform;
-using BRAppDevKitCommon;
 using MyLogger = Elravo.Common.Log.LogOutput;
 using Elravo.Common.DI;
 using Elravo.Common.Descriptor.Application;
-using Elravo.ADK.WinDesktop;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Functions.Device;
 using Elravo.Libraries.Windows;
-using Elravo.Libraries.Windows.ADK;
-using Elravo.Libraries.Windows.ADK.Storage;
 using Elravo.Notifier.Wpf.Service;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Wpf.Services;
 using Elravo.UI.Shared.Wpf;
-using Elravo.UI.Shared.Wpf.Communication;
 using Elravo.Libraries.Common.Umbrella;
-using Elravo.Libraries.Common.Umbrella.Services;
 using Elravo.Notifier.Wpf.ViewModel.Util;
 using Elravo.Notifier.Wpf.View;
 using Function = Elravo.Functions.Device;
-using BfPlatformLib.Windows.Common;
-using BfPlatformLib.Windows.Services;
 using DeviceStatusManager = Elravo.Notifier.Wpf.Service.DeviceStatusManager;
 using Elravo.Notifier.Services.DeviceManagement;
-using MvvmCross.Core.Bindings;
 using System.Xml;
-using Elravo.ADK.WinDesktop.ReceiveMessages;
 using Microsoft.Win32;
-using Elravo.UI.Grpc.Server;
-using Elravo.UI.Grpc.Server.Attributes;
 using System.Diagnostics;
-using Elravo.UI.Core.Others;
 using Prism.Unity;
 using Prism.Ioc;
 using Prism.Mvvm;
-using Microsoft.Extensions.DependencyInjection;
-using BRAppDevKitQuery2.DeviceInfoRecords;
 using Microsoft.Extensions.Configuration;
 using Elravo.Functions;
 
@@ -85,6 +70,8 @@ namespace Elravo.Notifier.Wpf
         private bool LaunchFromInstaller { get; set; } = false;
 
         public Service.MonitorSettingService MonitorSettingService { get; private set; }
+        // the tray window, the balloon and the tray menu (051) read the notifier's settings under this name
+        public Service.NotifierSettingService NotifierSettingService => MonitorSettingService;
 
         public App()
         {
@@ -337,7 +324,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in RequestPushScanToNamedPipeAsync.",
-                MyLogger.LogLevelError, null, MyLogger.ObjectContainer(e));
+                MyLogger.ERROR, null, MyLogger.ObjectContainer(e));
             }
         }
 
@@ -361,7 +348,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in RequestWorkflowAsync.",
-                MyLogger.LogLevelError, null, MyLogger.ObjectContainer(e));
+                MyLogger.ERROR, null, MyLogger.ObjectContainer(e));
             }
         }
 
@@ -384,7 +371,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in RequestButtonWorkflowAsync.",
-                MyLogger.LogLevelError, null, MyLogger.ObjectContainer(e));
+                MyLogger.ERROR, null, MyLogger.ObjectContainer(e));
             }
         }
 
@@ -415,7 +402,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in SendRequestDataAsync.",
-                MyLogger.LogLevelError, null, MyLogger.ObjectContainer(e));
+                MyLogger.ERROR, null, MyLogger.ObjectContainer(e));
             }
         }
 
@@ -437,7 +424,7 @@ namespace Elravo.Notifier.Wpf
                 {
                     MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                     "Exception in RequestSHCError.",
-                    MyLogger.LogLevelError, null, MyLogger.ObjectContainer(e));
+                    MyLogger.ERROR, null, MyLogger.ObjectContainer(e));
                 }
             });
         }
@@ -461,7 +448,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in CreatePushScanCommand.", 
-                MyLogger.LogLevelError, null, MyLogger.ObjectContainer(e));
+                MyLogger.ERROR, null, MyLogger.ObjectContainer(e));
                 return new PushScanCommand();
             }
         }
@@ -481,7 +468,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in OnExit.",
-               MyLogger.LogLevelError, null, MyLogger.ObjectContainer(ex));
+               MyLogger.ERROR, null, MyLogger.ObjectContainer(ex));
             }
         }
 
@@ -535,7 +522,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                "Exception in OnStartup.",
-               MyLogger.LogLevelError, null, MyLogger.ObjectContainer(ex));
+               MyLogger.ERROR, null, MyLogger.ObjectContainer(ex));
             }
         }
 
@@ -668,7 +655,7 @@ namespace Elravo.Notifier.Wpf
                 queryService = new QueryService(3000);
                 brYNSvcActivatorService = new BrYNSvcActivatorService(5000);
                 printFinishNotifyService = new PrintFinishNotifyService();
-                currentDeviceService = new CurrentDeviceService(deviceManagementService, deviceStatusManager);
+                currentDeviceService = new Elravo.Notifier.Wpf.Service.CurrentDeviceService(deviceManagementService, deviceStatusManager);
 
                 // How Notify balloon window and menu icon's status are changed.
                 queryService.Subscribe((device, deviceStatus) =>
@@ -680,21 +667,22 @@ namespace Elravo.Notifier.Wpf
                     {
                         var res = deviceStatusManager.Analyze(device, deviceStatus);
 
-                        if (res.hasChangedResult
-                         || res.isMenuNotifyDisplayed)
+                        if (res.shouldUpdateIcon
+                         || res.isDeviceError)
                         {
                             Application.Current.Dispatcher.Invoke(() =>
-                                ((notifyBalloon.DataContext) as NotifyBalloonViewModel)?.Notify(device, deviceStatus, res.isMenuNotifyDisplayed));
+                                ((notifyBalloon.DataContext) as NotifyBalloonViewModel)?.Notify(device, deviceStatus, res.isDeviceError));
                         }
 
-                        if (res.hasBlackPrintSettingMessageForChange
-                         || res.hasBlackPrintSettingMessageForRestore)
+                        // Analyze reports no black-printing message of its own: a status change asks the balloon,
+                        // which reads the device's black-printing mode itself
+                        if (res.shouldUpdateIcon)
                         {
                             Application.Current.Dispatcher.Invoke(() =>
                                 (notifyBalloon.DataContext as NotifyBalloonViewModel)?.NotifyBlackPrintingModeAsync(device, deviceStatus));
                         }
 
-                        if (res.hasChangedResult)
+                        if (res.shouldUpdateIcon)
                         {
                             Application.Current.Dispatcher.Invoke(() =>
                             {
@@ -805,7 +793,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in Cleanup.",
-               MyLogger.LogLevelError, null, MyLogger.ObjectContainer(e));
+               MyLogger.ERROR, null, MyLogger.ObjectContainer(e));
             }
         }
 
@@ -819,7 +807,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "DispatcherUnhandledException occurred.",
-                MyLogger.LogLevelError, null, MyLogger.ObjectContainer(e.Exception));
+                MyLogger.ERROR, null, MyLogger.ObjectContainer(e.Exception));
 
                 Cleanup();
             }
@@ -827,7 +815,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in Application_DispatcherUnhandledException.",
-               MyLogger.LogLevelError, null, MyLogger.ObjectContainer(ex));
+               MyLogger.ERROR, null, MyLogger.ObjectContainer(ex));
             }
         }
 
@@ -841,7 +829,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 $"CurrentDomain_UnhandledException occurred. IsTerminating={e.IsTerminating}",
-                MyLogger.LogLevelError, null, MyLogger.ObjectContainer(e.ExceptionObject));
+                MyLogger.ERROR, null, MyLogger.ObjectContainer(e.ExceptionObject));
 
                 Cleanup();
             }
@@ -849,7 +837,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in CurrentDomain_UnhandledException.",
-               MyLogger.LogLevelError, null, MyLogger.ObjectContainer(ex));
+               MyLogger.ERROR, null, MyLogger.ObjectContainer(ex));
             }
         }
 
@@ -864,7 +852,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in CreateShell.",
-               MyLogger.LogLevelError, null, MyLogger.ObjectContainer(ex));
+               MyLogger.ERROR, null, MyLogger.ObjectContainer(ex));
                 throw;
             }
         }
@@ -879,7 +867,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                     "Exception in RegisterTypes.",
-                   MyLogger.LogLevelError, null, MyLogger.ObjectContainer(ex));
+                   MyLogger.ERROR, null, MyLogger.ObjectContainer(ex));
             }
 
 
@@ -904,7 +892,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in ConfigureViewModelLocator.",
-               MyLogger.LogLevelError, null, MyLogger.ObjectContainer(ex));
+               MyLogger.ERROR, null, MyLogger.ObjectContainer(ex));
             }
         }
 
@@ -923,7 +911,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                     $"Exception in OneDayTimerMethodAsync {ex}",
-                   MyLogger.LogLevelError, null, MyLogger.oc(ex));
+                   MyLogger.ERROR, null, MyLogger.oc(ex));
             }
         }
         private DispatcherTimer _timer;
@@ -942,7 +930,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in SetupTimer.",
-                MyLogger.LogLevelError, null, MyLogger.ObjectContainer(ex));
+                MyLogger.ERROR, null, MyLogger.ObjectContainer(ex));
             }
         }
 

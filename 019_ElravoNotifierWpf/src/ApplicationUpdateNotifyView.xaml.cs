@@ -1,4 +1,3 @@
-using Elravo.UI.Core.Views;
 using System.Windows.Controls;
 
 namespace Elravo.Notifier.Wpf;

@@ -32,7 +32,7 @@ namespace Elravo.Notifier.Wpf
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in GetCommandLineArgs.", LogOutput.Option.Error, null, LogOutput.ObjectContainer(ex));
+                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in GetCommandLineArgs.", LogOutput.ERROR, null, LogOutput.ObjectContainer(ex));
                 return new CommandLineArgs(string.Empty, string.Empty);
             }
         }
@@ -92,7 +92,7 @@ namespace Elravo.Notifier.Wpf
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in GetButtonRegistrationCommandLineArgs.", LogOutput.Option.Error, null, LogOutput.ObjectContainer(ex));
+                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in GetButtonRegistrationCommandLineArgs.", LogOutput.ERROR, null, LogOutput.ObjectContainer(ex));
                 return null;
             }
         }
@@ -132,7 +132,7 @@ namespace Elravo.Notifier.Wpf
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in ButtonRegistrationCommandLineArgs constructor.", LogOutput.Option.Error, null, LogOutput.ObjectContainer(ex));
+                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in ButtonRegistrationCommandLineArgs constructor.", LogOutput.ERROR, null, LogOutput.ObjectContainer(ex));
                 // These are set again because the exception may come before they are assigned.
                 // Null inputs become empty strings.
                 Device = device ?? string.Empty;

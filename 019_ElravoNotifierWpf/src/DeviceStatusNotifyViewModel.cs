@@ -8,14 +8,12 @@ using Elravo.Common.Log;
 using Elravo.Functions.Device;
 using Elravo.Notifier.Wpf.Model;
 using Elravo.Notifier.Wpf.Service;
-using Elravo.Notifier.Wpf.Settings;
 using Elravo.Notifier.Wpf.View;
 using Elravo.UI.Core;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Log;
-using Elravo.UI.Core.Properties;
 using Elravo.UI.Core.Services;
-using Elravo.UI.Core.Services.CommandLineOptions;
+using static Elravo.UI.Core.Services.CommandLineOptions;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Wpf.Services;
@@ -48,7 +46,7 @@ namespace Elravo.Notifier.Wpf
 				IDisplayStringService displayStringService = MvvmCross.Platform.Mvx.Resolve<IDisplayStringService>();
 				// Laser and inkjet devices get the second title string; every other category,
 				// Unknown included, gets the first.
-				if (Category == DeviceInfoCapability.Types.DeviceCategory.Laser || Category == DeviceInfoCapability.Types.DeviceCategory.Inkjet)
+				if (Category == DeviceInfoCapability.Types.DeviceCategory.LASER_OR_LED || Category == DeviceInfoCapability.Types.DeviceCategory.INKJET)
 				{
 					return displayStringService.GetString("DEV_MACHINE_SETTING_WINDOWTITLE2");
 				}
@@ -121,7 +119,7 @@ namespace Elravo.Notifier.Wpf
 
 			RemainingPageType = LoadShouldShowGuidanceSetting();
 			IDisplayStringService displayStringService = MvvmCross.Platform.Mvx.Resolve<IDisplayStringService>();
-			RemainingPageText = RemainingPageType == RemainingPageType.UsageBased
+			RemainingPageText = RemainingPageType == RemainingPageType.Coverage
 				? displayStringService.GetString("DEV_REMPAGE_VOLUME") + displayStringService.GetString("DEV_USAGEBASED_VOLUME")
 				: displayStringService.GetString("DEV_REMPAGE_VOLUME") + displayStringService.GetString("DEV_ISOBASED_VOLUME");
 
@@ -240,7 +238,7 @@ namespace Elravo.Notifier.Wpf
 				{
 					// Popup-type offerings open in the balloon's web view and skip the click
 					// bookkeeping below.
-					if (Offering.Display == OfferingDisplayType.ShowOfferingPopup)
+					if (Offering.Display == OfferingDisplayType.Modal_web)
 					{
 						var app = Application.Current as App;
 						NotifyBalloonViewModel notifyBalloonVM = app?.notifyBalloon?.DataContext as NotifyBalloonViewModel;
@@ -248,7 +246,7 @@ namespace Elravo.Notifier.Wpf
 						return;
 					}
 
-					if (Offering.BehaviorWhenClicked == BehaviorWhenInduce.None)
+					if (Offering.BehaviorWhenClicked == BehaviorWhenInduce.OpenURL)
 					{
 						webBrowserService.Open(Offering.AccessUrl);
 						OnOfferingOpenSuccess(Offering.Id);
@@ -335,16 +333,16 @@ namespace Elravo.Notifier.Wpf
 					Task.Run(async () =>
 					{
 
-						if (await MvvmCross.Platform.Mvx.Resolve<IForceUpdateService>().CheckNeedForceUpdate(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo))
+						if (await MvvmCross.Platform.Mvx.Resolve<IForceUpdateService>().CheckNeedForceUpdate(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo, null, null))
 						{
-							StartInduce(string.Empty, BehaviorWhenInduce.LaunchBasketOrBrowseMsh);
+							StartInduce(string.Empty, BehaviorWhenInduce.OpenBasketIn);
 						}
 
 						// Devices supporting basket-in go through the induce flow; others open the
 						// online shop URL in the browser.
 						if (MvvmCross.Platform.Mvx.Resolve<IBasketInDialogService>().IsSupportBasketIn(DeviceStatusDisplayObject.CurrentDevice.DeviceInfo))
 						{
-							StartInduce(string.Empty, BehaviorWhenInduce.LaunchBasketOrBrowseMsh);
+							StartInduce(string.Empty, BehaviorWhenInduce.OpenBasketIn);
 						}
 						else
 						{
@@ -488,7 +486,7 @@ namespace Elravo.Notifier.Wpf
 				try
 				{
 					objRet = objRequestHelp.IsExistMailApp();
-					if (objRet != Service.RequestHelp.ERROR_TYPE.SUCCESS)
+					if (objRet != Service.RequestHelp.ERROR_TYPE.SUCCEED)
 					{
 						ShowMessageAfterRunning(objRet);
 						return;
@@ -507,7 +505,7 @@ namespace Elravo.Notifier.Wpf
 					Trace.WriteLine(ex);
 				}
 
-				if (objRet != Service.RequestHelp.ERROR_TYPE.SUCCESS)
+				if (objRet != Service.RequestHelp.ERROR_TYPE.SUCCEED)
 				{
 					ShowMessageAfterRunning(objRet);
 					return;
@@ -527,7 +525,7 @@ namespace Elravo.Notifier.Wpf
 				   });
 				objIndicatorDialogService.Show(displayStringService.GetString("MON_REQUESTHELP_CONNECTING"), WindowStartupLocation.CenterScreen);
 
-				if (objRet != Service.RequestHelp.ERROR_TYPE.SUCCESS)
+				if (objRet != Service.RequestHelp.ERROR_TYPE.SUCCEED)
 				{
 					File.Delete(strSendFile);
 					ShowMessageAfterRunning(objRet);
@@ -560,7 +558,7 @@ namespace Elravo.Notifier.Wpf
 					}
 				}
 
-				if (objRet != Service.RequestHelp.ERROR_TYPE.SUCCESS)
+				if (objRet != Service.RequestHelp.ERROR_TYPE.SUCCEED)
 				{
 					ShowMessageAfterRunning(objRet);
 					GC.Collect();
@@ -591,7 +589,7 @@ namespace Elravo.Notifier.Wpf
 			{
 				// Success shows nothing; SEND_MAIL shows the no-mail text and every other error
 				// the device text.
-				if (Service.RequestHelp.ERROR_TYPE.SUCCESS == pErrorType)
+				if (Service.RequestHelp.ERROR_TYPE.SUCCEED == pErrorType)
 					return;
 
 				String strMassage;

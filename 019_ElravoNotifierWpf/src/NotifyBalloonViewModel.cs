@@ -158,7 +158,7 @@ namespace Elravo.Notifier.Wpf
             string currentDeviceUniqueId = string.Empty;
             if (device.offeringUpdateService.GetShowPopupOffering(isExistDeviceStatusPopup, ref offer, ref currentDeviceUniqueId))
             {
-                if (offer.Display == OfferingDisplayType.WebView)
+                if (offer.Display == OfferingDisplayType.Modal_web)
                 {
                     this.NotifyWebViewOffering(false, offer, currentDeviceUniqueId);
                     return;
@@ -393,14 +393,14 @@ namespace Elravo.Notifier.Wpf
             // 通知タイプ判定
             switch (setting.Sound)
             {
-                case NotificationSetting.Sounds.Original:
+                case NotificationSetting.Sounds.Alarm:
                     // The resource name must match the embedded resource path exactly.
                     // SoundPlayer.Play returns without waiting for the sound to end.
                     var resourceStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("Elravo.Notifier.Wpf.Resources.BEEP.WAV");
                     var player = new System.Media.SoundPlayer(resourceStream);
                     player.Play();
                     break;
-                case NotificationSetting.Sounds.Speak:
+                case NotificationSetting.Sounds.Voice:
                     (Application.Current as App).Speak(device.DeviceInfo.ModelName + " " + deviceStatus.StatusMessage);
                     break;
                 default:
@@ -766,7 +766,7 @@ namespace Elravo.Notifier.Wpf
             // With unlimited duration no close timer is made, so the popup stays until closed by
             // the user.
             if (settingService.AppSetting.NotificationSetting.PrintResultDisplayDuration
-                == NotificationSetting.DisplayDurations.Unlimited)
+                == NotificationSetting.DisplayDurations.Anytime)
             {
                 return;
             }
@@ -850,7 +850,7 @@ namespace Elravo.Notifier.Wpf
             var printResultDisplayTime = 10.0f;
             switch (setting.PrintResultDisplayDuration)
             {
-                case NotificationSetting.DisplayDurations.Short:
+                case NotificationSetting.DisplayDurations.For_5_seconds:
                     printResultDisplayTime = 5.0f;
                     break;
                 default:
@@ -967,10 +967,10 @@ namespace Elravo.Notifier.Wpf
 
                     switch (blackPrintingMode)
                     {
-                        case QueryBlackPrintingModeParam.OFF:
+                        case QueryBlackPrintingModeParam.NormalPrinting:
                             await LogOutput.LogWriteAsync(LogOutput.Event.NORMAL_DISP_PANEL, "Nomal Printing Mode", 2u).ConfigureAwait(false);
                             break;
-                        case QueryBlackPrintingModeParam.ON:
+                        case QueryBlackPrintingModeParam.BlackPrinting:
                             // ブラック印刷モード
                             var blackPanel = this.CreatePopUpItemViewModel("BlackPrintingModeNotifyView");
                             var (blackPrintingTitle, blackPrintingMessage) = await GetBlackPrintingTitleAndMessageAsync(service, device, blackPrintingMode);
@@ -986,7 +986,7 @@ namespace Elravo.Notifier.Wpf
                             blackPanel.ContentViewModel = blackViewModel;
                             await LogOutput.LogWriteAsync(LogOutput.Event.BLACK_DISP_PANEL, "Black Printing Mode", 2u).ConfigureAwait(false);
                             break;
-                        case QueryBlackPrintingModeParam.DISABLE:
+                        case QueryBlackPrintingModeParam.BlackPrintingDisable:
                             // CPから印刷モード
                             var printModeDisablePanel = this.CreatePopUpItemViewModel("UnableBlackPrintingModeNotifyView");
                             var (printModeDisableTitle, printModeDisableMessage) = await GetBlackPrintingTitleAndMessageAsync(service, device, blackPrintingMode);
@@ -1042,13 +1042,13 @@ namespace Elravo.Notifier.Wpf
 
             switch (blackPrintingMode)
             {
-                case QueryBlackPrintingModeParam.ON:
+                case QueryBlackPrintingModeParam.BlackPrinting:
                     onlyBlackmessage = Mvx.Resolve<IDisplayStringService>().GetString("ONLY_BLACK_PRINTING_MESSAGE_1") + "\n"
                         + Mvx.Resolve<IDisplayStringService>().GetString("ONLY_BLACK_PRINTING_MESSAGE_2");
                     cpMessage = Mvx.Resolve<IDisplayStringService>().GetString("ONLY_BLACK_PRINTING_TANK_MESSAGE_1") + "\n"
                         + Mvx.Resolve<IDisplayStringService>().GetString("ONLY_BLACK_PRINTING_TANK_MESSAGE_2");
                     break;
-                case QueryBlackPrintingModeParam.DISABLE:
+                case QueryBlackPrintingModeParam.BlackPrintingDisable:
                     onlyBlackmessage = Mvx.Resolve<IDisplayStringService>().GetString("CANNOT_PC_PRINTING_MESSAGE_1") + "\n"
                         + Mvx.Resolve<IDisplayStringService>().GetString("CANNOT_PC_PRINTING_MESSAGE_2");
                     cpMessage = Mvx.Resolve<IDisplayStringService>().GetString("CANNOT_PC_PRINTING_TANK_MESSAGE_1") + "\n"
@@ -1062,7 +1062,7 @@ namespace Elravo.Notifier.Wpf
             // title and message empty and only log.
             switch (device.PrintCapability.SupplyType)
             {
-                case Common.Descriptor.Element.PrintSupplyType.NONE:
+                case Common.Descriptor.Element.PrintSupplyType.None:
                 case Common.Descriptor.Element.PrintSupplyType.ONLY_BLACK_PRINTING:
                     blackPrintingTitle = Mvx.Resolve<IDisplayStringService>().GetString("ONLY_BLACK_PRINTING_TITLE");
                     supplyMethodTypeMessage = onlyBlackmessage;
@@ -1112,7 +1112,7 @@ namespace Elravo.Notifier.Wpf
                     switch (device.PrintCapability.SupplyType)
                     {
                         // 液定検知
-                        case Common.Descriptor.Element.PrintSupplyType.NONE:
+                        case Common.Descriptor.Element.PrintSupplyType.None:
                         case Common.Descriptor.Element.PrintSupplyType.ONLY_BLACK_PRINTING:
                             if (supplyIndex.CurrentNum != null)
                             {
@@ -1160,7 +1160,7 @@ namespace Elravo.Notifier.Wpf
                                 var type = Elravo.UI.Core.Services.DeviceStatusService.GetSupplyStatusType(supplyIndex.SupplyStatusType.ID);
                                 // With tank detection, both the EMPTY and the WARNING states are
                                 // listed in the message.
-                                if (type == SupplyStatusType.EMPTY || type == SupplyStatusType.WARNING)
+                                if (type == SupplyStatusType.EmptyOrError || type == SupplyStatusType.Warning)
                                 {
                                     string color = string.Empty;
                                     switch (supplyIndex.SupplyType.ID)

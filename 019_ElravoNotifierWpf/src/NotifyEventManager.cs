@@ -43,7 +43,7 @@ namespace Elravo.Notifier.Wpf
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in NotifyEventManager.Initialize.", LogOutput.Option.Error, null, LogOutput.ObjectContainer(ex)!);
+                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in NotifyEventManager.Initialize.", LogOutput.ERROR, null, LogOutput.ObjectContainer(ex)!);
             }
         }
 
@@ -62,7 +62,7 @@ namespace Elravo.Notifier.Wpf
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in NotifyEventManager.Terminate.", LogOutput.Option.Error, null, LogOutput.ObjectContainer(ex)!);
+                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in NotifyEventManager.Terminate.", LogOutput.ERROR, null, LogOutput.ObjectContainer(ex)!);
             }
         }
 
@@ -128,7 +128,7 @@ namespace Elravo.Notifier.Wpf
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in ProcessUnhandledEventsAsync.", LogOutput.Option.Error, null, LogOutput.ObjectContainer(ex)!);
+                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in ProcessUnhandledEventsAsync.", LogOutput.ERROR, null, LogOutput.ObjectContainer(ex)!);
             }
         }
 
@@ -154,7 +154,7 @@ namespace Elravo.Notifier.Wpf
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in HandleWithEventHandler.", LogOutput.Option.Error, null, LogOutput.ObjectContainer(ex)!);
+                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in HandleWithEventHandler.", LogOutput.ERROR, null, LogOutput.ObjectContainer(ex)!);
                 return false;
             }
         }
@@ -183,7 +183,7 @@ namespace Elravo.Notifier.Wpf
                         }
                         catch (Exception ex)
                         {
-                            LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in Server_DataReceived Task.", LogOutput.Option.Error, null, LogOutput.ObjectContainer(ex)!);
+                            LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in Server_DataReceived Task.", LogOutput.ERROR, null, LogOutput.ObjectContainer(ex)!);
                         }
                     });
                 }
@@ -194,7 +194,7 @@ namespace Elravo.Notifier.Wpf
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in Server_DataReceived.", LogOutput.Option.Error, null, LogOutput.ObjectContainer(ex)!);
+                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in Server_DataReceived.", LogOutput.ERROR, null, LogOutput.ObjectContainer(ex)!);
             }
         }
     }

@@ -5,11 +5,8 @@ using System.Windows.Input;
 using Microsoft.Win32;
 
 using Elravo.Functions.Device;
-using Elravo.Functions.Offering;
 using Elravo.Notifier.Services;
-using Elravo.Notifier.Shared;
 using Elravo.Notifier.Wpf.Service;
-using Elravo.Notifier.Wpf.Resources;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using RONCLog = Elravo.Common.Log;
@@ -18,7 +15,6 @@ using System.Windows.Threading;
 using Elravo.UI.Core.ViewModels;
 using System.Windows;
 using Elravo.UI.Core.DisplayObjects;
-using Elravo.UI.Core.Messenger.MainLCD;
 using Elravo.UI.Core.Log;
 using Elravo.UI.Core;
 using Elravo.Common.Log;
@@ -125,7 +121,7 @@ namespace Elravo.Notifier.Wpf
             var notifyBalloonViewModel = (parentWindow.notifyBalloon as FrameworkElement).DataContext as NotifyBalloonViewModel;
             // Every behavior except OpenUrl goes through the main screen; the read state is only
             // updated later, in OnOfferingOpenSuccess.
-            if (offering.BehaviorWhenClicked != BehaviorWhenInduce.OpenUrl)
+            if (offering.BehaviorWhenClicked != BehaviorWhenInduce.OpenURL)
             {
                 DeviceStatus? ds = parentWindow.deviceStatusManager.GetRecentDeviceAndStatus(DeviceUniqueId)?.Status;
                 InduceParam param = new InduceParam(offering.Id, DeviceUniqueId, OfferingLogInformation.PopupScreen, (int)offering.BehaviorWhenClicked, ds, offering.IntentId);

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Input;
 
-using Elravo.Notifier.Shared;
 
 namespace Elravo.Notifier.Wpf
 {

@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Threading;
 
-using Elravo.UI.Shared.Common;
 
-using Elravo.Notifier.Shared;
 
 namespace Elravo.Notifier.Wpf
 {

@@ -29,7 +29,7 @@ namespace Elravo.Notifier.Wpf
 
         public ReceiveMessageInfo(string rcvMsg)
         {
-            LogOutput.LogWriteAsync(LogOutput.Event.Message, $"UDP receiving message [{rcvMsg}]", LogOutput.Option.Info);
+            LogOutput.LogWriteAsync(LogOutput.Event.Message, $"UDP receiving message [{rcvMsg}]", LogOutput.TypeDebug);
 
             AnalyzeMessage(rcvMsg);
 
@@ -72,13 +72,13 @@ namespace Elravo.Notifier.Wpf
                     }
                     else
                     {
-                        LogOutput.LogWriteAsync(LogOutput.Event.Message, $"Incorrect param [{part}]", LogOutput.Option.Info);
+                        LogOutput.LogWriteAsync(LogOutput.Event.Message, $"Incorrect param [{part}]", LogOutput.TypeDebug);
                     }
                 }
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in AnalyzeMessage.", LogOutput.Option.Error, null, LogOutput.ObjectContainer(ex)!);
+                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in AnalyzeMessage.", LogOutput.ERROR, null, LogOutput.ObjectContainer(ex)!);
             }
         }
 
@@ -108,7 +108,7 @@ namespace Elravo.Notifier.Wpf
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in GetNoticeTitle.", LogOutput.Option.Error, null, LogOutput.ObjectContainer(ex)!);
+                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in GetNoticeTitle.", LogOutput.ERROR, null, LogOutput.ObjectContainer(ex)!);
                 return string.Empty;
             }
         }
@@ -138,13 +138,13 @@ namespace Elravo.Notifier.Wpf
                         return true;
 
                     default:
-                        LogOutput.LogWriteAsync(LogOutput.Event.Message, $"Incorrect MessageID [{_messageId}]", LogOutput.Option.Info);
+                        LogOutput.LogWriteAsync(LogOutput.Event.Message, $"Incorrect MessageID [{_messageId}]", LogOutput.TypeDebug);
                         return false;
                 }
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in IsCorrectReceiveData.", LogOutput.Option.Error, null, LogOutput.ObjectContainer(ex)!);
+                LogOutput.LogWriteAsync(LogOutput.Event.None, "Exception in IsCorrectReceiveData.", LogOutput.ERROR, null, LogOutput.ObjectContainer(ex)!);
                 return false;
             }
         }

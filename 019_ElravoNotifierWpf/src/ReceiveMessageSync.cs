@@ -36,7 +36,7 @@ namespace Elravo.Notifier.Wpf
                 // flagged, and binding is still tried.
                 if (!callerProcess.WaitForExit(60000))
                 {
-                    LogOutput.LogWriteAsync(LogOutput.Event.None, "Failed to WaitForExit.", LogOutput.Option.Error);
+                    LogOutput.LogWriteAsync(LogOutput.Event.None, "Failed to WaitForExit.", LogOutput.ERROR);
                     IsException = true;
                 }
             }
@@ -52,7 +52,7 @@ namespace Elravo.Notifier.Wpf
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.None, "UDP receiving exception [" + ex.Message + "]", LogOutput.Option.Error, null, LogOutput.ObjectContainer(ex)!);
+                LogOutput.LogWriteAsync(LogOutput.Event.None, "UDP receiving exception [" + ex.Message + "]", LogOutput.ERROR, null, LogOutput.ObjectContainer(ex)!);
                 IsException = true;
             }
         }
@@ -99,7 +99,7 @@ namespace Elravo.Notifier.Wpf
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.None, "UDP receiving exception [" + ex.Message + "]", LogOutput.Option.Error, null, LogOutput.ObjectContainer(ex)!);
+                LogOutput.LogWriteAsync(LogOutput.Event.None, "UDP receiving exception [" + ex.Message + "]", LogOutput.ERROR, null, LogOutput.ObjectContainer(ex)!);
                 IsException = true;
                 return false;
             }

@@ -2,8 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Input;
 
-using Elravo.Notifier.Shared;
-using Elravo.Notifier.Wpf.Main.Model;
 using System.Windows.Forms;
 
 namespace Elravo.Notifier.Wpf

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Input;
 
-using Elravo.Notifier.Shared;
 using Elravo.UI.Shared.Wpf;
 using System.Threading;
 

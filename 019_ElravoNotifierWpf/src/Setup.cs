@@ -50,7 +50,7 @@ namespace Elravo.Notifier.Wpf
             Mvx.ConstructAndRegisterSingleton<IBitmapService, BitmapService>();                        // BitmapService の IOCコンテナ登録
             Mvx.ConstructAndRegisterSingleton<IDataStoreService, DataStoreService>();                  // DataStoreService の IOCコンテナ登録
             Mvx.ConstructAndRegisterSingleton<IDeviceIconService, DeviceIconService>();                // DeviceIconService の IOCコンテナ登録
-            Mvx.ConstructAndRegisterSingleton<IDeviceTableService, DeviceTableService>();              // DeviceTableService の IOCコンテナ登録
+            Mvx.ConstructAndRegisterSingleton<IDeviceTableService, DeviceTableService_ZX>();              // DeviceTableService の IOCコンテナ登録
             Mvx.ConstructAndRegisterSingleton<IDisplayIconService, DisplayIconService>();              // DisplayIconService の IOCコンテナ登録
             Mvx.ConstructAndRegisterSingleton<IDisplayNameService, DisplayNameService>();              // DisplayNameService の IOCコンテナ登録
             Mvx.ConstructAndRegisterSingleton<IDisplayStringService, DisplayStringService>();          // DisplayStringService の IOCコンテナ登録
@@ -64,7 +64,7 @@ namespace Elravo.Notifier.Wpf
             Mvx.ConstructAndRegisterSingleton<ISettingStoreToXMLService, SettingStoreToXMLService>();  //SettingStoreToXMLService　の　IOCコンテナ登録
             Mvx.ConstructAndRegisterSingleton<IWebBrowserService, WebBrowserService>();                // WebBrowserService の IOCコンテナ登録
             Mvx.ConstructAndRegisterSingleton<IDemoModeService, DemoModeService>();                  // DemoModeService の IOCコンテナ登録
-            Mvx.ConstructAndRegisterSingleton<ICurrentDeviceService, CurrentDeviceService>();          // CurrentDeviceService の IOCコンテナ登録
+            Mvx.ConstructAndRegisterSingleton<ICurrentDeviceService, Elravo.UI.Core.Services.CurrentDeviceService>();          // CurrentDeviceService の IOCコンテナ登録
 
             // These go into the RDI container, not Mvx; a service registered here has to be
             // resolved through RDI.

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 
-using Elravo.Notifier.Shared;
 
 namespace Elravo.Notifier.Wpf
 {

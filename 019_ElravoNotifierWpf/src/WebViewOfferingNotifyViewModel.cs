@@ -2,8 +2,6 @@ using MvvmCross.Platform;
 using Prism.Commands;
 using Elravo.Common.Error;
 using Elravo.Common.Log;
-using Elravo.ProtocolBuffers.Com;
-using Elravo.UI.Core.Base;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Log;
 using Elravo.UI.Core.ValueObjects;
@@ -637,7 +635,7 @@ namespace Elravo.Notifier.Wpf
             }
 
             // Escalation opens AccessUrl in the browser and counts as success right away.
-            if (offering.BehaviorWhenClicked == BehaviorWhenInduce.Escalation)
+            if (offering.BehaviorWhenClicked == BehaviorWhenInduce.OpenURL)
             {
                 Mvx.Resolve<IWebBrowserService>().Open(AccessUrl);
 

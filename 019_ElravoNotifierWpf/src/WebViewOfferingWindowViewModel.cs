@@ -5,7 +5,6 @@ using Newtonsoft.Json;
 using Elravo.Common.Descriptor.Application;
 using Elravo.Common.Error;
 using Elravo.Common.Log;
-using Elravo.Common.UI;
 using Elravo.Functions;
 using Elravo.Functions.Device;
 using Elravo.Notifier.Wpf.Service;
@@ -13,7 +12,7 @@ using Elravo.UI.Core;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Log;
 using Elravo.UI.Core.Services;
-using Elravo.UI.Core.Services.CommandLineOptions;
+using static Elravo.UI.Core.Services.CommandLineOptions;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Core.ValueObjects;
 using System.Windows;
@@ -94,7 +93,7 @@ namespace Elravo.Notifier.Wpf
                     // The window is closed before the offering is opened, so the browser or helper
                     // app is not shown behind the popup.
                     CloseAction?.Invoke();
-                    ItemCloseCommand.Execute();
+                    ItemCloseCommand.Execute(null);
                     // Stays a no-op when OpenFrom matches neither screen, so only the open itself
                     // happens and no read state or click is recorded.
                     Action<string> showDetailScreenAction = (id) => { };
@@ -114,7 +113,7 @@ namespace Elravo.Notifier.Wpf
                     }
                     // The browser path records the click at once; every other behaviour hands off
                     // to the induce screen, which calls back only on success.
-                    if (offering.BehaviorWhenClicked == BehaviorWhenInduce.BrowserStart)
+                    if (offering.BehaviorWhenClicked == BehaviorWhenInduce.OpenURL)
                     {
                         Mvx.Resolve<IWebBrowserService>().Open(AccessUrl);
                         showDetailScreenAction(offering.Id);
@@ -157,7 +156,7 @@ namespace Elravo.Notifier.Wpf
             }
             if (OpenFrom == OfferingLogInformation.HomeScreen)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.Debug, "Webview Offering become read status", MessageCode.Information_NoMessage, null, null);
+                LogOutput.LogWriteAsync(LogOutput.Event.Debug, "Webview Offering become read status", LogOutput.TypeDebug, null, null);
                 // The message is marked opened on the server only once, and only for the user's
                 // own message; the local flag is then set whatever the result of that call.
                 if (!offering.IsAlreadyRead && offering.IsMyMessage)
@@ -178,7 +177,7 @@ namespace Elravo.Notifier.Wpf
         {
             if (!id.Equals(offering.Id))
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.Error, "OnOfferingOpenSuccess:Offring not Found On Popup", MessageCode.Information_NoMessage, null, null);
+                LogOutput.LogWriteAsync(LogOutput.Event.Error, "OnOfferingOpenSuccess:Offring not Found On Popup", LogOutput.TypeDebug, null, null);
                 return;
             }
             (Application.Current as App)?.offeringUpdateService?.CurrentOfferingClick(offering, DeviceUniqueId);
@@ -191,7 +190,7 @@ namespace Elravo.Notifier.Wpf
         {
             if (!id.Equals(offering.Id))
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.Error, "OnOfferingOpenSuccess:Offring not Found On Popup", MessageCode.Information_NoMessage, null, null);
+                LogOutput.LogWriteAsync(LogOutput.Event.Error, "OnOfferingOpenSuccess:Offring not Found On Popup", LogOutput.TypeDebug, null, null);
                 return;
             };
             if (!offering.IsAlreadyRead && offering.IsMyMessage)
@@ -217,7 +216,7 @@ namespace Elravo.Notifier.Wpf
             }
             offeringUpdateService?.HandleOnPopupWebviewOfferingClosing(offering);
             CloseAction?.Invoke();
-            ItemCloseCommand.Execute();
+            ItemCloseCommand.Execute(null);
         });
 
         /// <summary>
@@ -228,7 +227,7 @@ namespace Elravo.Notifier.Wpf
             OfferingUpdateService? offeringUpdateService = (Application.Current as App)?.offeringUpdateService;
             offeringUpdateService?.HandleOnPopupWebviewOfferingClosing(this.offering);
             CloseAction?.Invoke();
-            ItemCloseCommand.Execute();
+            ItemCloseCommand.Execute(null);
         });
 
         /// <summary>
@@ -427,7 +426,7 @@ namespace Elravo.Notifier.Wpf
             catch (Exception e)
             {
                 ShowError("error_bs0201_00000010_title", "error_bs0201_00000010_message");
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "Failed to load WebView", MessageCode.Error_Undefined, null, LogOutput.ObjectContainer(e));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "Failed to load WebView", LogOutput.ERROR, null, LogOutput.ObjectContainer(e));
             }
         }
         private async Task InitializeWebViewAsync()
@@ -449,7 +448,7 @@ namespace Elravo.Notifier.Wpf
             catch (Exception e)
             {
                 ShowError("error_bs0200_00000000_title", "error_bs0200_00000000_message");
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "Failed to initialize CoreWebView2, Message" + e.Message, MessageCode.Error_Undefined, null, LogOutput.ObjectContainer(e));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "Failed to initialize CoreWebView2, Message" + e.Message, LogOutput.ERROR, null, LogOutput.ObjectContainer(e));
             }
         }
         private ViewStateType viewState;
@@ -505,7 +504,7 @@ namespace Elravo.Notifier.Wpf
             else
             {
                 ShowError("error_bs0200_00000000_title", "error_bs0200_00000000_message");
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "Failed to initialize CoreWebView2", MessageCode.Error_Undefined, null, LogOutput.ObjectContainer(e));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "Failed to initialize CoreWebView2", LogOutput.ERROR, null, LogOutput.ObjectContainer(e));
             }
         }
 
@@ -596,19 +595,19 @@ namespace Elravo.Notifier.Wpf
                         }
                         catch (Exception e)
                         {
-                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "Failed to get WebView size", MessageCode.Error_Undefined, null, LogOutput.ObjectContainer(e));
+                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "Failed to get WebView size", LogOutput.ERROR, null, LogOutput.ObjectContainer(e));
                         }
                     });
                 }
                 else
                 {
                     ShowError("error_bs0201_00000010_title", "error_bs0201_00000010_message");
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "Failed to load WebView", MessageCode.Error_Undefined, null, LogOutput.ObjectContainer(e));
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "Failed to load WebView", LogOutput.ERROR, null, LogOutput.ObjectContainer(e));
                 }
             }
             catch (Exception ex)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "Failed to execute script", MessageCode.Error_Undefined, null, LogOutput.ObjectContainer(ex));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "Failed to execute script", LogOutput.ERROR, null, LogOutput.ObjectContainer(ex));
             }
         }
 

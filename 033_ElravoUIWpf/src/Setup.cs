@@ -347,7 +347,7 @@ namespace Elravo.UI.Wpf
 			MvvmCross.Platform.Mvx.RegisterType<IBasketInDialogService, BasketInDialogService>();
 			MvvmCross.Platform.Mvx.RegisterType<IOfferingPrepareDialogService, OfferingDialogsStandIn>();
 			MvvmCross.Platform.Mvx.RegisterType<IWebViewDialogService, OfferingDialogsStandIn>();
-			RDI.RegisterType<IStatusMonitorImportService, StatusMonitorImportServiceStandIn>();
+			RDI.RegisterType<IStatusMonitorImportService, StatusMonitorImportService>();
 			MvvmCross.Platform.Mvx.RegisterType<IOpenRemoteSetupService, OpenRemoteSetupServiceStandIn>();
 			MvvmCross.Platform.Mvx.RegisterType<IAppInstanceInjectorService, AppInstanceInjectorServiceStandIn>();
 			RDI.RegisterType<IScanKeySettingCheckService, ScanKeySettingCheckService>();

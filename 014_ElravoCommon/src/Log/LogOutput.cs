@@ -752,6 +752,14 @@ namespace Elravo.Common.Log
         }
 
         /// <summary>
+        /// write debug log with a message and the objects to output
+        /// </summary>
+        static public Task LogWriteAsync(Event logEvent, string message, params object[] objects)
+        {
+            return LogWriteAsync(logEvent, message, TypeDebug, null, objects);
+        }
+
+        /// <summary>
         /// write debug log with an event and the objects to output; a leading string is the message
         /// </summary>
         public Task WriteAsync(Event logEvent, params object[] objects)

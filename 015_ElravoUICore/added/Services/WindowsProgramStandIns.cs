@@ -8,7 +8,7 @@ namespace Elravo.UI.Core.Services
     /// The import from the older Status Monitor: it is not installed, so there is nothing to import, no driver and
     /// no registered device, and a printer's friendly name gives no device.
     /// </summary>
-    public class StatusMonitorImportServiceStandIn : IStatusMonitorImportService
+    public class StatusMonitorImportService : IStatusMonitorImportService
     {
         public bool ShowImportConfirmUI() => false;
         public bool Import() => false;

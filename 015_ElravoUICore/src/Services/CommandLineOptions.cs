@@ -39,7 +39,15 @@ namespace Elravo.UI.Core.Services
             setting_cloud,
             setting_administrator,
             setting_scan,
-            setting_devices
+            setting_devices,
+            // Named by the notifier (019), which asks the app to show these screens
+            Baloon,
+            MainLcd,
+            OperationGuidance,
+            MainWindow,
+            UseRebootStatus,
+            BrowserOrInduceApp,
+            OfferingInformation
         }
 
         /// <summary>

@@ -30,5 +30,7 @@ namespace Elravo.UI.Core.ValueObjects
         /// </summary>
         Offline,
         Online = 5,
+        Impossible = 6,
+        noDeviceDriver = 7,
     }
 }

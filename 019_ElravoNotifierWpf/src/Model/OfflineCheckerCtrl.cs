@@ -77,7 +77,7 @@ namespace Elravo.Notifier.Wpf.Model
                         // An OFFLINE status launches regardless of interface or spooler state; any
                         // other status must be USB or Network and paused or work-offline in the
                         // spooler.
-                        if (deviceStatusType != Elravo.UI.Core.ValueObjects.DeviceStatusType.OFFLINE)
+                        if (deviceStatusType != Elravo.UI.Core.ValueObjects.DeviceStatusType.Offline)
                         {
                             if (connectionType != Elravo.Common.Descriptor.Element.ConnectionType.USB &&
                                 connectionType != Elravo.Common.Descriptor.Element.ConnectionType.Network)

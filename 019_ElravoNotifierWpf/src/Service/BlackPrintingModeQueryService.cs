@@ -5,7 +5,6 @@ using Norvirex.AppDevKit.Query2.LibraryInterface;
 using Google.ProtocolBuffers;
 using Elravo.ADK;
 using Elravo.ADK.Connector;
-using Elravo.ADK.Environment.Capability;
 using Elravo.Common;
 using Elravo.Common.Descriptor.Application;
 using Elravo.Common.Descriptor.Device;

@@ -46,7 +46,7 @@ namespace Elravo.Notifier.Wpf.Service
         /// <returns>
         /// null if any data is not found.
         /// </returns>
-        public (DeviceContextContainer, DeviceStatus)? GetRecentDeviceAndStatus(string device_uniqueID)
+        public (DeviceContextContainer Device, DeviceStatus Status)? GetRecentDeviceAndStatus(string device_uniqueID)
         {
             // An unknown id throws KeyNotFoundException, which is logged and turned into null.
             try
@@ -55,7 +55,7 @@ namespace Elravo.Notifier.Wpf.Service
             }
             catch (Exception ex)
             {
-                LogWriteAsync(Event.ERROR_GetDeviceStatus, "Exception in GetRecentDeviceAndStatus.", MessageLevel.Error, null, ObjectContainer(ex));
+                LogWriteAsync(Event.ERROR_GetDeviceStatus, "Exception in GetRecentDeviceAndStatus.", ERROR, null, ObjectContainer(ex));
                 return null;
             }
         }
@@ -74,7 +74,7 @@ namespace Elravo.Notifier.Wpf.Service
             }
             catch (Exception ex)
             {
-                LogWriteAsync(Event.ERROR_GetDeviceStatus, "Exception in GetRecentDeviceStatuses.", MessageLevel.Error, null, ObjectContainer(ex));
+                LogWriteAsync(Event.ERROR_GetDeviceStatus, "Exception in GetRecentDeviceStatuses.", ERROR, null, ObjectContainer(ex));
                 return new Dictionary<string, DeviceStatus>();
             }
         }
@@ -87,7 +87,7 @@ namespace Elravo.Notifier.Wpf.Service
             }
             catch (Exception ex)
             {
-                LogWriteAsync(Event.ERROR_GetDeviceStatus, "Exception in UpdateSupplyInfo.", MessageLevel.Error, null, ObjectContainer(ex));
+                LogWriteAsync(Event.ERROR_GetDeviceStatus, "Exception in UpdateSupplyInfo.", ERROR, null, ObjectContainer(ex));
             }
         }
 
@@ -118,7 +118,7 @@ namespace Elravo.Notifier.Wpf.Service
                 {
                     DeletePopupAtom(() => GetPopupPrintAtom(dc));
                     lastPrintStartDateTime = DateTime.Now;
-                    _ = new OfflineCheckerCtrl(dc.DeviceInfo, OfflineCheckerCtrl.Trigger.Printer).RunIfNecessary(deviceStatusType);
+                    new OfflineCheckerCtrl(dc.DeviceInfo, OfflineCheckerCtrl.Trigger.Printer).RunIfNecessary(deviceStatusType);
                     isLoggingRequested = true;
                     getMonthlyAvgCountService.StartGetTotalPageTimer();//For monthly average count
                 }
@@ -126,7 +126,7 @@ namespace Elravo.Notifier.Wpf.Service
                 if (GetPopupScanAtom(dc) != 0)
                 {
                     DeletePopupAtom(() => GetPopupScanAtom(dc));
-                    _ = new OfflineCheckerCtrl(dc.DeviceInfo, OfflineCheckerCtrl.Trigger.Scanner).RunIfNecessary(deviceStatusType);
+                    new OfflineCheckerCtrl(dc.DeviceInfo, OfflineCheckerCtrl.Trigger.Scanner).RunIfNecessary(deviceStatusType);
                 }
 
                 var needTaskTrayIconUpdate = true;
@@ -173,7 +173,7 @@ namespace Elravo.Notifier.Wpf.Service
                     return (needTaskTrayIconUpdate, false, isLoggingRequested, shouldLoggingCounter);
                 }
 
-                if (notificationSetting.DeviceErrorDisplayCondition == NotificationSetting.DisplayConditions.Printing)
+                if (notificationSetting.DeviceErrorDisplayCondition == NotificationSetting.DisplayConditions.Only_when_printing_from_this_PC)
                 {
                     // With the Printing display condition, error and warning popups are only
                     // raised within three minutes after the last print start seen on an atom;
@@ -196,7 +196,7 @@ namespace Elravo.Notifier.Wpf.Service
             }
             catch (Exception ex)
             {
-                LogWriteAsync(Event.ERROR_GetDeviceStatus, "Exception in Analyze.", MessageLevel.Error, null, ObjectContainer(ex));
+                LogWriteAsync(Event.ERROR_GetDeviceStatus, "Exception in Analyze.", ERROR, null, ObjectContainer(ex));
                 // On failure nothing is requested, including no icon update.
                 return (false, false, false, false);
             }
@@ -263,10 +263,10 @@ namespace Elravo.Notifier.Wpf.Service
             // both wait 10 days.
             var alertingDate = notificationSetting.WarningReminder switch
             {
-                NotificationSetting.WarningReminders.DayAfter => lastWarnedDate.AddDays(1),
-                NotificationSetting.WarningReminders.ThreeDaysAfter => lastWarnedDate.AddDays(3),
-                NotificationSetting.WarningReminders.FiveDaysAfter => lastWarnedDate.AddDays(5),
-                NotificationSetting.WarningReminders.WeekAfter or _ => lastWarnedDate.AddDays(10),
+                NotificationSetting.WarningReminders.After_1_day => lastWarnedDate.AddDays(1),
+                NotificationSetting.WarningReminders.After_3_days => lastWarnedDate.AddDays(3),
+                NotificationSetting.WarningReminders.After_5_days => lastWarnedDate.AddDays(5),
+                NotificationSetting.WarningReminders.After_10_days or _ => lastWarnedDate.AddDays(10),
             };
             var today = DateOnly.FromDateTime(DateTime.Now);
 
@@ -287,7 +287,7 @@ namespace Elravo.Notifier.Wpf.Service
             }
             catch (Exception ex)
             {
-                LogWriteAsync(Event.ERROR_GetDeviceStatus, "Failed to write the WarningNotification's file.", MessageLevel.Error, null, ObjectContainer(ex));
+                LogWriteAsync(Event.ERROR_GetDeviceStatus, "Failed to write the WarningNotification's file.", ERROR, null, ObjectContainer(ex));
             }
             return true;
         }
@@ -297,7 +297,7 @@ namespace Elravo.Notifier.Wpf.Service
         /// offering, ready, offline. Within one priority the device with the lowest unique id wins,
         /// so the choice is stable between calls.
         /// </summary>
-        internal (DeviceContextContainer device, DeviceStatus status) GetRecentDeviceShouldBeDisplayed(out TaskTrayIconType taskTrayIconType, bool isErrorOrWarningOnly = false)
+        internal (DeviceContextContainer Device, DeviceStatus Status) GetRecentDeviceShouldBeDisplayed(out TaskTrayIconType taskTrayIconType, bool isErrorOrWarningOnly = false)
         {
             taskTrayIconType = TaskTrayIconType.NoDevice;
             (DeviceContextContainer device, DeviceStatus status) ret = (null, null);
@@ -353,7 +353,7 @@ namespace Elravo.Notifier.Wpf.Service
             }
             catch (Exception ex)
             {
-                LogWriteAsync(Event.ERROR_GetDeviceStatus, "Exception in GetRecentDeviceShouldBeDisplayed.", MessageLevel.Error, null, ObjectContainer(ex));
+                LogWriteAsync(Event.ERROR_GetDeviceStatus, "Exception in GetRecentDeviceShouldBeDisplayed.", ERROR, null, ObjectContainer(ex));
             }
             return ret;
         }
@@ -397,7 +397,7 @@ namespace Elravo.Notifier.Wpf.Service
             }
             catch (Exception ex)
             {
-                LogWriteAsync(Event.ERROR_GetDeviceStatus, "Exception in Refresh.", MessageLevel.Error, null, ObjectContainer(ex));
+                LogWriteAsync(Event.ERROR_GetDeviceStatus, "Exception in Refresh.", ERROR, null, ObjectContainer(ex));
             }
         }
 

@@ -102,7 +102,7 @@ namespace Elravo.Notifier.Wpf.Service
                         var convertDevce = new ElravoDeviceInfoCapabilityToADKDeviceInfo(device);
                         // Any result other than NoError skips this device; the using block still
                         // disposes the query wrapper.
-                        if (await adkQuery.CreateServiceAsync(convertDevce.GetDeviceInfo(), CultureInfo.CurrentCulture) != QueryState.NoError)
+                        if (await adkQuery.CreateServiceAsync(convertDevce.GetDeviceInfo(), CultureInfo.CurrentCulture) != QueryState.Success)
                         {
                             continue;
                         }
@@ -115,7 +115,7 @@ namespace Elravo.Notifier.Wpf.Service
                             continue;
                         }
 
-                        var initTotalPge = getMonthlyAvgCntService.GetTotalPageInfo(device, MonthlyAvgCntParam.InitTotalPage);
+                        var initTotalPge = getMonthlyAvgCntService.GetTotalPageInfo(device, MonthlyAvgCntParam.InitialPages);
                         // The first successful read for a device stores the same value as both the
                         // first and current count.
                         if (string.IsNullOrEmpty(initTotalPge))
@@ -127,8 +127,8 @@ namespace Elravo.Notifier.Wpf.Service
                             {
                                 SetTotalPageInfo(device, DateTime.UtcNow.ToString(), MonthlyAvgCntParam.StartTime);
                             }
-                            SetTotalPageInfo(device, totalPage, MonthlyAvgCntParam.InitTotalPage);
-                            SetTotalPageInfo(device, totalPage, MonthlyAvgCntParam.CurTotalPage);
+                            SetTotalPageInfo(device, totalPage, MonthlyAvgCntParam.InitialPages);
+                            SetTotalPageInfo(device, totalPage, MonthlyAvgCntParam.CurrentPages);
                             continue;
                         }
 
@@ -141,19 +141,19 @@ namespace Elravo.Notifier.Wpf.Service
                         // only the current count moves.
                         if (Convert.ToInt32(totalPage) < initTotalPageVal)
                         {
-                            SetTotalPageInfo(device, totalPage, MonthlyAvgCntParam.InitTotalPage);
-                            SetTotalPageInfo(device, totalPage, MonthlyAvgCntParam.CurTotalPage);
+                            SetTotalPageInfo(device, totalPage, MonthlyAvgCntParam.InitialPages);
+                            SetTotalPageInfo(device, totalPage, MonthlyAvgCntParam.CurrentPages);
                         }                        
                         else
                         {
-                            SetTotalPageInfo(device, totalPage, MonthlyAvgCntParam.CurTotalPage); 
+                            SetTotalPageInfo(device, totalPage, MonthlyAvgCntParam.CurrentPages); 
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.Error, "Exception in GetTotalPageAsync.", 8, exceptionObjs: LogOutput.ObjectContainer(ex));
+                LogOutput.LogWriteAsync(LogOutput.Event.Error, "Exception in GetTotalPageAsync.", 8, objects: LogOutput.ObjectContainer(ex));
             }
         }
 
@@ -173,7 +173,7 @@ namespace Elravo.Notifier.Wpf.Service
                         // The value name joins model name, unique id and a suffix per parameter,
                         // so each device holds three values under one key; any parameter other
                         // than InitTotalPage or StartTime is stored as " Current Pages".
-                        string keyStr = deviceInfo.ModelName + " with UniqueId " + deviceInfo.UniqueId + ((param == MonthlyAvgCntParam.InitTotalPage) ? " Initial Pages" : (param == MonthlyAvgCntParam.StartTime) ? " Start Time" : " Current Pages");
+                        string keyStr = deviceInfo.ModelName + " with UniqueId " + deviceInfo.UniqueId + ((param == MonthlyAvgCntParam.InitialPages) ? " Initial Pages" : (param == MonthlyAvgCntParam.StartTime) ? " Start Time" : " Current Pages");
                         newKey.SetValue(keyStr, value);
                         newKey.Close();
                     }
@@ -182,7 +182,7 @@ namespace Elravo.Notifier.Wpf.Service
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.Error, "Exception in SetTotalPageInfo.", 8, exceptionObjs: LogOutput.ObjectContainer(ex));
+                LogOutput.LogWriteAsync(LogOutput.Event.Error, "Exception in SetTotalPageInfo.", 8, objects: LogOutput.ObjectContainer(ex));
             }
         }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Elravo.Common.Descriptor.Application;
-using Elravo.Common.Descriptor.Application.Device;
 using Elravo.Common.Log;
 using Elravo.Notifier.Services.DeviceManagement;
 using Elravo.Notifier.Wpf.ViewModel.DataCollection;

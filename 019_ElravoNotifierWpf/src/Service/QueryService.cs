@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Elravo.Common.Descriptor.Application;
-using Elravo.Common.Descriptor.Application.Device;
 using Elravo.Common.Log;
 using Elravo.Functions.Device;
 using Elravo.Notifier.Wpf.ViewModel.DataCollection;
@@ -18,7 +17,6 @@ using System.Text;
 using MvvmCross.Platform;
 using Norvirex.AppDevKit.Query2.LibraryInterface;
 using Norvirex.AppDevKit.Common;
-using Norvirex.AppDevKit.Query2.UtilityClass;
 using Norvirex.AppDevKit;
 
 namespace Elravo.Notifier.Wpf.Service
@@ -118,7 +116,7 @@ namespace Elravo.Notifier.Wpf.Service
                     var converter = new ElravoDeviceInfoCapabilityToADKDeviceInfo(dc.DeviceInfo);
                     if (await adkQuery.CreateServiceAsync(converter.GetDeviceInfo(), CultureInfo.CurrentCulture, null, null, true) == QueryState.Success)
                     {
-                        var result = await adkQuery.QueryDeviceInformationXmlAsync(QueryParam.None); // infomation
+                        var result = await adkQuery.QueryDeviceInformationXmlAsync(QueryParam.DeviceInformation); // infomation
 
                         if (result.Result == QueryState.Success)
                         {
@@ -197,7 +195,7 @@ namespace Elravo.Notifier.Wpf.Service
                                 // Only black ("BK") supplies also get the single-drum value.
                                 // Supply types with any other short name keep their DrumLife
                                 // unchanged.
-                                switch (DeviceStatusService.GetInkTonnerSupplyShortName(ss.SupplyType))
+                                switch (Elravo.UI.Core.Services.DeviceStatusService.GetInkTonnerSupplyShortName(ss.SupplyType))
                                 {
                                     case "C":
                                         ss.DrumLife = c.ToString(); break;
@@ -237,7 +235,7 @@ namespace Elravo.Notifier.Wpf.Service
                     if (createResult != QueryState.Success)
                         return null;
 
-                    var result = await adkQuery.QueryDeviceInformationXmlAsync(QueryParam.None);
+                    var result = await adkQuery.QueryDeviceInformationXmlAsync(QueryParam.DeviceInformation);
                     if (result.Result != QueryState.Success)
                         return null;
 

@@ -354,6 +354,59 @@ namespace Elravo.Notifier.Wpf.Service
         }
 
         /// <summary>
+        /// Writes the data file that the help request sends: the device, its address, its status and each supply's
+        /// level and type. COMMUNICATION when the device gives no usable status (offline included); UNKNOWN when the
+        /// file cannot be written.
+        /// </summary>
+        private async Task<ERROR_TYPE> ConstructDataFileAsync(DeviceInfoCapability pDeviceInfo, DeviceStatus pStatus, String pStrSendFile)
+        {
+            String strStatusDesc = String.Empty;
+            if (null == pStatus?.StatusType || !ConvertStatusType(pStatus.StatusType.ID, ref strStatusDesc))
+            {
+                return ERROR_TYPE.COMMUNICATION;
+            }
+
+            String strAddress = pDeviceInfo.ConnectionInfo.IpAddress;
+            if (String.IsNullOrEmpty(strAddress) && !String.IsNullOrEmpty(pDeviceInfo.ConnectionInfo.NodeName))
+            {
+                strAddress = await GetIPAddrWithNodeNameAsync(pDeviceInfo.ConnectionInfo.NodeName);
+            }
+
+            var lines = new List<String>
+            {
+                "Model Name: " + pDeviceInfo.ModelName,
+                "IP Address: " + strAddress,
+                "Device Status: " + strStatusDesc,
+                "Status Code: " + pStatus.StatusCode,
+            };
+            foreach (var supply in pStatus.Supplies?.SupplyStatus ?? new List<DeviceStatus.SupplyStatus>())
+            {
+                String strColor = int.TryParse(supply.GenuineColor, out int iColor) ? ColorDescFromID(iColor) : ColorDescFromID(0);
+                if (strColor == "Black")
+                {
+                    lines.Add(BlackCartigeStatusFromStatusID(supply.CurrentNum, supply.MaxNum));
+                    lines.Add(BlackCartridgeInfoFromCartridgeType(supply.GenuineType));
+                }
+                else
+                {
+                    lines.Add(CartigeStatusFromStatusID(strColor, supply.CurrentNum, supply.MaxNum));
+                    lines.Add(CartridgeInfoFromCartridgeType(strColor, supply.GenuineType));
+                }
+            }
+
+            try
+            {
+                File.WriteAllLines(pStrSendFile, lines);
+                return ERROR_TYPE.SUCCEED;
+            }
+            catch (Exception e)
+            {
+                Trace.WriteLine("Cannot write the request file " + pStrSendFile + ": " + e.Message);
+                return ERROR_TYPE.UNKNOWN;
+            }
+        }
+
+        /// <summary>
         /// Returns null when the subkey is missing, the value is absent or reading it throws. The
         /// key is always closed, including when the value is returned.
         /// </summary>

@@ -1,6 +1,5 @@
 using Elravo.Common.Error;
 using Elravo.Common.Log;
-using Elravo.Common.Service;
 using Elravo.Notifier.Wpf.View;
 using Elravo.Notifier.Wpf.ViewModel;
 using System.Windows;
@@ -29,7 +28,7 @@ namespace Elravo.Notifier.Wpf.Service
 			}
 			catch (System.Exception ex)
 			{
-				LogOutput.LogWriteAsync(LogOutput.Event.UIException, "Exception in VersionDialogService.CreateWindow.", Severity.Error,
+				LogOutput.LogWriteAsync(LogOutput.Event.UIException, "Exception in VersionDialogService.CreateWindow.", LogOutput.ERROR,
 					null, LogOutput.ObjectContainer(ex));
 				// Rethrown after logging so the caller still sees the failure.
 				throw;
@@ -49,7 +48,7 @@ namespace Elravo.Notifier.Wpf.Service
 			}
 			catch (System.Exception ex)
 			{
-				LogOutput.LogWriteAsync(LogOutput.Event.UIException, "Exception in VersionDialogService.Dismiss.", Severity.Error,
+				LogOutput.LogWriteAsync(LogOutput.Event.UIException, "Exception in VersionDialogService.Dismiss.", LogOutput.ERROR,
 					null, LogOutput.ObjectContainer(ex));
 			}
 		}

@@ -1,7 +1,9 @@
+using System;
+using System.Threading;
+using System.Threading.Tasks;
 using System.IO;
 using System.IO.Pipes;
 using Elravo.Common.Log;
-using Elravo.UI.Core.Monitor;
 using Elravo.UI.Core.Services;
 
 namespace Elravo.Notifier.Wpf.Service;

@@ -164,4 +164,22 @@ internal class NativeMethods
 	/// </summary>
 	[DllImport("Kernel32.dll", CharSet = CharSet.Unicode)]
 	internal static extern uint WTSGetActiveConsoleSessionId();
+
+	// The linked (elevated) token of a filtered administrator token, which AdminUserChecker reads.
+	internal const int TokenLinkedToken = 19;
+
+	internal const int ERROR_NO_SUCH_LOGON_SESSION = 1312;
+
+	[StructLayout(LayoutKind.Sequential)]
+	internal struct TOKEN_LINKED_TOKEN
+	{
+		public IntPtr LinkedToken;
+	}
+
+	[DllImport("advapi32.dll", SetLastError = true)]
+	internal static extern bool GetTokenInformation(Microsoft.Win32.SafeHandles.SafeAccessTokenHandle tokenHandle, int tokenInformationClass,
+		out TOKEN_LINKED_TOKEN tokenInformation, uint tokenInformationLength, out uint returnLength);
+
+	[DllImport("kernel32.dll", SetLastError = true)]
+	internal static extern bool CloseHandle(IntPtr handle);
 }

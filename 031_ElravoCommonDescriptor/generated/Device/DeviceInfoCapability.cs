@@ -119,6 +119,8 @@ namespace Elravo.Common.Descriptor.Device {
         HttpToUsb = 71,
         ScanView = 72,
         WorkflowCommandSystem = 73,
+        SupplyInfo = 74,
+        MailSending = 75,
       }
 
       public enum DeviceCategory {

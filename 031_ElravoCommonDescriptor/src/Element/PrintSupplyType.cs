@@ -14,6 +14,9 @@ namespace Elravo.Common.Descriptor.Element
 		OneSided = 4,
 		Staple = 5,
 		Unknown = UNKNOWN,
+		// Named by the notifier (019)
+		ONLY_BLACK_PRINTING = 6,
+		ONLY_BLACK_PRINTING_TANK = 7,
 
 	}
 }

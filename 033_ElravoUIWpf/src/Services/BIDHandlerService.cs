@@ -2,7 +2,7 @@ using Microsoft.Win32;
 using Elravo.UI.Core.Services;
 namespace Elravo.UI.Wpf.Services
 {
-    class BIDHandlerService : IBIDHandlerService
+    public class BIDHandlerService : IBIDHandlerService
     {
         const string regPath = @"Software\SDS";
         const string key = "bid";

@@ -1,14 +1,15 @@
 using System.ComponentModel;
 using System.Resources;
 using System.Windows;
-using Hardcodet.Wpf.TaskbarNotification;
+using H.NotifyIcon;
+using H.NotifyIcon.Core;
 
 namespace Elravo.Notifier.Wpf
 {
     /// <summary>
     /// MainWindow.xaml about the interaction logic
     /// </summary>
-    public partial class MainWindow : Window
+    public partial class MainWindowView : Window
     {
         public TaskbarIcon NotifyIcon;
         TrayIconMenuViewModel trayIconMenuViewModel;
@@ -26,11 +27,11 @@ namespace Elravo.Notifier.Wpf
 
         public NotifyBalloon NotifyBalloon {get; private set;}
 
-        public MainWindow()
+        public MainWindowView()
         {
             InitializeComponent();
 
-            NotifyBalloon = new NotifyBalloon();
+            NotifyBalloon = (Application.Current as App)?.notifyBalloon ?? new NotifyBalloon();
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e)

@@ -1,4 +1,4 @@
-using Hardcodet.Wpf.TaskbarNotification;
+using H.NotifyIcon;
 using System;
 using System.ComponentModel;
 using System.Windows;
@@ -63,7 +63,7 @@ namespace Elravo.Notifier.Wpf
 
         private void SetToolTip(String toolTip)
         {
-            if (Application.Current.MainWindow is MainWindow mainWindow)
+            if (Application.Current.MainWindow is MainWindowView mainWindow)
             {
                 mainWindow.NotifyIcon.ToolTipText = toolTip;
             }

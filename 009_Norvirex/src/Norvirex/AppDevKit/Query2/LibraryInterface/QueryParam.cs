@@ -76,6 +76,8 @@ namespace Norvirex.AppDevKit.Query2.LibraryInterface
         ReplaceCount = GetReplaceCountInfo,
         SecureFunctionLockInformation = GetSecureFunctionLockInfo,
         TotalPageinformation = GetTotalPageCount,
+        // Named by the notifier (019)
+        DrumLifeDetail = VendorXmlSchemaInformation + 1,
 
     }
 }
