@@ -31,6 +31,9 @@ using DeviceStatusManager = Elravo.Notifier.Wpf.Service.DeviceStatusManager;
 using Elravo.Notifier.Services.DeviceManagement;
 using System.Xml;
 using Microsoft.Win32;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
+using Elravo.UI.Grpc;
 using System.Diagnostics;
 using Prism.Unity;
 using Prism.Ioc;
@@ -58,6 +61,7 @@ namespace Elravo.Notifier.Wpf
         internal IOfferingCapabilityRequestService offeringCapabilityRequestService;
         internal OfferingUpdateService offeringUpdateService;
         internal GetMonthlyAvgCountService getMonthlyAvgCountService;
+        private GrpcServer grpcServer;
         public Elravo.Notifier.Services.AppSetting.AppSettingsService appSettingService = new Services.AppSetting.AppSettingsService();
         private Semaphore semaphore = null;
         private System.Speech.Synthesis.SpeechSynthesizer speechSynthesizer = new System.Speech.Synthesis.SpeechSynthesizer();
@@ -656,6 +660,23 @@ namespace Elravo.Notifier.Wpf
                 brYNSvcActivatorService = new BrYNSvcActivatorService(5000);
                 printFinishNotifyService = new PrintFinishNotifyService();
                 currentDeviceService = new Elravo.Notifier.Wpf.Service.CurrentDeviceService(deviceManagementService, deviceStatusManager);
+
+                // The main app reaches this process through 025's gRPC services, hosted by 049's GrpcServer on
+                // PortUtils' port; the current device's status the queries read is what DeviceStatusService answers.
+                queryService.Injector(result => deviceStatusTxservice.Set(result.StatusInformationXML, result.Modelname, result.Deviceaddress, result.SerialNumber));
+                grpcServer = new GrpcServer(PortUtils.GetGrpcPort(),
+                    services =>
+                    {
+                        services.AddSingleton(operationRelayService);
+                        services.AddSingleton(deviceStatusTxservice);
+                        services.AddSingleton(appSettingService);
+                    },
+                    endpoints =>
+                    {
+                        endpoints.MapGrpcService<Elravo.Notifier.Services.OperationRelayService>();
+                        endpoints.MapGrpcService<Elravo.Notifier.Services.DeviceStatus.DeviceStatusService>();
+                        endpoints.MapGrpcService<Elravo.Notifier.Services.AppSetting.AppSettingsService>();
+                    });
 
                 // How Notify balloon window and menu icon's status are changed.
                 queryService.Subscribe((device, deviceStatus) =>
