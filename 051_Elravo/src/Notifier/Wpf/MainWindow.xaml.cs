@@ -37,6 +37,8 @@ namespace Elravo.Notifier.Wpf
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             NotifyIcon = (TaskbarIcon)FindResource("MyNotifyIcon");
+            // H.NotifyIcon (in place of Hardcodet's) creates an icon kept in resources only when asked
+            NotifyIcon.ForceCreate(false);
             // The custom balloon holds all popup items. It is shown on load and is never allowed
             // to close.
             NotifyIcon.ShowCustomBalloon(NotifyBalloon, System.Windows.Controls.Primitives.PopupAnimation.Slide, 1000);
