@@ -18,7 +18,7 @@ namespace Elravo.Notifier.Wpf.Service
 
         public MonitorSettingService()
         {
-            if (Mvx.CanResolve<ISettingStoreToXMLService>())
+            if (Mvx.IoCProvider != null && Mvx.CanResolve<ISettingStoreToXMLService>())
             {
                 Reload();
             }
