@@ -124,6 +124,9 @@ namespace Elravo.Common.Descriptor.Device {
         Scanpushfile = 75,
         // named by the Mac scan-key settings (006 ScanKeySettingDialogService)
         FUNC_FILE_PATH = 76,
+        // named by the tray notifier (019)
+        SupplyInfo = 77,
+        MailSending = 78,
       }
 
       public enum DeviceCategory {

@@ -1,14 +1,15 @@
 using System.ComponentModel;
 using System.Resources;
 using System.Windows;
-using Hardcodet.Wpf.TaskbarNotification;
+using H.NotifyIcon;
+using H.NotifyIcon.Core;
 
 namespace Elravo.Notifier.Wpf
 {
     /// <summary>
     /// MainWindow.xaml about the interaction logic
     /// </summary>
-    public partial class MainWindow : Window
+    public partial class MainWindowView : Window
     {
         public TaskbarIcon NotifyIcon;
         TrayIconMenuViewModel trayIconMenuViewModel;
@@ -26,16 +27,18 @@ namespace Elravo.Notifier.Wpf
 
         public NotifyBalloon NotifyBalloon {get; private set;}
 
-        public MainWindow()
+        public MainWindowView()
         {
             InitializeComponent();
 
-            NotifyBalloon = new NotifyBalloon();
+            NotifyBalloon = (Application.Current as App)?.notifyBalloon ?? new NotifyBalloon();
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             NotifyIcon = (TaskbarIcon)FindResource("MyNotifyIcon");
+            // H.NotifyIcon (in place of Hardcodet's) creates an icon kept in resources only when asked
+            NotifyIcon.ForceCreate(false);
             // The custom balloon holds all popup items. It is shown on load and is never allowed
             // to close.
             NotifyIcon.ShowCustomBalloon(NotifyBalloon, System.Windows.Controls.Primitives.PopupAnimation.Slide, 1000);
