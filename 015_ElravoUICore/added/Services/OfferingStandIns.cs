@@ -133,6 +133,18 @@ namespace Elravo.UI.Core.Services
     }
 
     /// <summary>
+    /// The device page counts that offering logs carry: no offer is shown, so no such log is sent; every count is 0.
+    /// </summary>
+    public class GetMonthlyAvgCntService : IGetMonthlyAvgCountService
+    {
+        public void StartGetTotalPageTimer() { }
+        public void SetGetTotalPageTimer() { }
+        public string GetTotalPageInfo(DeviceInfoCapability deviceInfo, MonthlyAvgCntParam param) => string.Empty;
+        public int GetTotalUpTime(DeviceInfoCapability deviceInfo) => 0;
+        public int GetMonthlyAvgPageCount(DeviceInfoCapability deviceInfo) => 0;
+    }
+
+    /// <summary>
     /// The subscription server: no device has subscription information (a null result clears the device's), and
     /// there are no service icons.
     /// </summary>
