@@ -21,8 +21,8 @@ namespace Elravo.UI.Wpf.Services
         /// <summary>The tray notifier's program name (the scan-key handler name the push-scan setting checks).</summary>
         public const string MonitorProcessName = "iPSMonitor";
 
-        /// <summary>The app's process name (the one the notifier's operation relay looks for).</summary>
-        public const string DesktopProcessName = "Brother iPrint&Scan";
+        /// <summary>The app's process name: the main app as this build names it (033's assembly).</summary>
+        public const string DesktopProcessName = "Elravo.UI.Wpf";
 
         /// <summary>The folder both programs are installed in (the app's own).</summary>
         public string InstallFolder { get; set; } = AppContext.BaseDirectory;
