@@ -73,7 +73,7 @@ namespace MvvmCross.Platforms.Mac.Views
 
         public void AddAll(IEnumerable<Assembly> viewAssemblies)
         {
-            foreach (var type in viewAssemblies.SelectMany(a => a.GetTypes()))
+            foreach (var type in viewAssemblies.SelectMany(LoadableTypes))
             {
                 if (type.IsAbstract || type.IsGenericTypeDefinition || !typeof(IMvxMacView).IsAssignableFrom(type)) continue;
                 viewsByName.TryAdd(type.Name, type);
@@ -86,6 +86,19 @@ namespace MvvmCross.Platforms.Mac.Views
         }
 
         public void Add(Type viewModelType, Type viewType) => bindings[viewModelType] = viewType;
+
+        /// <summary>The assembly's types that load (as MvvmCross's ExceptionSafeGetTypes: a type naming an absent assembly is left out).</summary>
+        static IEnumerable<Type> LoadableTypes(Assembly assembly)
+        {
+            try
+            {
+                return assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                return e.Types.Where(t => t != null);
+            }
+        }
 
         public Type GetViewType(Type viewModelType)
         {
