@@ -50,6 +50,8 @@ namespace Elravo.Common.Descriptor.Application {
         ScanToImage = 10,
         ScanToJpeg = 11,
         EXTERNAL_APP = 12,
+        // named by the Mac push-function wizard (006 PushFunctionFolderNameSettingViewModel: the button-registration scan key)
+        data = 13,
       }
 
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
