@@ -13,7 +13,6 @@ using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Mac.Services;
 using Elravo.UI.Mac.Utils;
-using Elravo.UI.Mac.ViewModels;
 using Elravo.UI.Resources.PCL.OEM.Strings;
 using MvvmCross.Binding.BindingContext;
 

@@ -13,10 +13,10 @@ using Elravo.UI.Mac.Views.FileActionSetting;
 using Elravo.UI.Resources.PCL.OEM.Strings;
 using System.ComponentModel;
 using MvvmCross.Binding.BindingContext;
-using Elravo.UI.Mac.ViewModels;
 
 namespace Elravo.UI.Mac.Views
 {
+	using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
 	/// <summary>
 	/// スキャンキーのメニューに設定されたFile Saveの設定をするためのダイアログ
 	/// </summary>
@@ -80,7 +80,7 @@ namespace Elravo.UI.Mac.Views
 
 		protected override void InitializeViews()
 		{
-			var fileSaveSettingViewController = ViewUtil.CreateViewController(this.ViewModel.FileSaveSettingViewModel) as FileSaveSettingViewController;
+			var fileSaveSettingViewController = ViewUtil.CreateViewController(this.ViewModel.FileActionSettingContent.FileSaveSettingViewModel) as FileSaveSettingViewController;
 			// ScanSaveメニューの既定の保存先にする
 			fileSaveSettingViewController.ShouldSetNormalScanDefaultDirectory = true;
 			//レイアウト設定
@@ -124,14 +124,14 @@ namespace Elravo.UI.Mac.Views
 			base.OnViewAppearAtFirstTime();
 			// These handlers are removed in OnWindowClose, so keep the subscriptions and removals
 			// paired.
-			this.ViewModel.FileSaveSettingViewModel.PropertyChanged += ViewModel_PropertyChanged;
+			this.ViewModel.FileActionSettingContent.FileSaveSettingViewModel.PropertyChanged += ViewModel_PropertyChanged;
 			this.ViewModel.SaveCommand.PropertyChanged += SaveCommand_PropertyChanged;
 		}
 
 		protected override void OnWindowClose()
 		{
 			base.OnWindowClose();
-			this.ViewModel.FileSaveSettingViewModel.PropertyChanged -= ViewModel_PropertyChanged;
+			this.ViewModel.FileActionSettingContent.FileSaveSettingViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 			this.ViewModel.SaveCommand.PropertyChanged -= SaveCommand_PropertyChanged;
 		}
 
@@ -156,7 +156,7 @@ namespace Elravo.UI.Mac.Views
 		{
 			// Save is enabled only when the destination path is non-empty and the command can
 			// execute.
-			var isDestinationExists = !string.IsNullOrEmpty(this.ViewModel.FileSaveSettingViewModel.DestinationDirectory.Path);
+			var isDestinationExists = !string.IsNullOrEmpty(this.ViewModel.FileActionSettingContent.FileSaveSettingViewModel.DestinationDirectory.Path);
 			var isExecutable = this.ViewModel.SaveCommand.Executable;
 
 			SaveButton.Enabled = (isDestinationExists && isExecutable);
@@ -174,7 +174,7 @@ namespace Elravo.UI.Mac.Views
 		{
 			// The true argument marks the path as a directory URL. The bookmark is saved even when
 			// Executable is false.
-			var url = new NSUrl(this.ViewModel.FileSaveSettingViewModel.DestinationDirectory.Path, true);
+			var url = new NSUrl(this.ViewModel.FileActionSettingContent.FileSaveSettingViewModel.DestinationDirectory.Path, true);
 
 			//sandboxアプリケーションの場合はアクセス権限含めてブックマークとして保存する
 			BookmarkService.GetInstance().SaveUrl(BookmarkService.Key_Scan, url);

@@ -17,6 +17,7 @@ using Elravo.UI.Resources.PCL.OEM.Controls;
 using Elravo.UI.Resources.PCL.OEM.Strings;
 namespace Elravo.UI.Mac.Views.FileActionSetting
 {
+	using Resources = Elravo.UI.Resources.PCL.OEM.Strings.Resources;
 	[Register("OpenByAppActionSettingViewController")]
 	public partial class OpenByAppActionSettingViewController : ElravoViewControllerBase
 	{
