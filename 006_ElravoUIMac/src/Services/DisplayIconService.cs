@@ -166,7 +166,7 @@ namespace Elravo.UI.Mac.Services
                 case PrintInputTray.LCF_3:
                     image = "error_print_photo_noimage";
                     break;
-                case PrintInputTray.MP_TRAY:
+                case PrintInputTray.MultiPurpose:
                     image = "error_print_photo_noimage";
                     break;
                 default:
