@@ -46,14 +46,14 @@ namespace Elravo.UI.Core.ViewModels
         private IDisplayStringService displayStringService;
 
         /// <summary>
-        /// Used only when a default container is built. Ocr and OpenApplicationFolder both map to
+        /// Used only when a default container is built. OCR and IMAGE both map to
         /// OpenByApp. A ScanKeyType missing here makes the indexer throw KeyNotFoundException.
         /// </summary>
         private static readonly Dictionary<ScanKeyType, FileActionSetting.Types.FileActionType> scanKeyToFileActionDictionary =
             new Dictionary<ScanKeyType, FileActionSetting.Types.FileActionType>
             {
-                { ScanKeyType.Save, FileActionSetting.Types.FileActionType.Save },
-                { ScanKeyType.OpenApplicationFolder, FileActionSetting.Types.FileActionType.OPEN_APPLICATION },
+                { ScanKeyType.FILE, FileActionSetting.Types.FileActionType.Save },
+                { ScanKeyType.IMAGE, FileActionSetting.Types.FileActionType.OPEN_APPLICATION },
                 { ScanKeyType.EMAIL, FileActionSetting.Types.FileActionType.SEND_EMAIL },
                 { ScanKeyType.OCR, FileActionSetting.Types.FileActionType.OPEN_APPLICATION }
             };
@@ -318,8 +318,8 @@ namespace Elravo.UI.Core.ViewModels
             var scanParamsWithPreset = GetScanParamsForScanKey(this.deviceContext, this.settingContainer.ScanKeyType);
             this.ScanParametersPanelViewModel.Initialize(scanParamsWithPreset.CurrentScanParam, scanParamsWithPreset.PhotoPresetScanParam, scanParamsWithPreset.DocumentPresetScanParam, scanParamsWithPreset.CurrentPresetSettingType);
 
-            // The full scan setting panel is shown only for the Save and Email keys.
-            this.ShouldShowAllScanSetting = this.settingContainer.ScanKeyType == ScanKeyType.Save ||
+            // The full scan setting panel is shown only for the FILE (save) and EMAIL keys.
+            this.ShouldShowAllScanSetting = this.settingContainer.ScanKeyType == ScanKeyType.FILE ||
                                        this.settingContainer.ScanKeyType == ScanKeyType.EMAIL;
         }
 
@@ -402,13 +402,13 @@ namespace Elravo.UI.Core.ViewModels
 
             switch (scanKeyType)
             {
-                case ScanKeyType.Save:
+                case ScanKeyType.FILE:
                     return new SaveActionSettingViewModel(settingContainer, enableFileTypeList, null, ScanMode.Push);
                 case ScanKeyType.EMAIL:
                     return new EmailActionSettingViewModel(settingContainer, enableFileTypeList, null, ScanMode.Push);
-                case ScanKeyType.OpenApplicationFolder:
+                case ScanKeyType.IMAGE:
                     return new OpenByAppActionSettingViewModel(settingContainer, enableFileTypeList, ScanMode.Push);
-                // Every key other than Save, Email and OpenApplicationFolder gets the OCR view
+                // Every key other than FILE, EMAIL and IMAGE gets the OCR view
                 // model.
                 default:
                     return new OCRActionSettingViewModel(settingContainer, enableFileTypeList, ScanMode.Push);
