@@ -22,7 +22,6 @@ namespace Elravo.Functions.WF.Job
         SendMailBySMTP,
         OpenByApplication,
         Wait,
-        OUTPUT = Output,
     }
 
     /// <summary>Where a job may stand in a workflow (IJobExecutorBase.JobCapability).</summary>

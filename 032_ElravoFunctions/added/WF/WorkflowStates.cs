@@ -40,7 +40,6 @@ namespace Elravo.Functions.WF
         Running = 3,
         INPUT = 4,
         Started = 5,
-        BEGIN_EXECUTE = Execute,
         Document = 6,
     }
 
@@ -67,7 +66,6 @@ namespace Elravo.Functions.WF
         Standby = 18,
         ERROR = Error,
         CANCELED = Cancel,
-        FINISHED = Complete,
         TIMEOUT = 19,
         JobPending = JS_PENDING,
         JobStarted = InProgress,
@@ -82,7 +80,6 @@ namespace Elravo.Functions.WF
         WaitForProcessing,
         Warning,
         Confirm = 3,
-        NOTIFY = 4,
     }
 
     /// <summary>State of an item in the QueueManager.</summary>

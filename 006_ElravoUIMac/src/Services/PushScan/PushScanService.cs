@@ -451,20 +451,20 @@ namespace Elravo.UI.Mac.Services.PushScan
                         imagePathList = progress.JobResult.ImagePathArray;
                         break;
                     }
-                // Sets htmlRequested only when an output job at BEGIN_EXECUTE reports the
+                // Sets htmlRequested only when the save job (a save-to-local job) warns while it executes with the
                 // unsupported-HTML event value from PushScanSaveFileExecutor. The completion
                 // notice then uses the HTML-to-RTF message.
-                case Elravo.Functions.WF.JobState.FINISHED:
+                case Elravo.Functions.WF.JobState.NotifyEvent:
                     {
                         // HTMLファイルだったことをチェックする処理を追加
-                        if (progress.JobKind == Elravo.Functions.WF.Job.JobKind.OUTPUT &&
-                            progress.Stage == Elravo.Functions.WF.WorkflowStage.BEGIN_EXECUTE)
+                        if (progress.JobKind == Elravo.Functions.WF.Job.JobKind.SaveFileToLocal &&
+                            progress.Stage == Elravo.Functions.WF.WorkflowStage.Execute)
                         {
                             Elravo.Functions.WF.JobEvent jobEvent = progress.JobEvent;
-                            if (jobEvent.Event == Elravo.Functions.WF.JobEventType.NOTIFY &&
+                            if (jobEvent.Event == Elravo.Functions.WF.JobEventType.Warning &&
                                 jobEvent.Metadata != null &&
-                                jobEvent.Metadata.ContainsKey(Elravo.Functions.WF.Metadata.MetadataKey.EVENT_VALUE) &&
-                                jobEvent.Metadata.GetValue(Elravo.Functions.WF.Metadata.MetadataKey.EVENT_VALUE).Equals(PushScanSaveFileExecutor.JobEventValue_UnsupportedHTMLPassed))
+                                jobEvent.Metadata.ContainsKey(Elravo.Functions.WF.Metadata.MetadataKey.WarningsOnJob) &&
+                                jobEvent.Metadata.GetValue(Elravo.Functions.WF.Metadata.MetadataKey.WarningsOnJob).Equals(PushScanSaveFileExecutor.JobEventValue_UnsupportedHTMLPassed))
                             {
                                 this.htmlRequested = true;
                             }

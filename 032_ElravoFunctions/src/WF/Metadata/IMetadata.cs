@@ -42,7 +42,6 @@ namespace Elravo.Functions.WF.Metadata
         CloudLogInUserInfo = 22,
         ConfirmType = 23,
         Value = 24,
-        EVENT_VALUE = 25,
     }
 
     /// <summary>
