@@ -34,6 +34,10 @@ namespace Elravo.UI.Core.DisplayObjects
         /// <summary>The converted document's pages as the converter gave them (the Mac front end's document selection sets it).</summary>
         public System.Collections.Generic.List<string> SelectedBaseDocumentImageList { get; set; }
 
+        /// <summary>The folder a new button registration saves to (the Mac button-registration screen sets it from the
+        /// device's bookmark; the registration's save-locally part starts from it).</summary>
+        public string DefaultOutputDir { get; set; }
+
         /// <summary>
         /// The navigation state recorded for the action page. No screen of this version records one, so this is null
         /// and the page decides from the settings it holds (SaveCloudActionPartsViewModel.GetState).

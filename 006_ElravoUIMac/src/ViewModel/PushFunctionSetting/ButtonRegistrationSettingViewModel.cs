@@ -29,9 +29,9 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
     {
         private Workflow currentbuttonRegistration;
         public override string WorkflowGuidanceMessage => displayStringService.GetString("WFL_GUIDE_EDIT_WORKFLOW_MESSAGE");
-        public override CurrentPage Page => CurrentPage.PushFunction;
+        public override CurrentPage Page => CurrentPage.ButtonRegistration;
         public int ButtonRegistrationNumber { get; set; } = 1;
-        public override WorkflowMode Mode { get; protected set; } = WorkflowMode.Editing;
+        public override WorkflowMode Mode { get; protected set; } = WorkflowMode.ButtonRegistration;
         public DeviceInfoDisplayObject DeviceInfoObject {get; private set;}
         public ButtonRegistrationSettingViewModel(int buttonRegistrationNumber, List<Workflow> workflows)
         {
@@ -52,10 +52,10 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
             {
                 // With no stored registration the page starts in New mode, and Local is the only
                 // offered output action.
-                Mode = WorkflowMode.New;
+                Mode = WorkflowMode.ButtonRegistration;
                 NavigationDataStore.GetInstance().WorkflowOutputActionTypes = new List<WorkflowActionType>()
                 {
-                    WorkflowActionType.Local,
+                    WorkflowActionType.SaveLocal,
                 };
 
                 this.UpdateActionPartsViewModels();
@@ -73,13 +73,13 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
         {
             switch (CurrentActionType)
             {
-                case WorkflowActionType.Local:
+                case WorkflowActionType.SaveLocal:
                     return SaveLocalActionPartsViewModel.LoadedCompleted;
-                case WorkflowActionType.Internet:
+                case WorkflowActionType.OpenApplication:
                     return OpenApplicationActionPartsViewModel.LoadedCompleted;
-                case WorkflowActionType.Email:
+                case WorkflowActionType.SendEmail:
                     return SendEmailActionPartsViewModel.LoadedCompleted;
-                case WorkflowActionType.Cloud:
+                case WorkflowActionType.SaveCloud:
                     return SaveCloudActionPartsViewModel.LoadedCompleted;
                 default:
                     return false;

@@ -8,6 +8,7 @@ using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Core.ViewModels.WorkflowHandling;
+using Elravo.UI.Core.ValueObjects.WorkflowHandling;
 using System.Collections.Generic;
 using System;
 using WorkflowCommand.Message;
@@ -146,9 +147,9 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
         {
             // With an unknown interface the device's web page for scan destinations opens instead
             // of the local tool.
-            if (context.DeviceInfoCapability.ConnectionInfo.Interface == ConnectionType.IS_UNKNOWN)
+            if (context.DeviceInfoCapability.ConnectionInfo.Interface == ConnectionType.none)
             {
-                Mvx.IoCProvider.Resolve<IOpenEWSService>().OpenScanDestination(context.DeviceInfoCapability);
+                Mvx.IoCProvider.Resolve<IOpenEWSService>().OpenPushScanDestinationPage(context.DeviceInfoCapability);
                 return;
             }
 
@@ -164,7 +165,7 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
             }
             else
             {
-                wizardService.Show(context, Resources.PCL.OEM.Strings.Resources.APP_APPLICATION_NAME, new RemoteSetupInstallViewModel((PushFunctionSettingWizardService)wizardService, context));
+                ((PushFunctionSettingWizardService)wizardService).Show(context, Resources.PCL.OEM.Strings.Resources.APP_APPLICATION_NAME, new RemoteSetupInstallViewModel((PushFunctionSettingWizardService)wizardService, context));
             }
         }
 
@@ -251,7 +252,7 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
             // Unknown action types count as valid as well.
             switch (currentButtonReg.CurrentActionType)
             {
-                case WorkflowActionType.Local:
+                case WorkflowActionType.SaveLocal:
                     if (currentButtonReg.SaveLocalActionPartsViewModel.LoadedCompleted)
                     {
                         if (currentButtonReg.SaveLocalActionPartsViewModel.FileSaveSettingViewModel != null)
@@ -264,19 +265,19 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
                         return false;
                     }
                     return true;
-                case WorkflowActionType.Internet:
+                case WorkflowActionType.OpenApplication:
                     if (!currentButtonReg.OpenApplicationActionPartsViewModel.LoadedCompleted)
                     {
                         return true;
                     }
                     return currentButtonReg.OpenApplicationActionPartsViewModel.FileSaveSettingViewModel != null;
-                case WorkflowActionType.Email:
+                case WorkflowActionType.SendEmail:
                     if (!currentButtonReg.SendEmailActionPartsViewModel.LoadedCompleted)
                     {
                         return true;
                     }
                     return currentButtonReg.SendEmailActionPartsViewModel.FileSaveSettingViewModel != null;
-                case WorkflowActionType.Cloud:
+                case WorkflowActionType.SaveCloud:
                     if (!currentButtonReg.SaveCloudActionPartsViewModel.LoadedCompleted)
                     {
                         return true;

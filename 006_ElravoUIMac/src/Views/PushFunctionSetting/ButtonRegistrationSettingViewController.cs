@@ -14,6 +14,8 @@ using Elravo.UI.Resources.PCL.OEM.Strings;
 
 namespace Elravo.UI.Mac.Views.PushFunctionSetting
 {
+    using Elravo.UI.Resources.PCL.OEM.Strings;
+
   [Register("ButtonRegistrationSettingView")]
   public class ButtonRegistrationSettingView : ElravoViewBase
   {

@@ -95,8 +95,8 @@ public class ButtonRegistrationViewController : ElravoViewControllerBase, IMessa
                                      context.DeviceInfoCapability.SerialNumber,
                                      context.DeviceInfoCapability.ModelName,
                                      context.DeviceInfoCapability.ConnectionInfo.Interface ==
-                                     ConnectionType.Local)
-                                 .Select(x => x.workflow)
+                                     ConnectionType.Lan)
+                                 .Select(x => x.Item2)
                                  .ToList();
 
 
@@ -107,11 +107,11 @@ public class ButtonRegistrationViewController : ElravoViewControllerBase, IMessa
         // ロードされていない場合、外部フォルダ設定を使用する
         if (string.IsNullOrEmpty(navigationDataStore.DefaultOutputDir))
         {
-            navigationDataStore.DefaultOutputDir = PushScanBookmarkService.LoadUrlWithValidation(PushScanSettingInfo.Types.ScanKeyType.KeyTypeButton2, context.DeviceInfoCapability)?.Path ?? string.Empty;
+            navigationDataStore.DefaultOutputDir = PushScanBookmarkService.LoadUrlWithValidation(PushScanSettingInfo.Types.ScanKeyType.FILE, context.DeviceInfoCapability)?.Path ?? string.Empty;
         }
         // This shared workflow state is set before the per-button view models are created below,
         // and is cleared again in OnWindowClose.
-        navigationDataStore.WorkflowInputActionTypes = [WorkflowActionType.NtldBoundaryActionType];
+        navigationDataStore.WorkflowInputActionTypes = [WorkflowActionType.Scan];
         navigationDataStore.WorkflowTargetDeviceContext = context;
 
         // One setting view model per hardware button, numbered from 1. A device reporting zero
@@ -278,7 +278,7 @@ public class ButtonRegistrationViewController : ElravoViewControllerBase, IMessa
 
         // The title is formatted with the number of the currently selected button.
         messageDialogService.Show(this,
-                                  MessageDialogType.Notification,
+                                  MessageDialogType.Information,
                                   string.Format(displayStringService.GetString("BTNREG_NOTSETTING_COMPLETE_ERROR_TITLE"),
                                                 ViewModel.SelectedButtonRegistrationCategoryItem!.Number),
                                   Strings.BTNREG_NOTSETTING_ERROR_MESSAGE,

@@ -34,18 +34,18 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
 
         private void InitOutActionViewModel()
         {
-            SaveLocalActionPartsViewModel = new SaveLocalActionPartsForButtonRegViewModel(navigationDataStore.WorkflowTargetDeviceContext, Mode, this.Page);
+            SaveLocalActionPartsViewModel = new SaveLocalActionPartsForButtonRegViewModel(navigationDataStore.WorkflowTargetDeviceContext, Mode);
             SaveLocalActionPartsViewModel.PropertyChanged += ActionPartsViewModel_PropertyChanged;
             // Each assignment replaces the previous delegate, so Release runs only the delegate
             // assigned last.
             releaseActionPartsEvent = () => { SaveLocalActionPartsViewModel.PropertyChanged -= ActionPartsViewModel_PropertyChanged; };
-            OpenApplicationActionPartsViewModel = new OpenApplicationActionPartsForButtonRegViewModel(navigationDataStore.WorkflowTargetDeviceContext, Mode, this.Page);
+            OpenApplicationActionPartsViewModel = new OpenApplicationActionPartsForButtonRegViewModel(navigationDataStore.WorkflowTargetDeviceContext, Mode);
             OpenApplicationActionPartsViewModel.PropertyChanged += ActionPartsViewModel_PropertyChanged;
             releaseActionPartsEvent = () => { OpenApplicationActionPartsViewModel.PropertyChanged -= ActionPartsViewModel_PropertyChanged; };
-            SendEmailActionPartsViewModel = new SendMailActionPartsForButtonRegViewModel(navigationDataStore.WorkflowTargetDeviceContext, Mode, this.Page);
+            SendEmailActionPartsViewModel = new SendMailActionPartsForButtonRegViewModel(navigationDataStore.WorkflowTargetDeviceContext, Mode);
             SendEmailActionPartsViewModel.PropertyChanged += ActionPartsViewModel_PropertyChanged;
             releaseActionPartsEvent = () => { SendEmailActionPartsViewModel.PropertyChanged -= ActionPartsViewModel_PropertyChanged; };
-            SaveCloudActionPartsViewModel = new SaveCloudActionPartsForButtonRegViewModel(navigationDataStore.WorkflowTargetDeviceContext, Mode, this.Page);
+            SaveCloudActionPartsViewModel = new SaveCloudActionPartsForButtonRegViewModel(navigationDataStore.WorkflowTargetDeviceContext, Mode);
             SaveCloudActionPartsViewModel.PropertyChanged += ActionPartsViewModel_PropertyChanged;
             releaseActionPartsEvent = () => { SaveCloudActionPartsViewModel.PropertyChanged -= ActionPartsViewModel_PropertyChanged; };
         }
@@ -142,11 +142,27 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
             }
         }
 
+        /// <summary>A saved registration that cannot be read shows the unreadable-workflow error; the page stays open.</summary>
+        protected override void ShowUnreadableWorkflowDataError()
+        {
+            errorDialogManager.ShowError(errorMessageService.GetErrorInfo(WorkflowError.Unreadable), null);
+        }
+
+        // The button-registration screen saves and closes through its own commands (ButtonRegistrationViewModel), so the
+        // workflow screens' DoCommand and CancelCommand do nothing here.
+        protected override void DoCommandExecute()
+        {
+        }
+
+        protected override void CancelCommandExecute()
+        {
+        }
+
         private void ActionPartsViewModel_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             // Only changes to FileSaveSettingViewModel refresh DoCommand's can-execute state and
             // notify PartViewModelSettingChanged subscribers.
-            if (e.PropertyName == nameof(ItemSelectActionPartsBaseViewModel.FileSaveSettingViewModel))
+            if (e.PropertyName == nameof(SaveLocalActionPartsViewModel.FileSaveSettingViewModel))
             {
                 DoCommand.RaiseCanExecuteChanged();
                 PartViewModelSettingChanged?.Invoke();
@@ -156,7 +172,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
         /// <summary>
         /// WorkflowHistoryから読み込んだWorkflowに環境設定で保存したWorkflowの情報をマージする
         /// </summary>
-        protected override void LoadWorkflow(Elravo.Common.Descriptor.Workflow.Workflow savedWorkflow)
+        public override void LoadWorkflow(Elravo.Common.Descriptor.Workflow.Workflow savedWorkflow)
         {
             if (WorkflowActionPartsBaseViewModel.IsReadableWorkflow(savedWorkflow))
             {
@@ -209,7 +225,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
             }
             else
             {
-                base.ShowUnreadableWorkflowDataError();
+                ShowUnreadableWorkflowDataError();
             }
         }
     }

@@ -14,7 +14,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
 
         public override string WorkflowGuidanceMessage => displayStringService.GetString("WFL_GUIDE_EDIT_WORKFLOW_MESSAGE");
 
-        protected override Elravo.UI.Core.DisplayObjects.WorkflowMode Mode => Elravo.UI.Core.DisplayObjects.WorkflowMode.Create;
+        public override Elravo.UI.Core.DisplayObjects.WorkflowMode Mode => Elravo.UI.Core.DisplayObjects.WorkflowMode.Create;
 
         public CreateWorkflowViewModel()
         {
@@ -137,7 +137,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
 
         public override string WorkflowGuidanceMessage => displayStringService.GetString("WFL_GUIDE_EDIT_WORKFLOW_MESSAGE");
 
-        protected override Elravo.UI.Core.DisplayObjects.WorkflowMode Mode => Elravo.UI.Core.DisplayObjects.WorkflowMode.Edit;
+        public override Elravo.UI.Core.DisplayObjects.WorkflowMode Mode => Elravo.UI.Core.DisplayObjects.WorkflowMode.Edit;
 
         public EditWorkflow2ViewModel()
         {

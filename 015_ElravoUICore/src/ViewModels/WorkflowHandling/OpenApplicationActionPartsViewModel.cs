@@ -26,7 +26,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
         private IFileService fileService = Mvx.Resolve<IFileService>();
 
         
-        public WorkflowActionSettingContainer WorkflowActionSettingContainer { get; private set; }
+        public WorkflowActionSettingContainer WorkflowActionSettingContainer { get; set; }
         public FileSaveSettingViewModel FileSaveSettingViewModel { get; private set; }
 
         public bool LoadedCompleted
@@ -266,7 +266,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
     {
         public override string WorkflowGuidanceMessage => displayStringService.GetString("WFL_GUIDE_START_WORKFLOW_MESSAGE");
 
-        protected override Elravo.UI.Core.DisplayObjects.WorkflowMode Mode => Elravo.UI.Core.DisplayObjects.WorkflowMode.Run;
+        public override Elravo.UI.Core.DisplayObjects.WorkflowMode Mode => Elravo.UI.Core.DisplayObjects.WorkflowMode.Run;
 
         public bool ShouldConfirmPassword
         {

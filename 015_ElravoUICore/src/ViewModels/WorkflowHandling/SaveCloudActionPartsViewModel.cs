@@ -17,7 +17,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
 {
     public partial class SaveCloudActionPartsViewModel : WorkflowActionPartsBaseViewModel, IWorkflowFileActionSettingDialogListener, IWorkflowOutputActionParts
     {
-        public WorkflowActionSettingContainer WorkflowActionSettingContainer { get; private set; }
+        public WorkflowActionSettingContainer WorkflowActionSettingContainer { get; set; }
 
         public FileSaveSettingViewModel FileSaveSettingViewModel { get; private set; }
 

@@ -23,7 +23,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
         /// <summary>
         ///     現在の設定情報
         /// </summary>
-        public WorkflowActionSettingContainer WorkflowActionSettingContainer { get; private set; }
+        public WorkflowActionSettingContainer WorkflowActionSettingContainer { get; set; }
 
         /// <summary>
         ///     スキャン設定リストViewModel

@@ -19,11 +19,11 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
         public PresetSettingType PresetSettingType { get; set; }
 
         /// <param name="deviceContext">thisで利用出来る DeviceContext</param>
-        public ScanActionPartsForButtonRegViewModel(DeviceContext deviceContext, WorkflowMode mode) : base(deviceContext, mode, CurrentPage.Workflow)
+        public ScanActionPartsForButtonRegViewModel(DeviceContext deviceContext, WorkflowMode mode) : base(deviceContext, mode)
         {
         }
 
-        public override void CreateDefaultUIScanParameters()
+        protected override void CreateDefaultUIScanParameters(ScanMode mode = ScanMode.Workflow)
         {
             UICapability = UIScanCapability.CreateUIScanCapability(DeviceContext.ScanCapability);
             UIDisplayCapability = UIScanDisplayCapability.CreateUIScanDisplayCapability(DeviceContext.ScanCapability, DeviceContext.DeviceInfoCapability, false);
@@ -96,15 +96,13 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
 
         protected override void ActionSettingCommandExecute()
         {
-            // Opens the detail dialog with this part's current values. SettingFinished reads the
-            // chosen values back from navigationDataStore.
-            scanDetailSettingDialogService.Show(this, DeviceContext.DeviceInfoCapability
-              , DeviceContext.ScanCapability
-              , ScanParam
-              , PhotoScanparam
-              , DocumentScanParam
-              , PresetSettingType
-              , ScanParametersPanelViewModel.ScanSettingMode.ButtonRegistration);
+            // Opens the detail dialog with this part's current values, which the dialog reads from
+            // navigationDataStore. SettingFinished reads the chosen values back from there.
+            navigationDataStore.ScanParam = ScanParam;
+            navigationDataStore.PhotoScanparam = PhotoScanparam;
+            navigationDataStore.DocumentScanParam = DocumentScanParam;
+            navigationDataStore.PresetSettingType = PresetSettingType;
+            scanDetailSettingDialogService.Show(this, DeviceContext.DeviceInfoCapability, DeviceContext.ScanCapability, Mode);
         }
     }
 }

@@ -14,13 +14,13 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
 {
 	public class ScanActionPartsViewModel : WorkflowActionPartsBaseViewModel, IScanDetailSettingDialogListener
 	{
-		private readonly IScanDisplaySettingGenerateService scanDisplaySettingGenerateService = Mvx.Resolve<IScanDisplaySettingGenerateService>();
-		UIScanSettingManageService scanSettingManageService = new UIScanSettingManageService();
-		IScanDetailSettingDialogService scanDetailSettingDialogService = Mvx.Resolve<IScanDetailSettingDialogService>();
+		protected readonly IScanDisplaySettingGenerateService scanDisplaySettingGenerateService = Mvx.Resolve<IScanDisplaySettingGenerateService>();
+		protected UIScanSettingManageService scanSettingManageService = new UIScanSettingManageService();
+		protected IScanDetailSettingDialogService scanDetailSettingDialogService = Mvx.Resolve<IScanDetailSettingDialogService>();
 
-		public UIScanCapability UICapability { get; private set; }
+		public UIScanCapability UICapability { get; protected set; }
 
-		public UIScanDisplayCapability UIDisplayCapability { get; private set; }
+		public UIScanDisplayCapability UIDisplayCapability { get; protected set; }
 
 		public UIScanDisplaySetting DefaultUIDisplaySetting { get; private set; } = null;
 
@@ -41,7 +41,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
 			}
 		}
 
-		public PresetSettingType CurrentPresetSettingType { get; private set; }
+		public PresetSettingType CurrentPresetSettingType { get; protected set; }
 
 		public ScanActionPartsViewModel(DeviceContext deviceContext, DisplayObjects.WorkflowMode mode)
 			: base(ValueObjects.WorkflowHandling.WorkflowActionType.Scan, deviceContext, mode)
@@ -111,7 +111,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
 			return ElravoCoreErrorCode.AppErrorNone;
 		}
 
-		private void CreateDefaultUIScanParameters(ScanMode mode = ScanMode.Workflow)
+		protected virtual void CreateDefaultUIScanParameters(ScanMode mode = ScanMode.Workflow)
 		{
 			UICapability = UIScanCapability.CreateUIScanCapability(DeviceContext.ScanCapability);
 			UIDisplayCapability = UIScanDisplayCapability.CreateUIScanDisplayCapability(DeviceContext.ScanCapability, DeviceContext.DeviceInfoCapability, false);
@@ -146,7 +146,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
 			CurrentUIDisplaySetting = scanDisplaySettingGenerateService.Generate(uiScanSetting);
 		}
 
-		private void UpdateConfiguredParameterCollection()
+		protected void UpdateConfiguredParameterCollection()
 		{
 			// The list is rebuilt from scratch on every call, so it never shows entries from an
 			// earlier setting.
@@ -276,7 +276,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
 			return scanJobParam.JobCommon.Uuid;
 		}
 
-		public void SettingFinished(IScanDetailSettingDialogService service)
+		public virtual void SettingFinished(IScanDetailSettingDialogService service)
 		{
 			// The dialog is closed first. The edited parameters are then read back from the
 			// navigation store and validated against the capability before they are displayed.

@@ -17,7 +17,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
         /// <summary>
         /// 設定情報のコンテナ
         /// </summary>
-        public WorkflowActionSettingContainer WorkflowActionSettingContainer { get; private set; }
+        public WorkflowActionSettingContainer WorkflowActionSettingContainer { get; set; }
         /// <summary>
         /// ファイル保存設定サービス
         /// </summary>

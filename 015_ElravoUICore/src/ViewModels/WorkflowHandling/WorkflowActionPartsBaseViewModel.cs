@@ -63,6 +63,8 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
         /// 選択された中間処理or出力先
         /// </summary>
         private WorkflowTemplateDisplayObject selectedWorkflowAction;
+        /// <summary>A later choice of the action, with its type (the button-registration screen rebuilds its output part).</summary>
+        public event Action<WorkflowActionType> SelectedItemChangedEvent;
         public WorkflowTemplateDisplayObject SelectedWorkflowAction
         {
             get
@@ -86,6 +88,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
                     // Null when no reload callback was passed; the selection still changes but
                     // nothing is redrawn.
                     this.ReloadOutputAction?.Invoke();
+                    this.SelectedItemChangedEvent?.Invoke(this.selectedWorkflowAction.ActionType);
                 }
                 else
                 {

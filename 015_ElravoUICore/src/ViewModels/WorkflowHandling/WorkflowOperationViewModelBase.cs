@@ -25,7 +25,9 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
         public ObservableCollection<WorkflowActionPartsBaseViewModel> OutputActionViewModelCollection { get; } = new ObservableCollection<WorkflowActionPartsBaseViewModel>();
         protected Action releaseActionPartsEvent;
         public abstract string WorkflowGuidanceMessage { get; }
-        protected abstract WorkflowMode Mode { get; }
+        public virtual WorkflowMode Mode { get; protected set; }
+        /// <summary>The page the screen was opened from (the button-registration settings page names the push-function page).</summary>
+        public virtual CurrentPage Page => CurrentPage.Workflow;
         public Action ReloadOutputViewModelAction { get; set; }
 
         /// <summary>
@@ -55,7 +57,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
 
         public bool IsReloadOutput { get; set; }
 
-        public void UpdateActionPartsViewModels()
+        public virtual void UpdateActionPartsViewModels()
         {
             // On an output-only reload the input panels are kept as they are, and only the output
             // panels are appended.
@@ -214,7 +216,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
             }
         }
         
-        public WorkflowUIInfo UpdateWorkflowUIInfo(WorkflowUIInfo currentWorkflowUIInfo)
+        public virtual WorkflowUIInfo UpdateWorkflowUIInfo(WorkflowUIInfo currentWorkflowUIInfo)
         {
             // Indexing [0] assumes at least one input panel. With an empty collection this throws
             // ArgumentOutOfRangeException rather than the InvalidOperationException below.
@@ -258,7 +260,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
         /// identity, creation date and export fields are carried over from the current workflow,
         /// along with its confirmation, name, import-push and export flags.
         /// </summary>
-        private WorkflowUIInfo UpdateScanToWorkflowUIInfo(WorkflowUIInfo currentWorkflowUIInfo, ScanActionPartsViewModel scanActionParts, IWorkflowOutputActionParts actionParts)
+        private protected WorkflowUIInfo UpdateScanToWorkflowUIInfo(WorkflowUIInfo currentWorkflowUIInfo, ScanActionPartsViewModel scanActionParts, IWorkflowOutputActionParts actionParts)
         {
             Workflow currentWorkflow = currentWorkflowUIInfo?.Workflow;
             // Both panels receive the current workflow, which may be null, before the branch
@@ -284,7 +286,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
             }
         }
 
-        public void LoadWorkflow(Workflow savedWorkflow)
+        public virtual void LoadWorkflow(Workflow savedWorkflow)
         {
             // Unreadable data shows the error. A readable workflow whose shape matches no branch
             // below does nothing at all, and shows no error.
@@ -350,7 +352,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
             }
         }
         
-        private void LoadScanToSaveLocalWorkflow(SerializedJob scanJob, SerializedJob saveJob)
+        protected void LoadScanToSaveLocalWorkflow(SerializedJob scanJob, SerializedJob saveJob)
         {
             try {
                 ScanJobParam scanJobParam = WorkflowJobHelper.CreateScanJobParam(scanJob);
@@ -394,7 +396,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
 
         protected abstract void ShowUnreadableWorkflowDataError();
 
-        private void LoadScanToOpenApplicationWorkflow(SerializedJob scanJob, SerializedJob filterJob, SerializedJob outputJob)
+        protected void LoadScanToOpenApplicationWorkflow(SerializedJob scanJob, SerializedJob filterJob, SerializedJob outputJob)
         {
             try {
                 ScanJobParam scanJobParam = WorkflowJobHelper.CreateScanJobParam(scanJob);
@@ -413,7 +415,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
             }
         }
 
-        private void LoadScanToSendEmailWorkflow(SerializedJob scanJob, SerializedJob filterJob, SerializedJob outputJob)
+        protected void LoadScanToSendEmailWorkflow(SerializedJob scanJob, SerializedJob filterJob, SerializedJob outputJob)
         {
             try {
                 ScanJobParam scanJobParam = WorkflowJobHelper.CreateScanJobParam(scanJob);
@@ -430,7 +432,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
             }
         }
 
-        private void LoadScanToSaveCloudWorkflow(SerializedJob scanJob, SerializedJob filterJob, SerializedJob outputJob)
+        protected void LoadScanToSaveCloudWorkflow(SerializedJob scanJob, SerializedJob filterJob, SerializedJob outputJob)
         {
             try {
                 ScanJobParam scanJobParam = WorkflowJobHelper.CreateScanJobParam(scanJob);

@@ -184,7 +184,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
             }
         }
 
-        protected override WorkflowMode Mode => this.mode;
+        public override WorkflowMode Mode => this.mode;
 
         public WorkflowMode WorkflowMode
         {
