@@ -257,9 +257,9 @@ namespace Elravo.UI.Mac
             RDI.RegisterType<IExtraColorProfileService, Elravo.Libraries.Util.ExtraColorProfileService>();
 
             // The services that the core and this app resolve and that no part implemented, as the Windows app's Setup (033)
-            // registers them: the core's platform-free ones (015 added/Services; those of OfferingStandIns.cs,
-            // OperationRelayServiceStandIn.cs and WindowsProgramStandIns.cs stand in for servers and programs that are not
-            // here: offers and subscriptions answer unpaid), and this app's dialog services (Services/Added). They are
+            // registers them: the core's platform-free ones (015 added/Services; those of OfferingStandIns.cs
+            // and WindowsProgramStandIns.cs stand in for servers and programs that are not here: offers and subscriptions
+            // answer unpaid; IOperationRelayService is 049's gRPC client of the tray notifier's operation relay), and this app's dialog services (Services/Added). They are
             // registered before InitializeApp, which resolves ICurrentDeviceService, IUpdateInsertNameRuleService and
             // ICheckHighEndModelService.
             Mvx.IoCProvider.RegisterType<ICurrentDeviceService, CurrentDeviceService>();
@@ -268,7 +268,7 @@ namespace Elravo.UI.Mac
             Mvx.IoCProvider.RegisterType<IDnsService, DnsService>();
             Mvx.IoCProvider.RegisterType<IInternetService, InternetService>();
             Mvx.IoCProvider.RegisterSingleton<IOperationLogInformationManagementService>(new OperationLogInformationManagementService());
-            Mvx.IoCProvider.RegisterSingleton<IOperationRelayService>(new OperationRelayServiceStandIn());
+            Mvx.IoCProvider.RegisterSingleton<IOperationRelayService>(new Elravo.UI.Grpc.OperationRelayClient());
             Mvx.IoCProvider.RegisterType<IIPSProcessControlService, Elravo.UI.Wpf.Services.IPSProcessControlService>();
             RDI.RegisterType<IIPSProcessControlService, Elravo.UI.Wpf.Services.IPSProcessControlService>();
             RDI.RegisterType<IMonitorSettingService, MonitorSettingService>();
@@ -284,7 +284,7 @@ namespace Elravo.UI.Mac
             Mvx.IoCProvider.RegisterType<IBasketInDialogService, BasketInDialogService>();
             Mvx.IoCProvider.RegisterType<IOfferingPrepareDialogService, OfferingDialogsStandIn>();
             Mvx.IoCProvider.RegisterType<IWebViewDialogService, OfferingDialogsStandIn>();
-            RDI.RegisterType<IStatusMonitorImportService, StatusMonitorImportServiceStandIn>();
+            RDI.RegisterType<IStatusMonitorImportService, StatusMonitorImportService>();
             Mvx.IoCProvider.RegisterType<IOpenRemoteSetupService, OpenRemoteSetupServiceStandIn>();
             Mvx.IoCProvider.RegisterType<IAppInstanceInjectorService, AppInstanceInjectorServiceStandIn>();
             Mvx.IoCProvider.RegisterType<IButtonRegistrationGuidanceDialogService, ButtonRegistrationGuidanceDialogService>();
