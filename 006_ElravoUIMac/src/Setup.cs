@@ -259,7 +259,7 @@ namespace Elravo.UI.Mac
             // The services that the core and this app resolve and that no part implemented, as the Windows app's Setup (033)
             // registers them: the core's platform-free ones (015 added/Services; those of OfferingStandIns.cs
             // and WindowsProgramStandIns.cs stand in for servers and programs that are not here: offers and subscriptions
-            // answer unpaid; IOperationRelayService is 049's gRPC client of the tray notifier's operation relay), and this app's dialog services (Services/Added). They are
+            // answer unpaid; IOperationRelayService is 049's gRPC client of the tray notifier's operation relay), and the core's dialog services (added/Services/Dialogs) over this app's ViewModelDialogHost. They are
             // registered before InitializeApp, which resolves ICurrentDeviceService, IUpdateInsertNameRuleService and
             // ICheckHighEndModelService.
             Mvx.IoCProvider.RegisterType<ICurrentDeviceService, CurrentDeviceService>();
@@ -292,6 +292,7 @@ namespace Elravo.UI.Mac
             Mvx.IoCProvider.RegisterType<IEWSGuidanceDialogService, EWSGuidanceDialogService>();
             Mvx.IoCProvider.RegisterType<IRemoteSetupInstallErrorDialogService, RemoteSetupInstallErrorDialogService>();
             Mvx.IoCProvider.RegisterType<IUserAuthenticationDialogService, UserAuthenticationDialogService>();
+            Mvx.IoCProvider.RegisterType<IViewModelDialogHost, ViewModelDialogHost>();
             Mvx.IoCProvider.RegisterType<Elravo.UI.Core.Services.Email.IEmailPreviewDialogService, EmailPreviewDialogService>();
             Mvx.IoCProvider.RegisterType<Elravo.UI.Core.Services.Email.IEmailSettingDialogService, EmailSettingDialogService>();
             Mvx.IoCProvider.RegisterType<IMetadataAreaSpecifyingDialogService, MetadataAreaSpecifyingDialogService>();

@@ -356,6 +356,7 @@ namespace Elravo.UI.Wpf
 			MvvmCross.Platform.Mvx.RegisterType<IEWSGuidanceDialogService, EWSGuidanceDialogService>();
 			MvvmCross.Platform.Mvx.RegisterType<IRemoteSetupInstallErrorDialogService, RemoteSetupInstallErrorDialogService>();
 			MvvmCross.Platform.Mvx.RegisterType<IUserAuthenticationDialogService, UserAuthenticationDialogService>();
+			MvvmCross.Platform.Mvx.RegisterType<IViewModelDialogHost, DialogWindowHost>();
 			MvvmCross.Platform.Mvx.RegisterType<Elravo.UI.Core.Services.Email.IEmailPreviewDialogService, EmailPreviewDialogService>();
 			MvvmCross.Platform.Mvx.RegisterType<Elravo.UI.Core.Services.Email.IEmailSettingDialogService, EmailSettingDialogService>();
 			MvvmCross.Platform.Mvx.RegisterType<IMetadataAreaSpecifyingDialogService, MetadataAreaSpecifyingDialogService>();

@@ -1,4 +1,4 @@
-// Written for the dialog services below: shows a view model's dialog the way 006's own dialog services do (its view
+// Written for the core's dialog services (015 added/Services/Dialogs), as their IViewModelDialogHost: shows a view model's dialog the way 006's own dialog services do (its view
 // controller in a window run modally through ElravoDialogServiceBase), and closes it.
 using AppKit;
 using CoreGraphics;
@@ -14,7 +14,7 @@ namespace Elravo.UI.Mac.Services
     /// with no view controller of its own is shown in a plain one. ShowDialog returns once the dialog is closed (the
     /// modal run ends when the window closes, ElravoModalDialogDelegate), with the result Close was given.
     /// </summary>
-    internal sealed class ViewModelDialogHost : ElravoDialogServiceBase
+    internal sealed class ViewModelDialogHost : ElravoDialogServiceBase, Elravo.UI.Core.Services.IViewModelDialogHost
     {
         private bool? result;
 

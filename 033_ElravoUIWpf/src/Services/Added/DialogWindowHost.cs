@@ -1,4 +1,4 @@
-// Written for the dialog services below: opens a view model's dialog the way 033's own dialog services do (modal,
+// Written for the core's dialog services (015 added/Services/Dialogs), as their IViewModelDialogHost: opens a view model's dialog the way 033's own dialog services do (modal,
 // centred on the main window, not in the task bar).
 using System;
 using System.Linq;
@@ -13,7 +13,7 @@ namespace Elravo.UI.Wpf.Services
     /// "XDialogViewModel" also matches "XDialogView"), shows it as a modal dialog with the view model as its
     /// DataContext, and closes it. A view that is not a Window is hosted in one.
     /// </summary>
-    internal sealed class DialogWindowHost
+    internal sealed class DialogWindowHost : Elravo.UI.Core.Services.IViewModelDialogHost
     {
         private Window window;
 

@@ -2,8 +2,9 @@
 using Elravo.Libraries.Common.Email;
 using Elravo.UI.Core.Services.Email;
 using Elravo.UI.Core.ViewModels;
+using MvvmCross.Platform;
 
-namespace Elravo.UI.Wpf.Services
+namespace Elravo.UI.Core.Services
 {
     /// <summary>
     /// Shows EmailSettingsDialogViewModel modally over the given providers; the view model reports the result to
@@ -11,7 +12,7 @@ namespace Elravo.UI.Wpf.Services
     /// </summary>
     public class EmailSettingDialogService : IEmailSettingDialogService
     {
-        private static readonly DialogWindowHost host = new DialogWindowHost();
+        private static readonly IViewModelDialogHost host = Mvx.Resolve<IViewModelDialogHost>();
         private IEmailSettingDialogListener listener;
 
         public void Show(IEmailSettingDialogListener listener, bool showInWindowCenter, OutlookEmailServiceProvider outlookEmailServiceProvider = null, SMTPEmailServiceProvider sMTPEmailService = null)

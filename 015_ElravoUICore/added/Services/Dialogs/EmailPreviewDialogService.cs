@@ -1,9 +1,9 @@
-// The Mac app's copy of 033's service of the same name (src/Services/Added/), over ViewModelDialogHost:
 // Written from its callers (send-by-email action, workflow run): the preview of an e-mail before it is sent.
 using Elravo.UI.Core.Services.Email;
 using Elravo.UI.Core.ViewModels;
+using MvvmCross.Platform;
 
-namespace Elravo.UI.Mac.Services
+namespace Elravo.UI.Core.Services
 {
     /// <summary>
     /// Shows EmailPreviewDialogViewModel modally and returns the answer the listener gave through SetCompleted
@@ -11,7 +11,7 @@ namespace Elravo.UI.Mac.Services
     /// </summary>
     public class EmailPreviewDialogService : IEmailPreviewDialogService
     {
-        private static readonly ViewModelDialogHost host = new ViewModelDialogHost();
+        private static readonly IViewModelDialogHost host = Mvx.Resolve<IViewModelDialogHost>();
         private IEmailPreviewDialogListener listener;
         private bool result;
 

@@ -1,4 +1,3 @@
-// The Mac app's copy of 033's service of the same name (src/Services/Added/), over ViewModelDialogHost:
 // Written from its callers (administrator settings, and the screens the administrator can restrict: workflows, mail
 // settings, information): the administrator's restriction password.
 using MvvmCross.Platform;
@@ -7,7 +6,7 @@ using Elravo.Libraries.Common.Util;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels.RestrictionPassword;
 
-namespace Elravo.UI.Mac.Services
+namespace Elravo.UI.Core.Services
 {
     /// <summary>
     /// Set, change and delete the password, and confirm it before a restricted screen opens. The password is kept
@@ -17,7 +16,7 @@ namespace Elravo.UI.Mac.Services
     /// </summary>
     public class RestrictionPasswordService : IRestrictionPasswordService
     {
-        private static readonly ViewModelDialogHost host = new ViewModelDialogHost();
+        private static readonly IViewModelDialogHost host = Mvx.Resolve<IViewModelDialogHost>();
 
         public bool Set()
         {

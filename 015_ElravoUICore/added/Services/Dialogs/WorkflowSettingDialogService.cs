@@ -1,10 +1,10 @@
-// The Mac app's copy of 033's service of the same name (src/Services/Added/), over ViewModelDialogHost:
 // Written from its callers (home screen, workflow management, button registration, workflow parts): the workflow
 // setting dialog (create or edit a workflow).
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels.WorkflowHandling;
+using MvvmCross.Platform;
 
-namespace Elravo.UI.Mac.Services
+namespace Elravo.UI.Core.Services
 {
     /// <summary>
     /// Show opens a new WorkflowSettingViewModel modally (the view model closes it through its close action).
@@ -12,7 +12,7 @@ namespace Elravo.UI.Mac.Services
     /// </summary>
     public class WorkflowSettingDialogService : IWorkflowSettingDialogService
     {
-        private static readonly ViewModelDialogHost host = new ViewModelDialogHost();
+        private static readonly IViewModelDialogHost host = Mvx.Resolve<IViewModelDialogHost>();
 
         public WorkflowSettingViewModel WorkflowSettingViewModel { get; private set; }
 

@@ -1,15 +1,16 @@
 // Written from its callers: shows the EWSGuidanceDialogViewModel dialog for a device (the guidance and settings of the device's scan button).
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
+using MvvmCross.Platform;
 
-namespace Elravo.UI.Wpf.Services
+namespace Elravo.UI.Core.Services
 {
     /// <summary>
-    /// Shows EWSGuidanceDialogViewModel modally over the main window; its view model closes it through Dismiss.
+    /// Shows EWSGuidanceDialogViewModel modally; its view model closes it through Dismiss.
     /// </summary>
     public class EWSGuidanceDialogService : IEWSGuidanceDialogService
     {
-        private static readonly DialogWindowHost host = new DialogWindowHost();
+        private static readonly IViewModelDialogHost host = Mvx.Resolve<IViewModelDialogHost>();
 
         public void Show(DeviceContext context)
         {

@@ -1,11 +1,11 @@
-// The Mac app's copy of 033's service of the same name (src/Services/Added/), over ViewModelDialogHost:
 // Written from its callers: the dialog shown when the Remote Setup tool for a device is not installed, with the link
 // to the device's support site.
 using Elravo.Common.Descriptor.Device;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
+using MvvmCross.Platform;
 
-namespace Elravo.UI.Mac.Services
+namespace Elravo.UI.Core.Services
 {
     /// <summary>
     /// Shows RemoteSetupInstallErrorDialogViewModel modally; the support link is the app's support-site redirect
@@ -13,7 +13,7 @@ namespace Elravo.UI.Mac.Services
     /// </summary>
     public class RemoteSetupInstallErrorDialogService : IRemoteSetupInstallErrorDialogService
     {
-        private static readonly ViewModelDialogHost host = new ViewModelDialogHost();
+        private static readonly IViewModelDialogHost host = Mvx.Resolve<IViewModelDialogHost>();
 
         public void Show(DeviceContext context)
         {

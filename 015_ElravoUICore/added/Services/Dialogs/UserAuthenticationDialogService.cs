@@ -1,12 +1,12 @@
-// The Mac app's copy of 033's service of the same name (src/Services/Added/), over ViewModelDialogHost:
 // Written from its callers (scan settings and results, Secure Scan): the dialog that asks for the user name and PIN
 // the device requires before it scans.
 using System;
 using Elravo.Common.Error;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
+using MvvmCross.Platform;
 
-namespace Elravo.UI.Mac.Services
+namespace Elravo.UI.Core.Services
 {
     /// <summary>
     /// Shows UserAuthenticationDialogViewModel modally; its OK runs the scan action. The signed-in Windows user's
@@ -14,7 +14,7 @@ namespace Elravo.UI.Mac.Services
     /// </summary>
     public class UserAuthenticationDialogService : IUserAuthenticationDialogService
     {
-        private static readonly ViewModelDialogHost host = new ViewModelDialogHost();
+        private static readonly IViewModelDialogHost host = Mvx.Resolve<IViewModelDialogHost>();
 
         public void Show(DeviceContext context, ElravoCoreErrorCode elravoErrorCode, Action scanAction)
         {
