@@ -133,9 +133,10 @@ namespace Elravo.UI.Core.Services
     }
 
     /// <summary>
-    /// The device page counts that offering logs carry: no offer is shown, so no such log is sent; every count is 0.
+    /// The device page counts that offering logs carry, for the apps (the notifier records and reads them itself, 019's
+    /// GetMonthlyAvgCntService): no offer is shown, so no such log is sent; every count is 0.
     /// </summary>
-    public class GetMonthlyAvgCntService : IGetMonthlyAvgCountService
+    public class MonthlyAvgCountServiceStandIn : IGetMonthlyAvgCountService
     {
         public void StartGetTotalPageTimer() { }
         public void SetGetTotalPageTimer() { }
