@@ -328,7 +328,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in RequestPushScanToNamedPipeAsync.",
-                MyLogger.ERROR, null, MyLogger.ObjectContainer(e));
+                MyLogger.LogLevelError, null, MyLogger.ObjectContainer(e));
             }
         }
 
@@ -352,7 +352,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in RequestWorkflowAsync.",
-                MyLogger.ERROR, null, MyLogger.ObjectContainer(e));
+                MyLogger.LogLevelError, null, MyLogger.ObjectContainer(e));
             }
         }
 
@@ -375,7 +375,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in RequestButtonWorkflowAsync.",
-                MyLogger.ERROR, null, MyLogger.ObjectContainer(e));
+                MyLogger.LogLevelError, null, MyLogger.ObjectContainer(e));
             }
         }
 
@@ -406,7 +406,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in SendRequestDataAsync.",
-                MyLogger.ERROR, null, MyLogger.ObjectContainer(e));
+                MyLogger.LogLevelError, null, MyLogger.ObjectContainer(e));
             }
         }
 
@@ -428,7 +428,7 @@ namespace Elravo.Notifier.Wpf
                 {
                     MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                     "Exception in RequestSHCError.",
-                    MyLogger.ERROR, null, MyLogger.ObjectContainer(e));
+                    MyLogger.LogLevelError, null, MyLogger.ObjectContainer(e));
                 }
             });
         }
@@ -452,7 +452,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in CreatePushScanCommand.", 
-                MyLogger.ERROR, null, MyLogger.ObjectContainer(e));
+                MyLogger.LogLevelError, null, MyLogger.ObjectContainer(e));
                 return new PushScanCommand();
             }
         }
@@ -472,7 +472,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in OnExit.",
-               MyLogger.ERROR, null, MyLogger.ObjectContainer(ex));
+               MyLogger.LogLevelError, null, MyLogger.ObjectContainer(ex));
             }
         }
 
@@ -526,7 +526,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                "Exception in OnStartup.",
-               MyLogger.ERROR, null, MyLogger.ObjectContainer(ex));
+               MyLogger.LogLevelError, null, MyLogger.ObjectContainer(ex));
             }
         }
 
@@ -814,7 +814,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in Cleanup.",
-               MyLogger.ERROR, null, MyLogger.ObjectContainer(e));
+               MyLogger.LogLevelError, null, MyLogger.ObjectContainer(e));
             }
         }
 
@@ -828,7 +828,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "DispatcherUnhandledException occurred.",
-                MyLogger.ERROR, null, MyLogger.ObjectContainer(e.Exception));
+                MyLogger.LogLevelError, null, MyLogger.ObjectContainer(e.Exception));
 
                 Cleanup();
             }
@@ -836,7 +836,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in Application_DispatcherUnhandledException.",
-               MyLogger.ERROR, null, MyLogger.ObjectContainer(ex));
+               MyLogger.LogLevelError, null, MyLogger.ObjectContainer(ex));
             }
         }
 
@@ -850,7 +850,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 $"CurrentDomain_UnhandledException occurred. IsTerminating={e.IsTerminating}",
-                MyLogger.ERROR, null, MyLogger.ObjectContainer(e.ExceptionObject));
+                MyLogger.LogLevelError, null, MyLogger.ObjectContainer(e.ExceptionObject));
 
                 Cleanup();
             }
@@ -858,7 +858,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in CurrentDomain_UnhandledException.",
-               MyLogger.ERROR, null, MyLogger.ObjectContainer(ex));
+               MyLogger.LogLevelError, null, MyLogger.ObjectContainer(ex));
             }
         }
 
@@ -873,7 +873,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in CreateShell.",
-               MyLogger.ERROR, null, MyLogger.ObjectContainer(ex));
+               MyLogger.LogLevelError, null, MyLogger.ObjectContainer(ex));
                 throw;
             }
         }
@@ -888,7 +888,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                     "Exception in RegisterTypes.",
-                   MyLogger.ERROR, null, MyLogger.ObjectContainer(ex));
+                   MyLogger.LogLevelError, null, MyLogger.ObjectContainer(ex));
             }
 
 
@@ -913,7 +913,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in ConfigureViewModelLocator.",
-               MyLogger.ERROR, null, MyLogger.ObjectContainer(ex));
+               MyLogger.LogLevelError, null, MyLogger.ObjectContainer(ex));
             }
         }
 
@@ -932,7 +932,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                     $"Exception in OneDayTimerMethodAsync {ex}",
-                   MyLogger.ERROR, null, MyLogger.oc(ex));
+                   MyLogger.LogLevelError, null, MyLogger.oc(ex));
             }
         }
         private DispatcherTimer _timer;
@@ -951,7 +951,7 @@ namespace Elravo.Notifier.Wpf
             {
                 MyLogger.LogWriteAsync(MyLogger.Event.BfLogError,
                 "Exception in SetupTimer.",
-                MyLogger.ERROR, null, MyLogger.ObjectContainer(ex));
+                MyLogger.LogLevelError, null, MyLogger.ObjectContainer(ex));
             }
         }
 

@@ -75,6 +75,11 @@ namespace Elravo.Common.Log
         public const uint ERROR = TypeCritical;
 
         /// <summary>
+        /// Type for error logs (the notifier's spelling of TypeCritical)
+        /// </summary>
+        public const uint LogLevelError = TypeCritical;
+
+        /// <summary>
         /// The name of the calling member, for the log's method field
         /// </summary>
         public static string GetMemberName([CallerMemberName] string memberName = "") => memberName;
