@@ -110,7 +110,12 @@ namespace Elravo.Libraries.Converter {
                     System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(rgbValues, System.Runtime.InteropServices.GCHandleType.Pinned);
                     System.IntPtr p = handle.AddrOfPinnedObject();
                     if (0 == (int)BsAdditionalImageProcessing.ExecuteDigitalImprinter(p, width, height, stride, depth, ref param)) {
-                        using (System.Drawing.Bitmap dstBitmap = new Bitmap((int)width, (int)height, (int)stride, pixelFormat, p)) {
+                        using (System.Drawing.Bitmap dstBitmap = new Bitmap((int)width, (int)height, pixelFormat)) {
+                            // the stamped pixels go in through LockBits: libgdiplus reads a 24-bit buffer handed to the
+                            // Bitmap constructor as 32 bits a pixel
+                            System.Drawing.Imaging.BitmapData dstData = dstBitmap.LockBits(new Rectangle(0, 0, (int)width, (int)height), ImageLockMode.WriteOnly, pixelFormat);
+                            System.Runtime.InteropServices.Marshal.Copy(rgbValues, 0, dstData.Scan0, rgbValues.Length);
+                            dstBitmap.UnlockBits(dstData);
                             dstBitmap.SetResolution(dpiX, dpiY);
                             if (pixelFormat == System.Drawing.Imaging.PixelFormat.Format1bppIndexed ||
                             pixelFormat == System.Drawing.Imaging.PixelFormat.Format8bppIndexed) {
