@@ -2,20 +2,25 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Threading.Tasks;
+using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Converter;
 using Elravo.Common.Descriptor.element;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.DI;
 using Elravo.Common.Error;
 using Elravo.Libraries.Common.Converter;
+using Elravo.Libraries.Common.Imprinter;
 using Elravo.Libraries.Common.Util;
 using Elravo.Common.ExecutionEnvironment;
 using Elravo.Libraries.Converter;
 using Elravo.Libraries.ExecutionEnvironment;
 using Elravo.Libraries.WinDesktop.Util;
 using SixLabors.ImageSharp;
+using SixLabors.ImageSharp.Formats.Tiff;
 using SixLabors.ImageSharp.PixelFormats;
+using static Elravo.Libraries.Common.Imprinter.BsAdditionalImageProcessing;
 using Xunit;
 
 namespace Elravo.Libraries.Tests
@@ -90,6 +95,86 @@ namespace Elravo.Libraries.Tests
             Assert.NotEqual(ElravoCoreErrorCode.Success, result.ErrorInfo.ElravoCoreErrorCode);
             Assert.Null(result.FileList);
             Assert.Empty(Directory.GetFiles(Path.Combine(dir, "out")));
+        }
+
+        /// <summary>Pixels of the page at path that differ from the page it was made from, inside and outside a rectangle.</summary>
+        private static (int inside, int outside) Changed(string path, Rgb24 page, Rectangle stampArea, int tolerance)
+        {
+            int inside = 0, outside = 0;
+            using (var image = Image.Load<Rgb24>(path))
+            {
+                for (int y = 0; y < image.Height; y++)
+                    for (int x = 0; x < image.Width; x++)
+                    {
+                        var p = image[x, y];
+                        if (Math.Abs(p.R - page.R) + Math.Abs(p.G - page.G) + Math.Abs(p.B - page.B) <= tolerance) continue;
+                        if (stampArea.Contains(x, y)) inside++; else outside++;
+                    }
+            }
+            return (inside, outside);
+        }
+
+        [Fact]
+        public async Task DigitalImprinterStampsAColourPageInItsCorner()
+        {
+            var page = new Rgb24(170, 200, 230);
+            var path = Path.Combine(dir, "colour.png");
+            using (var image = new Image<Rgb24>(600, 400, page))
+            {
+                image.Metadata.HorizontalResolution = image.Metadata.VerticalResolution = 300;
+                image.SaveAsPng(path);
+            }
+            var original = File.ReadAllBytes(path);
+            var converter = RDI.Resolve<IImageConverter>();
+            var param = new DigitalImprinterParam
+            {
+                text = Marshal.StringToHGlobalAnsi(string.Empty), position = Position.Bottom, direction = CharacterDirection.NoRotate,
+                fontName = Marshal.StringToHGlobalAnsi("DejaVu Sans"), fontPointSize = 8, fontStyle = Style.Standard,
+                textColor = new BsAdditionalImageProcessing.Color { Red = 220, Green = 0, Blue = 0 }, transparency = 0,
+            };
+
+            // an empty text is refused (InvalidParameters): nothing is stamped and the page stays as it was
+            Assert.False(await converter.DigitalImprinter(path, param));
+            Assert.Equal(original, File.ReadAllBytes(path));
+
+            param.text = Marshal.StringToHGlobalAnsi("Eingang 14.12. Müller");
+            Assert.True(await converter.DigitalImprinter(path, param));
+
+            // 8 pt at 300 dpi is 33 pixels: the stamp lies in the bottom left corner, in red, and the rest is untouched
+            var (inside, outside) = Changed(path, page, new Rectangle(0, 400 - 60, 420, 60), 24);
+            Assert.True(inside > 500, $"{inside} stamped pixels");
+            Assert.Equal(0, outside);
+            using (var image = Image.Load<Rgb24>(path))
+            {
+                var reddest = Enumerable.Range(0, 420).SelectMany(x => Enumerable.Range(340, 60).Select(y => image[x, y])).OrderByDescending(p => p.R - p.B).First();
+                Assert.True(reddest.R > 150 && reddest.B < 90, $"{reddest}");
+            }
+        }
+
+        [Fact]
+        public async Task DigitalImprinterStampsABlackAndWhitePageAsTheScanSettingsSay()
+        {
+            var path = Path.Combine(dir, "mono.tif");
+            using (var image = new Image<Rgb24>(800, 600, new Rgb24(255, 255, 255)))
+            {
+                image.Metadata.HorizontalResolution = image.Metadata.VerticalResolution = 200;
+                image.SaveAsTiff(path, new TiffEncoder { BitsPerPixel = TiffBitsPerPixel.Bit1 });
+            }
+            // as the scan provider stamps a page: the scan's imprinter settings, black bold text at the top centre
+            var scanParam = ScanParam.CreateBuilder()
+                .SetResolution(Resolution.CreateBuilder().SetXdpi(200).SetYdpi(200))
+                .SetScanAdvancedSettings(ScanAdvancedOption.CreateBuilder().SetImprinter(true).SetImprinterString("RECEIVED")
+                    .SetImprinterPosition(ScanAdvancedOption.Types.Position.TopCenter).SetImprinterFont("DejaVu Sans")
+                    .SetImprinterFontSize(12).SetImprinterStyle(ScanAdvancedOption.Types.Style.BOLD).SetImprinterBrightness(0)
+                    .SetImprinterTransparency(0))
+                .BuildPartial();
+            var param = ImprinterSetting.CreateImprinterSetting(scanParam).GetParam(scanParam.ScanAdvancedSettings, null, null, null, 1);
+
+            Assert.True(await RDI.Resolve<IImageConverter>().DigitalImprinter(path, param));
+
+            var (inside, outside) = Changed(path, new Rgb24(255, 255, 255), new Rectangle(200, 0, 400, 60), 0);
+            Assert.True(inside > 500, $"{inside} stamped pixels");
+            Assert.Equal(0, outside);
         }
     }
 }
