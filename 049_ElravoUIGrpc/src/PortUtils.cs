@@ -6,9 +6,10 @@ namespace Elravo.UI.Grpc;
 public static class PortUtils
 {
     /// <summary>
-    /// The one port both programs use: the notifier listens on it and the main app connects to it.
+    /// The one port both programs use: the notifier listens on it and the main app connects to it (a setting, so
+    /// that tests can take a free one).
     /// </summary>
-    private const int GrpcPort = 50051;
+    public static int GrpcPort { get; set; } = 50051;
 
     public static int GetGrpcPort()
     {

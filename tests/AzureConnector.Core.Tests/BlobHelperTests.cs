@@ -11,14 +11,15 @@ using Xunit;
 namespace AzureConnector.Core.Tests
 {
     /// <summary>
-    /// Runs against azurite's blob service on 127.0.0.1:10000 (the development storage account), which .ci/run starts.
+    /// Runs against azurite's blob service (the development storage account), which .ci/run starts and names in
+    /// ELRAVO_AZURE_STORAGE (BlobHelper.DevelopmentStorageConnectionString).
     /// </summary>
     public class BlobHelperTests
     {
         private static BlobHelper NewContainer()
         {
             var name = "t" + Guid.NewGuid().ToString("N");
-            CloudStorageAccount.DevelopmentStorageAccount.CreateCloudBlobClient().GetContainerReference(name).CreateIfNotExists();
+            CloudStorageAccount.Parse(BlobHelper.DevelopmentStorageConnectionString).CreateCloudBlobClient().GetContainerReference(name).CreateIfNotExists();
             return new BlobHelper(name);
         }
 

@@ -14,7 +14,7 @@ namespace AzureConnector.Core.Tests
     /// <summary>
     /// TableHelper's SAS constructor keeps only the scheme and host of the address (as a production account address
     /// has them), while azurite reads batch operations only from path-style addresses. Requests sent through this proxy
-    /// to http://ACCOUNT.table.localhost/ go on to http://127.0.0.1:10002/ACCOUNT/, body included.
+    /// to http://ACCOUNT.table.localhost/ go on to azurite's table service, TARGET/ACCOUNT/, body included.
     /// </summary>
     public sealed class HostStyleProxy : IDisposable
     {

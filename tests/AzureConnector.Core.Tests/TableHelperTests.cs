@@ -3,6 +3,7 @@ using System.Linq;
 using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
+using AzureConnector.Core.Azure.Storage.Blob;
 using AzureConnector.Core.Azure.Storage.Table;
 using Microsoft.Azure.Cosmos.Table;
 using Xunit;
@@ -15,7 +16,8 @@ namespace AzureConnector.Core.Tests
     }
 
     /// <summary>
-    /// Runs against azurite's table service on 127.0.0.1:10002, which .ci/run starts. The helper is built the way
+    /// Runs against azurite's table service, which .ci/run starts and names in ELRAVO_AZURE_STORAGE (the development
+    /// storage account's connection string, BlobHelper.DevelopmentStorageConnectionString). The helper is built the way
     /// the app builds it, from a SAS address and a proxy: the address names the account in its host, and the proxy
     /// is a loopback one that hands each request to azurite, so nothing leaves the machine.
     /// </summary>
@@ -25,7 +27,7 @@ namespace AzureConnector.Core.Tests
         public async Task BatchWrittenRowsAreQueriedBack()
         {
             var name = "t" + Guid.NewGuid().ToString("N");
-            var account = CloudStorageAccount.DevelopmentStorageAccount;
+            var account = CloudStorageAccount.Parse(BlobHelper.DevelopmentStorageConnectionString);
             account.CreateCloudTableClient().GetTableReference(name).CreateIfNotExists();
             var sas = account.GetSharedAccessSignature(new SharedAccessAccountPolicy
             {
@@ -34,7 +36,7 @@ namespace AzureConnector.Core.Tests
                 Permissions = SharedAccessAccountPermissions.Read | SharedAccessAccountPermissions.Add | SharedAccessAccountPermissions.Update | SharedAccessAccountPermissions.Write | SharedAccessAccountPermissions.Delete | SharedAccessAccountPermissions.List,
                 SharedAccessExpiryTime = DateTimeOffset.UtcNow.AddHours(1),
             });
-            using var proxy = new HostStyleProxy("devstoreaccount1", "http://127.0.0.1:10002");
+            using var proxy = new HostStyleProxy(account.Credentials.AccountName, account.TableEndpoint.GetLeftPart(UriPartial.Authority));
             var helper = new TableHelper(new Uri(proxy.HostStyleUrl + name + sas), proxy.Proxy, "tests");
             // 150 rows need two batches of at most 100.
             var rows = Enumerable.Range(0, 150).Select(i => new ScanLogEntity { PartitionKey = "p1", RowKey = "r" + i.ToString("000"), Device = "dev" + i }).ToList();

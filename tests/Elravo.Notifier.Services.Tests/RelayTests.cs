@@ -22,7 +22,8 @@ namespace Elravo.Notifier.Services.Tests
 {
     /// <summary>
     /// The notifier's side as its App hands it to GrpcServer: 025's gRPC services as singletons, mapped as endpoints.
-    /// Started once for the test run (GrpcServer has no stop) on PortUtils' port.
+    /// Started once for the test run (GrpcServer has no stop) on PortUtils' port, set to a free one, which the app's
+    /// client then calls.
     /// </summary>
     public static class Notifier
     {
@@ -37,6 +38,11 @@ namespace Elravo.Notifier.Services.Tests
         private static GrpcServer Start()
         {
             MvxSimpleIoCContainer.Initialize();
+            using (var free = new TcpListener(IPAddress.Loopback, 0))
+            {
+                free.Start();
+                PortUtils.GrpcPort = ((IPEndPoint)free.LocalEndpoint).Port;
+            }
             var userData = Directory.CreateTempSubdirectory("notifier-tests").FullName;
             var directory = Answering.Create<IDirectory>(new() { ["get_Path"] = () => userData });
             Mvx.RegisterSingleton(Answering.Create<IDataStoreService>(new() { ["GetUserApplicationDataDirectory"] = () => directory }));

@@ -23,6 +23,12 @@ namespace AzureConnector.Core.Azure.Storage.Blob
         /// </summary>
         private string EndPointFormat { get; } = $"https://{{0}}.blob.core.windows.net?client-request-id={Guid.NewGuid().ToString()}";
 
+        /// <summary>
+        /// Connection string of the development storage account that BlobHelper(containerName) uses: the emulator's own
+        /// (127.0.0.1:10000) unless the ELRAVO_AZURE_STORAGE environment variable or this setting points it elsewhere.
+        /// </summary>
+        public static string DevelopmentStorageConnectionString { get; set; } = Environment.GetEnvironmentVariable("ELRAVO_AZURE_STORAGE") ?? "UseDevelopmentStorage=true";
+
         private CloudBlobClient BlobClient { get; }
 
         private CloudBlobContainer Container { get; }
@@ -73,7 +79,7 @@ namespace AzureConnector.Core.Azure.Storage.Blob
         public BlobHelper(string containerName)
         {
             // Uses the local development storage account, so no name or key is needed.
-            var storageAccount = CloudStorageAccount.DevelopmentStorageAccount;
+            var storageAccount = CloudStorageAccount.Parse(DevelopmentStorageConnectionString);
             BlobClient = storageAccount.CreateCloudBlobClient();
 
             Container = BlobClient.GetContainerReference(containerName);
