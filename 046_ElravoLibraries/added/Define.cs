@@ -1,4 +1,4 @@
-// Missing class: the native library that NativeMethods' BrImgPDF imports name (Windows only; absent here).
+// Missing class: the native library that NativeMethods' BrImgPDF imports name (on Linux the stand-in stubs/BrImgPDF, libBrImgPDF.so).
 namespace Elravo.Libraries.Converter
 {
     internal static class Define

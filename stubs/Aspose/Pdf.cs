@@ -1,5 +1,6 @@
 // Stand-in for Aspose.Pdf (licensed library): opening, encrypting and saving a PDF is handed to PdfSharpCore; the licence always refuses.
 using System;
+using System.Linq;
 using PdfSharpCore.Pdf;
 using PdfSharpCore.Pdf.IO;
 
@@ -83,6 +84,11 @@ namespace Aspose.Pdf
             }
             catch (PdfReaderException ex) when (ex.Message.IndexOf("password", StringComparison.OrdinalIgnoreCase) >= 0)
             {
+                throw new InvalidPasswordException(ex.Message, ex);
+            }
+            catch (Exception ex) when (new System.Diagnostics.StackTrace(ex).GetFrames().Any(f => f.GetMethod()?.DeclaringType?.Namespace == "PdfSharpCore.Pdf.Security"))
+            {
+                // encrypted in a way PdfSharpCore's security handler does not read (AES-256): it too needs its password
                 throw new InvalidPasswordException(ex.Message, ex);
             }
         }

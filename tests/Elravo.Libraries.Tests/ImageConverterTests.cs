@@ -15,7 +15,11 @@ using Elravo.Libraries.Converter;
 using Elravo.Libraries.ExecutionEnvironment;
 using Elravo.Libraries.WinDesktop.Util;
 using SixLabors.ImageSharp;
+using SixLabors.ImageSharp.Formats.Tiff;
+using SixLabors.ImageSharp.Formats.Tiff.Constants;
 using SixLabors.ImageSharp.PixelFormats;
+using UglyToad.PdfPig;
+using UglyToad.PdfPig.Exceptions;
 using Xunit;
 
 namespace Elravo.Libraries.Tests
@@ -54,9 +58,11 @@ namespace Elravo.Libraries.Tests
             return files;
         }
 
-        private ImageFormatConvertParam Param(FileType type, IEnumerable<string> files) =>
+        private ImageFormatConvertParam Param(FileType type, IEnumerable<string> files) => Param(type, files.Select(f => InputFileInfo.CreateBuilder().SetFilePath(f).Build()));
+
+        private ImageFormatConvertParam Param(FileType type, IEnumerable<InputFileInfo> files, string password = null) =>
             ImageFormatConvertParam.CreateBuilder()
-                .AddRangeInputFiles(files.Select(f => InputFileInfo.CreateBuilder().SetFilePath(f).Build()))
+                .AddRangeInputFiles(files).SetPassword(password ?? string.Empty)
                 .SetOutputDirectory(Path.Combine(dir, "out")).SetAutoCreateDirectry(true)
                 .SetOutputFileType(type).SetCsdkParameter(CSDKParam.CreateBuilder().SetIsSearchable(false)).Build();
 
@@ -88,6 +94,85 @@ namespace Elravo.Libraries.Tests
             var result = await converter.Convert(Param(FileType.TIFF, new[] { text }), r => { });
 
             Assert.NotEqual(ElravoCoreErrorCode.Success, result.ErrorInfo.ElravoCoreErrorCode);
+            Assert.Null(result.FileList);
+            Assert.Empty(Directory.GetFiles(Path.Combine(dir, "out")));
+        }
+
+        /// <summary>A colour JPEG page (120 x 160 at 200 dpi) and a 1-bit TIFF page (400 x 200 at 100 dpi) as the scanner saves them.</summary>
+        private List<InputFileInfo> ColourAndMonoPages(InputFileInfo.Types.RotateDegree monoRotation = InputFileInfo.Types.RotateDegree.RotateDegree0)
+        {
+            var colour = Path.Combine(dir, "colour.jpg");
+            using (var image = new Image<Rgb24>(120, 160, new Rgb24(200, 30, 30)))
+            {
+                image.Metadata.HorizontalResolution = image.Metadata.VerticalResolution = 200;
+                image.SaveAsJpeg(colour);
+            }
+            var mono = Path.Combine(dir, "mono.tif");
+            using (var image = new Image<L8>(400, 200, new L8(255)))
+            {
+                for (var x = 0; x < 200; x++) image[x, 50] = new L8(0);
+                image.Metadata.HorizontalResolution = image.Metadata.VerticalResolution = 100;
+                image.SaveAsTiff(mono, new TiffEncoder { BitsPerPixel = TiffBitsPerPixel.Bit1, Compression = TiffCompression.CcittGroup4Fax });
+            }
+            return new List<InputFileInfo>
+            {
+                InputFileInfo.CreateBuilder().SetFilePath(colour).SetColorDepth(24).Build(),
+                InputFileInfo.CreateBuilder().SetFilePath(mono).SetColorDepth(1).SetRotageDegree(monoRotation).Build(),
+            };
+        }
+
+        [Fact]
+        public async Task ColourAndMonoImagesBecomeOnePdfWithAPageOfEachSize()
+        {
+            var result = await RDI.Resolve<IImageConverter>().Convert(Param(FileType.PDF, ColourAndMonoPages()), r => { });
+
+            Assert.Equal(ElravoCoreErrorCode.None, result.ErrorInfo.ElravoCoreErrorCode);
+            var pdf = Assert.Single(result.FileList);
+            using (var document = PdfDocument.Open(pdf))
+            {
+                Assert.Equal(2, document.NumberOfPages);
+                var (colour, mono) = (document.GetPage(1), document.GetPage(2));
+                // points from pixels and dots per inch: 120 / 200 * 72, 160 / 200 * 72; 400 / 100 * 72, 200 / 100 * 72
+                Assert.Equal((43.2, 57.6), (Math.Round(colour.Width, 1), Math.Round(colour.Height, 1)));
+                Assert.Equal((288.0, 144.0), (Math.Round(mono.Width, 1), Math.Round(mono.Height, 1)));
+                Assert.Equal(1, Assert.Single(mono.GetImages()).BitsPerComponent);
+                Assert.Equal(8, Assert.Single(colour.GetImages()).BitsPerComponent);
+            }
+        }
+
+        [Fact]
+        public async Task PasswordPdfIsEncryptedAndOpensOnlyWithThatPassword()
+        {
+            // the rotated 1-bit page goes to the PDF writer as the converter re-saves it (CCITT T.4, one strip)
+            var result = await RDI.Resolve<IImageConverter>().Convert(
+                Param(FileType.PDF, ColourAndMonoPages(InputFileInfo.Types.RotateDegree.RotateDegree90), "s3cret"), r => { });
+
+            Assert.Equal(ElravoCoreErrorCode.None, result.ErrorInfo.ElravoCoreErrorCode);
+            var pdf = Assert.Single(result.FileList);
+            Assert.ThrowsAny<PdfDocumentEncryptedException>(() => PdfDocument.Open(pdf).GetPage(1));
+            using (var document = PdfDocument.Open(pdf, new ParsingOptions { Password = "s3cret" }))
+            {
+                Assert.True(document.IsEncrypted);
+                Assert.Equal(2, document.NumberOfPages);
+                var mono = document.GetPage(2);
+                Assert.Equal((144.0, 288.0), (Math.Round(mono.Width, 1), Math.Round(mono.Height, 1)));
+                Assert.True(Assert.Single(mono.GetImages()).TryGetPng(out _));
+            }
+        }
+
+        [Fact]
+        public async Task PageThePdfWriterCannotReadReportsTheConvertersError()
+        {
+            // a 1-bit page goes to the PDF writer as it is: a BMP is no JPEG or TIFF, so the writer refuses it
+            var pages = ColourAndMonoPages();
+            var bmp = Path.ChangeExtension(pages[1].FilePath, "bmp");
+            using (var image = Image.Load(pages[1].FilePath)) image.SaveAsBmp(bmp, new SixLabors.ImageSharp.Formats.Bmp.BmpEncoder { BitsPerPixel = SixLabors.ImageSharp.Formats.Bmp.BmpBitsPerPixel.Pixel1 });
+            pages[1] = pages[1].ToBuilder().SetFilePath(bmp).Build();
+
+            var result = await RDI.Resolve<IImageConverter>().Convert(Param(FileType.PDF, pages), r => { });
+
+            // the converter's error (its PDFCloseError, which ConvertToPDF's catch does not keep yet: the error-code issue)
+            Assert.NotEqual(ElravoCoreErrorCode.None, result.ErrorInfo.ElravoCoreErrorCode);
             Assert.Null(result.FileList);
             Assert.Empty(Directory.GetFiles(Path.Combine(dir, "out")));
         }
