@@ -224,8 +224,7 @@ namespace Elravo.Functions.Tests
         }
 
         /// <summary>
-        /// scan -> save under a file name rule -> send by e-mail, as the front end's scan action builds it. Saved as JPEG: the
-        /// program's converter writes PDF only through the native BrImgPDF library (absent here).
+        /// scan -> save under a file name rule -> send by e-mail, as the front end's scan action builds it, saved as JPEG.
         /// </summary>
         private static Workflow ScanSaveMail(string outputDir)
         {
@@ -320,6 +319,46 @@ namespace Elravo.Functions.Tests
                 attachments[1].Content.DecodeTo(body);
                 Assert.Equal(File.ReadAllBytes(saved[1]), body.ToArray());
             }
+        }
+
+        [Fact]
+        public async Task ScannedPagesAreSavedAsOnePdfThroughTheProgramsConverter()
+        {
+            // scan -> save as PDF, as the workflow editor builds it (015 EditWorkflowViewModel: scan job, save job as output)
+            ScanTwoPages();
+            var outputDir = NewFolder("out");
+            var save = SaveFileToLocalJobParam.CreateBuilder()
+                .SetJobCommon(Common(true))
+                .SetAutoCreateDirectory(false)
+                .SetFileActionSetting(FileActionSetting.CreateBuilder()
+                    .SetFileActionType(FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL)
+                    .SetCurrentFileType(FileType.PDF)
+                    .AddParamsByFileType(FileActionParam.CreateBuilder()
+                        .SetFileSaveSetting(FileSaveSetting.CreateBuilder()
+                            .SetFileTypeOption(FileType.PDF)
+                            .SetFileNameRule(FileNameRule.CreateBuilder().AddNameBlock(Block(NameBlock.Types.NamingTypeEnum.Custom, "Scan", string.Empty)).SetExtension("pdf"))
+                            .SetOutputDirectory(outputDir))))
+                .Build();
+            var scan = ScanJobParam.CreateBuilder().SetJobCommon(Common(true)).SetDeviceInfo(DeviceInfoCapability.DefaultInstance)
+                .SetScanParam(ScanParam.CreateBuilder().SetScanDocument(ScanDocument.CreateBuilder().SetDocumentSize(DocumentSize.ISO_A4)).SetTimeOut(60000))
+                .Build();
+            var workflow = Workflow.CreateBuilder()
+                .SetUuid(Guid.NewGuid().ToString())
+                .SetDescription(WorkflowDescription.CreateBuilder().SetName("scan to pdf").SetComment(string.Empty))
+                .AddInputJobs(Job<ScanJobExecutor>(scan))
+                .AddOutputJobs(Job<SaveFileToLocalExecutor>(save))
+                .Build();
+            var log = new List<string>();
+
+            var state = await Run(workflow, 0, log);
+
+            Assert.True(state == WorkflowState.Complete, string.Join(Environment.NewLine, log));
+            var saved = Assert.Single(Directory.GetFiles(outputDir));
+            Assert.Equal("Scan.pdf", Path.GetFileName(saved));
+            var pdf = File.ReadAllText(saved, System.Text.Encoding.Latin1);
+            Assert.StartsWith("%PDF-", pdf);
+            // one document of the two scanned pages
+            Assert.Matches(new Regex(@"/Type /Pages /Kids \[ \d+ 0 R \d+ 0 R \] /Count 2 "), pdf);
         }
 
         [Fact]

@@ -43,8 +43,6 @@ namespace Elravo.Common.Descriptor.Element
         OCRedPDF_I,
         OCRedPDF_IS,
         MERGED_PDF,
-        OPDF,
-        SPDF,
         // Named by Elravo.ADK (037/048) and not held above
         Bmp = 40,
         Dcf = 41,

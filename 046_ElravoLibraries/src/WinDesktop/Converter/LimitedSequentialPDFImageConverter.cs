@@ -106,7 +106,7 @@ namespace Elravo.Libraries.WinDesktop.Converter {
                 else {
                     // Type codes passed to setup here: 0 is the default, 2 is high compression and
                     // 3 is password. SPDF with both profiles uses 4.
-                    if (param.OutputFileType == FileType.OPDF) {
+                    if (param.OutputFileType == FileType.PDF) {
 
                         if(param.UseHighCompressionModeForPdf)
                         {
@@ -117,7 +117,7 @@ namespace Elravo.Libraries.WinDesktop.Converter {
                             SetupBrImgPDF(0u, null, !param.CsdkParameter.IsSearchable && param.CreateBarcodeUtilitySupportedPdf);
                         }
                     }
-                    else if (param.OutputFileType == FileType.SPDF) {
+                    else if (param.OutputFileType == FileType.PDFA) {
 
                         // Apply an Universal Color Profile files into an output PDF file
                         if (colorProfileForColor != null && colorProfileForMono != null) {
