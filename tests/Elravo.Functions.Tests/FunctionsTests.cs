@@ -338,7 +338,7 @@ namespace Elravo.Functions.Tests
             Assert.Equal(WorkflowState.Error, state);
             // The pages were saved; the mail step is the one that failed.
             Assert.NotEmpty(Directory.GetFiles(outputDir));
-            Assert.Equal("SaveFileToEmail InProgress", log.Last().Trim());
+            Assert.Equal("SaveFileToEmail ERROR " + ElravoCoreErrorCode.SaveFileToEmailExecutorSendEmailFailed, log.Last().Trim());
         }
     }
 }
