@@ -447,9 +447,9 @@ namespace Elravo.UI.Mac.Services
                     return Resources.SCN_SAVE_ADVANCE_MODE_MACRO_MINUTE;
                 case MacroPreset.Second:
                     return Resources.SCN_SAVE_ADVANCE_MODE_MACRO_SECOND;
-                case MacroPreset.PageCount:
+                case MacroPreset.Count:
                     return Resources.SCN_SAVE_ADVANCE_MODE_MACRO_PAGE_COUNT;
-                case MacroPreset.TotalPageCount:
+                case MacroPreset.TotalCount:
                     return Resources.SCN_SAVE_ADVANCE_MODE_MACRO_TOTAL_PAGE_COUNT;
                 default:
                     return string.Empty;
@@ -725,16 +725,12 @@ namespace Elravo.UI.Mac.Services
         {
             switch (informationCategory)
             {
-                case InformationCategory.Product:
-                    return Resources.INF_CATEGORY_PRODUCT;
                 case InformationCategory.Account:
                     return Resources.INF_CATEGORY_ACCOUNT;
                 case InformationCategory.Workflow:
                     return Resources.INF_CATEGORY_WORKFLOW;
                 case InformationCategory.ScanKey:
                     return Resources.INF_CATEGORY_SCANKEY;
-                case InformationCategory.Other:
-                    return Resources.INF_CATEGORY_OTHER;
                 default:
                     return string.Empty;
             }
@@ -841,14 +837,12 @@ namespace Elravo.UI.Mac.Services
         {
             switch (advancedScanSettingCategory)
             {
-                case AdvancedScanSettingCategory.BasicSetting:
+                case AdvancedScanSettingCategory.Basic:
                     return Resources.SCN_CATEGOLY_BASIC_SETTING;
                 case AdvancedScanSettingCategory.DocumentCorrection:
                     return Resources.SCN_CATEGOLY_DOCUMENT_CORRECTION;
                 case AdvancedScanSettingCategory.ImageCorrection:
                     return Resources.SCN_CATEGOLY_IMAGE_CORRECTION;
-                case AdvancedScanSettingCategory.TextCorrection:
-                    return Resources.SCN_CATEGOLY_TEXT_CORRECTION;
                 case AdvancedScanSettingCategory.Feed:
                     return Resources.SCN_CATEGOLY_FEED_CONTROL;
                 default:
@@ -1414,13 +1408,13 @@ namespace Elravo.UI.Mac.Services
         {
             switch (degree)
             {
-                case ScanAdvancedOption.Types.RotateDegree.RotateDegreeNone:
+                case ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_0:
                     return Resources.SCN_ROTATE_IMAGE_OFF;
-                case ScanAdvancedOption.Types.RotateDegree.RotateDegree90:
+                case ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_90:
                     return Resources.SCN_ROTATE_IMAGE_CLOCKWISE_90;
-                case ScanAdvancedOption.Types.RotateDegree.RotateDegree180:
+                case ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_180:
                     return Resources.SCN_ROTATE_IMAGE_CLOCKWISE_180;
-                case ScanAdvancedOption.Types.RotateDegree.RotateDegree270:
+                case ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_270:
                     return Resources.SCN_ROTATE_IMAGE_CLOCKWISE_270;
                 default:
                     // Any other rotation value gives null.

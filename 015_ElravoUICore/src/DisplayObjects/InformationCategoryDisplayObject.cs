@@ -20,19 +20,8 @@ namespace Elravo.UI.Core.DisplayObjects
             // value.
             switch (this.InformationCategory)
             {
-                case InformationCategory.VersionNumber:
-                case InformationCategory.CommunicationInformation:
-                case InformationCategory.InkTonerSupplyStatus:
-                case InformationCategory.Copyright:
                 case InformationCategory.Administrator:
-                case InformationCategory.DeviceConnectionSetting:
-                case InformationCategory.JobHistory:
-                case InformationCategory.PrivacyPolicy:
                     this.InformationCategoryGroup = InformationCategoryGroups.ApplicationSettings;
-                    break;
-                case InformationCategory.AutoProcessReceivedData:
-                case InformationCategory.InitializeSetting:
-                    this.InformationCategoryGroup = InformationCategoryGroups.DeviceSettings;
                     break;
             }
 

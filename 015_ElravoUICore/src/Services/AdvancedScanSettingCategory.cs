@@ -16,17 +16,5 @@ namespace Elravo.UI.Core.Services
         Separation,
         Index,
         MetaData,
-        ADF = 10,
-        BasicSetting = 11,
-        CharacterRecognition = 12,
-        FeedControl = 13,
-        ImageQuality = 14,
-        OptionFunction = 15,
-        ScanFormat = 16,
-        TextCorrection = 17,
-        JamCountermeasures = 18,
-        SmallDocument = 19,
-        ThroughReduction = 20,
-        TwoInOneScan = 21,
     }
 }

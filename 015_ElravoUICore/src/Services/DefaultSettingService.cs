@@ -628,9 +628,9 @@ namespace Elravo.UI.Core.Services
             // A non-null scanKeyType tells the directory service that this is a push-scan setting.
             string outputDirectory = Mvx.Resolve<IDefaultDirectoryService>().GetPath(fileActionType, scanKeyType != null);
             FileActionSetting.Builder fileActionSettingBuilder = FileActionSetting.CreateBuilder();
-            // The current file type is JPEG only for the ScanToJpeg key. Every other key, and no
+            // The current file type is JPEG only for the image key. Every other key, and no
             // key, gives PDF.
-            if (scanKeyType != null && scanKeyType == PushScanSettingInfo.Types.ScanKeyType.ScanToJpeg)
+            if (scanKeyType != null && scanKeyType == PushScanSettingInfo.Types.ScanKeyType.IMAGE)
             {
                 fileActionSettingBuilder.SetCurrentFileType(FileTypeManager.ConvertFileType(ValueObjects.FileType.Jpeg));
             }
@@ -720,9 +720,9 @@ namespace Elravo.UI.Core.Services
                     case Common.Descriptor.Element.FileType.PDF:
                         csdkSettingBuilder.SetPdfCompatibility(Elravo.Common.Descriptor.Element.PDFCompatibility.PDFA_);
                         // Nullable Equals is false when scanKeyType is null, so a searchable PDF
-                        // is set here only for the ScanToImage key. In every other case
+                        // is set here only for the OCR key. In every other case
                         // IsSearchable keeps its value from earlier passes, which starts as false.
-                        if (scanKeyType.Equals(PushScanSettingInfo.Types.ScanKeyType.ScanToImage))
+                        if (scanKeyType.Equals(PushScanSettingInfo.Types.ScanKeyType.OCR))
                         {
                             if (Mvx.CanResolve<IDisableOCRFunction>())
                             {

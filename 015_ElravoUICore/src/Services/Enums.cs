@@ -122,25 +122,6 @@ namespace Elravo.UI.Core.Services
         /// デバイスリストのキーリスト
         /// </summary>
         DeviceList,
-        AutoProcessReceivedData = 11,
-        CommunicationInformation = 12,
-        Copyright = 13,
-        DeviceConnectionSetting = 14,
-        InitializeSetting = 15,
-        InkTonerSupplyStatus = 16,
-        JobHistory = 17,
-        PrivacyPolicy = 18,
-        VersionNumber = 19,
-        LICENSE = 20,
-        MANUAL = 21,
-        Other = 22,
-        PRIVACY = 23,
-        Product = 24,
-        SOFTWARE_UPDATED = 25,
-        VERSION = 26,
-        EnvironmentSetup = 27,
-        Rating = 28,
-        SupportSite = 29,
     }
 
     /// <summary>

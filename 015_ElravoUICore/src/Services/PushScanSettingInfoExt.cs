@@ -29,15 +29,8 @@ namespace Elravo.UI.Core.Services
                 FileActionSetting fileAction;
                 switch (keyType)
                 {
-                    case PushScanSettingInfo.Types.ScanKeyType.SCAN_BACK:
-                        fileAction = defaultSettingService.GetDefaultFileActionSetting(FileActionSetting.Types.FileActionType.FAT_EMAIL, keyType, ScanMode.Push);
-                        break;
-                    case PushScanSettingInfo.Types.ScanKeyType.SCAN_EMAIL:
-                    case PushScanSettingInfo.Types.ScanKeyType.SCAN_FOLDER:
-                        fileAction = defaultSettingService.GetDefaultFileActionSetting(FileActionSetting.Types.FileActionType.FAT_PRINT, keyType, ScanMode.Push);
-                        break;
-                    case PushScanSettingInfo.Types.ScanKeyType.SCAN_COPY:
-                    // Any key type not listed above gets the copy action by default.
+                    // Its cases named another version's keys (SCAN_BACK, SCAN_EMAIL, SCAN_FOLDER, SCAN_COPY):
+                    // every key of this version gets the copy action by default.
                     default:
                         fileAction = defaultSettingService.GetDefaultFileActionSetting(FileActionSetting.Types.FileActionType.FAT_COPY, keyType, ScanMode.Push);
                         break;

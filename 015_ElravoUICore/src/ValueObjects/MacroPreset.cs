@@ -43,8 +43,6 @@ namespace Elravo.UI.Core.ValueObjects
         /// <summary>
         /// 総数
         /// </summary>
-        TotalCount = 7,
-        PageCount = 8,
-        TotalPageCount = 9,
+        TotalCount = 7
     }
 }

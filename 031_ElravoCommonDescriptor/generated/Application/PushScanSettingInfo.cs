@@ -41,17 +41,6 @@ namespace Elravo.Common.Descriptor.Application {
         EMAIL = 1,
         OCR = 2,
         IMAGE = 3,
-        OpenApplicationFolder = 4,
-        SCAN_BACK = 5,
-        SCAN_COPY = 6,
-        SCAN_EMAIL = 7,
-        SCAN_FOLDER = 8,
-        Save = 9,
-        ScanToImage = 10,
-        ScanToJpeg = 11,
-        EXTERNAL_APP = 12,
-        // named by the Mac push-function wizard (006 PushFunctionFolderNameSettingViewModel: the button-registration scan key)
-        data = 13,
       }
 
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -30,8 +30,5 @@ namespace Elravo.Common.Descriptor.Element
 		Cipher128BitsRC4_RM,
 		Cipher128BitsAES_WM,
 		Cipher128BitsAES_RM,
-		Pdf1a = 27,
-		Pdf1b = 28,
-		Pdf3a = 29,
 	}
 }

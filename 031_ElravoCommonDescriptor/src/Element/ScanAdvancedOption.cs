@@ -53,11 +53,6 @@ namespace Elravo.Common.Descriptor.Element {
         ROTATE_CLOCKWISE_315 = 5,
         ROTATE_DEGREE_AUTO = 13,
         ROTATE_DEGREE_AUTO_TEXT = 14,
-        // Named by Elravo.ADK (037/048) and not held above
-        RotateDegree180 = 7,
-        RotateDegree270 = 8,
-        RotateDegree90 = 9,
-        RotateDegreeNone = 6,
       }
       
       public enum ScanDoubleFeedDetection {

@@ -13,9 +13,6 @@ namespace Elravo.Common.Descriptor.Element
 		Binary,
 		// Named by Elravo.ADK (037/048) and not held above
 		BI_BLEVEL = 6,
-		NO_COMPRESS = 7,
 		SG4 = 8,
-		CCITTRleG3G4 = 9,
-		CCITTRleG5G6 = 10,
 	};
 }

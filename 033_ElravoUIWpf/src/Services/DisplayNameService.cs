@@ -514,10 +514,10 @@ namespace Elravo.UI.Wpf.Services
                 case MacroPreset.Second:
                     return Resources.SCN_SAVE_ADVANCE_MODE_MACRO_SECOND;
 
-                case MacroPreset.PageCount:
+                case MacroPreset.Count:
                     return Resources.SCN_SAVE_ADVANCE_MODE_MACRO_PAGE_COUNT;
 
-                case MacroPreset.TotalPageCount:
+                case MacroPreset.TotalCount:
                     return Resources.SCN_SAVE_ADVANCE_MODE_MACRO_TOTAL_PAGE_COUNT;
 
                 default:
@@ -857,9 +857,6 @@ namespace Elravo.UI.Wpf.Services
         {
             switch (informationCategory)
             {
-                case InformationCategory.Product:
-                    return Resources.INF_CATEGORY_PRODUCT;
-
                 case InformationCategory.Account:
                     return Resources.INF_CATEGORY_ACCOUNT;
 
@@ -868,9 +865,6 @@ namespace Elravo.UI.Wpf.Services
 
                 case InformationCategory.ScanKey:
                     return Resources.INF_CATEGORY_SCANKEY;
-
-                case InformationCategory.Other:
-                    return Resources.INF_CATEGORY_OTHER;
 
                 default:
                     return string.Empty;
@@ -1010,7 +1004,7 @@ namespace Elravo.UI.Wpf.Services
         {
             switch (advancedScanSettingCategory)
             {
-                case AdvancedScanSettingCategory.BasicSetting:
+                case AdvancedScanSettingCategory.Basic:
                     return Resources.SCN_CATEGOLY_BASIC_SETTING;
 
                 case AdvancedScanSettingCategory.DocumentCorrection:
@@ -1019,10 +1013,7 @@ namespace Elravo.UI.Wpf.Services
                 case AdvancedScanSettingCategory.ImageCorrection:
                     return Resources.SCN_CATEGOLY_IMAGE_CORRECTION;
 
-                case AdvancedScanSettingCategory.TextCorrection:
-                    return Resources.SCN_CATEGOLY_TEXT_CORRECTION;
-
-                case AdvancedScanSettingCategory.FeedControl:
+                case AdvancedScanSettingCategory.Feed:
                     return Resources.SCN_CATEGOLY_FEED_CONTROL;
 
                 default:
@@ -1057,17 +1048,17 @@ namespace Elravo.UI.Wpf.Services
         {
             switch (compatibility)
             {
-                case PDFCompatibility.Pdf1a:
+                case PDFCompatibility.PDFA1A:
                     {
                         return "1A";
                     }
 
-                case PDFCompatibility.Pdf1b:
+                case PDFCompatibility.PDFA_:
                     {
                         return "1B";
                     }
 
-                case PDFCompatibility.Pdf3a:
+                case PDFCompatibility.PDFA3A:
                     {
                         return "3A";
                     }
@@ -1086,10 +1077,10 @@ namespace Elravo.UI.Wpf.Services
                 case TiffCompressionType.LZW:
                     return Resources.SCN_COMPRESSION_TYPE_LZW;
 
-                case TiffCompressionType.CCITTRleG3G4:
+                case TiffCompressionType.G3:
                     return Resources.SCN_COMPRESSION_TYPE_G3;
 
-                case TiffCompressionType.CCITTRleG5G6:
+                case TiffCompressionType.G4:
                     return Resources.SCN_COMPRESSION_TYPE_G4;
 
                 default:

@@ -117,7 +117,7 @@ namespace Elravo.ADK.Connector
                 case PushScanInfo.TiffCompressOption.NO_COMPRESS:
                 case PushScanInfo.TiffCompressOption.PACKBITS:
                 default:
-                    builder.SetTiffCompressionType(TiffCompressionType.NO_COMPRESS);
+                    builder.SetTiffCompressionType(TiffCompressionType.TIFF_COMPRESSION_NONE);
                     break;
             }
 

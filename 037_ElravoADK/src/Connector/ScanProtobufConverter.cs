@@ -129,10 +129,10 @@ namespace Elravo.ADK.Connector
             {
 				// SOURCE ENUM																				// DESTINATION ENUM
 			// --------------------------------------------------------------------------------------------------------
-				{ ScanAdvancedOptionTypes.RotateDegree.RotateDegreeNone,					Norvirex.AppDevKit.Common.RotateDegree.RotateDegreeNone },
-            	{ ScanAdvancedOptionTypes.RotateDegree.RotateDegree90,						Norvirex.AppDevKit.Common.RotateDegree.RotateDegree90 },
-            	{ ScanAdvancedOptionTypes.RotateDegree.RotateDegree180,						Norvirex.AppDevKit.Common.RotateDegree.RotateDegree180 },
-            	{ ScanAdvancedOptionTypes.RotateDegree.RotateDegree270,						Norvirex.AppDevKit.Common.RotateDegree.RotateDegree270 },				
+				{ ScanAdvancedOptionTypes.RotateDegree.ROTATE_CLOCKWISE_0,					Norvirex.AppDevKit.Common.RotateDegree.RotateDegreeNone },
+            	{ ScanAdvancedOptionTypes.RotateDegree.ROTATE_CLOCKWISE_90,						Norvirex.AppDevKit.Common.RotateDegree.RotateDegree90 },
+            	{ ScanAdvancedOptionTypes.RotateDegree.ROTATE_CLOCKWISE_180,						Norvirex.AppDevKit.Common.RotateDegree.RotateDegree180 },
+            	{ ScanAdvancedOptionTypes.RotateDegree.ROTATE_CLOCKWISE_270,						Norvirex.AppDevKit.Common.RotateDegree.RotateDegree270 },				
             };
 
         /// <summary>

@@ -198,7 +198,6 @@ namespace Elravo.UI.Mac.Services.PushScan
                     }
                     break;
 
-                case PushScanSettingInfo.Types.ScanKeyType.EXTERNAL_APP:
                 // Any scan key not listed above is handled as opening the files in an external
                 // application.
                 default:

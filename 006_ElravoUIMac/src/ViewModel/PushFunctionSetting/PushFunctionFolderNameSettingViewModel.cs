@@ -175,7 +175,7 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
                             {
                                 if (isButtonRegistration)
                                 {
-                                    PushScanService pushScanService = new PushScanService(context.DeviceInfoCapability.UniqueId, Common.Descriptor.Application.PushScanSettingInfo.Types.ScanKeyType.data);
+                                    PushScanService pushScanService = new PushScanService(context.DeviceInfoCapability.UniqueId, Common.Descriptor.Application.PushScanSettingInfo.Types.ScanKeyType.FILE);
                                     pushScanService.CreateDefaultButtonRegistrationWorkflow(context.DeviceInfoCapability, wizardService.SaveDirectoryPath);
                                 }
 

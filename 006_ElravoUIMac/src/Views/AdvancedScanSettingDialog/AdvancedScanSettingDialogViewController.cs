@@ -194,14 +194,6 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog
                 viewDic.Add("ScanImageCorrectionSettingViewModel", viewController.View);
             }
 
-            bResult = ViewModel.viewModelDic.TryGetValue(AdvancedScanSettingCategory.TextCorrection, out viewModel);
-            if (viewModel != null)
-            {
-                var viewController = ViewUtil.CreateViewController<ScanTextCorrectionSettingViewModel, ScanTextCorrectionSettingViewController>();
-                viewController.ViewModel = (ScanTextCorrectionSettingViewModel)viewModel;
-                viewDic.Add("ScanTextCorrectionSettingViewModel", viewController.View);
-            }
-
             bResult = ViewModel.viewModelDic.TryGetValue(AdvancedScanSettingCategory.Feed, out viewModel);
             if (viewModel != null)
             {
