@@ -87,7 +87,8 @@ namespace Elravo.Libraries.Tests
 
             var result = await converter.Convert(Param(FileType.TIFF, new[] { text }), r => { });
 
-            Assert.NotEqual(ElravoCoreErrorCode.Success, result.ErrorInfo.ElravoCoreErrorCode);
+            // The refusal, re-tagged with the converter's function code, keeps its meaning.
+            Assert.Equal(ElravoCoreErrorCode.ImageConvertUnSupportedFormat, result.ErrorInfo.ElravoCoreErrorCode);
             Assert.Null(result.FileList);
             Assert.Empty(Directory.GetFiles(Path.Combine(dir, "out")));
         }
