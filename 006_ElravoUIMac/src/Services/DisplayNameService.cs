@@ -882,8 +882,8 @@ namespace Elravo.UI.Mac.Services
                 case TiffCompressionType.G4:
                     return Resources.SCN_COMPRESSION_TYPE_G4;
                 default:
-                    // Unhandled TIFF compression types show nothing.
-                    return string.Empty;
+                    // Other TIFF compression types have no name, so the compression list leaves them out (as 033's do).
+                    return null;
             }
         }
 
