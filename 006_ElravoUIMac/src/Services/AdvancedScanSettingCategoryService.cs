@@ -28,10 +28,43 @@ namespace Elravo.UI.Mac.Services
                 // starts, not when GetCategoryList is called.
                 throw new ArgumentNullException();
             }
-            // Its cases named the categories of another version (JamCountermeasures, SmallDocument,
-            // ThroughReduction, TextCorrection, TwoInOneScan), which this version's dialog does not hold,
-            // so it returns none.
-            yield break;
+            // Categories come out in ascending order of their underlying values; an enum value
+            // with no case below is never returned. Text correction (thick and dot text) is this version's
+            // monochrome image adjustment page, 2in1 scan its feed page; jam countermeasures, small
+            // documents and bleed-through reduction have no page of their own in this version.
+            var values = Enum.GetValues(typeof(AdvancedScanSettingCategory));
+            foreach (AdvancedScanSettingCategory value in values)
+            {
+                switch (value)
+                {
+                    //文字補正
+                    case AdvancedScanSettingCategory.MonochromeImageAdjustment:
+                        // Text correction needs both capabilities; having only one hides the
+                        // category.
+                        if (capability.CanThickText && capability.CanDotTextCombine)
+                        {
+                            yield return value;
+                        }
+                        break;
+                    //2in1スキャン
+                    case AdvancedScanSettingCategory.Feed:
+                        // Resolved whenever this case is reached, although it is only consulted
+                        // when none of the capabilities below is present.
+                        var deviceTableService = MvvmCross.Mvx.IoCProvider.Resolve<IDeviceTableService>();
+                        // Any one of these capabilities shows 2in1. Without them, it is hidden
+                        // only in push-scan mode when the device table says push scan must
+                        // disable it.
+                        if (capability.CanMultiFeedDetection || capability.CanCarrieSheet || capability.CanADFPlasticCard || capability.CanCardSlotPlasticCard || capability.CanADF600DPIPlasticCard || capability.CanContinuousScan)
+                        {
+                            yield return value;
+                        }
+                        else if (mode != ScanParametersPanelViewModel.ScanSettingMode.Push || !deviceTableService.ShouldDisableTwoinoneScanForPushScan(deviceInfoCapability))
+                        {
+                            yield return value;
+                        }
+                        break;
+                }
+            }
         }
     }
 }
