@@ -1991,9 +1991,9 @@ namespace Elravo.Common.Error
         WebStorageService_Error = WebStorageServiceError,
         WebStorageService_Success = WebStorageServiceSuccess,
         #endregion
-        ERROR_SCAN_SUCCESS = 0xFE149E,
-        ERROR_SCAN_DEVICE_NOT_REACHED = 0xFE149F,
-        PreviewCanceled = 0xFE14A0,
+        ERROR_SCAN_SUCCESS = ScanSuccess,
+        ERROR_SCAN_DEVICE_NOT_REACHED = ScanDeviceUnreachable,
+        PreviewCanceled = FUNCTION_CANCELED_BY_APPLICATION,
     }
 
     /// <summary>

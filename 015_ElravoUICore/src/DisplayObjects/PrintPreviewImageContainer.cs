@@ -174,7 +174,7 @@ namespace Elravo.UI.Core.DisplayObjects
 									{
 										// A cancel status clears the pages already shown. Any
 										// other failure shows an error dialog.
-										if (status.ErrorInfo.ElravoCoreErrorCode != ElravoCoreErrorCode.Success)
+										if (status.ErrorInfo.ElravoCoreErrorCode is not (ElravoCoreErrorCode.Success or ElravoCoreErrorCode.PrintSuccess))
 										{
 											if (status.ErrorInfo.ElravoCoreErrorCode == ElravoCoreErrorCode.PreviewCanceled)
 											{
