@@ -294,6 +294,12 @@ namespace Elravo.UI.Wpf
 			RDI.RegisterType<IHttpToUsbBridgeService, Elravo.Libraries.Util.HttpToUsbBridgeService>();
 			RDI.RegisterType<IADKCommunityName, ADKCommunityName>();
 			RDI.RegisterType<IMacroReplaceServiceWrapper, MacroReplaceServiceWrapper>();
+			// What InitializeApp (application authentication), the image converter, the macros and the local save (metadata)
+			// and LocalizeService (region) resolve, as the notifier's Setup (019) registers them.
+			RDI.RegisterType<IApplicationAuthenticationService, ApplicationAuthenticationService>();
+			RDI.RegisterType<IMetadataValueEncryptService, MetadataValueEncryptService>();
+			RDI.RegisterType<IProcessMetadataService, ProcessMetadataService>();
+			RDI.RegisterType<IGeoInfoService, GeoInfoService>();
 			// A single CcCounterService instance is registered here, so every resolve gets the
 			// same counter. This is why the count set a few lines below reaches all users.
 			RDI.RegisterInstance<ICcCounterService>(new CcCounterService());

@@ -541,8 +541,8 @@ namespace Elravo.ADK
                 BaseFuncState state = BaseFuncState.Error;
                 switch (result.State)
                 {
-                    // APP_USED is treated as an in-progress image notice here, not as an error.
-                    case PrintState.ErrorPrinterBusy: // processing status
+                    // The in-progress image notice: the kit reports each sheet but the last so, with its image.
+                    case PrintState.InProcessing: // processing status
                         CallProgressCallback(preview);
                         return;
                     case PrintState.Success: // success
@@ -584,9 +584,8 @@ namespace Elravo.ADK
                     case PrintState.FREE_DISK_ERROR: // error
                         sts = new ADKPrintStatus(BaseFuncState.Error, new ElravoErrorInfo(FUNCTION_NOT_ENOUGH_MEMORY_ERROR, result.Detail));
                         break;
-                    // These states carry no preview data, so they are ignored and no status is
+                    // This state carries no preview data, so it is ignored and no status is
                     // sent.
-                    case PrintState.InProcessing:
                     case PrintState.CANCELING:
                         // Print Preview not support
                         return;

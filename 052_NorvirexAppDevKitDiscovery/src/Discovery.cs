@@ -12,7 +12,8 @@ namespace Norvirex.AppDevKit.Discovery
 {
     /// <summary>
     /// Start asks every address of the condition at once (unicast SNMP GET of the model, serial
-    /// number, node name, MAC address and category) and reports each device that answers as
+    /// number, node name, MAC address, category and IEEE 1284 device ID, whose maker is the
+    /// vendor) and reports each device that answers as
     /// Added through the callback; when no address answers it reports ErrorDeviceNotFound once.
     /// Stop ends a run early. USB is not searched: this build reaches no USB device.
     /// </summary>
@@ -117,7 +118,8 @@ namespace Norvirex.AppDevKit.Discovery
                 var nodeName = new BrOID.OID_NodeName();
                 var mac = new BrOID.OID_InterfaceMacAddress();
                 var category = new BrOID.OID_DeviceCategory();
-                new BrOID(client).EvaluateOIDs(new List<BrOID.MIBQueryObject> { model, serial, nodeName, mac, category }, timeout, Retry);
+                var deviceId = new BrOID.OID_IEEE1284DeviceId();
+                new BrOID(client).EvaluateOIDs(new List<BrOID.MIBQueryObject> { model, serial, nodeName, mac, category, deviceId }, timeout, Retry);
                 if (!model.IsEvaluated() || model.GetValue() == null) return null;
 
                 var macText = mac.GetValue() == null ? string.Empty : BitConverter.ToString(mac.GetValue()).Replace('-', ':');
@@ -125,6 +127,7 @@ namespace Norvirex.AppDevKit.Discovery
                 var device = new DeviceInfo
                 {
                     ModelName = model.GetValue() ?? string.Empty,
+                    VendorName = Manufacturer(deviceId.GetValue()),
                     SerialNumber = serial.GetValue() ?? string.Empty,
                     Category = deviceCategory,
                     SupportedFunctions = FunctionsOf(deviceCategory),
@@ -138,6 +141,16 @@ namespace Norvirex.AppDevKit.Discovery
                 device.ConnectionInfo.LastUpdatedTime = DateTime.Now;
                 return device;
             }
+        }
+
+        /// <summary>
+        /// The maker an IEEE 1284 device ID names (its MFG or MANUFACTURER field); empty when it names none.
+        /// </summary>
+        private static string Manufacturer(string deviceId)
+        {
+            var field = (deviceId ?? string.Empty).Split(';').Select(f => f.Split(new[] { ':' }, 2))
+                .FirstOrDefault(f => f.Length == 2 && (f[0].Trim().Equals("MFG", StringComparison.OrdinalIgnoreCase) || f[0].Trim().Equals("MANUFACTURER", StringComparison.OrdinalIgnoreCase)));
+            return field == null ? string.Empty : field[1].Trim();
         }
 
         private static List<SupportFunction> FunctionsOf(DeviceCategory category)

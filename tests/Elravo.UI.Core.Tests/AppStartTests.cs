@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using Elravo.Common.Descriptor.Device;
@@ -8,6 +9,7 @@ using Elravo.Common.Descriptor.Workflow;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.Common.DI;
+using Elravo.Libraries.Common.Util;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ViewModels;
 using MvvmCross.Platform;
@@ -111,8 +113,8 @@ namespace Elravo.UI.Core.Tests
             }
         }
 
-        /// <summary>The front end's dispatcher on its UI thread (here: the calling thread).</summary>
-        private class InlineViewDispatcher : MvxViewDispatcher
+        /// <summary>The front end's dispatcher on its UI thread (here: the calling thread), masking exceptions as the WPF one does.</summary>
+        private class InlineViewDispatcher : MvxViewDispatcher, MvvmCross.Platform.Core.IMvxMainThreadDispatcher
         {
             public InlineViewDispatcher(IMvxViewPresenter presenter) : base(presenter)
             {
@@ -120,71 +122,55 @@ namespace Elravo.UI.Core.Tests
 
             public override bool RequestMainThreadAction(Action action, bool maskExceptions = true)
             {
-                action();
+                ExceptionMaskedAction(action, maskExceptions);
                 return true;
             }
         }
 
-        /// <summary>Starts the app as a front end does and gives back what its presenter was asked to show.</summary>
-        internal static (List<IMvxViewModel> Shown, IMessageDialogService MessageDialog, ISettingStoreToXMLService Settings, IFileService Files) StartApp()
+        /// <summary>
+        /// Starts the app as the Windows front end does (App.xaml.cs -> Setup -> Elravo.UI.Core.App): Setup's own
+        /// registrations (SetupRegistrations), the test's in place of those that need WPF or Windows, then
+        /// ApplicationService.InitializeApp, the app and its start; gives back what its presenter was asked to show.
+        /// Each start is a fresh install: the user's application data directory is a new, empty one.
+        /// </summary>
+        internal static (List<IMvxViewModel> Shown, IMessageDialogService MessageDialog) StartApp(Action replace = null)
         {
             TestIoC.Reset();
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Directory.CreateTempSubdirectory("elravo-ui-core").FullName);
             var presenter = new LoadingPresenter();
-            Mvx.RegisterSingleton<IMvxViewDispatcher>(new InlineViewDispatcher(presenter));
-            // What the front end's setup registers before it initializes the application service and the app: its own
-            // services (doubles here) and the core's SettingStoreService and LocalizeService.
-            Mvx.RegisterSingleton<IFunctionListService>(StartupDouble.Create<IFunctionListService>());
-            TestIoC.RegisterDouble<IFunctionDisplayService>();
-            TestIoC.RegisterDouble<IPrintSourceDialogService>();
-            TestIoC.RegisterDouble<INavigationService>();
+            // What the setup's base registers: the dispatcher of the UI thread (here: the calling thread) and the views.
+            var dispatcher = new InlineViewDispatcher(presenter);
+            Mvx.RegisterSingleton<IMvxViewDispatcher>(dispatcher);
+            Mvx.RegisterSingleton<MvvmCross.Base.IMvxMainThreadDispatcher>(dispatcher);
+            Mvx.RegisterSingleton<MvvmCross.Platform.Core.IMvxMainThreadDispatcher>(dispatcher);
+            SetupRegistrations.Replay();
+            // In place of what needs WPF or Windows: the message dialog (a WPF window; its calls are recorded) and the
+            // user's region (kernel32).
             var messageDialog = StartupDouble.Create<IMessageDialogService>();
             Mvx.RegisterSingleton(messageDialog);
-            TestIoC.RegisterDouble<IWebBrowserService>();
-            TestIoC.RegisterDouble<ISelectDeviceInformationDialogService>();
-            TestIoC.RegisterDouble<IOperationRelayService>();
-            // The display strings are their keys.
-            var displayStrings = StartupDouble.Create<IDisplayStringService>();
-            StartupDouble.Of(displayStrings).Answers[nameof(IDisplayStringService.GetString)] = args => args[0];
-            Mvx.RegisterSingleton(displayStrings);
-            var settings = StartupDouble.Create<ISettingStoreToXMLService>();
-            Mvx.RegisterSingleton(settings);
-            TestIoC.RegisterDouble<IDisplayIconService>();
-            TestIoC.RegisterDouble<IDisplayNameService>();
-            TestIoC.RegisterDouble<IOfferingCapability>();
-            Mvx.RegisterSingleton<IDataStoreService>(StartupDouble.Create<IDataStoreService>());
-            var files = StartupDouble.Create<IFileService>();
-            Mvx.RegisterSingleton(files);
-            TestIoC.RegisterDouble<IServiceVisibilityChecker>();
-            TestIoC.RegisterDouble<IDeviceIconService>();
-            TestIoC.RegisterDouble<IEnvironmentService>();
-            Mvx.RegisterType<ICurrentDeviceService, CurrentDeviceService>();
-            // No device has been stored yet (the start-up device check goes through the stored devices).
-            var fileVisits = StartupDouble.Create<IFileVisitService>();
-            StartupDouble.Of(fileVisits).Answers[nameof(IFileVisitService.EnumerateFiles)] = args => new FileSystemResult<IEnumerable<IFile>>(new IFile[0], FileSystemError.None);
-            Mvx.RegisterSingleton(fileVisits);
-            Mvx.RegisterSingleton<Services.Cloud.ICloudTypeService>(StartupDouble.Create<Services.Cloud.ICloudTypeService>());
-            TestIoC.RegisterDouble<IApplicationInformationService>();
-            Mvx.RegisterType<ISettingStoreService, SettingStoreService>();
-            Mvx.RegisterType<ILocalizeService, LocalizeService>();
-            // ... and the services it registers in RDI.
-            RDI.RegisterType<ICheckHighEndModelService, CheckHighEndModelService>();
-            RDI.RegisterType<IUpdateInsertNameRuleService, UpdateInsertNameRuleService>();
-            RDI.RegisterInstance<IApplicationAuthenticationService>(FrontEndServiceDouble.Create<IApplicationAuthenticationService>());
+            var region = StartupDouble.Create<IGeoInfoService>();
+            StartupDouble.Of(region).Answers[nameof(IGeoInfoService.GetGeoInfoISO2)] = args => "DE";
+            RDI.RegisterInstance(region);
+            replace?.Invoke();
 
             ApplicationService.Instance.InitializeApp();
 
             var app = new App();
             app.Initialize();
             Mvx.Resolve<MvvmCross.Core.ViewModels.IMvxAppStart>().Start();
-            return (presenter.Shown, messageDialog, settings, files);
+            return (presenter.Shown, messageDialog);
         }
 
         [Fact]
         public void StartedAppShowsTheHomeScreenBuiltThroughTheContainer()
         {
-            var (shownViewModels, messageDialog, _, _) = StartApp();
+            var (shownViewModels, messageDialog) = StartApp();
 
             var top = Assert.IsType<TopViewModel>(Assert.Single(shownViewModels));
+            // The home screen's function list (033's FunctionListService and FunctionDisplayService, whose names are the
+            // keys of the app's string resources): print and scan while no device is selected.
+            Assert.Equal(new[] { "PRT_START_PRINT_PROCESS_FUNCTION", "SCN_START_SCAN_PROCESS_FUNCTION" },
+                top.HomeButtonCollection.OfType<FunctionDisplayObject>().Select(b => b.DisplayName));
             // Init ran: the screen follows the application's navigation.
             Assert.Contains(ApplicationService.Instance.OnNavigateFunction.GetInvocationList(), d => d.Target == top);
             // No device is selected yet, so the home screen asks for one.
@@ -196,7 +182,13 @@ namespace Elravo.UI.Core.Tests
         [Fact]
         public void DeletingAWorkflowOnTheHomeScreenRemovesItFromTheDeviceAfterTheUserConfirms()
         {
-            var (shownViewModels, messageDialog, settings, files) = StartApp();
+            var settings = StartupDouble.Create<ISettingStoreToXMLService>();
+            var files = StartupDouble.Create<IFileService>();
+            var (shownViewModels, messageDialog) = StartApp(() =>
+            {
+                Mvx.RegisterSingleton(settings);
+                Mvx.RegisterSingleton(files);
+            });
             var top = (TopViewModel)shownViewModels[0];
             var device = DeviceInfoCapability.CreateBuilder().SetUniqueId("device-1").SetModelName("Contoso MFC-100").Build();
             var workflow = Workflow.CreateBuilder().SetUuid("workflow-1").Build();

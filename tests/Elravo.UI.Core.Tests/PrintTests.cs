@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using Device;
@@ -40,14 +41,6 @@ namespace Elravo.UI.Core.Tests
 
         public PrintTests()
         {
-            // The IADK* registrations of the front end's Setup that device search and print use (037's, as in tests/Elravo.ADK.Tests).
-            RDI.RegisterType<IADKPrint, ADKPrint>();
-            RDI.RegisterType<IADKPrintServiceWrapper, ADKPrintServiceWrapper>();
-            RDI.RegisterType<IADKDiscovery, ADKDiscovery>();
-            RDI.RegisterType<IADKDiscoveryWrapper, ADKDiscoveryWrapper>();
-            RDI.RegisterType<IADKQuery2, ADKQuery2>();
-            RDI.RegisterType<IADKQueryServiceExWrapper, ADKQueryServiceExWrapper>();
-            RDI.RegisterType<IADKCommunityName, ADKCommunityName>();
             device.Start();
             BrNetworkSnmpClient.DefaultPort = device.SnmpPort;
             BrLprClient.DefaultPort = device.LprPort;
@@ -56,9 +49,33 @@ namespace Elravo.UI.Core.Tests
             device.SetText(new BrOID.OID_NodeName().Mib.Original, "STANDIN01");
             device.SetBytes(new BrOID.OID_InterfaceMacAddress().Mib.Original, new byte[] { 0x00, 0x11, 0x22, 0x33, 0x44, 0x55 });
             device.SetInteger(new BrOID.OID_DeviceCategory().Mib.Original, (int)Norvirex.AppDevKit.Common.DeviceCategory.MFP);
+            device.SetText(new BrOID.OID_IEEE1284DeviceId().Mib.Original, "MFG:" + AcceptedVendor() + ";MDL:ST-100 Stand-in;");
             device.SetText(new BrOID.OID_PrintPapersSupport().Mib.Original, "iso_a4_210x297mm");
             device.SetInteger(new BrOID.OID_PrintBrCommonPDLSupport().Mib.Original, 1);
             device.SetInteger(new BrOID.OID_PrintBrCommonPDLAutoRotate().Mib.Original, 1);
+        }
+
+        /// <summary>The maker the device search keeps: the text SearchDeviceFilteringService compares the vendor with.</summary>
+        private static string AcceptedVendor()
+        {
+            var method = typeof(SearchDeviceFilteringService).GetMethod("IsTargetVendorDevice", BindingFlags.NonPublic | BindingFlags.Instance);
+            var il = method.GetMethodBody().GetILAsByteArray();
+            var at = Enumerable.Range(0, il.Length - 4).First(i => il[i] == 0x72 && il[i + 4] == 0x70); // ldstr of a string token
+            return method.Module.ResolveString(BitConverter.ToInt32(il, at + 1));
+        }
+
+        /// <summary>
+        /// Starts the app as the Windows front end does, but prints through 037's ADK print (Setup registers 038's, which
+        /// hands the job to the Windows spooler) and with a double of the can-continue dialog (a WPF window).
+        /// </summary>
+        private static IMessageDialogService StartApp()
+        {
+            return AppStartTests.StartApp(() =>
+            {
+                TestIoC.RegisterDouble<ICanContinueMessageDialogViewService>();
+                RDI.RegisterType<IADKPrint, ADKPrint>();
+                RDI.RegisterType<IADKPrintServiceWrapper, ADKPrintServiceWrapper>();
+            }).MessageDialog;
         }
 
         public void Dispose()
@@ -68,21 +85,28 @@ namespace Elravo.UI.Core.Tests
             device.Dispose();
         }
 
-        /// <summary>The device as the device search finds it.</summary>
-        private static async Task<DeviceInfoCapability> DiscoverAsync()
+        /// <summary>The devices the select-device screen lists after a network search at the address the user gives.</summary>
+        private static List<FoundDeviceInfoDisplayObject> SearchDevices()
         {
-            var found = new TaskCompletionSource<DeviceInfoCapability>();
-            var searcher = new DeviceSearcher();
-            var condition = DiscoverCondition.CreateBuilder().AddInterface(ConnectionType.Network).AddSearchAddresses("127.0.0.1").Build();
-            searcher.Start(condition, s => { }, r => found.TrySetResult(r.DeviceInfoCapability));
-            try
-            {
-                return await found.Task.WaitAsync(TimeSpan.FromSeconds(30));
-            }
-            finally
-            {
-                searcher.Stop();
-            }
+            var screen = new NetworkDeviceSearchResultViewModel(Mvx.Resolve<ISelectDeviceDialogService>());
+            // The address typed into the search option dialog (a WPF window; a double here).
+            screen.OptionSettingFinished(StartupDouble.Create<INetworkSearchOptionSettingDialogService>(), new[] { "127.0.0.1" });
+            screen.StartSearch();
+            Thread.Sleep(3 * Norvirex.AppDevKit.Discovery.Discovery.TimeoutMilliseconds);
+            screen.SyncFoundDeviceInfoColection();
+            screen.StopSearch();
+            return screen.FoundDeviceInfoCollection.ToList();
+        }
+
+        [Fact]
+        public void TheDeviceSearchListsTheStandInDevice()
+        {
+            StartApp();
+
+            var found = Assert.Single(SearchDevices());
+
+            Assert.Equal("ST-100 Stand-in", found.DeviceInfo.ModelName);
+            Assert.Equal("127.0.0.1", found.DeviceInfo.ConnectionInfo.IpAddress);
         }
 
         private static void WaitUntil(Func<bool> done, string what)
@@ -99,38 +123,14 @@ namespace Elravo.UI.Core.Tests
         }
 
         /// <summary>
-        /// Starts the app, selects the stand-in device with the print capability its context holds, chooses a 2-page
-        /// document and opens the print preview screen as the navigation does; gives back its settings panel once loaded.
+        /// Starts the app, selects the stand-in device that the device search lists with the print capability its context
+        /// holds, chooses a 3-page document and opens the print preview screen as the navigation does; gives back its
+        /// settings panel and preview once loaded.
         /// </summary>
-        private async Task<(PrintSettingsViewModel Settings, IMessageDialogService MessageDialog, IErrorMessageService Errors)> OpenPrintPreviewAsync()
+        private async Task<(PrintSettingsViewModel Settings, PrintPreviewImageContainer Preview, IMessageDialogService MessageDialog)> OpenPrintPreviewAsync()
         {
-            var (_, messageDialog, _, files) = AppStartTests.StartApp();
-            StartupDouble.Of(files).Answers["GetFileStream"] = args => new MemoryStream();
-            // The front end's services that the print screen resolves (Setup registers 033's; doubles here).
-            var errors = StartupDouble.Create<IErrorMessageService>();
-            StartupDouble.Of(errors).Answers[nameof(IErrorMessageService.GetPrintErrorInfo)] = args => new ErrorInfo("", "print error " + args[0]);
-            Mvx.RegisterSingleton(errors);
-            var preview = StartupDouble.Create<IPrintPreviewParameterService>();
-            StartupDouble.Of(preview).Answers[nameof(IPrintPreviewParameterService.GetPreviewWidth)] = args => 100;
-            StartupDouble.Of(preview).Answers[nameof(IPrintPreviewParameterService.GetPreviewHeight)] = args => 140;
-            Mvx.RegisterSingleton(preview);
-            Mvx.RegisterSingleton(StartupDouble.Create<ISettingTypeFilteringService>());
-            var appInfo = StartupDouble.Create<IApplicationInformationService>();
-            StartupDouble.Of(appInfo).Answers[nameof(IApplicationInformationService.GetVersion)] = args => "1.0.0";
-            Mvx.RegisterSingleton(appInfo);
-            var region = StartupDouble.Create<Elravo.Libraries.Common.Util.IGeoInfoService>();
-            StartupDouble.Of(region).Answers["GetGeoInfoISO2"] = args => "DE";
-            RDI.RegisterInstance(region);
-            foreach (var register in new Action[] { TestIoC.RegisterDouble<IPrintDetailSettingDialogService>, TestIoC.RegisterDouble<IProgressDialogService>,
-                TestIoC.RegisterDouble<ICanContinueMessageDialogViewService>, TestIoC.RegisterDouble<IBitmapService>, TestIoC.RegisterDouble<IDeviceTableService> })
-            {
-                register();
-            }
-            // ... and the core's own.
-            Mvx.RegisterType<IPrintSettingFilteringService, PrintSettingFilteringService>();
-            Mvx.RegisterType<IDefaultSettingService, DefaultSettingService>();
-
-            var deviceInfo = await DiscoverAsync();
+            var messageDialog = StartApp();
+            var deviceInfo = Assert.Single(SearchDevices()).DeviceInfo;
             ApplicationService.Instance.CurrentDevice = deviceInfo;
             // 037 turns no kit capability into the app's names (README), so the device's context is loaded as a stored one
             // that holds the capability the device offers.
@@ -147,7 +147,7 @@ namespace Elravo.UI.Core.Tests
 
             var store = NavigationDataStore.GetInstance();
             store.PrintMode = PrintMode.Document;
-            store.SelectedDocumentImageList = Enumerable.Range(0, 2).Select(Page).ToList();
+            store.SelectedDocumentImageList = Enumerable.Range(0, 3).Select(Page).ToList();
 
             var screen = new PrintPreviewViewModel(Mvx.Resolve<INavigationService>(), Mvx.Resolve<ISettingStoreService>());
             screen.Init(null);
@@ -165,7 +165,7 @@ namespace Elravo.UI.Core.Tests
             };
             settings.ViewLoadedCommand.Execute();
             WaitUntil(() => settings.UICurrentPrintCapability != null && previewed, "the settings panel loaded");
-            return (settings, messageDialog, errors);
+            return (settings, container, messageDialog);
         }
 
         private string Page(int i)
@@ -179,30 +179,31 @@ namespace Elravo.UI.Core.Tests
         }
 
         [Fact]
-        public async Task ThePrintButtonPrintsTheTwoPageDocumentOnTheDevice()
+        public async Task ThePreviewShowsAllThreePagesAndThePrintButtonPrintsThemOnTheDevice()
         {
-            var (settings, messageDialog, _) = await OpenPrintPreviewAsync();
+            var (settings, preview, messageDialog) = await OpenPrintPreviewAsync();
+            Assert.Equal(3, preview.ImageCollection.Count);
             settings.Copy = 1;
 
             settings.FunctionExecutionPanelViewModel.ExecutionCommand.Execute();
 
             WaitUntil(() => device.LprJobs.Count > 0, "the device received a job");
             var data = System.Text.Encoding.ASCII.GetString(Assert.Single(Assert.Single(device.LprJobs).DataFiles));
-            Assert.Equal(2, data.Split("@PJL ENTER LANGUAGE=JPEG").Length - 1);
+            Assert.Equal(3, data.Split("@PJL ENTER LANGUAGE=JPEG").Length - 1);
             Assert.Empty(StartupDouble.Of(messageDialog).Calls.FindAll(c => c.Name == nameof(IMessageDialogService.Show) && (MessageDialogType)c.Args[1] != MessageDialogType.Question));
         }
 
         [Fact]
         public async Task APrintToADeviceThatDoesNotAnswerShowsThePrintError()
         {
-            var (settings, messageDialog, errors) = await OpenPrintPreviewAsync();
+            var (settings, _, messageDialog) = await OpenPrintPreviewAsync();
             device.Dispose();
 
             settings.FunctionExecutionPanelViewModel.ExecutionCommand.Execute();
 
-            var asked = StartupDouble.Of(errors).WaitFor(nameof(IErrorMessageService.GetPrintErrorInfo));
-            Assert.NotEqual(ElravoCoreErrorCode.Success, (ElravoCoreErrorCode)asked.Args[0]);
-            StartupDouble.Of(messageDialog).WaitFor(nameof(IMessageDialogService.Show), args => (string)args[2] == "print error " + asked.Args[0]);
+            // 033's ErrorMessageService gives the print error's message (its key in the app's string resources).
+            StartupDouble.Of(messageDialog).WaitFor(nameof(IMessageDialogService.Show),
+                args => args[2] is string message && message.StartsWith("PRT_") && message.EndsWith("_ERROR_MESSAGE"));
         }
     }
 }

@@ -165,7 +165,7 @@ namespace Elravo.Common.Descriptor.Device {
         Printer = 32,
         // Named by Elravo.ADK (037/048) and not held above
         FAX = 33,
-        MFP = 34,
+        MFP = MultiFunctionalPeripheral,
         NOT_CONNECT = 35,
         PRINT = 36,
         SCAN = 37,

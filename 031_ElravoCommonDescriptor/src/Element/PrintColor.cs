@@ -18,5 +18,8 @@ namespace Elravo.Common.Descriptor.Element
 		ColorOn = FULL_COLOR,
 		GrayScale = GRAY_SCALE,
 		Color = 10,
+		// Named by the Windows app's default-setting table (033 ChangeDefaultService)
+		MonoChrome = Monochrome,
+		Auto = AutoSelect,
 	}
 }

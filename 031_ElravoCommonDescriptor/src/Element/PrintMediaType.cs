@@ -32,5 +32,8 @@ namespace Elravo.Common.Descriptor.Element
 		PrintMediaTypeGlossy = 23,
 		PrintMediaTypeInkJet = 24,
 		PrintMediaTypePlainPaper = 25,
+		// Named by the Windows app's default-setting table (033 ChangeDefaultService)
+		GlossyPaper = GLOSSY_PAPER,
+		Auto = AutoSelect,
 	}
 }

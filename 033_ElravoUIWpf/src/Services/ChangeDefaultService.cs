@@ -423,8 +423,8 @@ namespace Elravo.UI.Wpf.Services
         private static readonly Dictionary<string, TiffCompressionType> TiffCompressionTypeDic = new Dictionary<string, TiffCompressionType>
         {
             { 1.ToString(), (TiffCompressionType)Enum.Parse(typeof(TiffCompressionType), "LZW") },
-            { 2.ToString(), (TiffCompressionType)Enum.Parse(typeof(TiffCompressionType), "PackBits") },
-            { 3.ToString(), (TiffCompressionType)Enum.Parse(typeof(TiffCompressionType), "CCITT4") },
+            { 2.ToString(), (TiffCompressionType)Enum.Parse(typeof(TiffCompressionType), "Packbits") },
+            { 3.ToString(), (TiffCompressionType)Enum.Parse(typeof(TiffCompressionType), "G4") },
         };
 
         private static readonly string WorkflowAdmin = "WorkflowAdmin";

@@ -250,7 +250,8 @@ namespace Elravo.UI.Wpf.Services
             }
         }
 
-        public byte[] ReadAllBytesInFile(string filePath) => File.ReadAllBytes(filePath);
+        /// <summary>The file's bytes; null when there is no such file (a device with no downloaded icon).</summary>
+        public byte[] ReadAllBytesInFile(string filePath) => File.Exists(filePath) ? File.ReadAllBytes(filePath) : null;
 
         /// <summary>The description of the application a command line starts (the path if given, else the command's program).</summary>
         public string GetExternalAppDescription(string filePath, string commandLine)

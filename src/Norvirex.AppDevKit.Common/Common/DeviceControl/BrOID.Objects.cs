@@ -32,6 +32,9 @@ namespace Norvirex.Common.DeviceControl
         /// <summary>ifPhysAddress of the first interface.</summary>
         public class OID_InterfaceMacAddress : BytesMIBQueryObject { public OID_InterfaceMacAddress() : base("1.3.6.1.2.1.2.2.1.6.1") { } }
 
+        /// <summary>ppmPrinterIEEE1284DeviceId of the first printer (PWG Printer Port Monitor MIB): "MFG:maker;MDL:model;...".</summary>
+        public class OID_IEEE1284DeviceId : StringMIBQueryObject { public OID_IEEE1284DeviceId() : base("1.3.6.1.4.1.2699.1.2.1.2.1.1.3.1") { } }
+
         // Print
 
         /// <summary>Paper names the printer takes, e.g. "iso_a4_210x297mm".</summary>
