@@ -66,13 +66,14 @@ namespace Elravo.UI.Core.Tests
 
         /// <summary>
         /// Starts the app as the Windows front end does, but prints through 037's ADK print (Setup registers 038's, which
-        /// hands the job to the Windows spooler) and with a double of the can-continue dialog (a WPF window).
+        /// hands the job to the Windows spooler) and with doubles of the can-continue and progress dialogs (WPF windows).
         /// </summary>
         private static IMessageDialogService StartApp()
         {
             return AppStartTests.StartApp(() =>
             {
                 TestIoC.RegisterDouble<ICanContinueMessageDialogViewService>();
+                TestIoC.RegisterDouble<IProgressDialogService>();
                 RDI.RegisterType<IADKPrint, ADKPrint>();
                 RDI.RegisterType<IADKPrintServiceWrapper, ADKPrintServiceWrapper>();
             }).MessageDialog;
@@ -203,7 +204,7 @@ namespace Elravo.UI.Core.Tests
 
             // 033's ErrorMessageService gives the print error's message (its key in the app's string resources).
             StartupDouble.Of(messageDialog).WaitFor(nameof(IMessageDialogService.Show),
-                args => args[2] is string message && message.StartsWith("PRT_") && message.EndsWith("_ERROR_MESSAGE"));
+                args => args[3] is string message && message.StartsWith("PRT_") && message.EndsWith("_ERROR_MESSAGE"));
         }
     }
 }
