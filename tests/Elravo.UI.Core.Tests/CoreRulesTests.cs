@@ -184,19 +184,11 @@ namespace Elravo.UI.Core.Tests
         public void DeviceWithoutAddressShowsItsNodeNameAndUnsupportedOneTheNotSupportedText()
         {
             TestIoC.Reset();
-            Mvx.RegisterSingleton(System.Reflection.DispatchProxy.Create<IDisplayStringService, KeyEcho>());
+            // The Windows app's display strings (033), whose resource set holds each key the code reads.
+            Mvx.RegisterSingleton<IDisplayStringService>(new Elravo.UI.Wpf.Services.DisplayStringService());
 
             Assert.Equal("NODE1", new FoundDeviceInfoDisplayObject(Device(""), false, true).DeviceDescription);
             Assert.Equal("DEV_SELECT_DEVICE_NOTSUPPORTED", new FoundDeviceInfoDisplayObject(Device("127.0.0.1"), false, false).DeviceDescription);
-        }
-
-        /// <summary>A display string service that returns the key it is asked for.</summary>
-        private class KeyEcho : System.Reflection.DispatchProxy
-        {
-            protected override object Invoke(System.Reflection.MethodInfo targetMethod, object[] args)
-            {
-                return targetMethod.Name == "GetString" ? args[0] : null;
-            }
         }
     }
 }

@@ -68,7 +68,7 @@ namespace Elravo.UI.Core.Tests
         /// Starts the app as the Windows front end does, but prints through 037's ADK print (Setup registers 038's, which
         /// hands the job to the Windows spooler) and with doubles of the can-continue and progress dialogs (WPF windows).
         /// </summary>
-        private static IMessageDialogService StartApp()
+        private static (List<MvvmCross.ViewModels.IMvxViewModel> Shown, IMessageDialogService MessageDialog) StartApp()
         {
             return AppStartTests.StartApp(() =>
             {
@@ -76,7 +76,7 @@ namespace Elravo.UI.Core.Tests
                 TestIoC.RegisterDouble<IProgressDialogService>();
                 RDI.RegisterType<IADKPrint, ADKPrint>();
                 RDI.RegisterType<IADKPrintServiceWrapper, ADKPrintServiceWrapper>();
-            }).MessageDialog;
+            });
         }
 
         public void Dispose()
@@ -100,14 +100,17 @@ namespace Elravo.UI.Core.Tests
         }
 
         [Fact]
-        public void TheDeviceSearchListsTheStandInDevice()
+        public async Task TheDeviceSearchListsTheStandInDeviceWhichTheUserThenSelects()
         {
-            StartApp();
+            var top = (TopViewModel)StartApp().Shown[0];
 
             var found = Assert.Single(SearchDevices());
-
             Assert.Equal("ST-100 Stand-in", found.DeviceInfo.ModelName);
             Assert.Equal("127.0.0.1", found.DeviceInfo.ConnectionInfo.IpAddress);
+
+            // No icon has been downloaded for it: the selection reads none (the dialog it closes is a WPF window).
+            Assert.True(await top.DeviceSelected(StartupDouble.Create<ISelectDeviceDialogService>(), found.DeviceInfo, found.DeviceImagePath));
+            Assert.Equal("SN0001", ApplicationService.Instance.CurrentDevice.SerialNumber);
         }
 
         private static void WaitUntil(Func<bool> done, string what)
@@ -130,7 +133,7 @@ namespace Elravo.UI.Core.Tests
         /// </summary>
         private async Task<(PrintSettingsViewModel Settings, PrintPreviewImageContainer Preview, IMessageDialogService MessageDialog)> OpenPrintPreviewAsync()
         {
-            var messageDialog = StartApp();
+            var messageDialog = StartApp().MessageDialog;
             var deviceInfo = Assert.Single(SearchDevices()).DeviceInfo;
             ApplicationService.Instance.CurrentDevice = deviceInfo;
             // 037 turns no kit capability into the app's names (README), so the device's context is loaded as a stored one
