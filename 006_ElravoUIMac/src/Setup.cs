@@ -246,6 +246,7 @@ namespace Elravo.UI.Mac
             RDI.RegisterType<IHttpToUsbBridgeService, HttpToUsbBridgeService>();
             RDI.RegisterType<ILoadUrlFromPath, LoadUrlFromPath>();
             RDI.RegisterType<IApplicationAuthenticationService, ApplicationAuthenticationService>();
+            RDI.RegisterType<IGeoInfoService, Elravo.Libraries.Mac.Util.GeoInfoService>();
             // What the image converter, the macros and the local save resolve (metadata), as the notifier's Setup (019) registers them.
             RDI.RegisterType<IMacroReplaceServiceWrapper, Elravo.Libraries.WinDesktop.Util.MacroReplaceServiceWrapper>();
             RDI.RegisterType<IMetadataValueEncryptService, Elravo.Libraries.WinDesktop.Util.MetadataValueEncryptService>();
