@@ -29,23 +29,14 @@ namespace Elravo.UI.Mac.Services
                 throw new ArgumentNullException();
             }
             // Categories come out in ascending order of their underlying values; an enum value
-            // with no case below is never returned. Text correction (thick and dot text) is this version's
-            // monochrome image adjustment page, 2in1 scan its feed page; jam countermeasures, small
-            // documents and bleed-through reduction have no page of their own in this version.
+            // with no case below is never returned. 2in1 scan is this version's feed page; jam
+            // countermeasures, small documents, bleed-through reduction and text correction have no page
+            // of their own in this version.
             var values = Enum.GetValues(typeof(AdvancedScanSettingCategory));
             foreach (AdvancedScanSettingCategory value in values)
             {
                 switch (value)
                 {
-                    //文字補正
-                    case AdvancedScanSettingCategory.MonochromeImageAdjustment:
-                        // Text correction needs both capabilities; having only one hides the
-                        // category.
-                        if (capability.CanThickText && capability.CanDotTextCombine)
-                        {
-                            yield return value;
-                        }
-                        break;
                     //2in1スキャン
                     case AdvancedScanSettingCategory.Feed:
                         // Resolved whenever this case is reached, although it is only consulted

@@ -20,14 +20,13 @@ namespace Elravo.UI.Wpf.Services
         /// <returns>カテゴリー</returns>
         public IEnumerable<AdvancedScanSettingCategory> GetCategoryList(UIScanDisplayCapability capability, ScanParametersPanelViewModel.ScanSettingMode mode, DeviceInfoCapability deviceInfoCapability)
         {
-            // Categories are yielded in enum order; basic (scan format) and image correction always
-            // appear, feed (ADF) and monochrome image adjustment (thick and dot text) conditionally. The
-            // function category has no page of its own in this version.
+            // Categories are yielded in enum order; image correction always appears, feed (ADF)
+            // conditionally. The scan format, function and character recognition categories have no page
+            // of their own in this version.
             foreach (AdvancedScanSettingCategory item in (AdvancedScanSettingCategory[])Enum.GetValues(typeof(AdvancedScanSettingCategory)))
             {
                 // スキャン形式、画像補正、機能
-                if (item == AdvancedScanSettingCategory.Basic ||
-                    item == AdvancedScanSettingCategory.ImageCorrection)
+                if (item == AdvancedScanSettingCategory.ImageCorrection)
                 {
                     yield return item;
                     continue;
@@ -54,23 +53,6 @@ namespace Elravo.UI.Wpf.Services
                         // With no ADF options, ADF still appears unless in push scan on a device
                         // where two-in-one scan must be disabled.
                         yield return item;
-                        continue;
-                    }
-                }
-                else if (item == AdvancedScanSettingCategory.MonochromeImageAdjustment)
-                {
-                    // OCR
-                    // 太い文字と薄い文字は同時に利用できないため、両方対応している場合のみに表示する
-                    if (capability.CanThickText && capability.CanDotTextCombine)
-                    {
-                        // OCR appears only when both thick text and dot text combine are
-                        // supported; either one alone hides it.
-                        yield return item;
-                        continue;
-                    }
-                    else
-                    {
-                        // Enum values not named in any branch are never yielded.
                         continue;
                     }
                 }
