@@ -41,7 +41,7 @@ namespace Elravo.Functions.Tests
         [Fact]
         public async Task SaveAsMultiTiffReportsTheSaveJobsErrorWithItsCode()
         {
-            RDI.RegisterInstance<IImageConverter>(new FileConverter());
+            RDI.RegisterType<IImageConverter, ImageConverter>();
             var dir = Directory.CreateTempSubdirectory("elravo-multitiff-").FullName;
             var input = Path.Combine(dir, "page1.jpg");
             File.WriteAllBytes(input, new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });

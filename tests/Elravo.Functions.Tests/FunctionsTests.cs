@@ -42,7 +42,6 @@ namespace Elravo.Functions.Tests
 {
     public class FunctionsTests
     {
-        private static readonly FileConverter Converter = new FileConverter();
         private static readonly TestScanner Scanner = new TestScanner();
         private static readonly string Root = Path.Combine(Path.GetTempPath(), "elravo-functions-tests-" + Environment.ProcessId);
 
@@ -126,7 +125,7 @@ namespace Elravo.Functions.Tests
         [Fact]
         public async Task WorkflowLoadsConvertsToPdfAndSavesUnderNameRule()
         {
-            RDI.RegisterInstance<IImageConverter>(Converter);
+            RDI.RegisterInstance<IImageConverter>(new FileConverter());
             var outputDir = NewFolder("out");
             var states = new List<WorkflowState>();
             var log = new List<string>();
@@ -149,7 +148,7 @@ namespace Elravo.Functions.Tests
         [Fact]
         public async Task WorkflowWithMissingOutputFolderEndsInErrorWithItsCode()
         {
-            RDI.RegisterInstance<IImageConverter>(Converter);
+            RDI.RegisterType<IImageConverter, ImageConverter>();
             var missing = Path.Combine(Root, "missing-" + Guid.NewGuid().ToString("N"));
             var states = new List<WorkflowState>();
             var errors = new List<ElravoErrorInfo>();
@@ -365,8 +364,6 @@ namespace Elravo.Functions.Tests
         public async Task MailServerThatDoesNotAnswerEndsTheRunInError()
         {
             ScanTwoPages();
-            // Kept: the program's converter closes its native BrImgPDF writer (absent here) at the end of every failed run.
-            RDI.RegisterInstance<IImageConverter>(Converter);
             int port;
             using (var server = new LoopbackSmtpServer()) port = server.Port;
             var log = new List<string>();

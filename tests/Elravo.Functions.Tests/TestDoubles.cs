@@ -16,7 +16,8 @@ using Elravo.Libraries.Common.Util;
 
 namespace Elravo.Functions.Tests
 {
-    // Kept: the program's IImageConverter (046 ImageConverter) writes PDF only through the native BrImgPDF library, absent here.
+    // Kept for the load -> convert to PDF -> save chain: the save job hands the converted PDF to the converter again, and the
+    // program's converter (046 ImageConverter) takes images only as input.
     /// <summary>
     /// Test double for the image converter: writes each non-blank input, tagged with the output type, under the name the
     /// parameter's file name rule gives (through FileNameUtility), and reports each file through the callback.
