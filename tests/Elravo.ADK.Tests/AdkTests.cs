@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
 using Device;
 using Elravo.ADK;
@@ -142,7 +143,7 @@ namespace Elravo.ADK.Tests
 
         /// <summary>
         /// The Windows HTTP-to-USB bridge service, which the front end registers: it hands the device session service's
-        /// address to the copy path of a USB device (over the network that path uses HTTPS, which the stand-in does not serve).
+        /// address to the copy path of a USB device (over the network that path uses HTTPS).
         /// </summary>
         private sealed class UsbBridge : Elravo.Libraries.Common.Util.IHttpToUsbBridgeService
         {
@@ -154,6 +155,13 @@ namespace Elravo.ADK.Tests
         private static DeviceInfoCapability UsbDevice(DeviceInfoCapability discovered) => discovered.ToBuilder()
             .SetConnectionInfo(DeviceConnectionInfo.CreateBuilder().SetInterface(ConnectionType.USB).SetVendorId(0x04f9).SetProductId(0x0001)).Build();
 
+        private static CopyProviderParam TwoCopies() => CopyProviderParam.CreateBuilder().SetCopyParam(CopyParam.CreateBuilder()
+            .SetColorMode(CopyColorMode.ColorModeColor).SetCopyQuality(CopyQuality.Normal).SetDensity(CopySelection5.Auto)
+            .SetLayout(CopyLayout.Fit).SetLayoutOrientation(CopyLayoutOrientation.Portrait).SetNumCopies(2)
+            .SetEnlargeReduce(CopyEnlargeReduce.CreateBuilder().SetEnlargeReduceType(CopyEnlargeReduceType.EnlargeReduceType_Ratio).SetRatio(100))
+            .SetPaperSize(CopyPaperSize.A4).SetPaperType(CopyPaperType.Plain)
+            .SetRemoveBackgroundMono(CopyRemoveBackgroundMono.Off).SetRemoveBackgroundColor(CopyRemoveBackgroundColor.Off)).Build();
+
         [Fact]
         public async Task StartsACopyThatTheDeviceRuns()
         {
@@ -161,18 +169,46 @@ namespace Elravo.ADK.Tests
             {
                 RDI.RegisterInstance<Elravo.Libraries.Common.Util.IHttpToUsbBridgeService>(new UsbBridge { Url = "http://" + phoenix.Authority + "/" });
                 var provider = new CopyProvider(UsbDevice((await DiscoverAsync()).DeviceInfoCapability));
-                var param = CopyProviderParam.CreateBuilder().SetCopyParam(CopyParam.CreateBuilder()
-                    .SetColorMode(CopyColorMode.ColorModeColor).SetCopyQuality(CopyQuality.Normal).SetDensity(CopySelection5.Auto)
-                    .SetLayout(CopyLayout.Fit).SetLayoutOrientation(CopyLayoutOrientation.Portrait).SetNumCopies(2)
-                    .SetEnlargeReduce(CopyEnlargeReduce.CreateBuilder().SetEnlargeReduceType(CopyEnlargeReduceType.EnlargeReduceType_Ratio).SetRatio(100))
-                    .SetPaperSize(CopyPaperSize.A4).SetPaperType(CopyPaperType.Plain)
-                    .SetRemoveBackgroundMono(CopyRemoveBackgroundMono.Off).SetRemoveBackgroundColor(CopyRemoveBackgroundColor.Off)).Build();
                 var events = new List<SerioEvent>();
 
-                var result = await provider.Copy(param, e => { lock (events) events.Add(e); }, e => { }).WaitAsync(TimeSpan.FromSeconds(30));
+                var result = await provider.Copy(TwoCopies(), e => { lock (events) events.Add(e); }, e => { }).WaitAsync(TimeSpan.FromSeconds(30));
 
                 Assert.True(result.BaseFuncState == BaseFuncState.Complete, Describe(result.ElravoErrorInfo));
                 Assert.Equal(2, Assert.Single(phoenix.CopyJobs).numCopies);
+            }
+        }
+
+        /// <summary>
+        /// Over the network the copy goes to the device over HTTPS, and the session layer checks the certificate against the
+        /// user's trusted ones: the device's self-made certificate is refused until the user trusts it, as for a real device.
+        /// </summary>
+        [Fact]
+        public async Task CopiesToANetworkDeviceOverHttpsOnceItsCertificateIsTrusted()
+        {
+            using (var phoenix = new PhoenixDeviceStandIn())
+            using (var trusted = new X509Store(StoreName.Root, StoreLocation.CurrentUser))
+            {
+                var certificate = X509CertificateLoader.LoadCertificate(phoenix.Certificate.RawData);
+                BrPhoenixControlImpl.DefaultPort = phoenix.SecurePort;
+                try
+                {
+                    var device = (await DiscoverAsync()).DeviceInfoCapability;
+                    var refused = await new CopyProvider(device).Copy(TwoCopies(), e => { }, e => { }).WaitAsync(TimeSpan.FromSeconds(30));
+                    Assert.Equal(BaseFuncState.Error, refused.BaseFuncState);
+                    Assert.Empty(phoenix.CopyJobs);
+
+                    trusted.Open(OpenFlags.ReadWrite);
+                    trusted.Add(certificate);
+                    var result = await new CopyProvider(device).Copy(TwoCopies(), e => { }, e => { }).WaitAsync(TimeSpan.FromSeconds(30));
+
+                    Assert.True(result.BaseFuncState == BaseFuncState.Complete, Describe(result.ElravoErrorInfo));
+                    Assert.Equal(2, Assert.Single(phoenix.CopyJobs).numCopies);
+                }
+                finally
+                {
+                    BrPhoenixControlImpl.DefaultPort = 0;
+                    if (trusted.IsOpen) trusted.Remove(certificate);
+                }
             }
         }
 

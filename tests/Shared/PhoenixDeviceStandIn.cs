@@ -1,10 +1,13 @@
-// Stand-in for a device's Serio/Phoenix HTTP service on 127.0.0.1 (sessions, capabilities, phone books, fax feed and images, copy jobs), started by the tests.
+// Stand-in for a device's Serio/Phoenix HTTP service on 127.0.0.1 (sessions, capabilities, phone books, fax feed and images, copy jobs), started by the tests; it answers over HTTPS too, with a certificate it makes for itself at start.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -15,11 +18,16 @@ namespace Norvirex.Tests.Shared
     public sealed class PhoenixDeviceStandIn : IDisposable
     {
         private readonly HttpListener listener = new HttpListener();
+        private readonly TcpListener secureListener = new TcpListener(IPAddress.Loopback, 0);
         private readonly object sync = new object();
         private int nextJobId = 1;
 
         public string Authority { get; }
         public int Port { get; }
+        /// <summary>Port of the same service over HTTPS.</summary>
+        public int SecurePort { get; }
+        /// <summary>The device's own certificate (self-signed, for 127.0.0.1), made at start.</summary>
+        public X509Certificate2 Certificate { get; }
         public string UserName { get; set; } = "Public";
         public string Password { get; set; } = "0000";
         public BrCapabilities Capabilities { get; set; } = new BrCapabilities();
@@ -46,6 +54,41 @@ namespace Norvirex.Tests.Shared
             listener.Prefixes.Add("http://" + Authority + "/phoenix/");
             listener.Start();
             Task.Run(Serve);
+            var request = new CertificateRequest("CN=127.0.0.1", ECDsa.Create(ECCurve.NamedCurves.nistP256), HashAlgorithmName.SHA256);
+            var names = new SubjectAlternativeNameBuilder();
+            names.AddIpAddress(IPAddress.Loopback);
+            request.CertificateExtensions.Add(names.Build());
+            Certificate = request.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddYears(1));
+            secureListener.Start();
+            SecurePort = ((IPEndPoint)secureListener.LocalEndpoint).Port;
+            Task.Run(ServeSecure);
+        }
+
+        /// <summary>
+        /// Takes each HTTPS connection with the device's certificate and hands its requests on to the HTTP service.
+        /// </summary>
+        private async Task ServeSecure()
+        {
+            while (true)
+            {
+                TcpClient client;
+                try { client = await secureListener.AcceptTcpClientAsync(); } catch { return; }
+                _ = Task.Run(async () =>
+                {
+                    using (client)
+                    using (var tls = new SslStream(client.GetStream()))
+                    using (var plain = new TcpClient())
+                    {
+                        try
+                        {
+                            await tls.AuthenticateAsServerAsync(Certificate);
+                            await plain.ConnectAsync(IPAddress.Loopback, Port);
+                            await Task.WhenAny(tls.CopyToAsync(plain.GetStream()), plain.GetStream().CopyToAsync(tls));
+                        }
+                        catch { }
+                    }
+                });
+            }
         }
 
         private async Task Serve()
@@ -192,6 +235,10 @@ namespace Norvirex.Tests.Shared
             ctx.Response.OutputStream.Write(xml.ToArray(), 0, (int)xml.Length);
         }
 
-        public void Dispose() => listener.Close();
+        public void Dispose()
+        {
+            listener.Close();
+            secureListener.Stop();
+        }
     }
 }
