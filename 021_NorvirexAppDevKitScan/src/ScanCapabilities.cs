@@ -101,7 +101,7 @@ namespace Norvirex.AppDevKit.Scan
         [DataMember]
         public bool IsFixedUserName { get; set; }
         [DataMember]
-        public string FixedUserName { get; set; }
+        public string FixedUserName { get; set; } = string.Empty;
 
         /// <summary>
         /// Holds the wrapper this object was restored from. It stays null for an object made with

@@ -18,8 +18,8 @@ namespace Norvirex.AppDevKit.Scan
             AllPagesToOneFile,
             // Named by Elravo.ADK (037/048) and not held above
             MultipleFile = 3,
-            OneFile = 4,
-            SingleFile = 5,
+            OneFile = AllPagesToOneFile,
+            SingleFile = SinglePageToOneFile,
 
         }
 
@@ -34,8 +34,8 @@ namespace Norvirex.AppDevKit.Scan
             ByDateTime = 9,
             ByDateTimeNoSeconds = 5,
             ByDateTimeWithCounter = 6,
-            ByFileName = 7,
-            ByFileNameWithCounter = 8,
+            ByFileName = None,
+            ByFileNameWithCounter = Serial,
 
         }
 
@@ -47,8 +47,8 @@ namespace Norvirex.AppDevKit.Scan
             AutoSerial,
             // Named by Elravo.ADK (037/048) and not held above
             Append = 4,
-            Cancel = 5,
-            Numbering = 6,
+            Cancel = NotSave,
+            Numbering = AutoSerial,
 
         }
 

@@ -376,6 +376,13 @@ namespace Norvirex.AppDevKit.Scan
             AdvancedFunctions = GetAdvancedFunctionList(ref caps),
             UnavailableResolutionsForEachFunction = GetUnavailableResolutions(ref caps),
             UnavailableDocumentSizesForEachFunction = GetUnavailableDocumentSizes(ref caps),
+            // POSITION and ScanPaperPotision hold the same values in the same order
+            PaperSettingPosition = new ScanPaperSettingPosition()
+            {
+                FlatbedX = (ScanPaperSettingPosition.ScanPaperPotision)caps.paperPosition.flatbedX, FlatbedY = (ScanPaperSettingPosition.ScanPaperPotision)caps.paperPosition.flatbedY,
+                AdfX = (ScanPaperSettingPosition.ScanPaperPotision)caps.paperPosition.adfX, AdfY = (ScanPaperSettingPosition.ScanPaperPotision)caps.paperPosition.adfY,
+                CardslotX = (ScanPaperSettingPosition.ScanPaperPotision)caps.paperPosition.cardslotX, CardslotY = (ScanPaperSettingPosition.ScanPaperPotision)caps.paperPosition.cardslotY,
+            },
         };
 
         return ret;

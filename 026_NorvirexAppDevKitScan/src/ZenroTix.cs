@@ -17,8 +17,8 @@ namespace Norvirex.AppDevKit.Scan
         None,
         UltraSonic,
         // Named by Elravo.ADK (037/048) and not held above
-        Off = 2,
-        On = 3,
+        Off = None,
+        On = UltraSonic,
 
     }
     public enum Scan2in1Method : int
@@ -35,7 +35,7 @@ namespace Norvirex.AppDevKit.Scan
         Left2Right = FrontOnLeft,
         Top2Bottom = FrontOnTop,
         BottomToTop = 3,
-        Off = 4,
+        Off = None,
         TopToBottom = 5,
 
     }
@@ -66,8 +66,8 @@ namespace Norvirex.AppDevKit.Scan
         Auto,
         // Named by Elravo.ADK (037/048) and not held above
         BinaryA = 5,
-        BinaryI = 6,
-        Color = 7,
+        BinaryI = BlackAndWhite,
+        Color = Color24bit,
         Undefine = 8,
 
     } // enum ScanColor
@@ -98,7 +98,7 @@ namespace Norvirex.AppDevKit.Scan
         CtmRmg = 16,
         Eskom = 17,
         GreenEkom3 = 20,
-        Off = 18,
+        Off = None,
         Orange = 19,
 
     } // enum ScanDropColor
@@ -164,14 +164,14 @@ namespace Norvirex.AppDevKit.Scan
         /// </summary>
         CardSlot,
         // Named by Elravo.ADK (037/048) and not held above
-        Adf = 10,
+        Adf = ADF,
         AdfADuplex = 11,
-        AdfAuto = 6,
+        AdfAuto = Auto,
         AdfDuplex = ADFDuplex,
-        AdfSimplex = 12,
-        AutoSetting = 13,
-        Flatbed = 7,
-        FrontGlass = 8,
+        AdfSimplex = ADF,
+        AutoSetting = Auto,
+        Flatbed = FB,
+        FrontGlass = FB,
         Undefined = 9,
         // Named by Elravo.ADK (037/048) and not held above
         AutoFeeder = 14,
@@ -287,7 +287,6 @@ namespace Norvirex.AppDevKit.Scan
         ErrorConnectionTimeout,
         // Named by Elravo.ADK (037) and not held above
         ACEngSuccess,
-        ActiveScanResult,
         CancelBusy,
         ErrorAccess,
         ErrorFaxPhoneProcessing,
@@ -332,6 +331,8 @@ namespace Norvirex.AppDevKit.Scan
         ErrorTNSError,
         ErrorThinOriginalMode,
         ScanImageUpdate,
+        // 037's name of the state in which the service hands on each page
+        ActiveScanResult = InProcessing,
     } // enum ScanState
     #endregion
 

@@ -64,10 +64,10 @@ namespace Elravo.Common.Descriptor.Element {
         Hardware = 5,
         HardwareAndSkipping = 6,
         // Named by Elravo.ADK (037/048) and not held above
-        Off = 7,
+        Off = DOUBLEFEED_DETECTION_NONE,
         On = 8,
-        Length = 9,
-        Ultrasonic = 10,
+        Length = DOUBLEFEED_DETECTION_BY_LENGTH,
+        Ultrasonic = DOUBLEFEED_DETECTION_ULTRASONIC,
       }
       
       public enum DropColor {
@@ -93,13 +93,13 @@ namespace Elravo.Common.Descriptor.Element {
         CtmRmg = 16,
         Eskom = 17,
         Greenekom3 = 18,
-        Off = 19,
+        Off = DROPCOLOR_NONE,
         Orange = 20,
         Red = DROPCOLOR_RED,
         Chromatic = 21,
         Custom = 22,
         Green = 23,
-        None = 24,
+        None = DROPCOLOR_NONE,
       }
       
       public enum FillColor {
@@ -144,7 +144,7 @@ namespace Elravo.Common.Descriptor.Element {
         MethodRotate180 = 3,
         // Named by Elravo.ADK (037/048) and not held above
         BottomToTop = 5,
-        Off = 6,
+        Off = NONE,
         TopToBottom = 4,
         // 037's MergeImage names them so
         Disable = NONE,

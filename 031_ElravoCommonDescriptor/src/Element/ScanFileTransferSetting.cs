@@ -55,8 +55,8 @@ namespace Elravo.Common.Descriptor.Element {
         MULTIPAGESAVEMODE_ALLPAGES_TO_ONEFILE = 2,
         // Named by Elravo.ADK (037/048) and not held above
         MultipleFile = 3,
-        OneFile = 4,
-        SingleFile = 5,
+        OneFile = MULTIPAGESAVEMODE_ALLPAGES_TO_ONEFILE,
+        SingleFile = MULTIPAGESAVEMODE_SINGLEPAGE_TO_ONEFILE,
 
       }
       
@@ -70,8 +70,8 @@ namespace Elravo.Common.Descriptor.Element {
         ByDateTime = 9,
         ByDateTimeNoSeconds = 5,
         ByDateTimeWithCounter = 6,
-        ByFileName = 7,
-        ByFileNameWithCounter = 8,
+        ByFileName = FILENAMERULE_NONE,
+        ByFileNameWithCounter = FILENAMERULE_SERIAL,
 
       }
       
@@ -82,8 +82,8 @@ namespace Elravo.Common.Descriptor.Element {
         NAMEDUPLICATERULE_AUTO_SERIAL = 3,
         // Named by Elravo.ADK (037/048) and not held above
         Append = 4,
-        Cancel = 5,
-        Numbering = 6,
+        Cancel = NAMEDUPLICATERULE_NOT_SAVE,
+        Numbering = NAMEDUPLICATERULE_AUTO_SERIAL,
         Overwrite = NAMEDUPLICATERULE_OVERWRITE,
 
       }

@@ -13,10 +13,10 @@ namespace Elravo.Common.Descriptor.Element
 		AdfX = 7,
 		// Named by Elravo.ADK (037/048) and not held above
 		AdfADuplex = 8,
-		AdfAuto = 9,
-		AdfDuplex = 10,
-		AdfSimplex = 6,
-		FrontGlass = 11,
+		AdfAuto = PAPERSOURCE_AUTO,
+		AdfDuplex = PAPERSOURCE_ADF_DUPLEX,
+		AdfSimplex = PAPERSOURCE_ADF,
+		FrontGlass = PAPERSOURCE_FB,
 
 	}
 }

@@ -15,9 +15,9 @@ namespace Elravo.Functions.ADK
         // Named by Elravo.ADK (037/048) and not held above
         Check = 7,
         Detached = 8,
-        Empty = 9,
+        Empty = NotExists,
         ErrorDocReady = 10,
-        Left = 11,
+        Left = Exists,
         NearEnd = 12,
         NotSet = 13,
         // Named by Elravo.ADK (037/048) and not held above

@@ -22,7 +22,9 @@ namespace Elravo.ADK.Connector
                 { ScanColorType.Gray, ScanColor.Gray },
                 { ScanColorType.Color, ScanColor.Color },
                 { ScanColorType.Binary, ScanColor.BinaryI },
-                { ScanColorType.BinaryA,ScanColor.BinaryA }
+                { ScanColorType.BinaryA,ScanColor.BinaryA },
+                { ScanColorType.COLORTYPE_TRUE_GRAY, ScanColor.TrueGray },
+                { ScanColorType.COLORTYPE_AUTO, ScanColor.Auto }
         };
 
         #endregion Private fields

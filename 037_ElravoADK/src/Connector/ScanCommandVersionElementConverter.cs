@@ -14,7 +14,7 @@ namespace Elravo.ADK.Connector
     internal class ScanCommandVersionElementConverter
     {
         /// <summary>
-        /// One row per supported version, in two families, WMCS and Ofm. Every version the device
+        /// One row per supported version: the WMCS and Ofm families and the scanner core's own. Every version the device
         /// can report needs a row here, or it has no app value, and every version the app sends
         /// needs a row too. Unknown is mapped as a normal entry, so an unrecognised version still
         /// has a value to pass along instead of falling outside the table. The app names use Wmcs
@@ -150,6 +150,32 @@ namespace Elravo.ADK.Connector
                     {
                         Elravo.Common.Descriptor.Element.ScanCommandVersion.Ofm_2_25_0, ScanCommandVersion.Ofm_2_25_0
                     },
+                    // the versions the scanner core reports, which both enums name alike
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.VERSION_1999, ScanCommandVersion.VERSION_1999 },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.VERSION_2000, ScanCommandVersion.VERSION_2000 },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.VERSION_2001, ScanCommandVersion.VERSION_2001 },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.VERSION_2003, ScanCommandVersion.VERSION_2003 },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.VERSION_2005, ScanCommandVersion.VERSION_2005 },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.VERSION_2008, ScanCommandVersion.VERSION_2008 },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.VERSION_2009, ScanCommandVersion.VERSION_2009 },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.VERSION_2010, ScanCommandVersion.VERSION_2010 },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.VERSION_2011, ScanCommandVersion.VERSION_2011 },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.VERSION_2012, ScanCommandVersion.VERSION_2012 },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.VERSION_2013, ScanCommandVersion.VERSION_2013 },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.VERSION_2014, ScanCommandVersion.VERSION_2014 },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.VERSION_2014_2, ScanCommandVersion.VERSION_2014_2 },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.VERSION_2017, ScanCommandVersion.VERSION_2017 },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.VERSION_OLD_DL, ScanCommandVersion.VERSION_OLD_DL },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.DL, ScanCommandVersion.DL },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.ADS2, ScanCommandVersion.ADS2 },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.BHM17, ScanCommandVersion.BHM17 },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.BHB17, ScanCommandVersion.BHB17 },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.BHS17, ScanCommandVersion.BHS17 },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.BC4, ScanCommandVersion.BC4 },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.MINI17, ScanCommandVersion.MINI17 },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.ELL, ScanCommandVersion.ELL },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.ECL, ScanCommandVersion.ECL },
+                    { Elravo.Common.Descriptor.Element.ScanCommandVersion.CDS2, ScanCommandVersion.CDS2 },
                 };
 
         /// <summary>

@@ -33,6 +33,8 @@ namespace Elravo.ADK.Connector
 			// --------------------------------------------------------------------------------------------------------
 				{ ScanAdvancedOptionTypes.ScanDoubleFeedDetection.Off,									Norvirex.AppDevKit.Scan.ScanDoubleFeedDetection.Off },
             	{ ScanAdvancedOptionTypes.ScanDoubleFeedDetection.On,									Norvirex.AppDevKit.Scan.ScanDoubleFeedDetection.On },
+            	{ ScanAdvancedOptionTypes.ScanDoubleFeedDetection.Hardware,								Norvirex.AppDevKit.Scan.ScanDoubleFeedDetection.On },
+            	{ ScanAdvancedOptionTypes.ScanDoubleFeedDetection.HardwareAndSkipping,					Norvirex.AppDevKit.Scan.ScanDoubleFeedDetection.On },
 	
             };
 
@@ -221,6 +223,9 @@ namespace Elravo.ADK.Connector
             	{ Elravo.Common.Descriptor.Element.ScanDataTransferMode.SemiSynchronousMode,					Norvirex.AppDevKit.Scan.DataTransferMode.SemiSynchronousMode },
             	{ Elravo.Common.Descriptor.Element.ScanDataTransferMode.AsynchronousMode,					Norvirex.AppDevKit.Scan.DataTransferMode.AsynchronousMode },
             	{ Elravo.Common.Descriptor.Element.ScanDataTransferMode.ProgressiveMode,						Norvirex.AppDevKit.Scan.DataTransferMode.ProgressiveMode },				
+            	{ Elravo.Common.Descriptor.Element.ScanDataTransferMode.TRANSFERMODE_NATIVE,					Norvirex.AppDevKit.Scan.DataTransferMode.Native },
+            	{ Elravo.Common.Descriptor.Element.ScanDataTransferMode.TRANSFERMODE_MEMORY,					Norvirex.AppDevKit.Scan.DataTransferMode.Memory },
+            	{ Elravo.Common.Descriptor.Element.ScanDataTransferMode.TRANSFERMODE_FILE,						Norvirex.AppDevKit.Scan.DataTransferMode.File },
             };
 
         /// <summary>

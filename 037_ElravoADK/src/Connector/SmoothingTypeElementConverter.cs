@@ -7,8 +7,8 @@ namespace Elravo.ADK.Connector
     using SmoothingType = ScanAdvancedOption.Types.SmoothingType;
 
     /// <summary>
-    /// Maps scan smoothing settings both ways. Only Auto and Camera are supported, and any other
-    /// value throws ArgumentException in either direction.
+    /// Maps scan smoothing settings both ways. A value the table does not hold throws
+    /// ArgumentException in either direction.
     /// </summary>
     internal class SmoothingTypeElementConverter
     {
@@ -25,7 +25,9 @@ namespace Elravo.ADK.Connector
         private static readonly Dictionary<SmoothingType, ScanSmoothingType> convertTable = new Dictionary<SmoothingType, ScanSmoothingType>
         {
             { SmoothingType.Auto, ScanSmoothingType.Auto },
-            { SmoothingType.Camera, ScanSmoothingType.Camera }
+            { SmoothingType.Camera, ScanSmoothingType.Camera },
+            { SmoothingType.BLEEDTHROUGH_REMOVAL, ScanSmoothingType.BleedThroughRemoval },
+            { SmoothingType.BACKGROUND_AND_BLEEDTHROGH_REMOVAL, ScanSmoothingType.BackgroundandBleedThroughRemoval }
         };
     }
 }

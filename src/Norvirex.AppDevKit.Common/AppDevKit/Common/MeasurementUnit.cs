@@ -8,14 +8,15 @@ namespace Norvirex.AppDevKit.Common
     {
         Micrometer,
         Mm,
-        mm,
-        Millimeter,
-        MilliInch,
-        Inch,
-        Micron,
+        // the same unit under the other spellings the kit's callers use (the scan core's inch unit counts 1/1000 inch)
+        mm = Mm,
+        Millimeter = Mm,
+        MilliInch = 4,
+        Inch = MilliInch,
+        Micron = 6,
         MicroMeter,
-        Milimeter,
-        Percent,
+        Milimeter = Mm,
+        Percent = 9,
         INCHES,
         Pixel,
         // Named by Elravo.ADK (037/048) and not held above
