@@ -27,7 +27,7 @@ using Xunit;
 
 namespace Elravo.ADK.Tests
 {
-    public class AdkTests : IDisposable
+    public partial class AdkTests : IDisposable
     {
         private readonly StandInDevice _device = new StandInDevice();
         private readonly string _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "adk-" + Path.GetRandomFileName())).FullName;
@@ -50,6 +50,11 @@ namespace Elravo.ADK.Tests
             RDI.RegisterType<IADKBocUtilityWrapper, ADKBocUtilityWrapper>();
             RDI.RegisterType<IADKQueryBOCServiceWrapper, ADKQueryBOCServiceWrapper>();
             RDI.RegisterType<IADKCommunityName, ADKCommunityName>();
+            // What the scan path resolves past the IADK* contracts, as the same Setup registers it.
+            RDI.RegisterType<Elravo.Libraries.Common.Converter.IImageConverter, Elravo.Libraries.Converter.ImageConverter>();
+            RDI.RegisterType<Elravo.Libraries.Common.Util.IMetadataValueEncryptService, Elravo.Libraries.WinDesktop.Util.MetadataValueEncryptService>();
+            RDI.RegisterType<Elravo.Libraries.Common.Util.IProcessMetadataService, Elravo.Libraries.WinDesktop.Util.ProcessMetadataService>();
+            RDI.RegisterType<IMergeImage, MergeImage>();
             // No front end's Setup registers the fax contract that FaxTxProvider resolves (README); 037's ADKFaxTx and its wrapper are it.
             RDI.RegisterType<IADKFaxTx, ADKFaxTx>();
             RDI.RegisterType<IADKFaxTxServiceWrapper, ADKFaxTxServiceWrapper>();

@@ -34,6 +34,7 @@ using Elravo.Libraries.Converter;
 using SixLabors.ImageSharp;
 using SixLabors.ImageSharp.PixelFormats;
 using Elravo.Libraries.Common.Tests;
+using Norvirex.Tests.Shared;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -43,7 +44,10 @@ namespace Elravo.Functions.Tests
     public class FunctionsTests
     {
         private static readonly FileConverter Converter = new FileConverter();
-        private static readonly TestScanner Scanner = new TestScanner();
+        private static readonly global::Device.StandInDevice Scanner = new global::Device.StandInDevice();
+        /// <summary>The stand-in device on 127.0.0.1, as the app saved it when it found it: the scan's connection check asks it by SNMP.</summary>
+        private static readonly DeviceInfoCapability ScanDevice = DeviceInfoCapability.CreateBuilder().SetModelName("ST-100 Stand-in").SetCategory(DeviceInfoCapability.Types.DeviceCategory.MFP)
+            .SetConnectionInfo(DeviceConnectionInfo.CreateBuilder().SetInterface(ConnectionType.IPV4_NETWORK).SetIpAddress("127.0.0.1").SetNodeName("STANDIN01")).Build();
         private static readonly string Root = Path.Combine(Path.GetTempPath(), "elravo-functions-tests-" + Environment.ProcessId);
 
         static FunctionsTests()
@@ -63,7 +67,11 @@ namespace Elravo.Functions.Tests
             RDI.RegisterType<ISMTPServiceWrapper, SMTPServiceWrapper>();
             RDI.RegisterType<IOutLookServiceWrapper, OutLookServiceWrapper>();
             RDI.RegisterType<IMergeImage, MergeImage>();
-            RDI.RegisterInstance<IADKScan>(Scanner);
+            RDI.RegisterType<IADKScan, ADKScan>();
+            RDI.RegisterType<IADKScanServiceWrapper, ADKScanServiceWrapper>();
+            Scanner.Start();
+            Scanner.SetText(new Norvirex.Common.DeviceControl.BrOID.OID_NodeName().Mib.Original, "STANDIN01");
+            Norvirex.Connection.Network.BrNetworkSnmpClient.DefaultPort = Scanner.SnmpPort;
         }
 
         private static string NewFolder(string name)
@@ -196,33 +204,6 @@ namespace Elravo.Functions.Tests
             Assert.Empty(queue.GetQueuedItemStatusList());
         }
 
-        [Fact]
-        public async Task ScanProviderPassesParametersAndReportsReturnedPages()
-        {
-            Scanner.Pages.Clear();
-            Scanner.Pages.AddRange(new[] { "/scan/page1.jpg", "/scan/page2.jpg" });
-            var param = ScanProviderParam.CreateBuilder()
-                .SetCacheDir(NewFolder("scan"))
-                .SetScanParam(ScanParam.CreateBuilder()
-                    .SetScanDocument(ScanDocument.CreateBuilder().SetDocumentSize(DocumentSize.ISO_A4))
-                    .SetDuplex(Duplex.FLIP_ON_LONG_EDGE)
-                    .SetTimeOut(60000))
-                .Build();
-            var pages = new List<ScanCallbackResult>();
-            var statuses = new List<BaseFuncState>();
-
-            var provider = new ScanProvider(DeviceInfoCapability.DefaultInstance);
-            var result = await provider.Scan(param, ScanCapability.DefaultInstance, s => statuses.Add(s.State), r => pages.Add(r))
-                .WaitAsync(TimeSpan.FromSeconds(60));
-
-            Assert.Equal(DocumentSize.ISO_A4, Scanner.ReceivedParam.ScanParam.ScanDocument.DocumentSize);
-            Assert.Equal(Duplex.FLIP_ON_LONG_EDGE, Scanner.ReceivedParam.ScanParam.Duplex);
-            Assert.Equal(new[] { "/scan/page1.jpg", "/scan/page2.jpg" }, pages.Select(p => p.ImagePath));
-            Assert.Equal(new[] { 1, 2 }, pages.Select(p => p.PageIndex));
-            Assert.Equal(BaseFuncState.Finished, statuses.Last());
-            Assert.Equal(BaseFuncState.Complete, result.State);
-        }
-
         /// <summary>
         /// scan -> save under a file name rule -> send by e-mail, as the front end's scan action builds it, saved as JPEG.
         /// </summary>
@@ -252,8 +233,8 @@ namespace Elravo.Functions.Tests
                 .Build();
             var scan = ScanJobParam.CreateBuilder()
                 .SetJobCommon(Common(true))
-                .SetDeviceInfo(DeviceInfoCapability.DefaultInstance)
-                .SetScanParam(ScanParam.CreateBuilder().SetScanDocument(ScanDocument.CreateBuilder().SetDocumentSize(DocumentSize.ISO_A4)).SetTimeOut(60000))
+                .SetDeviceInfo(ScanDevice)
+                .SetScanParam(ScanA4InColour())
                 .Build();
             return Workflow.CreateBuilder()
                 .SetUuid(Guid.NewGuid().ToString())
@@ -277,16 +258,13 @@ namespace Elravo.Functions.Tests
             }
         }
 
-        /// <summary>Two scanned pages of different colours, as the scanner hands them on.</summary>
+        private static ScanParam ScanA4InColour() => ScanParam.CreateBuilder().SetScanDocument(ScanDocument.CreateBuilder().SetDocumentSize(DocumentSize.ISO_A4))
+            .SetResolution(Resolution.CreateBuilder().SetXdpi(100).SetYdpi(100)).SetScanColorType(ScanColorType.COLORTYPE_COLOR).SetTimeOut(60000).Build();
+
+        /// <summary>Two pages in the stand-in scanner core's feeder: page 1 with a red band in its first eighth, page 2 with a blue band in its second.</summary>
         private static void ScanTwoPages()
         {
-            Scanner.Pages.Clear();
-            foreach (var (name, color) in new[] { ("page1.jpg", new Rgb24(200, 30, 30)), ("page2.jpg", new Rgb24(30, 30, 200)) })
-            {
-                var page = Path.Combine(NewFolder("scan"), name);
-                using (var image = new Image<Rgb24>(120, 160, color)) image.SaveAsJpeg(page);
-                Scanner.Pages.Add(page);
-            }
+            ScanCoreStandIn.Prepare(ScanDevice, 2);
             RDI.RegisterType<IImageConverter, ImageConverter>();
         }
 
@@ -306,9 +284,9 @@ namespace Elravo.Functions.Tests
                 var saved = Directory.GetFiles(outputDir).OrderBy(f => f).ToList();
                 Assert.Equal(2, saved.Count);
                 Assert.All(saved, f => Assert.Matches(new Regex(@"^Scan_\d{8}.*\.jpg$"), Path.GetFileName(f)));
-                var colours = saved.Select(f => { using (var image = Image.Load<Rgb24>(f)) return image[60, 80]; }).ToList();
-                Assert.Single(colours, c => c.R > 150 && c.B < 100);
-                Assert.Single(colours, c => c.B > 150 && c.R < 100);
+                var bands = saved.Select(f => { using (var image = Image.Load<Rgb24>(f)) return (image[400, 70], image[400, 220]); }).ToList();
+                Assert.Single(bands, c => c.Item1.R > 150 && c.Item1.B < 100 && c.Item2.B > 200);
+                Assert.Single(bands, c => c.Item2.B > 150 && c.Item2.R < 100 && c.Item1.R > 200);
                 Assert.Single(server.Commands, c => c.StartsWith("DATA"));
                 Assert.Single(server.Commands, c => c.StartsWith("RCPT TO:<user@example.com>"));
                 var message = MimeKit.MimeMessage.Load(new MemoryStream(System.Text.Encoding.ASCII.GetBytes(server.Data)));
@@ -339,9 +317,7 @@ namespace Elravo.Functions.Tests
                             .SetFileNameRule(FileNameRule.CreateBuilder().AddNameBlock(Block(NameBlock.Types.NamingTypeEnum.Custom, "Scan", string.Empty)).SetExtension("pdf"))
                             .SetOutputDirectory(outputDir))))
                 .Build();
-            var scan = ScanJobParam.CreateBuilder().SetJobCommon(Common(true)).SetDeviceInfo(DeviceInfoCapability.DefaultInstance)
-                .SetScanParam(ScanParam.CreateBuilder().SetScanDocument(ScanDocument.CreateBuilder().SetDocumentSize(DocumentSize.ISO_A4)).SetTimeOut(60000))
-                .Build();
+            var scan = ScanJobParam.CreateBuilder().SetJobCommon(Common(true)).SetDeviceInfo(ScanDevice).SetScanParam(ScanA4InColour()).Build();
             var workflow = Workflow.CreateBuilder()
                 .SetUuid(Guid.NewGuid().ToString())
                 .SetDescription(WorkflowDescription.CreateBuilder().SetName("scan to pdf").SetComment(string.Empty))

@@ -53,31 +53,4 @@ namespace Elravo.Functions.Tests
         public void Cancel() { }
         public void DoPostAction() { }
     }
-
-    // Kept: the program's IADKScan (037 ADKScan) scans only through the native ScanCore library (libScanCoreApi), absent here.
-    /// <summary>Test double for the ADK scanner: hands back the pages it is given, one progress report per page.</summary>
-    public class TestScanner : IADKScan
-    {
-        public List<string> Pages { get; } = new List<string>();
-        public ScanProviderParam ReceivedParam { get; private set; }
-
-        public bool SetDeviceInfo(DeviceInfoCapability deviceInfocap, ScanCapability capability = null) => true;
-        public Task<ScanCapability> GetScanCapabilities() => Task.FromResult(ScanCapability.DefaultInstance);
-
-        public Task<ADKScanResult> StartScan(ScanProviderParam param, Action<ADKScanStatus> statusCallback, Action<ADKScanProgress> progressCallback,
-            Action<ADKScanPageProgress> pageProgressCallback, Action<ushort> waitTimeCallback)
-        {
-            ReceivedParam = param;
-            for (var i = 0; i < Pages.Count; i++)
-            {
-                pageProgressCallback(new ADKScanPageProgress { PageIndex = i + 1, Progress = 100 });
-                progressCallback(new ADKScanProgress { ImagePath = Pages[i], PageIndex = i + 1, Count = i + 1, ImageColorDepth = 24 });
-            }
-            statusCallback(new ADKScanStatus { State = BaseFuncState.Finished, ErrorInfo = new ElravoErrorInfo(ElravoCoreErrorCode.COMMON_OK) });
-            return Task.FromResult(new ADKScanResult { imagePathList = new List<string>(Pages), State = BaseFuncState.Complete });
-        }
-
-        public void Abort(bool force = false) { }
-        public Task<ADKScanAdfState> CheckDocumentExistence(ScanPaperSource source) => Task.FromResult(default(ADKScanAdfState));
-    }
 }

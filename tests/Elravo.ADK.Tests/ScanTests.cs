@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Elravo.Common.Descriptor.BaseFunc;
+using Elravo.Common.Descriptor.Device;
+using Elravo.Common.Descriptor.Element;
+using Elravo.Common.Error;
+using Elravo.Functions.BaseFunc;
+using Norvirex.Tests.Shared;
+using SixLabors.ImageSharp;
+using SixLabors.ImageSharp.PixelFormats;
+using Xunit;
+
+namespace Elravo.ADK.Tests
+{
+    /// <summary>
+    /// Scanning as the app does it: 032's ScanProvider over 037's ADKScan (the Setup's registrations) and the kit's scanner
+    /// core, here the stand-in stubs/ScanCore beside the kit.
+    /// </summary>
+    public partial class AdkTests
+    {
+        /// <summary>A scan provider for the discovered stand-in device, whose feeder holds the pages given.</summary>
+        private async Task<ScanProvider> ScanProviderAsync(int pagesInFeeder)
+        {
+            var device = (await DiscoverAsync()).DeviceInfoCapability;
+            ScanCoreStandIn.Prepare(device, pagesInFeeder);
+            return new ScanProvider(device);
+        }
+
+        /// <summary>The scan setting the app starts with (015 DefaultSettingService, ScanFunction.CreateScanProviderParam) at 100 dpi.</summary>
+        private ScanProviderParam AppScanParam(ScanColorType color) => ScanProviderParam.CreateBuilder()
+            .SetScanParam(ScanParam.CreateBuilder()
+                .SetScanAdvancedSettings(ScanAdvancedOption.CreateBuilder().SetAutoSizeDetection(false).SetAutoDeskew(false).SetAutoDiscardBlank(false)
+                    .SetScanDoubleFeedDetection(ScanAdvancedOption.Types.ScanDoubleFeedDetection.Hardware))
+                .SetScanImageQualityOption(ScanImageQualityOption.CreateBuilder())
+                .SetResolution(Resolution.CreateBuilder().SetXdpi(100).SetYdpi(100))
+                .SetScanDocument(ScanDocument.CreateBuilder().SetDocumentSize(DocumentSize.ISO_A4))
+                .SetScanPages(0)
+                .SetDuplex(Duplex.SIMPLEX)
+                .SetScanColorType(color)
+                .SetScanPaperSource(ScanPaperSource.PAPERSOURCE_AUTO)
+                .SetTimeOut(60000))
+            .SetCacheDir(_dir)
+            .SetFileTransferSetting(ScanFileTransferSetting.CreateBuilder().SetBaseFileName("tmp").SetSaveFolder(_dir))
+            .SetScannedCount(0)
+            .Build();
+
+        private static async Task<(ScanResult, List<ScanCallbackResult>)> ScanAsync(ScanProvider provider, ScanProviderParam param)
+        {
+            var capability = await provider.GetScanCapability();
+            Assert.True(capability != null, Describe(provider.GetLastErrorInfo()));
+            var pages = new List<ScanCallbackResult>();
+            var result = await provider.Scan(param, capability, s => { }, r => pages.Add(r)).WaitAsync(TimeSpan.FromSeconds(60));
+            return (result, pages);
+        }
+
+        [Fact]
+        public async Task ScansTwoColourPagesToJpeg()
+        {
+            var (result, pages) = await ScanAsync(await ScanProviderAsync(2), AppScanParam(ScanColorType.COLORTYPE_COLOR));
+
+            Assert.True(result.State == BaseFuncState.Complete, Describe(result.ErrorInfo));
+            Assert.Equal(new[] { 1, 2 }, pages.Select(p => p.PageIndex));
+            Assert.Equal(pages.Select(p => p.ImagePath), result.ImagePathList);
+            // each page is an A4 sheet at 100 dpi with its own band: page 1 red in the first eighth, page 2 blue in the second
+            var bands = result.ImagePathList.Select(path =>
+            {
+                using (var image = Image.Load<Rgb24>(path))
+                {
+                    Assert.Equal((826, 1169), (image.Width, image.Height));
+                    return (image[400, 70], image[400, 220]);
+                }
+            }).ToList();
+            Assert.True(bands[0].Item1.R > 150 && bands[0].Item1.B < 100 && bands[0].Item2.B > 200, bands[0].ToString());
+            Assert.True(bands[1].Item2.B > 150 && bands[1].Item2.R < 100 && bands[1].Item1.R > 200, bands[1].ToString());
+        }
+
+        [Fact]
+        public async Task ScansTwoBlackAndWhitePages()
+        {
+            var (result, pages) = await ScanAsync(await ScanProviderAsync(2), AppScanParam(ScanColorType.COLORTYPE_BLACK_AND_WHITE));
+
+            Assert.True(result.State == BaseFuncState.Complete, Describe(result.ErrorInfo));
+            Assert.Equal(2, result.ImagePathList.Count);
+            var bands = result.ImagePathList.Select(path =>
+            {
+                using (var image = Image.Load<L8>(path))
+                {
+                    return (image[400, 70].PackedValue, image[400, 220].PackedValue);
+                }
+            }).ToList();
+            Assert.True(bands[0].Item1 < 60 && bands[0].Item2 > 200, bands[0].ToString());
+            Assert.True(bands[1].Item1 > 200 && bands[1].Item2 < 60, bands[1].ToString());
+        }
+
+        [Fact]
+        public async Task AnEmptyFeederIsReportedAsTheDeviceMapsIt()
+        {
+            var provider = await ScanProviderAsync(0);
+
+            Assert.Equal(ScanProvider.ScanAdfState.NotExists, await provider.CheckDocumentExistence(ScanPaperSource.PAPERSOURCE_ADF));
+            var (result, pages) = await ScanAsync(provider, AppScanParam(ScanColorType.COLORTYPE_COLOR));
+
+            Assert.Equal(BaseFuncState.Error, result.State);
+            Assert.Empty(pages);
+            // the core's "no paper" (device error 0x90) is the kit's ErrorNoPapers, which 037 reports as ERROR_SCANTOFAX_PAPER
+            Assert.Equal(ElravoCoreErrorCode.ERROR_SCANTOFAX_PAPER, result.ErrorInfo.ElravoCoreErrorCode);
+        }
+    }
+}

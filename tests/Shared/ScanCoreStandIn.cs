@@ -1,0 +1,37 @@
+// Test helper for the scan tests: the stand-in scanner core's feeder (stubs/ScanCore), the host's colour profile and the licence
+// that the first scan service of a process meets.
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using Elravo.Common.Descriptor.Device;
+using Elravo.Functions.BaseFunc;
+using Xunit;
+
+namespace Norvirex.Tests.Shared
+{
+    internal static class ScanCoreStandIn
+    {
+        private static bool licenceMet;
+
+        /// <summary>The stand-in core reads its setting from the process's own environment.</summary>
+        [DllImport("libc", EntryPoint = "setenv")]
+        private static extern int SetNativeEnvironmentVariable(string name, string value, int overwrite);
+
+        /// <summary>
+        /// Puts <paramref name="pagesInFeeder"/> pages in the stand-in core's feeder and the host's sRGB profile where the page
+        /// save reads it (the Windows colour folder; here a path under the working folder). The first scan service of a process
+        /// loads the imaging library's licence, which is not there: that first provider fails as the program meets it, and the
+        /// scans begin behind it.
+        /// </summary>
+        public static void Prepare(DeviceInfoCapability device, int pagesInFeeder)
+        {
+            SetNativeEnvironmentVariable("SCANCORE_STANDIN_PAGES", pagesInFeeder.ToString(), 1);
+            File.Copy("sRGB Color Space Profile.icm", Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.System), @"spool\drivers\color\sRGB Color Space Profile.icm"), true);
+            if (!licenceMet)
+            {
+                licenceMet = true;
+                Assert.IsType<FileNotFoundException>(new ScanProvider(device).GetLastErrorInfo().Exception.InnerException);
+            }
+        }
+    }
+}
