@@ -64,6 +64,7 @@ namespace Elravo.ADK.Tests
             Assert.True(result.State == BaseFuncState.Complete, Describe(result.ErrorInfo));
             Assert.Equal(new[] { 1, 2 }, pages.Select(p => p.PageIndex));
             Assert.Equal(pages.Select(p => p.ImagePath), result.ImagePathList);
+            Assert.All(result.ImagePathList, path => Assert.Equal(".jpg", Path.GetExtension(path)));
             // each page is an A4 sheet at 100 dpi with its own band: page 1 red in the first eighth, page 2 blue in the second
             var bands = result.ImagePathList.Select(path =>
             {
