@@ -173,7 +173,7 @@ namespace Elravo.UI.Wpf.PushScan
                 obj.DataType = 1;
                 obj.Data = PushScanState.Serialize(state);
 
-                var client = new SHCNamedPipeClient("iPSNotifyEventPipe_ZX", ".", 30 * 1000);
+                var client = new SHCNamedPipeClient(SHCPipeName.NotifyEvent, ".", 30 * 1000);
 
                 // Blocks on the send; the client was given a 30 second timeout (30 * 1000 ms).
                 var result = client.SendDataObjectAsync(obj).Result;
