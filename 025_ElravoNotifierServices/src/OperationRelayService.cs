@@ -1,5 +1,7 @@
 using Google.Protobuf.WellKnownTypes;
 using Grpc.Core;
+using Elravo.Common.DI;
+using Elravo.UI.Core.Services;
 using Elravo.UI.Grpc.PB;
 using System;
 using System.Diagnostics;
@@ -18,11 +20,6 @@ namespace Elravo.Notifier.Services
     public class OperationRelayService : Elravo.UI.Grpc.PB.OperationRelayService.OperationRelayServiceBase
     {
         #region Initialization.
-
-        /// <summary>
-        /// The process name to be operated on the command line function.
-        /// </summary>
-        private const string RelayTargetProcessName = "Brother iPrint&Scan";
 
         /// <summary>
         /// The actions on register setting changed.
@@ -85,7 +82,7 @@ namespace Elravo.Notifier.Services
         {
             // When the main process is already running, the request is left for it to collect
             // through Retrieve instead of starting a second instance.
-            if (Process.GetProcessesByName(RelayTargetProcessName).Any())
+            if (RDI.Resolve<IIPSProcessControlService>().IsDesktopExist())
             {
                 _operationToRelay = new OperationToRelay()
                 {
@@ -147,7 +144,7 @@ namespace Elravo.Notifier.Services
             {
                 // Only recorded while the main process is running; when it is not, the value is
                 // dropped and nothing is started.
-                if (Process.GetProcessesByName(RelayTargetProcessName).Any())
+                if (RDI.Resolve<IIPSProcessControlService>().IsDesktopExist())
                 {
                     _operationToRelay = new OperationToRelay()
                     {

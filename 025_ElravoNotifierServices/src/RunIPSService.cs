@@ -1,12 +1,10 @@
-using System.Diagnostics;
-using System.IO;
-using System.Reflection;
+using Elravo.Common.DI;
+using Elravo.UI.Core.Services;
 
 namespace Elravo.Notifier.Services
 {
     /// <summary>
-    /// Starts the main app executable, which is expected in the directory one level above this
-    /// assembly's folder.
+    /// Starts the main app executable through the notifier's process control.
     /// </summary>
     public static class RunIPSService
     {
@@ -17,19 +15,8 @@ namespace Elravo.Notifier.Services
         /// <returns>True if succeeded, false if failed.</returns>
         public static bool Run(string args)
         {
-            // Two GetDirectoryName calls: the first strips the assembly file name, the second
-            // moves up one more folder.
-            var ipsParentPath = Path.GetDirectoryName(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location));
-            var ipsFileName = Path.Combine(ipsParentPath, "Brother iPrint&Scan");
-            var psi = new ProcessStartInfo(ipsFileName, args);
-
-            // The working directory is set to the executable path itself, not to its folder.
-            psi.WorkingDirectory = ipsFileName;
-            psi.UseShellExecute = true;
-
-            // Process.Start can return null when the shell does not start a new process, which is
-            // reported as false. Start failures throw rather than return false.
-            return Process.Start(psi) != null;
+            // The app is started (or found running) by the notifier's process control; -1 means it did not start.
+            return RDI.Resolve<IIPSProcessControlService>().StartDesktopFromMonitor(args).Result != -1;
         }
     }
 }

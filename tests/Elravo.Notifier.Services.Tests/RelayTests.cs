@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -8,7 +9,9 @@ using System.Threading.Tasks;
 using Elravo.Notifier.Services;
 using Elravo.Notifier.Services.AppSetting;
 using DeviceStatusService = Elravo.Notifier.Services.DeviceStatus.DeviceStatusService;
+using Elravo.Common.DI;
 using Elravo.UI.Core.Services;
+using Elravo.UI.Wpf.Services;
 using Elravo.UI.Grpc;
 using Google.Protobuf.WellKnownTypes;
 using Grpc.Net.Client;
@@ -123,6 +126,30 @@ namespace Elravo.Notifier.Services.Tests
 
             Assert.Equal(("<status>ready</status>", "MFC-X1", "127.0.0.1", "SN123"),
                          (status.StatusInformationXML, status.Modelname, status.Deviceaddress, status.SerialNumber));
+        }
+
+        [Fact(Timeout = 30000)]
+        public async Task ScreenAskedForWhileTheAppRuns_IsHeldForTheApp()
+        {
+            Notifier.EnsureStarted();
+            // The notifier's process control, as its App registers it; the app runs under the name this build gives it.
+            RDI.RegisterType<IIPSProcessControlService, IPSProcessControlService>();
+            var program = Path.Combine(Directory.CreateTempSubdirectory("elravo-app").FullName, IPSProcessControlService.DesktopProcessName);
+            File.Copy("/bin/sleep", program);
+            using var app = Process.Start(program, "30");
+            try
+            {
+                Notifier.Relay.Show(CommandLineOptions.ScreenIDs.setting_devices);
+
+                var held = await new UI.Grpc.PB.OperationRelayService.OperationRelayServiceClient(GrpcService.CreateChannel())
+                    .RetrieveAsync(new Empty(), deadline: DateTime.UtcNow.AddSeconds(10));
+
+                Assert.Equal((int)CommandLineOptions.ScreenIDs.setting_devices, held.ScreenID);
+            }
+            finally
+            {
+                app.Kill();
+            }
         }
 
         [Fact]

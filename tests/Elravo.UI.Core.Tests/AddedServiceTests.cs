@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -124,6 +125,24 @@ namespace Elravo.UI.Core.Tests
             Assert.Equal(-1, service.StartMonitorFromDesktop().Result);
             Assert.False(service.IsMonitorExist());
             Assert.Equal(Path.Combine(folder, "iPSMonitor.exe"), service.GetMonitorPathFromDesktop());
+        }
+
+        [Fact]
+        public void DesktopPathNamesTheProgramTheNotifierStartsAndTheProcessControlStarts()
+        {
+            // The notifier starts the app as Process.Start(GetDesktopPathFromMonitor(), "-nodisplay") (019 App).
+            var service = new IPSProcessControlService { InstallFolder = Directory.CreateTempSubdirectory("elravo-ips").FullName };
+            var program = service.GetDesktopPathFromMonitor();
+            File.WriteAllText(program, "#!/bin/sh\necho \"$@\" > \"$0.args\"\n");
+            File.SetUnixFileMode(program, UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.UserExecute);
+
+            using (var app = Process.Start(program, "-nodisplay"))
+            {
+                app.WaitForExit();
+            }
+
+            Assert.Equal("-nodisplay", File.ReadAllText(program + ".args").Trim());
+            Assert.NotEqual(-1, service.StartDesktopFromMonitor().Result);
         }
 
         [Fact]

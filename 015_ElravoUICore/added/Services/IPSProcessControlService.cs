@@ -49,7 +49,7 @@ namespace Elravo.UI.Wpf.Services
 
         public const string FromDesktopArgument = "--SearchDeviceFinished";
 
-        public string GetDesktopPathFromMonitor() => InstallFolder;
+        public string GetDesktopPathFromMonitor() => Path.Combine(InstallFolder, DesktopProcessName + ".exe");
 
         public string GetMonitorPathFromDesktop() => Path.Combine(InstallFolder, MonitorProcessName + ".exe");
 

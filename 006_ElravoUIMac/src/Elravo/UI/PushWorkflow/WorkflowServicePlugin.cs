@@ -24,7 +24,7 @@ namespace Elravo.UI.PushWorkflow;
 
 public class WorkflowServicePlugin : ServicePlugin, IDisposable
 { 
-    private static readonly string executableIPSNotifierExeName = "iPSNotifier.exe";
+    private static readonly string executableIPSNotifierExeName = "iPSMonitor.exe";
     private static readonly int STARTUP_WAITTIME = 60000;
     private static readonly int PERIOD_WAITTIME = 60000;
     private readonly object _lockObj;

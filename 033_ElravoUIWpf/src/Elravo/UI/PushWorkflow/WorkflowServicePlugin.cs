@@ -18,7 +18,7 @@ namespace Elravo.UI.PushWorkflow
     /// </summary>
     public class WorkflowServicePlugin : ServicePlugin, IDisposable
     {
-        private static readonly string executableIPSNotifierExeName = "iPSNotifier.exe";
+        private static readonly string executableIPSNotifierExeName = "iPSMonitor.exe";
 
         /// <summary>
         /// Both waits are 60000 ms. The first idle check comes one minute after startup and then
@@ -342,7 +342,7 @@ namespace Elravo.UI.PushWorkflow
 
         private string GetApplicationLaunchCommand()
         {
-            // Create startup command for "iPSNotifier.exe"
+            // Create startup command for "iPSMonitor.exe"
             string workflowAppDirectory = Directory.GetParent(Assembly.GetExecutingAssembly().Location).ToString();
             string pushAppCommand = Path.Combine(workflowAppDirectory, executableIPSNotifierExeName);
 
