@@ -58,7 +58,7 @@ public class GrpcServer
      
         builder.WebHost.ConfigureKestrel(serverOptions =>
         {
-            serverOptions.Listen(IPAddress.Any, serverPort, listenOptions =>
+            serverOptions.Listen(IPAddress.Loopback, serverPort, listenOptions =>
             {
                 
                 listenOptions.Protocols = HttpProtocols.Http1AndHttp2;
