@@ -281,7 +281,7 @@ namespace Elravo.UI.Mac
             Mvx.IoCProvider.RegisterType<IOfferingCapability, OfferingCapability>();
             Mvx.IoCProvider.RegisterType<IOfferingCapabilityRequestService, OfferingCapabilityRequestService>();
             RDI.RegisterInstance<IOfferMessageHandlingService>(OfferMessageHandlingService.GetInstance());
-            Mvx.IoCProvider.RegisterType<IGetMonthlyAvgCountService, MonthlyAvgCountServiceStandIn>();
+            Mvx.IoCProvider.RegisterType<IGetMonthlyAvgCountService, GetMonthlyAvgCntService>();
             Mvx.IoCProvider.RegisterType<ISubscriptionService, SubscriptionService>();
             Mvx.IoCProvider.RegisterType<ISubscriptionSetupService, SubscriptionSetupService>();
             Mvx.IoCProvider.RegisterType<IServiceVisibilityChecker, ServiceVisibilityChecker>();

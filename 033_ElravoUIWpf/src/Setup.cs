@@ -345,7 +345,7 @@ namespace Elravo.UI.Wpf
 			MvvmCross.Platform.Mvx.RegisterType<IOfferingCapability, OfferingCapability>();
 			MvvmCross.Platform.Mvx.RegisterType<IOfferingCapabilityRequestService, OfferingCapabilityRequestService>();
 			RDI.RegisterInstance<IOfferMessageHandlingService>(OfferMessageHandlingService.GetInstance());
-			MvvmCross.Platform.Mvx.RegisterType<IGetMonthlyAvgCountService, MonthlyAvgCountServiceStandIn>();
+			MvvmCross.Platform.Mvx.RegisterType<IGetMonthlyAvgCountService, GetMonthlyAvgCntService>();
 			MvvmCross.Platform.Mvx.RegisterType<ISubscriptionService, SubscriptionService>();
 			MvvmCross.Platform.Mvx.RegisterType<ISubscriptionSetupService, SubscriptionSetupService>();
 			MvvmCross.Platform.Mvx.RegisterType<IServiceVisibilityChecker, ServiceVisibilityChecker>();

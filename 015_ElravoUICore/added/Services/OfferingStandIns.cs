@@ -133,19 +133,6 @@ namespace Elravo.UI.Core.Services
     }
 
     /// <summary>
-    /// The device page counts that offering logs carry, for the apps (the notifier records and reads them itself, 019's
-    /// GetMonthlyAvgCntService): no offer is shown, so no such log is sent; every count is 0.
-    /// </summary>
-    public class MonthlyAvgCountServiceStandIn : IGetMonthlyAvgCountService
-    {
-        public void StartGetTotalPageTimer() { }
-        public void SetGetTotalPageTimer() { }
-        public string GetTotalPageInfo(DeviceInfoCapability deviceInfo, MonthlyAvgCntParam param) => string.Empty;
-        public int GetTotalUpTime(DeviceInfoCapability deviceInfo) => 0;
-        public int GetMonthlyAvgPageCount(DeviceInfoCapability deviceInfo) => 0;
-    }
-
-    /// <summary>
     /// The subscription server: no device has subscription information (a null result clears the device's), and
     /// there are no service icons.
     /// </summary>

@@ -16,7 +16,7 @@ namespace Elravo.Notifier.Wpf.Service
 {
     class GetMonthlyAvgCountService
     {
-        internal const string REG_KEY_SETTINGS = @"SOFTWARE\Brother\Browny03\Brother\Settings";
+        internal const string REG_KEY_SETTINGS = GetMonthlyAvgCntService.REG_KEY_SETTINGS;
 
         private readonly IGetMonthlyAvgCountService getMonthlyAvgCntService = Mvx.Resolve<IGetMonthlyAvgCountService>();
         /// <summary>

@@ -1,19 +1,20 @@
-// Written from its callers (the notifier's GetMonthlyAvgCountService, which Setup hands it as IGetMonthlyAvgCountService,
-// and the offering page): the reader of the page counts that GetMonthlyAvgCountService records.
+// Written from its callers (the notifier's GetMonthlyAvgCountService, which the notifier's Setup hands it as
+// IGetMonthlyAvgCountService, and the apps' offering page): the reader of the page counts that GetMonthlyAvgCountService records.
 using System;
 using Elravo.Common.Descriptor.Device;
-using Elravo.UI.Core.Services;
 using Microsoft.Win32;
 
-namespace Elravo.Notifier.Wpf.Service
+namespace Elravo.UI.Core.Services
 {
     /// <summary>
     /// Reads, per device, the start time and the first and latest total page counts under the current user's settings
     /// key (the value names GetMonthlyAvgCountService.SetTotalPageInfo writes). GetMonthlyAvgCountService runs the timers
-    /// that record them, so the timer calls do nothing here. Nothing recorded: empty and 0.
+    /// that record them, so the timer calls do nothing here. Nothing recorded (or no registry, as on the Mac): empty and 0.
     /// </summary>
     public class GetMonthlyAvgCntService : IGetMonthlyAvgCountService
     {
+        public const string REG_KEY_SETTINGS = @"SOFTWARE\Brother\Browny03\Brother\Settings";
+
         public void StartGetTotalPageTimer() { }
 
         public void SetGetTotalPageTimer() { }
@@ -21,7 +22,7 @@ namespace Elravo.Notifier.Wpf.Service
         public string GetTotalPageInfo(DeviceInfoCapability deviceInfo, MonthlyAvgCntParam param)
         {
             string suffix = param == MonthlyAvgCntParam.InitialPages ? " Initial Pages" : param == MonthlyAvgCntParam.StartTime ? " Start Time" : " Current Pages";
-            using var key = Registry.CurrentUser.OpenSubKey(GetMonthlyAvgCountService.REG_KEY_SETTINGS);
+            using var key = Registry.CurrentUser?.OpenSubKey(REG_KEY_SETTINGS);
             return key?.GetValue(deviceInfo.ModelName + " with UniqueId " + deviceInfo.UniqueId + suffix) as string ?? string.Empty;
         }
 
