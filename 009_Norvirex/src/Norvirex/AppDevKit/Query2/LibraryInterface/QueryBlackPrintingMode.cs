@@ -1,5 +1,6 @@
-// Plain stand-in for the kit's black-printing-mode query, which no part holds and whose device request the code does not
-// show: the mode is reported as not read (None), which its caller (Elravo.ADK's wrapper, the notifier) handles.
+// The kit's black-printing-mode query, written from its caller (Elravo.ADK's wrapper, the notifier): on Windows it asks the
+// local device-information service (BrYNSvcDevice.QueryPrintingMode); elsewhere that service is absent and the mode is
+// reported as not read (None), which the caller handles.
 using System;
 using System.Globalization;
 using System.Threading;
@@ -10,9 +11,25 @@ namespace Norvirex.AppDevKit.Query2.LibraryInterface
 {
     public static class QueryBlackPrintingMode
     {
-        public static Task<QueryBlackPrintingModeParam> QueryAsync(DeviceInfo deviceInfo, CultureInfo culture = null, CancellationToken? token = null, TimeSpan? connectionTimeout = null)
+        public static async Task<QueryBlackPrintingModeParam> QueryAsync(DeviceInfo deviceInfo, CultureInfo culture = null, CancellationToken? token = null, TimeSpan? connectionTimeout = null)
         {
-            return Task.FromResult(QueryBlackPrintingModeParam.None);
+            if (!OperatingSystem.IsWindows())
+            {
+                return QueryBlackPrintingModeParam.None;
+            }
+
+            using (var device = await Task.Run(() => new Device.BrYNSvcDevice(deviceInfo)).ConfigureAwait(false))
+            {
+                switch ((await device.QueryPrintingMode(token).ConfigureAwait(false)).Mode)
+                {
+                    case 0:
+                        return QueryBlackPrintingModeParam.NormalPrinting;
+                    case 1:
+                        return QueryBlackPrintingModeParam.BlackPrinting;
+                    default:
+                        return QueryBlackPrintingModeParam.None;
+                }
+            }
         }
     }
 }
