@@ -25,7 +25,8 @@ namespace Elravo.UI.Wpf.PushScan
                 WorkflowEventBase workflowEvent = null;
                 // The DataType selects the payload format: 0 carries a PushScanCommand, while 2
                 // and 3 both carry a RequestCommand and differ only in the flag passed to
-                // WorkflowEventManager. Other values are ignored.
+                // WorkflowEventManager; 4 carries a device button's RequestCommand. Other values
+                // are ignored.
                 switch (dataObj.DataType)
                 {
                     case 0:
@@ -87,6 +88,16 @@ namespace Elravo.UI.Wpf.PushScan
                             await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowCommandParseFailed, "", 8u, null, LogOutput.ObjectContainer(new object[] { e }));
                         }
 
+                        break;
+                    case 4:
+                        try
+                        {
+                            workflowEvent = new WorkflowEventManager(RequestCommand<ButtonWorkflowParam>.Deserialize(dataObj.Data));
+                        }
+                        catch (Exception e)
+                        {
+                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowCommandParseFailed, "", 8u, null, LogOutput.ObjectContainer(new object[] { e }));
+                        }
                         break;
 
                 }

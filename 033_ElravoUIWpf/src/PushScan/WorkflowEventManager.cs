@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using MvvmCross.Platform;
 using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Device;
@@ -18,7 +19,7 @@ namespace Elravo.UI.Wpf.PushScan
 {
     public class WorkflowEventManager : WorkflowEventBase
     {
-        private RequestCommand<string> data;
+        private string id;
         private string workflowName;
         private readonly List<ErrorInfo> jobErrorInfoList = new List<ErrorInfo>();
         private string modelName = string.Empty;
@@ -49,42 +50,65 @@ namespace Elravo.UI.Wpf.PushScan
         };
 
         public WorkflowEventManager(RequestCommand<string> data, bool isPushWorkflow = false)
+            : this(data.ID, ReadWorkflow(data.Param), isPushWorkflow)
+        {
+        }
+
+        /// <summary>
+        /// A device button's request (the notifier's -buttonWorkflow): the workflow registered for that button in the
+        /// context of the device with that serial number and connection, run as a push workflow.
+        /// </summary>
+        public WorkflowEventManager(RequestCommand<ButtonWorkflowParam> data)
+            : this(data.ID, ApplicationService.Instance.DeviceManager.DeviceHistoryList
+                  .First(c => c.DeviceInfoCapability.SerialNumber == data.Param.SerialNumber && (c.DeviceInfoCapability.ConnectionInfo.Interface == Common.Descriptor.Element.ConnectionType.IPV4_NETWORK) == data.Param.ViaNetwork)
+                  .ButtonRegistrationSettingInfo.ButtonRegistrationSettingsList.First(s => s.ButtonNumber == data.Param.ButtonNumber).ButtonRegistrationParam, true)
+        {
+        }
+
+        private WorkflowEventManager(string id, Workflow parsedWorkflow, bool isPushWorkflow)
         {
             var configureService = Mvx.Resolve<ISettingStoreToXMLService>();
             applicationSettingService = new ApplicationSettingService(configureService);
 
-            this.data = data;
-            // The file at data.Param is read whole and parsed as a protocol buffer Workflow. The
-            // file must exist, because FileMode.Open throws otherwise. A single Read call is
-            // relied on to fill the buffer.
-            using (var fs = new FileStream(data.Param, FileMode.Open))
+            this.id = id;
+            workflow = parsedWorkflow;
+            workflowName = workflow?.Description?.Name;
+
+            deviceInfoCapability = this.GetDeviceInfoCapability(workflow);
+            if (deviceInfoCapability != null && deviceInfoCapability.HasModelName)
+            {
+                this.modelName = deviceInfoCapability.ModelName;
+            }
+
+            // The shared wait and generic-error templates are filled from the workflow as it
+            // was parsed, before validation or the push conversion. Their model name stays
+            // empty when the first scan job has no model name.
+            this.GenericError.ModelName = this.modelName;
+            this.GenericError.MessageTitle = Properties.Resources.WFL_PUSHWORKFLOW_NOTIFY_ERROR_TITLE + " (" + workflowName + ")";
+            this.NotifyStateWait.ModelName = this.modelName;
+            this.NotifyStateWait.MessageBody = this.workflowName;
+
+            // Validation runs before the push conversion, so the conversion sees the validated
+            // input job list.
+            workflow = WorkflowManager.CreateValidatedWorkflow(workflow, true);
+            if (isPushWorkflow)
+            {
+                workflow = ChangeNormalWorkflowToPushWorkflow(workflow);
+            }
+        }
+
+        /// <summary>
+        /// The file at path is read whole and parsed as a protocol buffer Workflow. The file must
+        /// exist, because FileMode.Open throws otherwise. A single Read call is relied on to fill
+        /// the buffer.
+        /// </summary>
+        private static Workflow ReadWorkflow(string path)
+        {
+            using (var fs = new FileStream(path, FileMode.Open))
             {
                 var bytes = new byte[fs.Length];
                 fs.Read(bytes, 0, bytes.Length);
-                workflow = Workflow.ParseFrom(bytes);
-                workflowName = workflow?.Description?.Name;
-
-                deviceInfoCapability = this.GetDeviceInfoCapability(workflow);
-                if (deviceInfoCapability != null && deviceInfoCapability.HasModelName)
-                {
-                    this.modelName = deviceInfoCapability.ModelName;
-                }
-
-                // The shared wait and generic-error templates are filled from the workflow as it
-                // was parsed, before validation or the push conversion. Their model name stays
-                // empty when the first scan job has no model name.
-                this.GenericError.ModelName = this.modelName;
-                this.GenericError.MessageTitle = Properties.Resources.WFL_PUSHWORKFLOW_NOTIFY_ERROR_TITLE + " (" + workflowName + ")";
-                this.NotifyStateWait.ModelName = this.modelName;
-                this.NotifyStateWait.MessageBody = this.workflowName;
-
-                // Validation runs before the push conversion, so the conversion sees the validated
-                // input job list.
-                workflow = WorkflowManager.CreateValidatedWorkflow(workflow, true);
-                if (isPushWorkflow)
-                {
-                    workflow = ChangeNormalWorkflowToPushWorkflow(workflow);
-                }
+                return Workflow.ParseFrom(bytes);
             }
         }
 
@@ -145,7 +169,7 @@ namespace Elravo.UI.Wpf.PushScan
 
         protected override string GetShatikuID()
         {
-            return this.data.ID;
+            return this.id;
         }
 
         /// <summary>
@@ -160,7 +184,7 @@ namespace Elravo.UI.Wpf.PushScan
                 case Functions.WF.WorkflowState.Started:
                     notifyState = new PushScanState()
                     {
-                        ID = this.data.ID,
+                        ID = this.id,
                         MessageBody = this.workflowName,
                         MessageTitle = Properties.Resources.WFL_PUSHWORKFLOW_NOTIFY_START_WORKFLOW_TITLE,
                         ModelName = this.modelName,
@@ -191,7 +215,7 @@ namespace Elravo.UI.Wpf.PushScan
                     {
                         notifyState = new PushScanState()
                         {
-                            ID = this.data.ID,
+                            ID = this.id,
                             MessageBody = errorInfo.Message,
                             MessageTitle = errorInfo.Title,
                             ModelName = this.modelName,
@@ -204,7 +228,7 @@ namespace Elravo.UI.Wpf.PushScan
                     {
                         notifyState = new PushScanState()
                         {
-                            ID = this.data.ID,
+                            ID = this.id,
                             MessageBody = errorInfo.Title + ": " + errorInfo.Message,
                             MessageTitle = Properties.Resources.WFL_PUSHWORKFLOW_NOTIFY_ERROR_TITLE + " (" + workflowName + ")",
                             ModelName = this.modelName,
@@ -227,7 +251,7 @@ namespace Elravo.UI.Wpf.PushScan
                     var messageTitle = Properties.Resources.WFL_PUSHWORKFLOW_NOTIFY_COMPLETE_WORKFLOW_TITLE;
                     notifyState = new PushScanState()
                     {
-                        ID = this.data.ID,
+                        ID = this.id,
                         MessageBody = messageBody,
                         MessageTitle = messageTitle,
                         ModelName = this.modelName,
@@ -286,7 +310,7 @@ namespace Elravo.UI.Wpf.PushScan
                     {
                         notifyState = new PushScanState()
                         {
-                            ID = this.data.ID,
+                            ID = this.id,
                             MessageBody = this.workflowName,
                             MessageTitle = Properties.Resources.WFL_PUSHWORKFLOW_NOTIFY_START_WORKFLOW_MESSAGE,
                             ModelName = this.modelName,

@@ -1,6 +1,6 @@
 // Written from its caller (the notifier's start, which forwards a device button's workflow request to the app as the
 // parameter of a RequestCommand): the request's data, serialized with the command.
-namespace Elravo.Notifier.Wpf
+namespace Elravo.UI.Shared.Wpf
 {
     public class ButtonWorkflowParam
     {
