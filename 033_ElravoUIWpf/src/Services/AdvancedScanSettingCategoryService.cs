@@ -21,11 +21,10 @@ namespace Elravo.UI.Wpf.Services
         public IEnumerable<AdvancedScanSettingCategory> GetCategoryList(UIScanDisplayCapability capability, ScanParametersPanelViewModel.ScanSettingMode mode, DeviceInfoCapability deviceInfoCapability)
         {
             // Categories are yielded in enum order; image correction always appears, feed (ADF)
-            // conditionally. The scan format, function and character recognition categories have no page
-            // of their own in this version.
+            // conditionally.
             foreach (AdvancedScanSettingCategory item in (AdvancedScanSettingCategory[])Enum.GetValues(typeof(AdvancedScanSettingCategory)))
             {
-                // スキャン形式、画像補正、機能
+                // 画像補正
                 if (item == AdvancedScanSettingCategory.ImageCorrection)
                 {
                     yield return item;
@@ -33,7 +32,7 @@ namespace Elravo.UI.Wpf.Services
                 }
                 else if (item == AdvancedScanSettingCategory.Feed)
                 {
-                    // Resolved only for the ADF category, the only branch that uses it.
+                    // Resolved only for the feed (ADF) category, the only branch that uses it.
                     var deviceTableService = Mvx.Resolve<IDeviceTableService>();
                     // ADF
                     if (capability.CanMultiFeedDetection || capability.CanCarrieSheet || capability.CanADFPlasticCard ||

@@ -105,7 +105,7 @@ namespace Elravo.Libraries.WinDesktop.Converter {
                 }
                 else {
                     // Type codes passed to setup here: 0 is the default, 2 is high compression and
-                    // 3 is password. SPDF with both profiles uses 4.
+                    // 3 is password. PDFA with both profiles uses 4.
                     if (param.OutputFileType == FileType.PDF) {
 
                         if(param.UseHighCompressionModeForPdf)
