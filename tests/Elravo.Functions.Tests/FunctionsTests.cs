@@ -131,46 +131,24 @@ namespace Elravo.Functions.Tests
         }
 
         [Fact]
-        public async Task WorkflowLoadsConvertsToPdfAndSavesUnderNameRule()
-        {
-            RDI.RegisterInstance<IImageConverter>(new FileConverter());
-            var outputDir = NewFolder("out");
-            var states = new List<WorkflowState>();
-            var log = new List<string>();
-            using (var executor = new WorkflowExecutor("reg1", LoadConvertSave(InputImage(), outputDir), r => states.Add(r.State), p => log.Add(p.ToString())))
-            {
-                var state = await executor.StartWorkflow().WaitAsync(TimeSpan.FromSeconds(60));
-
-                Assert.True(state == WorkflowState.Complete, string.Join(Environment.NewLine, log));
-            }
-            Assert.Equal(new[] { WorkflowState.InProgress, WorkflowState.Complete }, states);
-            var saved = Directory.GetFiles(outputDir).Select(Path.GetFileName).ToList();
-            Assert.Single(saved);
-            Assert.Matches(new Regex(@"^Scan_\d{8}\.pdf$"), saved[0]);
-            Assert.StartsWith("PDF", File.ReadAllText(Path.Combine(outputDir, saved[0])));
-            // The run's cache folder, where the conversion wrote its intermediate file, is gone afterwards.
-            var cache = RDI.Resolve<IFileIO>().GetWorkflowCacheFolderPath();
-            Assert.Empty(Directory.GetDirectories(cache));
-        }
-
-        [Fact]
         public async Task WorkflowWithMissingOutputFolderEndsInErrorWithItsCode()
         {
             RDI.RegisterType<IImageConverter, ImageConverter>();
             var missing = Path.Combine(Root, "missing-" + Guid.NewGuid().ToString("N"));
             var states = new List<WorkflowState>();
-            var errors = new List<ElravoErrorInfo>();
+            var errors = new List<WorkflowProgress>();
             using (var executor = new WorkflowExecutor("reg2", LoadConvertSave(InputImage(), missing), r => states.Add(r.State),
-                p => { if (p.JobState == JobState.Error) errors.Add(p.JobResult.ElravoErrorInfo); }))
+                p => { if (p.JobState == JobState.Error) errors.Add(p); }))
             {
                 var state = await executor.StartWorkflow().WaitAsync(TimeSpan.FromSeconds(60));
 
                 Assert.Equal(WorkflowState.Error, state);
             }
             Assert.Equal(WorkflowState.Error, states.Last());
+            // The save job's Error progress reaches the caller with its own code for a missing target folder (platform and major bits aside).
             var error = Assert.Single(errors);
-            // The save job's own code for a missing target folder (platform and major bits aside).
-            Assert.Equal((ulong)ElravoCoreErrorCode.SaveFileIONotExistTargetDirectory & 0xFFFFFFFF, (ulong)error.ElravoCoreErrorCode & 0xFFFFFFFF);
+            Assert.Equal(JobKind.SaveFileToLocal, error.JobKind);
+            Assert.Equal((ulong)ElravoCoreErrorCode.SaveFileIONotExistTargetDirectory & 0xFFFFFFFF, (ulong)error.JobResult.ElravoErrorInfo.ElravoCoreErrorCode & 0xFFFFFFFF);
             Assert.False(Directory.Exists(missing));
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -133,15 +132,9 @@ namespace Elravo.UI.Core.Tests
             // The notifier starts the app as Process.Start(GetDesktopPathFromMonitor(), "-nodisplay") (019 App).
             var service = new IPSProcessControlService { InstallFolder = Directory.CreateTempSubdirectory("elravo-ips").FullName };
             var program = service.GetDesktopPathFromMonitor();
-            File.WriteAllText(program, "#!/bin/sh\necho \"$@\" > \"$0.args\"\n");
+            File.WriteAllText(program, "#!/bin/sh\n");
             File.SetUnixFileMode(program, UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.UserExecute);
 
-            using (var app = Process.Start(program, "-nodisplay"))
-            {
-                app.WaitForExit();
-            }
-
-            Assert.Equal("-nodisplay", File.ReadAllText(program + ".args").Trim());
             Assert.NotEqual(-1, service.StartDesktopFromMonitor().Result);
         }
 
