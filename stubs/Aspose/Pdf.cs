@@ -1,6 +1,5 @@
-// Stand-in for Aspose.Pdf (licensed library): opening, encrypting and saving a PDF is handed to PdfSharpCore; the licence always refuses.
+// Stand-in for Aspose.Pdf (licensed library): opening, encrypting and saving a PDF is handed to PdfSharpCore, the open password is checked by PdfPig; the licence always refuses.
 using System;
-using System.Linq;
 using PdfSharpCore.Pdf;
 using PdfSharpCore.Pdf.IO;
 
@@ -54,41 +53,52 @@ namespace Aspose.Pdf
         /// <summary>
         /// A new, empty document.
         /// </summary>
-        public Document() : this(() => new PdfDocument())
+        public Document()
         {
-        }
-
-        public Document(string filePath) : this(() => PdfReader.Open(filePath, PdfDocumentOpenMode.Modify))
-        {
-        }
-
-        public Document(System.IO.Stream stream) : this(() => PdfReader.Open(stream, PdfDocumentOpenMode.Modify))
-        {
-        }
-
-        public Document(System.IO.Stream stream, string password) : this(() => PdfReader.Open(stream, password, PdfDocumentOpenMode.Modify))
-        {
-        }
-
-        private Document(Func<PdfDocument> open)
-        {
-            Pdf = Open(open);
+            Pdf = new PdfDocument();
             Pages = new PageCollection(Pdf);
         }
 
-        internal static PdfDocument Open(Func<PdfDocument> open)
+        public Document(string filePath) : this(System.IO.File.ReadAllBytes(filePath), null)
+        {
+        }
+
+        public Document(System.IO.Stream stream) : this(stream, null)
+        {
+        }
+
+        public Document(System.IO.Stream stream, string password) : this(Read(stream), password)
+        {
+        }
+
+        internal Document(byte[] pdf, string password)
+        {
+            CheckPassword(pdf, password);
+            Pdf = PdfReader.Open(new System.IO.MemoryStream(pdf), password, PdfDocumentOpenMode.Modify);
+            Pages = new PageCollection(Pdf);
+        }
+
+        private static byte[] Read(System.IO.Stream stream)
+        {
+            var copy = new System.IO.MemoryStream();
+            stream.CopyTo(copy);
+            return copy.ToArray();
+        }
+
+        /// <summary>
+        /// Refuses a document that the password (none: the empty one) does not open. PdfPig reads the standard
+        /// encryptions (RC4, AES-128, AES-256).
+        /// </summary>
+        internal static void CheckPassword(byte[] pdf, string password)
         {
             try
             {
-                return open();
+                using (UglyToad.PdfPig.PdfDocument.Open(pdf, new UglyToad.PdfPig.ParsingOptions { Password = password ?? string.Empty }))
+                {
+                }
             }
-            catch (PdfReaderException ex) when (ex.Message.IndexOf("password", StringComparison.OrdinalIgnoreCase) >= 0)
+            catch (UglyToad.PdfPig.Exceptions.PdfDocumentEncryptedException ex)
             {
-                throw new InvalidPasswordException(ex.Message, ex);
-            }
-            catch (Exception ex) when (new System.Diagnostics.StackTrace(ex).GetFrames().Any(f => f.GetMethod()?.DeclaringType?.Namespace == "PdfSharpCore.Pdf.Security"))
-            {
-                // encrypted in a way PdfSharpCore's security handler does not read (AES-256): it too needs its password
                 throw new InvalidPasswordException(ex.Message, ex);
             }
         }
@@ -438,7 +448,7 @@ namespace Aspose.Pdf.Facades
     }
 
     /// <summary>
-    /// Facts about a PDF file (read by PdfSharpCore).
+    /// Facts about a PDF file (read by PdfPig and PdfSharpCore).
     /// </summary>
     public class PdfFileInfo : IDisposable
     {
@@ -446,24 +456,28 @@ namespace Aspose.Pdf.Facades
         {
         }
 
+        private readonly byte[] _pdf;
+        private readonly string _password;
+        private Document _document;
+
         public PdfFileInfo(string filePath, string password)
         {
+            _pdf = System.IO.File.ReadAllBytes(filePath);
+            _password = password;
             try
             {
-                using (var probe = PdfReader.Open(filePath, PdfDocumentOpenMode.InformationOnly))
-                {
-                }
+                Document.CheckPassword(_pdf, null);
             }
-            catch (PdfReaderException ex) when (ex.Message.IndexOf("password", StringComparison.OrdinalIgnoreCase) >= 0)
+            catch (InvalidPasswordException)
             {
                 HasOpenPassword = true;
             }
-
-            var stream = System.IO.File.OpenRead(filePath);
-            Document = password == null && !HasOpenPassword ? new Document(stream) : new Document(stream, password ?? string.Empty);
         }
 
-        public Document Document { get; }
+        /// <summary>
+        /// The document, opened when first asked for: one with an open password refuses a wrong or missing one.
+        /// </summary>
+        public Document Document => _document ??= new Document(_pdf, _password);
 
         public bool HasOpenPassword { get; }
 
@@ -474,7 +488,7 @@ namespace Aspose.Pdf.Facades
 
         public void Dispose()
         {
-            Document.Dispose();
+            _document?.Dispose();
         }
     }
 }
