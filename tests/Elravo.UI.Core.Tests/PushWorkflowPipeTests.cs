@@ -1,63 +1,186 @@
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
+using Device;
+using Elravo.Common.DI;
+using Elravo.Common.Descriptor.Application;
 using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Descriptor.Workflow;
+using Elravo.Common.Error;
+using Elravo.Common.ExecutionEnvironment;
 using Elravo.Functions.WF.Job.Input;
+using Elravo.Functions.WF.Job.Output;
 using Elravo.Notifier.Wpf;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Shared.Wpf;
 using Elravo.UI.Wpf.PushScan;
+using MvvmCross.Platform;
+using Norvirex.Common.DeviceControl;
+using Norvirex.Connection.Network;
+using Norvirex.Tests.Shared;
 using Xunit;
 
 namespace Elravo.UI.Core.Tests
 {
+    /// <summary>
+    /// The notifier's push-workflow request (019 App.RequestWorkflowAsync) reaches the started app's RequestParser, and
+    /// the app's answers reach the notifier's NotifyEventManager on the pipe the notifier opens. One process holds one
+    /// SHC pipe server, so here both programs' handlers hang on the notifier's pipe. The workflow scans on the stand-in
+    /// device and scanner core (stubs/ScanCore) and saves the pages as one PDF.
+    /// </summary>
     [Collection("MvvmCross IoC")]
-    public class PushWorkflowPipeTests
+    public class PushWorkflowPipeTests : IDisposable
     {
+        private static readonly DeviceInfoCapability Scanner = DeviceInfoCapability.CreateBuilder().SetModelName("ST-100 Stand-in")
+            .SetCategory(DeviceInfoCapability.Types.DeviceCategory.MFP)
+            .SetConnectionInfo(DeviceConnectionInfo.CreateBuilder().SetInterface(ConnectionType.IPV4_NETWORK).SetIpAddress("127.0.0.1").SetNodeName("STANDIN01")).Build();
+        private readonly StandInDevice device = new StandInDevice();
+        private readonly string dir = Directory.CreateTempSubdirectory("elravo-push").FullName;
+
+        public PushWorkflowPipeTests()
+        {
+            device.Start();
+            device.SetText(new BrOID.OID_NodeName().Mib.Original, "STANDIN01");
+            BrNetworkSnmpClient.DefaultPort = device.SnmpPort;
+        }
+
+        public void Dispose()
+        {
+            BrNetworkSnmpClient.DefaultPort = 161;
+            device.Dispose();
+        }
+
+        /// <summary>scan on the stand-in device -> save the pages as one PDF into outputDir, as the workflow editor builds it.</summary>
+        private static Workflow ScanAndSave(string outputDir)
+        {
+            var scan = ScanJobParam.CreateBuilder().SetJobCommon(WorkflowJobHelper.CreateJobCommon()).SetDeviceInfo(Scanner)
+                .SetScanParam(ScanParam.CreateBuilder().SetScanDocument(ScanDocument.CreateBuilder().SetDocumentSize(DocumentSize.ISO_A4))
+                    .SetResolution(Resolution.CreateBuilder().SetXdpi(100).SetYdpi(100)).SetScanColorType(ScanColorType.COLORTYPE_COLOR).SetTimeOut(60000))
+                .Build();
+            var save = SaveFileToLocalJobParam.CreateBuilder().SetJobCommon(WorkflowJobHelper.CreateJobCommon()).SetAutoCreateDirectory(false)
+                .SetFileActionSetting(FileActionSetting.CreateBuilder()
+                    .SetFileActionType(FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL)
+                    .SetCurrentFileType(FileType.PDF)
+                    .AddParamsByFileType(FileActionParam.CreateBuilder().SetFileSaveSetting(FileSaveSetting.CreateBuilder().SetFileTypeOption(FileType.PDF)
+                        .SetFileNameRule(FileNameRule.CreateBuilder().AddNameBlock(NameBlock.CreateBuilder().SetNamingType(NameBlock.Types.NamingTypeEnum.Custom)
+                            .SetBody("Receipt").SetPreSeparator(string.Empty).SetPostSeparator(string.Empty)).SetExtension("pdf"))
+                        .SetOutputDirectory(outputDir))))
+                .Build();
+            return Workflow.CreateBuilder()
+                .SetDescription(WorkflowDescription.CreateBuilder().SetName("Receipts").BuildPartial())
+                .AddInputJobs(SerializedJob.CreateBuilder().SetJobId(typeof(ScanJobExecutor).FullName).SetJobData(scan.ToByteString()).BuildPartial())
+                .AddOutputJobs(SerializedJob.CreateBuilder().SetJobId(typeof(SaveFileToLocalExecutor).FullName).SetJobData(save.ToByteString()).BuildPartial())
+                .BuildPartial();
+        }
+
         /// <summary>
-        /// The notifier's push-workflow request (019 App.RequestWorkflowAsync) reaches the started app's RequestParser,
-        /// and the app's Wait answer reaches the notifier's NotifyEventManager on the pipe the notifier opens. One
-        /// process holds one SHC pipe server, so here both programs' handlers hang on the notifier's pipe.
+        /// Starts the app, puts pagesInFeeder pages in the stand-in scanner's feeder and sends the workflow as the notifier's
+        /// push-workflow request (019 App.RequestWorkflowAsync); whileRunning then acts as the notifier's user. Gives back
+        /// the answers that reached the notifier, up to the run's end (Completed or Error).
         /// </summary>
-        [Fact]
-        public async Task PushWorkflowRequestIsAnsweredWithWaitOnTheNotifiersPipe()
+        private async Task<(RequestCommand<string> Request, PushScanState[] States)> RunOverThePipe(Workflow workflow, int pagesInFeeder,
+            Func<RequestCommand<string>, Task> whileRunning = null)
         {
             AppStartTests.StartApp();
-            var scanJob = ScanJobParam.CreateBuilder().SetJobCommon(WorkflowJobHelper.CreateJobCommon())
-                .SetScanParam(ScanParam.CreateBuilder().SetScanDocument(ScanDocument.CreateBuilder().SetDocumentSize(DocumentSize.DocumentSizeA4).Build()).Build())
-                .SetDeviceInfo(DeviceInfoCapability.CreateBuilder().SetModelName("Model X").Build())
-                .Build();
-            var workflowFile = Path.GetTempFileName();
-            File.WriteAllBytes(workflowFile, Workflow.CreateBuilder()
-                .SetDescription(WorkflowDescription.CreateBuilder().SetName("Receipts").BuildPartial())
-                .AddInputJobs(SerializedJob.CreateBuilder().SetJobId(typeof(ScanJobExecutor).FullName).SetJobData(scanJob.ToByteString()).BuildPartial())
-                .BuildPartial().ToByteArray());
+            ScanCoreStandIn.Prepare(Scanner, pagesInFeeder);
+            var workflowFile = Path.Combine(dir, "push.wf");
+            File.WriteAllBytes(workflowFile, workflow.ToByteArray());
             var request = new RequestCommand<string> { Command = RequestCommand<string>.CommandType.Start, Param = workflowFile };
-            var waited = new TaskCompletionSource<PushScanState>(TaskCreationOptions.RunContinuationsAsynchronously);
+            var notified = new BlockingCollection<PushScanState>();
 
             NotifyEventManager.Initialize(SHCPipeName.NotifyEvent);
-            NotifyEventManager.Instance.PushScanStateNotified += (s, e) => waited.TrySetResult(e.State);
+            NotifyEventManager.Instance.PushScanStateNotified += (s, e) => notified.Add(e.State);
             SHCNamedPipeServer.DataReceived += RequestParser.CommandRequestEvent;
             try
             {
-                var dataObject = new SHCNamedPipeDataObject
+                Assert.Equal(SHCNamedPipeClient.RequestStatus.Success, await SendAsTheNotifier(
+                    SHCNamedPipeDataObject.SHCNamedPipeDataType.PushWorkflowRequest, RequestCommand<string>.Serialize(request)));
+                if (whileRunning != null)
                 {
-                    DataType = (int)SHCNamedPipeDataObject.SHCNamedPipeDataType.PushWorkflowRequest,
-                    Data = RequestCommand<string>.Serialize(request)
-                };
-                Assert.Equal(SHCNamedPipeClient.RequestStatus.Success, await new SHCNamedPipeClient(SHCPipeName.NotifyEvent, ".", 10000).SendDataObjectAsync(dataObject));
+                    await whileRunning(request);
+                }
 
-                var wait = await waited.Task.WaitAsync(TimeSpan.FromSeconds(20));
-                Assert.Equal((PushScanState.StateType.Wait, request.ID, "Model X", "Receipts"), (wait.State, wait.ID, wait.ModelName, wait.MessageBody));
+                var states = new List<PushScanState>();
+                while (notified.TryTake(out var state, TimeSpan.FromSeconds(60)))
+                {
+                    states.Add(state);
+                    if (state.State == PushScanState.StateType.Completed || state.State == PushScanState.StateType.Error)
+                    {
+                        break;
+                    }
+                }
+
+                return (request, states.ToArray());
             }
             finally
             {
                 SHCNamedPipeServer.DataReceived -= RequestParser.CommandRequestEvent;
                 NotifyEventManager.Terminate();
             }
+        }
+
+        private static Task<SHCNamedPipeClient.RequestStatus> SendAsTheNotifier(SHCNamedPipeDataObject.SHCNamedPipeDataType type, byte[] data)
+        {
+            var dataObject = new SHCNamedPipeDataObject { DataType = (int)type, Data = data };
+            return new SHCNamedPipeClient(SHCPipeName.NotifyEvent, ".", 10000).SendDataObjectAsync(dataObject);
+        }
+
+        [Fact]
+        public async Task PushWorkflowRequestReachesTheNotifierAsWaitAndThenAsCompleteWithTheOutputFolder()
+        {
+            var output = Directory.CreateDirectory(Path.Combine(dir, "out")).FullName;
+
+            var (request, states) = await RunOverThePipe(ScanAndSave(output), 2);
+
+            var wait = Assert.Single(states, s => s.State == PushScanState.StateType.Wait);
+            Assert.Equal((PushScanState.StateType.Wait, request.ID, "ST-100 Stand-in", "Receipts"), (wait.State, wait.ID, wait.ModelName, wait.MessageBody));
+            var end = states.Last();
+            Assert.Equal((PushScanState.StateType.Completed, request.ID, output), (end.State, end.ID, end.OutputDirectoryPath));
+            Assert.Equal("Receipt.pdf", Path.GetFileName(Assert.Single(Directory.GetFiles(output))));
+        }
+
+        [Fact]
+        public async Task PushWorkflowThatCannotSaveReachesTheNotifierAsErrorWithTheJobsMessage()
+        {
+            var (request, states) = await RunOverThePipe(ScanAndSave(Path.Combine(dir, "missing")), 2);
+
+            var end = states.Last();
+            // The save job's error for a folder that is not there, as the app's error messages word it.
+            var error = Mvx.Resolve<IErrorMessageService>().GetSaveFileToLocalErrorInfo(ElravoCoreErrorCode.SaveFileToLocalFolderNotFound, Scanner);
+            Assert.Equal((PushScanState.StateType.Error, request.ID, error.Title + ": " + error.Message), (end.State, end.ID, end.MessageBody));
+        }
+
+        /// <summary>
+        /// The notifier's popup cancels with its ID, the request's (019 NotifyBalloonViewModel: CancelScan); the feeder holds
+        /// 500 pages, so a run that is not stopped scans for many seconds and then saves them all.
+        /// </summary>
+        [Fact]
+        public async Task CancelFromTheNotifiersPopupStopsTheScanningRun()
+        {
+            var output = Directory.CreateDirectory(Path.Combine(dir, "out")).FullName;
+
+            var (request, states) = await RunOverThePipe(ScanAndSave(output), 500, async request =>
+            {
+                // Scanning: the first page is in the run's cache folder.
+                var cache = RDI.Resolve<IFileIO>().GetWorkflowCacheFolderPath();
+                for (var i = 0; i < 600 && !(Directory.Exists(cache) && Directory.EnumerateFiles(cache, "*", SearchOption.AllDirectories).Any()); i++)
+                {
+                    await Task.Delay(50);
+                }
+
+                var cancel = new PushScanCommand { Command = PushScanCommand.CommandType.CancelScan, ID = request.ID };
+                Assert.Equal(SHCNamedPipeClient.RequestStatus.Success, await SendAsTheNotifier(
+                    SHCNamedPipeDataObject.SHCNamedPipeDataType.PushScanRequest, PushScanCommand.Serialize(cancel)));
+            });
+
+            var end = states.Last();
+            Assert.Equal((PushScanState.StateType.Error, request.ID), (end.State, end.ID));
+            Assert.Empty(Directory.GetFiles(output));
         }
     }
 }

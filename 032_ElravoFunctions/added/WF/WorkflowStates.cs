@@ -1,7 +1,10 @@
 // Written from its callers (WorkflowExecutor, QueueManager, the job executors, 015/033/006 progress handling): the states a workflow and its jobs report.
 namespace Elravo.Functions.WF
 {
-    /// <summary>State of a whole workflow run (WorkflowStateResult.State).</summary>
+    /// <summary>
+    /// State of a whole workflow run (WorkflowStateResult.State). The engine reports InProgress, Complete, Error and
+    /// Cancel; the other names for those states (the push handlers' Started, Success, Failed, WS_*) are aliases.
+    /// </summary>
     public enum WorkflowState
     {
         InProgress,
@@ -12,15 +15,15 @@ namespace Elravo.Functions.WF
         Completed = 6,
         Deleted = 7,
         ErrorCompleted = 8,
-        Failed = 9,
+        Failed = Error,
         NoJob = 10,
-        Started = 11,
+        Started = InProgress,
         StartedOnCurrentDevice = 12,
-        Success = 13,
+        Success = Complete,
         WS_CHECK = 14,
-        WS_FAILED = 15,
-        WS_INPROGRESS = 16,
-        WS_SUCCESSFUL = 17,
+        WS_FAILED = Error,
+        WS_INPROGRESS = InProgress,
+        WS_SUCCESSFUL = Complete,
         BEGIN = InProgress,
         ERROR = Error,
         CANCELED = Cancel,
@@ -43,7 +46,10 @@ namespace Elravo.Functions.WF
         Document = 6,
     }
 
-    /// <summary>State of one job within a step (WorkflowProgress.JobState).</summary>
+    /// <summary>
+    /// State of one job within a step (WorkflowProgress.JobState). Names for the states the jobs report are aliases;
+    /// Standby is a job that has ended a step with its result (the image paths the push-workflow handler reads).
+    /// </summary>
     public enum JobState
     {
         InProgress,
@@ -54,16 +60,16 @@ namespace Elravo.Functions.WF
         OpenUI = 5,
         Prepare = 6,
         Uploading = 8,
-        Canceled = 9,
+        Canceled = Cancel,
         Completed = 10,
-        Failed = 11,
+        Failed = Error,
         JS_CHECK = 12,
-        JS_EVENT = 13,
-        JS_FAILED = 14,
-        JS_INPROGRESS = 15,
+        JS_EVENT = NotifyEvent,
+        JS_FAILED = Error,
+        JS_INPROGRESS = InProgress,
         JS_PENDING = 16,
         Pausing = 17,
-        Standby = 18,
+        Standby = Complete,
         ERROR = Error,
         CANCELED = Cancel,
         TIMEOUT = 19,

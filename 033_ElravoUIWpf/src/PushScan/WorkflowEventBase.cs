@@ -114,9 +114,9 @@ namespace Elravo.UI.Wpf.PushScan
                             {
                                 switch (state.State)
                                 {
-                                    case WorkflowState.Completed:
-                                    case WorkflowState.ErrorCompleted:
-                                    case WorkflowState.Deleted:
+                                    case WorkflowState.Complete:
+                                    case WorkflowState.Error:
+                                    case WorkflowState.Cancel:
                                         // Finished Workflow 
                                         mre.Set();
                                         break;
@@ -126,17 +126,15 @@ namespace Elravo.UI.Wpf.PushScan
 
                         lock (lockObj)
                         {
-                            // Stored with the same string as key and value; Cancel looks the key
-                            // up and ExitFunc removes by value, so both sides rely on them
-                            // matching. Add throws on a duplicate id, and the outer catch then
-                            // logs it.
-                            registerIdDictionary.Add(registerID, registerID);
+                            // Keyed by the request's ID (the ID the notifier cancels with), the
+                            // queue's ID as value; Cancel looks the key up and ExitFunc removes it.
+                            // Add throws on a duplicate id, and the outer catch then logs it.
+                            registerIdDictionary.Add(id, registerID);
                         }
 
 
                         // Blocks a pool thread, not the caller, until the enqueue callback reports
-                        // Completed, ErrorCompleted or Deleted; any other state leaves this wait
-                        // open.
+                        // Complete, Error or Cancel; any other state leaves this wait open.
                         await Task.Run(() => mre.WaitOne());
                         // The flag is set only when NotifyEvent sends a Completed or Error state,
                         // so a workflow that ended without one still gets a generic error sent to
@@ -259,9 +257,9 @@ namespace Elravo.UI.Wpf.PushScan
 
             lock (lockObj)
             {
-                if (registerIdDictionary.ContainsValue(registerID))
+                if (registerIdDictionary.ContainsKey(GetShatikuID()))
                 {
-                    registerIdDictionary.Remove(registerID);
+                    registerIdDictionary.Remove(GetShatikuID());
                 }
                 // Cleared under the lock so that a Cancel arriving after exit finds nothing to
                 // remove.
