@@ -196,7 +196,7 @@ namespace Elravo.Functions.Tests
 
             Assert.Equal(QueueItemState.Waiting, queue.GetQueueItemState(second));
             Assert.True(done.Wait(TimeSpan.FromSeconds(60)));
-            Assert.Equal(new[] { "first:InProgress", "first:Complete", "second:InProgress", "second:Complete" }, events.ToArray());
+            Assert.Equal(new[] { "first:" + WorkflowState.InProgress, "first:" + WorkflowState.Complete, "second:" + WorkflowState.InProgress, "second:" + WorkflowState.Complete }, events.ToArray());
             Assert.Null(queue.GetQueueItemState(first));
             // The queue's own tail (removal, idle cache cleanup) runs under its lock after the last callback.
             for (var i = 0; i < 600 && queue.GetQueuedItemStatusList().Count > 0; i++) await Task.Delay(100);
