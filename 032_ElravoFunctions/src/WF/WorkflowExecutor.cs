@@ -250,9 +250,9 @@ namespace Elravo.Functions.WF
                 {
                     RDI.Resolve<IImageConverter>().DoPostAction();
 
-                    // Only the CancelProcess minor code is reported as Cancel. A false job result
+                    // Only a job's cancel (the PCancelComplete minor code) is reported as Cancel. A false job result
                     // throws a plain Exception and is always reported as Error.
-                    if (ex.elravoCoreErrorCode.GetMinorCode() == MinorCode.CancelProcess)
+                    if (ex.elravoCoreErrorCode.GetMinorCode() == MinorCode.PCancelComplete)
                     {
                         CallWorkflowStateCallback(WorkflowState.Cancel);
                         wfs = WorkflowState.Cancel;
