@@ -42,14 +42,14 @@ namespace Elravo.Common.Descriptor.Element {
         Number = 3,
         Macro = 4,
         DateCreated = 5,
-        LEADING_ZEROES = 6,
-        MULTIPLE_FILE = 7,
-        PLAIN_TEXT = 8,
+        LEADING_ZEROES = Number,
+        MULTIPLE_FILE = Custom,
+        PLAIN_TEXT = Custom,
         SourceFileName = 9,
-        SuffixNumber = 10,
-        TIME_INDICATED = 11,
-        WithPageNumber = 12,
-        OriginalFilename = 13,
+        SuffixNumber = Number,
+        TIME_INDICATED = Date,
+        WithPageNumber = Number,
+        OriginalFilename = Custom,
       }
 
     }
