@@ -31,17 +31,7 @@ namespace Elravo.ADK.Tests
 
         /// <summary>The scan setting the app starts with (015 DefaultSettingService, ScanFunction.CreateScanProviderParam) at 100 dpi.</summary>
         private ScanProviderParam AppScanParam(ScanColorType color) => ScanProviderParam.CreateBuilder()
-            .SetScanParam(ScanParam.CreateBuilder()
-                .SetScanAdvancedSettings(ScanAdvancedOption.CreateBuilder().SetAutoSizeDetection(false).SetAutoDeskew(false).SetAutoDiscardBlank(false)
-                    .SetScanDoubleFeedDetection(ScanAdvancedOption.Types.ScanDoubleFeedDetection.Hardware))
-                .SetScanImageQualityOption(ScanImageQualityOption.CreateBuilder())
-                .SetResolution(Resolution.CreateBuilder().SetXdpi(100).SetYdpi(100))
-                .SetScanDocument(ScanDocument.CreateBuilder().SetDocumentSize(DocumentSize.ISO_A4))
-                .SetScanPages(0)
-                .SetDuplex(Duplex.SIMPLEX)
-                .SetScanColorType(color)
-                .SetScanPaperSource(ScanPaperSource.PAPERSOURCE_AUTO)
-                .SetTimeOut(60000))
+            .SetScanParam(ScanCoreStandIn.AppScanSetting(color))
             .SetCacheDir(_dir)
             .SetFileTransferSetting(ScanFileTransferSetting.CreateBuilder().SetBaseFileName("tmp").SetSaveFolder(_dir))
             .SetScannedCount(0)

@@ -36,11 +36,13 @@ namespace Elravo.UI.Core.Tests
     [Collection("MvvmCross IoC")]
     public class PrintTests : IDisposable
     {
-        private readonly StandInDevice device = new StandInDevice();
+        private readonly StandInDevice device = StartDevice();
         private readonly string dir = Directory.CreateTempSubdirectory("elravo-print").FullName;
 
-        public PrintTests()
+        /// <summary>Starts the stand-in device (an MFP on loopback) that the device search finds.</summary>
+        internal static StandInDevice StartDevice()
         {
+            var device = new StandInDevice();
             device.Start();
             BrNetworkSnmpClient.DefaultPort = device.SnmpPort;
             BrLprClient.DefaultPort = device.LprPort;
@@ -53,6 +55,7 @@ namespace Elravo.UI.Core.Tests
             device.SetText(new BrOID.OID_PrintPapersSupport().Mib.Original, "iso_a4_210x297mm");
             device.SetInteger(new BrOID.OID_PrintBrCommonPDLSupport().Mib.Original, 1);
             device.SetInteger(new BrOID.OID_PrintBrCommonPDLAutoRotate().Mib.Original, 1);
+            return device;
         }
 
         /// <summary>The maker the device search keeps: the text SearchDeviceFilteringService compares the vendor with.</summary>
@@ -68,7 +71,7 @@ namespace Elravo.UI.Core.Tests
         /// Starts the app as the Windows front end does, but prints through 037's ADK print (Setup registers 038's, which
         /// hands the job to the Windows spooler) and with doubles of the can-continue and progress dialogs (WPF windows).
         /// </summary>
-        private static (List<MvvmCross.ViewModels.IMvxViewModel> Shown, IMessageDialogService MessageDialog) StartApp()
+        internal static (List<MvvmCross.ViewModels.IMvxViewModel> Shown, IMessageDialogService MessageDialog) StartApp()
         {
             return AppStartTests.StartApp(() =>
             {
@@ -81,13 +84,18 @@ namespace Elravo.UI.Core.Tests
 
         public void Dispose()
         {
+            StopDevice(device);
+        }
+
+        internal static void StopDevice(StandInDevice device)
+        {
             BrNetworkSnmpClient.DefaultPort = 161;
             BrLprClient.DefaultPort = 515;
             device.Dispose();
         }
 
         /// <summary>The devices the select-device screen lists after a network search at the address the user gives.</summary>
-        private static List<FoundDeviceInfoDisplayObject> SearchDevices()
+        internal static List<FoundDeviceInfoDisplayObject> SearchDevices()
         {
             var screen = new NetworkDeviceSearchResultViewModel(Mvx.Resolve<ISelectDeviceDialogService>());
             // The address typed into the search option dialog (a WPF window; a double here).

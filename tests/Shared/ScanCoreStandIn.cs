@@ -3,7 +3,9 @@
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
+using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Device;
+using Elravo.Common.Descriptor.Element;
 using Elravo.Functions.BaseFunc;
 using Xunit;
 
@@ -16,6 +18,20 @@ namespace Norvirex.Tests.Shared
         /// <summary>The stand-in core reads its setting from the process's own environment.</summary>
         [DllImport("libc", EntryPoint = "setenv")]
         private static extern int SetNativeEnvironmentVariable(string name, string value, int overwrite);
+
+        /// <summary>The scan setting the app starts with (015 DefaultSettingService) at the given resolution.</summary>
+        public static ScanParam AppScanSetting(ScanColorType color, int dpi = 100) => ScanParam.CreateBuilder()
+            .SetScanAdvancedSettings(ScanAdvancedOption.CreateBuilder().SetAutoSizeDetection(false).SetAutoDeskew(false).SetAutoDiscardBlank(false)
+                .SetScanDoubleFeedDetection(ScanAdvancedOption.Types.ScanDoubleFeedDetection.Hardware))
+            .SetScanImageQualityOption(ScanImageQualityOption.CreateBuilder())
+            .SetResolution(Resolution.CreateBuilder().SetXdpi(dpi).SetYdpi(dpi))
+            .SetScanDocument(ScanDocument.CreateBuilder().SetDocumentSize(DocumentSize.ISO_A4))
+            .SetScanPages(0)
+            .SetDuplex(Duplex.SIMPLEX)
+            .SetScanColorType(color)
+            .SetScanPaperSource(ScanPaperSource.PAPERSOURCE_AUTO)
+            .SetTimeOut(60000)
+            .Build();
 
         /// <summary>
         /// Puts <paramref name="pagesInFeeder"/> pages in the stand-in core's feeder and the host's sRGB profile where the page

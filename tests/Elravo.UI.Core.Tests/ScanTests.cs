@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Device;
+using Elravo.Common.DI;
+using Elravo.Common.Descriptor.Application;
+using Elravo.Common.Descriptor.BaseFunc;
+using Elravo.Common.Descriptor.Converter;
+using Elravo.Common.Descriptor.Device;
+using Elravo.Common.Descriptor.Element;
+using Elravo.Functions.BaseFunc;
+using Elravo.UI.Core.Services;
+using Elravo.UI.Core.ValueObjects;
+using Elravo.UI.Core.ViewModels;
+using Elravo.UI.Core.ViewModels.CommonLogic;
+using MvvmCross.Platform;
+using Norvirex.Tests.Shared;
+using SixLabors.ImageSharp;
+using SixLabors.ImageSharp.PixelFormats;
+using Xunit;
+using FileType = Elravo.Common.Descriptor.Element.FileType;
+using StartupDouble = Elravo.UI.Core.Tests.AppStartTests.StartupDouble;
+
+namespace Elravo.UI.Core.Tests
+{
+    /// <summary>
+    /// A scan from the app: the scan function of the device the user selected (015 ScanFunction with the app's default scan
+    /// setting) down to the kit's scanner core (the stand-in stubs/ScanCore), its error shown as the scan screen shows it,
+    /// and the save screen's save (015 ScannedDataSaveManager with the converter Setup registers).
+    /// </summary>
+    [Collection("MvvmCross IoC")]
+    public class ScanTests : IDisposable
+    {
+        private readonly StandInDevice device = PrintTests.StartDevice();
+        private readonly string dir = Directory.CreateTempSubdirectory("elravo-scan").FullName;
+
+        public void Dispose()
+        {
+            PrintTests.StopDevice(device);
+        }
+
+        /// <summary>Starts the app, selects the device the search lists with <paramref name="pagesInFeeder"/> pages in its feeder and readies its scan function.</summary>
+        private async Task<(ScanFunction Scan, ScanParam Setting, DeviceInfoCapability Device, IMessageDialogService MessageDialog)> ReadyScanAsync(int pagesInFeeder)
+        {
+            var messageDialog = PrintTests.StartApp().MessageDialog;
+            var deviceInfo = Assert.Single(PrintTests.SearchDevices()).DeviceInfo;
+            ApplicationService.Instance.CurrentDevice = deviceInfo;
+            ScanCoreStandIn.Prepare(deviceInfo, pagesInFeeder);
+            var scan = new ScanFunction(deviceInfo, dir);
+            Assert.Equal(Common.Error.ElravoCoreErrorCode.ERROR_SCAN_SUCCESS, (await scan.WaitForReadyAsync()).ErrorInfo.ElravoCoreErrorCode);
+            return (scan, ScanCoreStandIn.AppScanSetting(ScanColorType.COLORTYPE_COLOR), deviceInfo, messageDialog);
+        }
+
+        private static async Task<(ScanResult Result, List<ScanCallbackResult> Pages)> ExecuteAsync(ScanFunction scan, ScanParam setting)
+        {
+            var pages = new List<ScanCallbackResult>();
+            // The 2-in-1 callback ends the scan after the pages in the feeder, as the user's "finish" does.
+            var result = await scan.Execute(setting, s => { }, r => pages.Add(r), w => { }, 0, null, (count, mergeError, blank) => false)
+                .WaitAsync(TimeSpan.FromSeconds(60));
+            return (result, pages);
+        }
+
+        [Fact]
+        public async Task TwoPagesSavedUnderTheSaveScreensDefaultNameAreReportedSaved()
+        {
+            var (scan, setting, deviceInfo, _) = await ReadyScanAsync(2);
+            Assert.Equal(ScanProvider.ScanAdfState.Exists, await scan.CheckDocument(setting.ScanPaperSource));
+            var (result, pages) = await ExecuteAsync(scan, setting);
+            Assert.Equal(BaseFuncState.Complete, result.State);
+
+            // The save screen's setting (FileSaveSettingViewModel.GetFileSaveSetting): its default name blocks (base name, date,
+            // number) for PNG, a file a page.
+            var output = Directory.CreateDirectory(Path.Combine(dir, "saved")).FullName;
+            var param = FileActionParam.CreateBuilder()
+                .SetFileSaveSetting(Common.Descriptor.Application.FileSaveSetting.CreateBuilder()
+                    .SetFileNameRule(new ValueObjects.FileNameRule("Scan", ValueObjects.FileType.Png, true, true).ConvertFileNameRule())
+                    .SetFileTypeOption(FileType.PNG)
+                    .SetOutputDirectory(output)
+                    .SetSplitOption(FileSaveSplit.CreateBuilder().SetEnabled(false).SetType(FileSaveSplit.Types.SplitType.Page).SetPagesCount(1).SetDocumentsCount(1)))
+                .SetFileConvertOption(CSDKParam.CreateBuilder().SetEnableMrc(false).SetIsSearchable(false))
+                .Build();
+            var images = pages.Select(p => new ScannedData.ScanImageInfo(p.ImagePath, 0, p.IsBlankPage, false, false, deviceInfo, p.ImageColorDepth)).ToList();
+
+            var saved = await ScannedDataSaveManager.Save(RDI.Resolve<IImageConverterService>().GetImageConverter(), images, new DateTime(2026, 3, 4, 5, 6, 7),
+                output, param, new ApplicationSettingService(Mvx.Resolve<ISettingStoreToXMLService>()));
+
+            Assert.Equal(FileSystemError.None, saved.Error);
+            Assert.Equal(new[] { "Scan2026-03-04_050607_000.png", "Scan2026-03-04_050607_001.png" }, saved.Value.Select(Path.GetFileName));
+            Assert.All(saved.Value, file => Assert.True(new FileInfo(file).Length > 0, file));
+        }
+
+        [Fact]
+        public async Task AnEmptyFeederShowsTheNoPaperMessage()
+        {
+            var (scan, setting, deviceInfo, messageDialog) = await ReadyScanAsync(0);
+            Assert.Equal(ScanProvider.ScanAdfState.NotExists, await scan.CheckDocument(ScanPaperSource.PAPERSOURCE_ADF));
+            var (result, pages) = await ExecuteAsync(scan, setting);
+            Assert.Equal(BaseFuncState.Error, result.State);
+            Assert.Empty(pages);
+
+            // The scan screen shows the scan's error (015 ScanResultViewModel.ShowScanError, through 033's ErrorMessageService).
+            new ErrorDialogManager().ShowError(Mvx.Resolve<IErrorMessageService>().GetScanErrorInfo(result.ErrorInfo.ElravoCoreErrorCode, deviceInfo));
+
+            var shown = StartupDouble.Of(messageDialog).WaitFor(nameof(IMessageDialogService.Show), args => (MessageDialogType)args[1] != MessageDialogType.Question);
+            Assert.Equal("SCN_NO_PAPER_ERROR_MESSAGE", shown.Args[3]);
+        }
+
+        [Fact]
+        public async Task TwoPagesScannedTwoInOneAt200DpiGiveOnePageWithBothHalves()
+        {
+            var (scan, setting, _, _) = await ReadyScanAsync(2);
+            setting = ScanCoreStandIn.AppScanSetting(ScanColorType.COLORTYPE_COLOR, 200).ToBuilder()
+                .SetScanAdvancedSettings(setting.ScanAdvancedSettings.ToBuilder().SetElravoTwoinoneFlag(true)
+                    .SetElravoTwoinoneMethod(ScanAdvancedOption.Types.Scan2in1Method.Left2right))
+                .Build();
+
+            var (result, pages) = await ExecuteAsync(scan, setting);
+
+            Assert.Equal(BaseFuncState.Complete, result.State);
+            var page = Assert.Single(pages);
+            // A4 at 200 dpi is 1653 x 2338 pixels a side. The first page has its red band in the first eighth from the top, the
+            // second its blue band in the second eighth: the first page on the left, the second on the right.
+            using (var image = Image.Load<Rgb24>(page.ImagePath))
+            {
+                Assert.Equal((2 * 1653, 2338), (image.Width, image.Height));
+                var (leftTop, leftSecond, rightTop, rightSecond) = (image[800, 140], image[800, 440], image[1653 + 800, 140], image[1653 + 800, 440]);
+                Assert.True(leftTop.R > 150 && leftTop.B < 100 && leftSecond.B > 200, (leftTop, leftSecond).ToString());
+                Assert.True(rightSecond.B > 150 && rightSecond.R < 100 && rightTop.R > 200, (rightTop, rightSecond).ToString());
+            }
+        }
+    }
+}
