@@ -230,9 +230,10 @@ namespace Elravo.ADK.Tests
                 try
                 {
                     var provider = new FaxTxProvider((await DiscoverAsync()).DeviceInfoCapability);
-                    // Reads the device's fax capabilities, which the kit's fax service needs before it sends (their page sizes
-                    // have no names in 037's table, so no capability is returned: README).
-                    await provider.GetFaxTxCapability();
+                    // Reads the device's fax capabilities, which the kit's fax service needs before it sends: the page sizes it offers.
+                    var capability = await provider.GetFaxTxCapability();
+                    Assert.True(capability != null, Describe(provider.GetLastErrorInfo()));
+                    Assert.Equal(new[] { DocumentSize.Letter, DocumentSize.JISA4, DocumentSize.A4 }, capability.DocumentSizesList);
                     var param = FaxTxProviderParam.CreateBuilder().SetFaxParam(FaxTxParam.CreateBuilder()
                         .AddAddresses("0311112222").SetDialPrefixMode(FaxTxDialPrefixMode.User)
                         .AddRangeSourceImages(Pages(2))
@@ -298,8 +299,7 @@ namespace Elravo.ADK.Tests
             var statuses = new List<BaseFuncStatus>();
 
             var provider = new PrintProvider(device);
-            // Reads the device's print spec, which the kit's print service needs before it prints. Turning the kit's
-            // capability lists into the app's names stops at names 037's tables lack (README), so no capability is returned.
+            // Reads the device's print spec, which the kit's print service needs before it prints.
             await provider.GetPrintCapability();
             var result = await provider.Print(param, s => statuses.Add(s), p => { }).WaitAsync(TimeSpan.FromSeconds(60));
 
@@ -307,6 +307,25 @@ namespace Elravo.ADK.Tests
             var job = Assert.Single(await LprJobsAsync());
             var data = System.Text.Encoding.ASCII.GetString(Assert.Single(job.DataFiles));
             Assert.Equal(2, data.Split("@PJL ENTER LANGUAGE=JPEG").Length - 1);
+        }
+
+        /// <summary>The device's print capability as its context reads it (015 PrintFunction.GetPrintCapability: a provider with no cache folder).</summary>
+        [Fact]
+        public async Task ReadsThePaperSizesDuplexAndColourTheDevicePrints()
+        {
+            _device.SetText(new BrOID.OID_PrintPapersSupport().Mib.Original, "iso_a4_210x297mm,na_letter_8.5x11in,na_legal_8.5x14in");
+            _device.SetInteger(new BrOID.OID_PrintDuplex().Mib.Original, 1);
+            _device.SetInteger(new BrOID.OID_PrintColor().Mib.Original, 1);
+            _device.SetInteger(new BrOID.OID_PrintBrCommonPDLSupport().Mib.Original, 1);
+            var provider = new PrintProvider((await DiscoverAsync()).DeviceInfoCapability, null);
+
+            var capability = await provider.GetPrintCapability();
+
+            Assert.True(capability != null, Describe(provider.GetLastErrorInfo()));
+            Assert.Equal(new[] { MediaSize.MEDIASIZE_ISO_A4, MediaSize.MEDIASIZE_NA_LETTER, MediaSize.MEDIASIZE_NA_LEGAL }, capability.MediaSizesList);
+            Assert.True(capability.DuplexSupport);
+            Assert.Equal(new[] { PrintColor.ColorOn, PrintColor.ColorOff }, capability.ColorsList);
+            Assert.Equal(string.Empty, capability.DriverName);
         }
 
         private static string Describe(Elravo.Common.Error.ElravoErrorInfo info) => $"{info?.ElravoCoreErrorCode} {info?.Description} {info?.Exception}";

@@ -14,6 +14,10 @@ namespace Elravo.Common.Descriptor.Element
         Dp2 = 5,
         None = 6,
         Unspecified = 7,
+        // modes a device reports that no member above names
+        OnlyPbx = 8,
+        ReplacePbxOnly = 9,
+        DefaultMode = 10,
 
     }
 }

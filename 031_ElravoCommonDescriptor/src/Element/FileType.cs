@@ -89,5 +89,9 @@ namespace Elravo.Common.Descriptor.Element
         // Named by the Mac front end's image converter (006) and not held above
         FILETYPE_JBIG = 77,
         FILETYPE_PRN = 78,
+        // the kit's print and fax capabilities name them and no member above does: any image, the fax's TIFF G3 and G4 pages
+        ImageFile = 79,
+        TIFFG3 = 80,
+        TIFFG4 = 81,
     }
 }

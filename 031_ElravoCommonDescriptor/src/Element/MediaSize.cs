@@ -202,5 +202,7 @@ namespace Elravo.Common.Descriptor.Element
         a6 = 178,
         b5 = 179,
         cabinet = 180,
+        // the kit's 8.5x13in size, which no member above names
+        MEDIASIZE_NA_FOOLSCAP = 181,
     }
 }

@@ -12,7 +12,7 @@ namespace Elravo.ADK.Connector
     {
         /// <summary>
         /// Unspecified pairs with OtherSetting, None with NotUse, and Dp1 and Dp2 with DialPrefix1
-        /// and DialPrefix2.
+        /// and DialPrefix2; the modes a device reports pair with the app's of the same meaning.
         /// </summary>
         private static readonly Dictionary<DeviceAutoDialPrefixMode, BrDeviceDialPrefixMode> convertTable =
             new Dictionary<DeviceAutoDialPrefixMode, BrDeviceDialPrefixMode>()
@@ -21,6 +21,13 @@ namespace Elravo.ADK.Connector
                 { DeviceAutoDialPrefixMode.None, BrDeviceDialPrefixMode.NotUse },
                 { DeviceAutoDialPrefixMode.Dp1, BrDeviceDialPrefixMode.DialPrefix1 },
                 { DeviceAutoDialPrefixMode.Dp2, BrDeviceDialPrefixMode.DialPrefix2 },
+                { DeviceAutoDialPrefixMode.UNKNOWN, BrDeviceDialPrefixMode.NOT_SPECIFIED },
+                { DeviceAutoDialPrefixMode.OFF, BrDeviceDialPrefixMode.None },
+                { DeviceAutoDialPrefixMode.ON, BrDeviceDialPrefixMode.BR_DEVICE_DIAL_PREFIX_MODE_AUTO },
+                { DeviceAutoDialPrefixMode.ALWAYS, BrDeviceDialPrefixMode.Always },
+                { DeviceAutoDialPrefixMode.OnlyPbx, BrDeviceDialPrefixMode.OnlyPbx },
+                { DeviceAutoDialPrefixMode.ReplacePbxOnly, BrDeviceDialPrefixMode.ReplacePbxOnly },
+                { DeviceAutoDialPrefixMode.DefaultMode, BrDeviceDialPrefixMode.DEFAULT_MODE },
             };
 
         /// <summary>

@@ -52,6 +52,13 @@ namespace Elravo.ADK.Connector
                 { DocumentSize.INDIALEGAL, Norvirex.AppDevKit.Common.DocumentSize.IndiaLegal },
                 { DocumentSize.LONGPAPER_NARROW, Norvirex.AppDevKit.Common.DocumentSize.LongPaperNarrow },
                 { DocumentSize.LONGPAPER_WIDE, Norvirex.AppDevKit.Common.DocumentSize.LongPaperWide },
+                // the fax's page sizes, which the kit names apart from the sizes above
+                { DocumentSize.Letter, Norvirex.AppDevKit.Common.DocumentSize.USLetter },
+                { DocumentSize.JISA4, Norvirex.AppDevKit.Common.DocumentSize.JISA4 },
+                { DocumentSize.A4, Norvirex.AppDevKit.Common.DocumentSize.DINA4 },
+                { DocumentSize.SizeB4, Norvirex.AppDevKit.Common.DocumentSize.JISB4 },
+                { DocumentSize.ISO_B4, Norvirex.AppDevKit.Common.DocumentSize.DINB4 },
+                { DocumentSize.Tabloid, Norvirex.AppDevKit.Common.DocumentSize.Tabloid },
                 { DocumentSize.NotSet, Norvirex.AppDevKit.Common.DocumentSize.NotSet },
                 { DocumentSize.Unknown, Norvirex.AppDevKit.Common.DocumentSize.Unknown },
                 { DocumentSize.Unspecified, Norvirex.AppDevKit.Common.DocumentSize.Unspecified },

@@ -14,14 +14,17 @@ namespace Elravo.ADK.Connector
 
         /// <summary>
         /// The names are the same on both sides, so the fully qualified kit type is used to tell
-        /// them apart. Three values are covered: Default, Edge and Off.
+        /// them apart.
         /// </summary>
         private static readonly Dictionary<DuplexConstraintType, Norvirex.AppDevKit.Print.PrintConstraint.DuplexConstraintType> convertTable =
                             new Dictionary<DuplexConstraintType, Norvirex.AppDevKit.Print.PrintConstraint.DuplexConstraintType>()
         {
                 { DuplexConstraintType.Default, Norvirex.AppDevKit.Print.PrintConstraint.DuplexConstraintType.Default },
                 { DuplexConstraintType.Edge, Norvirex.AppDevKit.Print.PrintConstraint.DuplexConstraintType.Edge },
-                { DuplexConstraintType.Off, Norvirex.AppDevKit.Print.PrintConstraint.DuplexConstraintType.Off }
+                { DuplexConstraintType.Off, Norvirex.AppDevKit.Print.PrintConstraint.DuplexConstraintType.Off },
+                { DuplexConstraintType.PC_PRINT, Norvirex.AppDevKit.Print.PrintConstraint.DuplexConstraintType.PCPrint },
+                { DuplexConstraintType.BORDERLESS_PC_PRINT, Norvirex.AppDevKit.Print.PrintConstraint.DuplexConstraintType.BorderlessPCPrint },
+                { DuplexConstraintType.COPY_PRINT, Norvirex.AppDevKit.Print.PrintConstraint.DuplexConstraintType.CopyPrint }
          };
 
         #endregion Private fields

@@ -19,6 +19,7 @@ namespace Elravo.ADK.Connector
                 { FaxTxPageScaling.NotScaled, Norvirex.AppDevKit.FaxTx.FaxTxPageScaling.NotScaled },
                 { FaxTxPageScaling.AlwaysScaled, Norvirex.AppDevKit.FaxTx.FaxTxPageScaling.Scaled },
                 { FaxTxPageScaling.LargeOnly, Norvirex.AppDevKit.FaxTx.FaxTxPageScaling.LargeOnly },
+                { FaxTxPageScaling.FIT_TO_PAGE_WITH_AUTO_ROTATION, Norvirex.AppDevKit.FaxTx.FaxTxPageScaling.FitToPageWithAutoRotation },
             };
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace Elravo.ADK.Connector
         #region Private fields
 
         /// <summary>
-        /// Office is a single entry and is not split per format. Both enums must keep these seven
+        /// Office is a single entry and is not split per format. Both enums must keep these
         /// members for both directions to resolve.
         /// </summary>
         private static readonly Dictionary<FileType, Norvirex.AppDevKit.Common.FileType> convertTable =
@@ -24,7 +24,13 @@ namespace Elravo.ADK.Connector
                 { FileType.JPEG, Norvirex.AppDevKit.Common.FileType.JPEG },
                 { FileType.TIFF, Norvirex.AppDevKit.Common.FileType.TIFF },
                 { FileType.BMP, Norvirex.AppDevKit.Common.FileType.BMP },
-                { FileType.Office, Norvirex.AppDevKit.Common.FileType.Office }
+                { FileType.Office, Norvirex.AppDevKit.Common.FileType.Office },
+                // the other types the kit's print and fax capabilities list
+                { FileType.PNG, Norvirex.AppDevKit.Common.FileType.PNG },
+                { FileType.GIF, Norvirex.AppDevKit.Common.FileType.GIF },
+                { FileType.ImageFile, Norvirex.AppDevKit.Common.FileType.ImageFile },
+                { FileType.TIFFG3, Norvirex.AppDevKit.Common.FileType.TIFFG3 },
+                { FileType.TIFFG4, Norvirex.AppDevKit.Common.FileType.TIFFG4 }
             };
 
         #endregion Private fields

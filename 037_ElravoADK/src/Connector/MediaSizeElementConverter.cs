@@ -26,10 +26,11 @@ namespace Elravo.ADK.Connector
 
         /// <summary>
         /// Entries pair values of the same name, except JapanAEnvelope, which maps to the SDK's
-        /// JapanASize. The reverse lookup finds the SDK value by scanning, so each SDK size may
+        /// JapanASize, and the sizes the kit reports for a device, which pair with the app's names
+        /// for them. The reverse lookup finds the SDK value by scanning, so each SDK size may
         /// appear only once. A second key mapped to one SDK size would make the reverse direction
-        /// return whichever comes first. Many SDK sizes have no row here, and converting them back
-        /// throws ArgumentException.
+        /// return whichever comes first. An SDK size with no row here throws ArgumentException
+        /// when converted back.
         /// </summary>
         private static readonly Dictionary<MediaSize, ADKMediaSize> convertTable = new Dictionary<MediaSize, ADKMediaSize>
         {
@@ -94,7 +95,57 @@ namespace Elravo.ADK.Connector
             { MediaSize.LgDWPaper, ADKMediaSize.LgDWPaper },
             { MediaSize.LgLtrDWPaper, ADKMediaSize.LgLtrDWPaper },
             { MediaSize.MonarchEnvelope, ADKMediaSize.MonarchEnvelope },
-            { MediaSize.PRC1Envelope, ADKMediaSize.PRC1Envelope }
+            { MediaSize.PRC1Envelope, ADKMediaSize.PRC1Envelope },
+            // the other sizes the kit reports for a device, under the app's names for them
+            { MediaSize.MEDIASIZE_ISO_A3, ADKMediaSize.A3 },
+            { MediaSize.MEDIASIZE_ISO_A5, ADKMediaSize.A5 },
+            { MediaSize.MEDIASIZE_ISO_A6, ADKMediaSize.A6 },
+            { MediaSize.MEDIASIZE_ISO_A7, ADKMediaSize.A7 },
+            { MediaSize.MEDIASIZE_ISO_A8, ADKMediaSize.A8 },
+            { MediaSize.MEDIASIZE_ISO_A9, ADKMediaSize.A9 },
+            { MediaSize.MEDIASIZE_ISO_B0, ADKMediaSize.B0 },
+            { MediaSize.MEDIASIZE_ISO_B1, ADKMediaSize.B1 },
+            { MediaSize.MEDIASIZE_ISO_B2, ADKMediaSize.B2 },
+            { MediaSize.MEDIASIZE_ISO_B3, ADKMediaSize.B3 },
+            { MediaSize.MEDIASIZE_ISO_B4, ADKMediaSize.B4 },
+            { MediaSize.MEDIASIZE_ISO_B5, ADKMediaSize.Iso_B5_176x250mm },
+            { MediaSize.MEDIASIZE_ISO_B6, ADKMediaSize.Iso_B6_125x176mm },
+            { MediaSize.MEDIASIZE_ISO_B7, ADKMediaSize.B7 },
+            { MediaSize.MEDIASIZE_ISO_B8, ADKMediaSize.B8 },
+            { MediaSize.MEDIASIZE_ISO_B9, ADKMediaSize.B9 },
+            { MediaSize.MEDIASIZE_ISO_B10, ADKMediaSize.B10 },
+            { MediaSize.MEDIASIZE_JIS_B0, ADKMediaSize.JISB0 },
+            { MediaSize.MEDIASIZE_JIS_B1, ADKMediaSize.JISB1 },
+            { MediaSize.MEDIASIZE_JIS_B2, ADKMediaSize.JISB2 },
+            { MediaSize.MEDIASIZE_JIS_B3, ADKMediaSize.JISB3 },
+            { MediaSize.MEDIASIZE_JIS_B4, ADKMediaSize.JISB4 },
+            { MediaSize.MEDIASIZE_JIS_B5, ADKMediaSize.JISB5 },
+            { MediaSize.MEDIASIZE_JIS_B6, ADKMediaSize.JISB6 },
+            { MediaSize.MEDIASIZE_JIS_B7, ADKMediaSize.JISB7 },
+            { MediaSize.MEDIASIZE_JIS_B8, ADKMediaSize.JISB8 },
+            { MediaSize.MEDIASIZE_JIS_B9, ADKMediaSize.JISB9 },
+            { MediaSize.MEDIASIZE_JIS_B10, ADKMediaSize.JISB10 },
+            { MediaSize.MEDIASIZE_ISO_C0, ADKMediaSize.C0 },
+            { MediaSize.MEDIASIZE_ISO_C1, ADKMediaSize.C1 },
+            { MediaSize.MEDIASIZE_ISO_C2, ADKMediaSize.C2 },
+            { MediaSize.MEDIASIZE_ISO_C3, ADKMediaSize.C3 },
+            { MediaSize.MEDIASIZE_ISO_C4, ADKMediaSize.C4 },
+            { MediaSize.MEDIASIZE_ISO_C6, ADKMediaSize.C6 },
+            { MediaSize.MEDIASIZE_ISO_C7, ADKMediaSize.C7 },
+            { MediaSize.MEDIASIZE_ISO_C8, ADKMediaSize.C8 },
+            { MediaSize.MEDIASIZE_ISO_C9, ADKMediaSize.C9 },
+            { MediaSize.MEDIASIZE_ISO_C10, ADKMediaSize.C10 },
+            { MediaSize.MEDIASIZE_NA_LETTER, ADKMediaSize.Letter },
+            { MediaSize.MEDIASIZE_NA_LEGAL, ADKMediaSize.Legal },
+            { MediaSize.MEDIASIZE_NA_LEDGER, ADKMediaSize.Tabloid },
+            { MediaSize.MEDIASIZE_NA_STATEMENT, ADKMediaSize.Statement },
+            { MediaSize.MEDIASIZE_NA_INDEX4x6, ADKMediaSize.Na_Index_4x6_4x6in },
+            { MediaSize.Size5x7, ADKMediaSize.Na_5x7_5x7in },
+            { MediaSize.MEDIASIZE_NA_FOOLSCAP, ADKMediaSize.Na_Foolscap_8_5x13in },
+            { MediaSize.MEDIASIZE_NA_PHOTOL, ADKMediaSize.LPhoto },
+            { MediaSize.MEDIASIZE_NA_PHOTO2L, ADKMediaSize.TwoLPhoto },
+            { MediaSize.MEDIASIZE_BUSINESS_CARD, ADKMediaSize.BusinessCard },
+            { MediaSize.JapaneseEnvChouNo4, ADKMediaSize.Chou4Envelope }
         };
     }
 }

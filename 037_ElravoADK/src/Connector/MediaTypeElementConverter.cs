@@ -4,8 +4,8 @@ using Norvirex.AppDevKit.Print;
 namespace Elravo.ADK.Connector
 {
     /// <summary>
-    /// Maps print media types both ways. Only the six Auto* types are mapped, so any other media
-    /// type from either side throws ArgumentException during conversion.
+    /// Maps print media types both ways: the six Auto* types and the papers a device offers. Any
+    /// other media type from either side throws ArgumentException during conversion.
     /// </summary>
     internal class MediaTypeElementConverter
     {
@@ -30,7 +30,12 @@ namespace Elravo.ADK.Connector
             { Common.Descriptor.Element.PrintMediaType.AutoLight, PrintMediaType.AutoLight },
             { Common.Descriptor.Element.PrintMediaType.AutoPlain, PrintMediaType.AutoPlain },
             { Common.Descriptor.Element.PrintMediaType.AutoRegular, PrintMediaType.AutoRegular },
-            { Common.Descriptor.Element.PrintMediaType.AutoSelect, PrintMediaType.AutoSelect }
+            { Common.Descriptor.Element.PrintMediaType.AutoSelect, PrintMediaType.AutoSelect },
+            { Common.Descriptor.Element.PrintMediaType.INKJET_PAPER, PrintMediaType.InkjetPaper },
+            { Common.Descriptor.Element.PrintMediaType.GLOSSY_PAPER, PrintMediaType.GlossyPaper },
+            { Common.Descriptor.Element.PrintMediaType.BR_PHOTO_PAPER, PrintMediaType.BrPhotoPaper },
+            { Common.Descriptor.Element.PrintMediaType.ENVELOPE, PrintMediaType.Envelope },
+            { Common.Descriptor.Element.PrintMediaType.PRINTALBE_LABEL, PrintMediaType.PrintableLabel }
         };
     }
 }

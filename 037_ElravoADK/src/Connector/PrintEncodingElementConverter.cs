@@ -14,8 +14,8 @@ namespace Elravo.ADK.Connector
 
         /// <summary>
         /// There are six modes: single or multi page, each with optional unification, plus
-        /// multi-page collect with and without unification. Every name matches its counterpart
-        /// exactly.
+        /// multi-page collect with and without unification, then the page descriptions a device
+        /// offers. Every name matches its counterpart.
         /// </summary>
         private static readonly Dictionary<PrintEncodingType, PrintEncoding> convertTable =
                             new Dictionary<PrintEncodingType, PrintEncoding>()
@@ -25,7 +25,13 @@ namespace Elravo.ADK.Connector
                 { PrintEncodingType.SinglePageUnification, PrintEncoding.SinglePageUnification },
                 { PrintEncodingType.MultiPageUnification, PrintEncoding.MultiPageUnification },
                 { PrintEncodingType.MultiPageCollect, PrintEncoding.MultiPageCollect },
-                { PrintEncodingType.MultiPageCollectUnification, PrintEncoding.MultiPageCollectUnification }
+                { PrintEncodingType.MultiPageCollectUnification, PrintEncoding.MultiPageCollectUnification },
+                // the page descriptions the kit lists for a device
+                { PrintEncodingType.BR_GENERIC, PrintEncoding.BrGeneric },
+                { PrintEncodingType.PCL_BASE_MONOCHROME_LASER_SPECIFIC, PrintEncoding.PCLBaseMonochromeLaserSpecific },
+                { PrintEncodingType.PWG_RASTER, PrintEncoding.PWGRaster },
+                { PrintEncodingType.POST_SCRIPT, PrintEncoding.PostScript },
+                { PrintEncodingType.INKJET_MODEL_SPECIFIC, PrintEncoding.InkjetModelSpecific }
         };
 
         #endregion Private fields

@@ -33,7 +33,8 @@ namespace Elravo.ADK.Connector
             { Common.Descriptor.Element.PrintOutputBin.Bin5, PrintOutputBin.Bin5 },
             { Common.Descriptor.Element.PrintOutputBin.Bin6, PrintOutputBin.Bin6 },
             { Common.Descriptor.Element.PrintOutputBin.Bin7, PrintOutputBin.Bin7 },
-            { Common.Descriptor.Element.PrintOutputBin.LargeCapacity, PrintOutputBin.Lcc }
+            { Common.Descriptor.Element.PrintOutputBin.LargeCapacity, PrintOutputBin.Lcc },
+            { Common.Descriptor.Element.PrintOutputBin.BUILTIN_BIN, PrintOutputBin.StandardBin }
         };
     }
 }

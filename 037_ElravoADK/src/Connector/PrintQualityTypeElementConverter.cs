@@ -5,7 +5,7 @@ namespace Elravo.ADK.Connector
 {
     /// <summary>
     /// Maps print quality to the SDK's page output quality. The type names differ between the two
-    /// sides, but the six value names match one for one.
+    /// sides, but the value names match one for one.
     /// </summary>
     internal class PrintQualityTypeElementConverter
     {
@@ -30,7 +30,9 @@ namespace Elravo.ADK.Connector
             { Common.Descriptor.Element.PrintQualityType.Normal, PrintPageOutputQuality.Normal },
             { Common.Descriptor.Element.PrintQualityType.Photo, PrintPageOutputQuality.Photo },
             { Common.Descriptor.Element.PrintQualityType.PresentationPhoto, PrintPageOutputQuality.PresentationPhoto },
-            { Common.Descriptor.Element.PrintQualityType.Text, PrintPageOutputQuality.Text }
+            { Common.Descriptor.Element.PrintQualityType.Text, PrintPageOutputQuality.Text },
+            { Common.Descriptor.Element.PrintQualityType.High, PrintPageOutputQuality.High },
+            { Common.Descriptor.Element.PrintQualityType.Eco, PrintPageOutputQuality.Eco }
         };
     }
 }

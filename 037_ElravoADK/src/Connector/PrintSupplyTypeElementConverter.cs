@@ -28,7 +28,10 @@ namespace Elravo.ADK.Connector
             { Common.Descriptor.Element.PrintSupplyType.Unknown, PrintSupplyType.Unknown },
             { Common.Descriptor.Element.PrintSupplyType.None, PrintSupplyType.None },
             { Common.Descriptor.Element.PrintSupplyType.OneSided, PrintSupplyType.OneSided },
-            { Common.Descriptor.Element.PrintSupplyType.Staple, PrintSupplyType.Stapling }
+            { Common.Descriptor.Element.PrintSupplyType.Staple, PrintSupplyType.Stapling },
+            { Common.Descriptor.Element.PrintSupplyType.CARTRIDGE, PrintSupplyType.Cartridge },
+            { Common.Descriptor.Element.PrintSupplyType.SIMPLECARTRIDGE, PrintSupplyType.SimpleCartridge },
+            { Common.Descriptor.Element.PrintSupplyType.TANK, PrintSupplyType.Tank }
         };
     }
 }

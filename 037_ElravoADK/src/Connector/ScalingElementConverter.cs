@@ -37,7 +37,15 @@ namespace Elravo.ADK.Connector
             { Scaling.OneHundredTwentyFive, ADKScaling.OneHundredTwentyFive },
             { Scaling.Fit, ADKScaling.Fit },
             { Scaling.OneHundredFifty, ADKScaling.OneHundredFifty },
-            { Scaling.TwoHundred, ADKScaling.TwoHundred }
+            { Scaling.TwoHundred, ADKScaling.TwoHundred },
+            // the other types the kit lists: its fill of the page is the app's fill page
+            { Scaling.ScalingTypeFillPage, ADKScaling.UniformFillImageableArea },
+            { Scaling.UNIFORM_FILL_IMAGEABLE_AREA_WITH_AUTO_ROTATION, ADKScaling.UniformFillImageableAreaWithAutoRotation },
+            { Scaling.UNIFORM_FIT_TO_IMAGEABLE_AREA, ADKScaling.UniformFitToImageableArea },
+            { Scaling.UNIFORM_FIT_TO_IMAGEABLE_AREA_WITH_AUTO_ROTATION, ADKScaling.UniformFitToImageableAreaWithAutoRotation },
+            { Scaling.UNIFORM_FIT_TO_PHYSICAL_AREA, ADKScaling.UniformFitToPhysicalArea },
+            { Scaling.UNIFORM_FIT_TO_PHYSICAL_AREA_WITH_AUTO_ROTATION, ADKScaling.UniformFitToPhysicalAreaWithAutoRotation },
+            { Scaling.CUSTOM_SCALING, ADKScaling.CustomScaling }
         };
     }
 }

@@ -25,7 +25,8 @@ namespace Norvirex.AppDevKit.Common
         Image,
         Document,
         TXT,
-        Office,
+        // the ADK (037) names the documents the print service takes so
+        Office = Document,
         Bmp = BMP,
         bmp = BMP,
         Bitmap = BMP,

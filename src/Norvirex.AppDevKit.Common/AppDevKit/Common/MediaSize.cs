@@ -46,7 +46,6 @@ namespace Norvirex.AppDevKit.Common
         TwoLPhoto,
         DblPostcard,
         Chou4Envelope,
-        KingFolio,
         BusinessCard,
         Unknown,
         Iso_A4_210x297mm,
@@ -100,7 +99,6 @@ namespace Norvirex.AppDevKit.Common
         DEnvelope,
         DemyPaper,
         ExecJPaper,
-        Folio,
         Free230x320mm,
         Free23x32,
         Free35mmFilmHolder,
@@ -161,6 +159,9 @@ namespace Norvirex.AppDevKit.Common
         JChoNaiEnvelope3 = Jpn_ENV_CHOU3_120x235mm,
         JYouNaiEnvelope4 = Jpn_ENV_YOU4_105x235mm,
         LPhoto = Oe_Photo_L_3_5x5in,
-        CUSTOM = Custom
+        CUSTOM = Custom,
+        // the 210x330mm folio (the driver's OtherMetricFolio)
+        Folio = Om_Folio_210x330mm,
+        KingFolio = Om_Folio_210x330mm
     }
 }
