@@ -352,5 +352,49 @@ namespace Elravo.Functions.Tests
             Assert.NotEmpty(Directory.GetFiles(outputDir));
             Assert.Equal("SaveFileToEmail ERROR " + ElravoCoreErrorCode.SaveFileToEmailExecutorSendEmailFailed, log.Last().Trim());
         }
+
+        [Fact]
+        public async Task ScannedPagesArePrintedOnTheDeviceByTheWorkflowsPrintStep()
+        {
+            // scan -> print, as the workflow editor builds it; the print through 037's ADK print, as the front end's Setup registers it
+            RDI.RegisterType<IADKPrint, ADKPrint>();
+            RDI.RegisterType<IADKPrintServiceWrapper, ADKPrintServiceWrapper>();
+            Scanner.SetText(new Norvirex.Common.DeviceControl.BrOID.OID_PrintPapersSupport().Mib.Original, "iso_a4_210x297mm,na_letter_8.5x11in");
+            Scanner.SetInteger(new Norvirex.Common.DeviceControl.BrOID.OID_PrintBrCommonPDLSupport().Mib.Original, 1);
+            Scanner.SetInteger(new Norvirex.Common.DeviceControl.BrOID.OID_PrintBrCommonPDLAutoRotate().Mib.Original, 1);
+            Norvirex.Connection.Network.BrLprClient.DefaultPort = Scanner.LprPort;
+            ScanTwoPages();
+            var ticket = PrintTicket.CreateBuilder().SetMediaSize(MediaSize.AFourSize).SetInputResolution(Resolution.CreateBuilder().SetXdpi(150).SetYdpi(150))
+                .SetScaling(PrintScaling.CreateBuilder().SetScaling(PrintScaling.Types.ScalingType.Fit)).SetMediaType(PrintMediaType.AutoPlain)
+                .SetOrientation(PrintPageOrientation.Portrait).SetInputTray(PrintInputTray.Auto).SetColor(PrintColor.ColorOff).SetQuality(PrintQualityType.Normal)
+                .SetLayoutType(LayoutType.Type1).SetLayoutDirection(LayoutDirection.RightDown);
+            var print = PrintJobParam.CreateBuilder().SetJobCommon(Common()).SetPrintParam(PrintParam.CreateBuilder()
+                .SetCacheDir(string.Empty).SetJobName("scan").SetUserName("test").SetDefaultTicket(ticket).SetDuplex(Duplex.Off).SetOutputBin(PrintOutputBin.AutoSelect)
+                .SetCopyCount(1).SetPrintEncode(PrintEncodingType.SinglePage))
+                .SetDeviceInfo(ScanDevice.ToBuilder().AddSupportedFunctions(DeviceInfoCapability.Types.SupportFunction.PrintTx)).Build();
+            var workflow = Workflow.CreateBuilder()
+                .SetUuid(Guid.NewGuid().ToString())
+                .SetDescription(WorkflowDescription.CreateBuilder().SetName("scan to print").SetComment(string.Empty))
+                .AddInputJobs(Job<ScanJobExecutor>(ScanJobParam.CreateBuilder().SetJobCommon(Common(true)).SetDeviceInfo(ScanDevice).SetScanParam(ScanA4InColour()).Build()))
+                .AddOutputJobs(Job<PrintJobExecutor>(print))
+                .Build();
+            var log = new List<string>();
+
+            try
+            {
+                var state = await Run(workflow, 0, log);
+
+                Assert.True(state == WorkflowState.Complete, string.Join(Environment.NewLine, log));
+                // The stand-in device (which the scan also reads) received the pages, in one job or more: it files each job when
+                // its client closes the connection.
+                int Pages() => Scanner.LprJobs.SelectMany(j => j.DataFiles).Sum(d => System.Text.Encoding.ASCII.GetString(d).Split("@PJL ENTER LANGUAGE=JPEG").Length - 1);
+                for (var i = 0; i < 50 && Pages() < 2; i++) await Task.Delay(100);
+                Assert.Equal(2, Pages());
+            }
+            finally
+            {
+                Norvirex.Connection.Network.BrLprClient.DefaultPort = 515;
+            }
+        }
     }
 }
