@@ -136,8 +136,8 @@ namespace Elravo.UI.Core.Tests
             var messageDialog = StartApp().MessageDialog;
             var deviceInfo = Assert.Single(SearchDevices()).DeviceInfo;
             ApplicationService.Instance.CurrentDevice = deviceInfo;
-            // 037 turns no kit capability into the app's names (README), so the device's context is loaded as a stored one
-            // that holds the capability the device offers.
+            // The device's context is loaded as a stored one that holds the capability the device offers (the settings read
+            // the device's own when it gives one).
             var capability = PrintCapability.CreateBuilder()
                 .AddMediaSizes(MediaSize.MEDIASIZE_ISO_A4)
                 .AddLayouts(LayoutType.Off)
