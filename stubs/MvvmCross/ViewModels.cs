@@ -159,7 +159,7 @@ namespace MvvmCross.ViewModels
         /// <summary>
         /// Calls every public method named Init. A parameter of a simple type (string, number, enum, bool, Guid)
         /// takes the value of the same name; a parameter of a class type with a public parameterless
-        /// constructor is built from the values named like its properties (null when the request has none);
+        /// constructor is built from the values named like its properties (none set when the request has none);
         /// anything else gets its default.
         /// </summary>
         private static void CallInitMethods(object viewModel, IDictionary<string, string> values)
@@ -179,7 +179,7 @@ namespace MvvmCross.ViewModels
             var type = parameter.ParameterType;
             if (IsSimple(type))
                 return values.TryGetValue(parameter.Name, out var text) ? FromText(text, type) : Default(parameter);
-            if (type == typeof(object) || type.IsAbstract || type.IsInterface || type.GetConstructor(Type.EmptyTypes) == null || values.Count == 0)
+            if (type == typeof(object) || type.IsAbstract || type.IsInterface || type.GetConstructor(Type.EmptyTypes) == null)
                 return Default(parameter);
             var target = Activator.CreateInstance(type);
             foreach (var property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))

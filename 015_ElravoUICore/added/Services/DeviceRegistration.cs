@@ -167,8 +167,8 @@ namespace Elravo.UI.Core.Services
         }
 
         /// <summary>
-        /// Moves to the page unless it is already shown. The home page shows NavigationDataStore.DeviceContext, which
-        /// becomes the current device.
+        /// Moves to the page, also when it is the one shown: the home page is shown anew with NavigationDataStore.DeviceContext,
+        /// which becomes the current device.
         /// </summary>
         public static void TransitionWhenNotContained(this INavigationService navigation, Pages page)
         {
@@ -179,10 +179,7 @@ namespace Elravo.UI.Core.Services
                 ApplicationService.Instance.CurrentDevice = context.DeviceInfoCapability;
             }
 
-            if (navigation.CurrentPage != page)
-            {
-                navigation.MoveTo(page);
-            }
+            navigation.MoveTo(page);
         }
     }
 

@@ -24,10 +24,10 @@ namespace Elravo.UI.Core.DisplayObjects
         /// ボタン登録モード
         /// </summary>
         ButtonRegistration,
-        Default = 4,
-        Execute = 5,
+        Default = Create,
+        Execute = Run,
         ExecuteView = 6,
-        Regist = 7,
+        Regist = Create,
         View = 8,
     }
 }

@@ -56,23 +56,23 @@ namespace Elravo.UI.Core.Services
         /// CopyView
         /// </summary>
         Copy,
-        HomeButton = 12,
+        HomeButton = Top,
         MacDocumentSelect = 13,
         ThankyouOfferingBOCSelect = 14,
         WorkflowHandlingSetting = 15,
-        DFolderSelection = 16,
-        DocumentPrintPage = 17,
-        HardCopyPage = 18,
-        InformationPage = 19,
-        PholderSelection = 20,
-        PhotoPrintPage = 21,
-        PrintPreviewPage = 22,
-        ScanPage = 23,
-        ScanPreviewPage = 24,
+        DFolderSelection = DocumentSelect,
+        DocumentPrintPage = DocumentSelect,
+        HardCopyPage = Copy,
+        InformationPage = Information,
+        PholderSelection = PhotoSelect,
+        PhotoPrintPage = PhotoSelect,
+        PrintPreviewPage = PrintPreview,
+        ScanPage = ScanBefore,
+        ScanPreviewPage = ScanAfter,
         // named by the Mac front end (006 NavigationService)
-        PrintPageSelect = 25,
+        PrintPageSelect = MacDocumentSelect,
         // named by the Mac front end's services (006)
-        PrintDocumentsOther = 26,
+        PrintDocumentsOther = MacDocumentSelect,
     }
 
     #endregion 
