@@ -68,7 +68,7 @@ namespace Elravo.UI.Core.Tests
         /// Starts the app as the Windows front end does, but prints through 037's ADK print (Setup registers 038's, which
         /// hands the job to the Windows spooler) and with doubles of the can-continue and progress dialogs (WPF windows).
         /// </summary>
-        private static (List<MvvmCross.ViewModels.IMvxViewModel> Shown, IMessageDialogService MessageDialog) StartApp()
+        internal static (List<MvvmCross.ViewModels.IMvxViewModel> Shown, IMessageDialogService MessageDialog) StartApp(Action replace = null)
         {
             return AppStartTests.StartApp(() =>
             {
@@ -76,6 +76,7 @@ namespace Elravo.UI.Core.Tests
                 TestIoC.RegisterDouble<IProgressDialogService>();
                 RDI.RegisterType<IADKPrint, ADKPrint>();
                 RDI.RegisterType<IADKPrintServiceWrapper, ADKPrintServiceWrapper>();
+                replace?.Invoke();
             });
         }
 
@@ -87,7 +88,7 @@ namespace Elravo.UI.Core.Tests
         }
 
         /// <summary>The devices the select-device screen lists after a network search at the address the user gives.</summary>
-        private static List<FoundDeviceInfoDisplayObject> SearchDevices()
+        internal static List<FoundDeviceInfoDisplayObject> SearchDevices()
         {
             var screen = new NetworkDeviceSearchResultViewModel(Mvx.Resolve<ISelectDeviceDialogService>());
             // The address typed into the search option dialog (a WPF window; a double here).
