@@ -71,7 +71,7 @@ namespace Elravo.UI.Core.Tests
         /// Starts the app as the Windows front end does, but prints through 037's ADK print (Setup registers 038's, which
         /// hands the job to the Windows spooler) and with doubles of the can-continue and progress dialogs (WPF windows).
         /// </summary>
-        internal static (List<MvvmCross.ViewModels.IMvxViewModel> Shown, IMessageDialogService MessageDialog) StartApp()
+        internal static (List<MvvmCross.ViewModels.IMvxViewModel> Shown, IMessageDialogService MessageDialog) StartApp(Action replace = null)
         {
             return AppStartTests.StartApp(() =>
             {
@@ -79,6 +79,7 @@ namespace Elravo.UI.Core.Tests
                 TestIoC.RegisterDouble<IProgressDialogService>();
                 RDI.RegisterType<IADKPrint, ADKPrint>();
                 RDI.RegisterType<IADKPrintServiceWrapper, ADKPrintServiceWrapper>();
+                replace?.Invoke();
             });
         }
 
