@@ -217,8 +217,8 @@ namespace Elravo.UI.Core.ValueObjects
 		}
 
 		/// <summary>
-		/// Only eight types have a counterpart. Gif, Xps, the office formats, Exe and Unknown throw
-		/// ArgumentException.
+		/// Eleven types have a counterpart (Msword, Excel and Xps are the descriptor's Docx, Xlsx and
+		/// XPS). Gif, Powerpoint, Exe and Unknown throw ArgumentException.
 		/// </summary>
 		public static Common.Descriptor.Element.FileType ConvertFileType(FileType fileType)
 		{
@@ -240,12 +240,18 @@ namespace Elravo.UI.Core.ValueObjects
 					return Common.Descriptor.Element.FileType.TIFF;
 				case FileType.Rtf:
 					return Common.Descriptor.Element.FileType.RTF;
+				case FileType.Msword:
+					return Common.Descriptor.Element.FileType.Docx;
+				case FileType.Excel:
+					return Common.Descriptor.Element.FileType.Xlsx;
+				case FileType.Xps:
+					return Common.Descriptor.Element.FileType.XPS;
 			}
 			throw new System.ArgumentException("Unexpected FileType.");
 		}
 
 		/// <summary>
-		/// Reverse of the mapping above over the same eight types. Any other value throws
+		/// Reverse of the mapping above over the same eleven types. Any other value throws
 		/// ArgumentException.
 		/// </summary>
 		public static FileType ConvertFileType(Common.Descriptor.Element.FileType fileType)
@@ -268,6 +274,12 @@ namespace Elravo.UI.Core.ValueObjects
 					return FileType.Text;
 				case Common.Descriptor.Element.FileType.RTF:
 					return FileType.Rtf;
+				case Common.Descriptor.Element.FileType.Docx:
+					return FileType.Msword;
+				case Common.Descriptor.Element.FileType.Xlsx:
+					return FileType.Excel;
+				case Common.Descriptor.Element.FileType.XPS:
+					return FileType.Xps;
 			}
 			throw new System.ArgumentException("Unexpected FileType.");
 		}
