@@ -109,12 +109,12 @@ namespace Norvirex.AppDevKit.Scan
         Black,
         NearByColor,
         // Named by Elravo.ADK (037/048) and not held above
-        BLACK = 5,
+        BLACK = Black,
         MAGENTA = 3,
-        WHITE = 6,
-        black = 7,
+        WHITE = White,
+        black = Black,
         customColor = 4,
-        white = 8,
+        white = White,
         // Named by Elravo.ADK (037/048) and not held above
         NoColor = 9,
 

@@ -1,7 +1,7 @@
 /* Stand-in for the scanner core (libScanCoreApi.dll, the 16 cdecl exports 021 src/ScanCoreApiDll.cs imports): a plain scanner
    with a flatbed and a duplex ADF. The feeder holds SCANCORE_STANDIN_PAGES pages (default 2); each page it reads is drawn at the
    requested resolution, paper size and colour type with a band of its own (page n: the n-th eighth of the page from the top,
-   in its own colour), so that pages tell apart. With no page in the feeder the device reports no paper (0x50000090). */
+   in its own colour), so that pages tell apart; an edge fill the scan asks for paints the page's margins white or black. With no page in the feeder the device reports no paper (0x50000090). */
 #include <stddef.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -20,6 +20,7 @@ enum { STANDBY, WAITINGNEXTPAGE, RECEIVING, XFERREADY, WAITINGDOCUMENTINSERTION,
 enum { AUTOCOLOR, BLACKWHITE, ERRDIFFUSION, TRUEGRAY, COLOR256, COLOR24BIT };                              /* COLORTYPE */
 enum { CAP_UNKNOWN, UNSUPPORT, SUPPORT };                                                                  /* CAPSUPPORT */
 enum { INCH, MM, PIXEL };                                                                                  /* UNITTYPE */
+enum { SEL_WHITE, SEL_GRAY, SEL_BLACK };                                                                   /* SELECTCOLOR */
 enum { AUTOSIZE, A4, LETTER, LEGAL, A3, LEDGER, JISB4, JISB5, A5, JISB6, A6, EXECUTIVE, PHOTO, INDEXCARD, PHOTOL, PHOTO2L, POSTCARD,
        POSTCARD2, BCARD90X60, BCARD60X90, FOLIO, MEXICANLEGAL, INDIALEGAL, LONGPAPER_NARROW, LONGPAPER_WIDE, DEVICEMAX, CUSTOMSIZE };
 #define OK 0u
@@ -242,6 +243,36 @@ static uint8_t *DrawPage(int page, int bpp, int width, int height, int widthByte
         else if (ink && bpp == 8)
         {
             memset(row, grey, width);
+        }
+    }
+    /* the edge fill the scan asked for: its margins (MM in mm, INCH in 1/1000 inch, PIXEL as it is) in white or black */
+    const EDGEFILLPARAM *fill = &params.enhanced.edgeFill;
+    if (fill->specifiedArea && (fill->color == SEL_WHITE || fill->color == SEL_BLACK))
+    {
+        const MARGINSIZE *m = &fill->margin;
+        int perX = m->unit == MM ? 254 : m->unit == INCH ? 10000 : 0, perY = perX;
+#define MARGIN(v, dpi, per) ((per) ? (int)((int64_t)(v) * (dpi) * 10 / (per)) : (int)(v))
+        int left = MARGIN(m->left, params.resolutionX, perX), right = width - MARGIN(m->right, params.resolutionX, perX);
+        int top = MARGIN(m->top, params.resolutionY, perY), bottom = height - MARGIN(m->bottom, params.resolutionY, perY);
+        uint8_t value = fill->color == SEL_WHITE ? 0xFF : 0x00;
+        for (int y = 0; y < height; y++)
+        {
+            uint8_t *row = data + (size_t)y * widthBytes;
+            for (int x = 0; x < width; x++)
+            {
+                if (x >= left && x < right && y >= top && y < bottom)
+                {
+                    continue;
+                }
+                if (bpp == 1)
+                {
+                    row[x / 8] = value ? row[x / 8] | (0x80 >> (x % 8)) : row[x / 8] & ~(0x80 >> (x % 8));
+                }
+                else
+                {
+                    memset(row + x * (bpp / 8), value, bpp / 8);
+                }
+            }
         }
     }
     return data;

@@ -86,6 +86,33 @@ namespace Elravo.ADK.Tests
             Assert.True(bands[1].Item1 > 200 && bands[1].Item2 < 60, bands[1].ToString());
         }
 
+        [Theory]
+        [InlineData(ScanAdvancedOption.Types.FillColor.WHITE, 255)]
+        [InlineData(ScanAdvancedOption.Types.FillColor.BLACK, 0)]
+        public async Task TheEdgeFillColourTheAppSetsReachesTheScannerCore(ScanAdvancedOption.Types.FillColor colour, byte painted)
+        {
+            // The app's edge fill (015 DefaultSettingService writes WHITE, the settings screen WHITE or BLACK): a 10 mm left
+            // margin, which the stand-in core paints in the colour it is asked for.
+            var param = AppScanParam(ScanColorType.COLORTYPE_COLOR);
+            param = param.ToBuilder().SetScanParam(param.ScanParam.ToBuilder().SetScanAdvancedSettings(param.ScanParam.ScanAdvancedSettings.ToBuilder()
+                .SetEdgeFillFlag(true).SetEdgeFillColor(colour)
+                .SetEdgeFillRect(EdgeRectSize.CreateBuilder().SetLeft(10).SetTop(0).SetRight(0).SetBottom(0).SetUnit(EdgeRectSize.Types.Unit.Mm)))).Build();
+
+            var (result, _) = await ScanAsync(await ScanProviderAsync(2), param);
+
+            Assert.True(result.State == BaseFuncState.Complete, Describe(result.ErrorInfo));
+            // each page's band runs across the page; inside the margin it is the fill's colour, beyond it the band's own
+            var pixels = result.ImagePathList.Select((path, i) =>
+            {
+                using (var image = Image.Load<Rgb24>(path))
+                {
+                    return (image[10, 70 + 150 * i], image[400, 70 + 150 * i]);
+                }
+            }).ToList();
+            Assert.Equal(2, pixels.Count);
+            Assert.All(pixels, p => Assert.True(Math.Abs(p.Item1.G - painted) < 40 && Math.Abs(p.Item1.R - painted) < 40 && p.Item2.G < 100, p.ToString()));
+        }
+
         [Fact]
         public async Task AnEmptyFeederIsReportedAsTheDeviceMapsIt()
         {

@@ -107,17 +107,17 @@ namespace Elravo.Common.Descriptor.Element {
         BLACK = 1,
         NEARBYCOLOR = 2,
         // Named by Elravo.ADK (037/048) and not held above
-        BlackFill = 5,
+        BlackFill = BLACK,
         CustomColorFill = 3,
-        FILLBLACK = 6,
-        FILLWHITE = 7,
+        FILLBLACK = BLACK,
+        FILLWHITE = WHITE,
         UNKNOWN = 4,
-        WhiteFill = 8,
+        WhiteFill = WHITE,
         // Named by Elravo.ADK (037/048) and not held above
-        FILLCOLOR_BLACK = 9,
-        FILLCOLOR_WHITE = 10,
-        FilColorBlack = 11,
-        FilColorWhite = 12,
+        FILLCOLOR_BLACK = BLACK,
+        FILLCOLOR_WHITE = WHITE,
+        FilColorBlack = BLACK,
+        FilColorWhite = WHITE,
         FillColorNone = 13,
 
 
