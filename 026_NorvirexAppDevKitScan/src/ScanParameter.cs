@@ -112,8 +112,8 @@ namespace Norvirex.AppDevKit.Scan
         /// <summary>Number of color tone modes which library can support</summary>
         ColorToneModeNum,
         // Named by Elravo.ADK (037/048) and not held above
-        TruenGray = 3,
-        Undefined = 4,
+        TruenGray = PhotoTone,
+        Undefined = DocumentTone,
 
     }
 

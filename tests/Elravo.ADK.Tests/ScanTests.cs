@@ -114,6 +114,25 @@ namespace Elravo.ADK.Tests
         }
 
         [Fact]
+        public void TheDevicesToneDefaultsArriveUnderTheAppsToneModes()
+        {
+            // The kit's document and photo tone defaults (a scanner core that reports them; the stand-in's reports none), as
+            // ADKScan converts the kit's capabilities for the app, which takes its presets' gamma, highlight and shadow from them.
+            Func<int, Norvirex.AppDevKit.Scan.ColorToneParameter> tone = gamma => new Norvirex.AppDevKit.Scan.ColorToneParameter(
+                new Norvirex.AppDevKit.Scan.ParameterRange(-50, 50, 0), new Norvirex.AppDevKit.Scan.ParameterRange(-50, 50, 0),
+                new Norvirex.AppDevKit.Scan.ParameterRange(0, 254, 10), new Norvirex.AppDevKit.Scan.ParameterRange(1, 255, 240),
+                new Norvirex.AppDevKit.Scan.ParameterRange(100, 300, gamma));
+            var kit = new Norvirex.AppDevKit.Scan.ScanCapabilities { DocumentSizes = new(), PaperSettingPosition = new Norvirex.AppDevKit.Scan.ScanPaperSettingPosition() };
+            kit.ColorToneContainer.Add(Norvirex.AppDevKit.Scan.ScanColorToneMode.DocumentTone, tone(180));
+            kit.ColorToneContainer.Add(Norvirex.AppDevKit.Scan.ScanColorToneMode.PhotoTone, tone(220));
+
+            var capability = new Connector.ADKScanCapabilitiesToElravoScanCapability(kit).GetElravoScanCapability();
+
+            Assert.Equal(new[] { (ScanColorToneMode.COLORTONEMODE_DOCUMENT, 180), (ScanColorToneMode.COLORTONEMODE_PHOTO, 220) },
+                capability.ColorToneDefaultList.Select(t => (t.ColorToneMode, t.Gamma.Default)));
+        }
+
+        [Fact]
         public async Task AnEmptyFeederIsReportedAsTheDeviceMapsIt()
         {
             var provider = await ScanProviderAsync(0);

@@ -15,11 +15,11 @@ namespace Elravo.Common.Descriptor.BaseFunc {
   public enum ScanColorToneMode {
     COLORTONEMODE_DOCUMENT = 0,
     COLORTONEMODE_PHOTO = 1,
-    ColorMode = 2,
-    Highlight = 3,
+    ColorMode = COLORTONEMODE_PHOTO,
+    Highlight = COLORTONEMODE_DOCUMENT,
     // Named by Elravo.ADK (037/048) and not held above
-    TruenGray = 4,
-    Undefined = 5,
+    TruenGray = COLORTONEMODE_PHOTO,
+    Undefined = COLORTONEMODE_DOCUMENT,
 
   }
   
