@@ -192,11 +192,11 @@ namespace Norvirex.AppDevKit.Scan
         ScanToEmail,
         ScanToFile,
         // Named by Elravo.ADK (037/048) and not held above
-        ScanSKeyType1 = 5,
-        ScanSKeyType2 = 6,
-        ScanSKeyType3 = 7,
-        ScanSKeyType4 = 8,
-        ScanSKeyTypeDefine = 9,
+        ScanSKeyType1 = ScanToImage,
+        ScanSKeyType2 = ScanToOcr,
+        ScanSKeyType3 = ScanToEmail,
+        ScanSKeyType4 = ScanToFile,
+        ScanSKeyTypeDefine = Unknown,
 
     } // enum ScanSKeyType
 

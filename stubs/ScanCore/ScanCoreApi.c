@@ -105,6 +105,7 @@ uint32_t QueryDeviceCapabilities(BS_SCANNER_CAPABILITY *caps)
     snprintf(caps->modelName, sizeof caps->modelName, "%s", device.nameDevice[0] ? device.nameDevice : "Stand-in scanner");
     caps->deviceCategory = 0; /* LASER */
     caps->powerSource.ac = 1;
+    caps->pushEvent = (SUPPORTSCANEVENT){ 1, 1, 1, 1 }; /* the scan keys: to image, OCR, e-mail and file */
     caps->resolutionOptical.flatbed = caps->resolutionOptical.adfSimplex = caps->resolutionOptical.adfDuplex = (AXIS){ 600, 600 };
     memcpy(caps->resolutionList, resolutions, sizeof resolutions);
     caps->colorType.blackAndWhite = caps->colorType.errorDiffusion = caps->colorType.trueGray = 1;

@@ -114,6 +114,17 @@ namespace Elravo.ADK.Tests
         }
 
         [Fact]
+        public async Task TheDevicesScanKeysArriveAsTheAppsPushScans()
+        {
+            // The stand-in's four scan keys, which the Windows app's scan-key dialog (033 ScanKeySettingDialogService) offers
+            // as Image, Ocr, EMail and Pc.
+            var capability = await (await ScanProviderAsync(2)).GetScanCapability();
+
+            Assert.Equal(new[] { ScanSupportPushScan.Image, ScanSupportPushScan.Ocr, ScanSupportPushScan.EMail, ScanSupportPushScan.Pc },
+                capability.SupportPushScansList);
+        }
+
+        [Fact]
         public void TheDevicesToneDefaultsArriveUnderTheAppsToneModes()
         {
             // The kit's document and photo tone defaults (a scanner core that reports them; the stand-in's reports none), as
