@@ -14,11 +14,11 @@ namespace Elravo.Common.Descriptor.Element
 		DocumentOnly,
 		PerDocument,
 		PerSheet,
-		Auto = 9,
-		DOCUMENT_COUNT = 10,
-		OCRTypesettingNum = 14,
-		PROBLEM_PAGE = 15,
-		PageCountEveryPageNo1 = 16,
-		SeparateByDocument = 17,
+		Auto = BLANK_PAGE,
+		DOCUMENT_COUNT = PAGE_NUMBER,
+		OCRTypesettingNum = SPLIT_ZONAL_OCR,
+		PROBLEM_PAGE = BLANK_PAGE,
+		PageCountEveryPageNo1 = PAGE_NUMBER,
+		SeparateByDocument = PAGE_NUMBER,
 	}
 }
