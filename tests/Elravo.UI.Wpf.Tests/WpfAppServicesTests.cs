@@ -10,6 +10,7 @@ using Elravo.UI.PushWorkflow;
 using Elravo.UI.Wpf.Services;
 using WorkflowCommand.Message;
 using Xunit;
+using E = Elravo.Common.Descriptor.Element;
 using UIFileType = Elravo.UI.Core.ValueObjects.FileType;
 using PushScanKeyType = Elravo.Common.Descriptor.Application.PushScanSettingInfo.Types.ScanKeyType;
 
@@ -41,6 +42,24 @@ namespace Elravo.UI.Wpf.Tests
             Assert.False(nextPage);
 
             Assert.Null(WorkflowUtil.GetMatchedItems(workflows, 3, 2, SortOrder.NAME, ref nextPage, (uint)AppControl.CodePage.UTF_8));
+        }
+
+        [Fact]
+        public void WorkflowDetail_GivesTheDeviceAGreyLongEdgeDuplexScanInItsTerms()
+        {
+            // A device asks for a push workflow's details (WorkflowServicePlugin, GetWorkflowDetail); the workflow's scan is the
+            // app's grey (error diffusion), duplex flipped on the long edge, at the app's default A4.
+            var scan = ScanJobParam.CreateBuilder().SetScanParam(ScanParam.CreateBuilder()
+                .SetScanDocument(ScanDocument.CreateBuilder().SetDocumentSize(E.DocumentSize.A4).BuildPartial())
+                .SetScanColorType(E.ScanColorType.COLORTYPE_GRAY).SetDuplex(E.Duplex.FLIP_ON_LONG_EDGE)
+                .SetResolution(E.Resolution.CreateBuilder().SetXdpi(300).SetYdpi(300).BuildPartial()).BuildPartial()).BuildPartial();
+            var workflow = NamedWorkflow("Receipts", "wf-1").ToBuilder()
+                .AddInputJobs(SerializedJob.CreateBuilder().SetJobId("scan").SetJobData(scan.ToByteString()).BuildPartial()).BuildPartial();
+
+            var parameter = WorkflowUtil.CreateWorkflowDetail(workflow, (uint)AppControl.CodePage.UTF_8).Parameter.ScanParameter;
+
+            Assert.Equal((WorkflowCommand.Message.ScanColorType.Grayscale, WorkflowCommand.Message.Duplex.Duplex, WorkflowCommand.Message.DocumentSize.A4),
+                (parameter.Color, parameter.Duplex, parameter.DocumentSize));
         }
 
         [Fact]

@@ -13,10 +13,10 @@ namespace Elravo.Common.Descriptor.Element
         LongEdge = FLIP_ON_LONG_EDGE,
         Off = SIMPLEX,
         ShortEdge = FLIP_ON_SHORT_EDGE,
-        DUPLEX = 7,
-        DUPLEXTUMBLE = 8,
-        DuplexLongEdgeBinding = 9,
-        DuplexNone = 10,
-        DuplexShortEdgeBinding = 11,
+        DUPLEX = FLIP_ON_LONG_EDGE,
+        DUPLEXTUMBLE = FLIP_ON_SHORT_EDGE,
+        DuplexLongEdgeBinding = FLIP_ON_LONG_EDGE,
+        DuplexNone = SIMPLEX,
+        DuplexShortEdgeBinding = FLIP_ON_SHORT_EDGE,
     }
 }
