@@ -47,7 +47,7 @@ namespace Elravo.Common.Descriptor.Element
         LayoutType2in1 = 37,
         LayoutType4in1 = 38,
         N_Up = 39,
-        None = 40,
+        None = Off,
         OneInOne = 41,
         TwoInOne = 42,
         Borderless = 43,
