@@ -109,12 +109,12 @@ namespace Norvirex.AppDevKit.Scan
         Black,
         NearByColor,
         // Named by Elravo.ADK (037/048) and not held above
-        BLACK = 5,
+        BLACK = Black,
         MAGENTA = 3,
-        WHITE = 6,
-        black = 7,
+        WHITE = White,
+        black = Black,
         customColor = 4,
-        white = 8,
+        white = White,
         // Named by Elravo.ADK (037/048) and not held above
         NoColor = 9,
 
@@ -192,11 +192,11 @@ namespace Norvirex.AppDevKit.Scan
         ScanToEmail,
         ScanToFile,
         // Named by Elravo.ADK (037/048) and not held above
-        ScanSKeyType1 = 5,
-        ScanSKeyType2 = 6,
-        ScanSKeyType3 = 7,
-        ScanSKeyType4 = 8,
-        ScanSKeyTypeDefine = 9,
+        ScanSKeyType1 = ScanToImage,
+        ScanSKeyType2 = ScanToOcr,
+        ScanSKeyType3 = ScanToEmail,
+        ScanSKeyType4 = ScanToFile,
+        ScanSKeyTypeDefine = Unknown,
 
     } // enum ScanSKeyType
 
