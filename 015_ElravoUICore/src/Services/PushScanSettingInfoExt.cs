@@ -30,7 +30,7 @@ namespace Elravo.UI.Core.Services
                 switch (keyType)
                 {
                     // Its cases named another version's keys (SCAN_BACK, SCAN_EMAIL, SCAN_FOLDER, SCAN_COPY):
-                    // every key of this version gets the copy action by default.
+                    // every key of this version gets the save-to-PC action (FAT_COPY) by default.
                     default:
                         fileAction = defaultSettingService.GetDefaultFileActionSetting(FileActionSetting.Types.FileActionType.FAT_COPY, keyType, ScanMode.Push);
                         break;

@@ -48,7 +48,7 @@ namespace Elravo.UI.Core.ViewModels
             // The change-default service is optional, so it is used only when registered.
             if (Mvx.CanResolve<IChangeDefaultService>())
             {
-                var result = Mvx.Resolve<IChangeDefaultService>().GetChangedDefaultStandardFileNameForNormalScan(Common.Descriptor.Application.FileActionSetting.Types.FileActionType.Save);
+                var result = Mvx.Resolve<IChangeDefaultService>().GetChangedDefaultStandardFileNameForNormalScan(Common.Descriptor.Application.FileActionSetting.Types.FileActionType.OPEN_APPLICATION);
                 // Item1 tells whether the default name applies, and Item2 holds the new base name.
                 this.shouldChangeDefaultFileName = result.Item1;
                 if (shouldChangeDefaultFileName)

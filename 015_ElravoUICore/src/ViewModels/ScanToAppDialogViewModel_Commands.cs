@@ -99,7 +99,7 @@ namespace Elravo.UI.Core.ViewModels
                         await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null, "", "", "", 0, 0, "C:\\workspace\\r-a_w_Elravo17.1_develop\\UI\\Elravo.UI.Core\\ViewModels\\ScanToAppDialogViewModel.cs", "SetToDefaultCommand", 116);
                         // The container is reset before the content view model, so the content
                         // reloads from the default values.
-                        this.settingContainer.ResetToDefault(Common.Descriptor.Application.FileActionSetting.Types.FileActionType.Save, ScanMode.Normal);
+                        this.settingContainer.ResetToDefault(Common.Descriptor.Application.FileActionSetting.Types.FileActionType.OPEN_APPLICATION, ScanMode.Normal);
                         this.FileActionSettingContent.SetToDefault(ScanMode.Normal);
                         // Bound file-save fields are refreshed all at once, because the reset
                         // changes many properties.
