@@ -81,14 +81,14 @@ namespace Elravo.UI.Core.Services
         Push,               //プッシュスキャン
         Workflow,           //ワークフロースキャン
         ButtonRegistration, //スキャンボタン登録アプリ
-        Button = 4,
+        Button = ButtonRegistration,
         Function = 5,
         OneClick = 6,
         SetToDevice = 7,
         SetToPC = 8,
-        Pull = 9,
-        Scan = 10,
-        Simplex = 11,
+        Pull = Normal,
+        Scan = Normal,
+        Simplex = Push,
     }
 
     /// <summary>
