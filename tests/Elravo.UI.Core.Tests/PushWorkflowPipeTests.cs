@@ -56,7 +56,7 @@ namespace Elravo.UI.Core.Tests
         }
 
         /// <summary>scan on the stand-in device -> save the pages as one PDF into outputDir, as the workflow editor builds it.</summary>
-        private static Workflow ScanAndSave(string outputDir)
+        internal static Workflow ScanAndSave(string outputDir)
         {
             var scan = ScanJobParam.CreateBuilder().SetJobCommon(WorkflowJobHelper.CreateJobCommon()).SetDeviceInfo(Scanner)
                 .SetScanParam(ScanParam.CreateBuilder().SetScanDocument(ScanDocument.CreateBuilder().SetDocumentSize(DocumentSize.ISO_A4))

@@ -42,9 +42,9 @@ namespace Elravo.UI.Core.Tests
         }
 
         /// <summary>Starts the app, selects the device the search lists with <paramref name="pagesInFeeder"/> pages in its feeder and readies its scan function.</summary>
-        private async Task<(ScanFunction Scan, ScanParam Setting, DeviceInfoCapability Device, IMessageDialogService MessageDialog)> ReadyScanAsync(int pagesInFeeder)
+        private async Task<(ScanFunction Scan, ScanParam Setting, DeviceInfoCapability Device, IMessageDialogService MessageDialog)> ReadyScanAsync(int pagesInFeeder, Action replace = null)
         {
-            var messageDialog = PrintTests.StartApp().MessageDialog;
+            var messageDialog = PrintTests.StartApp(replace).MessageDialog;
             var deviceInfo = Assert.Single(PrintTests.SearchDevices()).DeviceInfo;
             ApplicationService.Instance.CurrentDevice = deviceInfo;
             ScanCoreStandIn.Prepare(deviceInfo, pagesInFeeder);
@@ -89,6 +89,70 @@ namespace Elravo.UI.Core.Tests
             Assert.Equal(FileSystemError.None, saved.Error);
             Assert.Equal(new[] { "Scan2026-03-04_050607_000.png", "Scan2026-03-04_050607_001.png" }, saved.Value.Select(Path.GetFileName));
             Assert.All(saved.Value, file => Assert.True(new FileInfo(file).Length > 0, file));
+        }
+
+        /// <summary>
+        /// The save-to-PC dialog (015 ScanSaveDialogViewModel) with the setting 033's ScanActionDialogService.ShowLocalSaveDialog
+        /// hands it (its window is WPF): the selected device's stored setting of that action, else the default one.
+        /// </summary>
+        private static ScanSaveDialogViewModel OpenSaveToPCDialog(ScannedData scanned)
+        {
+            var stored = ApplicationService.Instance.DeviceManager.CurrentDevice.ScanActionSetting?.FileActionSettingsList
+                .FirstOrDefault(e => e.FileActionType == FileActionSetting.Types.FileActionType.LocalSave);
+            var setting = stored == null
+                ? FileActionSettingContainer.CreateDefaultScanActionSetting(FileActionSetting.Types.FileActionType.LocalSave, ScanMode.Scan)
+                : new FileActionSettingContainer(stored, ScanMode.Scan);
+            return new ScanSaveDialogViewModel(StartupDouble.Create<IScanActionDialogService>(), scanned, setting);
+        }
+
+        /// <summary>The dialog's save as its SaveCommand runs it, but for the indicator around it (a WPF window): the files, then the setting stored.</summary>
+        private static async Task<List<string>> SaveAsync(ScanSaveDialogViewModel dialog)
+        {
+            var fileSave = dialog.FileActionSettingContent.FileSaveSettingViewModel;
+            var saved = await fileSave.SaveToOutputDir(fileSave.FileActionSettingContainer.GetUpdatedResult());
+            Assert.Equal(FileSystemError.None, saved.Error);
+            var device = ApplicationService.Instance.DeviceManager.CurrentDevice;
+            device.UpdateScanActionSetting(fileSave.FileActionSettingContainer.FileActionSetting);
+            await ApplicationService.Instance.DeviceManager.UpdateDeviceContextAsync(device);
+            return saved.Value;
+        }
+
+        [Fact]
+        public async Task TwoPagesSavedToThePCLandInTheChosenFolderAndTheSettingStoredAfterDefaultIsTheNextDialogs()
+        {
+            var documents = Directory.CreateDirectory(Path.Combine(dir, "Documents")).FullName;
+            var (scan, setting, deviceInfo, _) = await ReadyScanAsync(2, () => WorkflowFileActionTests.ReplaceWhatWindowsGives(documents));
+            var (result, pages) = await ExecuteAsync(scan, setting);
+            Assert.Equal(BaseFuncState.Complete, result.State);
+            // The selected device's context holds the scan capability the device reports.
+            await ApplicationService.Instance.DeviceManager.SetCurrentDeviceContext(DeviceContext.Deserialize(new MemoryStream(
+                DeviceContextContainer.CreateBuilder().SetDeviceInfo(deviceInfo).SetScanCapability(scan.ScanCapability).Build().ToByteArray())));
+            var scanned = new ScannedData(pages.Select(p => new ScannedData.ScanImageInfo(p.ImagePath, 0, p.IsBlankPage, false, false, deviceInfo, p.ImageColorDepth)).ToList(),
+                new DateTime(2026, 3, 4, 5, 6, 7));
+
+            var first = OpenSaveToPCDialog(scanned);
+            var chosen = Directory.CreateDirectory(Path.Combine(dir, "chosen")).FullName;
+            first.FileActionSettingContent.FileSaveSettingViewModel.DestinationDirectory = Mvx.Resolve<IFileService>().GetDirectory(chosen);
+            var files = await SaveAsync(first);
+            // In the chosen folder itself, not in a sub-folder of its own.
+            Assert.NotEmpty(files);
+            Assert.All(files, file => Assert.Equal(chosen, Path.GetDirectoryName(file)));
+
+            // The next dialog reads that setting; "Default" then another folder: the setting stored is the one the next reads.
+            var second = OpenSaveToPCDialog(scanned);
+            var folder = second.FileActionSettingContent.FileSaveSettingViewModel;
+            Assert.Equal(chosen, folder.DestinationDirectory.Path);
+            second.SetToDefaultCommand.Execute();
+            var deadline = DateTime.UtcNow.AddSeconds(10);
+            while (folder.DestinationDirectory.Path != documents && DateTime.UtcNow < deadline)
+            {
+                await Task.Delay(20);
+            }
+            Assert.Equal(documents, folder.DestinationDirectory.Path);
+            var other = Directory.CreateDirectory(Path.Combine(dir, "other")).FullName;
+            folder.DestinationDirectory = Mvx.Resolve<IFileService>().GetDirectory(other);
+            await SaveAsync(second);
+            Assert.Equal(other, OpenSaveToPCDialog(scanned).FileActionSettingContent.FileSaveSettingViewModel.DestinationDirectory.Path);
         }
 
         [Fact]

@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading.Tasks;
+using Device;
+using Elravo.Common.DI;
+using Elravo.Common.Descriptor.Application;
+using Elravo.Common.Descriptor.Device;
+using Elravo.UI.Core.DisplayObjects;
+using Elravo.UI.Core.Services;
+using Elravo.UI.Core.ValueObjects;
+using Elravo.UI.Core.ViewModels;
+using Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
+using Elravo.UI.Core.ViewModels.WorkflowHandling;
+using MvvmCross.Platform;
+using Norvirex.Tests.Shared;
+using Xunit;
+using StartupDouble = Elravo.UI.Core.Tests.AppStartTests.StartupDouble;
+
+namespace Elravo.UI.Core.Tests
+{
+    /// <summary>The file-action settings of workflows: the workflow editor's steps and the import of an exported workflow.</summary>
+    [Collection("MvvmCross IoC")]
+    public class WorkflowFileActionTests : IDisposable
+    {
+        private readonly StandInDevice device = PrintTests.StartDevice();
+        private readonly string dir = Directory.CreateTempSubdirectory("elravo-workflow").FullName;
+
+        public void Dispose()
+        {
+            PrintTests.StopDevice(device);
+        }
+
+        /// <summary>
+        /// In place of what comes from Windows: the user's Documents folder (shell32), the mail clients and the apps that open a
+        /// file type (the registry).
+        /// </summary>
+        internal static void ReplaceWhatWindowsGives(string documents)
+        {
+            var shortcuts = StartupDouble.Create<IShortcutListService>();
+            StartupDouble.Of(shortcuts).Answers[nameof(IShortcutListService.GetDocumentFolder)] =
+                _ => new ShortcutInfo { Directory = Mvx.Resolve<IFileService>().GetDirectory(documents) };
+            Mvx.RegisterSingleton(shortcuts);
+            RDI.RegisterInstance(StartupDouble.Create<Elravo.Libraries.Common.Email.IMailerManager>());
+            RDI.RegisterInstance(StartupDouble.Create<IFileAssocService>());
+        }
+
+        /// <summary>
+        /// Starts the app with the workflow file-action dialog doing what 033's WorkflowFileActionSettingDialogService.Show
+        /// does but for its window (WPF); gives back the dialogs it opened.
+        /// </summary>
+        private List<WorkflowFileActionSettingDialogViewModel> StartApp()
+        {
+            var opened = new List<WorkflowFileActionSettingDialogViewModel>();
+            var dialog = StartupDouble.Create<IWorkflowFileActionSettingDialogService>();
+            var content = typeof(Wpf.Services.WorkflowFileActionSettingDialogService).GetMethod("CreateFileActionSettingViewModel", BindingFlags.NonPublic | BindingFlags.Instance);
+            StartupDouble.Of(dialog).Answers[nameof(IWorkflowFileActionSettingDialogService.Show)] = args =>
+            {
+                var actionSetting = (FileActionSettingViewModelBase)content.Invoke(new Wpf.Services.WorkflowFileActionSettingDialogService(), new[] { args[1], args[2] });
+                opened.Add(new WorkflowFileActionSettingDialogViewModel(dialog, actionSetting, (WorkflowMode)args[3]));
+                return null;
+            };
+            PrintTests.StartApp(() =>
+            {
+                Mvx.RegisterSingleton(dialog);
+                ReplaceWhatWindowsGives(Directory.CreateDirectory(Path.Combine(dir, "Documents")).FullName);
+            });
+            return opened;
+        }
+
+        [Fact]
+        public async Task ANewWorkflowsSharePointAndEmailStepsOpenTheirFileActionSetting()
+        {
+            var opened = StartApp();
+            // The stand-in device, its context holding the scan capability it reports.
+            var deviceInfo = Assert.Single(PrintTests.SearchDevices()).DeviceInfo;
+            ApplicationService.Instance.CurrentDevice = deviceInfo;
+            ScanCoreStandIn.Prepare(deviceInfo, 0);
+            var scan = new ScanFunction(deviceInfo, dir);
+            await scan.WaitForReadyAsync();
+            var context = DeviceContext.Deserialize(new MemoryStream(
+                DeviceContextContainer.CreateBuilder().SetDeviceInfo(deviceInfo).SetScanCapability(scan.ScanCapability).Build().ToByteArray()));
+            NavigationDataStore.GetInstance().WorkflowActionSettingContainer = null;
+
+            foreach (WorkflowActionPartsBaseViewModel step in new WorkflowActionPartsBaseViewModel[]
+                { new SaveSharePointActionPartsViewModel(context, WorkflowMode.Create, () => { }), new SendEmailActionPartsViewModel(context, WorkflowMode.Create, () => { }) })
+            {
+                await step.OnViewLoaded(WorkflowMode.Create);
+                step.ActionSettingCommand.Execute();
+            }
+
+            Assert.Equal(2, opened.Count);
+            Assert.IsType<SaveSharePointActionSettingViewModel>(opened[0].ActionSettingContent);
+            Assert.IsType<EmailActionSettingViewModel>(opened[1].ActionSettingContent);
+        }
+
+        [Fact]
+        public void AnExportedWorkflowImportedKeepsItsLocalFolder()
+        {
+            StartApp();
+            var folder = Directory.CreateDirectory(Path.Combine(dir, "Receipts")).FullName;
+            // The export (033 UpdateExportWorkflow, which asks shell32 for the special folders) marks a folder under none of them
+            // as no special folder: the workflow's folder stands as it is.
+            var exported = PushWorkflowPipeTests.ScanAndSave(folder);
+
+            var deviceInfo = WorkflowJobHelper.CreateScanJobParam(exported.InputJobsList[0]).DeviceInfo;
+
+            var imported = Mvx.Resolve<IWorkflowImportExportService>().UpdateImportWorkflow(deviceInfo, exported, null);
+
+            Assert.Equal(ImportWorkflowState.Success, imported.ImportWorkflowState);
+            var save = WorkflowJobHelper.CreateSaveFileToLocalJobParam(imported.Workflow.OutputJobsList[0]);
+            Assert.Equal(folder, save.FileActionSetting.GetParamsByFileType(0).FileSaveSetting.OutputDirectory);
+        }
+    }
+}
