@@ -157,10 +157,11 @@ namespace Elravo.UI.Core.Tests
 
         /// <summary>
         /// The notifier's popup cancels with its ID, the request's (019 NotifyBalloonViewModel: CancelScan); the feeder holds
-        /// 500 pages, so a run that is not stopped scans for many seconds and then saves them all.
+        /// 500 pages, so a run that is not stopped scans for many seconds and then saves them all. The end is the cancel answer
+        /// (the notifier has no cancel state of its own, so it comes as Error): the workflow's name under the cancel title.
         /// </summary>
         [Fact]
-        public async Task CancelFromTheNotifiersPopupStopsTheScanningRun()
+        public async Task CancelFromTheNotifiersPopupStopsTheScanningRunWithTheCancelAnswer()
         {
             var output = Directory.CreateDirectory(Path.Combine(dir, "out")).FullName;
 
@@ -179,7 +180,8 @@ namespace Elravo.UI.Core.Tests
             });
 
             var end = states.Last();
-            Assert.Equal((PushScanState.StateType.Error, request.ID), (end.State, end.ID));
+            Assert.Equal((PushScanState.StateType.Error, request.ID, "WFL_PUSHWORKFLOW_NOTIFY_CANCEL_WORKFLOW_TITLE", "Receipts"),
+                (end.State, end.ID, end.MessageTitle, end.MessageBody));
             Assert.Empty(Directory.GetFiles(output));
         }
     }

@@ -170,7 +170,7 @@ namespace Elravo.Common.Error
         ADKBoc = 53*65536,
         AdkDiscoveryMethod = 54*65536,
         ADKPrint = 55*65536,
-        App = 56*65536,
+        App = Debug,
         Common = 60*65536,
         Common_ElravoCore = 61*65536,
         CommonCore = 62*65536,
