@@ -3,9 +3,9 @@ namespace Elravo.Functions.WF.Job
 {
     public enum JobKind
     {
-        Input,
-        Filter,
-        Output,
+        Input = Scan,
+        Filter = SaveFileToLocal,
+        Output = 2,
         Scan,
         LoadFileFromLocal,
         ReadBarcode,

@@ -41,8 +41,8 @@ namespace Elravo.Functions.WF
         Execute,
         PostExecute,
         Running = 3,
-        INPUT = 4,
-        Started = 5,
+        INPUT = Execute,
+        Started = PreExecute,
         Document = 6,
     }
 
@@ -85,7 +85,7 @@ namespace Elravo.Functions.WF
         WaitForConfirm,
         WaitForProcessing,
         Warning,
-        Confirm = 3,
+        Confirm = Warning,
     }
 
     /// <summary>State of an item in the QueueManager.</summary>

@@ -507,7 +507,7 @@ namespace Elravo.UI.Wpf.PushScan
                     else if (progress.JobKind == JobKind.Filter &&
                              progress.Stage == WorkflowStage.INPUT)
                     {
-                        // The filter stage can also report a total, which is kept for the
+                        // The save job can also report a total (its file's pages), which is kept for the
                         // completion and error notifications without raising its own event.
                         if (progress.JobProgress != null)
                         {

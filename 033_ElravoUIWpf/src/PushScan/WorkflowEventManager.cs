@@ -303,8 +303,8 @@ namespace Elravo.UI.Wpf.PushScan
 
                 case Functions.WF.JobState.Pausing:
                 case Functions.WF.JobState.Standby:
-                    // The start message is sent only for scan jobs at the Started stage. Print or
-                    // other jobs in Pausing or Standby notify nothing.
+                    // The start message is sent only for a scan job that has ended its Started
+                    // (PreExecute) stage. Print or other jobs in Pausing or Standby notify nothing.
                     if (progress.JobKind == Job.JobKind.Scan && progress.Stage == Functions.WF.WorkflowStage.Started)
                     {
                         notifyState = new PushScanState()

@@ -41,7 +41,7 @@ namespace Elravo.Functions.WF.Metadata
         CloudLogInRefreshToken = 21,
         CloudLogInUserInfo = 22,
         ConfirmType = 23,
-        Value = 24,
+        Value = WarningsOnJob,
     }
 
     /// <summary>
