@@ -17,6 +17,7 @@ using Elravo.Functions.WF.Job.Input;
 using Elravo.Functions.WF.Job.Output;
 using Elravo.Notifier.Wpf;
 using Elravo.UI.Core.Services;
+using Elravo.UI.Core.ViewModels.WorkflowHandling;
 using Elravo.UI.Shared.Wpf;
 using Elravo.UI.Wpf.PushScan;
 using MvvmCross.Platform;
@@ -183,6 +184,17 @@ namespace Elravo.UI.Core.Tests
             Assert.Equal((PushScanState.StateType.Error, request.ID, "WFL_PUSHWORKFLOW_NOTIFY_CANCEL_WORKFLOW_TITLE", "Receipts"),
                 (end.State, end.ID, end.MessageTitle, end.MessageBody));
             Assert.Empty(Directory.GetFiles(output));
+        }
+
+        [Fact]
+        public void SavedWorkflowsSaveStepIsNamedByTheWindowsDisplayNames()
+        {
+            AppStartTests.StartApp();
+
+            // The workflow editor's action row (015 WorkflowActionPartsBaseViewModel) names a saved step by its action type.
+            var step = ScanAndSave(dir).OutputJobsList[0].GetWorkflowActionType();
+
+            Assert.Equal("SCN_SAVE_TO_PC_FUNCTION", Mvx.Resolve<IDisplayNameService>().Get(step));
         }
     }
 }

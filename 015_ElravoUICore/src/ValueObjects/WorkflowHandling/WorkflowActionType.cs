@@ -28,9 +28,9 @@ namespace Elravo.UI.Core.ValueObjects.WorkflowHandling
         FolderFTP = 14,
         FolderSMB = 15,
         Mail = 16,
-        AttachToEmail = 17,
-        OpenInApplication = 18,
-        SaveSharePoint = 19,
-        SaveToPC = 20,
+        AttachToEmail = SendEmail,
+        OpenInApplication = OpenApplication,
+        SaveSharePoint = SaveToSharePoint,
+        SaveToPC = SaveLocal,
     }
 }
