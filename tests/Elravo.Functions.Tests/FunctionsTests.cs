@@ -181,6 +181,29 @@ namespace Elravo.Functions.Tests
             Assert.Empty(queue.GetQueuedItemStatusList());
         }
 
+        [Fact]
+        public void RunRemovedFromTheQueueWhileScanningEndsAsCancel()
+        {
+            // 500 pages in the feeder: a run that is not stopped scans for many seconds.
+            ScanCoreStandIn.Prepare(ScanDevice, 500);
+            RDI.RegisterType<IImageConverter, ImageConverter>();
+            var states = new BlockingCollection<WorkflowState>();
+            var scanned = new ManualResetEventSlim();
+            var scan = Workflow.CreateBuilder().SetUuid(Guid.NewGuid().ToString()).SetDescription(WorkflowDescription.CreateBuilder().SetName("scan").SetComment(string.Empty))
+                .AddInputJobs(Job<ScanJobExecutor>(ScanJobParam.CreateBuilder().SetJobCommon(Common(true)).SetDeviceInfo(ScanDevice).SetScanParam(ScanA4InColour()).Build()))
+                .Build();
+            var queue = QueueManager.GetInstance();
+            var id = queue.Enqueue(scan, r => states.Add(r.State),
+                p => { if (p.JobKind == JobKind.Scan && p.JobProgress?.ImageInfo != null) scanned.Set(); });
+            Assert.True(scanned.Wait(TimeSpan.FromSeconds(60)));
+
+            Assert.True(queue.Remove(id));
+
+            var end = WorkflowState.InProgress;
+            while (end == WorkflowState.InProgress && states.TryTake(out end, TimeSpan.FromSeconds(60))) { }
+            Assert.Equal(WorkflowState.Cancel, end);
+        }
+
         /// <summary>
         /// scan -> save under a file name rule -> send by e-mail, as the front end's scan action builds it, saved as JPEG.
         /// </summary>
