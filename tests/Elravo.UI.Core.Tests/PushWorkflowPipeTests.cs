@@ -17,6 +17,7 @@ using Elravo.Functions.WF.Job.Input;
 using Elravo.Functions.WF.Job.Output;
 using Elravo.Notifier.Wpf;
 using Elravo.UI.Core.Services;
+using Elravo.UI.Core.ViewModels.WorkflowHandling;
 using Elravo.UI.Shared.Wpf;
 using Elravo.UI.Wpf.PushScan;
 using MvvmCross.Platform;
@@ -157,10 +158,11 @@ namespace Elravo.UI.Core.Tests
 
         /// <summary>
         /// The notifier's popup cancels with its ID, the request's (019 NotifyBalloonViewModel: CancelScan); the feeder holds
-        /// 500 pages, so a run that is not stopped scans for many seconds and then saves them all.
+        /// 500 pages, so a run that is not stopped scans for many seconds and then saves them all. The end is the cancel answer
+        /// (the notifier has no cancel state of its own, so it comes as Error): the workflow's name under the cancel title.
         /// </summary>
         [Fact]
-        public async Task CancelFromTheNotifiersPopupStopsTheScanningRun()
+        public async Task CancelFromTheNotifiersPopupStopsTheScanningRunWithTheCancelAnswer()
         {
             var output = Directory.CreateDirectory(Path.Combine(dir, "out")).FullName;
 
@@ -179,8 +181,20 @@ namespace Elravo.UI.Core.Tests
             });
 
             var end = states.Last();
-            Assert.Equal((PushScanState.StateType.Error, request.ID), (end.State, end.ID));
+            Assert.Equal((PushScanState.StateType.Error, request.ID, "WFL_PUSHWORKFLOW_NOTIFY_CANCEL_WORKFLOW_TITLE", "Receipts"),
+                (end.State, end.ID, end.MessageTitle, end.MessageBody));
             Assert.Empty(Directory.GetFiles(output));
+        }
+
+        [Fact]
+        public void SavedWorkflowsSaveStepIsNamedByTheWindowsDisplayNames()
+        {
+            AppStartTests.StartApp();
+
+            // The workflow editor's action row (015 WorkflowActionPartsBaseViewModel) names a saved step by its action type.
+            var step = ScanAndSave(dir).OutputJobsList[0].GetWorkflowActionType();
+
+            Assert.Equal("SCN_SAVE_TO_PC_FUNCTION", Mvx.Resolve<IDisplayNameService>().Get(step));
         }
     }
 }
