@@ -41,7 +41,7 @@ namespace Elravo.Common.Descriptor.Element {
         MILL_METER = 2,
         // Named by Elravo.ADK (037/048) and not held above
         Inch = MILL_INCH,
-        Mm = 3,
+        Mm = MILL_METER,
 
       }
 
