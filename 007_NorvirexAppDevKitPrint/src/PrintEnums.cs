@@ -103,7 +103,7 @@ namespace Norvirex.AppDevKit.Print
         LCC,
         LCC1,
         LCC2,
-        Auto = DefaultTray,
+        Auto = AutoTray,
         MultiPurpose = MPTray,
     }
 

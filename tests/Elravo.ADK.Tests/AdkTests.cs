@@ -277,6 +277,8 @@ namespace Elravo.ADK.Tests
             _device.SetText(new BrOID.OID_PrintPapersSupport().Mib.Original, "iso_a4_210x297mm");
             _device.SetInteger(new BrOID.OID_PrintBrCommonPDLSupport().Mib.Original, 1);
             _device.SetInteger(new BrOID.OID_PrintBrCommonPDLAutoRotate().Mib.Original, 1);
+            // Its automatic feed (a device that lists no tray has the main one only, which refuses the automatic tray).
+            _device.SetText(new BrOID.OID_PrintPaperFeedingTraysSupport().Mib.Original, "0");
             var device = (await DiscoverAsync()).DeviceInfoCapability;
             var ticket = PrintTicket.CreateBuilder()
                 .SetMediaSize(MediaSize.AFourSize)

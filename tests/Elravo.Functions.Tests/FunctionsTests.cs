@@ -340,6 +340,8 @@ namespace Elravo.Functions.Tests
             Scanner.SetText(new Norvirex.Common.DeviceControl.BrOID.OID_PrintPapersSupport().Mib.Original, "iso_a4_210x297mm,na_letter_8.5x11in");
             Scanner.SetInteger(new Norvirex.Common.DeviceControl.BrOID.OID_PrintBrCommonPDLSupport().Mib.Original, 1);
             Scanner.SetInteger(new Norvirex.Common.DeviceControl.BrOID.OID_PrintBrCommonPDLAutoRotate().Mib.Original, 1);
+            // Its automatic feed (a device that lists no tray has the main one only, which refuses the automatic tray).
+            Scanner.SetText(new Norvirex.Common.DeviceControl.BrOID.OID_PrintPaperFeedingTraysSupport().Mib.Original, "0");
             Norvirex.Connection.Network.BrLprClient.DefaultPort = Scanner.LprPort;
             ScanTwoPages();
             var ticket = PrintTicket.CreateBuilder().SetMediaSize(MediaSize.AFourSize).SetInputResolution(Resolution.CreateBuilder().SetXdpi(150).SetYdpi(150))

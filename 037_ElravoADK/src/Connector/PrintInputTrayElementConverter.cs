@@ -34,9 +34,9 @@ namespace Elravo.ADK.Connector
             { Common.Descriptor.Element.PrintInputTray.Tray4, PrintInputTray.Tray4 },
             { Common.Descriptor.Element.PrintInputTray.MultiPurpose, PrintInputTray.MultiPurpose },
             { Common.Descriptor.Element.PrintInputTray.LargeCapacity, PrintInputTray.LCC },
-            { Common.Descriptor.Element.PrintInputTray.AUTO_TRAY, PrintInputTray.AutoTray },
             { Common.Descriptor.Element.PrintInputTray.MANUAL_TRAY, PrintInputTray.ManualTray },
-            { Common.Descriptor.Element.PrintInputTray.TRAY5, PrintInputTray.Tray5 }
+            { Common.Descriptor.Element.PrintInputTray.TRAY5, PrintInputTray.Tray5 },
+            { Common.Descriptor.Element.PrintInputTray.DEFAULT_TRAY, PrintInputTray.DefaultTray }
         };
     }
 }
