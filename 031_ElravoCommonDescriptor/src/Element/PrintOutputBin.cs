@@ -17,7 +17,7 @@ MAILBOX_5,
 Auto = AUTO_SELECT,
 Bin1 = 11,
 Bin2 = 12,
-FaceDown = AUTO_SELECT,
+FaceDown = BUILTIN_BIN,
 // Named by Elravo.ADK (037/048) and not held above
 AutoSelect = AUTO_SELECT,
 Bin3 = 14,
