@@ -112,9 +112,9 @@ namespace Norvirex.AppDevKit.Print
 
       this.CopyPrintSupport = false;
       this.LabelPrintSupport = false;
-      // Constraint starts null. DeviceOutputQualities and SupplyType are not set here, so
-      // DeviceOutputQualities starts null too, and readers must check for null. QueueName,
-      // PortName and DriverName start empty: a device printed to without a driver queue has none.
+      // Constraint starts null. DeviceOutputQualities, SupplyType, QueueName, PortName and
+      // DriverName are not set here, so the reference-typed ones among them start null too, and
+      // readers must check for null.
       this.Constraint = null;
     }
 
@@ -271,19 +271,19 @@ namespace Norvirex.AppDevKit.Print
     /// Gets or sets the printer queue.
     /// </summary>
     [DataMember]
-    public string QueueName { get; set; } = string.Empty;
+    public string QueueName { get; set; }
 
     /// <summary>
     /// Gets or sets the printer queue port, TCP/IP or USB
     /// </summary>
     [DataMember]
-    public string PortName { get; set; } = string.Empty;
+    public string PortName { get; set; }
 
     /// <summary>
     /// Gets or sets the printer queue driver name.
     /// </summary>
     [DataMember]
-    public string DriverName { get; set; } = string.Empty;
+    public string DriverName { get; set; }
 
     /// <summary>
     /// GetSerializableObject method.

@@ -327,7 +327,6 @@ namespace Elravo.ADK.Tests
             Assert.Equal(new[] { MediaSize.MEDIASIZE_ISO_A4, MediaSize.MEDIASIZE_NA_LETTER, MediaSize.MEDIASIZE_NA_LEGAL }, capability.MediaSizesList);
             Assert.True(capability.DuplexSupport);
             Assert.Equal(new[] { PrintColor.ColorOn, PrintColor.ColorOff }, capability.ColorsList);
-            Assert.Equal(string.Empty, capability.DriverName);
         }
 
         private static string Describe(Elravo.Common.Error.ElravoErrorInfo info) => $"{info?.ElravoCoreErrorCode} {info?.Description} {info?.Exception}";

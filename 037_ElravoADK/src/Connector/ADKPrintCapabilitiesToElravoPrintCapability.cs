@@ -179,13 +179,13 @@ namespace Elravo.ADK.Connector
                 elravoPrintCapabilityBuilder.SetConstraint(GetPrintConstraint(adkPrintCapabilities.Constraint));
             }
 
-            // Supply type, queue, port and driver name are copied without null checks. Whatever
-            // the converter and setters do with missing values applies here.
+            // Supply type is copied without a null check. Queue, port and driver name start null in
+            // the kit (no driver queue) and are copied as empty.
             elravoPrintCapabilityBuilder.SetSupplyType(PrintSupplyTypeElementConverter.Convert(adkPrintCapabilities.SupplyType));
                         
-            elravoPrintCapabilityBuilder.SetQueueName(adkPrintCapabilities.QueueName);
-            elravoPrintCapabilityBuilder.SetPortName(adkPrintCapabilities.PortName);
-            elravoPrintCapabilityBuilder.SetDriverName(adkPrintCapabilities.DriverName);
+            elravoPrintCapabilityBuilder.SetQueueName(adkPrintCapabilities.QueueName ?? string.Empty);
+            elravoPrintCapabilityBuilder.SetPortName(adkPrintCapabilities.PortName ?? string.Empty);
+            elravoPrintCapabilityBuilder.SetDriverName(adkPrintCapabilities.DriverName ?? string.Empty);
 
             return elravoPrintCapabilityBuilder.Build();
         }
