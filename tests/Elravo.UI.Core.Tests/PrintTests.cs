@@ -55,6 +55,9 @@ namespace Elravo.UI.Core.Tests
             device.SetText(new BrOID.OID_PrintPapersSupport().Mib.Original, "iso_a4_210x297mm");
             device.SetInteger(new BrOID.OID_PrintBrCommonPDLSupport().Mib.Original, 1);
             device.SetInteger(new BrOID.OID_PrintBrCommonPDLAutoRotate().Mib.Original, 1);
+            // Its trays (automatic, multi-purpose, 1, 2) and its standard output bin.
+            device.SetText(new BrOID.OID_PrintPaperFeedingTraysSupport().Mib.Original, "0,1,2,3");
+            device.SetText(new BrOID.OID_PrintPaperEjectionTray().Mib.Original, "1");
             return device;
         }
 
@@ -135,28 +138,25 @@ namespace Elravo.UI.Core.Tests
             }
         }
 
+        /// <summary>Starts the app and selects the stand-in device that the device search lists; the selection reads its print capability into its context.</summary>
+        private static async Task<IMessageDialogService> SelectTheDeviceAsync()
+        {
+            var (shown, messageDialog) = StartApp();
+            var found = Assert.Single(SearchDevices());
+            Assert.True(await ((TopViewModel)shown[0]).DeviceSelected(StartupDouble.Create<ISelectDeviceDialogService>(), found.DeviceInfo, found.DeviceImagePath));
+            Assert.NotNull(ApplicationService.Instance.DeviceManager.CurrentDevice.PrintCapability);
+            // The selection's own report (the stand-in answers no scan or copy capability here) is not the print's.
+            StartupDouble.Of(messageDialog).Calls.Clear();
+            return messageDialog;
+        }
+
         /// <summary>
-        /// Starts the app, selects the stand-in device that the device search lists with the print capability its context
-        /// holds, chooses a 3-page document and opens the print preview screen as the navigation does; gives back its
-        /// settings panel and preview once loaded.
+        /// Starts the app, selects the stand-in device, chooses a 3-page document and opens the print preview screen as the
+        /// navigation does; gives back its settings panel and preview once loaded.
         /// </summary>
         private async Task<(PrintSettingsViewModel Settings, PrintPreviewImageContainer Preview, IMessageDialogService MessageDialog)> OpenPrintPreviewAsync()
         {
-            var messageDialog = StartApp().MessageDialog;
-            var deviceInfo = Assert.Single(SearchDevices()).DeviceInfo;
-            ApplicationService.Instance.CurrentDevice = deviceInfo;
-            // The device's context is loaded as a stored one that holds the capability the device offers (the settings read
-            // the device's own when it gives one).
-            var capability = PrintCapability.CreateBuilder()
-                .AddMediaSizes(MediaSize.MEDIASIZE_ISO_A4)
-                .AddLayouts(LayoutType.Off)
-                .AddColors(PrintColor.Monochrome)
-                .AddPageOutputQualities(PrintQualityType.Normal)
-                .AddResolutions(Resolution.CreateBuilder().SetXdpi(150).SetYdpi(150))
-                .AddScalingTypes(PrintScaling.Types.ScalingType.Fit)
-                .Build();
-            var stored = new MemoryStream(DeviceContextContainer.CreateBuilder().SetDeviceInfo(deviceInfo).SetPrintCapability(capability).Build().ToByteArray());
-            await ApplicationService.Instance.DeviceManager.SetCurrentDeviceContext(DeviceContext.Deserialize(stored));
+            var messageDialog = await SelectTheDeviceAsync();
 
             var store = NavigationDataStore.GetInstance();
             store.PrintMode = PrintMode.Document;
@@ -191,6 +191,7 @@ namespace Elravo.UI.Core.Tests
             return path;
         }
 
+        /// <summary>With the device's own capability and the settings the screen starts with (015's default tray and bin).</summary>
         [Fact]
         public async Task ThePreviewShowsAllThreePagesAndThePrintButtonPrintsThemOnTheDevice()
         {
@@ -204,6 +205,22 @@ namespace Elravo.UI.Core.Tests
             var data = System.Text.Encoding.ASCII.GetString(Assert.Single(Assert.Single(device.LprJobs).DataFiles));
             Assert.Equal(3, data.Split("@PJL ENTER LANGUAGE=JPEG").Length - 1);
             Assert.Empty(StartupDouble.Of(messageDialog).Calls.FindAll(c => c.Name == nameof(IMessageDialogService.Show) && (MessageDialogType)c.Args[1] != MessageDialogType.Question));
+        }
+
+        /// <summary>
+        /// The trays offered for the device's print capability as its selection reads it: its automatic and multi-purpose
+        /// trays too. 015 offers trays to Slm devices only, a category 037 gives no device (it reads the stand-in as MFP).
+        /// </summary>
+        [Fact]
+        public async Task TheTraysOfferedForTheDeviceIncludeItsAutomaticTray()
+        {
+            await SelectTheDeviceAsync();
+            var context = ApplicationService.Instance.DeviceManager.CurrentDevice;
+            var slm = context.DeviceInfoCapability.ToBuilder().SetCategory(DeviceInfoCapability.Types.DeviceCategory.Slm).Build();
+
+            var trays = Mvx.Resolve<IPrintSettingFilteringService>().GetPrintInputTrayList(context.PrintCapability, slm, Mvx.Resolve<ILocalizeService>(), PrintSource.Document);
+
+            Assert.Equal(new[] { PrintInputTray.AUTO_TRAY, PrintInputTray.TRAY1, PrintInputTray.TRAY2, PrintInputTray.MP_TRAY }, trays);
         }
 
         [Fact]
