@@ -47,7 +47,7 @@ namespace Elravo.Common.Descriptor.Element {
         PLAIN_TEXT = Custom,
         SourceFileName = 9,
         SuffixNumber = Number,
-        TIME_INDICATED = Date,
+        TIME_INDICATED = DateCreated,
         WithPageNumber = Number,
         OriginalFilename = Custom,
       }
