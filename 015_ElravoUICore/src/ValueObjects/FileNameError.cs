@@ -24,9 +24,9 @@ namespace Elravo.UI.Core.ValueObjects
         /// Over size file name.
         /// </summary>
         OverSizeFileName,
-        EMPTY = 4,
-        INCLUDES_INVALID_CHARS = 5,
-        SaveAsFileHowDoneInWorkflowGuideMessage = 6,
-        SpecifiedUnusableCharacter = 7,
+        EMPTY = EmptyFileName,
+        INCLUDES_INVALID_CHARS = InvalidFileName,
+        SaveAsFileHowDoneInWorkflowGuideMessage = EmptyFileName,
+        SpecifiedUnusableCharacter = InvalidFileName,
     }
 }

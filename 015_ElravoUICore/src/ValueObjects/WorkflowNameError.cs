@@ -19,6 +19,6 @@ namespace Elravo.UI.Core.ValueObjects
         /// Invalid workflow name.
         /// </summary>
         InvalidWorkflowName,
-        SpecifiedUnusableCharacter = 3,
+        SpecifiedUnusableCharacter = InvalidWorkflowName,
     }
 }
