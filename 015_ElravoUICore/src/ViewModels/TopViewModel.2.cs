@@ -555,7 +555,7 @@ namespace Elravo.UI.Core.ViewModels
                 // Reports whether the restore above actually produced a current device.
                 return ApplicationService.Instance.DeviceManager.HasDevice;
             }
-            return false;
+            return ApplicationService.Instance.DeviceManager.HasDevice;
         }
 
         private void ShowNoDeviceDialog()
