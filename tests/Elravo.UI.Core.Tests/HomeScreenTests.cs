@@ -1,16 +1,28 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using Device;
+using Elravo.Common.DI;
+using Elravo.Common.Descriptor.Workflow;
+using Elravo.Libraries.Common.Email;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
+using Elravo.UI.Core.ValueObjects.WorkflowHandling;
 using Elravo.UI.Core.ViewModels;
+using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog;
+using Elravo.UI.Core.ViewModels.FileActionSettingViewModel;
+using Elravo.UI.Core.ViewModels.WorkflowHandling;
 using MvvmCross.Platform;
 using MvvmCross.ViewModels;
+using Norvirex.Tests.Shared;
 using Xunit;
+using FileActionType = Elravo.Common.Descriptor.Application.FileActionSetting.Types.FileActionType;
 using StartupDouble = Elravo.UI.Core.Tests.AppStartTests.StartupDouble;
 
 namespace Elravo.UI.Core.Tests
@@ -19,15 +31,18 @@ namespace Elravo.UI.Core.Tests
     [Collection("MvvmCross IoC")]
     public class HomeScreenTests : IDisposable
     {
-        private readonly PrintTests standIn = new PrintTests();
-        // The print source dialog (a WPF window): its calls are recorded.
+        private readonly StandInDevice device = PrintTests.StartDevice();
+        // The print source dialog, the workflow editor and its guidance (WPF windows): their calls are recorded.
         private readonly IPrintSourceDialogService printSource = StartupDouble.Create<IPrintSourceDialogService>();
+        private readonly IWorkflowSettingDialogService editor = StartupDouble.Create<IWorkflowSettingDialogService>();
+        private readonly IWorkflowGuidanceDialogService guidance = StartupDouble.Create<IWorkflowGuidanceDialogService>();
+        private IMessageDialogService messageDialog;
 
         public void Dispose()
         {
             // The app closes as on exit: the pages still open let go of the application's hooks.
             ApplicationService.Instance.CleanupApp();
-            standIn.Dispose();
+            PrintTests.StopDevice(device);
         }
 
         private static void WaitUntil(Func<bool> done, string what)
@@ -45,13 +60,29 @@ namespace Elravo.UI.Core.Tests
 
         private List<IMvxViewModel> StartApp()
         {
-            return PrintTests.StartApp(() =>
+            var (shown, messageDialog) = PrintTests.StartApp(() =>
             {
                 Mvx.RegisterSingleton(printSource);
-                // The document selection's shortcuts (the user's folders) and file icons come from the Windows shell (shell32).
-                Mvx.RegisterSingleton(StartupDouble.Create<IShortcutListService>());
+                Mvx.RegisterSingleton(editor);
+                Mvx.RegisterSingleton(guidance);
+                RegisterShellAndRegistryDoubles();
                 Mvx.RegisterSingleton(StartupDouble.Create<IDisplayImageService>());
-            }).Shown;
+            });
+            this.messageDialog = messageDialog;
+            return shown;
+        }
+
+        /// <summary>
+        /// What the Windows shell (shell32) gives: the user's shortcuts and documents folder (where a save goes by default);
+        /// and the registry: the mail programs and the programs a file type opens with (none here).
+        /// </summary>
+        internal static void RegisterShellAndRegistryDoubles()
+        {
+            var shortcuts = StartupDouble.Create<IShortcutListService>();
+            StartupDouble.Of(shortcuts).Answers[nameof(IShortcutListService.GetDocumentFolder)] = _ => new ShortcutInfo { Directory = StartupDouble.Create<IDirectory>() };
+            Mvx.RegisterSingleton(shortcuts);
+            RDI.RegisterInstance(StartupDouble.Create<IMailerManager>());
+            RDI.RegisterInstance(StartupDouble.Create<IFileAssocService>());
         }
 
         /// <summary>Starts the app and selects the stand-in device that the device search lists; gives back what was shown.</summary>
@@ -61,6 +92,36 @@ namespace Elravo.UI.Core.Tests
             var found = Assert.Single(PrintTests.SearchDevices());
             Assert.True(await ((TopViewModel)shown[0]).DeviceSelected(StartupDouble.Create<ISelectDeviceDialogService>(), found.DeviceInfo, found.DeviceImagePath));
             return shown;
+        }
+
+        /// <summary>
+        /// Selects the stand-in device and presses the home page's "new workflow": the guidance's "create" opens the workflow
+        /// editor (WorkflowSettingViewModel in a WPF window). Gives back what was shown and the editor's device.
+        /// </summary>
+        private async Task<(List<IMvxViewModel> Shown, DeviceContext Device)> OpenTheWorkflowEditorAsync()
+        {
+            var shown = await StartWithTheStandInDeviceAsync();
+            var home = (TopViewModel)shown.Last();
+            home.CreateWorkflowCommand.Execute();
+            StartupDouble.Of(guidance).WaitFor(nameof(IWorkflowGuidanceDialogService.Show));
+            home.CreationSelected(guidance);
+            StartupDouble.Of(editor).WaitFor(nameof(IWorkflowSettingDialogService.Show));
+            return (shown, NavigationDataStore.GetInstance().WorkflowTargetDeviceContext);
+        }
+
+        /// <summary>
+        /// The editor's parts, built and loaded as its constructor does; the constructor itself cannot be built here: its scan
+        /// setting panel reads WPF's font list (DefaultSettingService.GetDefaultScanSettings), which does not load here. The
+        /// scan part's default setting reads it too: its load stops there (given back), after the device's scan capability
+        /// is read. The save part is the one the editor adds for its first save action.
+        /// </summary>
+        private static async Task<(ScanActionPartsViewModel Scan, Exception Stopped, SaveLocalActionPartsViewModel Save)> LoadTheEditorsPartsAsync(DeviceContext device)
+        {
+            var scan = new ScanActionPartsViewModel(device, WorkflowMode.Create);
+            var stopped = await Record.ExceptionAsync(() => scan.OnViewLoaded(WorkflowMode.Create));
+            var save = new SaveLocalActionPartsViewModel(device, WorkflowMode.Create, null);
+            await save.OnViewLoaded(WorkflowMode.Create);
+            return (scan, stopped, save);
         }
 
         private static IHomeButtonDisplayObject Button(TopViewModel home, string name)
@@ -102,6 +163,65 @@ namespace Elravo.UI.Core.Tests
             ((TopViewModel)shown[0]).PrintSourceSelected(PrintSource.Document);
 
             Assert.IsType<DocumentSelectViewModel>(shown.Last());
+        }
+
+        [Fact]
+        public async Task ANewWorkflowsEditorPartsReadTheDevicesCapabilitiesAndLoadTheDefaultSaveToFolderSetting()
+        {
+            var (_, target) = await OpenTheWorkflowEditorAsync();
+
+            var (_, stopped, save) = await LoadTheEditorsPartsAsync(target);
+
+            // The device's print capability is read when it is selected, its scan capability by the scan part.
+            Assert.NotNull(target.PrintCapability);
+            Assert.NotNull(target.ScanCapability);
+            Assert.Contains("PresentationCore", Assert.IsType<FileNotFoundException>(stopped).Message);
+            Assert.Equal(FileActionType.SAVE_TO_LOCAL, save.WorkflowActionSettingContainer.FileActionSetting.FileActionType);
+            // The editor's save-and-share part lists the save actions of 033's ScanActionService and starts with the first,
+            // save to a folder, whose default setting it shows: a PDF named with the date.
+            var listener = StartupDouble.Create<ISaveShareSettingViewModelListener>();
+            var saveShare = (SaveShareSettingViewModel)Activator.CreateInstance(typeof(SaveShareSettingViewModel), BindingFlags.NonPublic | BindingFlags.Instance,
+                null, new object[] { listener, StartupDouble.Of(editor).Calls[0].Args[0], ScanMode.Workflow }, null);
+            saveShare.SetCurrentUIScanSetting(null);
+            Assert.Equal(WorkflowActionType.SaveLocal, StartupDouble.Of(listener).WaitFor(nameof(ISaveShareSettingViewModelListener.OnChangedSelectedWorkflowActionTemplate)).Args[0]);
+            var fileSave = ((SaveActionSettingViewModel)saveShare.FileActionSettingViewModel).FileSaveSettingViewModel;
+            Assert.Matches(@"^Scan\d{4}-\d\d-\d\d_\d{6}\.pdf$", fileSave.BaseFileNameExample);
+            // A name left empty, or with a character no file name on the host may hold, gets its guidance.
+            fileSave.BaseFileName = string.Empty;
+            Assert.Equal("SCN_GUIDE_INPUT_FILE_MESSAGE", fileSave.FileNameErrorMessage);
+            fileSave.BaseFileName = "Scan/";
+            Assert.StartsWith("SCN_GUIDE_UNUSABLE_CHARACTER_MESSAGE", fileSave.FileNameErrorMessage);
+        }
+
+        [Fact]
+        public async Task TheSavePageRefusesAnEmptyOrInvalidNameAndStoresAValidOneWhichTheNewHomePageListsWithoutAskingForADevice()
+        {
+            var (shown, target) = await OpenTheWorkflowEditorAsync();
+            var (scan, _, save) = await LoadTheEditorsPartsAsync(target);
+            // The scan setting the editor's scan dialog hands back: the app's default one.
+            var store = NavigationDataStore.GetInstance();
+            store.ScanParam = ScanCoreStandIn.AppScanSetting(Common.Descriptor.Element.ScanColorType.COLORTYPE_COLOR);
+            scan.SettingFinished(StartupDouble.Create<IScanDetailSettingDialogService>());
+            // What the editor stores for a new workflow (UpdateScanToWorkflowUIInfo) before it builds its save page.
+            var jobs = save.GetFilterAndOutputJobs(null);
+            store.WorkflowInfo = new WorkflowUIInfo { Workflow = WorkflowManager.CreatePartialWorkflow(Workflow.Types.WorkflowType.Scan, scan.GetSerializedJob(null), jobs.Item1, jobs.Item2) };
+            var page = (SaveWorkflowViewModel)Mvx.IocConstruct(typeof(SaveWorkflowViewModel));
+
+            page.WorkflowName = string.Empty;
+            Assert.False(page.CanSaveCommand);
+            // A character no file name on the host may hold ('/'; on Windows also '?').
+            page.WorkflowName = "Scan/Folder";
+            Assert.False(page.CanSaveCommand);
+            Assert.StartsWith("WFL_GUIDE_UNUSABLE_CHARACTER_MESSAGE", page.FileNameErrorMessage);
+            page.WorkflowName = "Scan to folder";
+            Assert.True(page.CanSaveCommand);
+            page.SaveCommand.Execute();
+
+            WaitUntil(() => shown.Count == 3, "the home page shown anew");
+            var home = Assert.IsType<TopViewModel>(shown.Last());
+            Assert.Contains("Scan to folder", home.HomeButtonCollection.OfType<WorkflowDisplayObject>().Select(b => b.DisplayName));
+            await ((Task)typeof(TopViewModel).GetField("_deviceUpdateTask", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(home)).WaitAsync(TimeSpan.FromSeconds(20));
+            Assert.DoesNotContain(StartupDouble.Of(messageDialog).Calls, c => c.Name == nameof(IMessageDialogService.Show) && c.Args[0] == home);
         }
     }
 }

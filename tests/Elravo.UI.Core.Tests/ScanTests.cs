@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Device;
 using Elravo.Common.DI;
@@ -63,32 +64,31 @@ namespace Elravo.UI.Core.Tests
         }
 
         [Fact]
-        public async Task TwoPagesSavedUnderTheSaveScreensDefaultNameAreReportedSaved()
+        public async Task TwoPagesSavedWithTheAppsDefaultSettingGetTheNameTheSaveScreenShows()
         {
             var (scan, setting, deviceInfo, _) = await ReadyScanAsync(2);
             Assert.Equal(ScanProvider.ScanAdfState.Exists, await scan.CheckDocument(setting.ScanPaperSource));
             var (result, pages) = await ExecuteAsync(scan, setting);
             Assert.Equal(BaseFuncState.Complete, result.State);
 
-            // The save screen's setting (FileSaveSettingViewModel.GetFileSaveSetting): its default name blocks (base name, date,
-            // number) for PNG, a file a page.
-            var output = Directory.CreateDirectory(Path.Combine(dir, "saved")).FullName;
-            var param = FileActionParam.CreateBuilder()
-                .SetFileSaveSetting(Common.Descriptor.Application.FileSaveSetting.CreateBuilder()
-                    .SetFileNameRule(new ValueObjects.FileNameRule("Scan", ValueObjects.FileType.Png, true, true).ConvertFileNameRule())
-                    .SetFileTypeOption(FileType.PNG)
-                    .SetOutputDirectory(output)
-                    .SetSplitOption(FileSaveSplit.CreateBuilder().SetEnabled(false).SetType(FileSaveSplit.Types.SplitType.Page).SetPagesCount(1).SetDocumentsCount(1)))
-                .SetFileConvertOption(CSDKParam.CreateBuilder().SetEnableMrc(false).SetIsSearchable(false))
-                .Build();
+            // The scan screen's first action (033's ScanActionService) is the save to the computer; its save screen starts with
+            // the app's default setting (DefaultSettingService): a PDF named "Scan$yyyy -$MM -$dd _$HH $mm $ss " with the date.
+            Assert.Equal(ScanAction.SaveToLocal, Mvx.Resolve<IScanActionService>().GetScanActions(false).First());
+            HomeScreenTests.RegisterShellAndRegistryDoubles();
+            var saveSetting = FileActionSettingContainer.CreateDefaultScanActionSetting(FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL, ScanMode.Normal);
             var images = pages.Select(p => new ScannedData.ScanImageInfo(p.ImagePath, 0, p.IsBlankPage, false, false, deviceInfo, p.ImageColorDepth)).ToList();
+            var screen = new FileSaveSettingViewModel(new ScannedData(images, new DateTime(2026, 3, 4, 5, 6, 7)), saveSetting, scan.ScanCapability);
+            var param = saveSetting.GetUpdatedResult();
+            var output = Directory.CreateDirectory(Path.Combine(dir, "saved")).FullName;
 
-            var saved = await ScannedDataSaveManager.Save(RDI.Resolve<IImageConverterService>().GetImageConverter(), images, new DateTime(2026, 3, 4, 5, 6, 7),
-                output, param, new ApplicationSettingService(Mvx.Resolve<ISettingStoreToXMLService>()));
+            var saved = await screen.SaveToOutputDir(param.ToBuilder().SetFileSaveSetting(param.FileSaveSetting.ToBuilder().SetOutputDirectory(output)).Build());
 
             Assert.Equal(FileSystemError.None, saved.Error);
-            Assert.Equal(new[] { "Scan2026-03-04_050607_000.png", "Scan2026-03-04_050607_001.png" }, saved.Value.Select(Path.GetFileName));
-            Assert.All(saved.Value, file => Assert.True(new FileInfo(file).Length > 0, file));
+            var name = Path.GetFileName(Assert.Single(saved.Value));
+            Assert.Equal("Scan2026-03-04_050607.pdf", name);
+            // The name the screen shows as its example (for the time it is shown).
+            Assert.Equal(Regex.Replace(screen.BaseFileNameExample, @"\d", "0"), Regex.Replace(name, @"\d", "0"));
+            Assert.True(new FileInfo(saved.Value[0]).Length > 0);
         }
 
         [Fact]
