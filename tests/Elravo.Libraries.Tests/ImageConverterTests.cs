@@ -198,7 +198,7 @@ namespace Elravo.Libraries.Tests
         }
 
         [Fact]
-        public async Task PageThePdfWriterCannotReadReportsTheConvertersError()
+        public async Task PageThePdfWriterCannotReadEndsInUndefinedErrorAndWritesNoFile()
         {
             // a 1-bit page goes to the PDF writer as it is: a BMP is no JPEG or TIFF, so the writer refuses it
             var pages = ColourAndMonoPages();
