@@ -135,6 +135,9 @@ namespace Elravo.UI.Core.Tests
         /// </summary>
         internal static (List<IMvxViewModel> Shown, IMessageDialogService MessageDialog) StartApp(Action replace = null)
         {
+            // The shared container exists before anything of the app runs: RDI.GetInstance makes it on first use without a
+            // lock, so a background first call (the logger's) racing the registrations below could make a second one.
+            RDI.GetInstance();
             TestIoC.Reset();
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Directory.CreateTempSubdirectory("elravo-ui-core").FullName);
             var presenter = new LoadingPresenter();

@@ -7,9 +7,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Device;
-using Elravo.Common.DI;
 using Elravo.Common.Descriptor.Workflow;
-using Elravo.Libraries.Common.Email;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
@@ -65,24 +63,11 @@ namespace Elravo.UI.Core.Tests
                 Mvx.RegisterSingleton(printSource);
                 Mvx.RegisterSingleton(editor);
                 Mvx.RegisterSingleton(guidance);
-                RegisterShellAndRegistryDoubles();
+                WorkflowFileActionTests.ReplaceWhatWindowsGives(Directory.CreateTempSubdirectory("elravo-documents").FullName);
                 Mvx.RegisterSingleton(StartupDouble.Create<IDisplayImageService>());
             });
             this.messageDialog = messageDialog;
             return shown;
-        }
-
-        /// <summary>
-        /// What the Windows shell (shell32) gives: the user's shortcuts and documents folder (where a save goes by default);
-        /// and the registry: the mail programs and the programs a file type opens with (none here).
-        /// </summary>
-        internal static void RegisterShellAndRegistryDoubles()
-        {
-            var shortcuts = StartupDouble.Create<IShortcutListService>();
-            StartupDouble.Of(shortcuts).Answers[nameof(IShortcutListService.GetDocumentFolder)] = _ => new ShortcutInfo { Directory = StartupDouble.Create<IDirectory>() };
-            Mvx.RegisterSingleton(shortcuts);
-            RDI.RegisterInstance(StartupDouble.Create<IMailerManager>());
-            RDI.RegisterInstance(StartupDouble.Create<IFileAssocService>());
         }
 
         /// <summary>Starts the app and selects the stand-in device that the device search lists; gives back what was shown.</summary>

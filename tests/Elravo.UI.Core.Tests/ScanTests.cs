@@ -74,7 +74,7 @@ namespace Elravo.UI.Core.Tests
             // The scan screen's first action (033's ScanActionService) is the save to the computer; its save screen starts with
             // the app's default setting (DefaultSettingService): a PDF named "Scan$yyyy -$MM -$dd _$HH $mm $ss " with the date.
             Assert.Equal(ScanAction.SaveToLocal, Mvx.Resolve<IScanActionService>().GetScanActions(false).First());
-            HomeScreenTests.RegisterShellAndRegistryDoubles();
+            WorkflowFileActionTests.ReplaceWhatWindowsGives(Directory.CreateDirectory(Path.Combine(dir, "Documents")).FullName);
             var saveSetting = FileActionSettingContainer.CreateDefaultScanActionSetting(FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL, ScanMode.Normal);
             var images = pages.Select(p => new ScannedData.ScanImageInfo(p.ImagePath, 0, p.IsBlankPage, false, false, deviceInfo, p.ImageColorDepth)).ToList();
             var screen = new FileSaveSettingViewModel(new ScannedData(images, new DateTime(2026, 3, 4, 5, 6, 7)), saveSetting, scan.ScanCapability);
