@@ -29,8 +29,15 @@ namespace Elravo.UI.Core.Services
                 FileActionSetting fileAction;
                 switch (keyType)
                 {
-                    // Its cases named another version's keys (SCAN_BACK, SCAN_EMAIL, SCAN_FOLDER, SCAN_COPY):
-                    // every key of this version gets the save-to-PC action (FAT_COPY) by default.
+                    case PushScanSettingInfo.Types.ScanKeyType.EMAIL:
+                        fileAction = defaultSettingService.GetDefaultFileActionSetting(FileActionSetting.Types.FileActionType.FAT_EMAIL, keyType, ScanMode.Push);
+                        break;
+                    case PushScanSettingInfo.Types.ScanKeyType.OCR:
+                    case PushScanSettingInfo.Types.ScanKeyType.IMAGE:
+                        fileAction = defaultSettingService.GetDefaultFileActionSetting(FileActionSetting.Types.FileActionType.FAT_PRINT, keyType, ScanMode.Push);
+                        break;
+                    case PushScanSettingInfo.Types.ScanKeyType.FILE:
+                    // Any key type not listed above gets the copy action by default.
                     default:
                         fileAction = defaultSettingService.GetDefaultFileActionSetting(FileActionSetting.Types.FileActionType.FAT_COPY, keyType, ScanMode.Push);
                         break;
