@@ -20,19 +20,21 @@ namespace Elravo.UI.Wpf.Services
         /// <returns>カテゴリー</returns>
         public IEnumerable<AdvancedScanSettingCategory> GetCategoryList(UIScanDisplayCapability capability, ScanParametersPanelViewModel.ScanSettingMode mode, DeviceInfoCapability deviceInfoCapability)
         {
-            // Categories are yielded in enum order; image correction always appears, feed (ADF)
-            // conditionally.
+            // Categories are yielded in enum order; basic (scan format) and image correction always
+            // appear, feed (ADF) and monochrome image adjustment (thick and dot text) conditionally. The
+            // function category has no page of its own in this version.
             foreach (AdvancedScanSettingCategory item in (AdvancedScanSettingCategory[])Enum.GetValues(typeof(AdvancedScanSettingCategory)))
             {
-                // 画像補正
-                if (item == AdvancedScanSettingCategory.ImageCorrection)
+                // スキャン形式、画像補正、機能
+                if (item == AdvancedScanSettingCategory.Basic ||
+                    item == AdvancedScanSettingCategory.ImageCorrection)
                 {
                     yield return item;
                     continue;
                 }
                 else if (item == AdvancedScanSettingCategory.Feed)
                 {
-                    // Resolved only for the feed (ADF) category, the only branch that uses it.
+                    // Resolved only for the ADF category, the only branch that uses it.
                     var deviceTableService = Mvx.Resolve<IDeviceTableService>();
                     // ADF
                     if (capability.CanMultiFeedDetection || capability.CanCarrieSheet || capability.CanADFPlasticCard ||
@@ -52,6 +54,23 @@ namespace Elravo.UI.Wpf.Services
                         // With no ADF options, ADF still appears unless in push scan on a device
                         // where two-in-one scan must be disabled.
                         yield return item;
+                        continue;
+                    }
+                }
+                else if (item == AdvancedScanSettingCategory.MonochromeImageAdjustment)
+                {
+                    // OCR
+                    // 太い文字と薄い文字は同時に利用できないため、両方対応している場合のみに表示する
+                    if (capability.CanThickText && capability.CanDotTextCombine)
+                    {
+                        // OCR appears only when both thick text and dot text combine are
+                        // supported; either one alone hides it.
+                        yield return item;
+                        continue;
+                    }
+                    else
+                    {
+                        // Enum values not named in any branch are never yielded.
                         continue;
                     }
                 }
