@@ -844,8 +844,8 @@ namespace Elravo.UI.Core.ViewModels
       Push,
       Workflow,
       ButtonRegistration,
-      ButtonRegister = 4,
-      PushScan = 5,
+      ButtonRegister = ButtonRegistration,
+      PushScan = Push,
     }
 
   }
