@@ -88,7 +88,7 @@ namespace Elravo.UI.Core.Services
         SetToPC = 8,
         Pull = Normal,
         Scan = Normal,
-        Simplex = Push,
+        Simplex = 11,
     }
 
     /// <summary>

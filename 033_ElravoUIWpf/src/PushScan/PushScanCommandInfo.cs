@@ -518,7 +518,7 @@ namespace Elravo.UI.Wpf.PushScan
 
                             ScanParam.Builder sparam;
                             // A scanner with more than one default color tone gets the AppDefault1
-                            // preset; otherwise the limited preset is used. Both take the push-scan defaults.
+                            // preset; otherwise the limited preset is used. Both scan one-sided.
                             if (scanCapability.ColorToneDefaultCount > 1)
                             {
                                 sparam = defaultSetting.GetDefaultScanSettings(deviceInfo, new LocalizeService(), scanCapability, PresetSettingType.PST_AppDefault1, ScanMode.Simplex).ToBuilder();
