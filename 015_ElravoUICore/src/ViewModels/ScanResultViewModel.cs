@@ -486,7 +486,7 @@ namespace Elravo.UI.Core.ViewModels
                                     // The provisional number assumes 1-based PageIndex. For
                                     // example, with 4 pages shown, page 1 gets 4 and page 2 gets
                                     // 5. The insert path later renumbers every entry.
-                                    scannedImage.Add(new ScanImage(path: progress.ImagePath, index: ScanResults.Count + progress.PageIndex - 1, isBlankPage: progress.IsBlankPage, isScannedDuplex: current_IncludesBackSide, scannedDeviceInfo: devContext?.DeviceInfoCapability, colorDepth: progress.ImageColorDepth, metadataResult: null));
+                                    scannedImage.Add(new ScanImage(path: progress.ImagePath, index: ScanResults.Count + progress.PageIndex - 1, isBlankPage: progress.IsBlankPage, isScannedDuplex: current_IncludesBackSide, isScannedWithBarcodeUtilitySupportedDevice: scanFunc.ScanCapability?.AdvancedFunctionsList.Contains(ScanAdvancedFunction.USER_AUTHENTICATION) ?? false, scannedDeviceInfo: devContext?.DeviceInfoCapability, colorDepth: progress.ImageColorDepth, metadataResult: null));
 
                                     // The page count is not updated for the rest page of a
                                     // two-in-one pair. In two-in-one mode the count sub-message is
@@ -1129,7 +1129,7 @@ namespace Elravo.UI.Core.ViewModels
                             bool result = bitmapService.InvertBlackAndWhite(progress.ImagePath);
                         }
 
-                        scannedImage.Add(new ScanImage(path: progress.ImagePath, index: ScanResults.Count + progress.PageIndex - 1, isBlankPage: progress.IsBlankPage, isScannedDuplex: current_IncludesBackSide, scannedDeviceInfo: devContext?.DeviceInfoCapability, colorDepth: progress.ImageColorDepth, metadataResult: null));
+                        scannedImage.Add(new ScanImage(path: progress.ImagePath, index: ScanResults.Count + progress.PageIndex - 1, isBlankPage: progress.IsBlankPage, isScannedDuplex: current_IncludesBackSide, isScannedWithBarcodeUtilitySupportedDevice: scanFunc.ScanCapability?.AdvancedFunctionsList.Contains(ScanAdvancedFunction.USER_AUTHENTICATION) ?? false, scannedDeviceInfo: devContext?.DeviceInfoCapability, colorDepth: progress.ImageColorDepth, metadataResult: null));
 
                         if (!progress.IsTwoinoneRestPage)
                         {
