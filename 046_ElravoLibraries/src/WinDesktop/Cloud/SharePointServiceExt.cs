@@ -25,6 +25,7 @@ namespace Elravo.Libraries.WinDesktop.Cloud
             {SharePointService.SharePointServiceException.SharePointServiceErrorCode.UrlIsNotForSharePoint, ElravoCoreErrorCode.E_SP_INVALID_URL},
             {SharePointService.SharePointServiceException.SharePointServiceErrorCode.UrlIsRequired, ElravoCoreErrorCode.E_SP_LOCATION_NOT_VALID},
             {SharePointService.SharePointServiceException.SharePointServiceErrorCode.Cancelled, ElravoCoreErrorCode.E_SP_UPLOAD_CANCEL},
+            {SharePointService.SharePointServiceException.SharePointServiceErrorCode.SpecifiedFolderNotExist, ElravoCoreErrorCode.E_SP_DIRECTORY_NOT_FOUND},
         };
         
         /// <summary>
