@@ -1,7 +1,8 @@
 /* Stand-in for the scanner core (libScanCoreApi.dll, the 16 cdecl exports 021 src/ScanCoreApiDll.cs imports): a plain scanner
    with a flatbed and a duplex ADF. The feeder holds SCANCORE_STANDIN_PAGES pages (default 2); each page it reads is drawn at the
    requested resolution, paper size and colour type with a band of its own (page n: the n-th eighth of the page from the top,
-   in its own colour), so that pages tell apart; an edge fill the scan asks for paints the page's margins white or black. With no page in the feeder the device reports no paper (0x50000090). */
+   in its own colour), so that pages tell apart; an edge fill the scan asks for paints the page's margins white or black. With
+   no page in the feeder the device reports no paper (0x50000090). */
 #include <stddef.h>
 #include <stdio.h>
 #include <stdlib.h>

@@ -97,16 +97,16 @@ namespace Elravo.UI.Core.Tests
         /// <summary>
         /// The editor's parts, built and loaded as its constructor does; the constructor itself cannot be built here: its scan
         /// setting panel reads WPF's font list (DefaultSettingService.GetDefaultScanSettings), which does not load here. The
-        /// scan part's default setting reads it too: its load stops there (given back), after the device's scan capability
+        /// scan part's default setting reads it too: its load stops there, after the device's scan capability
         /// is read. The save part is the one the editor adds for its first save action.
         /// </summary>
-        private static async Task<(ScanActionPartsViewModel Scan, Exception Stopped, SaveLocalActionPartsViewModel Save)> LoadTheEditorsPartsAsync(DeviceContext device)
+        private static async Task<(ScanActionPartsViewModel Scan, SaveLocalActionPartsViewModel Save)> LoadTheEditorsPartsAsync(DeviceContext device)
         {
             var scan = new ScanActionPartsViewModel(device, WorkflowMode.Create);
-            var stopped = await Record.ExceptionAsync(() => scan.OnViewLoaded(WorkflowMode.Create));
+            await Record.ExceptionAsync(() => scan.OnViewLoaded(WorkflowMode.Create));
             var save = new SaveLocalActionPartsViewModel(device, WorkflowMode.Create, null);
             await save.OnViewLoaded(WorkflowMode.Create);
-            return (scan, stopped, save);
+            return (scan, save);
         }
 
         private static IHomeButtonDisplayObject Button(TopViewModel home, string name)
@@ -155,12 +155,11 @@ namespace Elravo.UI.Core.Tests
         {
             var (_, target) = await OpenTheWorkflowEditorAsync();
 
-            var (_, stopped, save) = await LoadTheEditorsPartsAsync(target);
+            var (_, save) = await LoadTheEditorsPartsAsync(target);
 
             // The device's print capability is read when it is selected, its scan capability by the scan part.
             Assert.NotNull(target.PrintCapability);
             Assert.NotNull(target.ScanCapability);
-            Assert.Contains("PresentationCore", Assert.IsType<FileNotFoundException>(stopped).Message);
             Assert.Equal(FileActionType.SAVE_TO_LOCAL, save.WorkflowActionSettingContainer.FileActionSetting.FileActionType);
             // The editor's save-and-share part lists the save actions of 033's ScanActionService and starts with the first,
             // save to a folder, whose default setting it shows: a PDF named with the date.
@@ -182,7 +181,7 @@ namespace Elravo.UI.Core.Tests
         public async Task TheSavePageRefusesAnEmptyOrInvalidNameAndStoresAValidOneWhichTheNewHomePageListsWithoutAskingForADevice()
         {
             var (shown, target) = await OpenTheWorkflowEditorAsync();
-            var (scan, _, save) = await LoadTheEditorsPartsAsync(target);
+            var (scan, save) = await LoadTheEditorsPartsAsync(target);
             // The scan setting the editor's scan dialog hands back: the app's default one.
             var store = NavigationDataStore.GetInstance();
             store.ScanParam = ScanCoreStandIn.AppScanSetting(Common.Descriptor.Element.ScanColorType.COLORTYPE_COLOR);

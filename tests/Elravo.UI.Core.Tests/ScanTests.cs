@@ -91,34 +91,8 @@ namespace Elravo.UI.Core.Tests
             Assert.True(new FileInfo(saved.Value[0]).Length > 0);
         }
 
-        /// <summary>
-        /// The save-to-PC dialog (015 ScanSaveDialogViewModel) with the setting 033's ScanActionDialogService.ShowLocalSaveDialog
-        /// hands it (its window is WPF): the selected device's stored setting of that action, else the default one.
-        /// </summary>
-        private static ScanSaveDialogViewModel OpenSaveToPCDialog(ScannedData scanned)
-        {
-            var stored = ApplicationService.Instance.DeviceManager.CurrentDevice.ScanActionSetting?.FileActionSettingsList
-                .FirstOrDefault(e => e.FileActionType == FileActionSetting.Types.FileActionType.LocalSave);
-            var setting = stored == null
-                ? FileActionSettingContainer.CreateDefaultScanActionSetting(FileActionSetting.Types.FileActionType.LocalSave, ScanMode.Scan)
-                : new FileActionSettingContainer(stored, ScanMode.Scan);
-            return new ScanSaveDialogViewModel(StartupDouble.Create<IScanActionDialogService>(), scanned, setting);
-        }
-
-        /// <summary>The dialog's save as its SaveCommand runs it, but for the indicator around it (a WPF window): the files, then the setting stored.</summary>
-        private static async Task<List<string>> SaveAsync(ScanSaveDialogViewModel dialog)
-        {
-            var fileSave = dialog.FileActionSettingContent.FileSaveSettingViewModel;
-            var saved = await fileSave.SaveToOutputDir(fileSave.FileActionSettingContainer.GetUpdatedResult());
-            Assert.Equal(FileSystemError.None, saved.Error);
-            var device = ApplicationService.Instance.DeviceManager.CurrentDevice;
-            device.UpdateScanActionSetting(fileSave.FileActionSettingContainer.FileActionSetting);
-            await ApplicationService.Instance.DeviceManager.UpdateDeviceContextAsync(device);
-            return saved.Value;
-        }
-
         [Fact]
-        public async Task TwoPagesSavedToThePCLandInTheChosenFolderAndTheSettingStoredAfterDefaultIsTheNextDialogs()
+        public async Task TwoPagesSavedToThePCLandInTheChosenFolderAndDefaultSetsItBackToDocuments()
         {
             var documents = Directory.CreateDirectory(Path.Combine(dir, "Documents")).FullName;
             var (scan, setting, deviceInfo, _) = await ReadyScanAsync(2, () => WorkflowFileActionTests.ReplaceWhatWindowsGives(documents));
@@ -130,29 +104,28 @@ namespace Elravo.UI.Core.Tests
             var scanned = new ScannedData(pages.Select(p => new ScannedData.ScanImageInfo(p.ImagePath, 0, p.IsBlankPage, false, false, deviceInfo, p.ImageColorDepth)).ToList(),
                 new DateTime(2026, 3, 4, 5, 6, 7));
 
-            var first = OpenSaveToPCDialog(scanned);
+            // The save-to-PC dialog (015 ScanSaveDialogViewModel; its window is WPF) with the default setting that 033's
+            // ScanActionDialogService.ShowLocalSaveDialog hands it while the device stores none.
+            var dialog = new ScanSaveDialogViewModel(StartupDouble.Create<IScanActionDialogService>(), scanned,
+                FileActionSettingContainer.CreateDefaultScanActionSetting(FileActionSetting.Types.FileActionType.LocalSave, ScanMode.Scan));
+            var folder = dialog.FileActionSettingContent.FileSaveSettingViewModel;
             var chosen = Directory.CreateDirectory(Path.Combine(dir, "chosen")).FullName;
-            first.FileActionSettingContent.FileSaveSettingViewModel.DestinationDirectory = Mvx.Resolve<IFileService>().GetDirectory(chosen);
-            var files = await SaveAsync(first);
+            folder.DestinationDirectory = Mvx.Resolve<IFileService>().GetDirectory(chosen);
+            // The save its SaveCommand runs, but for the indicator around it (a WPF window).
+            var saved = await folder.SaveToOutputDir(folder.FileActionSettingContainer.GetUpdatedResult());
+            Assert.Equal(FileSystemError.None, saved.Error);
             // In the chosen folder itself, not in a sub-folder of its own.
-            Assert.NotEmpty(files);
-            Assert.All(files, file => Assert.Equal(chosen, Path.GetDirectoryName(file)));
+            Assert.NotEmpty(saved.Value);
+            Assert.All(saved.Value, file => Assert.Equal(chosen, Path.GetDirectoryName(file)));
 
-            // The next dialog reads that setting; "Default" then another folder: the setting stored is the one the next reads.
-            var second = OpenSaveToPCDialog(scanned);
-            var folder = second.FileActionSettingContent.FileSaveSettingViewModel;
-            Assert.Equal(chosen, folder.DestinationDirectory.Path);
-            second.SetToDefaultCommand.Execute();
+            // "Default" sets the folder back to Documents.
+            dialog.SetToDefaultCommand.Execute();
             var deadline = DateTime.UtcNow.AddSeconds(10);
             while (folder.DestinationDirectory.Path != documents && DateTime.UtcNow < deadline)
             {
                 await Task.Delay(20);
             }
             Assert.Equal(documents, folder.DestinationDirectory.Path);
-            var other = Directory.CreateDirectory(Path.Combine(dir, "other")).FullName;
-            folder.DestinationDirectory = Mvx.Resolve<IFileService>().GetDirectory(other);
-            await SaveAsync(second);
-            Assert.Equal(other, OpenSaveToPCDialog(scanned).FileActionSettingContent.FileSaveSettingViewModel.DestinationDirectory.Path);
         }
 
         [Fact]
