@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Elravo.Common.Descriptor.Application;
@@ -10,10 +11,15 @@ using Elravo.Common.Descriptor.Workflow;
 using Elravo.Functions.WF;
 using Elravo.Functions.WF.Job.Input;
 using Elravo.UI.Core.Services;
+using Elravo.UI.Core.ValueObjects;
+using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Shared.Wpf;
 using Elravo.UI.Wpf.PushScan;
 using MvvmCross.Platform;
+using Norvirex.Tests.Shared;
 using Xunit;
+using FileActionType = Elravo.Common.Descriptor.Application.FileActionSetting.Types.FileActionType;
+using ScanKeyType = Elravo.Common.Descriptor.Application.PushScanSettingInfo.Types.ScanKeyType;
 
 namespace Elravo.UI.Core.Tests
 {
@@ -95,6 +101,42 @@ namespace Elravo.UI.Core.Tests
                 SHCNamedPipeServer.DataReceived -= notifier;
                 SHCNamedPipeServer.TerminateServer();
             }
+        }
+
+        /// <summary>
+        /// The device's scan keys as its context sets them up (DeviceContext.SetScanKeySettingListAsync; given a scan setting,
+        /// since the default one reads WPF's font list): the e-mail key sends e-mail, the image key opens in an application.
+        /// </summary>
+        [Fact]
+        public async Task ADevicesEmailKeyDefaultsToEmailAndItsImageKeyToOpenInApplication()
+        {
+            PrintTests.StartApp(() => WorkflowFileActionTests.ReplaceWhatWindowsGives(Directory.CreateTempSubdirectory("elravo-documents").FullName));
+            var context = DeviceContext.CreateDeviceContext(DeviceInfoCapability.CreateBuilder().SetUniqueId("AA-BB-CC").BuildPartial());
+            // What the scan key registration stores (ScanKeyDialogFunction) before the keys are set up.
+            context.PushScanSettingInfo = PushScanSettingInfo.CreateBuilder().SetIsSetPushScan(true).Build();
+
+            Assert.True(await context.SetScanKeySettingListAsync(ScanCoreStandIn.AppScanSetting(ScanColorType.COLORTYPE_COLOR)));
+
+            var actions = context.PushScanSettingInfo.ScanKeySettingsList.ToDictionary(k => k.ScanKeyType, k => k.FileActionSetting.FileActionType);
+            Assert.Equal(FileActionType.SEND_EMAIL, actions[ScanKeyType.EMAIL]);
+            Assert.Equal(FileActionType.OPEN_APPLICATION, actions[ScanKeyType.IMAGE]);
+        }
+
+        /// <summary>
+        /// The categories of a push scan's advanced scan settings (033's AdvancedScanSettingCategoryService, as Setup registers
+        /// it and AdvancedScanSettingViewModel asks it with the settings panel's mode) for an LED-panel device: the basic one
+        /// (scan format) and image correction; no feed page, since such a device cannot sense its feeder in a push scan.
+        /// </summary>
+        [Fact]
+        public void APushScansAdvancedSettingsOnAnLedPanelDeviceListTheBasicCategoryAndNoFeed()
+        {
+            AppStartTests.StartApp();
+            var device = DeviceInfoCapability.CreateBuilder().SetUniqueId("AA-BB-CC").SetPanelType(DeviceInfoCapability.Types.PanelType.LED).BuildPartial();
+            var capability = UIScanDisplayCapability.CreateUIScanDisplayCapability(ScanCapability.CreateBuilder().Build(), device, true);
+
+            var categories = Mvx.Resolve<IAdvancedScanSettingCategoryService>().GetCategoryList(capability, ScanParametersPanelViewModel.ScanSettingMode.Push, device);
+
+            Assert.Equal(new[] { AdvancedScanSettingCategory.Basic, AdvancedScanSettingCategory.ImageCorrection }, categories);
         }
     }
 }
