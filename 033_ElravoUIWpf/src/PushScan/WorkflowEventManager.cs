@@ -288,8 +288,9 @@ namespace Elravo.UI.Wpf.PushScan
             {
                 case Functions.WF.JobState.Canceled:
                     // A cancel reported by a print job at the Started stage with a JobEvent
-                    // returns early. Every other Canceled progress falls through to break. Neither
-                    // path sends a notification.
+                    // returns early. Every other Canceled progress is recorded as the user's cancel:
+                    // a job reports Cancel only once its run has been cancelled (the notifier's
+                    // cancel request). Neither path sends a notification.
                     if (progress.JobKind == Job.JobKind.Print && progress.Stage == Functions.WF.WorkflowStage.Started)
                     {
                         var printer = progress.JobEvent;
@@ -299,6 +300,7 @@ namespace Elravo.UI.Wpf.PushScan
                         }
                     }
 
+                    HandleError(ElravoCoreErrorCode.AppActionCanceledByUser);
                     break;
 
                 case Functions.WF.JobState.Pausing:
