@@ -157,6 +157,31 @@ namespace Elravo.UI.Core.Tests
         }
 
         /// <summary>
+        /// scan -> print on the stand-in device, which lists no print capability, so the print step fails with an error 015's
+        /// WorkflowExecutor.GetErrorInfo gives no message for: no job error is recorded, and the end is the generic error, not the
+        /// cancel answer.
+        /// </summary>
+        [Fact]
+        public async Task PushWorkflowWhosePrintFailsReachesTheNotifierAsErrorNotAsTheCancelAnswer()
+        {
+            var ticket = PrintTicket.CreateBuilder().SetMediaSize(MediaSize.AFourSize).SetInputResolution(Resolution.CreateBuilder().SetXdpi(150).SetYdpi(150))
+                .SetScaling(PrintScaling.CreateBuilder().SetScaling(PrintScaling.Types.ScalingType.Fit)).SetMediaType(PrintMediaType.AutoPlain)
+                .SetOrientation(PrintPageOrientation.Portrait).SetInputTray(PrintInputTray.Auto).SetColor(PrintColor.ColorOff).SetQuality(PrintQualityType.Normal)
+                .SetLayoutType(LayoutType.Type1).SetLayoutDirection(LayoutDirection.RightDown);
+            var print = PrintJobParam.CreateBuilder().SetJobCommon(WorkflowJobHelper.CreateJobCommon()).SetDeviceInfo(Scanner).SetPrintParam(PrintParam.CreateBuilder()
+                .SetCacheDir(string.Empty).SetJobName("scan").SetUserName("test").SetDefaultTicket(ticket).SetDuplex(Duplex.Off).SetOutputBin(PrintOutputBin.AutoSelect)
+                .SetCopyCount(1).SetPrintEncode(PrintEncodingType.SinglePage)).Build();
+            var workflow = ScanAndSave(dir).ToBuilder().SetOutputJobs(0, SerializedJob.CreateBuilder()
+                .SetJobId(typeof(PrintJobExecutor).FullName).SetJobData(print.ToByteString()).BuildPartial()).BuildPartial();
+
+            var (request, states) = await RunOverThePipe(workflow, 2);
+
+            var end = states.Last();
+            Assert.Equal((PushScanState.StateType.Error, request.ID, "WFL_PUSHWORKFLOW_NOTIFY_ERROR_TITLE (Receipts)", "APP_INTERNAL_ERROR_TITLE: PRT_MEMORY_FULL_ERROR_MESSAGE"),
+                (end.State, end.ID, end.MessageTitle, end.MessageBody));
+        }
+
+        /// <summary>
         /// The notifier's popup cancels with its ID, the request's (019 NotifyBalloonViewModel: CancelScan); the feeder holds
         /// 500 pages, so a run that is not stopped scans for many seconds and then saves them all. The end is the cancel answer
         /// (the notifier has no cancel state of its own, so it comes as Error): the workflow's name under the cancel title.

@@ -893,7 +893,7 @@ namespace Elravo.Common.Error
         AlreadyBeginningScanJamError = 0xFE0178,
         AlreadyExists = 0xFE0179,
         APP_PARAM_ERROR = 0xFE017A,
-        AppActionCanceledByUser = AppGeneralInternalError,
+        AppActionCanceledByUser = 0xFE017B,
         APPCONTROL_OPEN_BY_APP_ERROR_APP_NOT_EXISTS = 0xFE017C,
         AppGeneralInternalError = 0xFE017D,
         APPLICATION_DANE_NOT_INSTALLED = 0xFE017E,

@@ -204,8 +204,9 @@ namespace Elravo.UI.Wpf.PushScan
                     }
 
                     // Failed and Cancel both read the last recorded job error. An empty list gets
-                    // one AppGeneralInternalError entry first, the code a user's cancel comes under
-                    // (a cancelled job records none), so it is the cancel answer.
+                    // one AppGeneralInternalError entry first, but only if
+                    // WorkflowExecutor.GetErrorInfo returns non-null for it; otherwise this index
+                    // is -1 and throws.
                     var errorInfo = this.jobErrorInfoList[this.jobErrorInfoList.Count - 1];
                     // After a user cancel, ErrorInfo holds the workflow name as Message and the
                     // cancel text as Title. That is why this branch shows them separately, while
