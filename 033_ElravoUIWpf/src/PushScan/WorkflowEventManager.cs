@@ -204,8 +204,9 @@ namespace Elravo.UI.Wpf.PushScan
                     }
 
                     // Failed and Cancel both read the last recorded job error. An empty list gets
-                    // one AppGeneralInternalError entry first, the code a user's cancel comes under
-                    // (a cancelled job records none), so it is the cancel answer.
+                    // one AppGeneralInternalError entry first, but only if
+                    // WorkflowExecutor.GetErrorInfo returns non-null for it; otherwise this index
+                    // is -1 and throws.
                     var errorInfo = this.jobErrorInfoList[this.jobErrorInfoList.Count - 1];
                     // After a user cancel, ErrorInfo holds the workflow name as Message and the
                     // cancel text as Title. That is why this branch shows them separately, while
@@ -288,8 +289,9 @@ namespace Elravo.UI.Wpf.PushScan
             {
                 case Functions.WF.JobState.Canceled:
                     // A cancel reported by a print job at the Started stage with a JobEvent
-                    // returns early. Every other Canceled progress falls through to break. Neither
-                    // path sends a notification.
+                    // returns early. Every other Canceled progress is recorded as the user's cancel:
+                    // a job reports Cancel only once its run has been cancelled (the notifier's
+                    // cancel request). Neither path sends a notification.
                     if (progress.JobKind == Job.JobKind.Print && progress.Stage == Functions.WF.WorkflowStage.Started)
                     {
                         var printer = progress.JobEvent;
@@ -299,6 +301,7 @@ namespace Elravo.UI.Wpf.PushScan
                         }
                     }
 
+                    HandleError(ElravoCoreErrorCode.AppActionCanceledByUser);
                     break;
 
                 case Functions.WF.JobState.Pausing:
