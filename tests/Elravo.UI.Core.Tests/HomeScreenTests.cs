@@ -34,6 +34,8 @@ namespace Elravo.UI.Core.Tests
         private readonly IPrintSourceDialogService printSource = StartupDouble.Create<IPrintSourceDialogService>();
         private readonly IWorkflowSettingDialogService editor = StartupDouble.Create<IWorkflowSettingDialogService>();
         private readonly IWorkflowGuidanceDialogService guidance = StartupDouble.Create<IWorkflowGuidanceDialogService>();
+        // The progress dialog (a WPF window): its calls are recorded.
+        private readonly IProgressDialogService progress = StartupDouble.Create<IProgressDialogService>();
         private IMessageDialogService messageDialog;
 
         public void Dispose()
@@ -43,9 +45,9 @@ namespace Elravo.UI.Core.Tests
             PrintTests.StopDevice(device);
         }
 
-        private static void WaitUntil(Func<bool> done, string what)
+        private static void WaitUntil(Func<bool> done, string what, int seconds = 20)
         {
-            var deadline = DateTime.UtcNow.AddSeconds(20);
+            var deadline = DateTime.UtcNow.AddSeconds(seconds);
             while (!done())
             {
                 if (DateTime.UtcNow > deadline)
@@ -63,6 +65,7 @@ namespace Elravo.UI.Core.Tests
                 Mvx.RegisterSingleton(printSource);
                 Mvx.RegisterSingleton(editor);
                 Mvx.RegisterSingleton(guidance);
+                Mvx.RegisterSingleton(progress);
                 WorkflowFileActionTests.ReplaceWhatWindowsGives(Directory.CreateTempSubdirectory("elravo-documents").FullName);
                 Mvx.RegisterSingleton(StartupDouble.Create<IDisplayImageService>());
             });
@@ -207,6 +210,57 @@ namespace Elravo.UI.Core.Tests
             Assert.Contains("Scan to folder", home.HomeButtonCollection.OfType<WorkflowDisplayObject>().Select(b => b.DisplayName));
             await ((Task)typeof(TopViewModel).GetField("_deviceUpdateTask", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(home)).WaitAsync(TimeSpan.FromSeconds(20));
             Assert.DoesNotContain(StartupDouble.Of(messageDialog).Calls, c => c.Name == nameof(IMessageDialogService.Show) && c.Args[0] == home);
+        }
+
+        /// <summary>
+        /// Presses the home button of a stored workflow that scans the stand-in's feeder to a PDF in <paramref name="output"/>
+        /// (TopViewModel.2's GetWorkflowButtonList: its press hands the workflow to the operation relay, which runs it through
+        /// 015's WorkflowExecutor); gives back the listener the run shows its progress dialog with.
+        /// </summary>
+        private async Task<IProgressDialogListener> RunAWorkflowFromTheHomePageAsync(int pagesInFeeder, string output)
+        {
+            await StartWithTheStandInDeviceAsync();
+            ScanCoreStandIn.Prepare(ApplicationService.Instance.CurrentDevice, pagesInFeeder);
+            Mvx.Resolve<IOperationRelayService>().WorkflowSelection(PushWorkflowPipeTests.ScanAndSave(output));
+            return (IProgressDialogListener)StartupDouble.Of(progress).WaitFor(nameof(IProgressDialogService.Show)).Args[0];
+        }
+
+        private List<(string Name, object[] Args)> ProgressDialogCalls(string name)
+        {
+            var calls = StartupDouble.Of(progress).Calls;
+            lock (calls)
+            {
+                return calls.FindAll(c => c.Name == name);
+            }
+        }
+
+        [Fact]
+        public async Task AWorkflowRunFromTheHomePageMovesItsProgressBarToTheEndAndThenClosesItsDialog()
+        {
+            await RunAWorkflowFromTheHomePageAsync(3, Directory.CreateTempSubdirectory("elravo-run").FullName);
+
+            WaitUntil(() => ProgressDialogCalls(nameof(IProgressDialogService.Dismiss)).Count > 0, "the progress dialog closed", 60);
+            // The scan is the first of two jobs, the save the second.
+            var values = ProgressDialogCalls(nameof(IProgressDialogService.UpdateProgress)).Select(c => (int)c.Args[0]).ToList();
+            Assert.Contains(50, values);
+            Assert.Equal(100, values.Last());
+        }
+
+        /// <summary>The dialog's cancel button (ProgressViewModel) hands the press to the listener the dialog was shown with.</summary>
+        [Fact]
+        public async Task CancellingAWorkflowRunFromTheHomePageClosesItsProgressDialog()
+        {
+            var output = Directory.CreateTempSubdirectory("elravo-run").FullName;
+            var listener = await RunAWorkflowFromTheHomePageAsync(500, output);
+            // Scanning: the first page is in the run's cache folder.
+            var cache = Common.DI.RDI.Resolve<Common.ExecutionEnvironment.IFileIO>().GetWorkflowCacheFolderPath();
+            WaitUntil(() => Directory.Exists(cache) && Directory.EnumerateFiles(cache, "*", SearchOption.AllDirectories).Any(), "the first page scanned", 30);
+
+            listener.CancelSelected();
+
+            WaitUntil(() => ProgressDialogCalls(nameof(IProgressDialogService.Dismiss)).Count > 0, "the progress dialog closed", 60);
+            Assert.Contains(ProgressDialogCalls(nameof(IProgressDialogService.UpdateSubMessage)), c => (string)c.Args[0] == "APP_CANCELING_MESSAGE");
+            Assert.Empty(Directory.GetFiles(output));
         }
     }
 }

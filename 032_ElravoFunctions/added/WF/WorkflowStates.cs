@@ -3,7 +3,7 @@ namespace Elravo.Functions.WF
 {
     /// <summary>
     /// State of a whole workflow run (WorkflowStateResult.State). The engine reports InProgress, Complete, Error and
-    /// Cancel; the other names for those states (the push handlers' Started, Success, Failed, WS_*) are aliases.
+    /// Cancel; the other names for those states (the push handlers' Started, Success, Failed, WS_*, 015's MustCancel) are aliases.
     /// </summary>
     public enum WorkflowState
     {
@@ -11,7 +11,7 @@ namespace Elravo.Functions.WF
         Complete,
         Error,
         Cancel,
-        MustCancel = 5,
+        MustCancel = Cancel,
         Completed = 6,
         Deleted = 7,
         ErrorCompleted = 8,
@@ -40,7 +40,7 @@ namespace Elravo.Functions.WF
         PreExecute,
         Execute,
         PostExecute,
-        Running = 3,
+        Running = Execute,
         INPUT = Execute,
         Started = PreExecute,
         Document = 6,
@@ -57,7 +57,7 @@ namespace Elravo.Functions.WF
         Error,
         Cancel,
         NotifyEvent,
-        OpenUI = 5,
+        OpenUI = NotifyEvent,
         Prepare = 6,
         Uploading = 8,
         Canceled = Cancel,

@@ -40,7 +40,7 @@ namespace Elravo.Functions.WF.Metadata
         CloudLogInLoginURL = 20,
         CloudLogInRefreshToken = 21,
         CloudLogInUserInfo = 22,
-        ConfirmType = 23,
+        ConfirmType = WaitForConfirmOnJob,
         Value = WarningsOnJob,
     }
 
