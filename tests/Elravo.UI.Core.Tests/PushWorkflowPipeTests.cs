@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Device;
 using Elravo.Common.DI;
@@ -13,6 +14,7 @@ using Elravo.Common.Descriptor.Element;
 using Elravo.Common.Descriptor.Workflow;
 using Elravo.Common.Error;
 using Elravo.Common.ExecutionEnvironment;
+using Elravo.Functions.WF;
 using Elravo.Functions.WF.Job.Input;
 using Elravo.Functions.WF.Job.Output;
 using Elravo.Notifier.Wpf;
@@ -184,6 +186,50 @@ namespace Elravo.UI.Core.Tests
             Assert.Equal((PushScanState.StateType.Error, request.ID, "WFL_PUSHWORKFLOW_NOTIFY_CANCEL_WORKFLOW_TITLE", "Receipts"),
                 (end.State, end.ID, end.MessageTitle, end.MessageBody));
             Assert.Empty(Directory.GetFiles(output));
+        }
+
+        /// <summary>
+        /// A scan from the device's File button: 033's PushScanEventManager scans as a push scan and saves the pages with
+        /// PushScanSaveFileExecutor by that key's push-scan setting, the one the app makes for a device (PushScanSettingInfoExt, as
+        /// PushScanCommandInfo does), here saving its PDF into the folder the user chose. The manager finds the scanner through
+        /// the Windows registry, which is not here, so its File-key workflow is built here as it builds it and queued as it queues it.
+        /// </summary>
+        [Fact]
+        public async Task DeviceButtonScanOfThreePagesToPdfGivesOnePdfOfThreePagesInTheChosenFolder()
+        {
+            AppStartTests.StartApp(() => WorkflowFileActionTests.ReplaceWhatWindowsGives(Directory.CreateDirectory(Path.Combine(dir, "Documents")).FullName));
+            ScanCoreStandIn.Prepare(Scanner, 3);
+            var chosen = Directory.CreateDirectory(Path.Combine(dir, "chosen")).FullName;
+            var scanParam = ScanCoreStandIn.AppScanSetting(ScanColorType.COLORTYPE_COLOR).ToBuilder().SetIsPushScan(true).Build();
+            var key = PushScanSettingInfo.CreateBuilder().SetIsSetPushScan(true).Build().SetScanKeySettingList(scanParam, null, Scanner)
+                .ScanKeySettingsList[(int)PushScanSettingInfo.Types.ScanKeyType.FILE];
+            var setting = key.FileActionSetting;
+            var index = setting.ParamsByFileTypeList.ToList().FindIndex(p => p.FileSaveSetting.FileTypeOption == setting.CurrentFileType);
+            Assert.Equal(FileType.PDF, setting.CurrentFileType);
+            var pdf = setting.GetParamsByFileType(index);
+            setting = setting.ToBuilder().SetParamsByFileType(index, pdf.ToBuilder().SetFileSaveSetting(pdf.FileSaveSetting.ToBuilder().SetOutputDirectory(chosen))).Build();
+            var common = JobCommon.CreateBuilder().SetJobId(Guid.NewGuid().ToString()).SetExeValidationMode(JobCommon.Types.Interactivity.NONE)
+                .SetPreExeValidationMode(JobCommon.Types.Interactivity.NONE).SetSuccesiveInputJobExecution(true).SetUuid(Guid.NewGuid().ToString()).Build();
+            var workflow = WorkflowManager.CreateWorkflow(Workflow.CreateBuilder()
+                .AddInputJobs(SerializedJob.CreateBuilder().SetJobId(typeof(ScanJobExecutor).FullName)
+                    .SetJobData(ScanJobParam.CreateBuilder().SetDeviceInfo(Scanner).SetScanParam(key.ScanParam).SetJobCommon(common).Build().ToByteString()))
+                .AddOutputJobs(SerializedJob.CreateBuilder().SetJobId(typeof(PushScanSaveFileExecutor).FullName)
+                    .SetJobData(SaveFileToLocalJobParam.CreateBuilder().SetJobCommon(common).SetFileActionSetting(setting).SetAutoCreateDirectory(true).Build().ToByteString()))
+                .SetRequireConfirmation(false).SetWorkflowType(Workflow.Types.WorkflowType.Background).BuildPartial());
+            var end = new TaskCompletionSource<WorkflowState>();
+
+            QueueManager.GetInstance().Enqueue(workflow, s =>
+            {
+                if (s.State == WorkflowState.Complete || s.State == WorkflowState.Error || s.State == WorkflowState.Cancel)
+                {
+                    end.TrySetResult(s.State);
+                }
+            }, p => { });
+
+            Assert.Equal(WorkflowState.Complete, await end.Task.WaitAsync(TimeSpan.FromSeconds(60)));
+            var saved = Assert.Single(Directory.GetFiles(chosen));
+            Assert.EndsWith(".pdf", saved);
+            Assert.Matches(new Regex(@"/Type /Pages /Kids \[ \d+ 0 R \d+ 0 R \d+ 0 R \] /Count 3 "), File.ReadAllText(saved, System.Text.Encoding.Latin1));
         }
 
         [Fact]

@@ -95,12 +95,12 @@ namespace Elravo.Functions.WF.Job.Output
                 case FileType.DocumentPDF:
                 case FileType.TIFF:
                 case FileType.JPEG:
-                    // Without splitting, DocumentPDF and JPEG can be processed as data arrives,
-                    // while PDF and TIFF wait for all data. With splitting, the number of pages
-                    // per output comes from the split option.
+                    // Without splitting, PDF and JPEG can be processed as data arrives (the save
+                    // converts a PDF sequentially), while DocumentPDF and TIFF wait for all data.
+                    // With splitting, the number of pages per output comes from the split option.
                     if (!fileActionParam.FileSaveSetting.SplitOption.Enabled)
                     {
-                        if (fileActionParam.FileSaveSetting.FileTypeOption == FileType.DocumentPDF || fileActionParam.FileSaveSetting.FileTypeOption == FileType.JPEG)
+                        if (fileActionParam.FileSaveSetting.FileTypeOption == FileType.PDF || fileActionParam.FileSaveSetting.FileTypeOption == FileType.JPEG)
                         {
                             jobRequiredDataInfo.DataType = JobRequiredDataInfo.JobDataExecutionType.SequentialDataConditions;
                         }
