@@ -191,12 +191,16 @@ namespace Elravo.UI.Core.Tests
             return path;
         }
 
-        /// <summary>With the device's own capability and the settings the screen starts with (015's default tray and bin).</summary>
+        /// <summary>
+        /// With the device's own capability and the settings the screen starts with (015's default tray and bin). The panel
+        /// offers the paper size the device reports, which 015 offers to an Mfp device (037 reads the stand-in as MFP).
+        /// </summary>
         [Fact]
         public async Task ThePreviewShowsAllThreePagesAndThePrintButtonPrintsThemOnTheDevice()
         {
             var (settings, preview, messageDialog) = await OpenPrintPreviewAsync();
             Assert.Equal(3, preview.ImageCollection.Count);
+            Assert.Equal(new[] { MediaSize.MEDIASIZE_ISO_A4 }, settings.UICurrentPrintCapability.MediaSizeList);
             settings.Copy = 1;
 
             settings.FunctionExecutionPanelViewModel.ExecutionCommand.Execute();

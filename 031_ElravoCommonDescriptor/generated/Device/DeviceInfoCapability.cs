@@ -152,7 +152,7 @@ namespace Elravo.Common.Descriptor.Device {
         MFPorSFP = 19,
         Mfc = 20,
         Mfd = 21,
-        Mfp = 22,
+        Mfp = MultiFunctionalPeripheral,
         Mionic2 = 23,
         MultiFunction = 24,
         MultiFunctionalPeripheral = 25,
@@ -167,7 +167,7 @@ namespace Elravo.Common.Descriptor.Device {
         FAX = 33,
         MFP = MultiFunctionalPeripheral,
         NOT_CONNECT = 35,
-        PRINT = 36,
+        PRINT = Printer,
         SCAN = 37,
         UNAVAILABLE = 38,
         // Named by Elravo.ADK (037/048) and not held above
