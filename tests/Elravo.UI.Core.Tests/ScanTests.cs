@@ -155,6 +155,22 @@ namespace Elravo.UI.Core.Tests
             Assert.Equal(other, OpenSaveToPCDialog(scanned).FileActionSettingContent.FileSaveSettingViewModel.DestinationDirectory.Path);
         }
 
+        /// <summary>
+        /// The colour list the scan settings build (015 ScanSettingObjectManageService, as ScanParametersPanelViewModel does, whose
+        /// Initialize stops here at the default setting's WPF font list) for the device's scan capability, with 033's names and icons.
+        /// </summary>
+        [Fact]
+        public async Task TheScanSettingsColourListNamesAndShowsBlackAndWhiteGreyAndColour()
+        {
+            var (scan, _, deviceInfo, _) = await ReadyScanAsync(0);
+
+            var colours = new ScanSettingObjectManageService(UIScanDisplayCapability.CreateUIScanDisplayCapability(scan.ScanCapability, deviceInfo, false),
+                Mvx.Resolve<IDisplayNameService>(), Mvx.Resolve<IDisplayIconService>(), Mvx.Resolve<ILocalizeService>()).GetScanColorTypeParameterDisplayObjectCollection().ToList();
+
+            Assert.Equal(new[] { "SCN_COLOR_SETTING_BLACK_WHITE", "SCN_COLOR_SETTING_GRAY", "SCN_COLOR_SETTING_COLOR" }, colours.Select(c => c.Name));
+            Assert.Equal(new[] { "setting_monoscan_bw.png", "setting_monoscan_errordiffusion.png", "setting_colorscan.png" }, colours.Select(c => Path.GetFileName(c.IconUrl)));
+        }
+
         [Fact]
         public async Task AnEmptyFeederShowsTheNoPaperMessage()
         {

@@ -294,7 +294,7 @@ namespace Elravo.UI.Wpf.Services
 					return "pack://application:,,,/Resources/Image/11_Scan_General/png/setting_monoscan_bw.png";
 				case ScanColorType.Full:
 					return "pack://application:,,,/Resources/Image/11_Scan_General/png/setting_colorscan.png";
-				case ScanColorType.Halftone:
+				case ScanColorType.HalfTone:
 					return "pack://application:,,,/Resources/Image/11_Scan_General/png/setting_monoscan.png";
 				case ScanColorType.Dither:
 					return "pack://application:,,,/Resources/Image/11_Scan_General/png/setting_monoscan_errordiffusion.png";
