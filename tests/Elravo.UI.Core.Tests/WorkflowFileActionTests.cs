@@ -7,6 +7,9 @@ using Device;
 using Elravo.Common.DI;
 using Elravo.Common.Descriptor.Application;
 using Elravo.Common.Descriptor.Device;
+using Elravo.Common.Descriptor.Element;
+using Elravo.Common.Descriptor.Workflow;
+using Elravo.Functions.WF.Job.Input;
 using Elravo.UI.Core.DisplayObjects;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
@@ -34,7 +37,7 @@ namespace Elravo.UI.Core.Tests
 
         /// <summary>
         /// In place of what comes from Windows: the user's Documents folder (shell32), the mail clients and the apps that open a
-        /// file type (the registry).
+        /// file type (the registry), the encryption of stored passwords (DPAPI).
         /// </summary>
         internal static void ReplaceWhatWindowsGives(string documents)
         {
@@ -44,6 +47,9 @@ namespace Elravo.UI.Core.Tests
             Mvx.RegisterSingleton(shortcuts);
             RDI.RegisterInstance(StartupDouble.Create<Elravo.Libraries.Common.Email.IMailerManager>());
             RDI.RegisterInstance(StartupDouble.Create<IFileAssocService>());
+            var encryption = StartupDouble.Create<Elravo.Libraries.Common.Util.IEncryptionService>();
+            StartupDouble.Of(encryption).Answers[nameof(Elravo.Libraries.Common.Util.IEncryptionService.Encrypt)] = args => Array.Empty<byte>();
+            RDI.RegisterInstance(encryption);
         }
 
         /// <summary>
@@ -69,11 +75,9 @@ namespace Elravo.UI.Core.Tests
             return opened;
         }
 
-        [Fact]
-        public async Task ANewWorkflowsSharePointAndEmailStepsOpenTheirFileActionSetting()
+        /// <summary>Selects the stand-in device the search lists; gives back its context, holding the scan capability it reports.</summary>
+        private async Task<DeviceContext> SelectTheStandInDeviceAsync()
         {
-            var opened = StartApp();
-            // The stand-in device, its context holding the scan capability it reports.
             var deviceInfo = Assert.Single(PrintTests.SearchDevices()).DeviceInfo;
             ApplicationService.Instance.CurrentDevice = deviceInfo;
             ScanCoreStandIn.Prepare(deviceInfo, 0);
@@ -81,7 +85,16 @@ namespace Elravo.UI.Core.Tests
             await scan.WaitForReadyAsync();
             var context = DeviceContext.Deserialize(new MemoryStream(
                 DeviceContextContainer.CreateBuilder().SetDeviceInfo(deviceInfo).SetScanCapability(scan.ScanCapability).Build().ToByteArray()));
+            await ApplicationService.Instance.DeviceManager.SetCurrentDeviceContext(context);
             NavigationDataStore.GetInstance().WorkflowActionSettingContainer = null;
+            return context;
+        }
+
+        [Fact]
+        public async Task ANewWorkflowsSharePointAndEmailStepsOpenTheirFileActionSetting()
+        {
+            var opened = StartApp();
+            var context = await SelectTheStandInDeviceAsync();
 
             foreach (WorkflowActionPartsBaseViewModel step in new WorkflowActionPartsBaseViewModel[]
                 { new SaveSharePointActionPartsViewModel(context, WorkflowMode.Create, () => { }), new SendEmailActionPartsViewModel(context, WorkflowMode.Create, () => { }) })
@@ -93,6 +106,30 @@ namespace Elravo.UI.Core.Tests
             Assert.Equal(2, opened.Count);
             Assert.IsType<SaveSharePointActionSettingViewModel>(opened[0].ActionSettingContent);
             Assert.IsType<EmailActionSettingViewModel>(opened[1].ActionSettingContent);
+        }
+
+        [Fact]
+        public async Task ASavedWorkflowsSendToEmailStepOpensItsFileActionSetting()
+        {
+            var opened = StartApp();
+            var context = await SelectTheStandInDeviceAsync();
+            // The workflow as the editor saves it: a scan on the device, then the send-to-e-mail step's jobs, with the sender and
+            // receiver its setting dialog writes.
+            var step = new SendToEmailActionPartsViewModel(context, WorkflowMode.Create, () => { });
+            await step.OnViewLoaded(WorkflowMode.Create);
+            step.WorkflowActionSettingContainer.UpdateFileActionEmailMessageParam("scan@example.com", new[] { "office@example.com" }, "Scan", string.Empty, false);
+            var jobs = step.GetFilterAndOutputJobs(null);
+            var scan = ScanJobParam.CreateBuilder().SetJobCommon(WorkflowJobHelper.CreateJobCommon()).SetDeviceInfo(context.DeviceInfoCapability)
+                .SetScanParam(ScanCoreStandIn.AppScanSetting(ScanColorType.COLORTYPE_COLOR)).Build();
+            NavigationDataStore.GetInstance().WorkflowInfo = new WorkflowUIInfo { Workflow = WorkflowManager.CreatePartialWorkflow(Workflow.Types.WorkflowType.Scan,
+                SerializedJob.CreateBuilder().SetJobId(typeof(ScanJobExecutor).FullName).SetJobData(scan.ToByteString()).BuildPartial(), jobs.Item1, jobs.Item2) };
+
+            // Its edit page loads it; the step's setting button opens the dialog.
+            var saved = (SendToEmailActionPartsViewModel)Assert.Single(((EditWorkflow2ViewModel)Mvx.IocConstruct(typeof(EditWorkflow2ViewModel))).OutputActionViewModelCollection);
+            await saved.OnViewLoaded(WorkflowMode.Edit);
+            saved.ActionSettingCommand.Execute();
+
+            Assert.IsType<SendByEmailActionSettingViewModel>(Assert.Single(opened).ActionSettingContent);
         }
 
         [Fact]

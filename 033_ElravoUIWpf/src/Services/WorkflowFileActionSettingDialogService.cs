@@ -69,6 +69,12 @@ namespace Elravo.UI.Wpf.Services
                     return new SaveCloudActionSettingViewModel(settingContainer, availableFileTypeList, null);
                 case FileActionSetting.Types.FileActionType.SAVE_TO_SHARERPOINT:
                     return new SaveSharePointActionSettingViewModel(settingContainer, availableFileTypeList, null);
+                case FileActionSetting.Types.FileActionType.SEND_TO_EMAIL:
+                    return new SendByEmailActionSettingViewModel(settingContainer, availableFileTypeList, null);
+                case FileActionSetting.Types.FileActionType.SAVE_TO_FTP:
+                    return new SaveFTPActionSettingViewModel(settingContainer, availableFileTypeList, null);
+                case FileActionSetting.Types.FileActionType.SAVE_TO_SHARERPOINT_ONLINE:
+                    return new SaveSharePointOnlineActionViewModel(settingContainer, availableFileTypeList, null);
                 // Action types with no setting view model yield null, and the caller gets no view
                 // model to show.
                 default:
