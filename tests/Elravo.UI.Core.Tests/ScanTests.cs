@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Loader;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Device;
@@ -12,6 +14,7 @@ using Elravo.Common.Descriptor.Converter;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Functions.BaseFunc;
+using Elravo.Libraries.Common.Converter;
 using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ViewModels;
@@ -89,6 +92,34 @@ namespace Elravo.UI.Core.Tests
             // The name the screen shows as its example (for the time it is shown).
             Assert.Equal(Regex.Replace(screen.BaseFileNameExample, @"\d", "0"), Regex.Replace(name, @"\d", "0"));
             Assert.True(new FileInfo(saved.Value[0]).Length > 0);
+        }
+
+        /// <summary>
+        /// Setup's converter (046) where the OCR engine it loads (the Kofax OmniPage CSDK, a Windows library) is not
+        /// installed: its capability can't be read (GetCapability throws).
+        /// </summary>
+        private class WithoutTheOcrEngine : AssemblyLoadContext
+        {
+            protected override Assembly Load(AssemblyName name) =>
+                name.Name == typeof(Kofax.OmniPageCSDK.Objects.Engine).Assembly.GetName().Name ? throw new FileNotFoundException(name.Name) : null;
+        }
+
+        [Fact]
+        public void TheSaveScreenOffersJpegAndPdfWhenTheConvertersCapabilityCannotBeRead()
+        {
+            PrintTests.StartApp(() =>
+            {
+                var converter = typeof(Elravo.Libraries.Converter.ImageConverter);
+                RDI.RegisterInstance((IImageConverter)Activator.CreateInstance(
+                    new WithoutTheOcrEngine().LoadFromAssemblyPath(converter.Assembly.Location).GetType(converter.FullName)));
+                WorkflowFileActionTests.ReplaceWhatWindowsGives(Directory.CreateDirectory(Path.Combine(dir, "Documents")).FullName);
+            });
+
+            // The save screen with the app's default setting, for a device that reports no scan function beyond the basic ones.
+            var saveSetting = FileActionSettingContainer.CreateDefaultScanActionSetting(FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL, ScanMode.Normal);
+            var screen = new FileSaveSettingViewModel(new ScannedData(new List<ScannedData.ScanImageInfo>(), DateTime.Now), saveSetting, ScanCapability.CreateBuilder().BuildPartial());
+
+            Assert.Equal(new[] { ValueObjects.FileType.Pdf, ValueObjects.FileType.Jpeg }, screen.FileTypeCollection.Select(t => t.FileType));
         }
 
         /// <summary>

@@ -52,6 +52,8 @@ namespace Elravo.Libraries.Common.Converter
                     return FileType.BMP;
                 case ImageFileType.GIF:
                     return FileType.GIF;
+                case ImageFileType.PDF:
+                    return FileType.PDF;
                 case ImageFileType.JPEG:
                     return FileType.JP2K;
                 case ImageFileType.J2K:

@@ -12,7 +12,7 @@ namespace Elravo.UI.Core.Services
             var colorSpace = new List<ImageFileType>() { };
             var monoDepth = new List<ImageFileType>()
             {
-                ImageFileType.JPEG,
+                ImageFileType.JPG,
                 ImageFileType.PDF,
             };
             // Only Jpeg and Pdf are listed, both in the second list.
