@@ -126,9 +126,9 @@ namespace Elravo.UI.Core.ValueObjects
         public uint ContinuousScanFeedDelay { get; set; }
         public bool ShouldScan1To2 { get; set; }
         public ScanAdvancedOption.Types.Scan1to2Method Scan1To2Method { get; set; }
-        public MetadataSetting MetadataSetting { get; set; }
-        public IndexFileSetting IndexFileSetting { get; set; }
-        public SeparationSetting SeparationSetting { get; set; }
+        public MetadataSetting MetadataSetting { get; set; } = MetadataSetting.DefaultInstance;
+        public IndexFileSetting IndexFileSetting { get; set; } = IndexFileSetting.DefaultInstance;
+        public SeparationSetting SeparationSetting { get; set; } = SeparationSetting.DefaultInstance;
 
         public UIScanSetting()
         {
