@@ -212,15 +212,15 @@ namespace Elravo.UI.Core.Tests
         }
 
         /// <summary>
-        /// Presses the home button of a stored workflow that scans the stand-in's feeder to a PDF in <paramref name="output"/>
+        /// Presses the home button of a stored workflow that scans the stand-in's feeder to a PDF (or <paramref name="type"/>) in <paramref name="output"/>
         /// (TopViewModel.2's GetWorkflowButtonList: its press hands the workflow to the operation relay, which runs it through
         /// 015's WorkflowExecutor); gives back the listener the run shows its progress dialog with.
         /// </summary>
-        private async Task<IProgressDialogListener> RunAWorkflowFromTheHomePageAsync(int pagesInFeeder, string output)
+        private async Task<IProgressDialogListener> RunAWorkflowFromTheHomePageAsync(int pagesInFeeder, string output, Common.Descriptor.Element.FileType type = Common.Descriptor.Element.FileType.PDF)
         {
             await StartWithTheStandInDeviceAsync();
             ScanCoreStandIn.Prepare(ApplicationService.Instance.CurrentDevice, pagesInFeeder);
-            Mvx.Resolve<IOperationRelayService>().WorkflowSelection(PushWorkflowPipeTests.ScanAndSave(output));
+            Mvx.Resolve<IOperationRelayService>().WorkflowSelection(PushWorkflowPipeTests.ScanAndSave(output, type));
             return (IProgressDialogListener)StartupDouble.Of(progress).WaitFor(nameof(IProgressDialogService.Show)).Args[0];
         }
 
@@ -250,7 +250,8 @@ namespace Elravo.UI.Core.Tests
         public async Task CancellingAWorkflowRunFromTheHomePageClosesItsProgressDialog()
         {
             var output = Directory.CreateTempSubdirectory("elravo-run").FullName;
-            var listener = await RunAWorkflowFromTheHomePageAsync(500, output);
+            // Saved as TIFF, the save step waits for the last page, so the cancel lands while the run scans.
+            var listener = await RunAWorkflowFromTheHomePageAsync(500, output, Common.Descriptor.Element.FileType.TIFF);
             // Scanning: the first page is in the run's cache folder.
             var cache = Common.DI.RDI.Resolve<Common.ExecutionEnvironment.IFileIO>().GetWorkflowCacheFolderPath();
             WaitUntil(() => Directory.Exists(cache) && Directory.EnumerateFiles(cache, "*", SearchOption.AllDirectories).Any(), "the first page scanned", 30);

@@ -58,8 +58,11 @@ namespace Elravo.UI.Core.Tests
             device.Dispose();
         }
 
-        /// <summary>scan on the stand-in device -> save the pages as one PDF into outputDir, as the workflow editor builds it.</summary>
-        internal static Workflow ScanAndSave(string outputDir)
+        /// <summary>
+        /// scan on the stand-in device -> save the pages as one PDF (or <paramref name="type"/>) into outputDir, as the workflow
+        /// editor builds it. A PDF is saved page by page as the pages arrive; a TIFF waits for the last page.
+        /// </summary>
+        internal static Workflow ScanAndSave(string outputDir, FileType type = FileType.PDF)
         {
             var scan = ScanJobParam.CreateBuilder().SetJobCommon(WorkflowJobHelper.CreateJobCommon()).SetDeviceInfo(Scanner)
                 .SetScanParam(ScanParam.CreateBuilder().SetScanDocument(ScanDocument.CreateBuilder().SetDocumentSize(DocumentSize.ISO_A4))
@@ -68,10 +71,10 @@ namespace Elravo.UI.Core.Tests
             var save = SaveFileToLocalJobParam.CreateBuilder().SetJobCommon(WorkflowJobHelper.CreateJobCommon()).SetAutoCreateDirectory(false)
                 .SetFileActionSetting(FileActionSetting.CreateBuilder()
                     .SetFileActionType(FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL)
-                    .SetCurrentFileType(FileType.PDF)
-                    .AddParamsByFileType(FileActionParam.CreateBuilder().SetFileSaveSetting(FileSaveSetting.CreateBuilder().SetFileTypeOption(FileType.PDF)
+                    .SetCurrentFileType(type)
+                    .AddParamsByFileType(FileActionParam.CreateBuilder().SetFileSaveSetting(FileSaveSetting.CreateBuilder().SetFileTypeOption(type)
                         .SetFileNameRule(FileNameRule.CreateBuilder().AddNameBlock(NameBlock.CreateBuilder().SetNamingType(NameBlock.Types.NamingTypeEnum.Custom)
-                            .SetBody("Receipt").SetPreSeparator(string.Empty).SetPostSeparator(string.Empty)).SetExtension("pdf"))
+                            .SetBody("Receipt").SetPreSeparator(string.Empty).SetPostSeparator(string.Empty)).SetExtension(type.ToString().ToLowerInvariant()))
                         .SetOutputDirectory(outputDir))))
                 .Build();
             return Workflow.CreateBuilder()
@@ -193,7 +196,8 @@ namespace Elravo.UI.Core.Tests
         {
             var output = Directory.CreateDirectory(Path.Combine(dir, "out")).FullName;
 
-            var (request, states) = await RunOverThePipe(ScanAndSave(output), 500, async request =>
+            // Saved as TIFF, the save step waits for the last page, so the cancel lands while the run scans.
+            var (request, states) = await RunOverThePipe(ScanAndSave(output, FileType.TIFF), 500, async request =>
             {
                 // Scanning: the first page is in the run's cache folder.
                 var cache = RDI.Resolve<IFileIO>().GetWorkflowCacheFolderPath();
