@@ -132,6 +132,34 @@ namespace Elravo.UI.Core.Tests
             Assert.IsType<SendByEmailActionSettingViewModel>(Assert.Single(opened).ActionSettingContent);
         }
 
+        /// <summary>
+        /// A saved workflow's scan step on its edit page, whose mode is Edit: the step loads the workflow's scan setting. The app's
+        /// default scan setting, which the load validates it against, is given (DefaultSettingService reads WPF's font list for it).
+        /// </summary>
+        [Fact]
+        public async Task ASavedWorkflowsScanStepLoadsItsStoredScanSettingOnItsEditPage()
+        {
+            StartApp();
+            var context = await SelectTheStandInDeviceAsync();
+            var defaults = StartupDouble.Create<IDefaultSettingService>();
+            StartupDouble.Of(defaults).Answers[nameof(IDefaultSettingService.GetDefaultScanSettings)] = _ => ScanCoreStandIn.AppScanSetting(ScanColorType.COLORTYPE_COLOR);
+            Mvx.RegisterSingleton(defaults);
+            // Stored: a grey scan at 200 dpi on the device, saved to a folder.
+            var scan = ScanJobParam.CreateBuilder().SetJobCommon(WorkflowJobHelper.CreateJobCommon()).SetDeviceInfo(context.DeviceInfoCapability)
+                .SetScanParam(ScanCoreStandIn.AppScanSetting(ScanColorType.COLORTYPE_GRAY, 200)).Build();
+            NavigationDataStore.GetInstance().WorkflowInfo = new WorkflowUIInfo { Workflow = WorkflowManager.CreatePartialWorkflow(Workflow.Types.WorkflowType.Scan,
+                SerializedJob.CreateBuilder().SetJobId(typeof(ScanJobExecutor).FullName).SetJobData(scan.ToByteString()).BuildPartial(), null,
+                PushWorkflowPipeTests.ScanAndSave(dir).OutputJobsList[0]) };
+
+            var page = (EditWorkflow2ViewModel)Mvx.IocConstruct(typeof(EditWorkflow2ViewModel));
+            var step = (ScanActionPartsViewModel)Assert.Single(page.InputActionViewModelCollection);
+            await step.OnViewLoaded(page.Mode);
+
+            Assert.True(step.LoadedCompleted);
+            Assert.Equal(ScanColorType.COLORTYPE_GRAY, step.CurrentUIDisplaySetting.ScanColorType);
+            Assert.Equal(200, step.CurrentUIDisplaySetting.Resolution.Xdpi);
+        }
+
         [Fact]
         public void AnExportedWorkflowImportedKeepsItsLocalFolder()
         {

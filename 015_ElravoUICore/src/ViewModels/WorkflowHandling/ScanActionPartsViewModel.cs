@@ -71,6 +71,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
 			switch (mode)
 			{
 				case DisplayObjects.WorkflowMode.Default:
+				case DisplayObjects.WorkflowMode.Edit:
 					{
 						CreateDefaultUIScanParameters(ScanMode.Workflow);
 						break;
