@@ -2,7 +2,8 @@
    with a flatbed and a duplex ADF. The feeder holds SCANCORE_STANDIN_PAGES pages (default 2); each page it reads is drawn at the
    requested resolution, paper size and colour type with a band of its own (page n: the n-th eighth of the page from the top,
    in its own colour), so that pages tell apart; an edge fill the scan asks for paints the page's margins white or black. With
-   no page in the feeder the device reports no paper (0x50000090). */
+   no page in the feeder the device reports no paper (0x50000090). A push scan reports the file type SCANCORE_STANDIN_PANEL_FILETYPE
+   (021's FILETYPE number) as chosen on the device's panel. */
 #include <stddef.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -142,7 +143,10 @@ uint32_t QueryDeviceCapabilities(BS_SCANNER_CAPABILITY *caps)
 
 uint32_t GetPushScanParameter(BS_PUSHSCAN_PARAMETERS *pushScan)
 {
-    memset(pushScan, 0, sizeof *pushScan); /* no setting changed on the device's panel */
+    const char *fileType = getenv("SCANCORE_STANDIN_PANEL_FILETYPE"); /* a file type chosen on the panel (FILETYPE), if any */
+    memset(pushScan, 0, sizeof *pushScan); /* no other setting changed on the device's panel */
+    pushScan->fileType.changed = fileType && *fileType;
+    pushScan->fileType.fileType = pushScan->fileType.changed ? atoi(fileType) : 0;
     return OK;
 }
 

@@ -271,5 +271,47 @@ namespace Elravo.UI.Core.Tests
 
             Assert.Equal("SCN_SAVE_TO_PC_FUNCTION", Mvx.Resolve<IDisplayNameService>().Get(step));
         }
+
+        /// <summary>
+        /// A device-button scan whose file type the user chose on the device's panel: the kit reports its PDF, which 037's
+        /// PushScanOutputFileTypeElementConverter hands on, and PushScanSaveFileExecutor saves by the key's PDF setting, though
+        /// the key itself saves JPEG (its File-key workflow built as in the test above).
+        /// </summary>
+        [Fact]
+        public async Task DeviceButtonScanWithPdfChosenOnTheDevicesPanelSavesAPdf()
+        {
+            AppStartTests.StartApp(() => WorkflowFileActionTests.ReplaceWhatWindowsGives(Directory.CreateDirectory(Path.Combine(dir, "Documents")).FullName));
+            ScanCoreStandIn.Prepare(Scanner, 2, Norvirex.AppDevKit.Scan.FILETYPE.IMAGE_PDF);
+            var chosen = Directory.CreateDirectory(Path.Combine(dir, "chosen")).FullName;
+            var scanParam = ScanCoreStandIn.AppScanSetting(ScanColorType.COLORTYPE_COLOR).ToBuilder().SetIsPushScan(true).Build();
+            var key = PushScanSettingInfo.CreateBuilder().SetIsSetPushScan(true).Build().SetScanKeySettingList(scanParam, null, Scanner)
+                .ScanKeySettingsList[(int)PushScanSettingInfo.Types.ScanKeyType.FILE];
+            var setting = key.FileActionSetting.ToBuilder().SetCurrentFileType(FileType.JPEG);
+            var index = setting.ParamsByFileTypeList.ToList().FindIndex(p => p.FileSaveSetting.FileTypeOption == FileType.PDF);
+            var pdf = setting.GetParamsByFileType(index);
+            setting.SetParamsByFileType(index, pdf.ToBuilder().SetFileSaveSetting(pdf.FileSaveSetting.ToBuilder().SetOutputDirectory(chosen)));
+            var common = JobCommon.CreateBuilder().SetJobId(Guid.NewGuid().ToString()).SetExeValidationMode(JobCommon.Types.Interactivity.NONE)
+                .SetPreExeValidationMode(JobCommon.Types.Interactivity.NONE).SetSuccesiveInputJobExecution(true).SetUuid(Guid.NewGuid().ToString()).Build();
+            var workflow = WorkflowManager.CreateWorkflow(Workflow.CreateBuilder()
+                .AddInputJobs(SerializedJob.CreateBuilder().SetJobId(typeof(ScanJobExecutor).FullName)
+                    .SetJobData(ScanJobParam.CreateBuilder().SetDeviceInfo(Scanner).SetScanParam(key.ScanParam).SetJobCommon(common).Build().ToByteString()))
+                .AddOutputJobs(SerializedJob.CreateBuilder().SetJobId(typeof(PushScanSaveFileExecutor).FullName)
+                    .SetJobData(SaveFileToLocalJobParam.CreateBuilder().SetJobCommon(common).SetFileActionSetting(setting).SetAutoCreateDirectory(true).Build().ToByteString()))
+                .SetRequireConfirmation(false).SetWorkflowType(Workflow.Types.WorkflowType.Background).BuildPartial());
+            var end = new TaskCompletionSource<WorkflowState>();
+
+            QueueManager.GetInstance().Enqueue(workflow, s =>
+            {
+                if (s.State == WorkflowState.Complete || s.State == WorkflowState.Error || s.State == WorkflowState.Cancel)
+                {
+                    end.TrySetResult(s.State);
+                }
+            }, p => { });
+
+            Assert.Equal(WorkflowState.Complete, await end.Task.WaitAsync(TimeSpan.FromSeconds(60)));
+            var saved = Assert.Single(Directory.GetFiles(chosen));
+            Assert.EndsWith(".pdf", saved);
+            Assert.StartsWith("%PDF", File.ReadAllText(saved, System.Text.Encoding.Latin1));
+        }
     }
 }

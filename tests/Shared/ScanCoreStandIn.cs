@@ -37,11 +37,12 @@ namespace Norvirex.Tests.Shared
         /// Puts <paramref name="pagesInFeeder"/> pages in the stand-in core's feeder and the host's sRGB profile where the page
         /// save reads it (the Windows colour folder; here a path under the working folder). The first scan service of a process
         /// loads the imaging library's licence, which is not there: that first provider fails as the program meets it, and the
-        /// scans begin behind it.
+        /// scans begin behind it. A push scan finds <paramref name="panelFileType"/> chosen on the device's panel.
         /// </summary>
-        public static void Prepare(DeviceInfoCapability device, int pagesInFeeder)
+        public static void Prepare(DeviceInfoCapability device, int pagesInFeeder, Norvirex.AppDevKit.Scan.FILETYPE? panelFileType = null)
         {
             SetNativeEnvironmentVariable("SCANCORE_STANDIN_PAGES", pagesInFeeder.ToString(), 1);
+            SetNativeEnvironmentVariable("SCANCORE_STANDIN_PANEL_FILETYPE", panelFileType.HasValue ? ((int)panelFileType).ToString() : string.Empty, 1);
             File.Copy("sRGB Color Space Profile.icm", Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.System), @"spool\drivers\color\sRGB Color Space Profile.icm"), true);
             if (!licenceMet)
             {
