@@ -144,6 +144,20 @@ namespace Elravo.ADK.Tests
         }
 
         [Fact]
+        public void AGreyScanSendsTheErrorDiffusionTone()
+        {
+            // The app's error-diffusion colour type is grey (015 AdvancedScanSettingValidator: the one that allows the
+            // error-diffusion tone); ADKScan builds the kit's ticket with ScanFuncToScanADK.
+            var param = AppScanParam(ScanColorType.COLORTYPE_GRAY);
+            param = param.ToBuilder().SetScanParam(param.ScanParam.ToBuilder().SetScanImageQualityOption(ScanImageQualityOption.CreateBuilder()
+                .SetBrightness(10).SetContrast(20).SetErrorDiffusionBrightness(-30).SetErrorDiffusionContrast(40))).Build();
+
+            var ticket = new Connector.ScanFuncToScanADK(param).GetScanTicketEx();
+
+            Assert.Equal((-30, 40), (ticket.ImageQualitySetting.Brightness, ticket.ImageQualitySetting.Contrast));
+        }
+
+        [Fact]
         public async Task AnEmptyFeederIsReportedAsTheDeviceMapsIt()
         {
             var provider = await ScanProviderAsync(0);

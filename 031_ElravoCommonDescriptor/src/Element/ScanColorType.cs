@@ -18,7 +18,7 @@ namespace Elravo.Common.Descriptor.Element
 		Color = COLORTYPE_COLOR,
 		GRAY = 8,
 		Gray = COLORTYPE_GRAY,
-		Halftone = 10,
+		Halftone = COLORTYPE_GRAY,
 		KCMY2 = 11,
 		KRS = 12,
 		Undefine = 13,
