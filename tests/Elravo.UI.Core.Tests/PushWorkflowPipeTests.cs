@@ -218,10 +218,14 @@ namespace Elravo.UI.Core.Tests
         }
 
         /// <summary>
-        /// A scan from the device's File button: 033's PushScanEventManager scans as a push scan and saves the pages with
-        /// PushScanSaveFileExecutor by that key's push-scan setting, the one the app makes for a device (PushScanSettingInfoExt, as
-        /// PushScanCommandInfo does), here saving its PDF into the folder the user chose. The manager finds the scanner through
-        /// the Windows registry, which is not here, so its File-key workflow is built here as it builds it and queued as it queues it.
+        /// A scan from the device's File button, as the notifier asks for it (019 App.CreatePushScanCommand): 033's
+        /// PushScanEventManager scans as a push scan and saves the pages with PushScanSaveFileExecutor by that key's push-scan
+        /// setting, the one the app makes for a device (PushScanSettingInfoExt, as PushScanCommandInfo does), here saving its PDF
+        /// into the folder the user chose. The manager's CreateWorkflow (and so its Start) can't run here: it takes the request's
+        /// command info from the static PushScanCommandInfo.GetPushScanCommandInfo, which makes the class itself, and that reads
+        /// the request's scanner from the Windows registry; no double can be handed in there. So the command info is made with
+        /// only that reading stood in for (CommandInfoWithoutRegistry), the File key's scan and save jobs are made by the
+        /// manager's own members, and the test joins and queues them as CreateWorkflow's File arm and Start do.
         /// </summary>
         [Fact]
         public async Task DeviceButtonScanOfThreePagesToPdfGivesOnePdfOfThreePagesInTheChosenFolder()
@@ -229,21 +233,22 @@ namespace Elravo.UI.Core.Tests
             AppStartTests.StartApp(() => WorkflowFileActionTests.ReplaceWhatWindowsGives(Directory.CreateDirectory(Path.Combine(dir, "Documents")).FullName));
             ScanCoreStandIn.Prepare(Scanner, 3);
             var chosen = Directory.CreateDirectory(Path.Combine(dir, "chosen")).FullName;
+            var command = new PushScanCommand { ID = Guid.NewGuid().ToString(), Command = PushScanCommand.CommandType.StartScan,
+                Option = @"/StiDevice:{6BDD1FC6-810F-11D0-BEC7-08002BE2092F}\0001 /StiEvent:{FC4767C1-C8B3-48A2-9CFA-2E90CB3D3590}" };
+            var info = new CommandInfoWithoutRegistry(command.Option);
             var scanParam = ScanCoreStandIn.AppScanSetting(ScanColorType.COLORTYPE_COLOR).ToBuilder().SetIsPushScan(true).Build();
-            var key = PushScanSettingInfo.CreateBuilder().SetIsSetPushScan(true).Build().SetScanKeySettingList(scanParam, null, Scanner)
-                .ScanKeySettingsList[(int)PushScanSettingInfo.Types.ScanKeyType.FILE];
+            var pushSetting = PushScanSettingInfo.CreateBuilder().SetIsSetPushScan(true).Build().SetScanKeySettingList(scanParam, null, Scanner);
+            var key = pushSetting.ScanKeySettingsList[(int)info.Event];
             var setting = key.FileActionSetting;
             var index = setting.ParamsByFileTypeList.ToList().FindIndex(p => p.FileSaveSetting.FileTypeOption == setting.CurrentFileType);
             Assert.Equal(FileType.PDF, setting.CurrentFileType);
             var pdf = setting.GetParamsByFileType(index);
             setting = setting.ToBuilder().SetParamsByFileType(index, pdf.ToBuilder().SetFileSaveSetting(pdf.FileSaveSetting.ToBuilder().SetOutputDirectory(chosen))).Build();
-            var common = JobCommon.CreateBuilder().SetJobId(Guid.NewGuid().ToString()).SetExeValidationMode(JobCommon.Types.Interactivity.NONE)
-                .SetPreExeValidationMode(JobCommon.Types.Interactivity.NONE).SetSuccesiveInputJobExecution(true).SetUuid(Guid.NewGuid().ToString()).Build();
+            var scan = ManagersOwn<ScanJobParam>("CreateScanJob", command, info, info.DeviceInfo, pushSetting);
+            var save = ManagersOwn<SaveFileToLocalJobParam>("CreateSaveFileToLocalJobParam", command, setting, Type.Missing);
             var workflow = WorkflowManager.CreateWorkflow(Workflow.CreateBuilder()
-                .AddInputJobs(SerializedJob.CreateBuilder().SetJobId(typeof(ScanJobExecutor).FullName)
-                    .SetJobData(ScanJobParam.CreateBuilder().SetDeviceInfo(Scanner).SetScanParam(key.ScanParam).SetJobCommon(common).Build().ToByteString()))
-                .AddOutputJobs(SerializedJob.CreateBuilder().SetJobId(typeof(PushScanSaveFileExecutor).FullName)
-                    .SetJobData(SaveFileToLocalJobParam.CreateBuilder().SetJobCommon(common).SetFileActionSetting(setting).SetAutoCreateDirectory(true).Build().ToByteString()))
+                .AddInputJobs(SerializedJob.CreateBuilder().SetJobId(typeof(ScanJobExecutor).FullName).SetJobData(scan.ToByteString()))
+                .AddOutputJobs(SerializedJob.CreateBuilder().SetJobId(typeof(PushScanSaveFileExecutor).FullName).SetJobData(save.ToByteString()))
                 .SetRequireConfirmation(false).SetWorkflowType(Workflow.Types.WorkflowType.Background).BuildPartial());
             var end = new TaskCompletionSource<WorkflowState>();
 
@@ -260,6 +265,21 @@ namespace Elravo.UI.Core.Tests
             Assert.EndsWith(".pdf", saved);
             Assert.Matches(new Regex(@"/Type /Pages /Kids \[ \d+ 0 R \d+ 0 R \d+ 0 R \] /Count 3 "), File.ReadAllText(saved, System.Text.Encoding.Latin1));
         }
+
+        /// <summary>The request's command info with its scanner given, which PushScanCommandInfo reads from the Windows registry.</summary>
+        private sealed class CommandInfoWithoutRegistry : PushScanCommandInfo
+        {
+            public CommandInfoWithoutRegistry(string option) : base(option)
+            {
+            }
+
+            protected override DeviceInfoCapability ConvertStringToDeviceInfoCapability(string deviceId) => Scanner;
+        }
+
+        /// <summary>Calls PushScanEventManager's own (private) job-making member.</summary>
+        private static T ManagersOwn<T>(string name, params object[] args) => (T)typeof(PushScanEventManager)
+            .GetMethods(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+            .Single(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(null, args);
 
         [Fact]
         public void SavedWorkflowsSaveStepIsNamedByTheWindowsDisplayNames()
