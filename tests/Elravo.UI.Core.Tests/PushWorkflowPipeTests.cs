@@ -233,17 +233,30 @@ namespace Elravo.UI.Core.Tests
             AppStartTests.StartApp(() => WorkflowFileActionTests.ReplaceWhatWindowsGives(Directory.CreateDirectory(Path.Combine(dir, "Documents")).FullName));
             ScanCoreStandIn.Prepare(Scanner, 3);
             var chosen = Directory.CreateDirectory(Path.Combine(dir, "chosen")).FullName;
-            var command = new PushScanCommand { ID = Guid.NewGuid().ToString(), Command = PushScanCommand.CommandType.StartScan,
-                Option = @"/StiDevice:{6BDD1FC6-810F-11D0-BEC7-08002BE2092F}\0001 /StiEvent:{FC4767C1-C8B3-48A2-9CFA-2E90CB3D3590}" };
-            var info = new CommandInfoWithoutRegistry(command.Option);
             var scanParam = ScanCoreStandIn.AppScanSetting(ScanColorType.COLORTYPE_COLOR).ToBuilder().SetIsPushScan(true).Build();
             var pushSetting = PushScanSettingInfo.CreateBuilder().SetIsSetPushScan(true).Build().SetScanKeySettingList(scanParam, null, Scanner);
-            var key = pushSetting.ScanKeySettingsList[(int)info.Event];
-            var setting = key.FileActionSetting;
+            var setting = pushSetting.ScanKeySettingsList[(int)PushScanSettingInfo.Types.ScanKeyType.FILE].FileActionSetting;
             var index = setting.ParamsByFileTypeList.ToList().FindIndex(p => p.FileSaveSetting.FileTypeOption == setting.CurrentFileType);
             Assert.Equal(FileType.PDF, setting.CurrentFileType);
             var pdf = setting.GetParamsByFileType(index);
             setting = setting.ToBuilder().SetParamsByFileType(index, pdf.ToBuilder().SetFileSaveSetting(pdf.FileSaveSetting.ToBuilder().SetOutputDirectory(chosen))).Build();
+
+            Assert.Equal(WorkflowState.Complete, await RunFileKeyAsync(pushSetting, setting));
+            var saved = Assert.Single(Directory.GetFiles(chosen));
+            Assert.EndsWith(".pdf", saved);
+            Assert.Matches(new Regex(@"/Type /Pages /Kids \[ \d+ 0 R \d+ 0 R \d+ 0 R \] /Count 3 "), File.ReadAllText(saved, System.Text.Encoding.Latin1));
+        }
+
+        /// <summary>
+        /// Runs the File key's push scan as 033's PushScanEventManager makes it: the request's command info, in the form the
+        /// notifier sends, with only its scanner given (CommandInfoWithoutRegistry), the scan and save jobs made by the
+        /// manager's own members, joined and queued as CreateWorkflow's File arm and Start do.
+        /// </summary>
+        private static async Task<WorkflowState> RunFileKeyAsync(PushScanSettingInfo pushSetting, FileActionSetting setting)
+        {
+            var command = new PushScanCommand { ID = Guid.NewGuid().ToString(), Command = PushScanCommand.CommandType.StartScan,
+                Option = @"/StiDevice:{6BDD1FC6-810F-11D0-BEC7-08002BE2092F}\0001 /StiEvent:{FC4767C1-C8B3-48A2-9CFA-2E90CB3D3590}" };
+            var info = new CommandInfoWithoutRegistry(command.Option);
             var scan = ManagersOwn<ScanJobParam>("CreateScanJob", command, info, info.DeviceInfo, pushSetting);
             var save = ManagersOwn<SaveFileToLocalJobParam>("CreateSaveFileToLocalJobParam", command, setting, Type.Missing);
             var workflow = WorkflowManager.CreateWorkflow(Workflow.CreateBuilder()
@@ -260,10 +273,7 @@ namespace Elravo.UI.Core.Tests
                 }
             }, p => { });
 
-            Assert.Equal(WorkflowState.Complete, await end.Task.WaitAsync(TimeSpan.FromSeconds(60)));
-            var saved = Assert.Single(Directory.GetFiles(chosen));
-            Assert.EndsWith(".pdf", saved);
-            Assert.Matches(new Regex(@"/Type /Pages /Kids \[ \d+ 0 R \d+ 0 R \d+ 0 R \] /Count 3 "), File.ReadAllText(saved, System.Text.Encoding.Latin1));
+            return await end.Task.WaitAsync(TimeSpan.FromSeconds(60));
         }
 
         /// <summary>The request's command info with its scanner given, which PushScanCommandInfo reads from the Windows registry.</summary>
@@ -295,7 +305,7 @@ namespace Elravo.UI.Core.Tests
         /// <summary>
         /// A device-button scan whose file type the user chose on the device's panel: the kit reports its PDF, which 037's
         /// PushScanOutputFileTypeElementConverter hands on, and PushScanSaveFileExecutor saves by the key's PDF setting, though
-        /// the key itself saves JPEG (its File-key workflow built as in the test above).
+        /// the key itself saves JPEG.
         /// </summary>
         [Fact]
         public async Task DeviceButtonScanWithPdfChosenOnTheDevicesPanelSavesAPdf()
@@ -304,31 +314,13 @@ namespace Elravo.UI.Core.Tests
             ScanCoreStandIn.Prepare(Scanner, 2, Norvirex.AppDevKit.Scan.FILETYPE.IMAGE_PDF);
             var chosen = Directory.CreateDirectory(Path.Combine(dir, "chosen")).FullName;
             var scanParam = ScanCoreStandIn.AppScanSetting(ScanColorType.COLORTYPE_COLOR).ToBuilder().SetIsPushScan(true).Build();
-            var key = PushScanSettingInfo.CreateBuilder().SetIsSetPushScan(true).Build().SetScanKeySettingList(scanParam, null, Scanner)
-                .ScanKeySettingsList[(int)PushScanSettingInfo.Types.ScanKeyType.FILE];
-            var setting = key.FileActionSetting.ToBuilder().SetCurrentFileType(FileType.JPEG);
+            var pushSetting = PushScanSettingInfo.CreateBuilder().SetIsSetPushScan(true).Build().SetScanKeySettingList(scanParam, null, Scanner);
+            var setting = pushSetting.ScanKeySettingsList[(int)PushScanSettingInfo.Types.ScanKeyType.FILE].FileActionSetting.ToBuilder().SetCurrentFileType(FileType.JPEG);
             var index = setting.ParamsByFileTypeList.ToList().FindIndex(p => p.FileSaveSetting.FileTypeOption == FileType.PDF);
             var pdf = setting.GetParamsByFileType(index);
             setting.SetParamsByFileType(index, pdf.ToBuilder().SetFileSaveSetting(pdf.FileSaveSetting.ToBuilder().SetOutputDirectory(chosen)));
-            var common = JobCommon.CreateBuilder().SetJobId(Guid.NewGuid().ToString()).SetExeValidationMode(JobCommon.Types.Interactivity.NONE)
-                .SetPreExeValidationMode(JobCommon.Types.Interactivity.NONE).SetSuccesiveInputJobExecution(true).SetUuid(Guid.NewGuid().ToString()).Build();
-            var workflow = WorkflowManager.CreateWorkflow(Workflow.CreateBuilder()
-                .AddInputJobs(SerializedJob.CreateBuilder().SetJobId(typeof(ScanJobExecutor).FullName)
-                    .SetJobData(ScanJobParam.CreateBuilder().SetDeviceInfo(Scanner).SetScanParam(key.ScanParam).SetJobCommon(common).Build().ToByteString()))
-                .AddOutputJobs(SerializedJob.CreateBuilder().SetJobId(typeof(PushScanSaveFileExecutor).FullName)
-                    .SetJobData(SaveFileToLocalJobParam.CreateBuilder().SetJobCommon(common).SetFileActionSetting(setting).SetAutoCreateDirectory(true).Build().ToByteString()))
-                .SetRequireConfirmation(false).SetWorkflowType(Workflow.Types.WorkflowType.Background).BuildPartial());
-            var end = new TaskCompletionSource<WorkflowState>();
 
-            QueueManager.GetInstance().Enqueue(workflow, s =>
-            {
-                if (s.State == WorkflowState.Complete || s.State == WorkflowState.Error || s.State == WorkflowState.Cancel)
-                {
-                    end.TrySetResult(s.State);
-                }
-            }, p => { });
-
-            Assert.Equal(WorkflowState.Complete, await end.Task.WaitAsync(TimeSpan.FromSeconds(60)));
+            Assert.Equal(WorkflowState.Complete, await RunFileKeyAsync(pushSetting, setting.Build()));
             var saved = Assert.Single(Directory.GetFiles(chosen));
             Assert.EndsWith(".pdf", saved);
             Assert.StartsWith("%PDF", File.ReadAllText(saved, System.Text.Encoding.Latin1));
