@@ -1738,7 +1738,7 @@ namespace Elravo.Common.Error
         PrintNullArgument = PrintArgumentNull,
         PrintPaperJamError = PrintPaperJam,
         ProcessAborted = 0xFE047E,
-        Processed = 0xFE047F,
+        Processed = WebStorageServiceSuccess,
         ProhibitOperation = 0xFE001F,
         ProviderParamIsNull = 0xFE0480,
         ProxyError = 0xFE0481,
