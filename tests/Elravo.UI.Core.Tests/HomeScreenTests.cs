@@ -262,5 +262,34 @@ namespace Elravo.UI.Core.Tests
             Assert.Contains(ProgressDialogCalls(nameof(IProgressDialogService.UpdateSubMessage)), c => (string)c.Args[0] == "APP_CANCELING_MESSAGE");
             Assert.Empty(Directory.GetFiles(output));
         }
+
+        /// <summary>
+        /// A stored workflow that scans to Google Drive (the stand-in server) with an access token the server no longer takes:
+        /// the cloud step's token check renews it with the refresh token, and the run stores the renewed token in the app's
+        /// cloud settings.
+        /// </summary>
+        [Fact]
+        public async Task AWorkflowRunWhoseCloudStepRenewsItsSignInStoresTheRenewedToken()
+        {
+            using var drive = new GoogleDriveServer();
+            WebStorageService.GoogleDriveService.ServerAddress = drive.BaseAddress;
+            await StartWithTheStandInDeviceAsync();
+            // The tokens' encryption (DPAPI, Windows only): here they are stored in the clear.
+            var encryption = StartupDouble.Create<Services.Cloud.ICloudSettingEncryptService>();
+            StartupDouble.Of(encryption).Answers[nameof(Services.Cloud.ICloudSettingEncryptService.EncryptOrSave)] = args => Google.ProtocolBuffers.ByteString.Empty;
+            Mvx.RegisterSingleton(encryption);
+            ScanCoreStandIn.Prepare(ApplicationService.Instance.CurrentDevice, 1);
+            var cloud = SaveFileToCloudJobParam.CreateBuilder().SetJobCommon(WorkflowJobHelper.CreateJobCommon())
+                .SetServiceType(Common.Descriptor.Element.CloudServiceType.GOOGLE_DRIVE).SetRefreshToken(drive.RefreshToken).SetAccessToken("expired-token")
+                .SetOutputDirectory("Scans").Build();
+            var workflow = PushWorkflowPipeTests.ScanAndSave(string.Empty).ToBuilder().SetOutputJobs(0, SerializedJob.CreateBuilder()
+                .SetJobId(typeof(Functions.WF.Job.Output.SaveFileToCloudExecutor).FullName).SetJobData(cloud.ToByteString()).BuildPartial()).BuildPartial();
+
+            Mvx.Resolve<IOperationRelayService>().WorkflowSelection(workflow);
+
+            WaitUntil(() => ProgressDialogCalls(nameof(IProgressDialogService.Dismiss)).Count > 0, "the progress dialog closed", 60);
+            var stored = ApplicationService.Instance.GetCloudSetting().Single(c => c.Type == Common.Descriptor.Element.CloudServiceType.GOOGLE_DRIVE);
+            Assert.Contains(stored.AccessToken, drive.AccessTokens.Keys);
+        }
     }
 }

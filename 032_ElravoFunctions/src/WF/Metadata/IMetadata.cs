@@ -36,10 +36,10 @@ namespace Elravo.Functions.WF.Metadata
         StartCount,
         MultiPageFile, //Pdfとそれ以外を選択してメール送信しているときのログ。
         CcCounter,
-        CloudLogInAccessToken = 19,
-        CloudLogInLoginURL = 20,
-        CloudLogInRefreshToken = 21,
-        CloudLogInUserInfo = 22,
+        CloudLogInAccessToken = UpdatedAccessToken,
+        CloudLogInLoginURL = UpdatedLoginUrl,
+        CloudLogInRefreshToken = UpdatedRefreshToken,
+        CloudLogInUserInfo = UpdatedDisplayName,
         ConfirmType = WaitForConfirmOnJob,
         Value = WarningsOnJob,
     }
