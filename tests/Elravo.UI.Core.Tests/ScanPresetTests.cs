@@ -36,28 +36,21 @@ namespace Elravo.UI.Core.Tests
         }
 
         /// <summary>Setup's default settings, but for the default scan setting: the one the app starts with.</summary>
-        private class DefaultsButTheScanSetting : DefaultSettingService, IDefaultSettingService
+        internal class DefaultsButTheScanSetting : DefaultSettingService, IDefaultSettingService
         {
             public new ScanParam GetDefaultScanSettings(DeviceInfoCapability deviceInfo, ILocalizeService localizeService, ScanCapability scanCapability,
                 PresetSettingType presetSettingType, ScanMode scanMode) => ScanCoreStandIn.AppScanSetting(ScanColorType.COLORTYPE_COLOR);
         }
 
         /// <summary>Starts the app and selects the stand-in device, its context holding the scan capability it reports.</summary>
-        private async Task<DeviceContext> SelectTheStandInDeviceAsync()
+        private Task<DeviceContext> SelectTheStandInDeviceAsync()
         {
             PrintTests.StartApp(() =>
             {
                 WorkflowFileActionTests.ReplaceWhatWindowsGives(Directory.CreateDirectory(Path.Combine(dir, "Documents")).FullName);
                 Mvx.RegisterType<IDefaultSettingService, DefaultsButTheScanSetting>();
             });
-            var deviceInfo = Assert.Single(PrintTests.SearchDevices()).DeviceInfo;
-            ScanCoreStandIn.Prepare(deviceInfo, 0);
-            var scan = new ScanFunction(deviceInfo, dir);
-            await scan.WaitForReadyAsync();
-            var context = DeviceContext.Deserialize(new MemoryStream(
-                DeviceContextContainer.CreateBuilder().SetDeviceInfo(deviceInfo).SetScanCapability(scan.ScanCapability).Build().ToByteArray()));
-            await ApplicationService.Instance.DeviceManager.SetCurrentDeviceContext(context);
-            return context;
+            return WorkflowFileActionTests.SelectTheStandInDeviceAsync(dir);
         }
 
         /// <summary>

@@ -76,7 +76,7 @@ namespace Elravo.UI.Core.Tests
         }
 
         /// <summary>Selects the stand-in device the search lists; gives back its context, holding the scan capability it reports.</summary>
-        private async Task<DeviceContext> SelectTheStandInDeviceAsync()
+        internal static async Task<DeviceContext> SelectTheStandInDeviceAsync(string dir)
         {
             var deviceInfo = Assert.Single(PrintTests.SearchDevices()).DeviceInfo;
             ApplicationService.Instance.CurrentDevice = deviceInfo;
@@ -94,7 +94,7 @@ namespace Elravo.UI.Core.Tests
         public async Task ANewWorkflowsSharePointAndEmailStepsOpenTheirFileActionSetting()
         {
             var opened = StartApp();
-            var context = await SelectTheStandInDeviceAsync();
+            var context = await SelectTheStandInDeviceAsync(dir);
 
             foreach (WorkflowActionPartsBaseViewModel step in new WorkflowActionPartsBaseViewModel[]
                 { new SaveSharePointActionPartsViewModel(context, WorkflowMode.Create, () => { }), new SendEmailActionPartsViewModel(context, WorkflowMode.Create, () => { }) })
@@ -112,7 +112,7 @@ namespace Elravo.UI.Core.Tests
         public async Task ASavedWorkflowsSendToEmailStepOpensItsFileActionSetting()
         {
             var opened = StartApp();
-            var context = await SelectTheStandInDeviceAsync();
+            var context = await SelectTheStandInDeviceAsync(dir);
             // The workflow as the editor saves it: a scan on the device, then the send-to-e-mail step's jobs, with the sender and
             // receiver its setting dialog writes.
             var step = new SendToEmailActionPartsViewModel(context, WorkflowMode.Create, () => { });
@@ -140,10 +140,8 @@ namespace Elravo.UI.Core.Tests
         public async Task ASavedWorkflowsScanStepLoadsItsStoredScanSettingOnItsEditPage()
         {
             StartApp();
-            var context = await SelectTheStandInDeviceAsync();
-            var defaults = StartupDouble.Create<IDefaultSettingService>();
-            StartupDouble.Of(defaults).Answers[nameof(IDefaultSettingService.GetDefaultScanSettings)] = _ => ScanCoreStandIn.AppScanSetting(ScanColorType.COLORTYPE_COLOR);
-            Mvx.RegisterSingleton(defaults);
+            var context = await SelectTheStandInDeviceAsync(dir);
+            Mvx.RegisterType<IDefaultSettingService, ScanPresetTests.DefaultsButTheScanSetting>();
             // Stored: a grey scan at 200 dpi on the device, saved to a folder.
             var scan = ScanJobParam.CreateBuilder().SetJobCommon(WorkflowJobHelper.CreateJobCommon()).SetDeviceInfo(context.DeviceInfoCapability)
                 .SetScanParam(ScanCoreStandIn.AppScanSetting(ScanColorType.COLORTYPE_GRAY, 200)).Build();
