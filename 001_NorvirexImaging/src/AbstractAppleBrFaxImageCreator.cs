@@ -35,10 +35,10 @@ namespace Norvirex.Imaging
 				bool shouldInterpolate = cgimage.ShouldInterpolate;
 				var renderingIntent = cgimage.RenderingIntent;
 				var alphaType = AbstractAppleBrImage.BrColorAlphaType.Normal;
-				bool isPremultied = alphaType == AbstractAppleBrImage.BrColorAlphaType.Premultiplied;
-				// Must run before the switch below; it also sets alphaType, but isPremultied was
-				// already fixed from the initial Normal value, so it stays false.
+				// Must run before the switch below; it also sets alphaType, which isPremultied
+				// is read from.
 				var format = AbstractAppleBrImage.GetColorFormat(cgimage, ref alphaType);
+				bool isPremultied = alphaType == AbstractAppleBrImage.BrColorAlphaType.Premultiplied;
 				int offsetR, offsetA;
 				switch(format)
 				{
@@ -95,8 +95,8 @@ namespace Norvirex.Imaging
 						tmpMin = (tmpMin < b) ? tmpMin : b;
 
 						// For premultiplied data the colour bytes are scaled by alpha, so the
-						// threshold is scaled too (0..255 alpha times bw2).
-						int threshold = isPremultied ? (bw2 * a) : bw2;
+						// threshold is scaled too (bw2 times alpha as a fraction of 255).
+						int threshold = isPremultied ? (bw2 * a / 255) : bw2;
 
 						if((tmpMax + tmpMin) < threshold)
 						{
