@@ -433,8 +433,9 @@ namespace Norvirex.Imaging
 				bIndex = idx.B;
 			}
 
-			// Assumes rows have no padding: pixels are read consecutively, width*height times,
-			// without using BytesPerRow.
+			// Pixels are read consecutively, width*height times, skipping any row padding given
+			// by BytesPerRow.
+			int stride = (int)cgimage.BytesPerRow;
 			byte[] valArray = new byte[width * height];
 
 			using(var dataProvider = cgimage.DataProvider)
@@ -449,6 +450,7 @@ namespace Norvirex.Imaging
 						{
 							for(int i = 0; i < valArray.Length; ++i)
 							{
+								if(i > 0 && i % width == 0) { for(int p = width * 4; p < stride; ++p) { stream.ReadByte(); } }
 								stream.Read(bytes, 0, 4);
 
 								var grayscale = (bytes[rIndex] * 0.30) + (bytes[gIndex] * 0.59) + (bytes[bIndex] * 0.11);
@@ -463,10 +465,11 @@ namespace Norvirex.Imaging
 						{
 							for(int i = 0; i < valArray.Length; ++i)
 							{
+								if(i > 0 && i % width == 0) { for(int p = width * 4; p < stride; ++p) { stream.ReadByte(); } }
 								stream.Read(bytes, 0, 4);
 
 								var grayscale = (bytes[rIndex] * 0.30) + (bytes[gIndex] * 0.59) + (bytes[bIndex] * 0.11);
-								var alpha = ((double)bytes [aIndex]) / 0xFF;
+								var alpha = alphaType == BrColorAlphaType.Skip ? 1.0 : ((double)bytes [aIndex]) / 0xFF;
 								valArray[i] = DoubleToByte((grayscale * alpha) + (BackGroundGrayscaleColor * (1 - alpha)));
 							}
 						}
