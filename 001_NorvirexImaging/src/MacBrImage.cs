@@ -193,12 +193,13 @@ namespace Norvirex.Imaging
 
 			image.Close();
 
-			// The file is opened in OpenOrCreate mode and is not truncated, so a shorter image
-			// written over a longer file leaves old trailing bytes.
+			// The file is opened in OpenOrCreate mode and truncated before writing, so no old
+			// trailing bytes remain.
 			using(newData)
 			using (var inStream = newData.AsStream())
 			using (var outStream = file.Open(BrFileMode.OpenOrCreate))
 			{
+				outStream.SetLength(0);
 				inStream.CopyTo(outStream);
 			}
 		}
