@@ -50,7 +50,7 @@ namespace Elravo.Libraries.Common.Cloud
             scopes.Add(scopeBase + "/Files.ReadWrite.All");
             this.SharePointConnectionWrapper.Initialize(scopes.ToArray(), this.cloudServiceInfo.RefreshToken);
             var result = await this.SharePointConnectionWrapper.Signin(owner);
-            if (result != null && result.ErrorInfo.ElravoCoreErrorCode == Elravo.Common.Error.ElravoCoreErrorCode.CANCELLED_BY_USER)
+            if (result != null && result.IsSuccess)
             {
                 string refreshToken = this.SharePointConnectionWrapper.GetLoginToken();
                 result.RefreshToken = string.IsNullOrEmpty(refreshToken) ? result.RefreshToken : refreshToken;
