@@ -76,7 +76,7 @@ namespace Elravo.Libraries.Common.Cloud
 		{
 			// Log calls are blocked on with Wait, so the constructor returns only after the start
 			// entry has been written.
-			Log.Start(objects: new object[] { cloudServiceType, refreshToken, accessToken, uiContext }).Wait();
+			Log.Start(objects: new object[] { cloudServiceType, uiContext }).Wait();
 
 			// ストレージ操作ラッパーを生成する
 			this.webStorageServiceWrapper = RDI.Resolve<IWebStorageServiceWrapperFactory>().Create(CreateWebStorageServiceInfo(cloudServiceType, refreshToken, accessToken, uiContext));
@@ -260,8 +260,9 @@ namespace Elravo.Libraries.Common.Cloud
 					catch (Exception e)
 					{
 						// An exception, including one from a cancelled token or a callback, is
-						// recorded here, and uploadCallback is not called on this path.
+						// recorded here, and uploadCallback receives false.
 						this.SetLastErrorInfo(new ElravoErrorInfo(e));
+						uploadCallback(false);
 					}
 				}).ConfigureAwait(false);
 
