@@ -55,9 +55,9 @@ namespace Elravo.Libraries.Common.Converter
                 case ImageFileType.PDF:
                     return FileType.PDF;
                 case ImageFileType.JPEG:
-                    return FileType.JP2K;
+                    return FileType.JPEG;
                 case ImageFileType.J2K:
-                    return FileType.GIF;
+                    return FileType.JP2K;
                 default:
                     break;
             }
