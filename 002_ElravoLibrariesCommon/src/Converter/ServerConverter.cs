@@ -110,8 +110,8 @@ namespace Elravo.Libraries.Common.Converter {
         };
         var supportedConvertFileType = new SupportedConvertFileType(documentFileTypes, imageFileTypes);
 
-        // CreateConvertCapability parses every limit, so a null or non-numeric value throws here,
-        // even for a family left out above, and ends up in the catch below.
+        // CreateConvertCapability parses every limit; a missing family limit is read as 0, while a
+        // non-numeric value, or a missing overall limit, throws here and ends up in the catch below.
         var convertCapability = this.CreateConvertCapability(capability, supportedConvertFileType);
 
         return convertCapability;
@@ -136,16 +136,23 @@ namespace Elravo.Libraries.Common.Converter {
         SupportedFileType = supportedFileTypes,
         maxSize = int.Parse(cpCapability.maxSize),
         maxPage = int.Parse(cpCapability.maxPage),
-        wordMaxSizeKb = int.Parse(cpCapability.wordMaxSize),
-        wordMaxPage = int.Parse(cpCapability.wordMaxPage),
-        excelMaxSizeKb = int.Parse(cpCapability.excelMaxSize),
-        excelMaxPage = int.Parse(cpCapability.excelMaxPage),
-        powerpointMaxSizeKb = int.Parse(cpCapability.powerpointMaxSize),
-        powerpointMaxPage = int.Parse(cpCapability.powerpointMaxPage),
-        pdfMaxSizeKb = int.Parse(cpCapability.pdfMaxSize),
-        pdfMaxPage = int.Parse(cpCapability.pdfMaxPage),
+        wordMaxSizeKb = ParseFamilyLimit(cpCapability.wordMaxSize),
+        wordMaxPage = ParseFamilyLimit(cpCapability.wordMaxPage),
+        excelMaxSizeKb = ParseFamilyLimit(cpCapability.excelMaxSize),
+        excelMaxPage = ParseFamilyLimit(cpCapability.excelMaxPage),
+        powerpointMaxSizeKb = ParseFamilyLimit(cpCapability.powerpointMaxSize),
+        powerpointMaxPage = ParseFamilyLimit(cpCapability.powerpointMaxPage),
+        pdfMaxSizeKb = ParseFamilyLimit(cpCapability.pdfMaxSize),
+        pdfMaxPage = ParseFamilyLimit(cpCapability.pdfMaxPage),
         searchpdfMaxPage = int.Parse(cpCapability.searchpdfMaxPage)
       };
+    }
+
+    /// <summary>
+    /// Parses a per-family limit; a family the service leaves out reads as 0.
+    /// </summary>
+    private static int ParseFamilyLimit(string value) {
+      return value == null ? default(int) : int.Parse(value);
     }
 
     /// <summary>
