@@ -23,7 +23,7 @@ namespace Elravo.Libraries.Common.Email
             this.outLookConnectionWrapper.Initialize(scopes, this.cloudServiceInfo.RefreshToken);
             var result = await this.outLookConnectionWrapper.Signin(owner);
 
-            if (result != null && result.ErrorInfo.ElravoCoreErrorCode == Elravo.Common.Error.ElravoCoreErrorCode.CANCELLED_BY_USER)
+            if (result != null && result.IsSuccess)
             {
                 string refreshToken = this.outLookConnectionWrapper.GetLoginToken();
                 result.RefreshToken = string.IsNullOrEmpty(refreshToken) ? result.RefreshToken : refreshToken;
