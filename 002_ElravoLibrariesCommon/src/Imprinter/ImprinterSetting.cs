@@ -130,8 +130,9 @@ namespace Elravo.Libraries.Common.Imprinter
                     }
 
                     // その次までの文字列
+                    int tokenEnd = imprinterFormat.IndexOf(' ', p);
                     string format =
-                        imprinterFormat.Substring(p, imprinterFormat.IndexOf(' ', p) - p);
+                        imprinterFormat.Substring(p, (tokenEnd < 0 ? imprinterFormat.Length : tokenEnd) - p);
                     // Moves p onto the space that ends the token. The loop's p++ then steps past
                     // that space, so the space is never written. For "$Date X", format is "Date"
                     // and the output continues at "X".
