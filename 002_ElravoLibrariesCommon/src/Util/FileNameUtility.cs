@@ -148,7 +148,7 @@ namespace Elravo.Libraries.Common.Util
                 // This runs the blocking version on the thread pool. scanTotalCountForMacro and
                 // savedFileList take their defaults here.
                 string filename = await Task.Run(() => CreateFileName(fileNameRule, targetDir, dateTime, index,overWrite: overWrite,
-                    metadataSetting : metadataSetting)).ConfigureAwait(continueOnCapturedContext: false);
+                    shouldCreatePrFolder: shouCreatePreFolder, metadataSetting : metadataSetting)).ConfigureAwait(continueOnCapturedContext: false);
 
                 return filename;
             }
