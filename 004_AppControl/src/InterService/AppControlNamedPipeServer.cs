@@ -221,9 +221,9 @@ namespace AppControl.InterService
                 // reset.
                 pipeConnectCancellationTokenSource = new CancellationTokenSource();
                 // スレッド
-                _thread = new Thread(async (Object state) =>
+                _thread = new Thread((Object state) =>
                 {
-                    await ListenClient(state);
+                    ListenClient(state).GetAwaiter().GetResult();
                 });
                 _thread.Start();
                 logger.OutputLog("Start Server...");
