@@ -404,9 +404,9 @@ namespace Elravo.UI.PushWorkflow
         private static readonly Dictionary<Elravo.Common.Descriptor.Element.ScanColorType, WorkflowCommand.Message.ScanColorType> _scanColorDict = new Dictionary<Elravo.Common.Descriptor.Element.ScanColorType, WorkflowCommand.Message.ScanColorType>
         {
             { Elravo.Common.Descriptor.Element.ScanColorType.Auto, WorkflowCommand.Message.ScanColorType.Auto },
-            { Elravo.Common.Descriptor.Element.ScanColorType.Black, WorkflowCommand.Message.ScanColorType.Gray},
+            { Elravo.Common.Descriptor.Element.ScanColorType.Black, WorkflowCommand.Message.ScanColorType.Black},
             { Elravo.Common.Descriptor.Element.ScanColorType.Color, WorkflowCommand.Message.ScanColorType.Color},
-            { Elravo.Common.Descriptor.Element.ScanColorType.Gray, WorkflowCommand.Message.ScanColorType.Black},
+            { Elravo.Common.Descriptor.Element.ScanColorType.Gray, WorkflowCommand.Message.ScanColorType.Gray},
             { Elravo.Common.Descriptor.Element.ScanColorType.Ncs, WorkflowCommand.Message.ScanColorType.Ncs}
         };
 
