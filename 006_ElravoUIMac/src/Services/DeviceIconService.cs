@@ -238,25 +238,37 @@ namespace Elravo.UI.Mac.Services
                     return true;
                 }
 
-                using (var getIconResult = await GetAirPrintIconStream(ipAddress, nodeName))
+                try
                 {
-                    if (getIconResult.StatusCode != HttpStatusCode.OK)
+                    using (var getIconResult = await GetAirPrintIconStream(ipAddress, nodeName))
                     {
-                        // Deleting under lockObj lets WaitForEndFileWriting see the file vanish
-                        // and report failure.
-                        lock (lockObj)
+                        if (getIconResult.StatusCode != HttpStatusCode.OK)
                         {
-                            iconDownloadFileStream.Close();
-                            File.Delete(iconPath);
+                            // Deleting under lockObj lets WaitForEndFileWriting see the file vanish
+                            // and report failure.
+                            lock (lockObj)
+                            {
+                                iconDownloadFileStream.Close();
+                                File.Delete(iconPath);
+                            }
+                            return false;
                         }
-                        return false;
-                    }
 
-                    using (iconDownloadFileStream)
-                    {
-                        getIconResult.Value.CopyTo(iconDownloadFileStream);
-                        return true;
+                        using (iconDownloadFileStream)
+                        {
+                            getIconResult.Value.CopyTo(iconDownloadFileStream);
+                            return true;
+                        }
                     }
+                }
+                catch (Exception)
+                {
+                    lock (lockObj)
+                    {
+                        iconDownloadFileStream.Close();
+                        File.Delete(iconPath);
+                    }
+                    return false;
                 }
             }
 
