@@ -573,7 +573,7 @@ namespace Elravo.UI.Mac.Services
                     break;
                 case CannotDetectInk:
                     title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources
-                        .CPY_CANTDETECT_CARTRIDGE_ERROR_TITLE;
+                        .CPY_CANTDETECT_INK_ERROR_TITLE;
                     message = string.Empty;
                     break;
                 case CanBlackOnly:
@@ -581,7 +581,7 @@ namespace Elravo.UI.Mac.Services
                     message = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.CPY_BLACKONLY_ERROR_MESSAGE;
                     break;
                 case CannotDetectCartridge:
-                    title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.CPY_CANTDETECT_INK_ERROR_TITLE;
+                    title = global::Elravo.UI.Resources.PCL.OEM.Strings.Resources.CPY_CANTDETECT_CARTRIDGE_ERROR_TITLE;
                     message = string.Empty;
                     break;
                 default:
