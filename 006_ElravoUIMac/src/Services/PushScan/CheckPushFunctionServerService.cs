@@ -249,7 +249,7 @@ namespace Elravo.UI.Mac.Services.PushScan
                 // Only an app running from the exact bundle path under RootPath matches. A copy
                 // launched from elsewhere does not count.
                 var app = NSWorkspace.SharedWorkspace.RunningApplications
-                    .Where(runningApp => runningApp.BundleUrl.Path == path)
+                    .Where(runningApp => runningApp.BundleUrl?.Path == path)
                     .FirstOrDefault();
 
                 if (app != null)
