@@ -121,7 +121,7 @@ namespace Elravo.UI.Mac.Services.PushScan
 				{
 					// Matches on the exact bundle path, so a copy of the same app launched from
 					// another folder does not count as running.
-					return app.BundleUrl.Path == path;
+					return app.BundleUrl != null && app.BundleUrl.Path == path;
 				}).FirstOrDefault() != null;
 			}
 			return result;
