@@ -210,7 +210,7 @@ namespace Elravo.UI.Mac.Services.PushScan
         {
             NSMutableDictionary mutablePushScanInfoData = null;
             NSObject value;
-            if (dic.TryGetValue(PushScanInfoKey.ToNSString(), out value) && value is NSDictionary)
+            if (dic != null && dic.TryGetValue(PushScanInfoKey.ToNSString(), out value) && value is NSDictionary)
             {
                 mutablePushScanInfoData = (value as NSDictionary).MutableCopy() as NSMutableDictionary;
             }
@@ -253,6 +253,11 @@ namespace Elravo.UI.Mac.Services.PushScan
             {
                 using (var plistData = ReadMutable())
                 {
+                    // An unreadable plist is left as it is, as on the save path.
+                    if (plistData == null)
+                    {
+                        return;
+                    }
                     plistData.Add(AppPathKey.ToNSString(), GetAppPath());
 
                     var supportDBPath = GetSupportDeviceDBPath();
