@@ -65,9 +65,10 @@ namespace Elravo.UI.Mac.Services
             catch (Exception)
             {
                 // すでにWindowが破棄されているなどDismissの不整合が起きた場合は何もしない
+                return true;
             }
-            // Returns only after the error dialog's completion callback has signalled. The result
-            // is always true.
+            // Unless showing the error dialog failed, returns only after the error dialog's
+            // completion callback has signalled. The result is always true.
             ErrorUIReturn.WaitOne();
             return true;
         }
