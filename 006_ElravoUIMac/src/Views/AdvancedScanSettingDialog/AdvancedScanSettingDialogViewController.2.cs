@@ -32,6 +32,11 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog
         Dictionary<string, WeakReference<NSView>> viewDic = new Dictionary<string, WeakReference<NSView>>();
 
         /// <summary>
+        /// 設定項目ViewControllerの保持
+        /// </summary>
+        List<object> childViewControllers = new List<object>();
+
+        /// <summary>
         /// Constructor
         /// </summary>
         public AdvancedScanSettingDialogViewController(IntPtr handle) : base(handle)
@@ -187,8 +192,9 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog
             if (baseViewModel != null)
             {
                 scanBasicSettingViewController.ViewModel = (ScanBasicSettingViewModel)baseViewModel;
-                // Only a weak reference to the view is kept here, and the child controller is a
-                // local, so the view's lifetime depends on who else holds it.
+                // Only a weak reference to the view is kept here; the child controller is held in
+                // childViewControllers, which keeps its view alive with the dialog.
+                childViewControllers.Add(scanBasicSettingViewController);
                 viewDic.Add(nameof(ScanBasicSettingViewModel), new WeakReference<NSView>(scanBasicSettingViewController.View));
             }
 
@@ -198,6 +204,7 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog
             if (baseViewModel != null)
             {
                 scanDocumentCorrectionSettingViewController.ViewModel = (ScanDocumentCorrectionSettingViewModel)baseViewModel;
+                childViewControllers.Add(scanDocumentCorrectionSettingViewController);
                 viewDic.Add(nameof(ScanDocumentCorrectionSettingViewModel), new WeakReference<NSView>(scanDocumentCorrectionSettingViewController.View));
             }
 
@@ -208,6 +215,7 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog
             {
                 ((ScanImageCorrectionSettingViewModel)baseViewModel).ShouldShowColorTone = false;
                 scanImageCorrectionSettingViewContoroller.ViewModel = (ScanImageCorrectionSettingViewModel)baseViewModel;
+                childViewControllers.Add(scanImageCorrectionSettingViewContoroller);
                 viewDic.Add(nameof(ScanImageCorrectionSettingViewModel), new WeakReference<NSView>(scanImageCorrectionSettingViewContoroller.View));
             }
         }
