@@ -117,7 +117,7 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.Parts
         private void ViewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             // ShouldSet is watched because the radios' Enabled below depends on it.
-            if (e.PropertyName == nameof(ViewModel.Scan2in1Method) || e.PropertyName == nameof(ViewModel.ShouldSet))
+            if (e.PropertyName == nameof(ViewModel.Scan2in1Method) || e.PropertyName == nameof(ViewModel.ShouldSet) || e.PropertyName == nameof(ViewModel.IsEnabled))
             {
                 UpdateTwoInOneScanState();
             }
