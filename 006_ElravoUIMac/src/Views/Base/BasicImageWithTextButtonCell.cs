@@ -19,8 +19,9 @@ namespace Elravo.UI.Mac.Views.Base
         public override CGRect ImageRectForBounds(CGRect theRect)
         {
             // The image origin is fixed at (20, 9) regardless of theRect's origin, and its size
-            // equals the whole bounds; a 200x40 bounds gives (20, 9, 200, 40).
-            return new CGRect(20, 9, theRect.Size.Width, theRect.Size.Height);
+            // is the image's own size; with no image the whole bounds size is used.
+            var size = Image?.Size ?? theRect.Size;
+            return new CGRect(20, 9, size.Width, size.Height);
         }
     }
 }
