@@ -20,9 +20,10 @@ namespace Elravo.UI.Mac.Views.Base
 
         void Initialize()
         {
-            // The title is taken from the window controller once, during construction; assigning
-            // WindowController later does not update it.
-            Title = WindowController.WindowTitle;
+            // The title is taken from the window controller once, during construction, if one is
+            // already attached; assigning WindowController later does not update it.
+            if (WindowController != null)
+                Title = WindowController.WindowTitle;
         }
 
         public override void AwakeFromNib()
