@@ -53,10 +53,13 @@ namespace Elravo.UI.Mac.Views.Converters
 			{
 				// ユーザ名から（MFD未承認）を削除
 				int lastIndex = ResourceText.SCN_SECURESCAN_NOTSFL_MODEL.Length;
-				// This trims a tail as long as the suffix, so it relies on the text still ending
+				// This trims a tail as long as the suffix, only when the text still ends
 				// with what Convert added. For example, "user" plus a 4-character suffix trims
 				// back to "user".
-				return value.Substring(0, (value.Length - lastIndex));
+				if (value != null && value.EndsWith(ResourceText.SCN_SECURESCAN_NOTSFL_MODEL, StringComparison.Ordinal))
+				{
+					return value.Substring(0, (value.Length - lastIndex));
+				}
 			}
 
 			return value;
