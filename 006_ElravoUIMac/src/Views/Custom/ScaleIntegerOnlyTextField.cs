@@ -32,7 +32,7 @@ namespace Elravo.UI.Mac.Views.Custom
 
         private void InvokeEvent()
         {
-            ChangedEventHandler(this, new EventArgs());
+            ChangedEventHandler?.Invoke(this, new EventArgs());
         }
 
         private class ScaleIntegerOnlytextFieldDelegate : NSTextFieldDelegate
