@@ -90,6 +90,7 @@ namespace Elravo.UI.Mac.Views.FileActionSetting
             }
         }
         private NSMutableArray<AppItemDisplayInfo> appItemArray;
+        private INotifyCollectionChanged subscribedAppCollection;
 
         [Outlet]
         private OCRAppItemCollectionView AppCollectionView { get; set; }
@@ -133,7 +134,8 @@ namespace Elravo.UI.Mac.Views.FileActionSetting
             // the view appears; OnWindowClose removes the same three handlers, so both lists must
             // change together.
             ViewModel.PropertyChanged += ViewModel_PropertyChanged;
-            ViewModel.AppCollection.CollectionChanged += AppCollection_CollectionChanged;
+            subscribedAppCollection = ViewModel.AppCollection;
+            subscribedAppCollection.CollectionChanged += AppCollection_CollectionChanged;
             ViewModel.FileSaveSettingViewModel.PropertyChanged += FileSaveSettingViewModel_PropertyChanged;
 
             // メインボックスでTabキー使用を可能にするため、当該画面に切替え直後はコントロールにフォーカスがあたらない。
@@ -146,7 +148,11 @@ namespace Elravo.UI.Mac.Views.FileActionSetting
         {
             base.OnWindowClose();
             ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
-            ViewModel.AppCollection.CollectionChanged -= AppCollection_CollectionChanged;
+            if (subscribedAppCollection != null)
+            {
+                subscribedAppCollection.CollectionChanged -= AppCollection_CollectionChanged;
+                subscribedAppCollection = null;
+            }
             ViewModel.FileSaveSettingViewModel.PropertyChanged -= FileSaveSettingViewModel_PropertyChanged;
         }
 
@@ -233,7 +239,17 @@ namespace Elravo.UI.Mac.Views.FileActionSetting
             else if (e.PropertyName == "AppCollection")
             {
                 // ファイルを再取得した場合にアプリケーションリストを更新する。（同じ区分のファイルを選択した場合はバインドによるAppCollectionの使用箇所で更新が走るが、別の区分のファイルを選択した場合はCollctionChangedイベントが走らないので）
-                if (ViewModel.AppCollection.Count != AppCollectionView.Content.Count())
+                bool replaced = !ReferenceEquals(ViewModel.AppCollection, subscribedAppCollection);
+                if (replaced)
+                {
+                    if (subscribedAppCollection != null)
+                    {
+                        subscribedAppCollection.CollectionChanged -= AppCollection_CollectionChanged;
+                    }
+                    subscribedAppCollection = ViewModel.AppCollection;
+                    subscribedAppCollection.CollectionChanged += AppCollection_CollectionChanged;
+                }
+                if (replaced || ViewModel.AppCollection.Count != AppCollectionView.Content.Count())
                 {
                     AppItemArray = ConvertToNSMutableArray(ViewModel.AppCollection);
                 }
