@@ -28,6 +28,7 @@ namespace Elravo.UI.Mac.Views.FileActionSetting
 	public class OpenByAppActionSettingViewController : ElravoViewControllerBase
 	{
         NSMutableArray<AppItemDisplayInfo> appItemArray;
+        ObservableCollection<OpenApplicationDisplayObject> observedAppCollection;
 
 		public OpenByAppActionSettingViewController (IntPtr handle) : base(handle)
 		{
@@ -76,6 +77,7 @@ namespace Elravo.UI.Mac.Views.FileActionSetting
             // attach has one matching detach.
             this.ViewModel.PropertyChanged += ViewModel_PropertyChanged;
             this.ViewModel.AppCollection.CollectionChanged += AppCollection_CollectionChanged;
+            observedAppCollection = this.ViewModel.AppCollection;
             this.ViewModel.FileSaveSettingViewModel.PropertyChanged += FileSaveSettingViewModel_PropertyChanged;
             // Makes the dialog view first responder when it first appears.
             View.Window.MakeFirstResponder(View);
@@ -178,10 +180,13 @@ namespace Elravo.UI.Mac.Views.FileActionSetting
             else if (e.PropertyName == "AppCollection")
             {
                 // Update list
-                if (this.ViewModel.AppCollection.Count != AppCollectionView.Content.Count())
+                if (observedAppCollection != this.ViewModel.AppCollection)
                 {
-                    AppItemArray = ConvertToNSMutableArray(this.ViewModel.AppCollection);
+                    observedAppCollection.CollectionChanged -= AppCollection_CollectionChanged;
+                    observedAppCollection = this.ViewModel.AppCollection;
+                    observedAppCollection.CollectionChanged += AppCollection_CollectionChanged;
                 }
+                AppItemArray = ConvertToNSMutableArray(this.ViewModel.AppCollection);
             }
         }
 
@@ -221,9 +226,9 @@ namespace Elravo.UI.Mac.Views.FileActionSetting
             }
             else
             {
-                // Only Add and Reset are mirrored. Remove, Replace or Move would leave the native
-                // array out of step with AppCollection, so they throw.
-                throw new NotImplementedException("Unexpected NotifyCollectionChangedAction: " + e.Action);
+                // Remove, Replace and Move rebuild the native array from AppCollection, so it
+                // stays in step with the collection.
+                this.appItemArray = ConvertToNSMutableArray(this.ViewModel.AppCollection);
             }
             this.DidChangeValue("AppItemArray");
         }
@@ -400,7 +405,7 @@ namespace Elravo.UI.Mac.Views.FileActionSetting
                     // Only a click on a different item sets SelectedApp. When the change comes
                     // from the view model, the indexes already match, so this does not loop back
                     // through the SelectedApp handler.
-                    if (currentIndexSet != null && value.FirstIndex != currentIndexSet.FirstIndex)
+                    if (currentIndexSet == null || value.FirstIndex != currentIndexSet.FirstIndex)
                     {
                         var selectIndex = (int)value.FirstIndex;
                         this.ViewModel.SelectedApp = this.ViewModel.AppCollection[selectIndex];
