@@ -360,7 +360,8 @@ namespace Elravo.UI.Mac.Views.FileActionSetting
                 else if (OSXService.IsOSXYosemite)
 				{ // NxパターンではServiceがnullにならないので、sd等で連続サインインした時の対応
 					var selectedRow = (int) CloudServiceTableView.SelectedRow;
-                    ViewModel.SelectedService = ViewModel.CloudServiceDisplayObjectCollection[selectedRow];
+                    if (selectedRow >= 0)
+                        ViewModel.SelectedService = ViewModel.CloudServiceDisplayObjectCollection[selectedRow];
 				}
 				else
 				{
