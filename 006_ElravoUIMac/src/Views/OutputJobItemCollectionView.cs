@@ -35,7 +35,7 @@ namespace Elravo.UI.Mac.Views
                     var vc = Window.ContentViewController as SelectWorkflowTemplateDialogViewController;
                     var vm = vc.ViewModel;
 
-                    if (vc.ActionList.Count > (int)value.FirstIndex)
+                    if (value.Count > 0 && vc.ActionList.Count > (int)value.FirstIndex)
                     {
                         if (value.Count > 0)
                         {
