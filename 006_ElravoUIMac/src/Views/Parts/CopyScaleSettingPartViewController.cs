@@ -244,15 +244,15 @@ namespace Elravo.UI.Mac.Views.Parts
                     CustomRatioScaleButton.State != NSCellStateValue.On)
                 {
                     // Leaving custom ratio mode clamps the typed value to 25..400. For example,
-                    // 520 becomes 400 and 10 becomes 25. Convert.ToInt32 throws on text that is
-                    // not an integer.
-                    if (Convert.ToInt32(CustomScaleTextField.StringValue) > 400)
+                    // 520 becomes 400 and 10 becomes 25. Text that is not an integer is left as
+                    // it is.
+                    if (int.TryParse(CustomScaleTextField.StringValue, out int typedScale) && typedScale > 400)
                     {
                         // Right to left: the field shows 400, the stepper follows, then the view
                         // model stores it.
                         ViewModel.CustomScale = CustomScaleForTextField = CustomScaleTextField.IntValue = 400;
                     }
-                    else if (Convert.ToInt32(CustomScaleTextField.StringValue) < 25)
+                    else if (int.TryParse(CustomScaleTextField.StringValue, out typedScale) && typedScale < 25)
                     {
                         ViewModel.CustomScale = CustomScaleForTextField = CustomScaleTextField.IntValue = 25;
                     }
