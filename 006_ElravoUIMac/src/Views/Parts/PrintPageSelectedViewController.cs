@@ -637,7 +637,7 @@ namespace Elravo.UI.Mac.Views.Parts
             {
                 if (ViewCheck())
                 {
-                    if (CheckIconView != null)
+                    if (CheckIconView != null && SelectedImageButton.Image != null)
                     {
                         double x;
                         double y;
