@@ -18,14 +18,16 @@ namespace Elravo.UI.Mac.Views.Parts
     {
         /// <summary>
         /// Both child views are built when this controller is constructed and are keyed by
-        /// view-model type name. Only weak references are kept, so a view that nothing else holds
-        /// may be gone by lookup time, and then no child view is placed.
+        /// view-model type name. The dictionary holds weak references, while childViews keeps
+        /// both views alive for the lifetime of this controller.
         /// </summary>
-        Dictionary<string, WeakReference<NSView>> viewDic = new Dictionary<string, WeakReference<NSView>>()
+        readonly NSView[] childViews =
         {
-            { nameof( ScanKeySettingEmptyViewModel ), new ( ViewUtil.CreateViewController<ScanKeySettingEmptyViewModel, ScanKeySettingEmptyViewController>().View ) },
-            { nameof( ScanKeySettingOtherDeviceViewModel ), new ( ViewUtil.CreateViewController<ScanKeySettingOtherDeviceViewModel, ScanKeySettingOtherDeviceViewController>().View ) }
+            ViewUtil.CreateViewController<ScanKeySettingEmptyViewModel, ScanKeySettingEmptyViewController>().View,
+            ViewUtil.CreateViewController<ScanKeySettingOtherDeviceViewModel, ScanKeySettingOtherDeviceViewController>().View
         };
+
+        Dictionary<string, WeakReference<NSView>> viewDic = new Dictionary<string, WeakReference<NSView>>();
 
         public ScanKeySettingManagementViewController( NativeHandle handle ) : base( handle )
         {
@@ -46,6 +48,8 @@ namespace Elravo.UI.Mac.Views.Parts
 
         void Initialize()
         {
+            viewDic[nameof( ScanKeySettingEmptyViewModel )] = new ( childViews[0] );
+            viewDic[nameof( ScanKeySettingOtherDeviceViewModel )] = new ( childViews[1] );
         }
 
         public new ScanKeySettingManagementView View
