@@ -284,6 +284,7 @@ namespace Elravo.UI.Mac.Views.Parts
             if (e.PropertyName.Equals(nameof(ViewModel.PresetDisplayObjectCollection)))
             {
                 SetupPresetPopupButton();
+                ChangeSelectedPresetFromViewModel();
             }
         }
 
