@@ -130,6 +130,7 @@ namespace Elravo.UI.Mac.Views.Parts
 			foreach (InkTonerSupplyStatusDisplayObject item in deviceStatusDisplayObject.InkTonerSupplyStatusDisplayObjectCollection)
 			{
 				ReplaseSimpleCartridge(index, new Collection<InkTonerSupplyStatusDisplayObject>() { item });
+				supplyBarHelper.Add(index, new Collection<InkTonerSupplyStatusDisplayObject>() { item });
 				index++;
 			}
 		}
