@@ -190,8 +190,8 @@ namespace Elravo.UI.Mac.Views.Parts
                 var informationColumn = this.WorkflowManagementTable.TableColumns ().First (i => i.Identifier == InformationColumn);
                 var informationIndex = this.WorkflowManagementTable.TableColumns ().ToList ().IndexOf (informationColumn);
                 // Clears the expanded state on the selected row's information cell before the
-                // reload; a null result means that cell is not loaded.
-                var cellView = WorkflowManagementTable.GetView ((nint) informationIndex, (nint) WorkflowManagementTable.SelectedRow, false) as WorkflowManagementTableInformaitonCellView;
+                // reload; a null result means no row is selected or that cell is not loaded.
+                var cellView = WorkflowManagementTable.SelectedRow != -1 ? WorkflowManagementTable.GetView ((nint) informationIndex, (nint) WorkflowManagementTable.SelectedRow, false) as WorkflowManagementTableInformaitonCellView : null;
                 if (cellView != null)
                 {
                     cellView.Selected = false;
