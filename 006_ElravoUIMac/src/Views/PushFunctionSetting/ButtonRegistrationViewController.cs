@@ -153,12 +153,14 @@ public class ButtonRegistrationViewController : ElravoViewControllerBase, IMessa
                                                             var nextNumber = (int)this.ButtonRegistrationCategoryTableView.SelectedRow + 1;
 
                                                             // Each page is created lazily on the first visit to
-                                                            // its button.
-                                                            if (this.viewDic[nextNumber] == null)
+                                                            // its button, and again if it has been collected.
+                                                            NSView? builtView = null;
+                                                            if (this.viewDic[nextNumber] == null || !this.viewDic[nextNumber].TryGetTarget(out _))
                                                             {
                                                                 var ps = this.ViewModel.ButtonRegistrationSettingViewModels
                                                                     .FirstOrDefault(x => x.ButtonRegistrationNumber == nextNumber)!;
-                                                                this.viewDic[nextNumber] = new WeakReference<NSView>(ViewUtil.CreateViewController(ps).View);
+                                                                builtView = ViewUtil.CreateViewController(ps).View;
+                                                                this.viewDic[nextNumber] = new WeakReference<NSView>(builtView);
                                                             }
 
                                                             //　いま選んだやつ
@@ -210,9 +212,8 @@ public class ButtonRegistrationViewController : ElravoViewControllerBase, IMessa
                                                             // the newly chosen button.
                                                             this.ViewModel.SelectedButtonRegistrationCategoryItem = ce;
 
-                                                            // If the weakly held page has been collected,
-                                                            // nothing is swapped and the previous view stays
-                                                            // shown.
+                                                            // A collected page was rebuilt above, so the
+                                                            // selected page is found here.
                                                             if (this.viewDic.TryGetValue(this.ViewModel.SelectedButtonRegistrationCategoryItem!.Number,
                                                                                          out var selectedViewReference) &&
                                                                 selectedViewReference.TryGetTarget(out var selectedViewBody))
@@ -223,6 +224,7 @@ public class ButtonRegistrationViewController : ElravoViewControllerBase, IMessa
                                                                 ViewUtil.ReplacePlaceHolderView(this.View, this.currentView, selectedViewBody!);
                                                                 this.currentView = selectedViewBody!;
                                                             }
+                                                            GC.KeepAlive(builtView);
                                                         });
         this.ButtonRegistrationCategoryTableView.DataSource =
                 new ButtonRegistrationCategoryTableViewDataSource(this.ViewModel
