@@ -525,11 +525,10 @@ namespace Elravo.UI.Mac.Views
                     var viewModel = viewController.ViewModel;
 
                     var current = ScanToAppDialogViewController.GetCurrentIndexSet(viewModel);
-                    // The view model is written only when its SelectedApp is already in
-                    // AppCollection and differs from the new first index. The index 0 fallback set
-                    // at startup does not change SelectedApp. This check also ends the loop with
+                    // The view model is written when its SelectedApp is not in AppCollection or
+                    // differs from the new first index. This check also ends the loop with
                     // ViewModel_PropertyChanged.
-                    if (current != null && current.FirstIndex != value.FirstIndex)
+                    if (current == null || current.FirstIndex != value.FirstIndex)
                     {
                         var i = (int)value.FirstIndex;
                         // Only the first selected index is used, and it must be valid in
