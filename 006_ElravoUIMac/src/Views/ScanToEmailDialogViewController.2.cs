@@ -103,6 +103,7 @@ namespace Elravo.UI.Mac.Views
 
             // Add change event handler
             this.ViewModel.FileSaveSettingViewModel.PropertyChanged += FileSaveSettingViewModel_PropertyChanged;
+            this.ViewModel.PropertyChanged += ViewModel_PropertyChanged;
         }
 
         /// <summary>
@@ -114,6 +115,7 @@ namespace Elravo.UI.Mac.Views
 
             // Remove property changed event handler
             this.ViewModel.FileSaveSettingViewModel.PropertyChanged -= FileSaveSettingViewModel_PropertyChanged;
+            this.ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
         }
 
         /// <summary>
