@@ -360,11 +360,16 @@ namespace Elravo.UI.Mac.Views
         /// </summary>
         private void ReplaseInkTonerSupplyNonGenuineColor(int index, IList list)
         {
+            if (!(list[0] is InkTonerSupplyGenuineStatusDisplayObject))
+            {
+                return;
+            }
+
             ClearInkTonerSupplyNonGenuineColorCollection();
 
             // When ShowNonGenuineMessage is false or index is past the last slot, this returns
             // after the clear above, so every non-genuine icon stays hidden.
-            if (!(list[0] is InkTonerSupplyGenuineStatusDisplayObject) || inkTonerSupplyNonGenuineColorViewCollection.Count() <= index || !ViewModel.DeviceStatusDisplayObject.ShowNonGenuineMessage)
+            if (inkTonerSupplyNonGenuineColorViewCollection.Count() <= index || !ViewModel.DeviceStatusDisplayObject.ShowNonGenuineMessage)
             {
                 return;
             }
@@ -372,6 +377,10 @@ namespace Elravo.UI.Mac.Views
             int i = 0;
             foreach (InkTonerSupplyGenuineStatusDisplayObject displayObject in ViewModel.DeviceStatusDisplayObject.InkTonerSupplyNonGenuineDisplayObjectCollection)
             {
+                if (inkTonerSupplyNonGenuineColorViewCollection.Count() <= i)
+                {
+                    break;
+                }
                 inkTonerSupplyNonGenuineColorViewCollection[i].ColorIcon.Image = NSImage.ImageNamed(displayObject.ColorIconPath);
                 inkTonerSupplyNonGenuineColorViewCollection[i].ColorIcon.Hidden = false;
                 i++;
@@ -545,7 +554,7 @@ namespace Elravo.UI.Mac.Views
 
         private void ShowRemainingPage()
         {
-            bool hideRemainingPage = true;
+            bool hideRemainingPage = !ViewModel.ShowRemainingPage;
             RemainingPageView.Hidden = hideRemainingPage;
             BorderLineView.Hidden = hideRemainingPage;
         }
