@@ -53,7 +53,7 @@ namespace Elravo.UI.Mac.Views.WorkflowHandling {
         void Initialize() {
         }
 
-        new public ConfiguredParameterPartsView View => (ConfiguredParameterPartsView)base.View;
+        new public DirectoryParameterPartsView View => (DirectoryParameterPartsView)base.View;
 
         public override void ViewDidLoad() {
             base.ViewDidLoad();
