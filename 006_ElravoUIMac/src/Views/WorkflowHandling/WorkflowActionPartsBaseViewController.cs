@@ -263,7 +263,10 @@ namespace Elravo.UI.Mac.Views.WorkflowHandling
 
         ~WorkflowActionPartsBaseViewController()
         {
-            UnregisterEvents();
+            if (ViewModel != null)
+            {
+                UnregisterEvents();
+            }
         }
 
         private void RegisterEvents()
@@ -290,12 +293,16 @@ namespace Elravo.UI.Mac.Views.WorkflowHandling
 
         private void ConfiguredParameterCollection_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            // Only Add and Reset change the stack; Remove, Replace and Move leave the rows as they
-            // are.
+            // Add and Reset change the stack in place, Remove and Replace rebuild it; Move leaves
+            // the rows as they are.
             switch (e.Action)
             {
                 case NotifyCollectionChangedAction.Add:
                     AddConfiguredParameters(e.NewItems,e.NewStartingIndex);
+                    break;
+                case NotifyCollectionChangedAction.Remove:
+                case NotifyCollectionChangedAction.Replace:
+                    SetConfiguredParameters();
                     break;
                 // Reset only empties the stack and does not re-add the collection's remaining
                 // items.
