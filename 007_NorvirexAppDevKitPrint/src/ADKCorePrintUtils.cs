@@ -1987,13 +1987,13 @@ namespace Norvirex.AppDevKit.Print
 
                         int pos = 0;
                         int written = 0;
-                        // The write loop runs until pos reaches the request length. A negative
-                        // count from WriteData ends the call with whatever has been collected so
+                        // The write loop runs until pos reaches the request length. A zero or
+                        // negative count from WriteData ends the call with whatever has been collected so
                         // far, which at this point is an empty dictionary.
                         while (pos < pjl.Length)
                         {
-                            written = port.WriteData(pjl, 0, pjl.Length);
-                            if (written < 0)
+                            written = port.WriteData(pjl, pos, pjl.Length - pos);
+                            if (written <= 0)
                             {
                                 return retDic;
                             }
