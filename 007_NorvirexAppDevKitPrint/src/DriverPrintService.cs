@@ -354,10 +354,10 @@ namespace Norvirex.AppDevKit.Print
                 // Calculate Milimeter unit paper size
                 BRADKCommon.RectSize milimiterSize = new BRADKCommon.RectSize();
                 milimiterSize.Unit = BRADKCommon.MeasurementUnit.Milimeter;
-                // Paper size is multiplied by 1000 to give the millimetre figure stored in
+                // Paper size in inches is multiplied by 25.4 to give the millimetre figure stored in
                 // RectSize.
-                milimiterSize.Width = (int)(borderlessMediaSize.PaperSize.Width * 1000); //[milimeter]
-                milimiterSize.Height = (int)(borderlessMediaSize.PaperSize.Height * 1000); //[milimeter]
+                milimiterSize.Width = (int)(borderlessMediaSize.PaperSize.Width * 25.4); //[milimeter]
+                milimiterSize.Height = (int)(borderlessMediaSize.PaperSize.Height * 25.4); //[milimeter]
 
                 // Calculate pixel unit paper area
                 BRADKCommon.Resolution pixelRes = ticket.PageInputResolution;
@@ -805,6 +805,7 @@ namespace Norvirex.AppDevKit.Print
                     await StartSTATask<PrintServiceResult>(() =>
                     {
                         Dispatcher cpDispatcher = Dispatcher.CurrentDispatcher;
+                        ADKSerializerWriterCollator collator = null;
                         try
                         {
                             // [- device connection validation -]
@@ -912,7 +913,7 @@ namespace Norvirex.AppDevKit.Print
                             int pageIndex = 1;
                             // The collator is created with the job default ticket; each page is
                             // later written with its own ticket.
-                            ADKSerializerWriterCollator collator =
+                            collator =
                                 writer.CreateVisualsCollator(_converter.CreatePrintTicket(job.DefaultTicket, new DriverPrintJobParameters(job), queue));
 
                             foreach (PrintDocument doc in job.Documents)
@@ -1014,6 +1015,7 @@ namespace Norvirex.AppDevKit.Print
                                     if (_cancelPrint)
                                     {
                                         collator.Cancel();
+                                        collator = null;
                                         return new PrintServiceResult() { State=PrintState.ErrorCancel };
                                     }
                                 }
@@ -1022,6 +1024,7 @@ namespace Norvirex.AppDevKit.Print
                             // Not reached on cancel or error, so only a fully written job is
                             // committed.
                             collator.EndBatchWrite();
+                            collator = null;
 
                             return new PrintServiceResult();
                         }
@@ -1047,6 +1050,7 @@ namespace Norvirex.AppDevKit.Print
                         }
                         finally
                         {
+                            try { collator?.Cancel(); } catch { }
                             if (cpDispatcher != null)
                             {
                                 cpDispatcher.InvokeShutdown();
