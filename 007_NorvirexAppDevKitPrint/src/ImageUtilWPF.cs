@@ -377,6 +377,8 @@ namespace Norvirex.AppDevKit.Print
                 else
                 {
                     reqOrientation = refFirstOrientation;
+                    if (layout == PrintLayout.Layout_2in1)
+                        reqOrientation = (reqOrientation == PageOrientation.Portrait) ? PageOrientation.Landscape : PageOrientation.Portrait;
                 }
                 checkAutoOrientation = true;
             }
