@@ -277,8 +277,8 @@ namespace Norvirex.AppDevKit.Print
             // TestProvider:ISOA4 => ISOA4
             string prefix = "";
             string optionName = nameAttribute.Value;
-            // With no colon the prefix stays empty, and GetNamespaceOfPrefix is then asked for the
-            // empty prefix; if that yields nothing the A4 default namespace is kept.
+            // With no colon the prefix stays empty, no namespace is looked up and the A4 default
+            // namespace is kept.
             int length = optionName.IndexOf(":");
             if (length >= 0)
             {
@@ -291,7 +291,7 @@ namespace Norvirex.AppDevKit.Print
             mediaSize.XPSOptionName = optionName;
 
             // lookup namespace based on prefix
-            XNamespace optionNamespace = mediaSizeElement.GetNamespaceOfPrefix(prefix);
+            XNamespace optionNamespace = prefix.Length > 0 ? mediaSizeElement.GetNamespaceOfPrefix(prefix) : null;
             if (optionNamespace is XNamespace)
             {
                 mediaSize.XPSOptionNamespace = optionNamespace.NamespaceName;
@@ -417,7 +417,7 @@ namespace Norvirex.AppDevKit.Print
             mediaType.XPSOptionName = optionName;
 
             // lookup namespace based on prefix
-            XNamespace optionNamespace = mediaTypeElement.GetNamespaceOfPrefix(prefix);
+            XNamespace optionNamespace = prefix.Length > 0 ? mediaTypeElement.GetNamespaceOfPrefix(prefix) : null;
             if (optionNamespace is XNamespace)
             {
                 mediaType.XPSOptionNamespace = optionNamespace.NamespaceName;
@@ -507,7 +507,7 @@ namespace Norvirex.AppDevKit.Print
             duplex.XPSOptionName = optionName;
 
             // lookup namespace based on prefix
-            XNamespace optionNamespace = duplexElement.GetNamespaceOfPrefix(prefix);
+            XNamespace optionNamespace = prefix.Length > 0 ? duplexElement.GetNamespaceOfPrefix(prefix) : null;
             if (optionNamespace is XNamespace)
             {
                 duplex.XPSOptionNamespace = optionNamespace.NamespaceName;
