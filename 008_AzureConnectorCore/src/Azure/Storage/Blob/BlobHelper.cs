@@ -217,7 +217,7 @@ namespace AzureConnector.Core.Azure.Storage.Blob
         {
             var dir = Container.GetDirectoryReference(dirpath);
 
-            // Walks the whole subtree before counting. Any blob at any depth counts.
+            // Walks the whole subtree before counting. Any block blob at any depth counts.
             return GetBlockBlobFromDirectory(dir).Count() > 0;
         }
 
@@ -305,8 +305,9 @@ namespace AzureConnector.Core.Azure.Storage.Blob
             try
             {
                 // A flat listing returns every blob under the prefix with no directory entries.
-                // The prefix matches by text, so "logs" also matches "logs2/x".
-                var list = Container.ListBlobs(blobPath, true);
+                // A trailing slash is added so "logs" matches "logs/x" but not "logs2/x".
+                var prefix = blobPath.Length == 0 || blobPath.EndsWith("/", StringComparison.Ordinal) ? blobPath : blobPath + "/";
+                var list = Container.ListBlobs(prefix, true);
                 foreach (var item in list)
                 {
                     // Only block blobs are deleted. Blobs of other types are neither deleted nor
@@ -410,6 +411,7 @@ namespace AzureConnector.Core.Azure.Storage.Blob
             }
             catch (Exception)
             {
+                throw;
             }
             stopWatch.Stop();
         }
@@ -438,13 +440,14 @@ namespace AzureConnector.Core.Azure.Storage.Blob
             }
             catch (Exception)
             {
+                throw;
             }
             stopWatch.Stop();
         }
 
         /// <summary>
-        /// Recursively flattens the tree into block blobs. Any non-directory item is cast to
-        /// CloudBlockBlob, so an append or page blob in the tree throws InvalidCastException.
+        /// Recursively flattens the tree into block blobs. Append and page blobs in the tree
+        /// are skipped.
         /// </summary>
         private IEnumerable<CloudBlockBlob> GetBlockBlobFromDirectory(CloudBlobDirectory directory)
         {
@@ -455,9 +458,9 @@ namespace AzureConnector.Core.Azure.Storage.Blob
                 {
                     blobs.AddRange(GetBlockBlobFromDirectory(dir));
                 }
-                else
+                else if (item is CloudBlockBlob blockBlob)
                 {
-                    blobs.Add((CloudBlockBlob)item);
+                    blobs.Add(blockBlob);
                 }
             }
 
