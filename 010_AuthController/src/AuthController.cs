@@ -530,7 +530,7 @@ namespace AuthController
 						/// Open the authorization page in the standard browser
 						string locationURL = string.Format(
 								"{0}?response_type=code&redirect_uri={1}&client_id={2}&state={3}&scope={4}" , 
-								AuthorizeUrl, Uri.EscapeDataString(RedirectUrl), ClientId, State, Uri.EscapeDataString(Scope)) + additional_parameter;
+								AuthorizeUrl, Uri.EscapeDataString(RedirectUrl), ClientId, State, Uri.EscapeDataString(Scope ?? "")) + additional_parameter;
 						// Shell execution opens the URL in the user's default browser.
 						Process.Start(new ProcessStartInfo(locationURL) { UseShellExecute = true });
 				}
