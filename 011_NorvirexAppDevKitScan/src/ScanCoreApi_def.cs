@@ -442,6 +442,7 @@ namespace Norvirex.AppDevKit.Scan
 		/// <summary>
 		/// no-rotation/rotation -> false/true
 		/// </summary>
+		[MarshalAs(UnmanagedType.U1)]
 		public bool shouldDxRotate;
 		/// <summary>
 		/// 
