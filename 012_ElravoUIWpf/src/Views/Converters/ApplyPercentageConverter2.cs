@@ -44,9 +44,9 @@ namespace Elravo.UI.Wpf.Views.Converters
 
             containerMaxSize -= htmlContainSize;
 
-            // Scales by total over current, so with 10 total, 5 current and a 100 container the
-            // result is 200.
-            double doubleScaleSize = (float)totalSteps / (float)currentStep * containerMaxSize;
+            // Scales by current over total, so with 10 total, 5 current and a 100 container the
+            // result is 50.
+            double doubleScaleSize = (float)currentStep / (float)totalSteps * containerMaxSize;
 
             int intScaleSize = (int)doubleScaleSize;
 
