@@ -42,12 +42,12 @@ namespace Norvirex.AppDevKit.Query2.Device.Network
         /// 診断情報を取得する．
         /// </summary>
         /// <returns></returns>
-        public Task<DiagnosisData?> QueryDiagnosisInformation(CancellationToken? token = null)
+        public async Task<DiagnosisData?> QueryDiagnosisInformation(CancellationToken? token = null)
         {
             // Each call creates its own PJL communication object from the shared factory and
             // address.
             using var communicationInstance = new NetworkCommunicationByPJL(_Factory, IPAddress);
-            return DiagnosisPJLCommand.QueryAsync(communicationInstance,token);
+            return await DiagnosisPJLCommand.QueryAsync(communicationInstance,token);
         }
 
         /// <summary>
