@@ -323,6 +323,8 @@ namespace Elravo.UI.Core.DisplayObjects
                     RaisePropertyChanged(() => Location);
                     RaisePropertyChanged(() => CanLocation);
                     RaisePropertyChanged(() => IsFirmwareUpdate);
+                    RaisePropertyChanged(() => ShowOpenEwsButton);
+                    RaisePropertyChanged(() => HideOpenEwsButton);
                 }
 
             }
