@@ -33,6 +33,7 @@ namespace Elravo.UI.Core.DisplayObjects
                 // If the value is not in the list the index becomes -1 and the next line then
                 // fails on a null CurrentDevice.
                 currentDeviceIdx = DeviceList.FindIndex(d => d.DeviceInfo.UniqueId == value.DeviceInfo.UniqueId);
+                deviceImage = null;
                 actionOnSelectedDeviceChanged(CurrentDevice.DeviceInfo.UniqueId);
 
             }
@@ -44,8 +45,8 @@ namespace Elravo.UI.Core.DisplayObjects
         {
             get
             {
-                // The bytes are cached after the first read, so a later change of current device
-                // keeps the first image.
+                // The bytes are cached after the first read; a change of current device clears
+                // the cache.
                 if (deviceImage != null)
                     return deviceImage;
 
@@ -59,7 +60,7 @@ namespace Elravo.UI.Core.DisplayObjects
         }
 
         /// <summary>
-        /// True until DeviceImage has been read successfully at least once.
+        /// True until DeviceImage has been read successfully for the current device.
         /// </summary>
         public bool UseDefaultIcon => deviceImage == null;
 
