@@ -74,6 +74,7 @@ namespace Elravo.UI.Core.DisplayObjects
             this.Init(this._vm.BaseFileName);
             this.UseEnglishCalendar = false;
             this.IsAdvancedRule = false;
+            this._vm.IsAdvancedMode = this.IsAdvancedRule;
             RaisePropertyChanged(() => this.IsAdvancedRule);
             RaisePropertyChanged(() => this.UseEnglishCalendar);
         }
