@@ -448,7 +448,7 @@ namespace Elravo.UI.Core.DisplayObjects
                     }
 
                     var symbol = GetSymbol(inline);
-                    if (!symbol.IsEnabled)
+                    if (symbol == null || !symbol.IsEnabled)
                     {
                         continue;
                     }
