@@ -147,7 +147,7 @@ namespace Elravo.UI.Core.Log
                 data.Add(JalveVikConstant.Scan.AutoColorToneAdjustment, setting.AutoColorToneAdjustment.ToString());
                 data.Add(JalveVikConstant.Scan.ShouldDropOutColor, setting.ShouldDropOutColor.ToString());
                 data.Add(JalveVikConstant.Scan.DropColor,
-                    Enum.GetName(typeof (ScanAdvancedOption.Types.DropColor), setting.EdgeFillColor));
+                    Enum.GetName(typeof (ScanAdvancedOption.Types.DropColor), setting.DropColor));
                 data.Add(JalveVikConstant.Scan.DropOutCustmColor, setting.DropOutCustmColor.ToString());
                 data.Add(JalveVikConstant.Scan.ShouldEdgeEnhancement, setting.ShouldEdgeEnhancement.ToString());
                 data.Add(JalveVikConstant.Scan.EdgeEnhancementLevel, setting.EdgeEnhancementLevel.ToString());
