@@ -241,9 +241,9 @@ namespace Elravo.UI.Core.Services
 			// A new builder on each call keeps the previous run's lines out of this result.
 			AllValidMessage = new StringBuilder();
 
-			// res itself is reused across calls, so its Layout, PaperSize, NumCopies and
-			// EnlargeReduce entries carry over and keep growing between calls; only TotalMessage
-			// is reset here.
+			// res is created anew on each call, so its Layout, PaperSize, NumCopies and
+			// EnlargeReduce entries start empty; TotalMessage is set here.
+			res = new AdvancedCopySettingValidity();
 			res.TotalMessage = new StringBuilder();
 
 			// The "{0}" placeholder is removed so the tooltip text can be used as a plain heading.
