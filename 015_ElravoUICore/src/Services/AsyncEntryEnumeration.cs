@@ -74,7 +74,7 @@ namespace Elravo.UI.Core.Services
             {
                 try
                 {
-                    this.task.Wait();
+                    this.task?.Wait();
                 }
                 catch (AggregateException) { }
                 completed();
