@@ -683,7 +683,7 @@ namespace Elravo.UI.Core.Services
             }
             catch (Exception)
             {
-                // A failure is only logged. The returned task still completes normally, and the
+                // A failure is logged and then rethrown, so the returned task faults, and the
                 // stream may hold a partial message. Values still at -1 mean the stream cannot
                 // seek, or the failure came before they were set.
                 LogOutput.LogWriteAsync(LogOutput.Event.Error,
@@ -695,6 +695,7 @@ namespace Elravo.UI.Core.Services
                     (streamPosition == toByteArraySize),
                     (streamWrittenBytes == toByteArraySize)
                 ));
+                throw;
             }
         }
 
