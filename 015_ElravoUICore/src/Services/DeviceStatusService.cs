@@ -72,7 +72,8 @@ namespace Elravo.UI.Core.Services
                 if (deviceStatusProvider != null)
                 {
                     deviceStatusProvider.DeviceUpdated -= DeviceStatusProvider_DeviceUpdated;
-                    Task.Run(() => deviceStatusProvider.Dispose());
+                    var oldProvider = deviceStatusProvider;
+                    Task.Run(() => oldProvider.Dispose());
                 }
 
                 // パーサー使用判定
