@@ -22,6 +22,7 @@ namespace Elravo.UI.Core.Services
             // The builder starts as a copy of the record passed in, so its other fields carry
             // through to the result.
             PushScanSettingInfo.Builder builder = PushScanSettingInfo.CreateBuilder(settingInfo);
+            builder.ClearScanKeySettings();
 
             // 初始化ScanKeySettingList
             foreach (PushScanSettingInfo.Types.ScanKeyType keyType in Enum.GetValues(typeof(PushScanSettingInfo.Types.ScanKeyType)))
@@ -78,8 +79,8 @@ namespace Elravo.UI.Core.Services
                     }
                 }
 
-                // AddScanKeySettings appends to the copied record, so any key settings already in
-                // the settings record passed in stay in front of the new ones.
+                // AddScanKeySettings appends to the copied record, whose key settings were cleared
+                // above, so the list holds only the new ones.
                 builder.AddScanKeySettings(scanSetting.Build());
             }
 
