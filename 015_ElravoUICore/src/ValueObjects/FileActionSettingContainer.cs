@@ -336,7 +336,7 @@ namespace Elravo.UI.Core.ValueObjects
 	    {
 			var container = FileActionSetting.CreateBuilder(fileActionSetting);
 			// Every entry gets the same base name, and each keeps its other naming flags. The
-			// cached FileSaveSetting is not refreshed here.
+			// cached FileSaveSetting is refreshed after the loop.
 			foreach (var indexedParam in fileActionSetting.ParamsByFileTypeList.Select((v, i) => new { v = v, i = i }))
 			{
 				FileNameRule fileNameRule = new FileNameRule(indexedParam.v.FileSaveSetting.FileNameRule, isAdvancedMode);
@@ -348,6 +348,7 @@ namespace Elravo.UI.Core.ValueObjects
 				container.SetParamsByFileType(indexedParam.i, fileActionParamBuilder.Build());
 			}
 			fileActionSetting = container.Build();
+			fileSaveSetting = CurrentActionParam?.FileSaveSetting;
 		}
 
 		public void UpdateFileSaveSettingIncludesInvariantDateTime(bool includesInvariantDateTime, bool isAdvancedMode = false)
@@ -375,6 +376,7 @@ namespace Elravo.UI.Core.ValueObjects
 				container.SetParamsByFileType(indexedParam.i, fileActionParamBuilder.Build());
 			}
 			fileActionSetting = container.Build();
+			fileSaveSetting = CurrentActionParam?.FileSaveSetting;
 		}
 
         public void UpdateFileNameRule(bool includesSuffixNumber, bool isAdvancedMode = false)
