@@ -88,9 +88,10 @@ namespace Elravo.UI.Core.ValueObjects
         {
             // Reloads the template from the default setting, which discards the user's text.
             this.Init(_vm.DefaultUIScanDisplaySetting.IndexFileName, null);
-            // The advanced-rule flag is cleared here as well, but Init does not write it to the
-            // scan display setting.
+            // The advanced-rule flag is cleared here as well, and in the scan display setting,
+            // which Init does not write.
             IsAdvancedRule = false;
+            _vm.CurrentUIScanDisplaySetting.IndexShouldUseAdvancedRule = false;
             RaisePropertyChanged(() => this.IsAdvancedRule);
         }
     }
