@@ -32,7 +32,7 @@ namespace Elravo.UI.Core.ValueObjects
 		}
 		/// <summary>
 		/// Defaults for this key are loaded first, then replaced by the given setting rebuilt with
-		/// its per-file-type params in their original order. The later Initialize wins.
+		/// one param per default file type, taken from the given setting where present. The later Initialize wins.
 		/// </summary>
 		public PushScanActionSettingContainer(FileActionSetting fileActionSetting, PushScanSettingInfo.Types.ScanKeyType scanKeyType) : base(fileActionSetting, ScanMode.Push)
 		{
@@ -43,7 +43,7 @@ namespace Elravo.UI.Core.ValueObjects
 			FileActionSetting.Builder tw = FileActionSetting.CreateBuilder(fileActionSetting);
 			tw.SetCurrentFileType(fileActionSetting.CurrentFileType);
 			tw.ClearParamsByFileType();
-			foreach (FileActionParam entry in fileActionSetting.ParamsByFileTypeList)
+			foreach (FileActionParam entry in this.FileActionSetting.ParamsByFileTypeList)
 			{
 				FileActionParam activeParam = fileActionSetting.ParamsByFileTypeList.Where(e => e.FileSaveSetting.FileTypeOption == entry.FileSaveSetting.FileTypeOption)
 					.FirstOrDefault();
