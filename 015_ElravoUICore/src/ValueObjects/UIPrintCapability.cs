@@ -169,11 +169,6 @@ namespace Elravo.UI.Core.ValueObjects
 		        ++itemCount;
 	        }
 
-			if(PrintOutputBinList.Count > 1)
-			{
-				++itemCount;
-			}
-
 			return itemCount;
         }
 
