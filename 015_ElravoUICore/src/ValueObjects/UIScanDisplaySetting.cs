@@ -46,7 +46,7 @@ namespace Elravo.UI.Core.ValueObjects
 
         /// <summary>
         /// The base constructor runs before this null check. UIDocumentSize is shared by reference,
-        /// while UITextEnhancement is copied and throws if the source's copy is null.
+        /// while UITextEnhancement is copied, or left null when the source's is null.
         /// </summary>
         public UIScanDisplaySetting(UIScanDisplaySetting s)
             : base(s)
@@ -56,7 +56,7 @@ namespace Elravo.UI.Core.ValueObjects
                 throw new ArgumentNullException();
             }
             this.UIDocumentSize = s.UIDocumentSize;
-            this.UITextEnhancement = new UITextEnhancement(s.UITextEnhancement);
+            this.UITextEnhancement = s.UITextEnhancement == null ? null : new UITextEnhancement(s.UITextEnhancement);
         }
 
         public UIScanDisplaySetting(ScanParam p)
@@ -124,7 +124,7 @@ namespace Elravo.UI.Core.ValueObjects
         {
             var optionBuilder = ScanAdvancedOption.CreateBuilder();
 
-            optionBuilder.SetAutoSizeDetection(this.UIDocumentSize.IsAutoDetection);
+            optionBuilder.SetAutoSizeDetection(this.UIDocumentSize != null && this.UIDocumentSize.IsAutoDetection);
             optionBuilder.SetDetectPageEnd(this.DetectPageEnd);
             optionBuilder.SetAutoDiscardBlank(this.ShouldDiscardBlankPage);
             optionBuilder.SetAutoDiscardBlankLevel(this.AutoDiscardBlankLevel);
