@@ -24,6 +24,7 @@ namespace Elravo.UI.Core.ValueObjects
         public WorkflowSetting(Dictionary<string, List<string>> workflowFileNameListDictionary)
         {
             WorkflowFileNameListDictionary = workflowFileNameListDictionary;
+            PushWorkflowList = new List<string>();
         }
 
         /// <summary>
