@@ -555,7 +555,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
                             shouldAddDocumentSeparatorType = true;
                         if (clonedSetting.IndexFileSetting?.ShouldSaveIndex != currentUIScanDisplaySetting.IndexFileSetting?.ShouldSaveIndex)
                             shouldAddIndexFileCreation = true;
-                        if (clonedSetting.IndexFileSetting.FileType != currentUIScanDisplaySetting.IndexFileSetting.FileType)
+                        if (clonedSetting.IndexFileSetting?.FileType != currentUIScanDisplaySetting.IndexFileSetting?.FileType)
                             shouldAddIndexFileType = true;
                         // The OCR language counts as changed unless both sides are present and
                         // equal.
