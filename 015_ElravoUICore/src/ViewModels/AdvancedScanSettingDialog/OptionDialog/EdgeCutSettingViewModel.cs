@@ -234,12 +234,12 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
         /// </summary>
         public override void Reset()
         {
-            // Routed through the setters, so defaults are clamped and scaled like user input; the
-            // defaults are passed as-is as display values, while ConvertValue is not applied.
-            EdgeCutRectLeft = DefaultUIScanDisplaySetting.EdgeCutRectLeft;
-            EdgeCutRectTop = DefaultUIScanDisplaySetting.EdgeCutRectTop;
-            EdgeCutRectRight = DefaultUIScanDisplaySetting.EdgeCutRectRight;
-            EdgeCutRectBottom = DefaultUIScanDisplaySetting.EdgeCutRectBottom;
+            // Routed through the setters, so defaults are clamped and scaled like user input; in
+            // inch regions the stored thousandths of an inch are first turned into display inches.
+            EdgeCutRectLeft = IsInchNotationArea ? DefaultUIScanDisplaySetting.EdgeCutRectLeft / 1000f : DefaultUIScanDisplaySetting.EdgeCutRectLeft;
+            EdgeCutRectTop = IsInchNotationArea ? DefaultUIScanDisplaySetting.EdgeCutRectTop / 1000f : DefaultUIScanDisplaySetting.EdgeCutRectTop;
+            EdgeCutRectRight = IsInchNotationArea ? DefaultUIScanDisplaySetting.EdgeCutRectRight / 1000f : DefaultUIScanDisplaySetting.EdgeCutRectRight;
+            EdgeCutRectBottom = IsInchNotationArea ? DefaultUIScanDisplaySetting.EdgeCutRectBottom / 1000f : DefaultUIScanDisplaySetting.EdgeCutRectBottom;
         }
 
         private float ValidateValue(float v, float maximum, float minimum)
