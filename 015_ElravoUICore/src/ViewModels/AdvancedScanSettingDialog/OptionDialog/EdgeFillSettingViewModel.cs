@@ -188,10 +188,10 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
         public override void Reset()
         {
             // Defaults pass through the setters, so they are clamped and scaled like user input.
-            EdgeFillRectLeft = DefaultUIScanDisplaySetting.EdgeFillRectLeft;
-            EdgeFillRectTop = DefaultUIScanDisplaySetting.EdgeFillRectTop;
-            EdgeFillRectRight = DefaultUIScanDisplaySetting.EdgeFillRectRight;
-            EdgeFillRectBottom = DefaultUIScanDisplaySetting.EdgeFillRectBottom;
+            EdgeFillRectLeft = IsInchNotationArea ? DefaultUIScanDisplaySetting.EdgeFillRectLeft / 1000 : DefaultUIScanDisplaySetting.EdgeFillRectLeft;
+            EdgeFillRectTop = IsInchNotationArea ? DefaultUIScanDisplaySetting.EdgeFillRectTop / 1000 : DefaultUIScanDisplaySetting.EdgeFillRectTop;
+            EdgeFillRectRight = IsInchNotationArea ? DefaultUIScanDisplaySetting.EdgeFillRectRight / 1000 : DefaultUIScanDisplaySetting.EdgeFillRectRight;
+            EdgeFillRectBottom = IsInchNotationArea ? DefaultUIScanDisplaySetting.EdgeFillRectBottom / 1000 : DefaultUIScanDisplaySetting.EdgeFillRectBottom;
             EdgeFillColor = DefaultUIScanDisplaySetting.EdgeFillColor;
         }
         #endregion
