@@ -317,8 +317,8 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
         }
 
         /// <summary>
-        /// Values go through the property setters so clamping, cache resets and change notices all
-        /// happen.
+        /// Most values go through the property setters so clamping, cache resets and change notices
+        /// all happen.
         /// </summary>
         public override void Reset()
         {
@@ -327,10 +327,12 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             this.PrintString.UseEnglishCalendar = this.DefaultUIScanDisplaySetting.ImprinterUseEnglishCalendar;
             this.PrintString.IsAdvancedRule = this.DefaultUIScanDisplaySetting.ImprinterIsAdvancedRule;
             this.Position = this.DefaultUIScanDisplaySetting.ImprinterPosition;
-            // Default positions are in millimetres but the setter expects the display unit, so in
-            // inch areas they are read as inches and clamped to the maximum.
-            this.CustomPositionX = this.DefaultUIScanDisplaySetting.ImprinterCustomPositionX;
-            this.CustomPositionY = this.DefaultUIScanDisplaySetting.ImprinterCustomPositionY;
+            // Default positions are in millimetres but the setters expect the display unit, so
+            // they are stored directly in millimetres and the change is announced.
+            this.CurrentUIScanDisplaySetting.ImprinterCustomPositionX = this.DefaultUIScanDisplaySetting.ImprinterCustomPositionX;
+            RaisePropertyChanged(() => this.CustomPositionX);
+            this.CurrentUIScanDisplaySetting.ImprinterCustomPositionY = this.DefaultUIScanDisplaySetting.ImprinterCustomPositionY;
+            RaisePropertyChanged(() => this.CustomPositionY);
             this.SelectedRotateDegree = this.RotateDegreeCollection.First(i => i.Value == this.DefaultUIScanDisplaySetting.ImprinterRotateDegree);
             // Uses exact name equality, so unlike the getter an empty default font name matches
             // nothing and First throws.
