@@ -1302,7 +1302,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
                     {
                         this.InvokeOnMainThread(() =>
                         {
-                            var scannerCapabilityErrorCode = caps.ErrorInfo.ElravoCoreErrorCode;
+                            var scannerCapabilityErrorCode = caps?.ErrorInfo.ElravoCoreErrorCode ?? ElravoCoreErrorCode.CAP_ERROR_GETTING_CAPABILITY_FOR_SCAN_CANNOT_RETRIEVE;
                             this.ShowCapabilityError(scannerCapabilityErrorCode);
                             this.progressDialogService.Dismiss();
                         });
@@ -1443,8 +1443,11 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
                         ErrorLogInformation.UploadErrorLogIfNeeded(this.deviceInfo, elravoErrorCode);
                     });
                 }
-                catch (Exception)
+                catch (Exception e)
                 {
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to execute prescan for metadata area specifying dialog",
+                        8u, null, LogOutput.ObjectContainer(e));
+                    this.InvokeOnMainThread(() => { this.progressDialogService.Dismiss(); });
                 }
                 finally
                 {
@@ -1690,8 +1693,14 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
                     });
                     await recognizeTask;
                 }
-                catch (Exception)
+                catch (Exception e)
                 {
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to recognize metadata area",
+                        8u, null, LogOutput.ObjectContainer(e));
+                    this.InvokeOnMainThread(() =>
+                    {
+                        this.indicator.Dismiss();
+                    });
                     this._IsOCRRecognising = false;
                 }
             });
