@@ -115,10 +115,12 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
         public override void Reset()
         {
             this.Direction = this.DefaultUIScanDisplaySetting.RuledLineRemovalDirection;
-            // Defaults are in millimetres but go through setters that expect the display unit, so
-            // in inch areas they are multiplied by 25.4 and then clamped.
-            this.MinLength = this.DefaultUIScanDisplaySetting.RuledLineRemovalMinLength;
-            this.DashLength = this.DefaultUIScanDisplaySetting.RuledLineRemovalDashLength;
+            // Defaults are in millimetres, so they are stored directly rather than going through
+            // setters that expect the display unit.
+            this.CurrentUIScanDisplaySetting.RuledLineRemovalMinLength = this.DefaultUIScanDisplaySetting.RuledLineRemovalMinLength;
+            RaisePropertyChanged(() => this.MinLength);
+            this.CurrentUIScanDisplaySetting.RuledLineRemovalDashLength = this.DefaultUIScanDisplaySetting.RuledLineRemovalDashLength;
+            RaisePropertyChanged(() => this.DashLength);
         }
     }
 }
