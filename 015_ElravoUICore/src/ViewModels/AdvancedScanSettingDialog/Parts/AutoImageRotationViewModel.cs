@@ -195,6 +195,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
         {
             uiScanDisplaySetting.ShouldAdjustRotatedPage = _currentUIScanDisplaySetting.ShouldAdjustRotatedPage;
             uiScanDisplaySetting.ManualRotateDegree = _currentUIScanDisplaySetting.ManualRotateDegree;
+            uiScanDisplaySetting.ManualRotate = _currentUIScanDisplaySetting.ManualRotate;
             uiScanDisplaySetting.ShouldAdjustRotatedPageLanguage = _currentUIScanDisplaySetting.ShouldAdjustRotatedPageLanguage;
             return uiScanDisplaySetting;
         }
