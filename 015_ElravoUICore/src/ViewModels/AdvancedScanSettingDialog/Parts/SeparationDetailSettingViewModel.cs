@@ -154,9 +154,9 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
                 // Built once and cached, so bindings always get the same command instance.
                 return this.selectionChangedCommand = this.selectionChangedCommand ?? new ElravoMvxCommand<SeparationTypeDisplayObject>(type =>
                 {
-                    // Assumes previousSelectedType has been set; it stays null when the current
-                    // setting had no separation data.
-                    if (type?.TypeID != this.previousSelectedType.TypeID && !this.isSelectedChanging)
+                    // previousSelectedType stays null when the current setting had no separation
+                    // data.
+                    if (type?.TypeID != this.previousSelectedType?.TypeID && !this.isSelectedChanging)
                     {
                         // Choosing problem-page separation while blank-page removal is off asks
                         // the user first; continuing turns blank-page removal on as part of the
@@ -175,6 +175,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
                                 {
                                     errorDialogManager.MonitorDismiss(false);
                                     this.SelectedType = type;
+                                    this.previousSelectedType = type;
                                     this._currentUIScanDisplaySetting.ShouldDiscardBlankPage = true;
                                     this.Notify();
                                     this.isSelectedChanging = false;
@@ -202,8 +203,8 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
                             this.isSelectedChanging = false;
                         }
                         // Runs before the dialog answers when the dialog path was taken, so it
-                        // stores the selection that was current before the choice, not the one the
-                        // user picks.
+                        // stores the selection that was current before the choice; continuing
+                        // then stores the one the user picks.
                         this.previousSelectedType = this.SelectedType;
                     }
                 });
