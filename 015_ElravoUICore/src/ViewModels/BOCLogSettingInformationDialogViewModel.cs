@@ -70,18 +70,28 @@ namespace Elravo.UI.Core.ViewModels
                         {
                             var indicator = Mvx.Resolve<ICircleIndicatorDialogService>();
 
-                            // This task is not awaited, so the check of result below runs before
-                            // the send finishes and sees false. Result is also written from a
-                            // worker thread.
-                            Task.Run(async () =>
+                            // The send runs on a worker task and is awaited below before result
+                            // is checked.
+                            var sendTask = Task.Run(async () =>
                             {
-                                result = await bocProvider.SetBOCLogSettingAsync(true).ConfigureAwait(false);
-                                this.InvokeOnMainThread(() => indicator.Dismiss());
+                                try
+                                {
+                                    result = await bocProvider.SetBOCLogSettingAsync(true).ConfigureAwait(false);
+                                }
+                                catch (Exception)
+                                {
+                                    result = false;
+                                }
+                                finally
+                                {
+                                    this.InvokeOnMainThread(() => indicator.Dismiss());
+                                }
                             });
 
                             // The indicator is shown after the task starts; the task dismisses it
                             // from the main thread when the send completes.
                             this.InvokeOnMainThread(() => indicator.Show(displayStringService.GetString("APP_PROCESSING_FUNCTION"), WindowStartupLocation.CenterOwner));
+                            await sendTask.ConfigureAwait(false);
                         }
                         else
                         {
