@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 
@@ -111,21 +112,21 @@ namespace Elravo.UI.Core.ViewModels {
             // Any earlier provider is released first, so that only one sign-in is ever active and
             // callbacks compare against the current one.
             DisposeProvider();
-            provider = new WebStorageServiceProvider(dispObj.ServiceType, null, null, null);
-            provider.InitializeAsync((result) => {
+            var currentProvider = new WebStorageServiceProvider(dispObj.ServiceType, null, null, null);
+            provider = currentProvider;
+            currentProvider.InitializeAsync((result) => {
                 // The callback sets this timestamp before anything else, so the countdown covers
                 // the whole time the service is shutting down. It is set even when the provider
                 // was already disposed by a cancel.
                 serverShutdownStartTime = DateTime.Now;
                 // Cancel clears the provider through DisposeProvider, so a callback that arrives
                 // after a cancel ends here and shows nothing.
-                if(provider == null) {
+                if(Interlocked.CompareExchange(ref provider, null, currentProvider) != currentProvider) {
                     return;
                 }
-                // The error code is read before DisposeProvider, which drops the provider and
-                // makes it unreachable.
-                var lastErrorCode = provider.LastErrorInfo.ElravoCoreErrorCode;
-                DisposeProvider();
+                // The error code is read before the provider is disposed.
+                var lastErrorCode = currentProvider.LastErrorInfo.ElravoCoreErrorCode;
+                currentProvider.Dispose();
 
                 mainThreadService.InvokeOnMainThreadSynchronously( async () => {
                     progressDialogService.Dismiss();
@@ -267,7 +268,7 @@ namespace Elravo.UI.Core.ViewModels {
                 }
                 // DateTime.MinValue means no login or cancel has happened yet, so there is no
                 // shutdown to wait for.
-                if(serverShutdownStartTime != DateTime.MinValue && logoutSelectedDispObj.ServiceType == CloudServiceType.AdobeCm) {
+                if(serverShutdownStartTime != DateTime.MinValue && logoutSelectedDispObj?.ServiceType == CloudServiceType.AdobeCm) {
                     var seconds = DateTime.Now - serverShutdownStartTime;
                     if(seconds.TotalSeconds < waitSec) {
                         int wait = waitSec - (int)seconds.TotalSeconds;
@@ -281,8 +282,7 @@ namespace Elravo.UI.Core.ViewModels {
         }
 
         private void DisposeProvider() {
-            provider?.Dispose();
-            provider = null;
+            Interlocked.Exchange(ref provider, null)?.Dispose();
         }
 
         public void FinishSelected() {
