@@ -994,6 +994,7 @@ namespace Elravo.UI.Core.ViewModels
                 else
                 {
                     DismissDialog(DisPlayDialogViewType.NoDialog);
+                    this.copyErrorCode = ElravoCoreErrorCode.CantFindSerioJobStatus;
                     ShowCopyError(ElravoCoreErrorCode.CantFindSerioJobStatus);
                     return;
                 }
@@ -1024,6 +1025,7 @@ namespace Elravo.UI.Core.ViewModels
                 else
                 {
                     DismissDialog(DisPlayDialogViewType.NoDialog);
+                    this.copyErrorCode = ElravoCoreErrorCode.CantFindSerioJobStatus;
                     ShowCopyError(ElravoCoreErrorCode.CantFindSerioJobStatus);
                     return;
                 }
@@ -1106,6 +1108,7 @@ namespace Elravo.UI.Core.ViewModels
                 else
                 {
                     DismissDialog(DisPlayDialogViewType.NoDialog);
+                    this.copyErrorCode = ElravoCoreErrorCode.CantFindSerioJobStatus;
                     ShowCopyError(ElravoCoreErrorCode.CantFindSerioJobStatus);
                     return;
                 }
