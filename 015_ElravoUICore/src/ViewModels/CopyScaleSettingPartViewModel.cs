@@ -393,6 +393,7 @@ namespace Elravo.UI.Core.ViewModels
             }
             // The mode is set before the selection so the ShouldSet flags match the stored mode
             // when the selection's text is refreshed.
+            var storedPaperSizeScale = CurrentUICopySetting.UICopyEnlargeReduce.PaperSizeScale;
             CurrentEnlargeReduce = CurrentUICopySetting.UICopyEnlargeReduce.EnlargeReduceType;
             if (CurrentUICopySetting.UICopyEnlargeReduce.EnlargeReduceType == EnlargeReduceType.COPYENLARGEREDUCETYPE_EQUAL)
             {
@@ -404,7 +405,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 // A stored preset the device no longer offers falls back to the first entry, or
                 // null when the list is empty.
-                SelectedPaperSizeScale = PaperSizeScaleCollection.FirstOrDefault(item => item.PaperSizeScale == CurrentUICopySetting.UICopyEnlargeReduce.PaperSizeScale) ?? PaperSizeScaleCollection.FirstOrDefault();
+                SelectedPaperSizeScale = PaperSizeScaleCollection.FirstOrDefault(item => item.PaperSizeScale == storedPaperSizeScale) ?? PaperSizeScaleCollection.FirstOrDefault();
             }
             UpdateUIPaperSizeScaleSetting();
         }
