@@ -441,6 +441,10 @@ namespace Elravo.UI.Core.ViewModels
             //already Synced with UIThread. Update FoundDevice
             mainThreadService.InvokeOnMainThreadSynchronously(() =>
             {
+                if (this.FoundDeviceInfoCollection.Any(aDevice => aDevice.DeviceInfo.UniqueId.Equals(device.UniqueId)))
+                {
+                    return;
+                }
                 this.FoundDeviceInfoCollection.Add(foundDeviceInfo);
                 // Any found device clears the "nothing found" error set during the sync.
                 this.HasError = false;
