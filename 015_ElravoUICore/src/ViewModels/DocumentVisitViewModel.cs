@@ -194,11 +194,12 @@ namespace Elravo.UI.Core.ViewModels
             }
             set
             {
-                // A null selection only publishes the cleared message. It raises no property
-                // change.
+                // A null selection clears the stored selection and publishes the cleared message.
+                // It raises no property change.
                 if (value == null)
                 {
                     // nullの場合は、選択解除を通知する
+                    selectedFile = null;
                     NotifyFileSelectionCleared();
                     return;
                 }
