@@ -82,13 +82,13 @@ namespace Elravo.UI.Core.ViewModels
             // left the port box with a reset. The refresh token always comes from the stored cloud
             // account, even when the mail server method is chosen.
             return new EmailServerInfo(this.IsUseOutlook ? EmailServerSetting.Types.SendToEmailType.OutlookServer : EmailServerSetting.Types.SendToEmailType.StmpServer,
-                this.HostAddress, this.Port, this.UserName, this.PasswordValue, this.ShouldUseAuth, this.ShouldUseCertificate,Elravo.UI.Core.Services.Email.EmailServerSettingService.GetOutlookInfo().RefreshToken);
+                this.HostAddress, this.Port, this.UserName, this.PasswordValue, this.ShouldUseAuth, this.ShouldUseCertificate,Elravo.UI.Core.Services.Email.EmailServerSettingService.GetOutlookInfo()?.RefreshToken);
         }
 
         private void SetEmailSettingDisplayinfo()
         {
             // When nothing has been saved the fields keep their defaults. The cloud account list
-            // is then never built and stays null.
+            // is built in either case.
             var emailServerInfo = ApplicationService.Instance.GetEmailServerInfo();
             if(emailServerInfo!=null)
             {
@@ -99,8 +99,8 @@ namespace Elravo.UI.Core.ViewModels
                 this.PasswordValue = emailServerInfo.Password;
                 this.ShouldUseAuth = emailServerInfo.ShouldUseAuth;
                 this.ShouldUseCertificate = emailServerInfo.ShouldUseCertificate;
-                SetCloudServiceDisplayObjectCollection();
             }
+            SetCloudServiceDisplayObjectCollection();
         }
 
         private void SetCloudServiceDisplayObjectCollection()
@@ -265,13 +265,13 @@ namespace Elravo.UI.Core.ViewModels
                 // The command is created on first use and then reused.
                 // SaveCommand.RaiseCanExecuteChanged in the setters therefore also builds
                 // SaveCommand early.
-                return loginCommand ?? (loginCommand = new ElravoMvxCommand<CloudServiceDisplayObject>((d) =>
+                return loginCommand ?? (loginCommand = new ElravoMvxCommand<CloudServiceDisplayObject>(async (d) =>
             {
                 var indicator = Mvx.Resolve<ICircleIndicatorDialogService>();
                 // Starts as a result made from null. The sign-in task replaces it when
                 // AuthorizeAsync returns.
                 OAuthResult result = new OAuthResult(null);
-                Task.Run(async () =>
+                var signInTask = Task.Run(async () =>
                 {
                     result = await outlookEmailService.Login();
                     // The short pause keeps the busy indicator on screen briefly before it is
@@ -288,6 +288,7 @@ namespace Elravo.UI.Core.ViewModels
                 {
                     indicator.Show(displayStringService.GetString("APP_PROCESSING_FUNCTION"), System.Windows.WindowStartupLocation.CenterOwner);
                 });
+                await signInTask;
 
                 if (result.IsSuccess)
                 {
@@ -430,7 +431,7 @@ namespace Elravo.UI.Core.ViewModels
         {
             get
             {
-                return connectionTestCommand ?? (connectionTestCommand = new ElravoMvxCommand<CloudServiceDisplayObject>((d) =>
+                return connectionTestCommand ?? (connectionTestCommand = new ElravoMvxCommand<CloudServiceDisplayObject>(async (d) =>
                 {
                     bool connectionResult = false;
 
@@ -441,7 +442,7 @@ namespace Elravo.UI.Core.ViewModels
                     // The test uses the fields as they are now, not the saved settings, so unsaved
                     // edits can be tried.
                     smtpEmailService = new SMTPEmailServiceProvider(GetEmailServerSettings());
-                    Task.Run(() =>
+                    var testTask = Task.Run(() =>
                     {
                         connectionResult = smtpEmailService.ConnectTest(cancellationSource.Token);
                         InvokeOnMainThread(async () =>
@@ -458,6 +459,7 @@ namespace Elravo.UI.Core.ViewModels
                         progressDialogService.Show(this, displayStringService.GetString("SCN_SAVE_CONNECTING"), displayStringService.GetString("APP_CANCEL_FUNCTION"),
                         displayStringService.GetString("SCN_SAVE_CONNECTING"));
                     });
+                    await testTask;
                     
                     MessageDialogButton okButton = new MessageDialogButton() { Title = displayStringService.GetString("APP_OK_FUNCTION") };
 
@@ -508,8 +510,7 @@ namespace Elravo.UI.Core.ViewModels
             //call PressedAction
             if (button != null && button.PressedAction != null)
             {
-                // Only the synchronous PressedAction is called here. Buttons that set only
-                // PressedActionAsync get no call from this method.
+                // Only PressedAction is called here; setting PressedActionAsync also sets it.
                 button.PressedAction();
             }
         }
