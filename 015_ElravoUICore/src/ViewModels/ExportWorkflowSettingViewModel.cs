@@ -178,13 +178,20 @@ namespace Elravo.UI.Core.ViewModels
                         }
                         else
                         {
-                            var printModelName = CompanyUtil.RemoveCompanyNameIfNeeded(exportWorkflow.DeviceInfoCapability.ModelName);
-                            // The base name is the display name and the model name joined by "_",
-                            // with the "bwfl" extension. The naming utility resolves the final
-                            // name against the destination folder.
-                            var fileName = await FileNameUtility.CreateFileNameAsync(FileNameRule.CreateNamingRules(exportWorkflow.DisplayName + "_" + printModelName, "bwfl", false, false, false, false), this.DestinationDirectory.Path, DateTime.Now, 0, false, false, null);
+                            try
+                            {
+                                var printModelName = CompanyUtil.RemoveCompanyNameIfNeeded(exportWorkflow.DeviceInfoCapability.ModelName);
+                                // The base name is the display name and the model name joined by "_",
+                                // with the "bwfl" extension. The naming utility resolves the final
+                                // name against the destination folder.
+                                var fileName = await FileNameUtility.CreateFileNameAsync(FileNameRule.CreateNamingRules(exportWorkflow.DisplayName + "_" + printModelName, "bwfl", false, false, false, false), this.DestinationDirectory.Path, DateTime.Now, 0, false, false, null);
 
-                            exportResult = this.settingStoreService.SaveExportWorkflow(this.DestinationDirectory, fileName, updateWorkflow);
+                                exportResult = this.settingStoreService.SaveExportWorkflow(this.DestinationDirectory, fileName, updateWorkflow);
+                            }
+                            catch (Exception)
+                            {
+                                exportResult = new FileSystemResult<bool>(false, FileSystemError.OtherError);
+                            }
                         }
 
                         if (exportResult.Value)
