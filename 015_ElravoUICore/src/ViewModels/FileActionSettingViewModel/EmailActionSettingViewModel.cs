@@ -19,7 +19,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
     {
         public ObservableCollection<MailerDisplayObject> MailerCollection { get; set; }
 
-        private int _selectedMailerIndex;
+        private int _selectedMailerIndex = -1;
         public int SelectedMailerIndex
         {
             get { return _selectedMailerIndex; }
@@ -32,7 +32,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
 
                     // An index past the end of the list changes the selection but writes no mailer
                     // name.
-                    if (MailerCollection.Count > SelectedMailerIndex)
+                    if (SelectedMailerIndex >= 0 && MailerCollection.Count > SelectedMailerIndex)
                     {
                         var mailer = MailerCollection[SelectedMailerIndex];
                         SettingContainer.UpdateEmailOptionMailerName(mailer.Mailer.ApplicationName);
@@ -54,7 +54,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
             var mailerManager = RDI.Resolve<IMailerManager>();
             MailerCollection = new ObservableCollection<MailerDisplayObject>(
                 mailerManager.GetSupportedMailers().Select(e => new MailerDisplayObject(e)));
-            // The field already starts at 0, so this assignment raises no change and writes no
+            // The field starts at -1, so this assignment raises a change and writes the first
             // mailer name to the container.
             SelectedMailerIndex = 0;
 
