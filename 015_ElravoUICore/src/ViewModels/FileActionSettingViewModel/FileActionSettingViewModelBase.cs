@@ -21,7 +21,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
 
         /// <summary>
         /// This is read from FileSaveSettingViewModel, not from the private field. In the first
-        /// constructor the two are different objects.
+        /// constructor the two are the same object.
         /// </summary>
         public FileActionSettingContainer SettingContainer { get { return FileSaveSettingViewModel.FileActionSettingContainer; } }
         public virtual double Width { get { return 450; } }
@@ -56,7 +56,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
             _scanMode = scanMode;
             this.settingContainer = CreateSettingContainer(settingContainer);
            
-            this.FileSaveSettingViewModel = new FileSaveSettingViewModel(settingContainer, dispFileTypes, false, metaDataSetting, scanMode);
+            this.FileSaveSettingViewModel = new FileSaveSettingViewModel(this.settingContainer, dispFileTypes, false, metaDataSetting, scanMode);
         }
 
         public FileActionSettingViewModelBase(FileActionSettingContainer settingContainer,FileSaveSettingViewModel fileSaveSettingViewModel)
