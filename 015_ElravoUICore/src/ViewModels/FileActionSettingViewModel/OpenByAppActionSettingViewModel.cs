@@ -249,14 +249,17 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
             var l =
                 AppCollection.Where(o => o.IsCustom).Select(o => o.ExternalAppInfo);
 
-            ScanToAppInfo.CustomAppInfoList = l.ToList();
+            if (ScanToAppInfo != null)
+            {
+                ScanToAppInfo.CustomAppInfoList = l.ToList();
+            }
         }
 
         private void UpdateAppCollection()
         {
             // With no apps for the file type, the list is emptied, the selection is cleared and OK
             // is disabled.
-            if (ScanToAppInfo.AppInfoList == null || ScanToAppInfo.AppInfoList.Count() == 0)
+            if (ScanToAppInfo?.AppInfoList == null || ScanToAppInfo.AppInfoList.Count() == 0)
             {
                 AppCollection.Clear();
                 UserSelectedOpenApp = null;
@@ -295,7 +298,10 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
 
         private async Task UpdateScanToAppInfoAsync()
         {
-            await DoSerializeScanToAppInfoAsync(ScanToAppInfo).ConfigureAwait(false);
+            foreach (var info in ScanToAppInfoList)
+            {
+                await DoSerializeScanToAppInfoAsync(info).ConfigureAwait(false);
+            }
         }
 
         private async Task DoSerializeScanToAppInfoAsync(ScanToAppInfo scanToAppInfo)
@@ -380,7 +386,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
             // Blocks until the file is written. The awaits inside use ConfigureAwait(false), so
             // their continuations do not need the thread blocked here.
             UpdateScanToAppInfoAsync().Wait();
-            CanOk = ScanToAppInfo.AppInfoList.Any();
+            CanOk = ScanToAppInfo?.AppInfoList?.Any() == true;
         }
 
         private void OpenAppCommandLineSettingExecute(OpenApplicationDisplayObject dispObj)
@@ -428,7 +434,10 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
             if (target != null)
             {
                 target.ExternalAppInfo = newAppInfo;
-                SettingContainer.LaunchApplicationOption = target.ExternalAppInfo.ExternalAppSetting;
+                if (ReferenceEquals(target, UserSelectedOpenApp))
+                {
+                    SettingContainer.LaunchApplicationOption = target.ExternalAppInfo.ExternalAppSetting;
+                }
                 UpdateCustomAppInfoList();
             }
         }
