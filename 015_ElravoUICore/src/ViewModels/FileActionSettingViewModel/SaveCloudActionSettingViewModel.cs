@@ -163,22 +163,23 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
     private void LoginToCloudService(CloudServiceDisplayObject dispObj)
     {
       DisposeProvider();
-      provider = new WebStorageServiceProvider(dispObj.ServiceType);
-      provider.InitializeAsync((result) =>
+      var attemptProvider = new WebStorageServiceProvider(dispObj.ServiceType);
+      provider = attemptProvider;
+      attemptProvider.InitializeAsync((result) =>
       {
         // Recorded for every outcome, success or failure, so the OneDrive wait and the sign-out
         // check can measure from the end of the last attempt.
         serverShutdownStartTime = DateTime.Now; // 2016.7.8 サーバーシャットダウン中はワイドバーを表示させる
 
-        // A null provider means Cancel was pressed first and already disposed it, so a late
-        // callback must not dismiss dialogs or store tokens.
-        if (provider == null) return; // すでにCancel押下済み
+        // If the field no longer holds this attempt's provider, Cancel was pressed or a newer attempt
+        // started, so a late callback must not dismiss dialogs or store tokens.
+        if (!ReferenceEquals(System.Threading.Interlocked.CompareExchange(ref provider, null, attemptProvider), attemptProvider)) return; // すでにCancel押下済み
 
         // Read the error code before DisposeProvider, because the provider is nulled and cannot be
         // read afterwards.
-        var lastErrorCode = provider.LastErrorInfo.ElravoCoreErrorCode;
+        var lastErrorCode = attemptProvider.LastErrorInfo.ElravoCoreErrorCode;
 
-        DisposeProvider();
+        attemptProvider.Dispose();
 
         // MainThreadDispatcherの場合はUIスレッドをブロックしてしまい
         // エラー時のモーダルウィンドウ表示に影響が出るため、
@@ -370,8 +371,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
 
     private void DisposeProvider()
     {
-      provider?.Dispose();
-      provider = null;
+      System.Threading.Interlocked.Exchange(ref provider, null)?.Dispose();
     }
     #endregion
 
