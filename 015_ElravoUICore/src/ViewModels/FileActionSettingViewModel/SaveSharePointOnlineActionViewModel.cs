@@ -141,10 +141,10 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
                         });
                         if (result.IsSuccess)
                         {
-                            // Tokens are stored empty here, so StoreCloudServiceInfos sets
-                            // IsSignIn false for this entry; the state used by CanSave comes from
+                            // The returned tokens are stored, so StoreCloudServiceInfos sets
+                            // IsSignIn for this entry; the state used by CanSave comes from
                             // the settings reloaded afterwards.
-                            await StoreCloudServiceInfos(new OAuthResult() { DisplayName = result.DisplayName, AccessToken = string.Empty, RefreshToken = string.Empty });
+                            await StoreCloudServiceInfos(new OAuthResult() { DisplayName = result.DisplayName, AccessToken = result.AccessToken, RefreshToken = result.RefreshToken });
                         }
                     });
                     InvokeOnMainThread(() =>
@@ -518,7 +518,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
         public void MessageDialogButtonSelected(IMessageDialogService dialogService, MessageDialogButton button)
         {
             messageService.Dismiss();
-            // Only the synchronous PressedAction is invoked here.
+            // Only PressedAction is invoked; setting PressedActionAsync also sets it.
             button?.PressedAction?.Invoke();
         }
 
