@@ -302,7 +302,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
         public async Task SendToEmail(IScanActionDialogService dialogService)
         {
             bool sendresult = false;
-            Task.Run(async () =>
+            var sendTask = Task.Run(async () =>
             {
                 // A new token source is made for each send and published in cancellationSource, so
                 // CancelSelected cancels only the current send.
@@ -440,6 +440,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
             {
                 progressDialogService.Show(this, _displayStringService.GetString("SCN_SEND_EMAIL_MESSAGE"),_displayStringService.GetString("APP_CANCEL_FUNCTION"), _displayStringService.GetString("SCN_SEND_EMAIL_MESSAGE"));
             });
+            await sendTask;
             var okButton = new MessageDialogButton() { Title = _displayStringService.GetString("APP_OK_FUNCTION") };
             if(!sendresult)
             {
