@@ -137,7 +137,7 @@ namespace Elravo.UI.Core.ViewModels
             get => gotFocusCommand ?? (gotFocusCommand = new ElravoMvxCommand(() =>
             {
                 if (SelectedItem == null)
-                    SelectedItem = CurrentDirectoryItemCollection.FirstOrDefault();
+                    SelectedItem = CurrentDirectoryItemCollection?.FirstOrDefault();
             }));
         }
         #endregion
@@ -228,9 +228,7 @@ namespace Elravo.UI.Core.ViewModels
 
         private void ReleaseAllDirectoryHandle()
         {
-            // Only the reference is dropped. The next update then starts directly rather than
-            // through Cancel.
-            entryEnumeration = null;
+            // A running enumeration is kept, so the next update cancels it before it starts.
             fileVisitService.ReleaseDirectoryHandleIfNeeded();
         }
 
@@ -417,7 +415,7 @@ namespace Elravo.UI.Core.ViewModels
         private void DrillDownDirectory(FileDisplayInfo info)
         {
             // File entries are ignored here.
-            if (info.Entry is IDirectory)
+            if (info?.Entry is IDirectory)
                 CurrentDirectory = (IDirectory)info.Entry;
         }
 
