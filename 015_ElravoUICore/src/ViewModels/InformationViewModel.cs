@@ -355,9 +355,12 @@ namespace Elravo.UI.Core.ViewModels
                     // With no match, FirstOrDefault on value tuples returns the default tuple, so
                     // Item2 is default(InformationCategory), not null.
                     var category = infos.FirstOrDefault(p => p.Item1 == InitScreenID).Item2;
-                    // If the category was filtered out of the list, Focus assigns null and the
-                    // update throws. The catch lets loading continue.
-                    this.Focus(category);
+                    // A category filtered out of the list is skipped, so the selection stays as is.
+                    // The catch lets loading continue.
+                    if (this.InformationCategoryDisplayObjectCollection.Any(o => o.InformationCategory == category))
+                    {
+                        this.Focus(category);
+                    }
                 }
                 catch
                 {
