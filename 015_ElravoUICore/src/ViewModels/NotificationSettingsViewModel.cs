@@ -360,13 +360,13 @@ namespace Elravo.UI.Core.ViewModels
                     var device = deviceMgr.CurrentDevice;
                     // The default language comes from the current device only. It is also used as
                     // the fallback when history devices are searched.
-                    string defaultLanguage = device.ServiceInformation?.BplusServiceCapability?.DefaultLanguage;
+                    string defaultLanguage = device?.ServiceInformation?.BplusServiceCapability?.DefaultLanguage;
 
                     // Retrieve Device Title
                     string uiLanguage = localizeService.GetCurrentUILanguage();
                     // An empty result means neither the UI language nor the default language has a
                     // title on that device.
-                    string deviceTitle = this.GetBplusCaption(device.ServiceInformation, uiLanguage, defaultLanguage);
+                    string deviceTitle = this.GetBplusCaption(device?.ServiceInformation, uiLanguage, defaultLanguage);
 
                     // If the title of the device to be set is empty, 
                     // Any of the device names is acquired.
