@@ -33,7 +33,7 @@ namespace Elravo.UI.Core.ViewModels.RestrictionPassword
                 password = value;
                 // Refreshes the OK button, which stays disabled while the password is null or
                 // empty.
-                okCommand.RaiseCanExecuteChanged();
+                okCommand?.RaiseCanExecuteChanged();
             }
         }
 
