@@ -158,7 +158,7 @@ namespace Elravo.UI.Core.ViewModels
                                         nameService.Get(action),
                                         iconService.Get(action),
                                         null,
-                                        true,
+                                        canExecute,
                                         nameService.GetAutomationID(action));
 
                 if (isExistEmail)
