@@ -423,7 +423,7 @@ namespace Elravo.UI.Core.ViewModels
 
                                 if (readyResult == null || !readyResult.Succeed)
                                 {
-                                    ElravoCoreErrorCode capErrorCode = readyResult.ErrorInfo.ElravoCoreErrorCode;
+                                    ElravoCoreErrorCode capErrorCode = readyResult?.ErrorInfo.ElravoCoreErrorCode ?? ElravoCoreErrorCode.RODEMCORE_E_ACTOR_DEVICE_UNCONNECTED;
                                     InvokeOnMainThread(() =>
                                     {
                                         ShowCapabilityError(capErrorCode);
@@ -1075,7 +1075,7 @@ namespace Elravo.UI.Core.ViewModels
 
                     if (readyResult == null || !readyResult.Succeed)
                     {
-                        ElravoCoreErrorCode capErrorCode = readyResult.ErrorInfo.ElravoCoreErrorCode;
+                        ElravoCoreErrorCode capErrorCode = readyResult?.ErrorInfo.ElravoCoreErrorCode ?? ElravoCoreErrorCode.RODEMCORE_E_ACTOR_DEVICE_UNCONNECTED;
                         InvokeOnMainThread(() =>
                         {
                             ShowCapabilityError(capErrorCode);
