@@ -369,7 +369,7 @@ namespace Elravo.UI.Core.ViewModels
 					// show error dialog
 					InvokeOnMainThread(() =>
 					{
-						var errorCode = caps.ErrorInfo.ElravoCoreErrorCode;
+						var errorCode = caps?.ErrorInfo.ElravoCoreErrorCode ?? ElravoCoreErrorCode.CAP_ERROR_GETTING_CAPABILITY_FOR_SCAN_CANNOT_RETRIEVE;
 						ShowCapabilityError(errorCode);
 						progressDialogService.Dismiss();
 					});
