@@ -69,7 +69,10 @@ namespace Elravo.UI.Core.ViewModels
         ~ScanToAppDialogViewModel()
         {
             // Detaches the handler that the constructor attached.
-            this.FileActionSettingContent.CanOkChanged -= this.FileActionSettingContent_CanOkChanged;
+            if (this.FileActionSettingContent != null)
+            {
+                this.FileActionSettingContent.CanOkChanged -= this.FileActionSettingContent_CanOkChanged;
+            }
         }
 
     }
