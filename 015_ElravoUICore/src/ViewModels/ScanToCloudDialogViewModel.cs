@@ -116,7 +116,7 @@ namespace Elravo.UI.Core.ViewModels
                 if (tempDirPath == null)
                 {
                     CloudErrorDialogService.ShowErrorMessage(ElravoCoreErrorCode.SCANNER_FAILED_TO_CREATE_FOLDER);
-                    InvokeOnMainThread(() => { this.indicatorDialogService.Dismiss(); });
+                    InvokeOnMainThread(() => { this.indicatorDialogService.Dismiss(); this.progressDialogService.Dismiss(); });
                     return;
                 }
 
@@ -125,7 +125,7 @@ namespace Elravo.UI.Core.ViewModels
                 if (saveResult.Error != FileSystemError.None)
                 {
                     tempDirDeleteAction();
-                    InvokeOnMainThread(() => { this.indicatorDialogService.Dismiss(); });
+                    InvokeOnMainThread(() => { this.indicatorDialogService.Dismiss(); this.progressDialogService.Dismiss(); });
                     return;
                 }
 
@@ -147,6 +147,7 @@ namespace Elravo.UI.Core.ViewModels
                         // The macro scan count advances only on a successful upload, by the number
                         // of saved files.
                         FileActionSettingContent.FileSaveSettingViewModel.UpdateScanTotalCountForMacro(fileActionParam.FileSaveSetting.FileNameRule, saveResult.Value.Count);
+                        mainThreadService.InvokeOnMainThreadSynchronously(() => scanActionDialogService.GetListener().ActionFinished(scanActionDialogService));
                     }
                 }, cancellationSourceLocal);
 
