@@ -129,11 +129,17 @@ namespace Elravo.UI.Core.ViewModels
                     // thread.
                     var launchTask = Task.Run(async () =>
                     {
-                        isLaunched = await mailer.Launch(item);
-                        InvokeOnMainThread(() =>
+                        try
                         {
-                            indicator.Dismiss();
-                        });
+                            isLaunched = await mailer.Launch(item);
+                        }
+                        finally
+                        {
+                            InvokeOnMainThread(() =>
+                            {
+                                indicator.Dismiss();
+                            });
+                        }
                     });
                     // Queued after the launch task starts, so the indicator shows while the mailer
                     // is launching.
