@@ -287,7 +287,7 @@ namespace Elravo.UI.Core.ViewModels
             // This is registered on every load that does not take the early return.
             this.operationRelayService.SetActionToInduce(this.NavigateToInduce);
 
-            await ApplicationService.Instance.DeviceManager.TrimManagedDevicesAsync().ConfigureAwait(false);
+            await ApplicationService.Instance.DeviceManager.TrimManagedDevicesAsync().ConfigureAwait(true);
 
             // This is set only after all steps have run. On loads after the first it is already
             // true.
