@@ -275,6 +275,7 @@ namespace Elravo.UI.Core.ViewModels
             Task.Run(async () =>
             {
                 if (CurrentDeviceStatus.HasValue == true
+                    && CurrentDeviceStatus.Value == DeviceStatusType.Offline
                     && this.ProductSpecificSettingService.MustConfirmPasswordWhenVariableSettingsMenu)
                 {
                     await this.messageDialogService.ShowErrorMessageDialog(
@@ -311,11 +312,16 @@ namespace Elravo.UI.Core.ViewModels
 
                 // A new collection is assigned first and then filled. Bindings are notified once
                 // for the new instance and then once per added item.
-                this.HomeButtonCollection = new ObservableCollection<IHomeButtonDisplayObject>();
-                foreach (var i in res)
+                InvokeOnMainThread(() =>
                 {
-                    this.HomeButtonCollection.Add(i);
-                }
+                    this.HomeButtonCollection = new ObservableCollection<IHomeButtonDisplayObject>();
+                    foreach (var i in res)
+                    {
+                        this.HomeButtonCollection.Add(i);
+                    }
+
+                    indicatorDialogService.Dismiss();
+                });
             });
 
             indicatorDialogService.Show(
