@@ -244,7 +244,7 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
             }
             // The local save job is read from the first output job, unlike the FTP step, which
             // reads it from the first filter job.
-            return WorkflowJobHelper.CreateSaveFileToLocalJobParam(currentWorkflow.OutputJobsList[0]).JobCommon.Uuid;
+            return WorkflowJobHelper.CreateSaveFileToLocalJobParam(currentWorkflow.OutputJobsList[0])?.JobCommon.Uuid;
         }
 
         public void SettingFinished(IWorkflowFileActionSettingDialogService service, FileActionSettingContainer settingContainer)
