@@ -153,10 +153,19 @@ namespace WebStorageService
         {
             try
             {
-                // This changes the caller's MetaData object: FileName is replaced with the full
-                // path, so passing the same object again doubles the prefix.
-                metaData.FileName = item.path_display + "/" + metaData.FileName;
-                var file = await service.UploadFrom(inputStream, metaData, cancellationToken).ConfigureAwait(false);
+                // FileName is set to the full path for the upload only, and the caller's value is
+                // restored afterwards.
+                var fileName = metaData.FileName;
+                metaData.FileName = item.path_display + "/" + fileName;
+                DropboxItem file;
+                try
+                {
+                    file = await service.UploadFrom(inputStream, metaData, cancellationToken).ConfigureAwait(false);
+                }
+                finally
+                {
+                    metaData.FileName = fileName;
+                }
                 // The upload response has no ".tag" field, so it is set here for GetChildren to
                 // classify the item correctly.
                 file.tag = "file";
