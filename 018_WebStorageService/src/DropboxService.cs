@@ -171,9 +171,9 @@ namespace WebStorageService
                         {
                             try
                             {
-                                // GetRoot builds the root folder locally and never contacts the
-                                // server, so the check always passes whenever a token is present.
-                                if (service.GetRoot(cancellationTokenSource.Token).Result.ResultCode == ResultCode.Success)
+                                // GetUserInfo contacts the server, so the check passes only when
+                                // the saved token is still accepted.
+                                if (GetUserInfo(cancellationTokenSource.Token).Result.ResultCode == ResultCode.Success)
                                 {
                                     var tokenInfo = new TokenInfo { AccessToken = accessToken, RefreshToken = refreshToken };
                                     initializeCallback?.Invoke(new Result<TokenInfo>(ResultCode.Success, tokenInfo, null));
