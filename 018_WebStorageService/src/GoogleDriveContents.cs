@@ -87,9 +87,15 @@ namespace WebStorageService
 
         public async Task<Result<IWebStorageFolder>> GetParentFolder(CancellationToken cancellationToken)
         {
-            // Only the first parent is followed. A root or parentless item throws here, because
-            // the call is not wrapped in try/catch.
-            return await service.GetFolder(item.parents[0].id, cancellationToken).ConfigureAwait(false);
+            // Only the first parent is followed. A root or parentless item comes back as an
+            // error result.
+            try {
+                return await service.GetFolder(item.parents[0].id, cancellationToken).ConfigureAwait(false);
+            } catch (ServiceException ex) {
+                return new Result<IWebStorageFolder>(ex.Code);
+            } catch (Exception ex) {
+                return new Result<IWebStorageFolder>(ex);
+            }
         }
 
         public async Task<Result<IWebStorageFile>> UploadFrom(Stream inputStream, MetaData metaData, CancellationToken cancellationToken)
