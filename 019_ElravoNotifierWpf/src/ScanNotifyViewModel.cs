@@ -114,10 +114,11 @@ namespace Elravo.Notifier.Wpf
             set
             {
                 this.isComplete = value;
-                // Icon and ShouldShowOpenFolderButton depend on this value, but only Icon is
+                // Icon and ShouldShowOpenFolderButton depend on this value, so both are
                 // re-announced here.
                 this.NotifyPropertyChanged(nameof(this.IsComplete));
                 this.NotifyPropertyChanged(nameof(this.Icon));
+                this.NotifyPropertyChanged(nameof(this.ShouldShowOpenFolderButton));
             }
         }
 
