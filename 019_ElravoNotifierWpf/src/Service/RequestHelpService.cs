@@ -943,8 +943,8 @@ namespace Elravo.Notifier.Wpf.Service
         }
 
         /// <summary>
-        /// Fixed layout: ID, size, data1, data2, one byte each. The cursor stops on data2 before
-        /// skipping size bytes, so size must match what follows for the next record to line up.
+        /// Fixed layout: ID, size, data1, data2, one byte each. The next record starts size bytes
+        /// after the size field, so size must match what follows for the next record to line up.
         /// </summary>
         private List<InfoItem.InfoItem3> GetInfoItemThree(String strData)
         {
@@ -985,7 +985,7 @@ namespace Elravo.Notifier.Wpf.Service
 
                 ObjListInfo.Add(objItem);
 
-                iCount += Convert.ToInt32(objItem.dwDataSize);
+                iCount += Convert.ToInt32(objItem.dwDataSize) - 1;
             }
 
             return ObjListInfo;
