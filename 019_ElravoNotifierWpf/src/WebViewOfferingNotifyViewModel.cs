@@ -111,6 +111,8 @@ namespace Elravo.Notifier.Wpf
         public ElravoMvxCommand CloseButtonCommand => new ElravoMvxCommand(() =>
         {
             Elravo.Notifier.Wpf.Service.OfferingUpdateService service = (Application.Current as App)?.offeringUpdateService;
+            _popupTimer?.Stop();
+            _popupTimer = null;
 
 
             // The view is logged as closed only if the page was actually shown.
@@ -331,7 +333,7 @@ namespace Elravo.Notifier.Wpf
                     // The mouse can be over both the popup and the page. Each area has its own
                     // flag so that leaving one while still inside the other does not restart the
                     // countdown.
-                    if (ViewState == ViewStateType.Show && _popupTimer != null && _popupTimer.IsEnabled)
+                    if (ViewState == ViewStateType.Show && _popupTimer != null)
                     {
                         isMouseOverUI = true;
                         _popupTimer.Stop();
@@ -341,7 +343,7 @@ namespace Elravo.Notifier.Wpf
 
                 MouseEnterWebViewCommand = new DelegateCommand(() =>
                 {
-                    if (ViewState == ViewStateType.Show && _popupTimer != null && _popupTimer.IsEnabled)
+                    if (ViewState == ViewStateType.Show && _popupTimer != null)
                     {
                         isMouseOverWebView = true;
                         _popupTimer.Stop();
