@@ -322,7 +322,7 @@ namespace Norvirex.AppDevKit.DataControl
                 catch (Norvirex.DataControl.BrSerioIOException ex)
                 {
                     isErrorThrown = true;
-                    lastResult = DataControlServiceErrorManagerImplementADKCore.CreateSerioErrorResult(ex);
+                    result = DataControlServiceErrorManagerImplementADKCore.CreateSerioErrorResult(ex);
                 }
                 // A normal delete that fails is retried with DeleteSession(true), ignoring that
                 // second attempt's errors.
