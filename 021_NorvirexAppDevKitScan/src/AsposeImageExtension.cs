@@ -47,10 +47,10 @@ namespace Norvirex.AppDevKit.Scan
                 // height 4200.
                 int resizeWidth = WIDTH_FOR100DPI * dpi / DOTPERINCH_FOR100DPI;
 
-                // The image is treated as Legal when it is at least 12.5 inches tall, for example
+                // The image is treated as Legal when its long side is at least 12.5 inches, for example
                 // 3750 pixels at 300 dpi.
                 int resizeHeight =
-                    ((image.Height >= 1250 * dpi / DOTPERINCH_FOR100DPI) //リーガルサイズ判定
+                    ((Math.Max(image.Width, image.Height) >= 1250 * dpi / DOTPERINCH_FOR100DPI) //リーガルサイズ判定
                         ? HEIGHT_FOR100DPI_LEGAL : HEIGHT_FOR100DPI_LETTER) * dpi / DOTPERINCH_FOR100DPI;
 
                 //すでに指定サイズになっていたら処理しない
