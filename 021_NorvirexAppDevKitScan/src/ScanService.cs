@@ -62,7 +62,7 @@ namespace Norvirex.AppDevKit.Scan
 		/// <returns>新たに生成したサービス</returns>
 		public static ScanService CreateBasicScanService(DeviceInfo deviceInfo, ScanCapabilities complementCapabilities = null)
 		{
-			// A virtual device requires capabilities, yet the capabilities are not passed to the
+			// A virtual device requires capabilities, and the capabilities are passed to the
 			// service it builds. Unlike CreateService, this method does not null-check deviceInfo
 			// first.
 			if (ScanUtil.IsVirtualDevice(deviceInfo))
@@ -71,7 +71,7 @@ namespace Norvirex.AppDevKit.Scan
 				{
 					throw new ArgumentNullException();
 				}
-				return new BasicScanService(deviceInfo,null);
+				return new BasicScanService(deviceInfo,complementCapabilities);
 			}
 			else
 			{
@@ -119,7 +119,7 @@ namespace Norvirex.AppDevKit.Scan
 				{
 					throw new ArgumentNullException();
 				}
-				return new BasicScanService(deviceInfo, null);
+				return new BasicScanService(deviceInfo, complementCapabilities);
 			}
 			else
 			{
@@ -269,7 +269,7 @@ namespace Norvirex.AppDevKit.Scan
 					}
 				}
 			}
-			if (!IsResolutionContained(capabilities.Resolutions, ticket.ScanResolution))
+			if (capabilities.Resolutions.Count > 0 && !IsResolutionContained(capabilities.Resolutions, ticket.ScanResolution))
 			{
 				validationDetail += String.Format("[Resolution] : ({0}, {1}) is not supported. Check Resolutions on ScanCapabilities.", ticket.ScanResolution.XDpi, ticket.ScanResolution.YDpi) + Environment.NewLine;
 				detail = false;
