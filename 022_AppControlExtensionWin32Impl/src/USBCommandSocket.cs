@@ -45,8 +45,7 @@ namespace AppControl.Extension.Win32.Impl
 
                 newSocket.SetTimeout(_readTimeout, Direction.Read);
                 newSocket.SetTimeout(_writeTimeout, Direction.Write);
-                // A false return leaves the new socket unassigned and unclosed; only an exception
-                // closes it.
+                // A false return or an exception closes the new socket without assigning it.
                 if (newSocket.Connect(vendorID, productID, serial))
                 {
                     // Assigning without closing the previous socket means reconnecting replaces it
@@ -54,6 +53,7 @@ namespace AppControl.Extension.Win32.Impl
                     _socket = newSocket;
                     return true;
                 }
+                newSocket.Close();
             }
             catch (Exception)
             {
@@ -85,9 +85,9 @@ namespace AppControl.Extension.Win32.Impl
 
             byte[] temp = new byte[512];
 
-            // The byte count is count minus offset, and data is written from index zero of buffer,
-            // not from offset; for offset 2 and count 10, eight bytes land in buffer[0..7].
-            int total = count - offset;
+            // Up to count bytes are read and written into buffer starting at offset; for offset 2
+            // and count 10, the bytes land in buffer[2..11].
+            int total = count;
             int recv = 0;
             while (total > 0)
             {
@@ -112,7 +112,7 @@ namespace AppControl.Extension.Win32.Impl
                 }
                 // Each chunk goes through a 512-byte scratch array, so reading 1200 bytes takes
                 // chunks of 512, 512 and 176.
-                Array.Copy(temp, 0, buffer, recv, r);
+                Array.Copy(temp, 0, buffer, offset + recv, r);
                 recv += r;
 
                 // A short read ends the loop early instead of waiting for the rest of the
@@ -135,9 +135,8 @@ namespace AppControl.Extension.Win32.Impl
                 throw new SocketException();
             }
 
-            // As in Receive, count minus offset bytes are sent, starting from buffer index zero
-            // rather than offset.
-            int total = count - offset;
+            // As in Receive, up to count bytes are sent, starting from buffer index offset.
+            int total = count;
             int sent = 0;
             while (total > 0)
             {
@@ -147,7 +146,7 @@ namespace AppControl.Extension.Win32.Impl
                     remain = 512;
                 }
 
-                int s = _socket.Write(buffer, sent, remain);
+                int s = _socket.Write(buffer, offset + sent, remain);
                 if (s == 0)
                 {
                     // No more data written
