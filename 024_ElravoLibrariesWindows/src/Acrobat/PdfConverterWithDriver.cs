@@ -118,6 +118,7 @@ namespace Elravo.Libraries.Windows.Acrobat {
 							AcrobatAccess.Print(this.srcFile, printerName, printerName, RODEMDRIVER_PORT_NAME);
 							// Zero queued jobs means Acrobat submitted nothing. The queue is
 							// resumed before throwing so it is not left paused.
+							queue.Refresh();
 							if (queue.NumberOfJobs == 0) {
 								queue.Resume();
 								throw new ElravoCoreException(ElravoCoreErrorCode.NormalEnd);
