@@ -65,9 +65,9 @@ namespace AppControl.InterService
                 // cancellation.
                 pipeConnectCancellationTokenSource?.Dispose();
                 pipeConnectCancellationTokenSource = new CancellationTokenSource();
-                // The async lambda makes the thread's start routine end at the first await, so the
-                // rest of the listen loop runs on pool threads.
-                _thread = new Thread(async state => await ListenClient(state));
+                // The thread waits for the whole listen loop, so StopServer's Join returns only
+                // once the loop has ended.
+                _thread = new Thread(state => ListenClient(state).GetAwaiter().GetResult());
                 _thread.Start();
                 logger.OutputLog("Start Server...", nameof(StartServer));
             }
