@@ -586,8 +586,9 @@ namespace Elravo.ADK.Connector
                     else
                     {
                         // The token is the text from just after "$" up to, but not including, the
-                        // next space. A trailing space is therefore needed to close every token.
-                        var format = customString.Substring(i, customString.IndexOf(' ', i) - i);
+                        // next space, or up to the end of the string for a last token.
+                        var tokenEnd = customString.IndexOf(' ', i);
+                        var format = customString.Substring(i, (tokenEnd < 0 ? customString.Length : tokenEnd) - i);
                         // Skips past the token so that it lands on the closing space. The loop's
                         // i++ then steps over that space, so the terminator never appears in the
                         // output. For example, "$Barcode-Auto X" becomes the barcode value
