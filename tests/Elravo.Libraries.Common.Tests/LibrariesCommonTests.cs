@@ -6,13 +6,16 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Elravo.Common.DI;
+using Elravo.Common.Descriptor.BaseFunc;
 using Elravo.Common.Descriptor.Application;
 using Elravo.Common.Descriptor.Element;
 using Elravo.Common.ExecutionEnvironment;
 using Elravo.Libraries.ExecutionEnvironment;
 using Elravo.Libraries.Common.Email;
+using Elravo.Libraries.Common.Imprinter;
 using Elravo.Libraries.Common.Util;
 using Elravo.Libraries.WinDesktop.Email;
+using Elravo.Libraries.WinDesktop.Util;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -83,6 +86,21 @@ namespace Elravo.Libraries.Common.Tests
             Assert.Equal(ImageFileType.PDF, ImageFileTypeChecker.GetImageFileType(Encoding.ASCII.GetBytes("%PDF-1.7")));
             Assert.Null(ImageFileTypeChecker.GetImageFileType(Encoding.ASCII.GetBytes("PK\x03\x04")));
             Assert.Null(ImageFileTypeChecker.GetImageFileType(new byte[] { 137 }));
+        }
+
+        [Fact]
+        public void ImprinterTextEndsWithADateMacro()
+        {
+            // As the front ends register them; the scan's imprinter text goes through the macro service.
+            RDI.RegisterType<IProcessMetadataService, ProcessMetadataService>();
+            RDI.RegisterType<IMacroReplaceServiceWrapper, MacroReplaceServiceWrapper>();
+            RDI.RegisterType<IMetadataValueEncryptService, MetadataValueEncryptService>();
+            var scanParam = ScanParam.CreateBuilder().SetResolution(Resolution.CreateBuilder().SetXdpi(200).SetYdpi(200))
+                .SetScanAdvancedSettings(ScanAdvancedOption.CreateBuilder().SetImprinter(true).SetImprinterString("Scanned $yyyy")).BuildPartial();
+
+            var text = ImprinterSetting.CreateImprinterSetting(scanParam).GetImprinterText(scanParam.ScanAdvancedSettings, null, null, null, 1);
+
+            Assert.Equal("Scanned " + DateTime.Now.Year, text);
         }
     }
 }
