@@ -2,6 +2,8 @@ using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.Serialization;
+using System.Threading;
+using System.Threading.Tasks;
 using AppControl;
 using AppControl.InterService;
 using AppControl.InterService.Interface;
@@ -126,6 +128,39 @@ namespace AppControl.Tests
             {
                 server.StopServer();
             }
+        }
+
+        /// <summary>Echo plugin that takes a while to answer and tells when it started and finished.</summary>
+        private class SlowEchoPlugin : EchoPlugin
+        {
+            public readonly ManualResetEventSlim Entered = new ManualResetEventSlim();
+            public volatile bool Done;
+
+            public override CommandResponse ProcessCommandResponse(CommandRequest request)
+            {
+                Entered.Set();
+                Thread.Sleep(500);
+                Done = true;
+                return base.ProcessCommandResponse(request);
+            }
+        }
+
+        [Fact]
+        public void NamedPipeStopServerWaitsForTheClientBeingServed()
+        {
+            string pipeName = "AppControlTest" + Guid.NewGuid().ToString("N");
+            var plugin = new SlowEchoPlugin();
+            var server = new AppControlNamedPipeServer(pipeName);
+            server.RegisterServicePlugin(EchoPlugin.Category, plugin);
+            server.StartServer();
+            var client = new AppControlNamedPipeClient(EchoPlugin.Category, pipeName, ".", 5000);
+            var request = Task.Run(() => client.ProcessCommandRequest<EchoRequest, EchoResponse>(EchoPlugin.KindEcho, new EchoRequest { Text = "x" }));
+            Assert.True(plugin.Entered.Wait(5000));
+
+            server.StopServer();
+
+            Assert.True(plugin.Done);
+            Assert.True(request.Wait(5000));
         }
 
         [Fact]
