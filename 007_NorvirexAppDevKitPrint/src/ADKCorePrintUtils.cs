@@ -1933,7 +1933,7 @@ namespace Norvirex.AppDevKit.Print
                 for (int pos = 0; pos < data.Length;)
                 {
                     int written = port.WriteData(data, pos, data.Length - pos);
-                    if (written < 0)
+                    if (written <= 0)
                     {
                         return false;
                     }
