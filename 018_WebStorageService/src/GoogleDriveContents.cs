@@ -313,7 +313,13 @@ namespace WebStorageService
 
         public async Task<Result<IWebStorageFolder>> GetParentFolder(CancellationToken cancellationToken)
         {
-            return await service.GetFolder(item.parents[0].id, cancellationToken).ConfigureAwait(false);
+            try {
+                return await service.GetFolder(item.parents[0].id, cancellationToken).ConfigureAwait(false);
+            } catch (ServiceException ex) {
+                return new Result<IWebStorageFolder>(ex.Code);
+            } catch (Exception ex) {
+                return new Result<IWebStorageFolder>(ex);
+            }
         }
 
         public async Task<Result<Stream>> GetThumbnail(CancellationToken cancellationToken)
