@@ -547,10 +547,10 @@ namespace WebStorageService
                         {
                             try
                             {
-                                // A GetRoot call proves the stored token works. Any failure falls
-                                // through to a full sign-in.
-                                var rootRes = service.GetRoot(cancelTokenSource.Token).Result;
-                                if (rootRes.ResultCode == ResultCode.Success)
+                                // A GetUserInfo call contacts the server, so it proves the stored
+                                // token works. Any failure falls through to a full sign-in.
+                                var userRes = service.GetUserInfo(cancelTokenSource.Token).Result;
+                                if (userRes.ResultCode == ResultCode.Success)
                                 {
                                     var TokenInfo = new TokenInfo()
                                     {
