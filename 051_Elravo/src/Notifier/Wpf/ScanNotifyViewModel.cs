@@ -159,13 +159,14 @@ namespace Elravo.Notifier.Wpf
         public bool IsComplete
         {
             get { return isComplete; }
-            // No equality check here, so every assignment raises a notification. Icon is raised as
-            // well because it is derived from IsComplete.
+            // No equality check here, so every assignment raises a notification. Icon and
+            // ShouldShowOpenFolderButton are raised as well because they are derived from IsComplete.
             set
             {
                 isComplete = value;
                 NotifyPropertyChanged("IsComplete");
                 NotifyPropertyChanged("Icon");
+                NotifyPropertyChanged("ShouldShowOpenFolderButton");
             }
         }
 
@@ -180,8 +181,7 @@ namespace Elravo.Notifier.Wpf
         }
 
         /// <summary>
-        /// No change notification is raised for this property, so bindings update only when they
-        /// re-read it for some other reason.
+        /// Its change notification is raised by IsComplete.
         /// </summary>
         public bool ShouldShowOpenFolderButton
         {
