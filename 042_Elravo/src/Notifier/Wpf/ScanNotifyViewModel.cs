@@ -76,6 +76,7 @@ namespace Elravo.Notifier.Wpf
                 isComplete = value;
                 NotifyPropertyChanged("IsComplete");
                 NotifyPropertyChanged("Icon");
+                NotifyPropertyChanged("ShouldShowOpenFolderButton");
             }
         }
 
@@ -89,8 +90,8 @@ namespace Elravo.Notifier.Wpf
         }
 
         /// <summary>
-        /// True only for a finished scan whose EventType is File. No change notification is raised
-        /// for it, so bindings read it only when they re-query.
+        /// True only for a finished scan whose EventType is File. Its change notification is raised
+        /// by IsComplete.
         /// </summary>
         public bool ShouldShowOpenFolderButton
         {
