@@ -39,10 +39,10 @@ namespace Norvirex.AppDevKit.Scan
                 // Scales the 100 dpi sizes to the given dpi, for example 300 dpi gives a width of
                 // 850 * 300 / 100 = 2550.
                 var width = WIDTH_FOR100DPI * dpi / DOTPERINCH_FOR100DPI;
-                // Pages at least 12.5 inches tall (1250 at 100 dpi) count as legal, others as
-                // letter; at 300 dpi the threshold is 3750, giving a height of 4200 for legal or
-                // 3300 for letter.
-                var height = ((image.Height >= 1250 * dpi / DOTPERINCH_FOR100DPI ? HEIGHT_FOR100DPI_LEGAL : HEIGHT_FOR100DPI_LETTER) * dpi / DOTPERINCH_FOR100DPI);
+                // Pages whose long side is at least 12.5 inches (1250 at 100 dpi) count as legal,
+                // others as letter; at 300 dpi the threshold is 3750, giving a height of 4200 for
+                // legal or 3300 for letter.
+                var height = ((Math.Max(image.Width, image.Height) >= 1250 * dpi / DOTPERINCH_FOR100DPI ? HEIGHT_FOR100DPI_LEGAL : HEIGHT_FOR100DPI_LETTER) * dpi / DOTPERINCH_FOR100DPI);
 
                 if (image.Width == width && image.Height == height)
                 {   // 既に該当サイズなら処理しない
