@@ -48,7 +48,7 @@ namespace Norvirex.AppDevKit.Scan
 				{
 					throw new ArgumentNullException();
 				}
-				return new BasicScanService(deviceInfo, null);
+				return new BasicScanService(deviceInfo, complementCapabilities);
 			}
 
 			if(complementCapabilities != null)
@@ -95,7 +95,7 @@ namespace Norvirex.AppDevKit.Scan
 				{
 					throw new ArgumentNullException();
 				}
-				return new BasicScanService(deviceInfo, null);
+				return new BasicScanService(deviceInfo, complementCapabilities);
 			}
 
 			if (complementCapabilities != null)
@@ -579,7 +579,7 @@ namespace Norvirex.AppDevKit.Scan
 			}
 
 			// ScanSpec.Resolution
-			if (!IsResolutionContained(capabilities.Resolutions, ticket.ScanResolution))
+			if (capabilities.Resolutions.Count > 0 && !IsResolutionContained(capabilities.Resolutions, ticket.ScanResolution))
 			{
 				validationDetail += String.Format("[Resolution] : ({0}, {1}) is not supported. Check Resolutions on ScanCapabilities.", ticket.ScanResolution.XDpi, ticket.ScanResolution.YDpi) + System.Environment.NewLine;
 				result = false;
