@@ -40,6 +40,20 @@ namespace AzureConnector.Core.Tests
         }
 
         [Fact]
+        public async Task DeletingAFolderKeepsTheSiblingWhoseNameItPrefixes()
+        {
+            var helper = NewContainer();
+            await helper.UploadFromStreamAsync("logs", "a.txt", new MemoryStream(new byte[] { 1 })).WaitAsync(TimeSpan.FromSeconds(30));
+            await helper.UploadFromStreamAsync("logs2", "b.txt", new MemoryStream(new byte[] { 2 })).WaitAsync(TimeSpan.FromSeconds(30));
+
+            var deleted = await helper.DeleteAllFilesInSpecifiedPathAsync("logs").WaitAsync(TimeSpan.FromSeconds(30));
+
+            Assert.True(deleted.Success, deleted.ErrorMsg);
+            Assert.False(helper.ExistsDir("logs"));
+            Assert.True(helper.ExistsDir("logs2"));
+        }
+
+        [Fact]
         public async Task UploadedFolderComesBackWithItsSubfolders()
         {
             var helper = NewContainer();
