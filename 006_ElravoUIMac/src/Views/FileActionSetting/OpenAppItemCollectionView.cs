@@ -44,9 +44,9 @@ namespace Elravo.UI.Mac.Views.FileActionSetting
 					//       Because the selected obejct must be mapped with the index,
 					//       But it is not necessary the index specified is the same as the selected object.
 					var currentAppSelection = OpenByAppActionSettingViewController.GetCurrentIndexSet(ViewModel);
-					// SelectedApp is written only when the view model's selection is in the
-					// collection and the index differs.
-					if (currentAppSelection != null && value.FirstIndex != currentAppSelection.FirstIndex)
+					// SelectedApp is written when the view model's selection is not in the
+					// collection or the index differs.
+					if (currentAppSelection == null || value.FirstIndex != currentAppSelection.FirstIndex)
 					{
 						var index = (int)value.FirstIndex;
 						ViewModel.SelectedApp = ViewModel.AppCollection[index];
