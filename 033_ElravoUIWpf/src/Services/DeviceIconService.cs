@@ -132,24 +132,36 @@ namespace Elravo.UI.Wpf.Services
                     fileStream.Close();
                     return true;
                 }
-                using (var result = await GetAirPrintIconStream(ipAddress, nodeName))
+                try
                 {
-                    if (result.StatusCode != HttpStatusCode.OK)
+                    using (var result = await GetAirPrintIconStream(ipAddress, nodeName))
                     {
-                        lock (lockObj)
+                        if (result.StatusCode != HttpStatusCode.OK)
                         {
-                            fileStream.Close();
-                            // Deleting the empty file stops a later caller from waiting on, or
-                            // accepting, a failed download.
-                            File.Delete(iconPath);
+                            lock (lockObj)
+                            {
+                                fileStream.Close();
+                                // Deleting the empty file stops a later caller from waiting on, or
+                                // accepting, a failed download.
+                                File.Delete(iconPath);
+                            }
+                            return false;
                         }
-                        return false;
+                        using (fileStream)
+                        {
+                            result.Value.CopyTo(fileStream);
+                            return true;
+                        }
                     }
-                    using (fileStream)
+                }
+                catch (Exception)
+                {
+                    lock (lockObj)
                     {
-                        result.Value.CopyTo(fileStream);
-                        return true;
+                        fileStream.Close();
+                        File.Delete(iconPath);
                     }
+                    return false;
                 }
             }
             private async static Task<bool> WaitForEndFileWriting(string path)
