@@ -42,7 +42,14 @@ namespace Elravo.UI.Mac.Tests
             Assert.False(WorkflowUtil.CreateWorkflowDetail(Workflow(FileType.Jpeg, null), 0).Parameter.MultiPageFile);
         }
 
-        private static Workflow Workflow(FileType fileType, FileSaveSplit split)
+        [Fact]
+        public void GrayAndBlackAndWhiteScansReachTheDeviceAsSaved()
+        {
+            Assert.Equal(Message.ScanColorType.Gray, WorkflowUtil.CreateWorkflowDetail(Workflow(FileType.Pdf, null, ScanColorType.Gray), 0).Parameter.ScanParameter.Color);
+            Assert.Equal(Message.ScanColorType.Black, WorkflowUtil.CreateWorkflowDetail(Workflow(FileType.Pdf, null, ScanColorType.Black), 0).Parameter.ScanParameter.Color);
+        }
+
+        private static Workflow Workflow(FileType fileType, FileSaveSplit split, ScanColorType color = ScanColorType.Color)
         {
             var save = FileSaveSetting.CreateBuilder().SetFileTypeOption(fileType).SetOutputDirectory("/tmp")
                 .SetFileNameRule(FileNameRule.CreateBuilder().SetExtension("pdf").Build());
@@ -60,7 +67,7 @@ namespace Elravo.UI.Mac.Tests
             var scanParam = ScanJobParam.CreateBuilder()
                 .SetScanParam(ScanParam.CreateBuilder()
                     .SetScanDocument(ScanDocument.CreateBuilder().SetDocumentSize(DocumentSize.FiveByEight).BuildPartial())
-                    .SetScanColorType(ScanColorType.Color)
+                    .SetScanColorType(color)
                     .SetDuplex(Duplex.LongEdge)
                     .SetResolution(Resolution.CreateBuilder().SetXdpi(300).SetYdpi(300).BuildPartial())
                     .BuildPartial())
