@@ -117,7 +117,7 @@ namespace Elravo.UI.Mac.Services.PushFunctionSetting
         {
             NSMutableDictionary result = null;
 
-            if (dic.TryGetValue(EWSSettingInfoKey.ToNSString(), out var EWSSettingInfo) && EWSSettingInfo is NSDictionary)
+            if (dic != null && dic.TryGetValue(EWSSettingInfoKey.ToNSString(), out var EWSSettingInfo) && EWSSettingInfo is NSDictionary)
             {
                 result = (EWSSettingInfo as NSDictionary).MutableCopy() as NSMutableDictionary;
             }
@@ -153,6 +153,10 @@ namespace Elravo.UI.Mac.Services.PushFunctionSetting
             lock (lockObj)
             {
                 using var root = ReadMutable();
+                if (root == null)
+                {
+                    return;
+                }
                 if (!root.ContainsKey(EWSSettingInfoKey.ToNSString()))
                 {
                     using (var dic = new NSDictionary())
