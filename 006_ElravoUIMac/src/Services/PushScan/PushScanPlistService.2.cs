@@ -121,8 +121,6 @@ namespace Elravo.UI.Mac.Services.PushScan
             {
                 using (var nsDic = ReadMutable())
                 {
-                    // nsDic is passed without a null check, even though ReadMutable returns null
-                    // for an unreadable file.
                     using (var scanInfoDic = GetScanInfoDictionary(nsDic))
                     {
                         if (scanInfoDic != null)
@@ -203,7 +201,7 @@ namespace Elravo.UI.Mac.Services.PushScan
             NSMutableDictionary mutableDic = null;
             // A missing key or a value that is not a dictionary gives null, and callers treat that
             // as no stored info.
-            if (dic.TryGetValue(PushScanInfoKey.ToNSString(), out var value))
+            if (dic != null && dic.TryGetValue(PushScanInfoKey.ToNSString(), out var value))
             {
                 if (value is NSDictionary)
                 {
@@ -255,6 +253,10 @@ namespace Elravo.UI.Mac.Services.PushScan
                 // across launches.
                 using (var nsDic = ReadMutable())
                 {
+                    if (nsDic == null)
+                    {
+                        return;
+                    }
                     if (!nsDic.ContainsKey(AppPathKey.ToNSString()))
                     {
                         nsDic.Add(AppPathKey.ToNSString(), GetAppPath());
