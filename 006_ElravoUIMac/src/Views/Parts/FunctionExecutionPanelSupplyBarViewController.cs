@@ -91,6 +91,12 @@ namespace Elravo.UI.Mac.Views.Parts
             // the view model keeps this controller reachable and events keep reaching the helper
             // after the window closes.
             ViewModel.SupplyDisplayObjectCollection.CollectionChanged += UpdateSupplyDisplayObject;
+            // CollectionChanged reports only later changes, so items already present are drawn here.
+            int index = 0;
+            foreach (var item in ViewModel.SupplyDisplayObjectCollection)
+            {
+                supplyBarHelper.Add(index++, new[] { item });
+            }
         }
 
         protected override void SetBindings()
