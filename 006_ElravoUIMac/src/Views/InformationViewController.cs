@@ -41,16 +41,16 @@ namespace Elravo.UI.Mac.Views
         #region メンバ
         /// <summary>
         /// Pages are keyed by the exact type name of their view model. All five child controllers
-        /// are created with this controller, and only a weak reference to each view is kept. A view
-        /// model type missing from this table leaves the current page in place.
+        /// are created with this controller, and their views are held here. A view model type
+        /// missing from this table leaves the current page in place.
         /// </summary>
-        private Dictionary<string, WeakReference<NSView>> viewDic = new()
+        private Dictionary<string, NSView> viewDic = new()
         {
-            {"GuidanceViewModel" , new WeakReference<NSView>(ViewUtil.CreateViewController<GuidanceViewModel, ProductInformationViewController>().View) },
-            {"AccountInformationViewModel" , new WeakReference<NSView>(ViewUtil.CreateViewController<AccountInformationViewModel, AccountInformationViewController>().View) },
-            {"WorkflowManagementViewModel" , new WeakReference<NSView>(ViewUtil.CreateViewController<WorkflowManagementViewModel, WorkflowManagementViewController>().View) },
-            {"ScanKeySettingManagementViewModel" , new WeakReference<NSView>(ViewUtil.CreateViewController<ScanKeySettingManagementViewModel, ScanKeySettingManagementViewController>().View) },
-            {"GeneralInformationViewModel" ,  new WeakReference<NSView>(ViewUtil.CreateViewController<GeneralInformationViewModel, OtherInfomationViewController>().View) }
+            {"GuidanceViewModel" , ViewUtil.CreateViewController<GuidanceViewModel, ProductInformationViewController>().View },
+            {"AccountInformationViewModel" , ViewUtil.CreateViewController<AccountInformationViewModel, AccountInformationViewController>().View },
+            {"WorkflowManagementViewModel" , ViewUtil.CreateViewController<WorkflowManagementViewModel, WorkflowManagementViewController>().View },
+            {"ScanKeySettingManagementViewModel" , ViewUtil.CreateViewController<ScanKeySettingManagementViewModel, ScanKeySettingManagementViewController>().View },
+            {"GeneralInformationViewModel" ,  ViewUtil.CreateViewController<GeneralInformationViewModel, OtherInfomationViewController>().View }
         };
 
         /// <summary>
@@ -120,10 +120,8 @@ namespace Elravo.UI.Mac.Views
                     ViewModel.SelectedInformationCategoryItem = selectedItem;
 
                     // The page is chosen by CurrentInformationViewModel, read after the selected
-                    // item is set. If the lookup fails or the weak target is gone, nothing is
-                    // replaced.
-                    if (viewDic.TryGetValue(ViewModel.CurrentInformationViewModel.GetType().Name, out WeakReference<NSView> weakView) == true &&
-                        weakView.TryGetTarget(out NSView nSView) == true)
+                    // item is set. If the lookup fails, nothing is replaced.
+                    if (viewDic.TryGetValue(ViewModel.CurrentInformationViewModel.GetType().Name, out NSView nSView) == true)
                     {
                         View.ReplacePlaceHolderView(currentView, nSView);
                         currentView = nSView;
