@@ -22,7 +22,7 @@ namespace Elravo.UI.Mac.Views.Parts
         /// <summary>
         /// ViewModel辞書
         /// </summary>
-		Dictionary<string, System.WeakReference<NSView>> viewDic;
+		Dictionary<string, NSView> viewDic;
 
         #endregion
 
@@ -32,11 +32,10 @@ namespace Elravo.UI.Mac.Views.Parts
         public ScanKeySettingManagementViewController(IntPtr handle) : base(handle)           
 		{
             // Both child views are built eagerly, keyed by view-model type name, so the lookup in
-            // InitializeViews can choose one. Only weak references are held, so a view may already
-            // have been collected when it is looked up.
-            this.viewDic = new Dictionary<string, System.WeakReference<NSView>>() {
-                { typeof(ScanKeySettingEmptyViewModel).Name, new System.WeakReference<NSView>(ViewUtil.CreateViewController<ScanKeySettingEmptyViewModel, ScanKeySettingEmptyViewController>().View)},
-                { typeof(ScanKeySettingOtherDeviceViewModel).Name, new System.WeakReference<NSView>(ViewUtil.CreateViewController<ScanKeySettingOtherDeviceViewModel, ScanKeySettingOtherDeviceViewController>().View)},
+            // InitializeViews can choose one.
+            this.viewDic = new Dictionary<string, NSView>() {
+                { typeof(ScanKeySettingEmptyViewModel).Name, ViewUtil.CreateViewController<ScanKeySettingEmptyViewModel, ScanKeySettingEmptyViewController>().View},
+                { typeof(ScanKeySettingOtherDeviceViewModel).Name, ViewUtil.CreateViewController<ScanKeySettingOtherDeviceViewModel, ScanKeySettingOtherDeviceViewController>().View},
             };
             this.Initialize();
         }
@@ -47,9 +46,9 @@ namespace Elravo.UI.Mac.Views.Parts
 		{
             // This must stay identical to the handle constructor's dictionary; a type missing from
             // either means nothing gets placed when the controller is created that way.
-            this.viewDic = new Dictionary<string, System.WeakReference<NSView>>() {
-                { typeof(ScanKeySettingEmptyViewModel).Name, new System.WeakReference<NSView>(ViewUtil.CreateViewController<ScanKeySettingEmptyViewModel, ScanKeySettingEmptyViewController>().View)},
-                { typeof(ScanKeySettingOtherDeviceViewModel).Name, new System.WeakReference<NSView>(ViewUtil.CreateViewController<ScanKeySettingOtherDeviceViewModel, ScanKeySettingOtherDeviceViewController>().View)},
+            this.viewDic = new Dictionary<string, NSView>() {
+                { typeof(ScanKeySettingEmptyViewModel).Name, ViewUtil.CreateViewController<ScanKeySettingEmptyViewModel, ScanKeySettingEmptyViewController>().View},
+                { typeof(ScanKeySettingOtherDeviceViewModel).Name, ViewUtil.CreateViewController<ScanKeySettingOtherDeviceViewModel, ScanKeySettingOtherDeviceViewController>().View},
             };
        
             this.Initialize();
@@ -99,17 +98,16 @@ namespace Elravo.UI.Mac.Views.Parts
         #region "データの画面表示"
 
         /// <summary>
-        /// Nothing is placed when the history view-model's type name has no entry, or its weak
-        /// target is gone; the placeholders then stay as laid out in the XIB.
+        /// Nothing is placed when the history view-model's type name has no entry; the
+        /// placeholders then stay as laid out in the XIB.
         /// </summary>
         protected override void InitializeViews()
         {
-            WeakReference<NSView> viewRef = null;
             NSView innerView = null;
          
             // The key is the runtime type name of ScanKeySettingHistoryView, so a subclass or any
             // new view-model type needs its own entry in viewDic.
-            if (this.viewDic.TryGetValue(this.ViewModel.ScanKeySettingHistoryView.GetType().Name, out viewRef) && viewRef.TryGetTarget(out innerView))
+            if (this.viewDic.TryGetValue(this.ViewModel.ScanKeySettingHistoryView.GetType().Name, out innerView))
             {
                 if (this.ViewModel.IsCurrentDeviceGridShow)
                 {
