@@ -40,7 +40,7 @@ namespace Elravo.UI.Mac.Views
                     // Pushes a new selection to the view model only when it differs from the
                     // current one, which avoids a loop when the view model sets the selection
                     // itself.
-                    if (indexSet != null && value.FirstIndex != indexSet.FirstIndex)
+                    if (indexSet == null || value.FirstIndex != indexSet.FirstIndex)
                     {
                         var selectedIndex = (int)value.FirstIndex;
                         vm.SelectedApp = vm.AppCollection[selectedIndex];
