@@ -12,6 +12,7 @@ using Elravo.UI.Core.Services;
 using Elravo.UI.Core.ValueObjects;
 using Elravo.UI.Core.ViewModels;
 using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog;
+using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog;
 using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts;
 using MvvmCross.Platform;
 using Xunit;
@@ -189,6 +190,41 @@ namespace Elravo.UI.Core.Tests
 
             Assert.Equal("NODE1", new FoundDeviceInfoDisplayObject(Device(""), false, true).DeviceDescription);
             Assert.Equal("DEV_SELECT_DEVICE_NOTSUPPORTED", new FoundDeviceInfoDisplayObject(Device("127.0.0.1"), false, false).DeviceDescription);
+        }
+    }
+
+    [Collection("MvvmCross IoC")]
+    public class OptionDialogResetTests
+    {
+        [Fact]
+        public void ResetInAnInchRegionRestoresTheDefaultRuledLineLengthsAndEdgeCutMargins()
+        {
+            TestIoC.Reset();
+            TestIoC.RegisterDouble<IDisplayStringService>();
+            Mvx.RegisterSingleton<ILocalizeService>(new LocalizeService());
+            Mvx.RegisterSingleton<IScanSettingFilteringService>(new ScanSettingFilteringService());
+            RDI.RegisterInstance<IGeoInfoService>(new UsRegion());
+            var range = ScanCapability.Types.ParameterRange.CreateBuilder().SetMin(0).SetMax(300).SetDefault(0).Build();
+            var edgeCut = ScanCapability.Types.EdgeCutDefault.CreateBuilder().SetTopMm(range).SetBottomMm(range).SetLeftMm(range).SetRightMm(range).SetIsReversedSignOfDevicePanel(false);
+            var capability = UIScanDisplayCapability.CreateUIScanDisplayCapability(ScanCapability.CreateBuilder().SetEdgeCutDefault(edgeCut).Build(), null, false);
+            // Stored defaults: ruled-line lengths in millimetres, edge-cut margins in thousandths of an inch.
+            var defaults = new UIScanDisplaySetting { RuledLineRemovalMinLength = 50, RuledLineRemovalDashLength = 3, EdgeCutRectLeft = 100 };
+            var current = new UIScanDisplaySetting { EdgeCutRect = EdgeRectSize.CreateBuilder().SetUnit(EdgeRectSize.Types.Unit.Inch).Build() };
+
+            new RuledLineRemovalSettingViewModel(null, current, defaults).Reset();
+            new EdgeCutSettingViewModel(capability, current, defaults).Reset();
+
+            Assert.Equal(50u, current.RuledLineRemovalMinLength);
+            Assert.Equal(3f, current.RuledLineRemovalDashLength);
+            Assert.Equal(100f, current.EdgeCutRectLeft, 3);
+        }
+
+        private class UsRegion : IGeoInfoService
+        {
+            public string GetGeoInfoISO2()
+            {
+                return "US";
+            }
         }
     }
 }
