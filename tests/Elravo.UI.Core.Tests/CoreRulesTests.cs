@@ -227,4 +227,27 @@ namespace Elravo.UI.Core.Tests
             }
         }
     }
+
+    [Collection("MvvmCross IoC")]
+    public class CopyScaleSettingTests
+    {
+        [Fact]
+        public void ResetFromRatioModeToAPresetSettingKeepsThatSettingsPreset()
+        {
+            TestIoC.Reset();
+            Mvx.RegisterSingleton<IDisplayStringService>(new Elravo.UI.Wpf.Services.DisplayStringService());
+            TestIoC.RegisterDouble<IDisplayNameService>();
+            TestIoC.RegisterDouble<ILocalizeService>();
+            var presets = new List<CopyPaperSizeScale> { CopyPaperSizeScale.COPYPAPERSIZESCALE_A4R_A3, CopyPaperSizeScale.COPYPAPERSIZESCALE_A3_A4R };
+            var capability = new UICopyCapability(null, null, null, CopyEnlargeReduceCapability.DefaultInstance, presets, null, null, null, null, null, null, null, null, null);
+            var part = new CopyScaleSettingPartViewModel();
+            part.Initialize(capability, new UICopySetting { UICopyEnlargeReduce = new UICopyEnlargeReduce(CopySettingValidator.EnlargeReduceType.COPYENLARGEREDUCETYPE_RATIO, 100, false, CopyPaperSizeScale.COPYPAPERSIZESCALE_A4R_A3) });
+            var newSetting = new UICopySetting { UICopyEnlargeReduce = new UICopyEnlargeReduce(CopySettingValidator.EnlargeReduceType.COPYENLARGEREDUCETYPE_PAPERSIZESCALE, 100, false, CopyPaperSizeScale.COPYPAPERSIZESCALE_A3_A4R) };
+
+            part.Reset(newSetting);
+
+            Assert.Equal(CopyPaperSizeScale.COPYPAPERSIZESCALE_A3_A4R, newSetting.UICopyEnlargeReduce.PaperSizeScale);
+            Assert.Equal(CopyPaperSizeScale.COPYPAPERSIZESCALE_A3_A4R, part.SelectedPaperSizeScale.PaperSizeScale);
+        }
+    }
 }
