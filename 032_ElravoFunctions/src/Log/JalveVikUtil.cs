@@ -276,14 +276,11 @@ namespace Elravo.Functions.Log
                 dictionary.Add(
                     JalveVikConstant.Scan.ShouldDropOutColor,
                     setting.ScanParam.ScanAdvancedSettings.ScanDropColor.ToString());
-                // The drop color name is taken from EdgeFillColor read through the DropColor enum
-                // type, so the recorded name depends on EdgeFillColor, not on a separate drop-out
-                // color field.
                 dictionary.Add(
                     JalveVikConstant.Scan.DropColor,
                     ScanAdvancedOption.Types.DropColor.GetName(
                         typeof(ScanAdvancedOption.Types.DropColor),
-                        setting.ScanParam.ScanAdvancedSettings.EdgeFillColor));
+                        setting.ScanParam.ScanAdvancedSettings.ScanDropColor));
                 dictionary.Add(
                     JalveVikConstant.Scan.DropOutCustmColor,
                     setting.ScanParam.ScanAdvancedSettings.DropOutCustomColor.ToString());
