@@ -325,5 +325,21 @@ namespace Elravo.UI.Core.Tests
             Assert.EndsWith(".pdf", saved);
             Assert.StartsWith("%PDF", File.ReadAllText(saved, System.Text.Encoding.Latin1));
         }
+
+        /// <summary>
+        /// The device's scan keys set up again on its push-scan setting, as each registration of the device's keys does (033
+        /// PushFunctionSettingViewModel, DeviceContext.SetScanKeySettingListAsync): each key holds only its new setting.
+        /// </summary>
+        [Fact]
+        public void ScanKeysSetUpAgainHoldOnlyTheirNewSettings()
+        {
+            AppStartTests.StartApp(() => WorkflowFileActionTests.ReplaceWhatWindowsGives(Directory.CreateDirectory(Path.Combine(dir, "Documents")).FullName));
+            var pushSetting = PushScanSettingInfo.CreateBuilder().SetIsSetPushScan(true).Build()
+                .SetScanKeySettingList(ScanCoreStandIn.AppScanSetting(ScanColorType.COLORTYPE_GRAY), null, Scanner)
+                .SetScanKeySettingList(ScanCoreStandIn.AppScanSetting(ScanColorType.COLORTYPE_COLOR), null, Scanner);
+
+            Assert.Equal(Enum.GetValues<PushScanSettingInfo.Types.ScanKeyType>().Length, pushSetting.ScanKeySettingsCount);
+            Assert.Equal(ScanColorType.COLORTYPE_COLOR, pushSetting.ScanKeySettingsList.First(k => k.ScanKeyType == PushScanSettingInfo.Types.ScanKeyType.FILE).ScanParam.ScanColorType);
+        }
     }
 }
