@@ -341,5 +341,27 @@ namespace Elravo.UI.Core.Tests
             Assert.Equal(Enum.GetValues<PushScanSettingInfo.Types.ScanKeyType>().Length, pushSetting.ScanKeySettingsCount);
             Assert.Equal(ScanColorType.COLORTYPE_COLOR, pushSetting.ScanKeySettingsList.First(k => k.ScanKeyType == PushScanSettingInfo.Types.ScanKeyType.FILE).ScanParam.ScanColorType);
         }
+
+        /// <summary>
+        /// A key's stored file-action setting that holds only its PDF entry, opened in the key's setting dialog (015
+        /// PushScanSettingDialogViewModel makes its PushScanActionSettingContainer so): the key's other file types come back from
+        /// its defaults, the PDF entry stays as stored.
+        /// </summary>
+        [Fact]
+        public void AKeysStoredSettingMissingFileTypesGetsThemFromTheKeysDefaults()
+        {
+            AppStartTests.StartApp(() => WorkflowFileActionTests.ReplaceWhatWindowsGives(Directory.CreateDirectory(Path.Combine(dir, "Documents")).FullName));
+            var defaults = PushScanSettingInfo.CreateBuilder().SetIsSetPushScan(true).Build().SetScanKeySettingList(ScanCoreStandIn.AppScanSetting(ScanColorType.COLORTYPE_COLOR), null, Scanner)
+                .ScanKeySettingsList.First(k => k.ScanKeyType == PushScanSettingInfo.Types.ScanKeyType.FILE).FileActionSetting;
+            var pdf = defaults.ParamsByFileTypeList.First(p => p.FileSaveSetting.FileTypeOption == FileType.PDF);
+            var stored = defaults.ToBuilder().ClearParamsByFileType().AddParamsByFileType(pdf.ToBuilder()
+                .SetFileSaveSetting(pdf.FileSaveSetting.ToBuilder().SetOutputDirectory(dir))).SetCurrentFileType(FileType.PDF).Build();
+
+            var container = new Elravo.UI.Core.ValueObjects.PushScanActionSettingContainer(stored, PushScanSettingInfo.Types.ScanKeyType.FILE);
+
+            Assert.Equal(defaults.ParamsByFileTypeList.Select(p => p.FileSaveSetting.FileTypeOption),
+                container.FileActionSetting.ParamsByFileTypeList.Select(p => p.FileSaveSetting.FileTypeOption));
+            Assert.Equal(dir, container.FileSaveSetting.OutputDirectory);
+        }
     }
 }
