@@ -373,7 +373,7 @@ namespace Elravo.UI.Core.ViewModels
             // CreateHandleしているディレクトリハンドルを解放
             // ※ ディレクトリリストボックス上でドライブに対して「有効(常に更新する)」→「無効(最初に取得した値をキャッシュする)」のモード
             //  の変更が行われた際に、Lockがかかり発生しなかった更新のものを更新するため。
-            entryEnumeration = null;
+            // A running enumeration is kept, so the next update cancels it before it starts.
             this.fileVisitService.ReleaseDirectoryHandleIfNeeded();
         }
 
