@@ -93,6 +93,7 @@ namespace Elravo.UI.Core.ViewModels
 
         ~ScanToEmailDialogViewModel()
         {
+            if (FileActionSettingContent == null) return;
             FileActionSettingContent.FileSaveSettingViewModel.FileNameErrorChanged -= FileSaveSettingViewModel_FileNameErrorChanged;
         }
 
