@@ -61,6 +61,7 @@ namespace Elravo.UI.Core.ViewModels
 
         ~ScanToCloudDialogViewModel()
         {
+            if (FileActionSettingContent == null) return;
             FileActionSettingContent.CanOkChanged -= FileActionSettingContent_CanOkChanged;
             FileActionSettingContent.FileSaveSettingViewModel.FileNameErrorChanged -= FileSaveSettingViewModel_FileNameErrorChanged;
         }
