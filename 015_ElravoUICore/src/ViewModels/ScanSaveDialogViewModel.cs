@@ -188,6 +188,7 @@ namespace Elravo.UI.Core.ViewModels
 
         ~ScanSaveDialogViewModel()
         {
+            if (this.FileActionSettingContent == null) return;
             this.FileActionSettingContent.FileSaveSettingViewModel.FileNameErrorChanged -= FileSaveSettingViewModel_FileNameErrorChanged;
         }
 
