@@ -158,6 +158,7 @@ namespace Elravo.UI.Core.ViewModels
 		/// </summary>
 		~ScanToFTPDialogViewModel()
 		{
+			if (this.FileActionSettingContent == null) return;
 			// Unsubscribes from the event source, which can outlive this view model.
 			this.FileActionSettingContent.FileSaveSettingViewModel.FileNameErrorChanged -= this.FileSaveSettingViewModel_FileNameErrorChanged;
 		}
