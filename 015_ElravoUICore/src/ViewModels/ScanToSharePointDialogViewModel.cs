@@ -75,6 +75,7 @@ namespace Elravo.UI.Core.ViewModels
         /// </summary>
         ~ScanToSharePointDialogViewModel()
         {
+            if (this.FileActionSettingContent == null) return;
             this.FileActionSettingContent.CanOkChanged -= this.FileActionSettingContent_CanOkChanged;
             this.FileActionSettingContent.FileSaveSettingViewModel.FileNameErrorChanged -=
                 this.FileSaveSettingViewModel_FileNameErrorChanged;
