@@ -108,6 +108,7 @@ namespace Elravo.UI.Core.ViewModels
 
         ~ScanToSharePointOnlineDialogViewModel()
         {
+            if (FileSaveSettingViewModel == null) return;
             // Detaches the handler that the constructor attached.
             FileSaveSettingViewModel.FileNameErrorChanged -= FileSaveSettingViewModel_FileNameErrorChanged;
         }
