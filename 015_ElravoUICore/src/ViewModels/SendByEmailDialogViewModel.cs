@@ -63,6 +63,7 @@ namespace Elravo.UI.Core.ViewModels
         /// not keep it alive.
         /// </summary>
         ~SendByEmailDialogViewModel() {
+            if (this.FileSaveSettingViewModel == null) return;
             this.FileSaveSettingViewModel.FileNameErrorChanged -= FileSaveSettingViewModel_FileNameErrorChanged;
         }
 
