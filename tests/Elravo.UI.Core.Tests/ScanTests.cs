@@ -160,6 +160,33 @@ namespace Elravo.UI.Core.Tests
         }
 
         /// <summary>
+        /// Two pages sent by e-mail from the send-by-e-mail dialog (015 SendByEmailDialogViewModel) through a mail server that
+        /// takes the mail (a double of the SMTP provider): the send is reported as done, not as failed.
+        /// </summary>
+        [Fact]
+        public async Task TwoPagesSentByEmailAreReportedAsSent()
+        {
+            var (scan, setting, deviceInfo, messageDialog) = await ReadyScanAsync(2, () => WorkflowFileActionTests.ReplaceWhatWindowsGives(dir));
+            var (_, pages) = await ExecuteAsync(scan, setting);
+            await ApplicationService.Instance.DeviceManager.SetCurrentDeviceContext(DeviceContext.Deserialize(new MemoryStream(
+                DeviceContextContainer.CreateBuilder().SetDeviceInfo(deviceInfo).SetScanCapability(scan.ScanCapability).Build().ToByteArray())));
+            var scanned = new ScannedData(pages.Select(p => new ScannedData.ScanImageInfo(p.ImagePath, 0, p.IsBlankPage, false, false, deviceInfo, p.ImageColorDepth)).ToList(), DateTime.Now);
+            var smtp = StartupDouble.Create<Elravo.Libraries.Common.Email.IEmailServiceProvider>();
+            StartupDouble.Of(smtp).Answers["SendEmail"] = args => Task.FromResult(true);
+            var dialog = new SendByEmailDialogViewModel(StartupDouble.Create<IScanActionDialogService>(), scanned,
+                FileActionSettingContainer.CreateDefaultScanActionSetting(FileActionSetting.Types.FileActionType.SEND_TO_EMAIL, ScanMode.Scan), smtp, smtp);
+            var send = dialog.SendToEmailContext;
+            (send.Sender, send.Receiver, send.Subject, send.MainMessage, send.ShouldPreView) = ("scan@example.com", "office@example.com", "Scan", string.Empty, false);
+
+            await send.SendToEmail(StartupDouble.Create<IScanActionDialogService>());
+
+            var shown = StartupDouble.Of(messageDialog).Calls.Where(c => c.Name == nameof(IMessageDialogService.Show)).Select(c => c.Args[1]).ToList();
+            Assert.DoesNotContain(MessageDialogType.Error, shown);
+            Assert.Contains(MessageDialogType.Notify, shown);
+            Assert.Single(StartupDouble.Of(smtp).Calls);
+        }
+
+        /// <summary>
         /// The colour list the scan settings build (015 ScanSettingObjectManageService, as ScanParametersPanelViewModel does, whose
         /// Initialize stops here at the default setting's WPF font list) for the device's scan capability, with 033's names and icons.
         /// </summary>
