@@ -135,13 +135,15 @@ namespace Elravo.Libraries.Windows
 					IntPtr hszTopic = NativeMethods.DdeCreateStringHandle(dwInst,
 						"control", NativeMethods.CP_WINANSI);
 					IntPtr hConv = IntPtr.Zero;
-					// This loop has no timeout or retry limit: if the DDE server never registers
-					// under serviceString, Print blocks forever.
+					// This loop gives up after 60 seconds or when the viewer process exits, if the
+					// DDE server never registers under serviceString.
+					Stopwatch connectTimer = Stopwatch.StartNew();
 					do
 					{
 						hConv = NativeMethods.DdeConnect(dwInst, hszServ, hszTopic, IntPtr.Zero);
 					}
-					while (hConv == IntPtr.Zero);
+					while (hConv == IntPtr.Zero && !process.HasExited
+						&& connectTimer.ElapsedMilliseconds < 60000);
 					NativeMethods.DdeFreeStringHandle(dwInst, hszTopic);
 					NativeMethods.DdeFreeStringHandle(dwInst, hszServ);
 
@@ -179,6 +181,7 @@ namespace Elravo.Libraries.Windows
 
 					NativeMethods.DdeUninitialize(dwInst);
 				}
+				GC.KeepAlive(cb);
 
 				//If the process hasn't die out, kill it !
 				if (process.HasExited == false)
