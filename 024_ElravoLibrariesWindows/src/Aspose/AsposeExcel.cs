@@ -120,7 +120,7 @@ public class AsposeExcel : AsposeConvertToImageBase, IMSExcel
             }
 
             // The sheet-specific overload runs on a worker thread. That overload also opens the
-            // workbook from srcFile without using the password argument.
+            // workbook from srcFile using the password argument.
             return await Task.Run(() => ConvertToImageWithAspose(dstDir, sheetName, xDpi, yDpi, callback, cts, imagefiletype, password));
         }
         catch (Exception ex)
@@ -378,7 +378,8 @@ public class AsposeExcel : AsposeConvertToImageBase, IMSExcel
                         // コールバックで、出力したファイルの情報を返却する。
                         callback(convertCallbackResult);
 
-                    }).Wait(cts.Token);  // 非同期で開始
+                    }).Wait();  // 非同期で開始
+                    cts.Token.ThrowIfCancellationRequested();
                 }
             }
         }
@@ -408,7 +409,7 @@ public class AsposeExcel : AsposeConvertToImageBase, IMSExcel
         Task.Run(() =>
         {
             // Workbookインスタンスを生成
-            using (var workbook = new Workbook(srcFile))
+            using (var workbook = CreateWorkbookInstance(cts, password))
             {
                 // 出力イメージの設定を行う
                 var options = new ImageOrPrintOptions();
