@@ -372,6 +372,7 @@ public class AsposePDF : AsposeConvertToImageBase, IPDF
                 // ページ単位
                 for (var pageCount = 1; pageCount <= document.Pages.Count; pageCount++)
                 {
+                    cts.Token.ThrowIfCancellationRequested();
                     // 出力先ファイル名を生成
                     var outputFileName = GetOutputFileName(dstDir, "." + imageFileType.ToString().ToLower());
                     // 変換処理
