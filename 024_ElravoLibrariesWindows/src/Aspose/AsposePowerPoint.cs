@@ -93,8 +93,8 @@ namespace Elravo.Libraries.Windows.Aspose {
 			// opens the file.
 			cts.Token.ThrowIfCancellationRequested();
 			// The conversion runs on a pool thread and is waited on with the token. Cancelling
-			// ends the wait with OperationCanceledException, but the slide loop on the worker
-			// thread keeps running.
+			// ends the wait with OperationCanceledException, and the slide loop on the worker
+			// thread stops at its next token check.
 			Task.Run(() => {
 				try {
 					imageList = this.ConvertToImageWithAspose(dstDir, xDpi, yDpi, callback, cts, imageFileType, password);
@@ -217,6 +217,7 @@ namespace Elravo.Libraries.Windows.Aspose {
 			try {
 				using (var presentation = this.CreatePresentationInstance(password, out fileStream)) {
 					for (var i = 0; i < presentation.Slides.Count; i++) {
+						cts.Token.ThrowIfCancellationRequested();
 						var image = this.GetOutputFileName(dstDir, "." + imageFileType.ToString().ToLower()); //JPG等
 
 						// GetThumbnail scales from 72 points per inch. For example, 300 DPI gives
@@ -245,6 +246,7 @@ namespace Elravo.Libraries.Windows.Aspose {
 						System.Threading.Thread.Sleep(10);
 						// The callback runs on the worker thread, after the page file has been
 						// saved and added to the list.
+						cts.Token.ThrowIfCancellationRequested();
 						callback(result);
 					} // end for
 				} // end using
