@@ -235,6 +235,7 @@ namespace Elravo.Libraries.Windows.Aspose {
 					// PageCount is read on each iteration and again for TotalPage. Each pass saves
 					// exactly one page, selected by PageIndex.
 					for(var pageIndex = 0; pageIndex < doc.PageCount; pageIndex++) {
+						cts.Token.ThrowIfCancellationRequested();
 						var image = this.GetOutputFileName(dstDir, "." + imageFileType.ToString().ToLower()); //JPG等
 						saveOptions.PageIndex = pageIndex; //ページ単位で変換
 						doc.Save(image, saveOptions);
@@ -248,6 +249,7 @@ namespace Elravo.Libraries.Windows.Aspose {
 						// The log entry is completed before the callback, matching the PowerPoint
 						// path.
 						System.Threading.Thread.Sleep(10);
+						cts.Token.ThrowIfCancellationRequested();
 						callback(result);
 					} // end for
 				}).Wait(cts.Token);
