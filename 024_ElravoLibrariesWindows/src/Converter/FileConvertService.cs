@@ -59,9 +59,13 @@ namespace Elravo.Libraries.Windows.Converter
 
             foreach (var file in images)
             {
-                // Cancellation throws straight out of the loop without calling BrImgPdfClose, so
-                // the native PDF stays open on that path.
-                token.ThrowIfCancellationRequested();
+                // Cancellation closes the native PDF with BrImgPdfClose and then throws out of
+                // the loop.
+                if (token.IsCancellationRequested)
+                {
+                    NativeMethods.BrImgPdfClose();
+                    token.ThrowIfCancellationRequested();
+                }
 
                 //画像ファイル情報取得
                 var info = file.ImageInfo.GetImageFileInfo();
