@@ -119,10 +119,12 @@ namespace Elravo.Libraries.Windows.Converter
                     // success.
                     foreach (var imageExtension in this.inputSupported)
                     {
-                        // The match is a substring test on the upper-cased path, so a directory
-                        // name containing the type name also counts; a null first entry (empty
-                        // SrcFiles) throws NullReferenceException here.
-                        if (srcFile.ToUpper().Contains(imageExtension.ToString()))
+                        // The match compares the upper-cased file extension with the type name
+                        // (JPG also counts as JPEG); a null first entry (empty SrcFiles) throws
+                        // NullReferenceException here.
+                        var srcExtension = System.IO.Path.GetExtension(srcFile).TrimStart('.').ToUpper();
+                        if (srcExtension == imageExtension.ToString() ||
+                            (imageExtension == ImageFileType.JPEG && srcExtension == "JPG"))
                         {
                             result = converter(imageExtension, param, callback, cancellationTokenSource.Token,password);
                             if (result.ErrorInfo.ElravoCoreErrorCode.Equals(ElravoCoreErrorCode.ERROR_SUCCESS))
