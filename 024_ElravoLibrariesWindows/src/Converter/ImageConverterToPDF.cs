@@ -41,8 +41,9 @@ namespace Elravo.Libraries.Windows.Converter
 
             // The output takes the first source file's base name plus ".PDF" in DstDir, e.g.
             // C:\in\a.jpg with DstDir C:\out gives C:\out\a.PDF; an existing file of that name is
-            // the one removed on cancel.
+            // overwritten, and removed on cancel only once writing has begun.
             string dstFilePath = Path.Combine(param.DstDir, Path.GetFileNameWithoutExtension(param.SrcFiles.FirstOrDefault()) + "." + ImageFileType.PDF);
+            bool writeStarted = false;
             try
             {
                 //引数でもらったイメージファイルのサイズを取得する。
@@ -72,6 +73,7 @@ namespace Elravo.Libraries.Windows.Converter
                 }
 
                 //ConvertResultを想像する
+                writeStarted = true;
                 var retConvert = FileConvertService.Convert(converterImage, dstFilePath ,callback, token, password);
 
                 // Only Success adds the output path; every error leaves FileList empty.
@@ -101,7 +103,10 @@ namespace Elravo.Libraries.Windows.Converter
             {
                 // Deletes the partly written PDF; File.Delete does nothing if the file was never
                 // created.
-                File.Delete(dstFilePath);
+                if (writeStarted)
+                {
+                    File.Delete(dstFilePath);
+                }
                 //キャンセルで削除した旨をログ出し
                 LogOutput.GetInstance().WriteAsync(
                     LogOutput.Event.THROW,
