@@ -79,8 +79,8 @@ namespace Elravo.Libraries.Windows.Converter
             // The User needs to supply a 2 element array - 1 for the item you want and 1 for NULL to terminate the array.
             // pcelFetched can be NULL if celt is 1 - this is a special case for the situation
             [PreserveSig]
-            long Next(
-              [In] long celt,
+            int Next(
+              [In] uint celt,
               [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 0, ArraySubType=UnmanagedType.Struct)] STATSTG[] rgelt,
               [In, Out] IntPtr pceltFetched);
 
