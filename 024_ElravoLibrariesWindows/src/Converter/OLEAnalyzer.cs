@@ -276,7 +276,7 @@ namespace Elravo.Libraries.Windows.Converter
         private static bool CheckDocFile(IStorage pStgMain)
         {
             bool isReadOnly = false;
-            IStream pStream;
+            IStream pStream = null;
             IntPtr pcbRead = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(typeof(int)));
             GCHandle myGch = new GCHandle();
             try
@@ -324,6 +324,12 @@ namespace Elravo.Libraries.Windows.Converter
                 {
                     myGch.Free();
                 }
+
+                if (pStream != null)
+                {
+                    Marshal.ReleaseComObject(pStream);
+                    pStream = null;
+                }
             }
         }
 
@@ -338,7 +344,7 @@ namespace Elravo.Libraries.Windows.Converter
         private static bool CheckXlsFile(IStorage pStgMain)
         {
             bool isReadOnly = false;
-            IStream pStream;
+            IStream pStream = null;
             IntPtr pcbRead = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(typeof(int)));
             byte[] aRecordType = new byte[2];
             byte[] aLength = new byte[2];
@@ -418,6 +424,12 @@ namespace Elravo.Libraries.Windows.Converter
             finally
             {
                 Marshal.FreeCoTaskMem(pcbRead);
+
+                if (pStream != null)
+                {
+                    Marshal.ReleaseComObject(pStream);
+                    pStream = null;
+                }
             }
         }
 
@@ -432,7 +444,7 @@ namespace Elravo.Libraries.Windows.Converter
         private static bool CheckPptFile(IStorage pStgMain)
         {
             bool isReadOnly = false;
-            IStream pStream;
+            IStream pStream = null;
             IntPtr pcbRead = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(typeof(int)));
             GCHandle myGch = new GCHandle();
 
@@ -443,9 +455,12 @@ namespace Elravo.Libraries.Windows.Converter
                 if (hr != 0)
                 {
                     // Only checks that the PowerPoint Document stream exists; the handle is then
-                    // overwritten by the Current User stream.
+                    // released and replaced by the Current User stream.
                     Marshal.ThrowExceptionForHR(hr);
                 }
+
+                Marshal.ReleaseComObject(pStream);
+                pStream = null;
 
                 // Current Userを示すIStreamオブジェクトを開く
                 hr = pStgMain.OpenStream("Current User", System.IntPtr.Zero, (uint)(STGM.STGM_READ | STGM.STGM_SHARE_EXCLUSIVE), 0, out pStream);
@@ -487,6 +502,12 @@ namespace Elravo.Libraries.Windows.Converter
                 if (myGch.IsAllocated)
                 {
                     myGch.Free();
+                }
+
+                if (pStream != null)
+                {
+                    Marshal.ReleaseComObject(pStream);
+                    pStream = null;
                 }
             }
         }
@@ -533,6 +554,8 @@ namespace Elravo.Libraries.Windows.Converter
                 if (hr == 0)
                 {
                     isReadOnly = true;
+                    Marshal.ReleaseComObject(pStream);
+                    pStream = null;
                 }
 
                 return isReadOnly;
