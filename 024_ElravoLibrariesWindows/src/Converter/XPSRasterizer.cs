@@ -156,7 +156,10 @@ namespace Elravo.Libraries.Windows.Converter
 
                                     if (bitmap != null)
                                     {
-                                        bitmap.Clear();
+                                        if (!bitmap.IsFrozen)
+                                        {
+                                            bitmap.Clear();
+                                        }
                                         bitmap = null;
                                     }
 
