@@ -112,12 +112,17 @@ public class ElravoDriverHandler
                 return;
             }
 
-            if (mrePrintOutStart != null)
+            // The events are disposed only once the watcher thread has set its last one; while it
+            // still runs (up to its timeout) they are left to the finalizer, so it never sets a
+            // disposed event.
+            bool watcherDone = mreDocumentCreated.WaitOne(0);
+
+            if (watcherDone && mrePrintOutStart != null)
             {
                 mrePrintOutStart.Dispose();
             }
 
-            if (mreDocumentCreated != null)
+            if (watcherDone && mreDocumentCreated != null)
             {
                 mreDocumentCreated.Dispose();
             }
