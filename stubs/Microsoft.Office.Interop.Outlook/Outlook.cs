@@ -22,8 +22,14 @@ namespace Microsoft.Office.Interop.Outlook
         object CreateItem(OlItemType ItemType);
     }
 
+    /// <summary>The methods of an Outlook mail message (COM); MailItem's Send is only reachable through it.</summary>
+    public interface _MailItem
+    {
+        void Send();
+    }
+
     /// <summary>An Outlook mail message (COM).</summary>
-    public interface MailItem
+    public interface MailItem : _MailItem
     {
         OlBodyFormat BodyFormat { get; set; }
         string To { get; set; }

@@ -121,9 +121,8 @@ public class Outlook : IMailer
             try
             {
                 mailItem = GetApplicationObject().CreateItem(Microsoft.Office.Interop.Outlook.OlItemType.olMailItem) as Microsoft.Office.Interop.Outlook.MailItem;
-                // When directlySendWithoutUI is true the item is created and released without
-                // being filled, shown or sent.
-                if (!directlySendWithoutUI)
+                // When directlySendWithoutUI is true the item is filled and sent without being
+                // shown.
                 {
                     mailItem.BodyFormat = Microsoft.Office.Interop.Outlook.OlBodyFormat.olFormatPlain;
                     if (mail?.To?.Count > 0)
@@ -161,9 +160,17 @@ public class Outlook : IMailer
                     // Display runs before HTMLBody is set so the appended existing HTMLBody, such
                     // as a default signature, is already in place; the plain text is then put in
                     // front of it.
-                    mailItem.Display(mailItem);
+                    if (!directlySendWithoutUI)
+                    {
+                        mailItem.Display(mailItem);
+                    }
+
                     var body = mail?.MessageBody ?? string.Empty;
                     mailItem.HTMLBody = body + mailItem.HTMLBody;
+                    if (directlySendWithoutUI)
+                    {
+                        ((Microsoft.Office.Interop.Outlook._MailItem)mailItem).Send();
+                    }
                 }
 
                 return true;
