@@ -363,11 +363,15 @@ namespace Elravo.Libraries.Windows.ExecutionEnvironment {
                         objects: new object[] { folderpath, errException }).ConfigureAwait(false);
 
                     var directoryInfo = new DirectoryInfo(folderpath).GetAccessControl();
-                    var rules = directoryInfo.GetAccessRules(true, true, typeof(NTAccount));
-                    // Any Allow rule for any identity is enough to report the folder writable,
-                    // even when the move probe has just failed; Deny rules are not weighed against
-                    // it.
-                    if(rules.Cast<FileSystemAccessRule>().Any(rule => rule.AccessControlType == AccessControlType.Allow)) {
+                    var rules = directoryInfo.GetAccessRules(true, true, typeof(SecurityIdentifier));
+                    var identity = WindowsIdentity.GetCurrent();
+                    var writeRules = rules.Cast<FileSystemAccessRule>().Where(rule =>
+                        (rule.FileSystemRights & FileSystemRights.WriteData) != 0 &&
+                        (rule.IdentityReference.Equals(identity.User) || (identity.Groups != null && identity.Groups.Contains(rule.IdentityReference)))).ToList();
+                    // An Allow rule granting write data to the current user or one of its groups
+                    // reports the folder writable, unless a matching Deny rule takes write away.
+                    if(writeRules.Any(rule => rule.AccessControlType == AccessControlType.Allow) &&
+                        !writeRules.Any(rule => rule.AccessControlType == AccessControlType.Deny)) {
                        
                         await LogOutput.LogWriteAsync(LogOutput.Event.StartMethod, $"Output Directory is writable by Access Rule", 1, objects: new object[] { rules }).ConfigureAwait(false);
                         return true;
