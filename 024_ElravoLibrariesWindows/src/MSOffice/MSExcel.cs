@@ -513,12 +513,14 @@ namespace Elravo.Libraries.Windows.MSOffice
             {
                 if (!IsAvailableSrcFile())
                 {
+                    tryLockSemaphore.Release();
                     throw new ElravoCoreException(ElravoCoreErrorCode.ElravoCoreErrorCodeDriverFileNotFound);
                 }
                 else if (!Directory.Exists(dstDir))
                 {
                     // A missing destination folder is reported with the same file-not-found code
                     // as a missing source.
+                    tryLockSemaphore.Release();
                     throw new ElravoCoreException(ElravoCoreErrorCode.ElravoCoreErrorCodeDriverFileNotFound);
                 }
                 try
@@ -555,10 +557,12 @@ namespace Elravo.Libraries.Windows.MSOffice
             {
                 if (!IsAvailableSrcFile())
                 {
+                    tryLockSemaphore.Release();
                     throw new ElravoCoreException(ElravoCoreErrorCode.ElravoCoreErrorCodeDriverFileNotFound);
                 }
                 else if (!Directory.Exists(dstDir))
                 {
+                    tryLockSemaphore.Release();
                     throw new ElravoCoreException(ElravoCoreErrorCode.ElravoCoreErrorCodeDriverFileNotFound);
                 }
                 try
