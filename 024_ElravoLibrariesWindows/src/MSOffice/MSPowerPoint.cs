@@ -238,10 +238,21 @@ namespace Elravo.Libraries.Windows.MSOffice
 
             if (powerPoint != null)
             {
-                // The application is released but not quit; the GC pass below finalizes any
-                // remaining RCWs so the process can exit.
-                Marshal.ReleaseComObject(powerPoint);
-                powerPoint = null;
+                // The application is quit and then released; the GC pass below finalizes any
+                // remaining RCWs so the process can exit. PowerPoint runs as a single instance,
+                // so it is quit only when no other presentation (a user's own) is open in it.
+                try
+                {
+                    if (powerPoint.Presentations.Count == 0)
+                    {
+                        powerPoint.Quit();
+                    }
+                }
+                finally
+                {
+                    Marshal.ReleaseComObject(powerPoint);
+                    powerPoint = null;
+                }
             }
 
             // Finalize when PowerPoint process is surely terminated.

@@ -258,7 +258,7 @@ namespace Elravo.Libraries.Windows.MSOffice
             {
                 try
                 {
-                    // Unlike PowerPoint, Word is quit explicitly before its wrapper is released.
+                    // Word is quit explicitly before its wrapper is released.
                     this.word.Quit();
                 }
                 finally
