@@ -85,7 +85,10 @@ namespace Elravo.Libraries.Windows.MSOffice
             {
                 // Alerts are off so Word does not block on a hidden dialog while it runs
                 // invisibly.
-                this.word = new Word.ApplicationClass();
+                if (this.word == null)
+                {
+                    this.word = new Word.ApplicationClass();
+                }
                 this.word.Visible = false;
                 this.word.DisplayAlerts = Word.WdAlertLevel.wdAlertsNone;
 
