@@ -78,16 +78,16 @@ namespace Elravo.Libraries.Windows.Wmi
                     }
                     else
                     {
-                        // CompleteName is the instance path with "\Name" appended, and LocalName
-                        // is the parent scope's namespace path.
-                        _nameSpaces.Add(new NameSpace((string) managementObject.GetPropertyValue("Description") , managementObject.Path.Path + @"\" + managementObject.GetPropertyValue("Name") , (ManagementNameSpaceCapabilities) ((uint) managementObject.GetPropertyValue("Capabilities")) , (string) managementObject.GetPropertyValue("Name") , (string) managementObject.Scope.Path.NamespacePath));
+                        // CompleteName is the parent scope's namespace path with "\Name" appended, and LocalName
+                        // is the namespace's own name.
+                        _nameSpaces.Add(new NameSpace((string) managementObject.GetPropertyValue("Description") , managementObject.Scope.Path.NamespacePath + @"\" + managementObject.GetPropertyValue("Name") , (ManagementNameSpaceCapabilities) ((uint) managementObject.GetPropertyValue("Capabilities")) , (string) managementObject.GetPropertyValue("Name") , (string) managementObject.GetPropertyValue("Name")));
                     }
 
                     // this gets the current name space scope
                     ManagementScope msc = managementObject.Scope;
 
                     // calculate path for child namespace
-                    string space = COMMON_NAMESPACE + msc.Path.NamespacePath  + @"\" + (string) managementObject.GetPropertyValue("Name");
+                    string space = msc.Path.NamespacePath  + @"\" + (string) managementObject.GetPropertyValue("Name");
 
                     // parse children in a recrusive manor
                     if ( space != null )
