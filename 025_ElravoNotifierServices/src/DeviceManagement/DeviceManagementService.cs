@@ -113,11 +113,11 @@ namespace Elravo.Notifier.Services.DeviceManagement
                 if (result.Error == FileSystemError.None)
                 {
                     var all = result.Value?.ToList();
-                    // An empty or missing directory counts as up to date, so a cached snapshot is
-                    // kept even after every file has been removed.
+                    // An empty or missing directory counts as up to date only while the cached
+                    // snapshot is also empty.
                     if (all is null || !all.Any())
                     {
-                        return false;
+                        return _cachedDeviceContextContainer?.Any() ?? true;
                     }
                     // Uses >= so that a file written in the same clock tick as the cache still
                     // triggers a reload.
