@@ -79,8 +79,8 @@ namespace Norvirex.AppDevKit.Scan
         /// <param name="targetFile">Target PDF File</param>
         public void Save(IBrFileInfo targetFile)
         {
-            // Any exception, including a failure to open a JPEG, is dropped here, so the target
-            // can be left holding a partial PDF and the caller is never told.
+            // Any exception, including a failure to open a JPEG, is passed on to the caller; the
+            // target can still be left holding a partial PDF.
             try
             {
                 // Object numbers start at 3 because 1 (Catalog) and 2 (Pages) are only written in
@@ -101,7 +101,7 @@ namespace Norvirex.AppDevKit.Scan
             }
             catch (Exception)
             {
-                ;
+                throw;
             }
         }
         //-------------------------------------------------
