@@ -77,7 +77,7 @@ namespace Norvirex.AppDevKit.Scan
         /// decides which list wins.
         /// </summary>
         const string US = "US/CA/AR/BR/BO/CL/PR/PE/PY/UY/CR/KY/BM/BZ/BB/BS/MX";
-        const string EU = "GE/FR/BE/AT/LU/IT/UK/DK/ES/PT/CH/SE/NO/IE/SM/NL/MC/MA/RU/FI/VA/IL";
+        const string EU = "GE/DE/FR/BE/AT/LU/IT/UK/GB/DK/ES/PT/CH/SE/NO/IE/SM/NL/MC/MA/RU/FI/VA/IL";
         const string ASA = "ZA/TR/VN/ID/IN/PH/SA/MY/AF";
         const string OCE = "AU/NZ/FJ/PG/WS/VU";
         const string CN = "CN";
