@@ -273,8 +273,7 @@ namespace Norvirex.AppDevKit.Scan
 				ydpi,
 				PixelFormats.Rgb24,
 				null,
-				Marshal.UnsafeAddrOfPinnedArrayElement(bytes, 0),
-				source_stride * bitmapHeight,
+				bytes,
 				source_stride);
 
 			return wirteableBitmap;
@@ -298,7 +297,7 @@ namespace Norvirex.AppDevKit.Scan
 			int offset = (bitmapWidth % 4) == 0 ? 0 : 1;
 			var stride = (scanLineByte + offset) * 4;
 
-			BitmapSource wirteableBitmap = BitmapSource.Create(bitmapWidth, bitmapHeight, xdpi, ydpi, PixelFormats.Gray8, null, Marshal.UnsafeAddrOfPinnedArrayElement(bytes, 0), stride * height, stride);
+			BitmapSource wirteableBitmap = BitmapSource.Create(bitmapWidth, bitmapHeight, xdpi, ydpi, PixelFormats.Gray8, null, bytes, stride);
 
 			return wirteableBitmap;
 		}
@@ -317,7 +316,7 @@ namespace Norvirex.AppDevKit.Scan
 			using (var dummy = new System.Drawing.Bitmap(bitmapWidth, 1, System.Drawing.Imaging.PixelFormat.Format1bppIndexed))
 			{
 				var bmpdata = dummy.LockBits(new System.Drawing.Rectangle(0, 0, dummy.Width, 1), System.Drawing.Imaging.ImageLockMode.ReadWrite, dummy.PixelFormat);
-				BitmapSource wirteableBitmap = BitmapSource.Create(bitmapWidth, bitmapHeight, xdpi, ydpi, PixelFormats.BlackWhite, null, Marshal.UnsafeAddrOfPinnedArrayElement(bytes, 0), Math.Abs(bmpdata.Stride) * bitmapHeight, bmpdata.Stride);
+				BitmapSource wirteableBitmap = BitmapSource.Create(bitmapWidth, bitmapHeight, xdpi, ydpi, PixelFormats.BlackWhite, null, bytes, bmpdata.Stride);
 
 				return wirteableBitmap;
 			}
