@@ -92,6 +92,7 @@ namespace Norvirex.AppDevKit.Scan
 
         public override async Task Start(ScanTicket ticket, ScanResultCallback callback, ScanPageProgressCallback progressCallback = null)
         {
+            bool acquired = false;
             try
             {
                 // The flag is checked and set in one lock, so two concurrent Start calls cannot
@@ -106,6 +107,7 @@ namespace Norvirex.AppDevKit.Scan
                     else
                     {
                         isUsingCoreService = true;
+                        acquired = true;
                     }
                 }
                 await coreService.Start(ticket, callback, progressCallback);
@@ -116,11 +118,14 @@ namespace Norvirex.AppDevKit.Scan
             }
             finally
             {
-                // The flag is cleared on every exit. This includes the early return that was
-                // rejected, where this call never set it but another scan is still running.
-                lock (lockObj)
+                // The flag is cleared on every exit of a call that set it. A rejected call leaves
+                // it alone, since another scan is still running.
+                if (acquired)
                 {
-                    isUsingCoreService = false;
+                    lock (lockObj)
+                    {
+                        isUsingCoreService = false;
+                    }
                 }
             }
         }
