@@ -29,7 +29,7 @@ namespace Norvirex.AppDevKit.Scan
         private ScanTicket _ticket;
         private ScanResultCallback _callback;
         /// <summary>
-        /// Set true only by the worker task and false only by Terminate; GetBrScanImage keeps
+        /// Set true only by Start and false only by Terminate; GetBrScanImage keeps
         /// waiting for pages while it is true.
         /// </summary>
         private bool _inProcessing = false;
@@ -99,10 +99,16 @@ namespace Norvirex.AppDevKit.Scan
         /// </summary>
         public void Start()
         {
-            // _inProcessing is set only inside the task, so two Start calls in quick succession
-            // can both see false and start two tasks.
+            // _inProcessing is set here before the task starts, outside a single lock with the
+            // check, so two Start calls in quick succession can both see false and start two tasks.
             if (!_inProcessing)
+            {
+                lock (_lockObj)
+                {
+                    _inProcessing = true;
+                }
                 _currentTask = Task.Factory.StartNew(ImageProcessTask);
+            }
         }
 
         /// <summary>
@@ -240,11 +246,6 @@ namespace Norvirex.AppDevKit.Scan
             ImageProcessingState resultState = ImageProcessingState.Success;
             try
             {
-                lock (_lockObj)
-                {
-                    _inProcessing = true;
-                }
-
                 // Waits here only once, before the first page; pages taken later do not wait on
                 // this event again.
                 _StartImageProcessingEvent.WaitOne();
@@ -296,7 +297,9 @@ namespace Norvirex.AppDevKit.Scan
                     {
                         // The combined PDF is named as page 1, so the Serial rule gives suffix
                         // _0001.
-                        string resultFileName = MakeFileNameForSaveInCache(_ticket, 1);                   
+                        string resultFileName = null;
+                        if (resultState == ImageProcessingState.Success)
+                            resultFileName = MakeFileNameForSaveInCache(_ticket, 1);
                         if (!string.IsNullOrEmpty(resultFileName))
                         {
                             IBrFileInfo pdfFile = CreateSaveFileInCache(resultFileName);
@@ -315,7 +318,7 @@ namespace Norvirex.AppDevKit.Scan
                             _callback.ScanResultCallback(new ScanServiceResult() { State = ScanState.Success }, scannedImage);
                             resultState = ImageProcessingState.Success;
                         }
-                        else
+                        else if (resultState == ImageProcessingState.Success)
                         {
                             resultState = ImageProcessingState.ErrorSaveFileExists;
                         }
