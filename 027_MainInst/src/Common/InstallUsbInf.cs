@@ -275,7 +275,7 @@ namespace MainInst.Common
                         foreach (string strSerilNO in strSerilNOArr)
                         {
                             Microsoft.Win32.RegistryKey regSerilNO = regModelName.OpenSubKey(strSerilNO, false);
-                            string strConnectType = regSerilNO.GetValue("ConnectType").ToString();
+                            string strConnectType = Convert.ToString(regSerilNO.GetValue("ConnectType"));
                             switch (strConnectType)
                             {
                                 case "USB":
@@ -297,7 +297,7 @@ namespace MainInst.Common
             }
             catch (Exception ex)
             {
-                // A missing key or value throws here and leaves the flags as found so far; the
+                // A missing key throws here and leaves the flags as found so far; the
                 // method still returns true.
                 Debug.WriteLine("EXCEPTION -- " + ex.ToString());
             }
