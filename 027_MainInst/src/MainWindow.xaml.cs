@@ -91,10 +91,10 @@ namespace MainInst
 
             bool b = false;
 
-            if (args != null)
+            if (args != null && args.Length >= 2)
             {
-                // Both arguments are read by position, so a non-null argument array with fewer
-                // than two entries throws here.
+                // Both arguments are read by position, so an argument array with fewer than two
+                // entries is not read and the application shuts down.
                 string param1 = args[ 0 ];
                 string param2 = args[ 1 ];
 
