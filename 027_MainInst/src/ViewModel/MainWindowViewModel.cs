@@ -179,15 +179,17 @@ namespace MainInst.ViewModel
         void MoveToBackPage()
         {
             // Steps back BackStepCount pages and keeps stepping back past hidden pages; InitPage
-            // is then called on every page landed on, once per level of recursion.
+            // is then called once, on the visible page finally landed on.
             this.CurrentPage = this.Pages[ this.CurrentPageIndex - this.CurrentPage.BackStepCount ];
 
             if( !CurrentPage.VisibilityJudge( UiSelectParameter ) )
             {
                 MoveToBackPage();
             }
-
-            this.CurrentPage.InitPage();
+            else
+            {
+                this.CurrentPage.InitPage();
+            }
         }
 
         /// <summary>
