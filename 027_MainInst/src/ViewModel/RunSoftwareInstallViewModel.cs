@@ -142,9 +142,9 @@ namespace MainInst.ViewModel
                 System.Diagnostics.Debug.Write("Find device "+ strProductName +" and the version is " + strDisplayVersion);
                 if (string.IsNullOrEmpty(strDisplayVersion) == false)
                 {
-                    // This is an ordinal string compare, not a numeric one: "10.0" sorts below
-                    // "9.0".
-                    if (string.Compare(strDisplayVersion, strCurrentVersion) < 0)
+                    // Versions are compared part by part as numbers, so "9.0" sorts below
+                    // "10.0".
+                    if (CompareVersion(strDisplayVersion, strCurrentVersion) < 0)
                     {
                         bFindMatch = true;
                         System.Diagnostics.Debug.Write("The installed " + strProductName + " is an old version, and will update it for you!");
@@ -152,6 +152,16 @@ namespace MainInst.ViewModel
                 }
             }
             return bFindMatch;
+        }
+
+        private static int CompareVersion(string strLeft, string strRight)
+        {
+            Version vLeft, vRight;
+            if (Version.TryParse(strLeft, out vLeft) && Version.TryParse(strRight, out vRight))
+            {
+                return vLeft.CompareTo(vRight);
+            }
+            return string.Compare(strLeft, strRight);
         }
 
         private void InstallSoftwareWork_DoWork(object sender, DoWorkEventArgs e)
