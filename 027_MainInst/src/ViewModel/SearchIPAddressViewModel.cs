@@ -146,14 +146,17 @@ namespace MainInst.ViewModel
         }
 
         /// <summary>
-        /// Only checks that all four boxes are filled. It does not check ranges or digits.
+        /// Only checks that all four boxes are filled with whole numbers. It does not check ranges.
         /// </summary>
         private bool IPSearchCommandCanExec
         {
             get
             {
+                int octet;
                 bool returnValue = string.IsNullOrEmpty(IPAddress1) || string.IsNullOrEmpty(IPAddress2)
-                                 || string.IsNullOrEmpty(IPAddress3) || string.IsNullOrEmpty(IPAddress4);
+                                 || string.IsNullOrEmpty(IPAddress3) || string.IsNullOrEmpty(IPAddress4)
+                                 || !int.TryParse(IPAddress1, out octet) || !int.TryParse(IPAddress2, out octet)
+                                 || !int.TryParse(IPAddress3, out octet) || !int.TryParse(IPAddress4, out octet);
                 return !returnValue;
             }
         }
