@@ -39,7 +39,7 @@ namespace Elravo.Functions.ADK
         CommandDeleteSession = 23,
         // Named by Elravo.ADK (037/048) and not held above
         ERR_INFO_INPUT_TRAY_UNIT_OFF = 24,
-        ERR_INFO_NONE = 25,
+        ERR_INFO_NONE = COMPLETE, // the kit's "none"
         ERR_INFO_NO_FUNCTION = 26,
         ERR_INFO_NO_PAPER = 27,
         ERR_INFO_NO_PEPER = 28,

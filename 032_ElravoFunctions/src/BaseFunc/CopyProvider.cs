@@ -101,10 +101,9 @@ namespace Elravo.Functions.BaseFunc
                         if (e.JobDoneEvent != null &&
                             e.JobDoneEvent.SerioErrorInfo != SerioErrorInfo.SystemBusy) //ビジー以外の処理完了後はセッションを削除する
                         {
-                            // DeleteSession resets the last error to Success on entry, so after
-                            // this call the stored error no longer reflects a failed job unless
-                            // the delete itself fails.
-                            await DeleteSession().ConfigureAwait(false);
+                            // The session is deleted through the ADK directly, bypassing
+                            // DeleteSession so the error just recorded is not reset to Success.
+                            await adkCopy.DeleteSession().ConfigureAwait(false);
                         }
                     }
                     catch (Exception exception)
