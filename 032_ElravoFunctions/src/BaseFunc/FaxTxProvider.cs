@@ -86,8 +86,11 @@ namespace Elravo.Functions.BaseFunc
                     lock (_cancelLockObj)
                     {
                         // A repeat cancel during the same job leaves the lock without returning
-                        // and falls through to the ProhibitOperation result below.
-                        if (!cancelRequested)
+                        // and falls through to the ProhibitOperation result below. So does a job
+                        // that released the slot before this lock was taken.
+                        bool slotFree = _semaphore.TryLock();
+                        if (slotFree) { _semaphore.Release(); }
+                        if (!slotFree && !cancelRequested)
                         {
                             cancelRequested = true;
                             adkFaxTx.Abort();
