@@ -442,9 +442,9 @@ namespace Elravo.Functions.BaseFunc
                     await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MethodEnd,
                         $"PrintProvider.Print End", LogOutput.TypeMethodTrace, GetLastErrorInfo(), LogOutput.ObjectContainer(result));
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    this.SetLastErrorInfo(ElravoCoreErrorCode.ProhibitOperation);
+                    this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.PrintProvider));
                     result = new PrintResult( BaseFuncState.Error, this.GetLastErrorInfo());
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception,
                         $"PrintProvider.Print Exception", LogOutput.TypeCritical, GetLastErrorInfo(), LogOutput.ObjectContainer(result)).Wait();
