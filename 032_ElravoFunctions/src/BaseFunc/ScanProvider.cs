@@ -194,13 +194,14 @@ namespace Elravo.Functions.BaseFunc
                                             Action<ushort> waitTimeCallback = null, Func<int, bool, List<int>, bool> twoinoneCallback = null,
                                             Func<List<int>, bool> continuousScanCallback = null, bool imprinterAfterSeparation = false)
         {
-            // The lock is released in finally only when the last error is not EBS0063. The
-            // rejection path below sets that code, and that is how finally knows the lock was
-            // never taken.
+            // The lock is released in finally only when it was taken here. The rejection path
+            // below sets EBS0063 and returns without taking it.
+            var appWideLocked = false;
             try
             {
                 // 動作中であれば処理拒否
-                if (!scanLockObj.TryAppWideLock())
+                appWideLocked = scanLockObj.TryAppWideLock();
+                if (!appWideLocked)
                 {
                     SetLastErrorInfo(ElravoCoreErrorCode.EBS0063);
                     await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0006,
@@ -237,7 +238,7 @@ namespace Elravo.Functions.BaseFunc
             finally
             {
                 // ロックを取得できた場合のみ解放する
-                if (GetLastErrorInfo().ElravoCoreErrorCode != ElravoCoreErrorCode.EBS0063)
+                if (appWideLocked)
                 {
                     scanLockObj.AppWideRelease();
                 }
@@ -264,10 +265,12 @@ namespace Elravo.Functions.BaseFunc
             var needExecuteDigitalImprinter = false;
             // 1-based index of the page that FirstPage stamping targets.
             var targetPageIndex = 1;
+            var lockTaken = false;
 
             try
             {
-                if (this.scanLockObj.TryLock())
+                lockTaken = this.scanLockObj.TryLock();
+                if (lockTaken)
                 {
                     try
                     {
@@ -516,6 +519,11 @@ namespace Elravo.Functions.BaseFunc
                     }
                     #endregion
                 }
+                else
+                {
+                    this.SetLastErrorInfo(ElravoCoreErrorCode.EBS0063);
+                    result = new ScanResult(BaseFuncState.Error, pathList, this.GetLastErrorInfo(), null);
+                }
             }
             catch (Exception ex)
             {
@@ -534,7 +542,10 @@ namespace Elravo.Functions.BaseFunc
                 lock (this.cancelLockObj)
                 {
                     this.cancelRequested = false;
-                    this.scanLockObj.Release();
+                    if (lockTaken)
+                    {
+                        this.scanLockObj.Release();
+                    }
 
                     this.cancelable = false;
                 }
