@@ -52,11 +52,12 @@ namespace Elravo.Functions.Device
             await LogOutput.GetInstance().WriteAsync(LogOutput.Event.DATA, "", 1, null, LogOutput.ObjectContainer(timeoutMilliseconds), "", "", "", 0, 0, thisFilePath, "CheckFunctions", 49);
 
             FunctionSetupStage returnStage = null;
+            bool isAvailable = false;
 
             try { 
                 // Only the last stage reported by the check is kept, and it is used solely for the
                 // exit log entry.
-                await CheckAvailabilityOfFunctions(stage => { returnStage = stage; }, timeoutMilliseconds, ExitRule.StageConditionAnd); 
+                isAvailable = await CheckAvailabilityOfFunctions(stage => { returnStage = stage; }, timeoutMilliseconds, ExitRule.StageConditionAnd); 
             }
             catch (Exception e)
             {
@@ -71,9 +72,8 @@ namespace Elravo.Functions.Device
 
             await LogOutput.GetInstance().WriteAsync(LogOutput.Event.OUT, "", 1, null, LogOutput.ObjectContainer(returnStage), "", "", "", 0, 0, thisFilePath, "CheckFunctions", 63);
 
-            // True means the check finished without throwing; the boolean returned by the
-            // availability check itself is discarded.
-            return true;
+            // The boolean returned by the availability check itself is passed back to the caller.
+            return isAvailable;
         }
 
         /// <summary>
