@@ -604,6 +604,7 @@ namespace Elravo.Functions.Device
                         }
                         catch (Exception ex)
                         {
+                            throw;
                         }
                     }
                     finally
