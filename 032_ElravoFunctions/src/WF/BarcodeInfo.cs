@@ -87,21 +87,25 @@ namespace Elravo.Functions.WF
             /// <summary>
             /// Topの座標
             /// </summary>
+            [DataMember]
             public int Top { get; private set; }
 
             /// <summary>
             /// Bottomの座標
             /// </summary>
+            [DataMember]
             public int Bottom { get; private set; }
 
             /// <summary>
             /// Leftの座標
             /// </summary>
+            [DataMember]
             public int Left { get; private set; }
 
             /// <summary>
             /// Rightの座標
             /// </summary>
+            [DataMember]
             public int Right { get; private set; }
 
             /// <summary>
