@@ -158,8 +158,12 @@ namespace Elravo.Functions.WF.Job.Filter
 								foreach (var key in oldImageInfo.AddtionalInfo.Keys)
 								{
 									// Keys from every page in a group are merged into the one
-									// output's AddtionalInfo.
-									newImageInfo.AddtionalInfo.Add(key, oldImageInfo.AddtionalInfo[key]);
+									// output's AddtionalInfo; a key that pages share keeps the
+									// group's first page's entry.
+									if (!newImageInfo.AddtionalInfo.ContainsKey(key))
+									{
+										newImageInfo.AddtionalInfo.Add(key, oldImageInfo.AddtionalInfo[key]);
+									}
 								}
 								currentIndex++;
 							}
