@@ -206,7 +206,7 @@ namespace Elravo.Functions.WF.Job.Input
                         {
 
                             // HE以外もブランク解析は行う OfficeLessの場合は解析結果保持しておく
-                            ScanJobExecutor.BlankPageCount = blankPageIndices.Count;
+                            ScanJobExecutor.BlankPageCount = blankPageIndices.Count + (scanCallbackResult.IsBlankPage ? 1 : 0);
 
                             // Blank pages are never inverted. The call blocks on Result, so the
                             // page is handed on only after conversion finishes. The returned value
