@@ -206,7 +206,7 @@ namespace Elravo.Functions.WF.Job.Output
                         }
                         if (excuteResult)
                         {
-                            workflowData.ContainsCcCounter = SaveFileToLocalExecutor.ContainsCcCounterInMacroBlock(this.currentFileActionParam);
+                            workflowData.ContainsCcCounter = SaveFileToLocalExecutor.ContainsCcCounterInMacroBlock(fileActionParam);
 
                             if (workflowData.ContainsCcCounter && shouldUpdateFilename)
                             {
