@@ -256,6 +256,10 @@ namespace Elravo.Functions.WF.Job.Output
          // fires and when DoCancel cancels. A null result here means the job was cancelled before
          // sign-in reported back.
          await WaitForCancel(cancellationTokenSource.Token).ConfigureAwait(false);
+         if (initializeResult == null)
+         {
+            throw new ElravoCoreException(ElravoCoreErrorCode.SaveFileToCloud_Cancelled);
+         }
          if (initializeResult?.IsSuccess != true)
          {
             throw CreateException(provider.LastErrorInfo);
