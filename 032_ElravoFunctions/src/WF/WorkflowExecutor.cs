@@ -78,6 +78,7 @@ namespace Elravo.Functions.WF
             this.workflowStateCallback = workflowStateCallback;
             this.progressCallback = progressCallback;
             pfi = RDI.Resolve<IExecutionEnvironmentInfo>();
+            fileIO = RDI.Resolve<IFileIO>();
         }
         #endregion
 
@@ -90,14 +91,14 @@ namespace Elravo.Functions.WF
 
             return await Task.Run(async () =>
             {
-                // InProgress is reported before any job is created.
-                WorkflowStateResult result = new WorkflowStateResult(WorkflowState.InProgress);
-                workflowStateCallback(result);
                 string workingData = null;
                 WorkflowContainer wfContainer = null;
                 WorkflowState wfs;
                 try
                 {
+                    // InProgress is reported before any job is created.
+                    WorkflowStateResult result = new WorkflowStateResult(WorkflowState.InProgress);
+                    workflowStateCallback?.Invoke(result);
                     WorkflowMetadata.Add(MetadataKey.EmailServerSettingInfo, EmailServerSettingInfo.SerializeToJson(EmailServerSettingInfo));
                     // Jobs are created here by reflection, with the shared WorkflowMetadata and
                     // the current cts. Metadata added later on in this method is therefore still
@@ -502,7 +503,10 @@ namespace Elravo.Functions.WF
                 {
                     continue;
                 }
-                logdata.Add($"{JalveVikConstant.Workflow.OutputJob}.{JalveVikConstant.FileSave.Metadata}.UsingBarcodeType", using_barcode_type_str);
+                var usingBarcodeTypeKey = $"{JalveVikConstant.Workflow.OutputJob}.{JalveVikConstant.FileSave.Metadata}.UsingBarcodeType";
+                logdata[usingBarcodeTypeKey] = logdata.ContainsKey(usingBarcodeTypeKey)
+                    ? logdata[usingBarcodeTypeKey] + "," + using_barcode_type_str
+                    : using_barcode_type_str;
             }
 
             if (logdata.Count > 0)
@@ -518,6 +522,10 @@ namespace Elravo.Functions.WF
             Task thrd = null;
             try
             {
+                lock (_lockObj)
+                {
+                    _queue.Clear();
+                }
                 _inInputJobProcessing = true;
                 // Producer: input jobs run on a pool thread and push data through
                 // SuccessiveDataProcessingCallback. Meanwhile this thread consumes the queue and
