@@ -266,7 +266,7 @@ namespace Elravo.UI.PushWorkflow
         /// </summary>
         public static Workflow GetWorkflow(IFile file, bool shouldStopCloudPreExecute = true)
         {
-            using (var reader = new FileStream(file.Path, FileMode.Open))
+            using (var reader = new FileStream(file.Path, FileMode.Open, FileAccess.Read, FileShare.Read))
             using (var buffer = new MemoryStream((int)reader.Length))
             {
                 reader.CopyTo(buffer);
