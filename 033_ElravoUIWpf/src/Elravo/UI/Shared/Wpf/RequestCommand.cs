@@ -13,6 +13,7 @@ namespace Elravo.UI.Shared.Wpf
         /// Each instance gets a new GUID. The private setter still lets Json.NET assign the ID on
         /// deserialization.
         /// </summary>
+        [JsonProperty]
         public string ID { get; private set; } = Guid.NewGuid().ToString();
         public CommandType Command { get; set; }
         public Type Param { get; set; }
