@@ -26,6 +26,7 @@ namespace Elravo.UI.Wpf.PushScan
         private PushScanCommand command = null;
 
         private DeviceContext deviceContext = null;
+        private DeviceInfoCapability deviceInfo = null;
         private PushScanState.EventType pushScanEventType;
         private int totalPage = 0;
         private ElravoCoreErrorCode errorCode;
@@ -94,6 +95,7 @@ namespace Elravo.UI.Wpf.PushScan
             pushScanEventType = ConvertEventType(info);
 
             deviceContext = ApplicationService.Instance.DeviceManager.GetDeviceContext(info.DeviceInfo);
+            deviceInfo = deviceContext?.DeviceInfoCapability ?? info.DeviceInfo;
 
             ScanKeySetting keySetting;
             ScanJobParam scanJobParam;
@@ -298,7 +300,7 @@ namespace Elravo.UI.Wpf.PushScan
                 case FunctionCode.JOB_SCAN:
                     if (errorCode != ElravoCoreErrorCode.FuncJob_Scan_ErrProgressExist)
                     {
-                        error = errorService.GetScanErrorInfo(errorCode, deviceContext.DeviceInfoCapability);
+                        error = errorService.GetScanErrorInfo(errorCode, deviceInfo);
                     }
                     break;
 
@@ -354,7 +356,7 @@ namespace Elravo.UI.Wpf.PushScan
                 ID = command.ID,
                 MessageBody = errorInfo.Message,
                 MessageTitle = errorInfo.Title,
-                ModelName = deviceContext.DeviceInfoCapability.ModelName,
+                ModelName = deviceInfo?.ModelName,
                 PageCount = pageCount,
                 OutputDirectoryPath = CurrentFileActionParam.FileSaveSetting.OutputDirectory,
                 State = PushScanState.StateType.Error
@@ -381,7 +383,7 @@ namespace Elravo.UI.Wpf.PushScan
                         ID = command.ID,
                         MessageBody = Resources.SCN_PUSH_SCAN_NOTIFY_START_MESSAGE,
                         MessageTitle = Resources.SCN_PUSH_SCAN_NOTIFY_START_TITLE,
-                        ModelName = deviceContext.DeviceInfoCapability.ModelName,
+                        ModelName = deviceInfo?.ModelName,
                         Event = pushScanEventType,
                         PageCount = totalPage,
                         OutputDirectoryPath = CurrentFileActionParam.FileSaveSetting.OutputDirectory,
@@ -420,7 +422,7 @@ namespace Elravo.UI.Wpf.PushScan
                             ID = command.ID,
                             MessageBody = messageBody,
                             MessageTitle = messageTitle,
-                            ModelName = deviceContext.DeviceInfoCapability.ModelName,
+                            ModelName = deviceInfo?.ModelName,
                             Event = pushScanEventType,
                             PageCount = totalPage,
                             OutputDirectoryPath = CurrentFileActionParam.FileSaveSetting.OutputDirectory,
@@ -485,7 +487,7 @@ namespace Elravo.UI.Wpf.PushScan
                             ID = command.ID,
                             MessageBody = null,
                             MessageTitle = Resources.SCN_PUSH_SCAN_NOTIFY_INPROGRESS_TITLE,
-                            ModelName = deviceContext.DeviceInfoCapability.ModelName,
+                            ModelName = deviceInfo?.ModelName,
                             Event = pushScanEventType,
                             OutputDirectoryPath = CurrentFileActionParam.FileSaveSetting.OutputDirectory,
                             State = PushScanState.StateType.InProgress
