@@ -157,9 +157,9 @@ namespace Elravo.UI.Wpf.PushScan
         private DeviceInfoCapability GetDeviceInfoCapability(Workflow workflow)
         {
             // Device info is read from the first input job only, so a workflow with no input jobs
-            // throws here. The result of CreateScanJobParam is dereferenced directly.
+            // throws here. A first job that is not a scan job yields no device info.
             var scanJobParam = WorkflowJobHelper.CreateScanJobParam(workflow.InputJobsList[0]);
-            if (scanJobParam.HasDeviceInfo)
+            if (scanJobParam != null && scanJobParam.HasDeviceInfo)
             {
                 return scanJobParam.DeviceInfo;
             }
@@ -330,7 +330,7 @@ namespace Elravo.UI.Wpf.PushScan
                     // The output directory is taken from the first image path of a paused or
                     // standby job. It is then reused by the completion and error notifications. If
                     // no image path has been reported, those notifications carry a null path.
-                    if (progress.JobResult?.ImagePathArray?[0] != null)
+                    if (progress.JobResult?.ImagePathArray?.FirstOrDefault() != null)
                     {
                         path = Path.GetDirectoryName(progress.JobResult.ImagePathArray[0]);
                     }
