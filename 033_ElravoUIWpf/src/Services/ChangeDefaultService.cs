@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -870,7 +871,7 @@ namespace Elravo.UI.Wpf.Services
             {
                 // ColorToneAdjustment: true
                 // Auto
-                if (this.GetIniValue(customSettingPath, scanDefaultSectionName, ColorToneAdjustmentAuto).Equals(1.ToString()))
+                if (this.GetIniValue(customSettingPath, scanDefaultSectionName, ColorToneAdjustmentAuto).Equals(2.ToString()))
                 {
                     scanImageQualityOption.SetAutoColorTone(true);
                 }
@@ -1083,7 +1084,7 @@ namespace Elravo.UI.Wpf.Services
 
             try
             {
-                if (float.TryParse(value, out float floatValue) && (floatValue >= min) && (floatValue <= max))
+                if (float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out float floatValue) && (floatValue >= min) && (floatValue <= max))
                 {
                     return (true, floatValue);
                 }
