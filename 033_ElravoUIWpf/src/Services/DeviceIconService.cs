@@ -90,7 +90,14 @@ namespace Elravo.UI.Wpf.Services
                             }
                             (IPAddress, NodeName) = IPAddressAndNodeNameQueue.Dequeue();
                         }
-                        result = await DownloadAirPrintIcon(IPAddress, NodeName);
+                        try
+                        {
+                            result = await DownloadAirPrintIcon(IPAddress, NodeName);
+                        }
+                        catch (Exception)
+                        {
+                            result = false;
+                        }
                         if (result == true)
                         {
                             break;
