@@ -134,7 +134,7 @@ namespace Elravo.UI.Wpf.Services
                 }
             }
             // Focus goes back to the owner window whether or not a file was chosen.
-            window.Activate();
+            window?.Activate();
             return list;
         }
 
@@ -203,10 +203,10 @@ namespace Elravo.UI.Wpf.Services
                 dialog.DefaultDirectory = defaultDirectoryPath;
                 dialog.InitialDirectory = defaultDirectoryPath;
 
-                var result = dialog.ShowDialog(window);
+                var result = window != null ? dialog.ShowDialog(window) : dialog.ShowDialog();
                 // The owner is reactivated before the result is checked, so focus returns on both
                 // OK and cancel.
-                window.Activate();
+                window?.Activate();
                 if (result == CommonFileDialogResult.Ok)
                 {
                     var directoryPath = dialog.FileName;
