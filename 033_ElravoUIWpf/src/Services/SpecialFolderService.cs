@@ -57,7 +57,7 @@ namespace Elravo.UI.Wpf.Services
         public static string GetSpecialFolderPath(SpecialFolderCSIDL specialFolderCSIDL)
         {
             // The buffer must hold at least MAX_PATH (260) characters for SHGetSpecialFolderPath.
-            StringBuilder sbFolderPath = new StringBuilder(255);
+            StringBuilder sbFolderPath = new StringBuilder(260);
 
             SHGetSpecialFolderPath(IntPtr.Zero, sbFolderPath, (int)specialFolderCSIDL, false);
 
