@@ -75,21 +75,26 @@ namespace Elravo.UI.Wpf.ViewModels.PushFunctionSetting
                     handle = service.GetApplicationWindowHandle();
                 });
 
-                // The handle gives the registration its owner window.
-                ScanKeyDialogFunction function = new ScanKeyDialogFunction(context, handle);
-                var result = await function.Register();
-                // The server scan-key list and the device context are updated only on success; a
-                // failed result just closes the indicator.
-                if (result == PushScanSettingResult.Success)
+                try
                 {
-                    //サーバー側のスキャンキー設定を行う
-                    _ = await context.SetScanKeySettingListAsync();
-                    await ApplicationService.Instance.DeviceManager.UpdateDeviceContextAsync(context);
+                    // The handle gives the registration its owner window.
+                    ScanKeyDialogFunction function = new ScanKeyDialogFunction(context, handle);
+                    var result = await function.Register();
+                    // The server scan-key list and the device context are updated only on success; a
+                    // failed result just closes the indicator.
+                    if (result == PushScanSettingResult.Success)
+                    {
+                        //サーバー側のスキャンキー設定を行う
+                        _ = await context.SetScanKeySettingListAsync();
+                        await ApplicationService.Instance.DeviceManager.UpdateDeviceContextAsync(context);
+                    }
                 }
-
-                // Always dismissed, whatever the result, so the indicator never stays open after a
-                // normal completion.
-                this.InvokeOnMainThread(() => circleIndicatorDialogService.Dismiss());
+                finally
+                {
+                    // Always dismissed, whatever the result and even when registration throws, so the
+                    // indicator never stays open.
+                    this.InvokeOnMainThread(() => circleIndicatorDialogService.Dismiss());
+                }
             });
 
             circleIndicatorDialogService.Show(buttonText);
