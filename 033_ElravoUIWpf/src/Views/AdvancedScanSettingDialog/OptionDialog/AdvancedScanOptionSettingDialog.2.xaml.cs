@@ -6,7 +6,7 @@ namespace Elravo.UI.Wpf.Views.AdvancedScanSettingDialog.OptionDialog
     /// <summary>
     /// AdvancedScanOptionSettingDialog.xaml の相互作用ロジック
     /// </summary>
-    public partial class AdvancedScanOptionSettingDialog : Window
+    public partial class AdvancedScanOptionSettingDialog
     {
       
     }
