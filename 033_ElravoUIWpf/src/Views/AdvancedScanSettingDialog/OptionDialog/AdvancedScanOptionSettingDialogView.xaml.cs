@@ -12,6 +12,7 @@ namespace Elravo.UI.Wpf.Views.AdvancedScanSettingDialog.OptionDialog
         /// </summary>
         public AdvancedScanOptionSettingDialogView()
         {
+            InitializeComponent();
         }
     }
 }
