@@ -22,7 +22,7 @@ namespace Elravo.UI.Wpf.Views.Converters
             // returned instead.
             if (imagePageWidth <= 0 || originalPaperWidth <= 0)
             {
-                return 0;
+                return 0.0;
             }
 
             double scaledWidth = System.Convert.ToDouble(value[2]); // Pre-saved canvas width (scaled width)
