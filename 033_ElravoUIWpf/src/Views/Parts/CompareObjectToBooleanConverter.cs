@@ -11,9 +11,9 @@ namespace Elravo.UI.Wpf.Views.Parts
     {
         public object Convert(object[] value, Type type, object parameter, CultureInfo culture)
         {
-            // This is reference equality on object, so boxed value types, such as two equal ints,
-            // compare as false. Fewer than two values throws.
-            return value[0] == value[1];
+            // This is value equality via object.Equals, so boxed value types, such as two equal ints,
+            // compare as true. Fewer than two values throws.
+            return Equals(value[0], value[1]);
         }
 
         public object[] ConvertBack(object value, Type[] type, object parameter, CultureInfo culture)
