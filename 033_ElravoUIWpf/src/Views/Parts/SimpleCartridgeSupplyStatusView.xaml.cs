@@ -48,7 +48,7 @@ namespace Elravo.UI.Wpf.Views.Parts
 		/// </summary>
 		public static readonly DependencyProperty ItemHeightProperty =
 			DependencyProperty.Register(
-				"ItemHeightWidth",
+				"ItemHeight",
 				typeof(double),
 				typeof(SimpleCartridgeSupplyStatusView),
 				new PropertyMetadata(0d));
