@@ -46,7 +46,12 @@ namespace Elravo.UI.Wpf.Views
 
             UpdateCollectionChangedEvent();
 
-            // Detaches itself, so these subscriptions are made only on the first Loaded.
+            TargetUpdated -= VirtualizationListBox_TargetUpdated;
+            TargetUpdated += VirtualizationListBox_TargetUpdated;
+            Unloaded -= VirtualizationListBox_Unloaded;
+            Unloaded += VirtualizationListBox_Unloaded;
+
+            // Detaches itself until the next Unloaded attaches it again.
             Loaded -= VirtualizationListBox_Loaded;
         }
 
@@ -61,10 +66,11 @@ namespace Elravo.UI.Wpf.Views
             {
                 collection.CollectionChanged -= VirtualizationListBox_CollectionChanged;
             }
-            // Every handler is detached and Loaded is not attached again, so a control that is
-            // unloaded and then reloaded stops virtualizing.
+            // Every handler is detached and Loaded is attached again, so a control that is
+            // unloaded and then reloaded resumes virtualizing.
             TargetUpdated -= VirtualizationListBox_TargetUpdated;
             Unloaded -= VirtualizationListBox_Unloaded;
+            Loaded += VirtualizationListBox_Loaded;
         }
 
         private void VirtualizationListBox_TargetUpdated(object sender, DataTransferEventArgs e)
@@ -129,7 +135,7 @@ namespace Elravo.UI.Wpf.Views
             var scrollViewerRect = new Rect(new Point(0, 0), scrollViewer.RenderSize);
 
             var cnt = 0;
-            // Counted only among items that have a non-empty size; see GetMaxAspectRatioItemIndex.
+            // Counted over all items; see GetMaxAspectRatioItemIndex.
             var maxAspectItemIndex = GetMaxAspectRatioItemIndex(listBox);
 
             foreach (var item in listBox.Items)
@@ -148,8 +154,8 @@ namespace Elravo.UI.Wpf.Views
                     Rect childRect = child.TransformToAncestor(scrollViewer).TransformBounds(
                         new Rect(new Point(0, 1), child.RenderSize));
 
-                    // cnt counts realized containers while maxAspectItemIndex counts items with
-                    // non-empty sizes, so the two match only when both sequences line up.
+                    // cnt and maxAspectItemIndex both count every item, so the two share one
+                    // index space.
                     if (cnt == maxAspectItemIndex)
                     {
                         // The tallest-ratio item is always kept loaded and is never unloaded.
@@ -171,16 +177,16 @@ namespace Elravo.UI.Wpf.Views
                     {
                         virtualizableItem.UnloadImage();
                     }
-
-                    cnt++;
                 }
+
+                cnt++;
             }
         }
 
         /// <summary>
-        /// Returns the index, counted over non-empty sizes only, of the largest height/width ratio;
-        /// the first item wins ties, and the result is -1 when there are none. For example, sizes
-        /// 100x140, empty and 100x200 give 1.
+        /// Returns the index, counted over all items, of the largest height/width ratio among
+        /// non-empty sizes; the first item wins ties, and the result is -1 when there are none.
+        /// For example, sizes 100x140, empty and 100x200 give 2.
         /// </summary>
         private static int GetMaxAspectRatioItemIndex(ListBox listBox)
         {
@@ -201,8 +207,8 @@ namespace Elravo.UI.Wpf.Views
                         aspectRatio = r;
                         maxAspectRatioItemIndex = i;
                     }
-                    i++;
                 }
+                i++;
             }
             return maxAspectRatioItemIndex;
         }
