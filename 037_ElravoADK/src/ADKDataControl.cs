@@ -936,6 +936,8 @@ namespace Elravo.ADK
                 // below. Status and cancel notifications therefore wait until the current page has
                 // been fully converted and reported.
                 await sem.WaitAsync();// 並行防止のためのロック
+                try
+                {
                 if (noticeFlag)
                 {
                     // A TIFF request reports the SDK's own file path unchanged. Any other format
@@ -978,7 +980,11 @@ namespace Elravo.ADK
                         File.Delete(image.ImagePath.FullName);
                     }
                 }
-                sem.Release();
+                }
+                finally
+                {
+                    sem.Release();
+                }
             }
 
             public void CallStatusCallback(ADKDataControlStatus adkDataControlStatus, BaseFuncState state, bool lastCallback = false, string detail = null)
