@@ -28,7 +28,7 @@ namespace Elravo.ADK
     public class ADKDiscovery : DisposableBase, IADKDiscovery
     {
         /// <summary>The cancel source</summary>
-        private readonly CancellationTokenSource cancellationTokenSource = new CancellationTokenSource();
+        private CancellationTokenSource cancellationTokenSource = new CancellationTokenSource();
 
         /// <summary>
         /// FunctionCode
@@ -145,6 +145,16 @@ namespace Elravo.ADK
                 throw exception;
             }
 
+            lock (this.lockObj)
+            {
+                if (this.cancellationTokenSource.IsCancellationRequested)
+                {
+                    this.cancellationTokenSource = new CancellationTokenSource();
+                }
+            }
+
+            var cancellationToken = this.cancellationTokenSource.Token;
+
             // Discover Start Thread.
             var startTask = Task.Run(
                 async () =>
@@ -168,7 +178,7 @@ namespace Elravo.ADK
                         {
                             // ADK Discover Start Bluetooth ES. ******************
                              await this._adkDiscoveryES.StartAsync(condition, this.deviceDiscoverCallbackImpl)
-                                .WithCancellation(this.cancellationTokenSource.Token)
+                                .WithCancellation(cancellationToken)
                                 .ConfigureAwait(false);
                         }
                         else if (this.deviceDiscoverCallbackImpl != null)
@@ -178,7 +188,7 @@ namespace Elravo.ADK
                                                                                , this.deviceDiscoverCallbackImpl, lightMode);
 
                             // Check the network access periodically while discovering
-                            this.timer = new Timer(state =>
+                            Timer discoveryTimer = this.timer = new Timer(state =>
                             {
                                 try
                                 {
@@ -199,9 +209,23 @@ namespace Elravo.ADK
                             // WithCancellation stops only this wait when Stop cancels the token.
                             // The wrapper's own task is ended separately by Stop calling the
                             // wrapper's Stop.
-                            await startTaskCustom
-                                .WithCancellation(this.cancellationTokenSource.Token)
-                                .ConfigureAwait(false);
+                            try
+                            {
+                                await startTaskCustom
+                                    .WithCancellation(cancellationToken)
+                                    .ConfigureAwait(false);
+                            }
+                            finally
+                            {
+                                lock (this.lockObj)
+                                {
+                                    discoveryTimer.Dispose();
+                                    if (this.timer == discoveryTimer)
+                                    {
+                                        this.timer = null;
+                                    }
+                                }
+                            }
                         }
                     }
                     catch (Exception e)
@@ -275,8 +299,8 @@ namespace Elravo.ADK
 
             try
             {
-                // The token source is readonly and never replaced, so once Stop has run, each
-                // later discovery wait on this instance is cancelled immediately.
+                // Cancelling ends the current discovery wait; DiscoverStart replaces a cancelled
+                // token source before the next discovery starts.
                 this.cancellationTokenSource.Cancel();
                 this.CancelRequest = true;
                 if (this.adkDiscoveryWrapper != null)
