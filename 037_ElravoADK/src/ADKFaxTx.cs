@@ -338,13 +338,19 @@ namespace Elravo.ADK
                 // reach the caller one at a time and in arrival order, and imageList is never
                 // changed during a status update.
                 sem.Wait();
-                ElravoFaxTxPreviewImage elravoFaxTxPreviewImage = CreateElravoFaxTxPreviewImage(preview);
-                // The progress uses the page index given by the ADK together with the current
-                // total. For example, page 2 with a total of 5 is reported as 2 of 5.
-                ADKFaxTxPreviewProgress progress = new ADKFaxTxPreviewProgress(preview.PageIndex, totalPreviewImage, elravoFaxTxPreviewImage);
-                imageList.Add(elravoFaxTxPreviewImage);
-                progressCallback(progress);
-                sem.Release();
+                try
+                {
+                    ElravoFaxTxPreviewImage elravoFaxTxPreviewImage = CreateElravoFaxTxPreviewImage(preview);
+                    // The progress uses the page index given by the ADK together with the current
+                    // total. For example, page 2 with a total of 5 is reported as 2 of 5.
+                    ADKFaxTxPreviewProgress progress = new ADKFaxTxPreviewProgress(preview.PageIndex, totalPreviewImage, elravoFaxTxPreviewImage);
+                    imageList.Add(elravoFaxTxPreviewImage);
+                    progressCallback(progress);
+                }
+                finally
+                {
+                    sem.Release();
+                }
             }
 
             /// <summary>
@@ -583,7 +589,7 @@ namespace Elravo.ADK
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_IN, "", 1, null, LogOutput.ObjectContainer(result, progress));
                 ElravoCoreErrorCode convertErrorCode = result.State.ConvertToElravoCoreErrorCode();
                 // IN_PROGRESS and LIMIT_EXCEEDED are shown as REDO progress, HOLD_RETRY as
-                // WAITING, and OK only records success. NETWORK_PENDING, CANCEL, CONNECT_FAILED
+                // WAITING, and OK reports the final SUCCESS. NETWORK_PENDING, CANCEL, CONNECT_FAILED
                 // and unknown states fall through to the single error report.
                 switch (result.State)
                 {
@@ -594,9 +600,10 @@ namespace Elravo.ADK
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(result));
                         return;
                     case FaxTxState.OK:     // 正常終了
-                        // No status callback is made here. The result keeps its current status,
-                        // SUCCESS unless something changed it.
+                        // A final SUCCESS status is reported here, unless a final status was
+                        // already sent.
                         adkSuccessFlag = true;
+                        CallbackSuccess();
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(result, adkSuccessFlag));
                         return;
                     case FaxTxState.HOLD_RETRY:
