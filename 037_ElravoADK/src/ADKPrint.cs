@@ -602,33 +602,49 @@ namespace Elravo.ADK
             private void CallProgressCallback(PrintPreviewImage preview)
             {
                 sem.Wait();
-                if (callbackFlg)
+                try
                 {
-                    ElravoPrintPreviewImage image = CreateElravoPrintPreviewImage(preview);
-                    // PageIndex comes from the device and totalPreviewImage from the estimate or
-                    // the device count, whichever was set last.
-                    ADKPrintPreviewProgress adkProgress = new ADKPrintPreviewProgress(preview.PageIndex, totalPreviewImage, image);
-                    imageList.Add(image);
-                    progressCallback(adkProgress);
+                    if (callbackFlg)
+                    {
+                        ElravoPrintPreviewImage image = CreateElravoPrintPreviewImage(preview);
+                        // PageIndex comes from the device and totalPreviewImage from the estimate or
+                        // the device count, whichever was set last.
+                        ADKPrintPreviewProgress adkProgress = new ADKPrintPreviewProgress(preview.PageIndex, totalPreviewImage, image);
+                        imageList.Add(image);
+                        progressCallback(adkProgress);
+                    }
                 }
-                sem.Release();
+                finally
+                {
+                    sem.Release();
+                }
             }
 
             public void CallStatusCallback(ADKPrintStatus adkPrintStatus, BaseFuncState state, bool lastCallback = false, string detail = null)
             {
                 sem.Wait();
-                if (callbackFlg)
+                try
                 {
-                    // The shared result object stores the status as passed in. The callback then
-                    // gets the same object with State and Detail overwritten by the arguments.
-                    adkPrintPreviewResult.ADKFuncStatus.Detail = adkPrintStatus.Detail;
-                    adkPrintPreviewResult.ADKFuncStatus.ElravoErrorInfo = adkPrintStatus.ElravoErrorInfo;
-                    adkPrintPreviewResult.ADKFuncStatus.State = adkPrintStatus.State;
-                    adkPrintStatus.State = state;
-                    adkPrintStatus.Detail = detail;
-                    statusCallback(adkPrintStatus);
+                    if (callbackFlg)
+                    {
+                        // The shared result object stores the status as passed in. The callback then
+                        // gets the same object with State and Detail overwritten by the arguments.
+                        adkPrintPreviewResult.ADKFuncStatus.Detail = adkPrintStatus.Detail;
+                        adkPrintPreviewResult.ADKFuncStatus.ElravoErrorInfo = adkPrintStatus.ElravoErrorInfo;
+                        adkPrintPreviewResult.ADKFuncStatus.State = adkPrintStatus.State;
+                        if (lastCallback)
+                        {
+                            adkPrintPreviewResult.State = state;
+                        }
+                        adkPrintStatus.State = state;
+                        adkPrintStatus.Detail = detail;
+                        statusCallback(adkPrintStatus);
+                    }
                 }
-                sem.Release();
+                finally
+                {
+                    sem.Release();
+                }
             }
 
             /// <summary>
