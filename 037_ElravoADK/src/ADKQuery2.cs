@@ -278,7 +278,7 @@ namespace Elravo.ADK
             }
             catch
             {
-                return ElravoCoreErrorCode.ADK_QUERY2_NO_ERR;
+                return ElravoCoreErrorCode.ADK_QUERY2_ERR_OTHER;
             }
         }
 
@@ -399,6 +399,10 @@ namespace Elravo.ADK
                 if (!serviceCreateTaskWaiter.IsCompleted)
                 {
                     serviceCreateResult = QueryState.ERR_TIMEOUT;
+                }
+                if (serviceCreateResult != QueryState.NO_ERR)
+                {
+                    throw new ElravoCoreException(queryErrorDic[serviceCreateResult]);
                 }
                 // This is checked only after creation is awaited, since SupportParams comes from
                 // the created service.
