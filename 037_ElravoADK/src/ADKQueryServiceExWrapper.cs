@@ -72,14 +72,13 @@ namespace Elravo.ADK
         public async Task<string> QueryDeviceInformationAsync(QueryParam pTarget, int pMilliSeconds, object pParameter = null)
         {
             QueryServiceExResult <string> result;
-            // The source is only a timer: its token is never passed to the query, so the query is
-            // not cut short, and the timeout is detected only after it finishes.
+            // The source is a timer whose token is passed to the query, so the query is cut short
+            // once pMilliSeconds have elapsed.
             using (var cancellationTokenSource = new CancellationTokenSource(pMilliSeconds))
             {
-                result = await Task.Run(async () => await this.queryServiceEx.QueryDeviceInformationXmlAsync(pTarget, parameter: pParameter)).ConfigureAwait(false);
-                // A query that ran past pMilliSeconds returns null even if it succeeded, e.g. a
-                // 3000 ms answer with a 2000 ms limit is dropped.
-                if (cancellationTokenSource.IsCancellationRequested)
+                result = await Task.Run(async () => await this.queryServiceEx.QueryDeviceInformationXmlAsync(pTarget, cancellationTokenSource.Token, parameter: pParameter)).ConfigureAwait(false);
+                // A query that ran past pMilliSeconds returns null unless it still succeeded.
+                if (cancellationTokenSource.IsCancellationRequested && result.Result != QueryState.Success)
                 {
                     Trace.WriteLine($"{pTarget} Timeout.");
                     return null;
