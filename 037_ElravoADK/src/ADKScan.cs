@@ -595,7 +595,7 @@ namespace Elravo.ADK
                         // puts a gap at that page's position. For example, non-null paths for
                         // pages 1, 3 and 4 with page 2 blank give [p1, null, p3, p4]. This only
                         // lines up if blank pages are inserted in ascending order.
-                        foreach (var blankPage in blankPageList)
+                        foreach (var blankPage in blankPageList.OrderBy(p => p))
                         {
                             // If a blank page index is past the current list length, Insert throws
                             // ArgumentOutOfRangeException inside the device callback.
@@ -619,7 +619,7 @@ namespace Elravo.ADK
                         if (list is not null)
                         {
                             this.adkScanResult.imagePathList = list.ToList();
-                            foreach (var blankPage in blankPageList)
+                            foreach (var blankPage in blankPageList.OrderBy(p => p))
                             {
                                 adkScanResult.imagePathList.Insert(blankPage - 1, null);
                             }
@@ -656,6 +656,8 @@ namespace Elravo.ADK
             {
                 if (disposedCallback) return;
                 this.sem.Wait();
+                try
+                {
 
                 if (this.noticeFlag)
                 {
@@ -686,7 +688,11 @@ namespace Elravo.ADK
                         }
                     }
                 }
-                this.sem.Release();
+                }
+                finally
+                {
+                    this.sem.Release();
+                }
             }
 
             /// <summary>
