@@ -236,12 +236,17 @@ namespace Elravo.ADK.Connector
         private CopyEnlargeReduceCapability GetEnlargeReduceCapability(BrEnlargeReduceCapability enlargeReduceCapabiliity)
         {
             // デフォルト値
-            CopyEnlargeReduce copyEnlargeReduceDefault = CopyEnlargeReduce.CreateBuilder()
+            var copyEnlargeReduceDefaultBuilder = CopyEnlargeReduce.CreateBuilder()
                     .SetEnlargeReduceType(CopyEnlargeReduceTypeElementConverter.Convert(enlargeReduceCapabiliity.DefaultValue.EnlargeReduceType))
                     .SetRatio(enlargeReduceCapabiliity.DefaultValue.Ratio)
-                    .SetFitToPage(enlargeReduceCapabiliity.DefaultValue.FitToPage)
-                    .SetPaperSizeScale(CopyPaperSizeScaleElementConverter.Convert(enlargeReduceCapabiliity.DefaultValue.PaperSizeScale))
-                    .Build();
+                    .SetFitToPage(enlargeReduceCapabiliity.DefaultValue.FitToPage);
+            // The paper size scale is set only when the converter accepts it.
+            if (enlargeReduceCapabiliity.DefaultValue.PaperSizeScale != BrPaperSizeScale.NOT_SUPPORTED
+                && CopyPaperSizeScaleElementConverter.IsSupportedParam(enlargeReduceCapabiliity.DefaultValue.PaperSizeScale))
+            {
+                copyEnlargeReduceDefaultBuilder.SetPaperSizeScale(CopyPaperSizeScaleElementConverter.Convert(enlargeReduceCapabiliity.DefaultValue.PaperSizeScale));
+            }
+            CopyEnlargeReduce copyEnlargeReduceDefault = copyEnlargeReduceDefaultBuilder.Build();
             // RatioCapability
 #pragma warning disable S1125
             CopyRatioCapability copyRatioCapability;
