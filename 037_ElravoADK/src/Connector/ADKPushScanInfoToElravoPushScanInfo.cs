@@ -19,8 +19,7 @@ namespace Elravo.ADK.Connector
         #region Dictionary
 
         /// <summary>
-        /// Each kit colour type maps to the same-named value, except MONOCHROME, which maps to
-        /// COLOR here.
+        /// Each kit colour type maps to the same-named value.
         /// </summary>
         private Dictionary<PushScanInfo.colorType, ScanColorType> colorTypeDic
             = new Dictionary<PushScanInfo.colorType, ScanColorType>()
@@ -30,7 +29,7 @@ namespace Elravo.ADK.Connector
                 { PushScanInfo.colorType.KCMY2, ScanColorType.KCMY2 },
                 { PushScanInfo.colorType.GRAY, ScanColorType.GRAY },
                 { PushScanInfo.colorType.COLOR, ScanColorType.COLOR },
-                { PushScanInfo.colorType.MONOCHROME, ScanColorType.COLOR }
+                { PushScanInfo.colorType.MONOCHROME, ScanColorType.COLORTYPE_BLACK_AND_WHITE }
             };
 
         #endregion
