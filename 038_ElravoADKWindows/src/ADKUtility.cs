@@ -66,9 +66,16 @@ namespace Elravo.ADK.Windows
         {
             if (!string.IsNullOrEmpty(info.ConnectionInfo.NodeName))
             {
-                // Dns.GetHostEntry throws when the name does not resolve, and that exception
-                // propagates to the caller.
-                var hostEntry = Dns.GetHostEntry(info.ConnectionInfo.NodeName);
+                // Dns.GetHostEntry throws when the name does not resolve; that case gives null.
+                IPHostEntry hostEntry;
+                try
+                {
+                    hostEntry = Dns.GetHostEntry(info.ConnectionInfo.NodeName);
+                }
+                catch (SocketException)
+                {
+                    return null;
+                }
                 if (hostEntry != null)
                 {
                     foreach (IPAddress address in hostEntry.AddressList)
