@@ -301,6 +301,7 @@ namespace Norvirex.AppDevKit.Scan
         PaperColorSuppression = 103,
         Sharpness = 104,
         SoftTone = 105,
+        BlankPageDetection_Off = 106,
 
 
     }

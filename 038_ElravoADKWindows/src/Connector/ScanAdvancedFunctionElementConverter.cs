@@ -36,7 +36,7 @@ namespace Elravo.ADK.Windows.Connector
             {
                 { ElravoScanAdvancedFunction.AutoCenterRestoration, ADKScanAdvancedFunction.AutoCenterRestoration },
                 { ElravoScanAdvancedFunction.BackgroundTone, ADKScanAdvancedFunction.BackgroundTone },
-                { ElravoScanAdvancedFunction.BlankPageDetection_Off,ADKScanAdvancedFunction.BlankPageDetection_On },
+                { ElravoScanAdvancedFunction.BlankPageDetection_Off,ADKScanAdvancedFunction.BlankPageDetection_Off },
                 { ElravoScanAdvancedFunction.BlankPageDetection, ADKScanAdvancedFunction.BlankPageDetection_On },
                 { ElravoScanAdvancedFunction.DarkFrameRemoval, ADKScanAdvancedFunction.DarkFrameRemoval },
                 { ElravoScanAdvancedFunction.DeskewingOff, ADKScanAdvancedFunction.DeskewingOff },
