@@ -208,6 +208,7 @@ namespace Elravo.Libraries.Converter.CSDK
                     }
                 }
             );
+            KernelAPI.FreeLanguagesPtr(langEnabledFlagsPtr);
             if (error != KernelAPI.SUCCESS)
             {
                 LogOutput.LogWriteAsync(LogOutput.Event.warning,
@@ -236,10 +237,6 @@ namespace Elravo.Libraries.Converter.CSDK
                     PtrErrorList = knownError.next;
                     error = knownError.rc;
                 }
-
-                // Freed here only on this path; a plain success or any other error leaves the
-                // language flags allocated.
-                KernelAPI.FreeLanguagesPtr(langEnabledFlagsPtr);
 
                 // A last code without the high bit set is treated as a warning, and the output is
                 // kept.
@@ -303,7 +300,7 @@ namespace Elravo.Libraries.Converter.CSDK
                                 $"Possibility of Error / Warning, might be enable to ignore [ {KernelAPI.GetError(error)} ]").Wait();
                         }
 
-                        if (error == KernelAPI.SUCCESS)
+                        if (IgnoreWarningsHandleAsSuccess(error) == KernelAPI.SUCCESS)
                         {
                             File.Move(tempOutputFile, param.OutputFile);
                         }
@@ -343,6 +340,7 @@ namespace Elravo.Libraries.Converter.CSDK
             int sid = KernelAPI.CreateSettingsCollection(RecVer.RIV_CURRENT_VERSION);
             int error = 0;
             IntPtr langEnabledFlagsPtr = IntPtr.Zero;
+            IntPtr hImg = IntPtr.Zero;
             try
             { 
                 int numOfPagesInInputPDF = 0;
@@ -367,7 +365,7 @@ namespace Elravo.Libraries.Converter.CSDK
                 // assumes a first page index of 0.
                 for (int pageNumber = KernelAPI.IMGF_FIRSTPAGE; pageNumber < numOfPagesInInputPDF; pageNumber++)
                 {
-                    IntPtr hImg = (IntPtr) 0;
+                    hImg = (IntPtr) 0;
 
                     error = IgnoreWarningsHandleAsSuccess(KernelAPI.LoadImgF(sid, srcPDFFile, out hImg, pageNumber));
                     if (error != KernelAPI.SUCCESS)
@@ -395,6 +393,9 @@ namespace Elravo.Libraries.Converter.CSDK
                         throw new Exception();
                     }
 
+                    KernelAPI.FreeImg(hImg);
+                    hImg = (IntPtr) 0;
+
                     if (convertProgress != null)
                     {
                         // Reports a 1-based page number: the first page reports 1 of N.
@@ -418,6 +419,11 @@ namespace Elravo.Libraries.Converter.CSDK
             }
             finally
             {
+                if (hImg != IntPtr.Zero)
+                {
+                    KernelAPI.FreeImg(hImg);
+                }
+
                 if (langEnabledFlagsPtr != IntPtr.Zero)
                 {
                     KernelAPI.FreeLanguagesPtr(langEnabledFlagsPtr);
@@ -553,7 +559,7 @@ namespace Elravo.Libraries.Converter.CSDK
 
             KernelAPI.FreeLanguagesPtr(langEnabledFlagsPtr);
 
-            if (error != KernelAPI.SUCCESS)
+            if (error != KernelAPI.SUCCESS || hasCanceled)
             {
                 foreach (var item in hPageList) {
                     KernelAPI.FreeImg(item);
