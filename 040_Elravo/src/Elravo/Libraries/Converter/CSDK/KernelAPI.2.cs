@@ -210,8 +210,9 @@ namespace Elravo.Libraries.Converter.CSDK
 			}
 			foreach (Languages lang in languages) {
 				// Only values from 0 to LANG_SIZE-1 fit. A negative value such as LANG_AUTO, or
-				// LANG_SIZE itself, would write outside the block. Duplicate entries just set the
+				// LANG_SIZE itself, is skipped. Duplicate entries just set the
 				// same slot again.
+				if ((int)lang < 0 || (int)lang >= numofLangs) continue;
 				Marshal.WriteInt32(languagegsPtr, (int)lang*4, (int)LangEnabledFlag.LANG_ENABLED);
 			}
 			return languagegsPtr;
