@@ -71,7 +71,7 @@ namespace Elravo.Libraries.Converter.CSDK
 		[DllImport(dllname, CallingConvention = CallingConvention.Cdecl, EntryPoint = "kRecPreprocessImg")]
 		internal extern static int PreprocessImg(int sid, IntPtr hPage);
 
-		[DllImport(dllname, CallingConvention = CallingConvention.Cdecl, EntryPoint = "kRecRecognizeW")]
+		[DllImport(dllname, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, EntryPoint = "kRecRecognizeW")]
 		internal extern static int Recognize(int sid, IntPtr hPage, string filename);
 
 		[DllImport(dllname, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl, EntryPoint = "kRecMakePagesSearchableW")]
