@@ -56,9 +56,9 @@ namespace Elravo.Libraries.Converter {
 					default:
                         throw new ArgumentException();
 				}
-                // The density patch runs only when the profile insertion reports success;
+                // When an extra profile is given, the density patch runs only when the profile insertion reports success;
                 // otherwise outputPath becomes null and the JFIF step is skipped.
-                outputPath = ICCProfileHandlerForJpeg.Insert(outputPath, extraColorProfile.colorColorProfile, extraColorProfile.monoColorProfile) ? nsUrl.Path : null;
+                outputPath = extraColorProfile == null || ICCProfileHandlerForJpeg.Insert(outputPath, extraColorProfile.colorColorProfile, extraColorProfile.monoColorProfile) ? nsUrl.Path : null;
 			}
             // This runs after the using block, so the image destination is disposed before the
             // file is reopened for read-write.
@@ -76,7 +76,7 @@ namespace Elravo.Libraries.Converter {
 			var bpr = bpp / 8;
 			// A profile supplied by the caller replaces generic RGB as the color space.
 			using (var colorSpace = CreateCGColorSpace(profileBuffer, () => CGColorSpace.CreateGenericRgb()))
-			using (var image = new CGImage(width, height, bpc, bpp, bpr * width, colorSpace, CGImageAlphaInfo.None, provider, null, true, CGColorRenderingIntent.Default))
+			using (var image = new CGImage(width, height, bpc, bpp, bpr * width, colorSpace, bpp == 32 ? CGImageAlphaInfo.NoneSkipLast : CGImageAlphaInfo.None, provider, null, true, CGColorRenderingIntent.Default))
 			{
 				// A quality of 1.0 is the least lossy JPEG setting, and the DPI values travel as
 				// image properties.
