@@ -70,6 +70,14 @@ namespace Elravo.Libraries.Converter {
 					, string outputFilePath
 					, string workPath = null) {
 
+			// Only one Open can succeed until DoPostAction clears IsOpened.
+			lock (lockObject) {
+				if (IsOpened) {
+					return ConvertError.AlreadyOpened;
+				}
+				IsOpened = true;
+			}
+
 			_param = param;
 			_colorProfileForColor = colorProfileForColor;
 			_colorProfileForMono = colorProfileForMono;
@@ -78,14 +86,6 @@ namespace Elravo.Libraries.Converter {
 			// Copies made by Insert go to workPath, or to the system temp directory when none is
 			// given.
 			_workPath = workPath ?? Path.GetTempPath();
-
-			// Only one Open can succeed until DoPostAction clears IsOpened.
-			lock (lockObject) {
-				if (IsOpened) {
-					return ConvertError.AlreadyOpened;
-				}
-				IsOpened = true;
-			}
 
 			this.outputFilePath = outputFilePath;
 			if (string.IsNullOrEmpty(workPath)) {
@@ -188,12 +188,16 @@ namespace Elravo.Libraries.Converter {
 					// .Result blocks until the conversion finishes.
 					var result = imageConverter.Convert(builder.Build(), dummy, false, false).Result;
 					// The converter's first output file is returned only for code 0x10FFFF;
-					// otherwise the path given to Open is reported, still as Success.
+					// its plain success code reports the path given to Open, and any other
+					// code reports that path with FailedToWritePdf.
 					if ((long)result.ErrorInfo.ElravoCoreErrorCode == 0x10FFFF) {
 						return new Tuple<ConvertError, string>(ConvertError.Success, result.FileList.FirstOrDefault());
 					}
+					if (result.ErrorInfo.ElravoCoreErrorCode == ElravoCoreErrorCode.Success) {
+						return new Tuple<ConvertError, string>(ConvertError.Success, outputFilePath);
+					}
 				}
-				return new Tuple<ConvertError, string>(ConvertError.Success, outputFilePath);
+				return new Tuple<ConvertError, string>(ConvertError.FailedToWritePdf, outputFilePath);
 			}
 			catch (Exception e) {
 				LogOutput.LogWriteAsync((LogOutput.Event)ErrorEvent.PDFConvertError, "PDF sequentially Close error " + e.ToString(), 8u, null, null, "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/Converter/LimitedSequentialPDFImageConverter_byBrImgpdf.cs", "Close", 172).Wait();
