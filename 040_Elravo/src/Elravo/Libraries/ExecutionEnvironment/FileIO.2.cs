@@ -231,15 +231,15 @@ namespace Elravo.Libraries.ExecutionEnvironment
             {
                 var localAppDataDir = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
 
-                // Only the LocalApplicationData root is created here; the Aurora/iPS/Logs
-                // subfolders in the returned path are not created.
-                if (!await CYROVIA.FileIO.FolderExistsAsync(localAppDataDir))
+                var logFolderPath = Path.Combine(localAppDataDir, "Aurora", "iPS", "Logs");
+                // The Aurora/iPS/Logs folder in the returned path is created here when missing.
+                if (!await CYROVIA.FileIO.FolderExistsAsync(logFolderPath))
                 {
-                    await CYROVIA.FileIO.CreateFolderAsync(localAppDataDir);
+                    await CYROVIA.FileIO.CreateFolderAsync(logFolderPath);
                 }
                 // The path is built synchronously; Task.FromResult only wraps it to fit the async
                 // signature.
-                return await Task.FromResult<string>(Path.Combine(localAppDataDir, "Aurora", "iPS", "Logs"));
+                return await Task.FromResult<string>(logFolderPath);
             }
             catch (Exception e)
             {
