@@ -85,6 +85,7 @@ namespace Elravo.Libraries.Mac.PDF
                         destination.Close();
                     }
                 }
+                cgimage.item1.Dispose();
                 yield return filepath;
             }
         }
