@@ -198,6 +198,10 @@ namespace Elravo.Libraries.Mac.PDF
                                 }
                             }
                         }
+                        else if (pdfDoc.IsLocked && !pdfDoc.Unlock(password))
+                        {
+                            throw new ElravoCoreException(ElravoCoreErrorCode.ERR_BASE_NOT_UNLOCKED_PDF);
+                        }
 
                     });
 
@@ -245,6 +249,11 @@ namespace Elravo.Libraries.Mac.PDF
                             // Defaults to not permitted, so only an explicit AllowsPrinting grants
                             // printing.
                             ElravoCoreErrorCode errorCode = ElravoCoreErrorCode.NOT_PRINT_PERMITTED;
+
+                            if (password != null && pdfDoc.IsLocked)
+                            {
+                                pdfDoc.Unlock(password);
+                            }
 
                             if (pdfDoc.AllowsPrinting)
                             {
