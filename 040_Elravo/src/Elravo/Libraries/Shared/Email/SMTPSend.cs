@@ -35,6 +35,7 @@ namespace Elravo.Libraries.Shared.Email
 		{
 			await LogOutput.LogWriteAsync(LogOutput.Event.ApiEntry, "SendAsync Start", 1, null, new object[] { messageParam, serverParam }).ConfigureAwait(false);
 
+			var openedStreams = new List<Stream>();
 			try
 			{
 				// create email message
@@ -56,15 +57,17 @@ namespace Elravo.Libraries.Shared.Email
 
 				// Create attachment files
 				var attachments = new List<MimePart>();
-				// Files are opened here and are not closed explicitly in this method; a missing or
+				// Files are opened here and are closed when this method finishes; a missing or
 				// unreadable path throws and the whole send returns false.
 				foreach (var filePath in messageParam.AttachedFileList)
 				{
-					// The media type is always "image", and the subtype is the extension including
-					// its leading dot, for example ".png" from "scan.png".
-					var attachment = new MimePart("image", Path.GetExtension(filePath))
+					var stream = File.OpenRead(filePath);
+					openedStreams.Add(stream);
+					// The content type is derived from the file name, for example "image/png"
+					// from "scan.png".
+					var attachment = new MimePart(ContentType.Parse(MimeTypes.GetMimeType(filePath)))
 					{
-						ContentObject = new ContentObject(File.OpenRead(filePath), ContentEncoding.Default),
+						ContentObject = new ContentObject(stream, ContentEncoding.Default),
 						ContentDisposition = new ContentDisposition(ContentDisposition.Attachment),
 						ContentTransferEncoding = ContentEncoding.Base64, // The documentation says it can be ignored, but it is set to base64.
 						FileName = Path.GetFileName(filePath)
@@ -129,6 +132,13 @@ namespace Elravo.Libraries.Shared.Email
 
 				// バックグラウンド実行中の通信処理で例外が発生してアプリが落ちるのを防ぐために握りつぶす
 				return false;
+			}
+			finally
+			{
+				foreach (var openedStream in openedStreams)
+				{
+					openedStream.Dispose();
+				}
 			}
 
 			await LogOutput.LogWriteAsync(LogOutput.Event.ApiExit, "SendAsync End", 1, null, new object[] { messageParam, serverParam }).ConfigureAwait(false);
