@@ -499,6 +499,7 @@ namespace WebStorageService
 				{
 					using (HttpResponseMessage response = await client.PostAsync(thumbUrl, sc, cancelToken).ConfigureAwait(false))
 					{
+						response.EnsureSuccessStatusCode();
 						using (Stream str = await response.Content.ReadAsStreamAsync().ConfigureAwait(false))
 						{
 							// The response and its stream are disposed when the using blocks exit,
