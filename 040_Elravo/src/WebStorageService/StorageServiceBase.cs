@@ -232,10 +232,10 @@ namespace WebStorageService
         /// <param name="cancellationToken">現在の処理を中止したときに発生するCancellationToken</param>
         protected async Task<Stream> ReadAsStreamAsync(string uri, CancellationToken cancellationToken)
         {
-            using (HttpResponseMessage response = await this.GetAsync(uri, cancellationToken).ConfigureAwait(continueOnCapturedContext: false))
-            {
-                return await response.Content.ReadAsStreamAsync();
-            }
+            // The response is not disposed here, because that would close the returned stream.
+            // The caller disposes the stream when it has finished reading.
+            HttpResponseMessage response = await this.GetAsync(uri, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+            return await response.Content.ReadAsStreamAsync();
         }
 
         private async Task<HttpResponseMessage> GetAsync(string uri, CancellationToken cancellationToken)
