@@ -94,6 +94,7 @@ namespace WebStorageService
                 // copying.
                 var ms = new System.IO.MemoryStream(new byte[content.Length]);
                 content.CopyTo(ms);
+                ms.Position = 0;
                 return ms;
             }
             finally
