@@ -99,8 +99,11 @@ namespace Elravo.Notifier.Wpf
         }
 
         private void ShutdownIfNeeded(bool createdNew) {
-            if (!createdNew)
+            if (!createdNew) {
+                if (pendingErrorRequest != null)
+                    Task.WaitAny(pendingErrorRequest);
                 this.Shutdown();
+            }
         }
 
         private static void RequestPushScanToNamedPipe() {
@@ -154,7 +157,7 @@ namespace Elravo.Notifier.Wpf
         public static void RequestSHCError(string id) {
             // The 5 s delay gives the notify-event listener time to start before the error is sent
             // to it.
-            Task.Run(() => {
+            pendingErrorRequest = Task.Run(() => {
                 System.Threading.Thread.Sleep(5000);
                 ErrorRequestManager.RequestSHCError(id);
             }
@@ -206,5 +209,6 @@ namespace Elravo.Notifier.Wpf
         private static readonly string semaphoreName = "NotifierSemaphore";
         private static readonly int maxDisplayCount = 1000;
         private System.Threading.Semaphore semaphore;
+        private static Task pendingErrorRequest;
     }
 }
