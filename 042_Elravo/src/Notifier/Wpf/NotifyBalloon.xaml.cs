@@ -93,7 +93,10 @@ namespace Elravo.Notifier.Wpf {
         }
 
         ~NotifyBalloon() {
-            // Parent is read from the finalizer thread, off the UI thread.
+            // Parent may be read only on the UI thread, so the finalizer thread leaves it alone.
+            if (!this.Dispatcher.CheckAccess()) {
+                return;
+            }
             Popup p = (Popup)this.Parent;
             if (p != null) {
                 p.Opened -= Pp_Opened;
