@@ -14,6 +14,7 @@ namespace Elravo.UI.Shared.Wpf
 
         public Type Param { get; set; }
 
+        [JsonProperty]
         public string ID { get; private set; } = Guid.NewGuid().ToString();
 
         public static RequestCommand<Type> Deserialize(byte[] data)
