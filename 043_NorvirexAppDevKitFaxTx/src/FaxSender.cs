@@ -402,9 +402,8 @@ namespace Norvirex.AppDevKit.FaxTx
                 detail += string.Format("[Prefix] : Check DeviceAutDialPrefixMode on FaxTxCapabilities. When it is {0}, DialPrefixMode.Auto is not supported.", job.Prefix) + System.Environment.NewLine;
             }
 
-            // The limit is MaxAddressCount, which is 50, but the message reports the device's
-            // MaxAddressesCount.
-            if (job.Addresses.Count > MaxAddressCount)
+            // The limit and the message both use the device's MaxAddressesCount.
+            if (job.Addresses.Count > _capabilities.MaxAddressesCount)
             {
                 ret = false;
                 detail += string.Format("[Addresses] : Count is more than {0}", _capabilities.MaxAddressesCount) + System.Environment.NewLine;
