@@ -179,7 +179,7 @@ namespace Norvirex.AppDevKit.FaxTx
                     // Runs the async lookup on the thread pool and blocks on Result, so the
                     // continuation never needs the caller's context. On failure this returns at
                     // once with null capabilities, before the finally block clears the clients.
-                    if ((phoenixSupport || phoenixEnabled) && !Task.Run(async () => await SetPauseSymbolAndPbxSymbol(caps).ConfigureAwait(false)).Result)
+                    if ((phoenixSupport && phoenixEnabled) && !Task.Run(async () => await SetPauseSymbolAndPbxSymbol(caps).ConfigureAwait(false)).Result)
                     {
                         return new Tuple<FaxTxCapabilities, FaxTxState>(capabilities, FaxTxState.ErrorConnectionFailure);
                     }
