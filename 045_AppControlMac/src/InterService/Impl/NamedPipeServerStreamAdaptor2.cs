@@ -95,7 +95,10 @@ namespace AppControl.Mac.InterService.Impl
                 {
                     DebugLog("Server WaitForConnection before");
                     tcpListener.Start();
-                    acceptedTcpClient = await tcpListener.AcceptTcpClientAsync();
+                    using (cancellationToken.Register(() => tcpListener.Stop()))
+                    {
+                        acceptedTcpClient = await tcpListener.AcceptTcpClientAsync();
+                    }
                     acceptedTcpClient.ReceiveTimeout = ReadTimeout;
                     acceptedTcpClient.SendTimeout = WriteTimeout;
 
