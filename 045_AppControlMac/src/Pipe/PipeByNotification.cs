@@ -102,7 +102,9 @@ namespace AppControl.Mac.Pipe
 
         public void Write(byte[] buffer, int offset, int count)
         {
-            PostNotification(new Message { ID = MessageID, Type = MessageType.Message, Data = buffer });
+            var data = new byte[count];
+            Array.Copy(buffer, offset, data, 0, count);
+            PostNotification(new Message { ID = MessageID, Type = MessageType.Message, Data = data });
         }
 
         protected void PostNotification(Message message)
