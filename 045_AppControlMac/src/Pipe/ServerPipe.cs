@@ -58,7 +58,10 @@ namespace AppControl.Mac.Pipe
             // Returns the task of wait
             return Task.Run(() =>
             {
-                manualResetEvent.WaitOne();
+                if (WaitHandle.WaitAny(new WaitHandle[] { manualResetEvent, cancellationToken.WaitHandle }) == 1)
+                {
+                    cancellationToken.ThrowIfCancellationRequested();
+                }
                 return;
             }, cancellationToken);
         }
