@@ -244,6 +244,7 @@ namespace Elravo.Libraries.Converter
                                         var height = img.Height;
                                         var dstStride = newBmpd.Stride;
                                         var srcStride = imgbmpd.Stride;
+                                        var palette = img.Palette.Entries;
 
                                         // 変換前は256の情報。変換後は上限255の3レイヤー
                                         // 変換後を別箱に格納したいので、[newBmpdBytes  ・新規作成したビットマップ]
@@ -261,9 +262,10 @@ namespace Elravo.Libraries.Converter
                                                     var dstCount = heightIndex * dstStride + widthIndex * 3;
 
                                                     // BGR形式に格納
-                                                    newBmpdBytes[dstCount] = imgbmpdBytes[srcCount];
-                                                    newBmpdBytes[dstCount + 1] = imgbmpdBytes[srcCount];
-                                                    newBmpdBytes[dstCount + 2] = imgbmpdBytes[srcCount];
+                                                    var color = palette[imgbmpdBytes[srcCount]];
+                                                    newBmpdBytes[dstCount] = color.B;
+                                                    newBmpdBytes[dstCount + 1] = color.G;
+                                                    newBmpdBytes[dstCount + 2] = color.R;
                                                 }
                                                 );
                                             }
@@ -351,12 +353,28 @@ namespace Elravo.Libraries.Converter
             if (fileList.Count(i => !i.IsBlank) < 2)
                 return false;
 
-            // sfcs is a lazy query: First and Any each run SplitSrcFiles again and load the images
-            // anew.
-            var sfcs = SplitSrcFiles(fileList).Select(n => new { filename = n.Item1, image = n.Item2, pageIndex = n.Item3, tempFile = n.Item4, originalFileInfo = n.Item5 });
-            // Every non-blank page is compared with the pixel format of the first non-blank page.
-            var colorDepth = sfcs.First(i => !i.originalFileInfo.IsBlank).image.PixelFormat;
-            return sfcs.Where(i => !i.originalFileInfo.IsBlank).Any(i => i.image.PixelFormat != colorDepth);
+            // sfcs is loaded once; its images and temp files are released before returning.
+            var sfcs = SplitSrcFiles(fileList).Select(n => new { filename = n.Item1, image = n.Item2, pageIndex = n.Item3, tempFile = n.Item4, originalFileInfo = n.Item5 }).ToList();
+            try
+            {
+                // Every non-blank page is compared with the pixel format of the first non-blank page.
+                var colorDepth = sfcs.First(i => !i.originalFileInfo.IsBlank).image.PixelFormat;
+                return sfcs.Where(i => !i.originalFileInfo.IsBlank).Any(i => i.image.PixelFormat != colorDepth);
+            }
+            finally
+            {
+                foreach (var s in sfcs)
+                {
+                    s.image?.Dispose();
+                }
+                foreach (var s in sfcs)
+                {
+                    if (!string.IsNullOrEmpty(s.tempFile) && File.Exists(s.tempFile))
+                    {
+                        File.Delete(s.tempFile);
+                    }
+                }
+            }
         }
     }
 }
