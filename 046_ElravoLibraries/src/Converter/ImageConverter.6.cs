@@ -290,9 +290,34 @@ namespace Elravo.Libraries.Converter
                         Marshal.Copy(data, 0, bmpdata.Scan0, numberBytes);
 
                         firstOMPDFBitmapImage.UnlockBits(bmpdata);
-                        // Saving with RawFormat keeps the container format of the source instead
-                        // of the default PNG.
-                        firstOMPDFBitmapImage.Save(outputWorkingFilePath, firstOMPDFBitmapImage.RawFormat);
+                        var frameCount = firstOMPDFBitmapImage.GetFrameCount(FrameDimension.Page);
+                        if (frameCount <= 1)
+                        {
+                            // Saving with RawFormat keeps the container format of the source instead
+                            // of the default PNG.
+                            firstOMPDFBitmapImage.Save(outputWorkingFilePath, firstOMPDFBitmapImage.RawFormat);
+                        }
+                        else
+                        {
+                            // Later pages are read from a second copy of the file, inverted and
+                            // appended to the working file after the first page.
+                            var tiffEncoder = ImageCodecInfo.GetImageEncoders().First(ici => ici.FormatID == ImageFormat.Tiff.Guid);
+                            using (var saveParams = new EncoderParameters(1))
+                            using (var otherPages = (Bitmap)Image.FromFile(filePath))
+                            {
+                                saveParams.Param[0] = new EncoderParameter(Encoder.SaveFlag, (long)EncoderValue.MultiFrame);
+                                firstOMPDFBitmapImage.Save(outputWorkingFilePath, tiffEncoder, saveParams);
+                                saveParams.Param[0] = new EncoderParameter(Encoder.SaveFlag, (long)EncoderValue.FrameDimensionPage);
+                                for (int page = 1; page < frameCount; page++)
+                                {
+                                    otherPages.SelectActiveFrame(FrameDimension.Page, page);
+                                    InvertOneBitPixels(otherPages);
+                                    firstOMPDFBitmapImage.SaveAdd(otherPages, saveParams);
+                                }
+                                saveParams.Param[0] = new EncoderParameter(Encoder.SaveFlag, (long)EncoderValue.Flush);
+                                firstOMPDFBitmapImage.SaveAdd(saveParams);
+                            }
+                        }
                     }
                 }
 
@@ -358,7 +383,9 @@ namespace Elravo.Libraries.Converter
             }
 
             //Get TIFF info
-            var tiff = Image.FromFile(filePath).GetTiffInfo();
+            var sourceImage = Image.FromFile(filePath);
+            var tiff = sourceImage.GetTiffInfo();
+            sourceImage.Dispose();
             // The number of samples per pixel decides whether the colour or the monochrome set of
             // settings is used for every later step.
             var fullColorMode = digitalImprinter.IsFullColorMode(tiff.dataSamplePerPixel);
@@ -410,10 +437,18 @@ namespace Elravo.Libraries.Converter
             {
                 //Create the bitmap image from the converted image data.
                 GCHandle ghandle = GCHandle.Alloc(tiff.dataBuffers, GCHandleType.Pinned);
-                bitmap = new Bitmap(tiff.imageWidth, tiff.imageHeight, tiff.imageWidth, PixelFormat.Format24bppRgb, ghandle.AddrOfPinnedObject());
+                try
+                {
+                    bitmap = new Bitmap(tiff.imageWidth, tiff.imageHeight, tiff.imageWidth * 3, PixelFormat.Format24bppRgb, ghandle.AddrOfPinnedObject());
 
-                //Save Tiff data to the original file
-                bitmap.Save(filePath, ImageFormat.Tiff);
+                    //Save Tiff data to the original file
+                    bitmap.Save(filePath, ImageFormat.Tiff);
+                }
+                finally
+                {
+                    bitmap?.Dispose();
+                    ghandle.Free();
+                }
             }
             else if (tiff.rasterType == Converter.rasterTypePlanar)
             {
@@ -453,8 +488,8 @@ namespace Elravo.Libraries.Converter
                                 // the pinned row copy.
                                 Bitmap bitmap4Tiff = new Bitmap(tiff.imageWidth, 1, tiff.imageWidth, PixelFormat.Format8bppIndexed, ghandleForGray.AddrOfPinnedObject());
 
-                                GCHandle ghandleTiffImage = GCHandle.Alloc(tiffImage, GCHandleType.Pinned);
-                                GCHandle ghandlebitmap4Tiff = GCHandle.Alloc(bitmap4Tiff, GCHandleType.Pinned);
+                                GCHandle ghandleTiffImage = GCHandle.Alloc(tiffImage, GCHandleType.Normal);
+                                GCHandle ghandlebitmap4Tiff = GCHandle.Alloc(bitmap4Tiff, GCHandleType.Normal);
 
                                 //Save Tiff data to the original file
                                 using (var ms = new MemoryStream())
@@ -489,8 +524,14 @@ namespace Elravo.Libraries.Converter
                                         {
                                             bmpCodec.Save(stream);
                                         }
+                                        DeleteGdiObject(pixel);
                                     }
                                 }
+
+                                ghandleTiffImage.Free();
+                                ghandlebitmap4Tiff.Free();
+                                bitmap4Tiff.Dispose();
+                                ghandleForGray.Free();
                             }
                         }
                         catch (Exception ex)
@@ -553,7 +594,32 @@ namespace Elravo.Libraries.Converter
             return true;
 
         }
+
+        [DllImport("gdi32.dll", EntryPoint = "DeleteObject")]
+        private static extern bool DeleteGdiObject(IntPtr hObject);
 #endif
+
+        /// <summary>
+        /// Flips every bit of the active frame when it is 1-bit indexed.
+        /// </summary>
+        private static void InvertOneBitPixels(Bitmap page)
+        {
+            if (page.PixelFormat != PixelFormat.Format1bppIndexed)
+            {
+                return;
+            }
+            var bmpdata = page.LockBits(new System.Drawing.Rectangle(0, 0, page.Width, page.Height),
+                ImageLockMode.ReadWrite, page.PixelFormat);
+            var numberBytes = Math.Abs(bmpdata.Stride) * page.Height;
+            var data = new byte[numberBytes];
+            Marshal.Copy(bmpdata.Scan0, data, 0, numberBytes);
+            for (int i = 0; i < numberBytes; i++)
+            {
+                data[i] = (byte)(255 - data[i]);
+            }
+            Marshal.Copy(data, 0, bmpdata.Scan0, numberBytes);
+            page.UnlockBits(bmpdata);
+        }
 
         /// <summary>
         /// The bytes are wrapped as an 8-bit grey WPF bitmap source. The array must be pinned by
@@ -694,11 +760,14 @@ namespace Elravo.Libraries.Converter
                     //We currently support PDF output only for monochrome files.Optimization will not be used if the percentage ratio of text between black and white is 10% or higher.
                     var IsCheckHighCompMode = false;
 
-                    // Each pass overwrites the flag, so the value used is the one for the last
-                    // image.
+                    // The flag stays true only when every image allows high compression.
                     foreach (FileImage img in images)
                     {
                         IsCheckHighCompMode = IsCheckHighCompModeAvailable(img);
+                        if (!IsCheckHighCompMode)
+                        {
+                            break;
+                        }
                     }
 
                     foreach (FileImage temImage in images)
