@@ -58,11 +58,11 @@ namespace Elravo.Libraries.Converter
 
             if (param.OutputFileNameRule.NameBlockCount == 0)
             {
-                NameRuleUtility.CreateFileNameRule(
+                param = param.ToBuilder().SetOutputFileNameRule(NameRuleUtility.CreateFileNameRule(
                     NameRuleUtility.CreateTypicalNameBlockList(null, fileNameWithoutExt, null),
                     (param.OutputFileType != Elravo.Common.Descriptor.Element.FileType.MERGED_PDF ? GetExtension(
                         param.OutputFileType) :
-                        GetExtension(Elravo.Common.Descriptor.Element.FileType.PDF)));
+                        GetExtension(Elravo.Common.Descriptor.Element.FileType.PDF)))).Build();
             }
 
             // With no separation setting, all non-blank pages go into a single file.
