@@ -221,7 +221,8 @@ namespace Elravo.Libraries.Converter
 
                             // PDF_IS output is never encrypted here, even when a password is
                             // given.
-                            if (param.OutputFileType != FileType.PDF_IS
+                            if (result.ErrorInfo.ElravoCoreErrorCode == ElravoCoreErrorCode.NoError
+                                && param.OutputFileType != FileType.PDF_IS
                                 && !string.IsNullOrEmpty(param.Password))
                             {
                                 result = await EncryptPDF(param, result.FileList, callback, token).ConfigureAwait(false);
@@ -308,14 +309,14 @@ namespace Elravo.Libraries.Converter
                     param = param.ToBuilder().AddSavedFileList(outputFileName).Build();
 
                     // A JPEG source with no compression and no rotation is copied byte for byte,
-                    // so no re-encoding loss happens. File.Copy without an overwrite flag throws
-                    // if outputFileName already exists.
+                    // so no re-encoding loss happens. File.Copy replaces an existing
+                    // outputFileName only when ShouldOverwrite is set.
                     if ((GetImageFormat(currentFile.FilePath) == FileType.JPEG)
                         && param.CompressionLevel == 0
                         && currentFile.RotageDegree == InputFileInfo.Types.RotateDegree.RotateDegree0
                         )
                     {
-                        File.Copy(currentFile.FilePath, outputFileName);
+                        File.Copy(currentFile.FilePath, outputFileName, param.ShouldOverwrite);
 
                         //既存jpg画像情報
                         result.FileList.Add(outputFileName);
