@@ -170,8 +170,9 @@ namespace Elravo.Libraries.Converter
                         File.SetAttributes(srcPDFFilePath, att);
 
                         // キャンセル、または失敗した場合に備えて、元ファイルのバックアップを作る。
-                        backupOriginalFilePath = Path.GetTempFileName();
-                        File.Copy(srcPDFFilePath, backupOriginalFilePath, true);
+                        var backupTempPath = Path.GetTempFileName();
+                        File.Copy(srcPDFFilePath, backupTempPath, true);
+                        backupOriginalFilePath = backupTempPath;
 
                         // Every page is recognised and written back into the source PDF itself, so
                         // the file is changed in place page by page. A failure partway through
