@@ -32,7 +32,7 @@ namespace Elravo.Libraries.Shared.Email
 
                 // MailboxAddress takes the display name first, then the address, so the order of
                 // these two arguments matters.
-                message.From.Add(new MailboxAddress(messageParam.FromAddress, messageParam.FromDisplay));
+                message.From.Add(new MailboxAddress(messageParam.FromDisplay, messageParam.FromAddress));
 
                 foreach (var address in messageParam.ToList)
                 {
