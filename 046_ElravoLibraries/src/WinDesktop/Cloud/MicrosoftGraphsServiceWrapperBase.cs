@@ -102,11 +102,11 @@ Debug.WriteLine("----- winList ----- :\n " + string.Join("\n", winList.Select((w
                     SystemWindow parentWindow = new SystemWindow(owner);
                     if (owner != IntPtr.Zero)
                     {
-                        authResult = await this._clientApp.AcquireTokenSilent(this._scopes, firstAccount).WithForceRefresh(true).WithParentActivityOrWindow(parentWindow).ExecuteAsync();
+                        authResult = await this._clientApp.AcquireTokenInteractive(this._scopes).WithAccount(firstAccount).WithParentActivityOrWindow(parentWindow).ExecuteAsync();
                     }
                     else
                     {
-                        authResult = await this._clientApp.AcquireTokenSilent(this._scopes, firstAccount).WithForceRefresh(true).ExecuteAsync();
+                        authResult = await this._clientApp.AcquireTokenInteractive(this._scopes).WithAccount(firstAccount).ExecuteAsync();
                     }
                    
 
