@@ -100,17 +100,16 @@ namespace Elravo.Libraries.WinDesktop.Cloud
 
                         LogOutput.LogWriteAsync(LogOutput.Event.Request, "After: Check whether the " + docLibNameArray[0] + " library exists.");
 
-                        // When no list has that title, a document library is created with the last
-                        // segment as its title, and then it is fetched by the first segment. These
-                        // two names are the same only when there is a single segment.
+                        // When no list has that title, a document library is created with the first
+                        // segment as its title, and then it is fetched by that same title.
                         if (!existingLists.Any())
                         {
-                            LogOutput.LogWriteAsync(LogOutput.Event.Request, "Before: create the " + docLibNameArray[docLibNameArray.Length - 1] + " library.");
+                            LogOutput.LogWriteAsync(LogOutput.Event.Request, "Before: create the " + docLibNameArray[0] + " library.");
 
                             var creationInfo = new ListCreationInformation
                             {
                                 Description = "Create By Contoso",
-                                Title = docLibNameArray[docLibNameArray.Length - 1],
+                                Title = docLibNameArray[0],
                                 TemplateType = (int)ListTemplateType.DocumentLibrary,
                                 QuickLaunchOption = QuickLaunchOptions.DefaultValue
                             };
@@ -122,7 +121,7 @@ namespace Elravo.Libraries.WinDesktop.Cloud
                             clientContext.Load(docLibrary);
                             clientContext.ExecuteQuery();
 
-                            LogOutput.LogWriteAsync(LogOutput.Event.Request, "After: create the " + docLibNameArray[docLibNameArray.Length - 1] + " library.");
+                            LogOutput.LogWriteAsync(LogOutput.Event.Request, "After: create the " + docLibNameArray[0] + " library.");
                         }
 
                         if (docLibrary == null)
@@ -247,10 +246,10 @@ namespace Elravo.Libraries.WinDesktop.Cloud
                             {
                                 LogOutput.LogWriteAsync(LogOutput.Event.Request, "Use regular approach.");
 
-                                using var stream = new FileStream(filePath, FileMode.Open, FileAccess.ReadWrite);
-
                                 try
                                 {
+                                    using var stream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+
                                     LogOutput.LogWriteAsync(LogOutput.Event.Request, "Before: var fileParames = new FileCreationInformation()~clientContext.ExecuteQueryAsync().");
                                     // Create the file info                                    
                                     var fileParames = new FileCreationInformation
@@ -488,10 +487,12 @@ namespace Elravo.Libraries.WinDesktop.Cloud
                     var queryMatch = System.Text.RegularExpressions.Regex.Match(workUrl, @"[?&](RootFolder|id)=([^&#]*)");
                     if (queryMatch.Success)
                     {
-                        // The query value repeats the "/sites/<name>/" prefix, so that many
-                        // characters are cut from its front. Example: with urlPath "/sites/team/",
-                        // the value "/sites/team/Shared Documents/A" gives "Shared Documents/A".
-                        folderPath = queryMatch.Groups[2].Value.Substring(urlPath.Length);
+                        // The query value repeats the "/sites/<name>/" prefix, so that prefix is
+                        // cut from its front when present, along with any leading '/'. Example: with
+                        // urlPath "/sites/team/", the value "/sites/team/Shared Documents/A" gives
+                        // "Shared Documents/A".
+                        var queryValue = queryMatch.Groups[2].Value;
+                        folderPath = (queryValue.StartsWith(urlPath, StringComparison.OrdinalIgnoreCase) ? queryValue.Substring(urlPath.Length) : queryValue).TrimStart('/');
                         LogOutput.LogWriteAsync(LogOutput.Event.Request, "queryMatchUrl :" + workUrl);
                     }
 
