@@ -257,7 +257,13 @@ namespace Elravo.Libraries.WinDesktop.Converter {
 
                 // Copying under a random name leaves the caller's file untouched and avoids name
                 // clashes between images.
-                File.Copy(image.Path, tempImagePath);
+                try {
+                    File.Copy(image.Path, tempImagePath);
+                }
+                catch {
+                    DoPostAction();
+                    throw;
+                }
 
                 // Write the image file to the opened pdf file
                 if (!NativeMethods.BrImgPdfFileWrite(tempImagePath, ref fileInfo)) {
