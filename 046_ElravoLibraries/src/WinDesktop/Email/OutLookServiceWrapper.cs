@@ -24,7 +24,7 @@ namespace Elravo.Libraries.WinDesktop.Email
                 { "PDF","application/pdf"},
                 { "PDF/A","application/pdf"},
                 { "Bitmap","application/x-bmp"},
-                {"PNG","text/plain"},
+                {"PNG","image/png"},
                 {"TIFF","image/tiff"},
                 {"RTF","application/msword" },
                 {"Text","text/plain" }
@@ -52,7 +52,7 @@ namespace Elravo.Libraries.WinDesktop.Email
                 //メッセージ
                 email.Add(new JProperty("subject", sub));
                 //本文
-                email.Add("body", new JObject(new JProperty("content-type", "Text"), new JProperty("content", content)));
+                email.Add("body", new JObject(new JProperty("contentType", "Text"), new JProperty("content", content)));
                 List<JObject> toList = new List<JObject>();
 
                 foreach (string sendto in sendtoArray)
