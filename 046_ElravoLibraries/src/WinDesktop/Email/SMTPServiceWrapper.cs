@@ -33,6 +33,7 @@ namespace Elravo.Libraries.WinDesktop.Email
         {
             return await Task.Run(() =>
             {
+                var openedStreams = new List<Stream>();
                 try
                 {
                     LogOutput.LogWriteAsync(LogOutput.Event.DEBUG, "Smtp serversettings Start :"
@@ -64,9 +65,11 @@ namespace Elravo.Libraries.WinDesktop.Email
                     multipart.Add(body);
                     foreach (var path in filePathList)
                     {
+                        var attachmentStream = File.OpenRead(path);
+                        openedStreams.Add(attachmentStream);
                         MimePart imagePart = new MimePart("image", Path.GetExtension(path).Remove(0, 1))
                         {
-                            Content = new MimeContent(File.OpenRead(path), ContentEncoding.Default),
+                            Content = new MimeContent(attachmentStream, ContentEncoding.Default),
                             ContentDisposition = new ContentDisposition(ContentDisposition.Attachment),
                             ContentTransferEncoding = ContentEncoding.Base64,
                             FileName = Path.GetFileName(path)
@@ -99,6 +102,13 @@ namespace Elravo.Libraries.WinDesktop.Email
                 {
                     LogOutput.LogWriteAsync(LogOutput.Event.ERROR, "Smtp SendEmailFaile : " + ex.Message);
                     return new ResultBase(Elravo.Common.Error.ElravoCoreErrorCode.ERROR_AUTHENTICATION);
+                }
+                finally
+                {
+                    foreach (var stream in openedStreams)
+                    {
+                        stream.Dispose();
+                    }
                 }
             });
         }
