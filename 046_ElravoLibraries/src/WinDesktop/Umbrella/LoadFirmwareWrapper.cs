@@ -28,7 +28,7 @@ namespace Elravo.Libraries.WinDesktop.Umbrella
 	{
 		/// <summary>
 		/// Set by the single-device DoCheckFirmwareUpdate from its first returned device, then
-		/// reused by LoadFirmware in place of converting deviceInfo again.
+		/// reused by LoadFirmware when deviceInfo refers to the same device.
 		/// </summary>
 		private DeviceData _data;
 		private LoadFirmware _loadFirmware;
@@ -40,9 +40,10 @@ namespace Elravo.Libraries.WinDesktop.Umbrella
 		public async Task<ElravoCoreErrorCode> LoadFirmware(DeviceInfoCapability deviceInfo, string password)
 		{
 			LogOutput.LogWriteAsync(LogOutput.Event.START, "Method Start");
-			// When _data was set by an earlier single-device check, deviceInfo is not used here,
-			// so a later call for a different device still updates the checked one.
-			var dev = _data ?? UmbrellaUtil.ExchangeDeviceInfoCapability2DeviceData(deviceInfo);
+			// The data from an earlier single-device check is used only when it is for the same
+			// device as deviceInfo; otherwise deviceInfo is converted and used.
+			var converted = UmbrellaUtil.ExchangeDeviceInfoCapability2DeviceData(deviceInfo);
+			var dev = _data != null && _data.DeviceValidationId == converted.DeviceValidationId ? _data : converted;
 			var deviceDataList = new List<DeviceData> { dev };
 			// One device goes in, so only ret[0] is read; an empty result list would throw here.
 			var ret = await _loadFirmware.DoFirmwareUpdate(action => { }, deviceDataList, password, WebProxyCreater.CreateDefault(), new SnmpConfig(), default(CancellationToken), false, 1, null);
