@@ -152,11 +152,11 @@ namespace Elravo.Libraries.WinDesktop.Util
                     if (c == '$')
                     {
                         // A doubled "$$" skips the first '$' and emits the second as a literal.
-                        if (orignalFileName[++i] != '$')
+                        if (i + 1 < orignalFileName.Length && orignalFileName[++i] != '$')
                         {
-                            // With no space after the macro, IndexOf returns -1 and the length
-                            // goes negative, so Substring throws.
-                            var macroLength = orignalFileName.IndexOf(' ', i) - i;
+                            // With no space after the macro, the macro runs to the end of the
+                            // string.
+                            var macroLength = (orignalFileName.IndexOf(' ', i) < 0 ? orignalFileName.Length : orignalFileName.IndexOf(' ', i)) - i;
                             var format = orignalFileName.Substring(i, macroLength);
                             i = i + macroLength;
 
