@@ -835,6 +835,8 @@ namespace Elravo.ADK
 		    {
 			    sem.Wait();
 
+			    try
+			    {
 			    if (noticeFlag)
 			    {
 					// For PDF, the file written by the device is reported as it is, with no
@@ -883,7 +885,16 @@ namespace Elravo.ADK
 						File.Delete(image.ImagePath.FullName);
 				    }
 			    }
-			    sem.Release();
+			    }
+			    catch (Exception ex)
+			    {
+				    var elravoErrorInfo = new ElravoErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, functionCode, majorCode));
+				    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, elravoErrorInfo, new { ex }).ConfigureAwait(false);
+			    }
+			    finally
+			    {
+				    sem.Release();
+			    }
 		    }
             
 		    public void CallStatusCallback(ADKDataControlStatus adkDataControlStatus, BaseFuncState state, bool lastCallback = false, string detail = null)
