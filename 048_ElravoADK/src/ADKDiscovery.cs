@@ -28,10 +28,10 @@ namespace Elravo.ADK
     {
         private ADKDiscoveryESBluetooth _adkDiscoveryES;
         /// <summary>
-        /// Created once and never replaced, so after Stop has cancelled it, every later wait on
-        /// this token ends with OperationCanceledException.
+        /// Replaced by DiscoverStart once Stop has cancelled it, so each new start waits on a
+        /// token that only a later Stop cancels.
         /// </summary>
-        private readonly CancellationTokenSource cancellationTokenSource = new CancellationTokenSource();
+        private CancellationTokenSource cancellationTokenSource = new CancellationTokenSource();
         private IADKDiscoveryWrapper adkDiscoveryWrapper;
         protected DeviceDiscoverCallbackImpl deviceDiscoverCallbackImpl;
         private bool disposed;
@@ -87,6 +87,11 @@ namespace Elravo.ADK
             // Waiting on the log write keeps the start entry ahead of any status the caller
             // receives.
             LogOutput.GetInstance().WriteAsync(LogOutput.Event.FunctionStart, args: LogOutput.ObjectContainer(param)).Wait();
+            if (cancellationTokenSource.IsCancellationRequested)
+            {
+                cancellationTokenSource = new CancellationTokenSource();
+            }
+            var token = cancellationTokenSource.Token;
             try
             {
                 // Each start replaces the wrapper, so only the latest caller's delegates receive
@@ -140,7 +145,7 @@ namespace Elravo.ADK
                     {
                         // Waiting with the token lets Stop end this wait with
                         // OperationCanceledException, which the catch reports as CANCELED.
-                        _adkDiscoveryES.Start(_param, deviceDiscoverCallbackImpl).Wait(cancellationTokenSource.Token);
+                        _adkDiscoveryES.Start(_param, deviceDiscoverCallbackImpl).Wait(token);
                     }
                     else
                     {
@@ -168,7 +173,7 @@ namespace Elravo.ADK
                             }
 
                         }), null, TimeSpan.Zero, TimeSpan.FromMilliseconds(5000));
-                        discoveryTask.Wait(cancellationTokenSource.Token);
+                        discoveryTask.Wait(token);
                     }
                 }
                 catch(Exception e)
