@@ -447,10 +447,11 @@ namespace Elravo.ADK
                         CallbackProgress(ADKFaxTxJobState.SEND, progress, totalPageCount);
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.EXIT, ObjectContainer(result)).Wait();
                         return;
-                    // NONE only records success and reports nothing; the COMPLETE state and status
-                    // set in the constructor stay in the returned result.
+                    // NONE records success and reports COMPLETE, which is also stored in the
+                    // returned result.
                     case FaxTxState.NONE:// = 0,                        //-
                         adkSuccessFlag = true;
+                        CallbackSuccess();
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.EXIT, ObjectContainer(result, adkSuccessFlag)).Wait();
                         return;
                     case FaxTxState.SEND_OUT:// = 13,                        //送信OUT中
