@@ -402,6 +402,10 @@ namespace Elravo.ADK
                 this.adFaxTxPreviewResult.ADKFuncStatus.State = adkFaxTxStatus.State;
                 adkFaxTxStatus.State = state;
                 adkFaxTxStatus.Detail = detail;
+                if (lastCallback)
+                {
+                    this.adFaxTxPreviewResult.State = state;
+                }
                 this.statusCallback(adkFaxTxStatus);
                 this.sem.Release();
             }
@@ -512,9 +516,9 @@ namespace Elravo.ADK
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.GI, "", FUNCTION_ID_TYPE.FROM_INNER, null, LogOutput.ObjectContainer(result)).Wait();
                         return ;
                     case FaxTxState.Normal:
-                        // Normal only records success. No status callback is raised, and the
-                        // result keeps the State it was built with.
+                        // Normal records success and sends the SUCCESS notice.
                         this.adkSuccessFlag = true;
+                        this.CallbackSuccess();
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.GI, "", FUNCTION_ID_TYPE.FROM_INNER, null, LogOutput.ObjectContainer(result, adkSuccessFlag)).Wait();
                         return ;
                     // A detection error is reported as UnDetect progress, not as a failure. The
@@ -553,6 +557,8 @@ namespace Elravo.ADK
             public void CallbackInProgress()
             {
                 this.sem.Wait();
+                try
+                {
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.II, "", FUNCTION_ID_TYPE.FROM_INNER, null).Wait();
                 ADKFaxTxStatus adkFaxTxStatus = null;
                 // Skipped once a final notice has been sent, so no IN_PROGRESS follows an outcome.
@@ -563,7 +569,11 @@ namespace Elravo.ADK
                     this.adkFaxTxResult.ADKFuncStatus = adkFaxTxStatus;
                 }
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.GI, "", FUNCTION_ID_TYPE.FROM_INNER,null, LogOutput.ObjectContainer(adkFaxTxStatus)).Wait();
-                this.sem.Release();
+                }
+                finally
+                {
+                    this.sem.Release();
+                }
             }
 
             /// <summary>
