@@ -240,9 +240,8 @@ namespace Elravo.ADK
             await LogOutput.LogWriteAsync(LogOutput.Event.Start, "", 1, null, refresh);
             if (refresh || cachedQuery2ResultFirmwareInfo == null)
             {
-                // Queries with QueryParam.Details, the same parameter GetDeviceStatus uses, but
-                // stores the result in a separate cache.
-                cachedQuery2ResultFirmwareInfo = await QueryDeviceInformation(QueryParam.Details, token).ConfigureAwait(false);
+                // Queries with QueryParam.Basic and stores the result in a separate cache.
+                cachedQuery2ResultFirmwareInfo = await QueryDeviceInformation(QueryParam.Basic, token).ConfigureAwait(false);
             }
             await LogOutput.LogWriteAsync(LogOutput.Event.End, "", 1, null, cachedQuery2ResultFirmwareInfo);
             return cachedQuery2ResultFirmwareInfo;
@@ -330,9 +329,9 @@ namespace Elravo.ADK
                 await LogOutput.LogWriteAsync(LogOutput.Event.End, "", 1, null, result);
                 return result;
             }
-            catch ( Exception )
+            catch ( Exception e )
             {
-                return Ca.Success;
+                throw ElravoCoreException.ConvertToElravoCoreException( e, Fc.ADK );
             }
         }
 
