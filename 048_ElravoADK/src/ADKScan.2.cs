@@ -116,8 +116,9 @@ namespace Elravo.ADK
                     var adkScanCapabilities = elravoScanCapConverter.GetScanCapabilities();
 
                     //serviceWrapper
-                    scanServiceWrapper = RDI.Resolve<IADKScanServiceWrapper>();
-                    scanServiceWrapper.CreateService(deviceInfo, adkScanCapabilities);
+                    var createdWrapper = RDI.Resolve<IADKScanServiceWrapper>();
+                    createdWrapper.CreateService(deviceInfo, adkScanCapabilities);
+                    scanServiceWrapper = createdWrapper;
                 }
 
                 // Catches a resolver that returned null, so the caller gets a scan-specific code
@@ -754,6 +755,7 @@ namespace Elravo.ADK
 
                 // The semaphore has a count of one, so status and progress callbacks never run at
                 // the same time and never interleave with the final-notice switch.
+                bool releaseWaiter = false;
                 sem.Wait();
                 if (noticeFlag)
                 {
@@ -762,10 +764,10 @@ namespace Elravo.ADK
                     {
                         adkScanResult.ADKScanStatus = adkScanStatus;
                         adkScanResult.State = adkScanStatus.State;
-                        // Releases StartScan, which is blocked in StatusCallbackWait. The result
-                        // fields are written before the event is set, so the waiting thread reads
-                        // the final state.
-                        mre.Set();
+                        // StartScan, which is blocked in StatusCallbackWait, is released after the
+                        // semaphore. The result fields are written before the event is set, so the
+                        // waiting thread reads the final state.
+                        releaseWaiter = true;
                         // After the last status, every later status or progress call is dropped.
                         // Each scan job gets exactly one final notice, even if an error path and a
                         // completion both report.
@@ -773,6 +775,10 @@ namespace Elravo.ADK
                     }
                 }
                 sem.Release();
+                if (releaseWaiter)
+                {
+                    mre.Set();
+                }
             }
 
             /// <summary>
