@@ -315,6 +315,10 @@ namespace Elravo.ADK
                     // Usb retry中はconnection failureを通知しない。
                     this.scanResultCallbackImpl.ShouldCallbackConnectionFailure = false;
                 }
+                else
+                {
+                    this.scanResultCallbackImpl.ShouldCallbackConnectionFailure = true;
+                }
                 try
                 {
                     // lastFlag is false, so this notice neither releases the wait nor stops later
@@ -631,6 +635,7 @@ namespace Elravo.ADK
             public void StatusCallbackWait()
             {
                 this.mre.Wait();
+                this.mre.Reset();
             }
 
             /// <summary>
