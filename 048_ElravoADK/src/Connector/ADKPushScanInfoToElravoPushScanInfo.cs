@@ -123,6 +123,8 @@ namespace Elravo.ADK.Connector
                     builder.SetType(FileSaveSplit.Types.SplitType.PAGE);
                     break;
                 case PushScanInfo.FileSplitType.NUM:
+                    builder.SetEnabled(true);
+                    builder.SetType(FileSaveSplit.Types.SplitType.NUM);
                     break;
             }
 
