@@ -21,7 +21,7 @@ namespace Elravo.ADK.Connector
                 {CopyLayout.Copy_1to2, BrLayout.S1to2},
                 {CopyLayout.Copy_1to4, BrLayout.S1to4},
                 {CopyLayout.Single, BrLayout.S1to1},
-                {CopyLayout.Book_4to2, BrLayout.C4to2},
+                {CopyLayout.Book_4to2, BrLayout.B4to2},
 
             };
         }
