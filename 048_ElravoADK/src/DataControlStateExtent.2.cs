@@ -46,7 +46,7 @@ namespace Elravo.ADK
             {DataControlState.DeviceDoorOpenError, ElravoDataControlState.DeviceDoorOpenError },
             {DataControlState.DeviceServiceCallError, ElravoDataControlState.DeviceServiceCallError},
             {DataControlState.DeviceLowTonerError, ElravoDataControlState.DeviceLowTonerError },
-            {DataControlState.DeviceInactive, ElravoDataControlState.DeviceLowTonerError },
+            {DataControlState.DeviceInactive, ElravoDataControlState.DeviceInactive },
             {DataControlState.DeviceHoldError, ElravoDataControlState.DeviceHoldError },
             {DataControlState.NotExistScanner, ElravoDataControlState.NotExistScanner }
         };
