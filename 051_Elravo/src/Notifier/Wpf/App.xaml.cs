@@ -172,10 +172,10 @@ namespace Elravo.Notifier.Wpf
         {
             // The error report is sent after 5 s and off the caller's thread, so the main app has
             // time to start.
-            Task.Run(()=> {
+            new Thread(()=> {
                 Thread.Sleep(5000);
                 ErrorRequestManager.RequestSHCError(id);
-            });
+            }) { IsBackground = false }.Start();
         }
         
         private static PushScanCommand CreatePushScanCommand(CommandLineArgs args)
