@@ -125,6 +125,7 @@ namespace OfferingService.NetFramework
         }
         private static Condition GetCondition(NotificationCondition condition)
         {
+            condition = condition ?? new NotificationCondition();
             // Each array length matches the SizeConst of the matching Condition field: 16 for App
             // and OS, 256 for the rest.
             String[] app = new String[16];
