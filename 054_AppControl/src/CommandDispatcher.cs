@@ -76,6 +76,7 @@ namespace AppControl
                 {
                     msForCommand = CreateCurrentResponseStream(readBuffer, 0, numRead);
                     request = CommandRequest.Create(msForCommand);
+                    DisposeUnprocessedBuffer();
                 }
                 catch (InsufficientProtocolDataException ex)
                 {
