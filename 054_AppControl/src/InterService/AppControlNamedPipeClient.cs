@@ -83,11 +83,12 @@ namespace AppControl.InterService
                             throw new Exception(errMsg.Message);
                         }
 
+                        // Content that cannot be read as RESPONSE is reported as Error.
+                        retCode = CommandStatus.Error;
                         var result = CommonCommand.DeserializeFromJson<RESPONSE>(CommonCommand.ConvertByteArrayToString(response.Content, AppControl.CodePage.UTF_8));
 
-                        // Status is taken from the response, which is always Success at this
-                        // point.
-                        return new CommandResult<RESPONSE>() { Status = retCode, Result = result };
+                        // The response status is always Success at this point.
+                        return new CommandResult<RESPONSE>() { Status = CommandStatus.Success, Result = result };
                     }
                     else
                     {
