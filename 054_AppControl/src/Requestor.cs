@@ -61,6 +61,7 @@ namespace AppControl
                     {
                         msForCommand = CreateCurrentResponseStream(readBuffer, 0, numRead);
                         CommandResponse response = CommandResponse.Create(msForCommand);
+                        DisposeUnprocessedBuffer();
                         return response;
                     }
                     catch (InsufficientProtocolDataException ex)
