@@ -209,9 +209,10 @@ namespace AppControl.Service
                             throw new Exception(errorMessage.Message);
                         }
 
+                        retStatus = CommandStatus.Error;
                         var result = CommonCommand.DeserializeFromJson<RESPONSE>(CommonCommand.ConvertByteArrayToString(res.Content, CodePage.UTF_8));
 
-                        return new CommandResult<RESPONSE>() { Status = retStatus, Result = result };
+                        return new CommandResult<RESPONSE>() { Status = CommandStatus.Success, Result = result };
                     }
                     else
                     {
