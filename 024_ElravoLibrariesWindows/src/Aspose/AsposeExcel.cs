@@ -428,6 +428,7 @@ public class AsposeExcel : AsposeConvertToImageBase, IMSExcel
                 // SheetをPage単位でループ
                 for (var page = 0; page < sheetRender.PageCount; page++)
                 {
+                    cts.Token.ThrowIfCancellationRequested();
                     // 出力先ファイル名を生成
                     var outputFileName = GetOutputFileName(dstDir, "." + imagefiletype.ToString().ToLower());
                     // 変換処理
