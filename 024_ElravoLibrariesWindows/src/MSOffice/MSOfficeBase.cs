@@ -221,11 +221,12 @@ namespace Elravo.Libraries.Windows.MSOffice
         public async Task CanOpen(CancellationTokenSource cts, string password = null)
         {
             // The source-file check sits inside the TryLock branch but before the try/finally, so
-            // if it throws the lock is never released.
+            // it releases the lock itself before it throws.
             if (this.tryLockSemaphore.TryLock())
             {
                 if (!IsAvailableSrcFile())
                 {
+                    this.tryLockSemaphore.Release();
                     throw new ElravoCoreException(ElravoCoreErrorCode.APPLICATION_VOLUME_TRANSCODE_FAILURE);
                 }
 
@@ -310,6 +311,7 @@ namespace Elravo.Libraries.Windows.MSOffice
             {
                 if (!IsAvailableSrcFile())
                 {
+                    this.tryLockSemaphore.Release();
                     throw new ElravoCoreException(ElravoCoreErrorCode.APPLICATION_VOLUME_TRANSCODE_FAILURE);
                 }
                 try
