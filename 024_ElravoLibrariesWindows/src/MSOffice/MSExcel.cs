@@ -412,7 +412,10 @@ namespace Elravo.Libraries.Windows.MSOffice
         {
             await Task.Run(() =>
             {
-                excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
+                if (excel == null)
+                {
+                    excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
+                }
                 excel.Visible = false;
                 excel.DisplayAlerts = false;
 
