@@ -361,8 +361,14 @@ namespace Elravo.Libraries.ExecutionEnvironment
 
                 // Check write permission with access rules.
                 try {
-                    var rules = new DirectoryInfo(folderpath).GetAccessControl().GetAccessRules(true, true, typeof(System.Security.Principal.NTAccount));
-                    if( rules.Cast<System.Security.AccessControl.FileSystemAccessRule>().Any((rule) => rule.AccessControlType == System.Security.AccessControl.AccessControlType.Allow)) {
+                    var rules = new DirectoryInfo(folderpath).GetAccessControl().GetAccessRules(true, true, typeof(System.Security.Principal.SecurityIdentifier));
+                    var identity = System.Security.Principal.WindowsIdentity.GetCurrent();
+                    // Only rules that grant or deny write data to the current user or one of its groups count; a Deny rule wins.
+                    var writeRules = rules.Cast<System.Security.AccessControl.FileSystemAccessRule>().Where((rule) =>
+                        (rule.FileSystemRights & System.Security.AccessControl.FileSystemRights.WriteData) != 0 &&
+                        (rule.IdentityReference.Equals(identity.User) || (identity.Groups != null && identity.Groups.Contains(rule.IdentityReference)))).ToList();
+                    if( writeRules.Any((rule) => rule.AccessControlType == System.Security.AccessControl.AccessControlType.Allow) &&
+                        !writeRules.Any((rule) => rule.AccessControlType == System.Security.AccessControl.AccessControlType.Deny)) {
                         await LogOutput.LogWriteAsync(Event.None, "Output Directory is writable by Access Rule", objects: new object[] { rules }).ConfigureAwait(false);
                         return true;
                     }
