@@ -366,7 +366,7 @@ namespace Norvirex.AppDevKit.Scan
             int spaceForPaddings = padding ? (4 - (width * 3) % 4) % 4 : 0;  //パディング
             int stride = (width * 3 + spaceForPaddings + 3) / 4 * 4; //ビットマップの一列の幅(パディング込み)
 
-            return BitmapSource.Create(width, height, xdpi, ydpi, System.Windows.Media.PixelFormats.Rgb24, null, Marshal.UnsafeAddrOfPinnedArrayElement(bytes, 0), stride * height, stride);
+            return BitmapSource.Create(width, height, xdpi, ydpi, System.Windows.Media.PixelFormats.Rgb24, null, bytes, stride);
         }
 
         /// <summary>
@@ -385,8 +385,8 @@ namespace Norvirex.AppDevKit.Scan
             // 4byte 境界に合わせるため 0 付与
             int b = (bitmapWidth / 4 + (bitmapWidth % 4 == 0 ? 0 : 1)) * 4;
             // Rows are rounded up to a multiple of 4 bytes, for example width 5 gives stride 8.
-            // The buffer must hold stride*height bytes, and its pin must be held by the caller.
-            return BitmapSource.Create(bitmapWidth, bitmapHeight, xdpi, ydpi, System.Windows.Media.PixelFormats.Gray8, null, Marshal.UnsafeAddrOfPinnedArrayElement(bytes, 0), b * outHeight, b);
+            // The buffer must hold stride*height bytes.
+            return BitmapSource.Create(bitmapWidth, bitmapHeight, xdpi, ydpi, System.Windows.Media.PixelFormats.Gray8, null, bytes, b);
         }
 
         /// <summary>
@@ -406,7 +406,7 @@ namespace Norvirex.AppDevKit.Scan
             {
                 // BitmapSourceを作る処理．
                 var bitamap_Data = bmp.LockBits(new System.Drawing.Rectangle(0, 0, bmp.Width, 1), System.Drawing.Imaging.ImageLockMode.ReadWrite, bmp.PixelFormat);
-                return BitmapSource.Create(bitmapWidth, bitmapHeight, xdpi, ydpi, System.Windows.Media.PixelFormats.BlackWhite, null, Marshal.UnsafeAddrOfPinnedArrayElement(bytes, 0), Math.Abs(bitamap_Data.Stride) * bitmapHeight, bitamap_Data.Stride);
+                return BitmapSource.Create(bitmapWidth, bitmapHeight, xdpi, ydpi, System.Windows.Media.PixelFormats.BlackWhite, null, bytes, bitamap_Data.Stride);
             }
         }
     }

@@ -73,6 +73,22 @@ namespace System.Windows.Media.Imaging
             return new BitmapSource(image, pixelFormat);
         }
 
+        /// <summary>
+        /// Copies the rows of stride bytes from the pixel array.
+        /// </summary>
+        public static BitmapSource Create(int pixelWidth, int pixelHeight, double dpiX, double dpiY, PixelFormat pixelFormat, BitmapPalette palette, Array pixels, int stride)
+        {
+            var handle = GCHandle.Alloc(pixels, GCHandleType.Pinned);
+            try
+            {
+                return Create(pixelWidth, pixelHeight, dpiX, dpiY, pixelFormat, palette, handle.AddrOfPinnedObject(), Buffer.ByteLength(pixels), stride);
+            }
+            finally
+            {
+                handle.Free();
+            }
+        }
+
         public void Freeze()
         {
         }
