@@ -35,5 +35,13 @@ namespace MainInst.Tests
             Assert.False(closed);
             Assert.Null(dialog.IPAddress);
         }
+
+        [Fact]
+        public void TextThatIsNoNumberKeepsTheSearchButtonDisabled()
+        {
+            var dialog = new SearchIPAddressViewModel { IPAddress1 = "10", IPAddress2 = "0", IPAddress3 = "x", IPAddress4 = "1" };
+
+            Assert.False(dialog.SearchCommand.CanExecute());
+        }
     }
 }
