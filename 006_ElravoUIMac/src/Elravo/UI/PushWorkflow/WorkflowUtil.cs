@@ -179,7 +179,7 @@ namespace Elravo.UI.PushWorkflow
         /// </summary>
         public static Workflow GetWorkflow(IFile file, bool shouldStopCloudPreExecute = true)
         {
-            using (var fileStream = new FileStream(file.Path, FileMode.Open))
+            using (var fileStream = new FileStream(file.Path, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 using (var memoryStream = new MemoryStream((int)fileStream.Length))
                 {
