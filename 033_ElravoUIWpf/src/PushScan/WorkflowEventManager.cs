@@ -104,7 +104,7 @@ namespace Elravo.UI.Wpf.PushScan
         /// </summary>
         private static Workflow ReadWorkflow(string path)
         {
-            using (var fs = new FileStream(path, FileMode.Open))
+            using (var fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 var bytes = new byte[fs.Length];
                 fs.Read(bytes, 0, bytes.Length);
