@@ -46,8 +46,8 @@ namespace Elravo.UI.Wpf.Views.Converters
                     }
                 }
             }
-            // Any missing or mistyped input yields an int 0, not a double.
-            return 0;
+            // Any missing or mistyped input yields a width of 0.
+            return 0.0d;
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
