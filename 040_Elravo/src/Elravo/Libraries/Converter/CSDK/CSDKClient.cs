@@ -296,9 +296,8 @@ namespace Elravo.Libraries.Converter.CSDK {
 								8u, null, LogOutput.oc(res)).Wait();
 						}
 
-						// On the retry only a plain SUCCESS moves the file. In any other case the
-						// existence check below returns FILE_WRITE_ERR.
-						if (res == KernelAPI.SUCCESS) {
+						// As on the first pass, codes with the sign bit clear keep the output.
+						if (IgnoreWarningsHandleAsSuccess(res) == KernelAPI.SUCCESS) {
 							File.Move(outputFileName, param.OutputFile);
 						}
 					}
@@ -337,6 +336,7 @@ namespace Elravo.Libraries.Converter.CSDK {
 			int res = 0;
 
 			IntPtr ipLangArrayPtr = IntPtr.Zero;
+			IntPtr hPage = IntPtr.Zero;
 			try {
 				int pageCount = 0;
 				using (Foundation.NSUrl url = new Foundation.NSUrl (srcPDFFile, false)) {
@@ -359,7 +359,6 @@ namespace Elravo.Libraries.Converter.CSDK {
 				}
 
 				for(int p = KernelAPI.IMGF_FIRSTPAGE ; p < pageCount ; p++) {
-					IntPtr hPage;
 					// Warnings (sign bit clear) are logged and accepted. Only negative codes stop
 					// the run.
 					res = IgnoreWarningsHandleAsSuccess(KernelAPI.LoadImgF(hSettingsCollection, srcPDFFile, out hPage, p));
@@ -380,6 +379,8 @@ namespace Elravo.Libraries.Converter.CSDK {
 					if (res != KernelAPI.SUCCESS) {
 						throw new Exception();
 					}
+					KernelAPI.FreeImg(hPage);
+					hPage = IntPtr.Zero;
 					if (convertProgress != null) {
 						// Progress is one-based: after p = 0 it reports (1, pageCount).
 						convertProgress(p + 1, pageCount);
@@ -399,6 +400,8 @@ namespace Elravo.Libraries.Converter.CSDK {
 			}
 			finally {
 				// Runs on success, cancel and error alike.
+				if(hPage!=IntPtr.Zero)
+					KernelAPI.FreeImg(hPage);
 				if(ipLangArrayPtr!=IntPtr.Zero)
 					KernelAPI.FreeLanguagesPtr(ipLangArrayPtr);
 			}
@@ -516,9 +519,9 @@ namespace Elravo.Libraries.Converter.CSDK {
 			}
 
 			KernelAPI.FreeLanguagesPtr(langEnabledFlagsPtr);
-			// On error every page collected so far, from all files, is freed, and an empty list is
-			// returned.
-			if (res != KernelAPI.SUCCESS) {
+			// On error or cancel every page collected so far, from all files, is freed, and an
+			// empty list is returned.
+			if (res != KernelAPI.SUCCESS || hasCanceled) {
 				/// reset Error Case Process
 				foreach (var hPage in hPageList) {
 					KernelAPI.FreeImg(hPage);
