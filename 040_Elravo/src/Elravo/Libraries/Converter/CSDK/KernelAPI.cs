@@ -170,8 +170,8 @@ namespace Elravo.Libraries.Converter.CSDK
 
 		/// <summary>
 		/// Builds a 127-slot Int32 flag table indexed by Languages value, where 1 enables a
-		/// language. For example, language 3 writes 1 at byte offset 12. Every value must be below
-		/// 127. Duplicates just rewrite the same flag, and an empty sequence leaves all flags at 0.
+		/// language. For example, language 3 writes 1 at byte offset 12. A value outside 0 to 126,
+		/// such as LANG_AUTO, is skipped. Duplicates just rewrite the same flag, and an empty sequence leaves all flags at 0.
 		/// The caller must release the block with FreeLanguagesPtr.
 		/// </summary>
 		internal static IntPtr CreateLanguagesPtr(IEnumerable<Languages> languages)
@@ -185,6 +185,7 @@ namespace Elravo.Libraries.Converter.CSDK
 			}
 			foreach (var lang in languages)
 			{
+				if ((int)lang < 0 || (int)lang >= LANG_COUNT) continue;
 				Marshal.WriteInt32(p, (int)lang * sizeof(Int32), (int)1);
 			}
 			return p;
