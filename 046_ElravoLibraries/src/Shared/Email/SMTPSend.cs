@@ -25,6 +25,7 @@ namespace Elravo.Libraries.Shared.Email
         {
             await LogOutput.LogWriteAsync(LogOutput.Event.Entering, "SendAsync Start", 1,null,LogOutput.oc(messageParam,serverParam)).ConfigureAwait(false);
 
+            var openedStreams = new List<Stream>();
             try
             {
                 // https://github.com/jstedfast/MailKit
@@ -53,11 +54,13 @@ namespace Elravo.Libraries.Shared.Email
 
                 foreach (var attachedFilePath in messageParam.AttachedFileList)
                 {
-                    // Every attachment is labelled image/<extension>; Path.GetExtension keeps the
-                    // leading dot, e.g. ".jpg" gives the subtype ".jpg".
-                    var attachment = new MimePart("image", Path.GetExtension(attachedFilePath))
+                    // The file stays open until the send ends (closed in the finally below). The
+                    // content type comes from the file name, e.g. "image/jpeg" from "scan.jpg".
+                    var stream = File.OpenRead(attachedFilePath);
+                    openedStreams.Add(stream);
+                    var attachment = new MimePart(ContentType.Parse(MimeTypes.GetMimeType(attachedFilePath)))
                     {
-                        Content = new MimeContent(File.OpenRead(attachedFilePath), ContentEncoding.Default),
+                        Content = new MimeContent(stream, ContentEncoding.Default),
                         ContentDisposition = new ContentDisposition(ContentDisposition.Attachment),
                         ContentTransferEncoding = ContentEncoding.Base64,
                         FileName = Path.GetFileName(attachedFilePath)
@@ -128,6 +131,13 @@ namespace Elravo.Libraries.Shared.Email
                 // as false instead of thrown.
                 await LogOutput.LogWriteAsync(LogOutput.Event.Error, e.ToString(), 8, null, LogOutput.oc(messageParam,serverParam)).ConfigureAwait(false);
                 return false;
+            }
+            finally
+            {
+                foreach (var openedStream in openedStreams)
+                {
+                    openedStream.Dispose();
+                }
             }
 
             await LogOutput.LogWriteAsync(LogOutput.Event.Exiting, "SendAsync End", 1, null, LogOutput.oc(messageParam,serverParam)).ConfigureAwait(false);
