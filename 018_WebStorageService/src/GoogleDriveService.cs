@@ -135,8 +135,8 @@ namespace WebStorageService
                 // capacity.
                 MemoryStream ret = new MemoryStream(new byte[original.Length]);
                 original.CopyTo(ret);
-                // Position is left at the end after the copy, so the caller must rewind before
-                // reading.
+                // Rewound, so the caller reads from the start.
+                ret.Position = 0;
                 return ret;
             }
         }
