@@ -86,7 +86,19 @@ namespace WebStorageService
 
         public async Task<Result<IWebStorageFolder>> GetParentFolder(CancellationToken cancellationToken)
         {
-            return await service.GetFolder(item.parents[0].id, cancellationToken).ConfigureAwait(false);
+            try
+            {
+                // Only the first parent is used; an item with no parents yields a failed Result.
+                return await service.GetFolder(item.parents[0].id, cancellationToken).ConfigureAwait(false);
+            }
+            catch (ServiceException se)
+            {
+                return new Result<IWebStorageFolder>(se.Code, null);
+            }
+            catch (Exception ex)
+            {
+                return new Result<IWebStorageFolder>(ex);
+            }
         }
 
         public async Task<Result<System.IO.Stream>> GetThumbnail(CancellationToken cancellationToken)
