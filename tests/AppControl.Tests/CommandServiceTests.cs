@@ -29,13 +29,15 @@ namespace AppControl.Tests
     }
 
     /// <summary>
-    /// Test service plugin: kind 1 answers the request text upper-cased, kind 2 fails with a message.
+    /// Test service plugin: kind 1 answers the request text upper-cased, kind 2 fails with a message,
+    /// kind 3 answers Success with content that is no EchoResponse.
     /// </summary>
     public class EchoPlugin : ServicePlugin
     {
         public const byte Category = 0x21;
         public const byte KindEcho = 1;
         public const byte KindFail = 2;
+        public const byte KindGarbled = 3;
 
         public override CommandResponse ProcessCommandResponse(CommandRequest request)
         {
@@ -55,7 +57,7 @@ namespace AppControl.Tests
                 Category = request.Category,
                 CommandKind = request.CommandKind,
                 Status = (byte)CommandStatus.Success,
-                Content = CommonCommand.ConvertStringToByteArray(CommonCommand.SerializeToJson(new EchoResponse { Text = text.ToUpperInvariant() })),
+                Content = CommonCommand.ConvertStringToByteArray(request.CommandKind == KindGarbled ? "garbled" : CommonCommand.SerializeToJson(new EchoResponse { Text = text.ToUpperInvariant() })),
             };
         }
     }
@@ -196,6 +198,34 @@ namespace AppControl.Tests
             finally
             {
                 server.StopServer();
+            }
+        }
+    
+        [Fact]
+        public void SuccessReplyThatIsNoResultComesBackAsError()
+        {
+            int port = FreeLoopbackPort();
+            var network = new NetworkCommandServiceServer(port);
+            string pipeName = "AppControlTest" + Guid.NewGuid().ToString("N");
+            var pipe = new AppControlNamedPipeServer(pipeName);
+            network.RegisterServicePlugin(EchoPlugin.Category, new EchoPlugin());
+            pipe.RegisterServicePlugin(EchoPlugin.Category, new EchoPlugin());
+            network.StartServer();
+            pipe.StartServer();
+            try
+            {
+                var overNetwork = new NetworkCommandServiceClient("127.0.0.1", port, EchoPlugin.Category, CodePage.UTF_8)
+                    .ProcessCommandRequest<EchoRequest, EchoResponse>(EchoPlugin.KindGarbled, new EchoRequest { Text = "x" });
+                var overPipe = new AppControlNamedPipeClient(EchoPlugin.Category, pipeName, ".", 5000)
+                    .ProcessCommandRequest<EchoRequest, EchoResponse>(EchoPlugin.KindGarbled, new EchoRequest { Text = "x" });
+
+                Assert.Equal(CommandStatus.Error, overNetwork.Status);
+                Assert.Equal(CommandStatus.Error, overPipe.Status);
+            }
+            finally
+            {
+                network.StopServer();
+                pipe.StopServer();
             }
         }
     }
