@@ -99,9 +99,10 @@ namespace AppControl.InterService
                             throw new Exception(CommonCommand.DeserializeFromJson<ErrorMessage>(CommonCommand.ConvertByteArrayToString(res.Content, CodePage.UTF_8)).Message);
                         }
 
-                        // return the real result
+                        // return the real result; content that cannot be read as RESPONSE is reported as Error
+                        status = CommandStatus.Error;
                         var response = CommonCommand.DeserializeFromJson<RESPONSE>(CommonCommand.ConvertByteArrayToString(res.Content, CodePage.UTF_8));
-                        return new CommandResult<RESPONSE>() { Status = status, Result = response };
+                        return new CommandResult<RESPONSE>() { Status = CommandStatus.Success, Result = response };
                     }
                     else
                     {
