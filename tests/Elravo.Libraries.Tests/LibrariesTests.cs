@@ -105,6 +105,25 @@ namespace Elravo.Libraries.Tests
         }
 
         [Fact]
+        public async Task MailedScanIsNoLongerHeldOpenOnceSent()
+        {
+            var scan = Path.Combine(Path.GetTempPath(), $"Scan{Guid.NewGuid():N}.jpg");
+            File.WriteAllBytes(scan, new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+            using (var server = new LoopbackSmtpServer())
+            using (var cts = new CancellationTokenSource(TimeSpan.FromSeconds(20)))
+            {
+                var provider = new SMTPEmailServiceProvider(new EmailServerInfo(EmailServerSetting.Types.SendToEmailType.SMTP, "127.0.0.1", server.Port, "scanner", "", false, false, ""));
+                Assert.True(await provider.SendEmail("scanner@example.com", new[] { "pc@example.com" }, "Scan", "", new List<string> { scan }, "JPEG", cts.Token));
+            }
+
+            // Opening for sole use fails while the mail's attachment stream still holds the file.
+            using (new FileStream(scan, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+            }
+            File.Delete(scan);
+        }
+
+        [Fact]
         public async Task FirmwareCheckReportsTheNewVersionOnlyWhereTheServerOffersOne()
         {
             using (var server = new UpdateServerStandIn(new Dictionary<string, string> { { "MAIN", "Z0002" } }))
