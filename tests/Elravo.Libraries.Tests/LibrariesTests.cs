@@ -18,6 +18,7 @@ using Elravo.Libraries.Common.Util;
 using Elravo.Libraries.Shared.Device;
 using Elravo.Libraries.WinDesktop.Email;
 using Elravo.Libraries.WinDesktop.FTP;
+using Elravo.Libraries.WinDesktop.Util;
 using Google.ProtocolBuffers;
 using Norvirex.AppDevKit.UpdateCheck;
 using Norvirex.AppDevKit.UpdateCheck.Tests;
@@ -121,6 +122,19 @@ namespace Elravo.Libraries.Tests
             {
             }
             File.Delete(scan);
+        }
+
+        [Fact]
+        public void FileNamePreviewTakesAMacroOrADollarAtTheEnd()
+        {
+            RDI.RegisterType<IMetadataValueEncryptService, MetadataValueEncryptService>();
+            RDI.RegisterType<IProcessMetadataService, ProcessMetadataService>();
+            RDI.RegisterInstance<ICcCounterService>(new CcCounterService());
+            var macros = new MacroReplaceServiceWrapper();
+            macros.CreateService(false);
+
+            Assert.Equal("Scan" + DateTime.Now.Year, macros.GetExample("Scan$yyyy", null));
+            Assert.Equal("Scan$", macros.GetExample("Scan$", null));
         }
 
         [Fact]
