@@ -262,13 +262,13 @@ namespace Elravo.UI.Core.DisplayObjects
                 switch (c)
                 {
                     // "$$" stands for a literal '$' and falls through to the default branch. Any
-                    // other "$" starts a placeholder key that runs up to the next space. For
+                    // other "$" starts a placeholder key that runs up to the next space or the end. For
                     // example, "a$$b$yyyy " becomes the text "a$b" followed by a year chip.
                     case '$':
-                        c = str[++i];
+                        c = i + 1 < str.Length ? str[++i] : c;
                         if (c != '$')
                         {
-                            var length = str.IndexOf(' ', i) - i;
+                            var length = (str.IndexOf(' ', i) < 0 ? str.Length : str.IndexOf(' ', i)) - i;
                             var key = str.Substring(i, length);
                             // After this, i points at the terminating space, so the loop increment
                             // skips it.
@@ -686,10 +686,10 @@ namespace Elravo.UI.Core.DisplayObjects
                 switch (c)
                 {
                     case '$':
-                        c = fileName[++i];
+                        c = i + 1 < fileName.Length ? fileName[++i] : c;
                         if (c != '$')
                         {
-                            int length = fileName.IndexOf(' ', i) - i;
+                            int length = (fileName.IndexOf(' ', i) < 0 ? fileName.Length : fileName.IndexOf(' ', i)) - i;
                             string key = fileName.Substring(i, length);
                             i += length;
 
