@@ -67,6 +67,7 @@ namespace Elravo.Notifier.Wpf
         private System.Speech.Synthesis.SpeechSynthesizer speechSynthesizer = new System.Speech.Synthesis.SpeechSynthesizer();
         private static readonly string semaphoreName = "NotifierSemaphore";
         private static readonly int maxDisplayCount = 1000;
+        private static Task pendingErrorRequest;
         private const string workflowCmdArg = "-Workflow";
         private const string fromStartUpCmdArg = "--Startup";
         private const string fromInstallerCmdArg = "--LaunchWithDesktop";
@@ -294,6 +295,7 @@ namespace Elravo.Notifier.Wpf
                 if (!createdNew)
                 {
                     MyLogger.LogWriteAsync(MyLogger.Event.BfApi, $" ShutDown {createdNew}", 1);
+                    pendingErrorRequest?.Wait();
                     Shutdown();
                 }
             }
@@ -411,13 +413,12 @@ namespace Elravo.Notifier.Wpf
         }
 
         /// <summary>
-        /// Fire-and-forget. The five-second sleep runs on a pool thread, so the caller is never
-        /// blocked; the report goes out even if this process is shutting down meanwhile only while
-        /// the process is still alive.
+        /// The five-second sleep runs on a pool thread, so the caller is never blocked; a process
+        /// that exits at once waits for the report in ShutdownIfNeeded.
         /// </summary>
         public static void RequestSHCError(string id)
         {
-            Task.Run(async () =>
+            pendingErrorRequest = Task.Run(async () =>
             {
                 try
                 {
