@@ -578,8 +578,9 @@ namespace Elravo.ADK.Connector
                 if (c == '$')
                 {
                     // The pre-increment consumes the character after "$". With "$$" that second
-                    // "$" is emitted once, so "A$$B" becomes "A$B".
-                    if (customString[++i] == '$')
+                    // "$" is emitted once, so "A$$B" becomes "A$B". A "$" that ends the string
+                    // is emitted as it is.
+                    if (++i >= customString.Length || customString[i] == '$')
                     {
                         ret += '$';
                     }
