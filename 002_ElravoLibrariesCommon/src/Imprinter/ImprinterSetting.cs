@@ -121,10 +121,11 @@ namespace Elravo.Libraries.Common.Imprinter
                 if (imprinterFormat[p] == '$')
                 {
                     // $が連続する場合は$を1文字出力する
-                    if (imprinterFormat[++p] == '$')
+                    if (p + 1 == imprinterFormat.Length || imprinterFormat[++p] == '$')
                     {
                         // "$$" writes one literal '$' and starts no token; the '$' and the
-                        // character after it are both used up.
+                        // character after it are both used up. A '$' that ends the text is
+                        // written as it is.
                         replacedString += $"{imprinterFormat[p]}";
                         continue;
                     }
