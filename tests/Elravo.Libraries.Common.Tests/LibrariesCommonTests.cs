@@ -102,5 +102,16 @@ namespace Elravo.Libraries.Common.Tests
 
             Assert.Equal("Scanned " + DateTime.Now.Year, text);
         }
+
+        [Fact]
+        public void ImprinterTextEndingInADollarSignKeepsIt()
+        {
+            RDI.RegisterType<IMacroReplaceServiceWrapper, MacroReplaceServiceWrapper>();
+            RDI.RegisterType<IMetadataValueEncryptService, MetadataValueEncryptService>();
+            var scanParam = ScanParam.CreateBuilder().SetResolution(Resolution.CreateBuilder().SetXdpi(200).SetYdpi(200))
+                .SetScanAdvancedSettings(ScanAdvancedOption.CreateBuilder().SetImprinter(true).SetImprinterString("Total 5$")).BuildPartial();
+
+            Assert.Equal("Total 5$", ImprinterSetting.CreateImprinterSetting(scanParam).GetImprinterText(scanParam.ScanAdvancedSettings, null, null, null, 1));
+        }
     }
 }
