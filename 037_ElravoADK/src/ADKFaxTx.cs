@@ -362,6 +362,8 @@ namespace Elravo.ADK
             public void CallStatusCallback(ADKFaxTxStatus adkFaxTxStatus, BaseFuncState state, bool lastCallback = false, string detail = null)
             {
                 sem.Wait();
+                try
+                {
                 // The returned result's status first takes on the incoming values.
                 adFaxTxPreviewResult.ADKFuncStatus.Detail = adkFaxTxStatus.Detail;
                 adFaxTxPreviewResult.ADKFuncStatus.ElravoErrorInfo = adkFaxTxStatus.ElravoErrorInfo;
@@ -370,9 +372,17 @@ namespace Elravo.ADK
                 // detail before it is passed to the caller.
                 adkFaxTxStatus.State = state;
                 adkFaxTxStatus.Detail = detail;
+                if (lastCallback)
+                {
+                    adFaxTxPreviewResult.State = state;
+                }
 
                 statusCallback(adkFaxTxStatus);
-                sem.Release();
+                }
+                finally
+                {
+                    sem.Release();
+                }
             }
 
 
@@ -646,6 +656,8 @@ namespace Elravo.ADK
             public void CallbackInProgress()
             {
                 sem.Wait();
+                try
+                {
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_IN);
 
                 ADKFaxTxStatus status = null;
@@ -660,7 +672,11 @@ namespace Elravo.ADK
                 }
 
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(status));
-                sem.Release();
+                }
+                finally
+                {
+                    sem.Release();
+                }
             }
 
             /// <summary>
