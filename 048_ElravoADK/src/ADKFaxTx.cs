@@ -374,13 +374,19 @@ namespace Elravo.ADK
                 // while the semaphore is held. SemaphoreSlim is not reentrant, so a callback that
                 // reports back into this object would block forever.
                 sem.Wait();
+                try
+                {
                 ElravoFaxTxPreviewImage elravoPreview = this.CreateElravoFaxTxPreviewImage(preview);
                 // PageIndex comes from the device. The total is whichever count is current, so it
                 // can change during a run, e.g. from SourceImagesCount to the device total.
                 ADKFaxTxPreviewProgress adkFaxTxPreviewProgress = new ADKFaxTxPreviewProgress(preview.PageIndex, this.totalPreviewImage, elravoPreview);
                 imageList.Add(elravoPreview);
                 progressCallback(adkFaxTxPreviewProgress);
-                sem.Release();
+                }
+                finally
+                {
+                    sem.Release();
+                }
             }
 
             /// <summary>
@@ -393,6 +399,8 @@ namespace Elravo.ADK
             public void CallStatusCallback(ADKFaxTxStatus adkFaxTxStatus, BaseFuncState state, bool lastCallback = false, string detail = null)
             {
                 this.sem.Wait();
+                try
+                {
                 // The caller's status is copied into the shared result before its State and Detail
                 // are overwritten with the arguments. The returned result therefore keeps the
                 // original detail, while the status callback sees the detail argument. Swapping
@@ -407,7 +415,11 @@ namespace Elravo.ADK
                     this.adFaxTxPreviewResult.State = state;
                 }
                 this.statusCallback(adkFaxTxStatus);
-                this.sem.Release();
+                }
+                finally
+                {
+                    this.sem.Release();
+                }
             }
 
             private ElravoFaxTxPreviewImage CreateElravoFaxTxPreviewImage(FaxTxPreviewImage preview)
