@@ -229,16 +229,24 @@ namespace Elravo.ADK
                 // The semaphore serializes progress and status reports so that images are appended
                 // to the list and delivered to the caller one at a time.
                 sem.Wait();
+                try
+                {
                 var previewImage = CreateElravoFaxTxPreviewImage(preview);
                 ADKFaxTxPreviewProgress adkFaxTxPreviewProgress = new ADKFaxTxPreviewProgress((int) preview.PageIndex, (int) totalPreviewImage,  previewImage);
                 imageList.Add(previewImage);
                 this.progressCallback(adkFaxTxPreviewProgress);
-                sem.Release();
+                }
+                finally
+                {
+                    sem.Release();
+                }
             }
 
             public void CallStatusCallback(ADKFaxTxStatus adkFaxTxStatus, BaseFuncState state, bool lastCallback = false, string detail = null)
             {
                 sem.Wait();
+                try
+                {
                 // The given status is copied into the shared result so that the returned preview
                 // result reflects the last status reported.
                 this.adFaxTxPreviewResult.ADKFuncStatus.Detail = adkFaxTxStatus.Detail;
@@ -249,8 +257,16 @@ namespace Elravo.ADK
                 // reported.
                 adkFaxTxStatus.State = state;
                 adkFaxTxStatus.Detail = detail;
+                if (lastCallback)
+                {
+                    this.adFaxTxPreviewResult.State = state;
+                }
                 this.statusCallback(adkFaxTxStatus);
-                sem.Release();
+                }
+                finally
+                {
+                    sem.Release();
+                }
             }
             private ElravoFaxTxPreviewImage CreateElravoFaxTxPreviewImage(FaxTxPreviewImage preview)
             {
@@ -486,6 +502,8 @@ namespace Elravo.ADK
             public void CallbackInProgress()
             {
                 sem.Wait();
+                try
+                {
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.INFO).Wait();
                 ADKFaxTxStatus adkFaxTxStatus = null;
                 if (noticeFlag)
@@ -496,7 +514,11 @@ namespace Elravo.ADK
                 }
 
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.EXIT, ObjectContainer(adkFaxTxStatus)).Wait();
-                sem.Release();
+                }
+                finally
+                {
+                    sem.Release();
+                }
             }
             void CallbackSuccess()
             {
