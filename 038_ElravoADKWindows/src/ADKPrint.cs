@@ -769,6 +769,8 @@ namespace Elravo.ADK.Windows
             private void CallProgressCallback(PrintPreviewImage preview)
             {
                 this.sem.Wait();
+                try
+                {
                 // Images arriving after the final status are not added to the list and are not
                 // reported.
                 if (this.callbackFlg == true)
@@ -780,12 +782,18 @@ namespace Elravo.ADK.Windows
 
                     this.progressCallback(progress);
                 }
-                this.sem.Release();
+                }
+                finally
+                {
+                    this.sem.Release();
+                }
             }
 
             public void CallStatusCallback(ADKPrintStatus adkPrintStatus, BaseFuncState state, bool lastCallback = false, string detail = null)
             {
                 this.sem.Wait();
+                try
+                {
                 if (this.callbackFlg == true)
                 {
                     // The result copies the incoming status before state and detail are
@@ -805,11 +813,16 @@ namespace Elravo.ADK.Windows
                         // Marks the end of the preview: later calls of either kind are dropped,
                         // and the waiter is released.
                         this.callbackFlg = false;
+                        this.adkPrintPreviewResult.State = state;
                         mre.Set();
                     }
 
                 }
-                this.sem.Release();
+                }
+                finally
+                {
+                    this.sem.Release();
+                }
             }
 
 
