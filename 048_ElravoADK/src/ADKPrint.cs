@@ -176,7 +176,8 @@ namespace Elravo.ADK
             private void CallProgressCallback(PrintPreviewImage preview)
             {
                 sem.Wait();
-
+                try
+                {
                 if (callbackFlg)
                 {
                     ElravoPrintPreviewImage elravoPrintPreviewImage = CreateElravoPrintPreviewImage(preview);
@@ -184,7 +185,11 @@ namespace Elravo.ADK
                     imageList.Add(elravoPrintPreviewImage);
                     progressCallback(adkPrintPreviewProgress);
                 }
-                sem.Release();
+                }
+                finally
+                {
+                    sem.Release();
+                }
             }
 
             /// <summary>
@@ -194,7 +199,8 @@ namespace Elravo.ADK
             public void CallStatusCallback(ADKPrintStatus adkPrintStatus, BaseFuncState state, bool lastCallback = false, string detail = null)
             {
                 sem.Wait();
-
+                try
+                {
                 if (callbackFlg)
                 {
                     // Copy into the shared result first. The next two lines change the passed
@@ -203,12 +209,19 @@ namespace Elravo.ADK
                     adkPrintPreviewResult.ADKFuncStatus.Detail = adkPrintStatus.Detail;
                     adkPrintPreviewResult.ADKFuncStatus.ElravoErrorInfo = adkPrintStatus.ElravoErrorInfo;
                     adkPrintPreviewResult.ADKFuncStatus.State = adkPrintStatus.State;
+                    if (lastCallback)
+                    {
+                        adkPrintPreviewResult.State = state;
+                    }
                     adkPrintStatus.State = state;
                     adkPrintStatus.Detail = detail;
                     statusCallback(adkPrintStatus);
                 }
-
-                sem.Release();
+                }
+                finally
+                {
+                    sem.Release();
+                }
             }
 
             private ElravoPrintPreviewImage CreateElravoPrintPreviewImage(PrintPreviewImage preview)
