@@ -578,6 +578,8 @@ namespace Elravo.ADK
                 // The semaphore keeps the image list and the progress callback in step when
                 // service callbacks arrive on different threads.
                 this.sem.Wait();
+                try
+                {
                 if (this.callbackFlg)
                 {
                     ElravoPrintPreviewImage elravoPrintPreviewImage = CreateElravoPrintPreviewImage(preview);
@@ -591,7 +593,11 @@ namespace Elravo.ADK
 
                     this.progressCallback(adkPrintPreviewProgress);
                 }
-                this.sem.Release();
+                }
+                finally
+                {
+                    this.sem.Release();
+                }
             }
 
             /// <summary>ステータスコールバックを呼び出す</summary>
@@ -602,6 +608,8 @@ namespace Elravo.ADK
                 // Status updates take the same semaphore as progress updates, so a status is never
                 // interleaved with a page being added.
                 this.sem.Wait();
+                try
+                {
                 if (this.callbackFlg)
                 {
                     this.adkPrintPreviewResult.ADKFuncStatus.Detail = adkPrintStatus.Detail;
@@ -610,12 +618,20 @@ namespace Elravo.ADK
                     // ADKFuncStatus has already taken the incoming state and detail above. Only
                     // the object handed to statusCallback is overwritten with the given state and
                     // detail. The two can therefore differ.
+                    if (lastCallback)
+                    {
+                        this.adkPrintPreviewResult.State = state;
+                    }
                     adkPrintStatus.State = state;
                     adkPrintStatus.Detail = detail;
 
                     this.statusCallback(adkPrintStatus);
                 }
-                this.sem.Release();
+                }
+                finally
+                {
+                    this.sem.Release();
+                }
             }
 
             /// <summary>プレビュー画像情報をRodem用画像情報で新規作成</summary>
