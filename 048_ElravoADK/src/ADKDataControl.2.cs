@@ -1044,7 +1044,8 @@ namespace Elravo.ADK
             private async void CallProgressCallback(ReceivedFaxImage image)
             {
                 sem.Wait();
-
+                try
+                {
                 if (this.noticeFlag)
                 {
                     // A JPEG page is reported as delivered by the device. Both the page index and
@@ -1089,8 +1090,16 @@ namespace Elravo.ADK
                         }).ConfigureAwait(false);
                     }
                 }
-
-                sem.Release();
+                }
+                catch (Exception ex)
+                {
+                    var elravoErrorInfo = new ElravoErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, functionCode), null);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.OtherLibException, "", 8, elravoErrorInfo, LogOutput.ObjectContainer(ex)).ConfigureAwait(false);
+                }
+                finally
+                {
+                    sem.Release();
+                }
             }
 
             /// <summary>
