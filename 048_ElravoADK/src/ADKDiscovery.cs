@@ -158,8 +158,8 @@ namespace Elravo.ADK
                         //execute adk discovery
                         var discoveryTask = adkDiscoveryWrapper.Start(_param, deviceDiscoverCallbackImpl, lightMode);
                         // Rechecks the network at once (TimeSpan.Zero) and then every 5000 ms; a
-                        // failure sends a final ERROR and stops the wrapper, while the timer runs
-                        // on until NullfyObject disposes it.
+                        // failure sends a final ERROR and stops the wrapper. The timer is disposed
+                        // once the wrapper's discovery ends, or by NullfyObject.
                         timer = new System.Threading.Timer(new TimerCallback((state) =>
                         {
                             try{
@@ -174,6 +174,7 @@ namespace Elravo.ADK
 
                         }), null, TimeSpan.Zero, TimeSpan.FromMilliseconds(5000));
                         discoveryTask.Wait(token);
+                        timer?.Dispose();
                     }
                 }
                 catch(Exception e)
