@@ -225,8 +225,9 @@ namespace Elravo.ADK
                         // Cancel確認
                         CheckCancel();
                         // Blocks until the SDK search task completes; the timer keeps polling
-                        // meanwhile.
+                        // meanwhile and is disposed once it has.
                         discoveryTask.Wait();
+                        timer?.Dispose();
                     }
                 }
                 catch (Exception e)
