@@ -277,7 +277,7 @@ namespace Elravo.ADK
             }
             catch
             {
-                errorCode = ElravoCoreErrorCode.ELRAVO_OK;
+                errorCode = ElravoCoreErrorCode.ELRAVO_CANCEL_ERROR_ADK_UNEXECUTED;
             }
             return errorCode;
         }
@@ -311,10 +311,15 @@ namespace Elravo.ADK
                     serviceCreateResult = QueryState.IPPConnectionError;
                 }
                 // Replaces a finished, failed attempt with a new one for later calls. This call
-                // carries on with the current wrapper state.
-                if ((serviceCreateResult != QueryState.Success) && serviceCreateTaskWaiter.IsCompleted)
+                // then fails with the creation's error.
+                var createResult = serviceCreateResult;
+                if ((createResult != QueryState.Success) && serviceCreateTaskWaiter.IsCompleted)
                 {
                     serviceCreateTaskWaiter = _serviceCreator.CreateTask(token);
+                }
+                if (createResult != QueryState.Success)
+                {
+                    throw new ElravoCoreException(queryErrorDic[createResult]);
                 }
                 // Any param not in SupportParams, whatever the reason, ends as
                 // QUERY_UNSUPPORTED_ACQUISITION_PARAMETER.
