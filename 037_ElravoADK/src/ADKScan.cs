@@ -655,6 +655,9 @@ namespace Elravo.ADK
             public void CallStatusCallback(ADKScanStatus adkScanStatus, bool lastFlag = false)
             {
                 if (disposedCallback) return;
+                // The waiter is released only after the semaphore, since StartScan disposes it
+                // once released.
+                bool releaseWaiter = false;
                 this.sem.Wait();
                 try
                 {
@@ -670,7 +673,7 @@ namespace Elravo.ADK
                         {
                             this.adkScanResult.ADKScanStatus = adkScanStatus;
                             this.adkScanResult.State = adkScanStatus.State;
-                            this.mre.Set();
+                            releaseWaiter = true;
                         }
                     }
                     else
@@ -680,7 +683,7 @@ namespace Elravo.ADK
                         {
                             this.adkScanResult.ADKScanStatus = adkScanStatus;
                             this.adkScanResult.State = adkScanStatus.State;
-                            this.mre.Set();
+                            releaseWaiter = true;
                             // Once a final status has reached the caller, noticeFlag blocks all
                             // later progress and status callbacks. A suppressed busy status does
                             // not clear it, so a retried scan can still report.
@@ -692,6 +695,10 @@ namespace Elravo.ADK
                 finally
                 {
                     this.sem.Release();
+                }
+                if (releaseWaiter)
+                {
+                    this.mre.Set();
                 }
             }
 
