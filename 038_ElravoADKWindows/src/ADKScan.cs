@@ -513,7 +513,10 @@ namespace Elravo.ADK.Windows
 					return;
 				}
 
+				bool releaseWaiter = false;
 				sem.Wait();
+				try
+				{
 				if (noticeFlag)
 				{
 					statusCallback(adkScanStatus);
@@ -524,15 +527,24 @@ namespace Elravo.ADK.Windows
 						// StartScan never returns a result whose status is still PROCESSING.
 						adkScanResult.State = adkScanStatus.State;
 
-						// Waking StatusCallbackWait and clearing noticeFlag inside the semaphore
-						// makes the first final status the only one delivered. Any later status or
-						// progress call is then dropped, so a late device callback after an error
-						// or cancel cannot overwrite the result.
-						mre.Set();
+						// Clearing noticeFlag inside the semaphore makes the first final status
+						// the only one delivered. Any later status or progress call is then
+						// dropped, so a late device callback after an error or cancel cannot
+						// overwrite the result. StatusCallbackWait is woken after the semaphore,
+						// since StartScan disposes it once woken.
+						releaseWaiter = true;
 						noticeFlag = false;
 					}
 				}
-				sem.Release();
+				}
+				finally
+				{
+					sem.Release();
+				}
+				if (releaseWaiter)
+				{
+					mre.Set();
+				}
 			}
 
 			/// <summary>
