@@ -573,7 +573,7 @@ namespace Elravo.ADK
                     // p3], and inserting null at index 1 yields [p1, null, p3].
                     var se = this.scannedImageList.Where(s => s.Value != null).OrderBy(s => s.Key).Select(s => s.Value.FullName);
                     this.adkScanResult.imagePathList = se.ToList();
-                    foreach (int page in this.blankPageList)
+                    foreach (int page in this.blankPageList.OrderBy(p => p))
                     {
                         this.adkScanResult.imagePathList.Insert(page - 1, null);
                     }
@@ -599,7 +599,7 @@ namespace Elravo.ADK
                 if (sel != null)
                 {
                     this.adkScanResult.imagePathList = sel.ToList();
-                    foreach (int page in this.blankPageList)
+                    foreach (int page in this.blankPageList.OrderBy(p => p))
                     {
                         this.adkScanResult.imagePathList.Insert(page - 1, null);
                     }
@@ -650,7 +650,10 @@ namespace Elravo.ADK
                     return;
                 }
 
+                bool releaseWaiter = false;
                 this.sem.Wait();
+                try
+                {
                 if (this.noticeFlag)
                 {
                     // A status carrying RetryableElravoErrorCode is held back from the caller while
@@ -663,7 +666,7 @@ namespace Elravo.ADK
                         {
                             this.adkScanResult.ADKScanStatus = adkScanStatus;
                             this.adkScanResult.State = adkScanStatus.State;
-                            this.mre.Set();
+                            releaseWaiter = true;
                         }
                     }
                     else
@@ -676,13 +679,21 @@ namespace Elravo.ADK
                         {
                             this.adkScanResult.ADKScanStatus = adkScanStatus;
                             this.adkScanResult.State = adkScanStatus.State;
-                            this.mre.Set();
+                            releaseWaiter = true;
                             this.noticeFlag = false;
                         }
                     }                    
                 }
-
-                this.sem.Release();
+                }
+                finally
+                {
+                    this.sem.Release();
+                }
+                // StartScan may dispose the semaphore once woken, so it is woken after the release.
+                if (releaseWaiter)
+                {
+                    this.mre.Set();
+                }
             }
 
             /// <summary>
