@@ -663,13 +663,13 @@ namespace Elravo.ADK
 
                         adkScanResult.imagePathList = items.ToList();
                         //add blank page
-                        foreach (var pageIndex in blankPageList)
+                        foreach (var pageIndex in blankPageList.OrderBy(p => p))
                         {
                             // Puts a null at each blank page's place so the list lines up with
                             // page numbers. This assumes PageIndex counts from 1: blanks at pages
                             // 2 and 4 of five scanned paths give path1, null, path2, null, path3,
-                            // path4, path5. Inserting in the order blanks were recorded keeps
-                            // earlier positions fixed only if blankPageList is ascending.
+                            // path4, path5. Inserting in ascending page order keeps earlier
+                            // positions fixed.
                             adkScanResult.imagePathList.Insert((pageIndex - 1), null);
                         }
                         //Complete scan
@@ -699,7 +699,7 @@ namespace Elravo.ADK
                         {
                             adkScanResult.imagePathList = items.ToList();
                             //add blank page
-                            foreach (var pageIndex in blankPageList)
+                            foreach (var pageIndex in blankPageList.OrderBy(p => p))
                             {
                                 // Same padding as on success, so a failed scan still returns the
                                 // pages taken before the error in page order, with nulls at the
@@ -757,6 +757,8 @@ namespace Elravo.ADK
                 // the same time and never interleave with the final-notice switch.
                 bool releaseWaiter = false;
                 sem.Wait();
+                try
+                {
                 if (noticeFlag)
                 {
                     statusCallback.Invoke(adkScanStatus);
@@ -774,7 +776,11 @@ namespace Elravo.ADK
                         noticeFlag = false;
                     }
                 }
-                sem.Release();
+                }
+                finally
+                {
+                    sem.Release();
+                }
                 if (releaseWaiter)
                 {
                     mre.Set();
