@@ -158,6 +158,19 @@ namespace Elravo.ADK.Tests
         }
 
         [Fact]
+        public async Task AScanWhoseStatusHandlerThrowsEndsInAnErrorInsteadOfHanging()
+        {
+            var provider = await ScanProviderAsync(2);
+            var capability = await provider.GetScanCapability();
+
+            // off the test's thread: a hung scan blocks the thread that calls it
+            var result = await Task.Run(() => provider.Scan(AppScanParam(ScanColorType.COLORTYPE_COLOR), capability,
+                s => throw new InvalidOperationException("the app's status handler failed"), r => { })).WaitAsync(TimeSpan.FromSeconds(30));
+
+            Assert.Equal(BaseFuncState.Error, result.State);
+        }
+
+        [Fact]
         public async Task AnEmptyFeederIsReportedAsTheDeviceMapsIt()
         {
             var provider = await ScanProviderAsync(0);
