@@ -338,6 +338,27 @@ namespace Elravo.Functions.Tests
         }
 
         [Fact]
+        public async Task ScannedPagesConvertedTwoToAFileEndInOnePdf()
+        {
+            // scan -> convert to PDF, two pages a file -> copy to a folder: each scanned page carries its details under the same key
+            ScanTwoPages();
+            var outputDir = NewFolder("out");
+            var workflow = Workflow.CreateBuilder().SetUuid(Guid.NewGuid().ToString()).SetDescription(WorkflowDescription.CreateBuilder().SetName("scan to pdf").SetComment(string.Empty))
+                .AddInputJobs(Job<ScanJobExecutor>(ScanJobParam.CreateBuilder().SetJobCommon(Common(true)).SetDeviceInfo(ScanDevice).SetScanParam(ScanA4InColour()).Build()))
+                .AddFilterJobs(Job<ConvertImageExecutor>(ConvertImageJobParam.CreateBuilder().SetJobCommon(Common(true)).SetFileType(FileType.PDF).SetPdfOption(CSDKParam.CreateBuilder().SetIsSearchable(false)).SetPagesPerFile(2).Build()))
+                .AddOutputJobs(Job<SaveFileToLocalDirectory>(SaveFileToLocalDirectoryJobParam.CreateBuilder().SetJobCommon(Common(true)).SetAutoCreateDirectory(false).SetOutputDirectory(outputDir)
+                    .SetFileNameRule(FileNameRule.CreateBuilder().AddNameBlock(Block(NameBlock.Types.NamingTypeEnum.Custom, "Scan", string.Empty)).SetExtension("pdf")).Build()))
+                .Build();
+            var log = new List<string>();
+
+            var state = await Run(workflow, 0, log);
+
+            Assert.True(state == WorkflowState.Complete, string.Join(Environment.NewLine, log));
+            var pdf = File.ReadAllText(Assert.Single(Directory.GetFiles(outputDir)), System.Text.Encoding.Latin1);
+            Assert.Matches(new Regex(@"/Count 2 "), pdf);
+        }
+
+        [Fact]
         public async Task MailServerThatDoesNotAnswerEndsTheRunInError()
         {
             ScanTwoPages();
