@@ -320,11 +320,9 @@ namespace Elravo.Functions.BaseFunc
                     result = new FaxTxResult(adkFaxTxResult.State, adkFaxTxResult.ADKFuncStatus.ElravoErrorInfo);
                     await LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "FaxTxProvider.SendFax End", 1, GetLastErrorInfo(), result).ConfigureAwait(false);
                 }
-                catch (Exception)
+                catch (Exception e)
                 {
-                    // Every exception from the send is reported as ProhibitOperation, not
-                    // converted from the exception as the other methods do.
-                    SetLastErrorInfo(ElravoCoreErrorCode.ADK_RInterProhibitOperation, null);
+                    SetLastErrorInfo(Elravo.Common.Error.ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode));
                     result = new FaxTxResult(BaseFuncState.Error, GetLastErrorInfo());
 
                     await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "FaxTxProvider.SendFax Exception", 8, GetLastErrorInfo(), result).ConfigureAwait(false);
