@@ -177,11 +177,14 @@ namespace Elravo.Functions.BaseFunc
                     var isOperation = false;
                     // Only the first Cancel for a running job reaches Abort. Later calls for the
                     // same job find cancelRequested already true and fall through to
-                    // ProhibitOperation. Abort runs outside this lock so a slow device call does
+                    // ProhibitOperation, as does a call whose job released the lock before this
+                    // lock was taken. Abort runs outside this lock so a slow device call does
                     // not block the job's own clean-up.
                     lock (_cancelLockObj)
                     {
-                        if (cancelRequested == false)
+                        bool lockFree = _printLockObj.TryLock();
+                        if (lockFree) { _printLockObj.Release(); }
+                        if (!lockFree && cancelRequested == false)
                         {
                             cancelRequested = true;
                             isOperation = true;
