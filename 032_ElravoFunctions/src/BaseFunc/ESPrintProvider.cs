@@ -383,16 +383,13 @@ namespace Elravo.Functions.BaseFunc
                     await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcEnd, "ESPrintProvider.Print End",
                         1, GetLastErrorInfo(), LogOutput.ObjectContainer(result));
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // Any exception here is reported as ProhibitOperation rather than converted
-                    // from the exception.
-                    this.SetLastErrorInfo(ElravoCoreErrorCode.ProhibitOperation, null);
+                    this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.ESPrint, MajorCode.Invalid, MinorCode.Invalid));
                     result = new ESPrintResult(BaseFuncState.Error, this.GetLastErrorInfo());
 
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcException, "ESPrintProvider.Print Exception",
                         8, GetLastErrorInfo(), LogOutput.ObjectContainer(result)).Wait();
-                    // Internal error. Ignore "catch" content.
                 }
                 finally
                 {
