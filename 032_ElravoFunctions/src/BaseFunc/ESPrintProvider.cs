@@ -432,8 +432,11 @@ namespace Elravo.Functions.BaseFunc
                 {
                     lock (this._cancelLockObj)
                     {
-                        // If cancel request is accepted, return true.
-                        if (this.cancelRequested == false)
+                        // If cancel request is accepted, return true. A job that released the
+                        // print lock before this lock was taken is not cancelled.
+                        bool lockFree = this._printLockObj.TryLock();
+                        if (lockFree) { this._printLockObj.Release(); }
+                        if (!lockFree && this.cancelRequested == false)
                         {
                             this.cancelRequested = true;
 
