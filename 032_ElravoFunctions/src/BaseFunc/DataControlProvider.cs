@@ -1111,8 +1111,11 @@ namespace Elravo.Functions.BaseFunc
                     {
                         // Only the first Cancel during one command calls Abort. A second Cancel
                         // finds the flag still set, falls through to the ProhibitOperation path
-                        // and returns false.
-                        if (!cancelRequested)
+                        // and returns false, as does one whose command released the command lock
+                        // before this lock was taken.
+                        bool lockFree = _dataControlLockObj.TryLock();
+                        if (lockFree) { _dataControlLockObj.Release(); }
+                        if (!lockFree && !cancelRequested)
                         {
                             cancelRequested = true;
                             // This runs while _cancelLockObj is held, so the running command
