@@ -321,13 +321,13 @@ namespace Norvirex.AppDevKit.FaxTx
                         throw new Exception("MIB validation for Phoenix Support/Enabled has failed.");
                     }
 
-                    // An unreadable flag counts as false. Either flag being true is enough to
-                    // query the symbols.
+                    // An unreadable flag counts as false. Both flags must be true to query the
+                    // symbols.
                     var support = _oidPhoenixSupport.GetValue() ?? false;
                     var enabled = _oidPhoenixEnabled.GetValue() ?? false;
 
                     // Phoenix サーバーとコネクションして　Phoenix からシンボルを取得
-                    if (support || enabled)
+                    if (support && enabled)
                     {
                         // This method is synchronous, so the async query runs on the thread pool
                         // and the call blocks on Result.
