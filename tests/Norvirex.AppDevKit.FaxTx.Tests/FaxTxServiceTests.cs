@@ -113,6 +113,28 @@ namespace Norvirex.AppDevKit.FaxTx.Tests
         }
 
         [Fact]
+        public async Task FaxIsSentThroughADeviceThatSupportsPhoenixButHasItSwitchedOff()
+        {
+            // A switched-off service does not answer.
+            device.SetInteger(new BrOID.OID_PhoenixEnabled().Mib.Original, 0);
+            phoenix.Dispose();
+            FaxTxCapabilities caps;
+            var service = CreateService(out caps);
+            Assert.Equal(new[] { DialPrefixMode.NoPrefix }, caps.DialPrefixModes);
+            var job = new FaxTxJob(cache) { Prefix = DialPrefixMode.NoPrefix };
+            job.Addresses.Add("0311112222");
+            job.SourceImages.Add(Page("p1.png"));
+            job.ImageParams.SizeType = DocumentSize.A4;
+            var callback = new Results();
+
+            await service.StartSendFax(job, callback).WaitAsync(TimeSpan.FromSeconds(60));
+
+            Assert.True(callback.Last.State == FaxTxState.Success, callback.Last.Detail + callback.Last.ErrorLocation);
+            for (int i = 0; i < 100 && device.RawJobs.Count == 0; i++) await Task.Delay(50);
+            Assert.Contains("@PJL SET FAXADDRESS=\"0311112222\"", Encoding.ASCII.GetString(Assert.Single(device.RawJobs)));
+        }
+
+        [Fact]
         public async Task AddressWithTheDevicePbxSymbolIsRefusedWhenThePrefixIsAlwaysDialled()
         {
             FaxTxCapabilities caps;
