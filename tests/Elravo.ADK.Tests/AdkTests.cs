@@ -183,6 +183,21 @@ namespace Elravo.ADK.Tests
             }
         }
 
+        [Fact]
+        public async Task ACopyThatTheDeviceEndsWithAPaperJamIsAnError()
+        {
+            using (var phoenix = new PhoenixDeviceStandIn { CopyDoneErrorInfo = (int)Norvirex.DataControl.BrErrorInfo.ERR_INFO_PAPER_JAM })
+            {
+                RDI.RegisterInstance<Elravo.Libraries.Common.Util.IHttpToUsbBridgeService>(new UsbBridge { Url = "http://" + phoenix.Authority + "/" });
+                var provider = new CopyProvider(UsbDevice((await DiscoverAsync()).DeviceInfoCapability));
+
+                var result = await provider.Copy(TwoCopies(), e => { }, e => { }).WaitAsync(TimeSpan.FromSeconds(30));
+
+                Assert.Equal(BaseFuncState.Error, result.BaseFuncState);
+                Assert.Equal(Elravo.Common.Error.ElravoCoreErrorCode.CopyOtherError, result.ElravoErrorInfo.ElravoCoreErrorCode);
+            }
+        }
+
         /// <summary>
         /// Over the network the copy goes to the device over HTTPS, and the session layer checks the certificate against the
         /// user's trusted ones: the device's self-made certificate is refused until the user trusts it, as for a real device.

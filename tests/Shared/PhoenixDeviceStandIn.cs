@@ -42,6 +42,8 @@ namespace Norvirex.Tests.Shared
         private readonly Dictionary<int, string> jobSessions = new Dictionary<int, string>();
         /// <summary>Time the device takes per printed copy.</summary>
         public TimeSpan PageTime { get; set; } = TimeSpan.FromMilliseconds(20);
+        /// <summary>The error (BrErrorInfo number) a copy job ends with; 0 for none.</summary>
+        public int CopyDoneErrorInfo { get; set; }
 
         public PhoenixDeviceStandIn()
         {
@@ -211,15 +213,15 @@ namespace Norvirex.Tests.Shared
                     JobEvents[id].Add(new BrSerioEvent { jobOnePagePrintedEvent = new BrJobOnePagePrintedEvent { pageNumber = i + 1 } });
                 }
             }
-            lock (sync) Finish(id, 2, 2, io.numCopies);
+            lock (sync) Finish(id, 2, 2, io.numCopies, CopyDoneErrorInfo);
         }
 
-        private void Finish(int id, int status, int reason, int pages)
+        private void Finish(int id, int status, int reason, int pages, int errorInfo = 0)
         {
             var events = JobEvents[id];
             if (events.Any(e => e.jobDoneEvent != null)) return;
             events.Add(new BrSerioEvent { jobStatusChangedEvent = new BrJobStatusChangedEvent { status = status, reason = reason } });
-            events.Add(new BrSerioEvent { jobDoneEvent = new BrJobDoneEvent { jobName = "copy", numPages = pages } });
+            events.Add(new BrSerioEvent { jobDoneEvent = new BrJobDoneEvent { jobName = "copy", numPages = pages, errorInfo = errorInfo } });
         }
 
         private static T Read<T>(HttpListenerRequest req)
