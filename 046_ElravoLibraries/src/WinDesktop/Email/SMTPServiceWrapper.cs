@@ -67,7 +67,7 @@ namespace Elravo.Libraries.WinDesktop.Email
                     {
                         var attachmentStream = File.OpenRead(path);
                         openedStreams.Add(attachmentStream);
-                        MimePart imagePart = new MimePart("image", Path.GetExtension(path).Remove(0, 1))
+                        MimePart imagePart = new MimePart(ContentType.Parse(MimeTypes.GetMimeType(path)))
                         {
                             Content = new MimeContent(attachmentStream, ContentEncoding.Default),
                             ContentDisposition = new ContentDisposition(ContentDisposition.Attachment),
