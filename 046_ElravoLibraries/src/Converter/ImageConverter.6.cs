@@ -622,8 +622,7 @@ namespace Elravo.Libraries.Converter
         }
 
         /// <summary>
-        /// The bytes are wrapped as an 8-bit grey WPF bitmap source. The array must be pinned by
-        /// the caller for as long as the source is used.
+        /// The bytes are copied into an 8-bit grey WPF bitmap source.
         /// </summary>
         private BitmapSource CreateTrueGrayBitmapSourceFromBytes(
     byte[] bytes, int bitmapWidth, int bitmapHeight, int xdpi, int ydpi)
@@ -637,8 +636,7 @@ namespace Elravo.Libraries.Converter
                 bitmapWidth, bitmapHeight,
                 xdpi, ydpi,
                 System.Windows.Media.PixelFormats.Gray8, null,
-                Marshal.UnsafeAddrOfPinnedArrayElement(bytes, 0),
-                horizontalSize * verticalSize, horizontalSize);
+                bytes, horizontalSize);
             return bmpSource;
         }
 
