@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Threading;
 using System.Threading.Tasks;
 using Elravo.UI.Shared.Wpf;
@@ -40,6 +41,46 @@ namespace Elravo.UI.Shared.Wpf.Tests
                 Assert.Equal(request.ID, gotRequest.ID);
                 Assert.Equal(RequestCommand<string>.CommandType.Start, gotRequest.Command);
                 Assert.Equal(request.Param, gotRequest.Param);
+            }
+            finally
+            {
+                SHCNamedPipeServer.DataReceived -= handler;
+                SHCNamedPipeServer.TerminateServer();
+            }
+        }
+
+        /// <summary>
+        /// The app sends its states one after another (033 WorkflowEventBase.NotifyEvent): a state sent while the server's
+        /// handler still works on the one before reaches the handler too, after it.
+        /// </summary>
+        [Fact]
+        public async Task DataSentWhileTheHandlerWorksOnEarlierDataReachesItNext()
+        {
+            var pipeName = SHCPipeName.NotifyEvent + "_test_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var received = new BlockingCollection<int>();
+            var secondSent = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+            EventHandler<SHCNamedPipeServer.DataReceivedEventArgs> handler = (s, e) =>
+            {
+                received.Add(e.ReceivedData.DataType);
+                if (e.ReceivedData.DataType == 1)
+                {
+                    secondSent.Task.Wait(TimeSpan.FromSeconds(10));
+                }
+            };
+            SHCNamedPipeServer.DataReceived += handler;
+            SHCNamedPipeServer.InitializeServer(pipeName);
+            try
+            {
+                Task<SHCNamedPipeClient.RequestStatus> Send(int type) => new SHCNamedPipeClient(pipeName, ".", 10000)
+                    .SendDataObjectAsync(new SHCNamedPipeDataObject { DataType = type, Data = new byte[] { 1 } });
+
+                Assert.Equal(SHCNamedPipeClient.RequestStatus.Success, await Send(1));
+                Assert.True(received.TryTake(out _, TimeSpan.FromSeconds(10)));
+                Assert.Equal(SHCNamedPipeClient.RequestStatus.Success, await Send(2));
+                secondSent.SetResult();
+
+                Assert.True(received.TryTake(out var second, TimeSpan.FromSeconds(10)));
+                Assert.Equal(2, second);
             }
             finally
             {

@@ -95,6 +95,7 @@ namespace Elravo.UI.Shared.Wpf
         /// </summary>
         private void DataReceiveThread(object empty)
         {
+            NamedPipeServerStream listener = null;
             while (!_terminateThread)
             {
                 try
@@ -107,6 +108,13 @@ namespace Elravo.UI.Shared.Wpf
                         ps = new PipeSecurity();
                         WindowsIdentity identity = WindowsIdentity.GetCurrent();
                         ps.AddAccessRule(new PipeAccessRule(identity.User, PipeAccessRights.ReadWrite, AccessControlType.Allow));
+                    }
+                    else
+                    {
+                        // That socket is closed with the last server stream of its name, and a client that connects while a
+                        // message is being handled waits on it. This idle stream keeps it for the thread's life, so such a
+                        // client is served by the next pass instead of being dropped with the socket.
+                        listener ??= new NamedPipeServerStream(_pipeName, PipeDirection.InOut, PIPE_INSTANCES, PipeTransmissionMode.Byte, PipeOptions.Asynchronous, 0, 0);
                     }
 
                     using (var server = ps == null
@@ -160,6 +168,8 @@ namespace Elravo.UI.Shared.Wpf
                     Console.WriteLine(ex.Message);
                 }
             }
+
+            listener?.Dispose();
         }
 
         /// <summary>
