@@ -286,7 +286,7 @@ namespace Norvirex.AppDevKit.Print
                                 throw new ArgumentException("Not supported media size.");
                             }
 
-                            var inchSize = (BrSizeF)BrInchSize.GetInchSize(mediaSize);
+                            var inchSize = BrInchSize.GetInchSize(mediaSize);
                             double widthMaxInPixels;
                             double resolution;
                             // When the preview box is taller in proportion than the paper, width
@@ -294,14 +294,14 @@ namespace Norvirex.AppDevKit.Print
                             // 8.5x11 paper is width-bound, giving about 47 pixels per inch.
                             if ((double)previewHeightMax / (double)previewWidthMax > inchSize.Height / inchSize.Width)
                             {
-                                widthMaxInPixels = (double)previewWidthMax / (double)inchSize.Width;
+                                widthMaxInPixels = (double)previewWidthMax / inchSize.Width;
                                 // resolution is the scale from input dpi down to preview pixels
                                 // per inch; e.g. 47 / 300 dpi is about 0.157.
                                 resolution = widthMaxInPixels / ticket.PageInputResolution.XDpi;
                             }
                             else
                             {
-                                widthMaxInPixels = (double)previewHeightMax / (double)inchSize.Height;
+                                widthMaxInPixels = (double)previewHeightMax / inchSize.Height;
                                 resolution = widthMaxInPixels / ticket.PageInputResolution.YDpi;
                             }
 
@@ -471,17 +471,17 @@ namespace Norvirex.AppDevKit.Print
                 throw new ArgumentException("Not supported media size.");
             }
 
-            var inchSize = (BrSizeF)BrInchSize.GetInchSize(mediaSize);
+            var inchSize = BrInchSize.GetInchSize(mediaSize);
             double widthMaxInPixels = 0;
             double resolution;
             if ((double)previewHeightMax / (double)previewWidthMax > inchSize.Height / inchSize.Width)
             {
-                widthMaxInPixels = (double)previewWidthMax / (double)inchSize.Width;
+                widthMaxInPixels = (double)previewWidthMax / inchSize.Width;
                 resolution = widthMaxInPixels / ticket.PageInputResolution.XDpi;
             }
             else
             {
-                widthMaxInPixels = (double)previewHeightMax / (double)inchSize.Height;
+                widthMaxInPixels = (double)previewHeightMax / inchSize.Height;
                 resolution = widthMaxInPixels / ticket.PageInputResolution.YDpi;
             }
 

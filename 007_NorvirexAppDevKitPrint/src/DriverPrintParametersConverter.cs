@@ -573,7 +573,7 @@ namespace Norvirex.AppDevKit.Print
 			// in the list.
 			if (ret.Count < 1)
 			{
-				ret.Add(new Resolution() { XDpi = (int)600, YDpi = (int)600 });
+				ret.Add(new Resolution() { XDpi = 600, YDpi = 600 });
 			}
 			return ret;
 		}

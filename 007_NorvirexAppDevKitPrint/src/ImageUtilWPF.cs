@@ -201,9 +201,9 @@ namespace Norvirex.AppDevKit.Print
                             // ex).255 * 0.11 + 0          + 0          = 27.05 → 27
 
                             byte gray = (byte)(pPixel[0] * 0.11 + pPixel[1] * 0.59 + pPixel[2] * 0.30);
-                            pPixel[0] = (byte)gray;
-                            pPixel[1] = (byte)gray;
-                            pPixel[2] = (byte)gray;
+                            pPixel[0] = gray;
+                            pPixel[1] = gray;
+                            pPixel[2] = gray;
             }
                     }
                 }

@@ -324,8 +324,8 @@ namespace Norvirex.AppDevKit.Scan
         {
             case devif_type.DEVIF_TYPE_USB:
                 ci.Interface = ConnectionType.Usb;
-                ci.ProductID = (UInt16)devinfo.usbId.idProduct;
-                ci.VendorID = (UInt16)devinfo.usbId.idVendor;
+                ci.ProductID = devinfo.usbId.idProduct;
+                ci.VendorID = devinfo.usbId.idVendor;
                 break;
 
             case devif_type.DEVIF_TYPE_NETWORK:

@@ -178,8 +178,8 @@ namespace Norvirex.AppDevKit.FaxTx {
 				size.Unit = MeasurementUnit.Micrometer;
 				// Paper size is scaled by 1000 into micrometres, so it is taken to be in
 				// millimetres; e.g. 210 becomes 210000.
-				size.Width = (int)(((BrSizeF)ret.Item1.PaperSize).Width * 1000d);
-				size.Height = (int)(((BrSizeF)ret.Item1.PaperSize).Height * 1000d);
+				size.Width = (int)(ret.Item1.PaperSize.Width * 1000d);
+				size.Height = (int)(ret.Item1.PaperSize.Height * 1000d);
 
 				var res = new Common.Resolution();
 				// Fine is 200x200 dpi, anything else 200x100; pixel area is inches times dpi, e.g.

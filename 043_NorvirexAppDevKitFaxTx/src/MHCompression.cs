@@ -325,7 +325,7 @@ namespace Norvirex.AppDevKit.FaxTx {
 					tempS = this.white_table[length, 1];
 				} else {
 					// Makeup codes are indexed by length/64 - 1; e.g. 128 uses entry 1.
-					length = (long)(length / 64) - 1;
+					length = (length / 64) - 1;
 					tempI = this.white_tablee[length, 0];
 					tempS = this.white_tablee[length, 1];
 				}
@@ -335,7 +335,7 @@ namespace Norvirex.AppDevKit.FaxTx {
 					tempI = this.black_table[length, 0];
 					tempS = this.black_table[length, 1];
 				} else {
-					length = (long)(length / 64) - 1;
+					length = (length / 64) - 1;
 					tempI = this.black_tablee[length, 0];
 					tempS = this.black_tablee[length, 1];
 				}
