@@ -55,8 +55,7 @@ namespace Norvirex.AppDevKit.Print
             // instead of an exception.
             try
             {
-                ADKPrintQueue q = _printServer.GetPrintQueue(queueName);
-                return q;
+                return _printServer.GetPrintQueue(queueName);
             }
             catch (System.Exception)
             {

@@ -246,15 +246,13 @@ namespace Norvirex.AppDevKit.Print
 		/// <summary>Create Extended Data for QueueServer Constructor.</summary>
 		internal DriverPrintExtendedData CreateExtraData(System.Printing.PrintTicket defaultTicket)
 		{
-			DriverPrintExtendedData extended = new DriverPrintExtendedData()
+			return new DriverPrintExtendedData()
 			{
 				QueueName = PrintQueueName,
 				PrintQueueDefaultTicket = System.Text.Encoding.UTF8.GetString(defaultTicket.GetXmlStream().ToArray()),
 				PrintQueueCapabilities = _xmlCapabilities,
 				CustomXPSCapabilities = _customCapabilities
 			};
-
-			return extended;
 		}
 
 		/// <summary>Validation for ADKPrintJobParameters.</summary>
@@ -687,12 +685,11 @@ namespace Norvirex.AppDevKit.Print
 			{
 				return new DriverMediaSize();
 			}
-			var size = new DriverMediaSize(
+			return new DriverMediaSize(
 				printerFullSizeDotX: validResult.ValidatedPrintTicket.PageMediaSize.Width.Value,
 				printerFullSizeDotY: validResult.ValidatedPrintTicket.PageMediaSize.Height.Value,
 				printerMarginPositionLeft: customMediaSize.Borderless ? -validCaps.PageImageableArea.OriginWidth : validCaps.PageImageableArea.OriginWidth,
 				printerMarginPositionTop: customMediaSize.Borderless ? -validCaps.PageImageableArea.OriginHeight : validCaps.PageImageableArea.OriginHeight);
-			return size;
 		}
 
 		/// <summary>Get CustomXPSMediaSize from CustomXPSCapabilities Object.</summary>

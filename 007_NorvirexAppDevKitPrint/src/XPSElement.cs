@@ -204,9 +204,7 @@ namespace Norvirex.AppDevKit.Print
 
             // No xmlns attribute is added here; the element relies on declarations from its
             // ancestors.
-            var element = new XElement(xn0 + qname.LocalPart);
- 
-            return element;
+            return new XElement(xn0 + qname.LocalPart);
         }
 
         /// <summary>

@@ -717,8 +717,7 @@ namespace Norvirex.AppDevKit.DataControl
             try
             {
 
-                var result = await serviceTaskDelegate();
-                return result;
+                return await serviceTaskDelegate();
             }
             catch (Norvirex.DataControl.BrSerioIOException ex)
             {

@@ -334,13 +334,11 @@ namespace Norvirex.AppDevKit.Scan
                 break;
         }
 
-        Norvirex.AppDevKit.Common.DeviceInfo ret = new Common.DeviceInfo()
+        return new Common.DeviceInfo()
         {
            ModelName = devinfo.nameDevice,
            ConnectionInfo = ci,
         };
-
-        return ret;
     }
 
     #endregion Convert DeviceInfo
@@ -350,7 +348,7 @@ namespace Norvirex.AppDevKit.Scan
     private ScanCapabilities ConvertScannerCapability(BS_SCANNER_CAPABILITY caps)
     {
         // The save file types are a fixed list, whatever the device reports.
-        ScanCapabilities ret = new ScanCapabilities()
+        return new ScanCapabilities()
         {
             CommandVersion = (CommandVersion)(caps.commandVersion),
             ModelName = caps.modelName,
@@ -384,8 +382,6 @@ namespace Norvirex.AppDevKit.Scan
                 CardslotX = (ScanPaperSettingPosition.ScanPaperPotision)caps.paperPosition.cardslotX, CardslotY = (ScanPaperSettingPosition.ScanPaperPotision)caps.paperPosition.cardslotY,
             },
         };
-
-        return ret;
     }
 
     private DeviceCategory ConvertDeviceCategory(DEVICECATEGORY deviceCategory)
@@ -741,7 +737,7 @@ namespace Norvirex.AppDevKit.Scan
     #region Convert ScannerParamter
     private BS_SCANNER_PARAMETERS ConvertScannerParameters(ScanTicket ticket)
     {
-        BS_SCANNER_PARAMETERS ret = new BS_SCANNER_PARAMETERS()
+        return new BS_SCANNER_PARAMETERS()
         {
             resolutionX = (UInt32)ticket.ScanResolution.XDpi,
             resolutionY = (UInt32)ticket.ScanResolution.YDpi,
@@ -753,7 +749,6 @@ namespace Norvirex.AppDevKit.Scan
             paperSource = ConvertPaperSource(ticket.PaperSource),
             enhanced = GetAdvancedParameters(ticket),
         };
-        return ret;
     }
 
     private COLORTYPE ConvertColorType(ScanColor color)

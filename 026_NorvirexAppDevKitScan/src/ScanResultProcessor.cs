@@ -850,8 +850,7 @@ namespace Norvirex.AppDevKit.Scan
         /// <returns>File to be saved</returns>
         private IBrFileInfo CreateSaveFileInCache(string fileName)
         {
-            IBrFileInfo file = _cacheDir.CreateNewFile(fileName);
-            return file;
+            return _cacheDir.CreateNewFile(fileName);
         }
 
         /// <summary>

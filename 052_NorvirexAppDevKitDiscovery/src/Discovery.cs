@@ -96,12 +96,11 @@ namespace Norvirex.AppDevKit.Discovery
                 if (deviceInfo?.ConnectionInfo == null || string.IsNullOrEmpty(deviceInfo.ConnectionInfo.IPAddress)) return deviceInfo;
                 var current = Query(deviceInfo.ConnectionInfo.IPAddress, TimeoutMilliseconds);
                 if (current == null) return deviceInfo;
-                var updated = new DeviceInfo(deviceInfo.GetPersistentInfo())
+                return new DeviceInfo(deviceInfo.GetPersistentInfo())
                 {
                     Category = current.Category,
                     SupportedFunctions = current.SupportedFunctions,
                 };
-                return updated;
             });
         }
 

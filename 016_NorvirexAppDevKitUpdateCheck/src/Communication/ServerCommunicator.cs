@@ -29,8 +29,7 @@ namespace Norvirex.AppDevKit.UpdateCheck.Communication
                 // Send and read both use ConfigureAwait(false), so the rest of the method does not
                 // return to the caller's synchronization context.
                 var response = await HttpClientExtensions.PostAsync(client, url, xml, token).ConfigureAwait(false);
-                var content = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-                return content;
+                return await response.Content.ReadAsStringAsync().ConfigureAwait(false);
             }
         }
 

@@ -118,8 +118,7 @@ namespace Norvirex.AppDevKit.Query2.Device.Network
 				var oid = new OID_BrInfoSubscCapability();
 				var command = new SingleMibCommand();
 				var value = await command.SendAsync(factory, ipAddress, oid, token).ConfigureAwait(false);
-				var subInfo = new SubscInformation(value);
-				return subInfo;
+				return new SubscInformation(value);
 			}
 		}
 

@@ -29,8 +29,7 @@ namespace Norvirex.AppDevKit.UpdateCheck.Communication.XML.Utility
             using (var sr = new StringReader(xml))
             using (var xr = XmlReader.Create(sr, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit }))
             {
-                var obj = serializer.Deserialize(xr);
-                return obj;
+                return serializer.Deserialize(xr);
             }
         }
 

@@ -22,8 +22,7 @@ namespace Rendatix.AppDevKit.Query2.Communication.Command.MIBCommand.FirmUpdateS
             var oid = new OID_BrAutoFirmUpdateDayOfWeek();
 
             // A reply with no bytes throws here.
-            var value = (await new SingleMibCommand().SendAsync(factory, ipAddress, oid, token).ConfigureAwait(false))[0];
-            return value;
+            return (await new SingleMibCommand().SendAsync(factory, ipAddress, oid, token).ConfigureAwait(false))[0];
         }
     }
 }

@@ -22,8 +22,7 @@ namespace Rendatix.AppDevKit.Query2.Communication.Command.MIBCommand.FirmUpdateS
         {
             var oid = new OID_BrSelfFirmUpdateCapability();
 
-            var value = await new SingleMibCommand().SendAsync(factory, ipAddress, oid, token).ConfigureAwait(false);
-            return value;
+            return await new SingleMibCommand().SendAsync(factory, ipAddress, oid, token).ConfigureAwait(false);
         }
     }
 }
