@@ -28,8 +28,8 @@ namespace Norvirex.AppDevKit.Print
         {
             get
             {
-                double width = this.XPSUnitWidth / 96;
-                double height = this.XPSUnitHeight / 96;
+                double width = this.XPSUnitWidth / XPSCommon.XPS_UNIT;
+                double height = this.XPSUnitHeight / XPSCommon.XPS_UNIT;
                 return new System.Windows.Size(width, height);
             }
         }
@@ -41,8 +41,8 @@ namespace Norvirex.AppDevKit.Print
         {
             get
             {
-                double offsetX = this.XPSUnitOffsetX / 96;
-                double offsetY = this.XPSUnitOffsetY / 96;
+                double offsetX = this.XPSUnitOffsetX / XPSCommon.XPS_UNIT;
+                double offsetY = this.XPSUnitOffsetY / XPSCommon.XPS_UNIT;
                 return new System.Windows.Point(offsetX, offsetY);
             }
         }

@@ -356,8 +356,8 @@ namespace Norvirex.AppDevKit.Print
                 milimiterSize.Unit = BRADKCommon.MeasurementUnit.Milimeter;
                 // Paper size in inches is multiplied by 25.4 to give the millimetre figure stored in
                 // RectSize.
-                milimiterSize.Width = (int)(borderlessMediaSize.PaperSize.Width * 25.4); //[milimeter]
-                milimiterSize.Height = (int)(borderlessMediaSize.PaperSize.Height * 25.4); //[milimeter]
+                milimiterSize.Width = (int)(borderlessMediaSize.PaperSize.Width * XPSCommon.MM_PER_INCH); //[milimeter]
+                milimiterSize.Height = (int)(borderlessMediaSize.PaperSize.Height * XPSCommon.MM_PER_INCH); //[milimeter]
 
                 // Calculate pixel unit paper area
                 BRADKCommon.Resolution pixelRes = ticket.PageInputResolution;

@@ -896,8 +896,8 @@ namespace Norvirex.AppDevKit.Scan
                                     pushTicket.DocumentSize.SizeType = DocumentSize.Custom;
                                     pushTicket.DocumentSize.CustomSize = new RectSize()
                                     {
-                                        Width = (int)(checkSize.Width * 1000),
-                                        Height = (int)(checkSize.Height * 1000),
+                                        Width = (int)(checkSize.Width * INCH_PER_MILLIINCH),
+                                        Height = (int)(checkSize.Height * INCH_PER_MILLIINCH),
                                         Unit = MeasurementUnit.Inch,
                                     };
                                 }
@@ -1073,11 +1073,11 @@ namespace Norvirex.AppDevKit.Scan
                     {
                         // ADF機種では、最大幅(ピクセル)をmm換算した値が最大幅(mm)より3mm以上大きい場合、最大幅(mm)から最大幅(ピクセル)を算出し直す。
                         // 1 inch = 25.4 mm
-                        if ((scannerInformation.mMaxWidthPixel * 25.4 / scannerInformation.mResolution.Width - scannerInformation.mMaxWidthMM) >= 3)
+                        if ((scannerInformation.mMaxWidthPixel * MM_PER_INCH / scannerInformation.mResolution.Width - scannerInformation.mMaxWidthMM) >= 3)
                         {
                             // Recomputed from the mm width and floored so the area never exceeds
                             // the physical maximum; e.g. floor(210 * 600 / 25.4) = 4960 px.
-                            scannerInformation.mMaxWidthPixel = (int)Math.Floor(scannerInformation.mMaxWidthMM * scannerInformation.mResolution.Width / 25.4);
+                            scannerInformation.mMaxWidthPixel = (int)Math.Floor(scannerInformation.mMaxWidthMM * scannerInformation.mResolution.Width / MM_PER_INCH);
                         }
                     }
 
@@ -1814,7 +1814,7 @@ namespace Norvirex.AppDevKit.Scan
                 // thousandths of an inch, then it is put back.
                 var tmpUnit = documentSize.CustomSize.Unit;
                 documentSize.CustomSize.Unit = MeasurementUnit.Inch;
-                paper = new Paper(documentSize.CustomSize.Width / 1000.0, documentSize.CustomSize.Height / 1000.0);
+                paper = new Paper(documentSize.CustomSize.Width / INCH_PER_MILLIINCH, documentSize.CustomSize.Height / INCH_PER_MILLIINCH);
                 documentSize.CustomSize.Unit = tmpUnit;
             }
 
@@ -1822,8 +1822,8 @@ namespace Norvirex.AppDevKit.Scan
             {
                 // Margins in mm are subtracted on both sides, then converted to pixels; e.g. A4 at
                 // 300 dpi with a 3 mm margin gives (8.268 - 0.236) * 300 = 2409 px wide.
-                int width = (int)((paper.Width - 2.0 * margin.Width / 25.4) * resolution.Width);
-                int height = (int)((paper.Height - 2.0 * margin.Height / 25.4) * resolution.Height);
+                int width = (int)((paper.Width - 2.0 * margin.Width / MM_PER_INCH) * resolution.Width);
+                int height = (int)((paper.Height - 2.0 * margin.Height / MM_PER_INCH) * resolution.Height);
 
                 // Business cards lie rotated on the flatbed, so width and height are swapped.
                 if (libSize == BrMediaSize.BCard && paperSource == BrScanCommandParameters.BrScanPaperSource.F_B)
@@ -2110,24 +2110,24 @@ namespace Norvirex.AppDevKit.Scan
         };
 
         internal static Dictionary<BrMediaSize, Paper> DocumentSizeDataTable = new Dictionary<BrMediaSize, Paper>(){
-            {BrMediaSize.A3, new Paper(297 / 25.4, 420 / 25.4)},
-            {BrMediaSize.A4, new Paper(210 / 25.4, 297 / 25.4)},
-            {BrMediaSize.A5, new Paper(148 / 25.4, 210 / 25.4)},
-            {BrMediaSize.A6, new Paper(105 / 25.4, 148 / 25.4)},
-            {BrMediaSize.B4, new Paper(250 / 25.4, 353 / 25.4)},
-            {BrMediaSize.B5, new Paper(176 / 25.4, 250 / 25.4)},
-            {BrMediaSize.B6, new Paper(125 / 25.4, 176 / 25.4)},
-            {BrMediaSize.BCard, new Paper(60 / 25.4 , 90 / 25.4)},
-            {BrMediaSize.BCardRotated, new Paper(90 / 25.4 , 60 / 25.4)},
+            {BrMediaSize.A3, new Paper(297 / MM_PER_INCH, 420 / MM_PER_INCH)},
+            {BrMediaSize.A4, new Paper(210 / MM_PER_INCH, 297 / MM_PER_INCH)},
+            {BrMediaSize.A5, new Paper(148 / MM_PER_INCH, 210 / MM_PER_INCH)},
+            {BrMediaSize.A6, new Paper(105 / MM_PER_INCH, 148 / MM_PER_INCH)},
+            {BrMediaSize.B4, new Paper(250 / MM_PER_INCH, 353 / MM_PER_INCH)},
+            {BrMediaSize.B5, new Paper(176 / MM_PER_INCH, 250 / MM_PER_INCH)},
+            {BrMediaSize.B6, new Paper(125 / MM_PER_INCH, 176 / MM_PER_INCH)},
+            {BrMediaSize.BCard, new Paper(60 / MM_PER_INCH , 90 / MM_PER_INCH)},
+            {BrMediaSize.BCardRotated, new Paper(90 / MM_PER_INCH , 60 / MM_PER_INCH)},
             {BrMediaSize.C6, new Paper(8.27, 13)},
-            {BrMediaSize.JPostcard1, new Paper(100 / 25.4, 148 / 25.4)},
-            {BrMediaSize.JPostcard2, new Paper(200 / 25.4, 148 / 25.4)},
-            {BrMediaSize.Chou3, new Paper(120 / 25.4, 235 / 25.4)},
-            {BrMediaSize.You4, new Paper(105 / 25.4, 235 / 25.4)},
-            {BrMediaSize.C5, new Paper(162 / 25.4, 229 / 25.4)},
-            {BrMediaSize.JISB4, new Paper(257 / 25.4, 364 / 25.4)},
-            {BrMediaSize.JISB5, new Paper(182 / 25.4, 257 / 25.4)},
-            {BrMediaSize.JISB6, new Paper(128 / 25.4, 182 / 25.4)},
+            {BrMediaSize.JPostcard1, new Paper(100 / MM_PER_INCH, 148 / MM_PER_INCH)},
+            {BrMediaSize.JPostcard2, new Paper(200 / MM_PER_INCH, 148 / MM_PER_INCH)},
+            {BrMediaSize.Chou3, new Paper(120 / MM_PER_INCH, 235 / MM_PER_INCH)},
+            {BrMediaSize.You4, new Paper(105 / MM_PER_INCH, 235 / MM_PER_INCH)},
+            {BrMediaSize.C5, new Paper(162 / MM_PER_INCH, 229 / MM_PER_INCH)},
+            {BrMediaSize.JISB4, new Paper(257 / MM_PER_INCH, 364 / MM_PER_INCH)},
+            {BrMediaSize.JISB5, new Paper(182 / MM_PER_INCH, 257 / MM_PER_INCH)},
+            {BrMediaSize.JISB6, new Paper(128 / MM_PER_INCH, 182 / MM_PER_INCH)},
             {BrMediaSize.Executive, new Paper(7.25, 10.5)},
             {BrMediaSize.Index4x6, new Paper(4, 6)},
             {BrMediaSize.Index5x8, new Paper(5, 8)},
@@ -2136,7 +2136,7 @@ namespace Norvirex.AppDevKit.Scan
             {BrMediaSize.Letter, new Paper(8.5, 11)},
             {BrMediaSize.DecCertificatePostcard1, new Paper(5, 7)},
             {BrMediaSize.DecCertificatePostcard2, new Paper(3.5, 5)},
-            {BrMediaSize.LongPaper, new Paper(8.5, 862 / 25.4)},
+            {BrMediaSize.LongPaper, new Paper(8.5, 862 / MM_PER_INCH)},
         };
         #endregion
 
