@@ -52,7 +52,7 @@ namespace Norvirex.AppDevKit.FaxTx {
 		};
 
 		// white run len table extended
-		int[,] white_tablee = new int[,]{
+		int[,] white_makeup_table = new int[,]{
 		 {-3, 6912},	{-3, 4608},	{-2, 5888},		//0-2  
 		 {-1, 14080},{ 0, 13824},{ 0, 14080},	//3-5
 		 { 0, 25600},{ 0, 25856},{ 0, 26624},	//6-8 
@@ -100,7 +100,7 @@ namespace Norvirex.AppDevKit.FaxTx {
 
 		// black run length table extended
 		#region black run length table extended
-		int[,] black_tablee = new int[,] {
+		int[,] black_makeup_table = new int[,] {
 		 {2, 3840},   {4, 51200}, {4, 51456},	//0-2
 		 {4, 23296},  {4, 13056}, {4, 13312},	//3-5
 		 {4, 13568},  { 5, 27648}, {5, 27904},	//6-8
@@ -326,8 +326,8 @@ namespace Norvirex.AppDevKit.FaxTx {
 				} else {
 					// Makeup codes are indexed by length/64 - 1; e.g. 128 uses entry 1.
 					length = (length / 64) - 1;
-					tempI = this.white_tablee[length, 0];
-					tempS = this.white_tablee[length, 1];
+					tempI = this.white_makeup_table[length, 0];
+					tempS = this.white_makeup_table[length, 1];
 				}
 			} else		    // black
 			{
@@ -336,8 +336,8 @@ namespace Norvirex.AppDevKit.FaxTx {
 					tempS = this.black_table[length, 1];
 				} else {
 					length = (length / 64) - 1;
-					tempI = this.black_tablee[length, 0];
-					tempS = this.black_tablee[length, 1];
+					tempI = this.black_makeup_table[length, 0];
+					tempS = this.black_makeup_table[length, 1];
 				}
 			}
 
