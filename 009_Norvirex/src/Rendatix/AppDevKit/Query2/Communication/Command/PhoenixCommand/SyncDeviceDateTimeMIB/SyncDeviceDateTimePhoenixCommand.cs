@@ -54,9 +54,9 @@ namespace Rendatix.AppDevKit.Query2.Communication.Command.PhoenixCommand.SyncDev
                 var result = await client.PostMibAsync(ipAddress, request);
                 // A missing item in the reply counts as failure, because a null status is not
                 // equal to "0".
-                var mybrclockresult = result.Items.FirstOrDefault(i => i.Key == myTimeZoneKey)?.Status == "0";
-                var mybrsyscresult = result.Items.FirstOrDefault(i => i.Key == systemDateKey)?.Status == "0";
-                return mybrclockresult && mybrsyscresult;
+                var timeZoneAccepted = result.Items.FirstOrDefault(i => i.Key == myTimeZoneKey)?.Status == "0";
+                var systemDateAccepted = result.Items.FirstOrDefault(i => i.Key == systemDateKey)?.Status == "0";
+                return timeZoneAccepted && systemDateAccepted;
             }
             catch
             {
