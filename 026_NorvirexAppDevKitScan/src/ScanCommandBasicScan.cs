@@ -532,16 +532,16 @@ namespace Norvirex.AppDevKit.Scan
                             // FlatbedとADFの一方が対応サイズをもてない場合があるのがややこしい。サンプルではADFを取得しようとしてError 18、FBの場合はError 33。以下幅広く捕捉する方針。
                             bool wasAdfAvailable = false;
                             bool wasFbAvailable = false;
-                            BrScanCommandParameters.BrScanPaperSource source = BrScanCommandParameters.BrScanPaperSource.ADF;
+                            BrScanCommandParameters.BrScanPaperSource adfSource = BrScanCommandParameters.BrScanPaperSource.ADF;
                             var selectADFCommand = new BrScanCommandSelectPaperSource(
-                                source);
+                                adfSource);
                             if (scanClient.RequestCommand(selectADFCommand) == BrScanState.StatusOk)
                             {
                                 wasAdfAvailable = true;
                             }
-                            BrScanCommandParameters.BrScanPaperSource source2 = BrScanCommandParameters.BrScanPaperSource.F_B;
+                            BrScanCommandParameters.BrScanPaperSource fbSource = BrScanCommandParameters.BrScanPaperSource.F_B;
                             var selectFBCommand = new BrScanCommandSelectPaperSource(
-                                source2);
+                                fbSource);
                             if (scanClient.RequestCommand(selectFBCommand) == BrScanState.StatusOk)
                             {
                                 wasFbAvailable = true;
