@@ -313,8 +313,8 @@ namespace Norvirex.AppDevKit.Print
                 // of 800 px starting at 25 px.
                 if (param.Margin != null)
                 {
-                    double mlvl = param.Margin.Left * dpi.XDpi;
-                    double mtvl = param.Margin.Top * dpi.YDpi;
+                    double cropLeft = param.Margin.Left * dpi.XDpi;
+                    double cropTop = param.Margin.Top * dpi.YDpi;
                     double cropWidth = paperWidth - (param.Margin.Left + param.Margin.Right) * dpi.XDpi;
                     double cropHeight = paperHeight - (param.Margin.Top + param.Margin.Bottom) * dpi.YDpi;
                     Canvas outputCanvas = new Canvas();
@@ -323,7 +323,7 @@ namespace Norvirex.AppDevKit.Print
                     outputCanvas.Background = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.White);
                     outputCanvas.Children.Add(clipped);
                     outputCanvas.ClipToBounds = true;
-                    clipped.Clip = new RectangleGeometry(new Rect(mlvl, mtvl, cropWidth, cropHeight));
+                    clipped.Clip = new RectangleGeometry(new Rect(cropLeft, cropTop, cropWidth, cropHeight));
                     clipped = outputCanvas;
                 }
                 return clipped;
