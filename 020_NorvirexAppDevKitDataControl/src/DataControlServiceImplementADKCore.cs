@@ -354,7 +354,7 @@ namespace Norvirex.AppDevKit.DataControl
             List<FaxRxInfo> faxRxInfoList = null;
             DataControlServiceResult result = await TryExecuteServiceTask(async() =>
             {
-                DataControlServiceResult result_2 = new DataControlServiceResult();
+                DataControlServiceResult taskResult = new DataControlServiceResult();
                 var faxFeed = await _phoenixControl.ExecuteGetFaxFeed().ConfigureAwait(false);
 
                 if (faxFeed != null)
@@ -369,7 +369,7 @@ namespace Norvirex.AppDevKit.DataControl
                         });
                     }
                 }
-                return result_2;
+                return taskResult;
             }).ConfigureAwait(false);
             // The callback is always invoked once the guards pass, including on error and cancel.
             // The list may be null or partial in that case.
@@ -398,7 +398,7 @@ namespace Norvirex.AppDevKit.DataControl
 
                 result = await TryExecuteServiceTask(async() =>
                 {
-                DataControlServiceResult result_2 = new DataControlServiceResult();
+                DataControlServiceResult taskResult = new DataControlServiceResult();
 
                 var serioFaxEntry = new Norvirex.DataControl.BrFaxEntry();
                 serioFaxEntry.setImageId(item.ID);
@@ -420,7 +420,7 @@ namespace Norvirex.AppDevKit.DataControl
                 receivedFaxImage.ImagePath = new FileInfo(tempFilePath);
                 receivedFaxImage.PageIndex = 1;
 
-                return result_2;
+                return taskResult;
                 }).ConfigureAwait(false);
             }
             callback.GetFaxImageCallback(result, receivedFaxImage);
@@ -441,7 +441,7 @@ namespace Norvirex.AppDevKit.DataControl
 
             DataControlServiceResult result = await TryExecuteServiceTask(async() =>
             {
-                DataControlServiceResult result_2 = new DataControlServiceResult();
+                DataControlServiceResult taskResult = new DataControlServiceResult();
 
                 // The feed is built from the targets' current states, and every entry is then
                 // overwritten with Read before it is sent.
@@ -467,7 +467,7 @@ namespace Norvirex.AppDevKit.DataControl
                         updatedFaxRxInfoList.Add(updatedFaxRxInfo);
                     }
                 }
-                return result_2;
+                return taskResult;
             }).ConfigureAwait(false);
             callback.SetFaxReadStateCallback(result, updatedFaxRxInfoList);
         }
@@ -594,7 +594,7 @@ namespace Norvirex.AppDevKit.DataControl
 
             DataControlServiceResult result = await TryExecuteServiceTask(async () =>
             {
-                DataControlServiceResult result_2 = new DataControlServiceResult();
+                DataControlServiceResult taskResult = new DataControlServiceResult();
                 //- Personal and Strage book mathch to GroupMembers -
                 // - Getting PersonalNumbers
                 var personalPhoneBookTypeList = GetPhoneBookTypeListInCapability();
@@ -691,7 +691,7 @@ namespace Norvirex.AppDevKit.DataControl
                         resultGroupDialList.Add(resultGroupDial);
                     }
                 }
-                return result_2;
+                return taskResult;
             }).ConfigureAwait(false);
             callback.GetGroupDialListCallback(result, resultGroupDialList);
         }
@@ -909,9 +909,9 @@ namespace Norvirex.AppDevKit.DataControl
             }
             public string SerializeToString(T intfObj)
             {
-                using (MemoryStream stream2 = new MemoryStream())
+                using (MemoryStream stream = new MemoryStream())
                 {
-                    using (StreamWriter writer = new StreamWriter(stream2))
+                    using (StreamWriter writer = new StreamWriter(stream))
                     {
 
                         Type type = intfObj.GetType();
@@ -925,13 +925,13 @@ namespace Norvirex.AppDevKit.DataControl
                         XmlWriterSettings settings = new XmlWriterSettings();
                         settings.Encoding = Encoding.UTF8;
 
-                        using (System.Xml.XmlWriter.Create(stream2, settings))
+                        using (System.Xml.XmlWriter.Create(stream, settings))
                         {
                             XmlSerializer ser = new XmlSerializer(type);
                             ser.Serialize(writer, intfObj);
                         }
 
-                        return Encoding.UTF8.GetString(stream2.ToArray());
+                        return Encoding.UTF8.GetString(stream.ToArray());
                     }
                 }
             }
@@ -947,12 +947,12 @@ namespace Norvirex.AppDevKit.DataControl
 
                         string xmlData = reader.ReadToEnd();
 
-                        using (MemoryStream stream2 = new MemoryStream(Encoding.UTF8.GetBytes(xmlData)))
+                        using (MemoryStream xmlStream = new MemoryStream(Encoding.UTF8.GetBytes(xmlData)))
                         {
-                            using (XmlReader str = XmlReader.Create(stream2))
+                            using (XmlReader xmlReader = XmlReader.Create(xmlStream))
                             {
                                 XmlSerializer serializer = new XmlSerializer(type);
-                                return (T)serializer.Deserialize(str);
+                                return (T)serializer.Deserialize(xmlReader);
                             }
                         }
                     }
