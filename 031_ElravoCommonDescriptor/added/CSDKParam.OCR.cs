@@ -1,4 +1,4 @@
-// The OCR engine tuning values that ImageConverter's OCR path (046 ImageConverter.4.cs) reads from CSDKParam. No caller
+// The OCR engine tuning values that ImageConverter's OCR path (046 ImageConverter.OCR.cs) reads from CSDKParam. No caller
 // and no settings file sets them, so each reads as its protobuf default (0, false, empty), as an unset optional field would.
 namespace Elravo.Common.Descriptor.Converter {
   public sealed partial class CSDKParam {

@@ -1,4 +1,4 @@
-// Missing class: the searchable-PDF reconstruction that ImageConverter's OCR path (ImageConverter.4.cs) runs after the
+// Missing class: the searchable-PDF reconstruction that ImageConverter's OCR path (ImageConverter.OCR.cs) runs after the
 // OCR engine has recognised the pages: it holds the engine's RecPDF mode, the PDF document info and tags, and builds the
 // PDF from the engine's output through the engine's RecPDF library.
 using System;

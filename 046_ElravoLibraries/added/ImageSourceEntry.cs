@@ -1,4 +1,4 @@
-// Missing class: one source image of ImageConverter's split input, as ImageConverter.3 and .7 use it.
+// Missing class: one source image of ImageConverter's split input, as ImageConverter.SingleImagesAndPDF.cs and ImageConverter.Contexts.cs use it.
 namespace Elravo.Libraries.Converter
 {
     internal sealed class ImageSourceEntry<TFile, TImage, TCount, TTemp, TInfo>

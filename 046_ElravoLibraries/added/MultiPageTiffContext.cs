@@ -1,4 +1,4 @@
-// Missing half of ImageConverter.MultiPageTiffContext (ImageConverter.7.cs): the state that ConvertToMultipageTiffImage
+// Missing half of ImageConverter.MultiPageTiffContext (ImageConverter.Contexts.cs): the state that ConvertToMultipageTiffImage
 // hands to SaveAsMultiPageTiff for each multi-page TIFF it writes.
 using System;
 using System.Drawing;

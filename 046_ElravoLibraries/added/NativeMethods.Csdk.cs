@@ -1,5 +1,5 @@
 // Missing part of NativeMethods: the OCR engine's option-table structures that ImageConverter's OCR path
-// (ImageConverter.4.cs) fills, and the calls that hand them to the engine's option table (SettingCollection).
+// (ImageConverter.OCR.cs) fills, and the calls that hand them to the engine's option table (SettingCollection).
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;

@@ -24,7 +24,7 @@ namespace Elravo.Libraries.Converter
 {
     public partial class ImageConverter : Elravo.Common.Base.ErrorBase, IImageConverter
     {
-        // IsOCRAvailable, supportedInput, FormatTypeDic and FunctionCode stand in ImageConverter.4/.6/byCSDK.cs.
+        // IsOCRAvailable, supportedInput, FormatTypeDic and FunctionCode stand in ImageConverter.OCR.cs, ImageConverter.TypesAndPDFConvertService.cs and ImageConverterbyCSDK.cs.
 
         internal bool isOCRAvailable;
         private static bool licenseRegistered;

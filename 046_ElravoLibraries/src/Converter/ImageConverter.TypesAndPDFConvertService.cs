@@ -346,7 +346,7 @@ namespace Elravo.Libraries.Converter
             }
         }
 
-#if IMAGECONVERTER_OTHER_VERSION // another version of DigitalImprinter (ImageConverter.10.cs holds the built one); it needs a DigitalImprinter class that exists nowhere
+#if IMAGECONVERTER_OTHER_VERSION // another version of DigitalImprinter (ImageConverter.ConvertErrorAndDigitalImprinter.cs holds the built one); it needs a DigitalImprinter class that exists nowhere
         /// <summary>
         /// This function adds an imprinter to the TIFF-format image document.
         /// </summary>
