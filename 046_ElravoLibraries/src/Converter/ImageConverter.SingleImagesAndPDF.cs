@@ -325,7 +325,7 @@ namespace Elravo.Libraries.Converter
 
 
 
-                int solaimageConvertIndex = 0;
+                int pdfIndex = 0;
                 ExtraColorProfile extraColorProfile = null;
                 foreach (var dist in ConvertImageStreamFileListToMultiPageFormatFile(param.InputFilesList, param, token, p =>
                 {
@@ -405,7 +405,7 @@ namespace Elravo.Libraries.Converter
                     {
                         // The index goes up once per output document, so it numbers the PDFs
                         // produced in non-sequential mode.
-                        filename = PDFConvertService.Convert(fileImages, param2.Build(), callback, token, password, solaimageConvertIndex++, extraColorProfile);
+                        filename = PDFConvertService.Convert(fileImages, param2.Build(), callback, token, password, pdfIndex++, extraColorProfile);
                     }
 
                     switch (filename.Item1)

@@ -51,15 +51,15 @@ namespace Elravo.Libraries.ExecutionEnvironment
                 // The emptiness check runs only for a non-recursive delete. The default of true
                 // skips it and deletes the folder with whatever it holds.
                 if (recursive == false) {
-                    var bxlformat = await CYROVIA.FileIO.GetFolderAsync(directoryPath);
+                    var folder = await CYROVIA.FileIO.GetFolderAsync(directoryPath);
 
-                    var werr1 = await bxlformat.GetFilesAsync();
-                    var werr2 = await bxlformat.GetFoldersAsync();
+                    var files = await folder.GetFilesAsync();
+                    var folders = await folder.GetFoldersAsync();
 
                     // A null file or folder list makes the comparison true, so it counts as
                     // non-empty and the delete is refused, the same as when real contents are
                     // found.
-                    if (werr1?.Count != 0 || werr2?.Count != 0) {
+                    if (files?.Count != 0 || folders?.Count != 0) {
                         throw new IOException("the Directory has some contents.");
                     }
                 }
@@ -392,15 +392,15 @@ namespace Elravo.Libraries.ExecutionEnvironment
             // FileShare.Read lets other readers open the file while it is hashed, but not writers.
             var file =new FileStream(filePath, System.IO.FileMode.Open, SystemFileAccess.Read, System.IO.FileShare.Read);
             var provider = new System.Security.Cryptography.MD5CryptoServiceProvider();
-            var performby = provider.ComputeHash(file);
+            var hashBytes = provider.ComputeHash(file);
             provider.Clear();
             file.Close();
 
             var builder = new StringBuilder();
-            foreach (var data1 in performby) {
+            foreach (var hashByte in hashBytes) {
                 // Each byte becomes two lowercase hex digits, so the 16-byte MD5 result gives a
                 // 32-character string. For example, byte 0x0A becomes "0a".
-                builder.Append(data1.ToString("x2"));
+                builder.Append(hashByte.ToString("x2"));
             }
             return builder.ToString();
         }

@@ -277,12 +277,12 @@ namespace AppControl.Service
                                 using (var sock = new NetworkCommandSocket(client))
                                 {
                                     // 依頼ハンドラ処理
-                                    using (var th = new CommandDispatcher(_dictServices))
+                                    using (var dispatcher = new CommandDispatcher(_dictServices))
                                     {
                                         if (sock.Connected)
                                         {
                                             logger.OutputLog("Wait Workflow Commands request from device.", nameof(ListenClient));
-                                            if (!th.ProcessCommandSocket(sock))
+                                            if (!dispatcher.ProcessCommandSocket(sock))
                                             {
                                             }
                                         }

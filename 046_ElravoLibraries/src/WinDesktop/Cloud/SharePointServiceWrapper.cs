@@ -119,7 +119,7 @@ namespace Elravo.Libraries.WinDesktop.Cloud
                         // The counter is shared across all files in the batch, so a second
                         // clashing file continues from the last number used rather than starting
                         // again at 1.
-                        var foundunUse = 1;
+                        var renameCount = 1;
                         for (var i = 0; i < orignalfilePathList.Count; i++)
                         {
                             var fullpath = orignalfilePathList[i];
@@ -136,8 +136,8 @@ namespace Elravo.Libraries.WinDesktop.Cloud
                                 // last candidate, so suffixes do not pile up; the loop ends only
                                 // when the rule yields an unused name.
                                 newfileName = FileNameRuleService.GetFileNameByFileNameRule(
-                                    Path.GetFileName(orignalfilePathList[i]), fileNameRule, foundunUse);
-                                foundunUse++;
+                                    Path.GetFileName(orignalfilePathList[i]), fileNameRule, renameCount);
+                                renameCount++;
                             }
                             // Keeps the local directory so the service can still read the file;
                             // only the file name changes.

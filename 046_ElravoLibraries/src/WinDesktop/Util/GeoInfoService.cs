@@ -16,10 +16,10 @@ namespace Elravo.Libraries.WinDesktop.Util
             var geo = NativeMethods.GetUserGeoID(GeoClass.Nation);
             // The buffer capacity is passed as cchData, so the native call never writes more than
             // 100 characters.
-            var sbGeoICO2 = new StringBuilder(100);
-            if (NativeMethods.GetGeoInfo(geo, (int)SYSGEOTYPE.GEO_ISO2, sbGeoICO2, sbGeoICO2.Capacity, 0) == 0)
+            var sbGeoISO2 = new StringBuilder(100);
+            if (NativeMethods.GetGeoInfo(geo, (int)SYSGEOTYPE.GEO_ISO2, sbGeoISO2, sbGeoISO2.Capacity, 0) == 0)
                 return string.Empty;
-            return sbGeoICO2.ToString();
+            return sbGeoISO2.ToString();
         }
 
         private static class NativeMethods
