@@ -27,7 +27,7 @@ namespace Elravo.Libraries.Converter
 	{
 		async Task InternalConvertToOCRedFileByCSDK(ImageFormatConvertParam param, DateTime dateTime, string fileBody, string tempOPDfile,
 			ImageConvertResult result, Action<ImageConvertCallbackResult> callback,
-			ImageConverter sd, CancellationToken token)
+			ImageConverter converter, CancellationToken token)
 		{
 			int totalPages = 0;
 
@@ -118,7 +118,7 @@ namespace Elravo.Libraries.Converter
 					}
 
 					// 言語指定
-					settings.Languages.Current = sd.CreateLanguageParameter(param.CsdkParameter.OCRLanguagesList, LANGUAGE_CODE.LANGUAGE_DEFAULT);
+					settings.Languages.Current = converter.CreateLanguageParameter(param.CsdkParameter.OCRLanguagesList, LANGUAGE_CODE.LANGUAGE_DEFAULT);
 
 					//大きな画像サイズでも処理するよう変更
 					settings.SetImageMaxPixelParameters();
@@ -129,7 +129,7 @@ namespace Elravo.Libraries.Converter
 					await LogOutput.LogWriteAsync(LogOutput.Event.Info, "Start Convert", 1, null, tempOPDfile, param).ConfigureAwait(false);
 
 					// Convert for a selected image file tempOPDfile and the result is saved tempOPDfile *.opd
-					totalPages = await sd.ConvertByCSDKProc(settings, param, outputFile, tempOPDfile, tempRtfFileList, callback, token).ConfigureAwait(false);
+					totalPages = await converter.ConvertByCSDKProc(settings, param, outputFile, tempOPDfile, tempRtfFileList, callback, token).ConfigureAwait(false);
 
 					await LogOutput.LogWriteAsync(LogOutput.Event.Info, "Document convert is done", 1, null, LogOutput.oc(param, callback, token, settings)).ConfigureAwait(false);
 
@@ -211,7 +211,7 @@ namespace Elravo.Libraries.Converter
 								settings.SetRtfParameters(param, OUTPUTLEVEL.FILE);
 
 								// ④②と③とDocumentを指定してConvertを実施する。
-								totalPages = await sd.ConvertByCSDKProc(settings, param, outputFile, tempOPDfile, tempRtfFileList, callback, token).ConfigureAwait(false);
+								totalPages = await converter.ConvertByCSDKProc(settings, param, outputFile, tempOPDfile, tempRtfFileList, callback, token).ConfigureAwait(false);
 								// Only a clean engine result after the second pass counts as
 								// success; the file's existence is not checked again here.
 								if (Engine.RECERR == RECERR.RECERR_OK)
@@ -246,11 +246,11 @@ namespace Elravo.Libraries.Converter
 				RECERR errerr = Engine.RECERR;
 				await LogOutput.LogWriteAsync(LogOutput.Event.Error, "CSDK exception has occurd.[ " + errerr.ToString() + " ]", 8, null, e, param).ConfigureAwait(false);
 
-				sd.CleanupCSDK();
+				converter.CleanupCSDK();
 
 				// Every failure path marks this instance unusable so the engine is recreated
 				// before the next conversion; each catch block repeats this.
-				sd.isOCRAvailable = false; // Set a conversion instance is unavailable and wait for recreate.
+				converter.isOCRAvailable = false; // Set a conversion instance is unavailable and wait for recreate.
 
 				// Memory and image-size errors map to their own codes; every other engine error is
 				// reported as a general conversion failure.
@@ -273,9 +273,9 @@ namespace Elravo.Libraries.Converter
 			{
 				await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Canceled", 1).ConfigureAwait(false);
 
-				sd.CleanupCSDK();
+				converter.CleanupCSDK();
 
-				sd.isOCRAvailable = false; // Set a conversion instance is unavailable and wait for recreate.
+				converter.isOCRAvailable = false; // Set a conversion instance is unavailable and wait for recreate.
 
 				throw;
 			}
@@ -283,9 +283,9 @@ namespace Elravo.Libraries.Converter
 			{
 				await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Elravo Core Exception", 8, null, e, param).ConfigureAwait(false);
 
-				sd.CleanupCSDK();
+				converter.CleanupCSDK();
 
-				sd.isOCRAvailable = false; // Set a conversion instance is unavailable and wait for recreate.
+				converter.isOCRAvailable = false; // Set a conversion instance is unavailable and wait for recreate.
 
 				throw;
 			}
@@ -293,9 +293,9 @@ namespace Elravo.Libraries.Converter
 			{
 				await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Some Exception", 8, null, e, param).ConfigureAwait(false);
 
-				sd.CleanupCSDK();
+				converter.CleanupCSDK();
 
-				sd.isOCRAvailable = false; // Set a conversion instance is unavailable and wait for recreate.
+				converter.isOCRAvailable = false; // Set a conversion instance is unavailable and wait for recreate.
 
 				throw ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode.DocumentConvert, MinorCode.DocumentConversion);
 			}
