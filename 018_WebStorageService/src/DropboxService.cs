@@ -130,8 +130,7 @@ namespace WebStorageService
             var func = new Func<HttpContent>(() => { return new ByteArrayContent(streamData) { Headers = { { "Content-Type", "application/octet-stream" } } }; });
             using (var response = await PostAsync(UPLOAD_URL, func, cancellationToken, additionalHeader).ConfigureAwait(false))
             {
-                var item = JsonConvert.DeserializeObject<DropboxItem>(await response.Content.ReadAsStringAsync().ConfigureAwait(false));
-                return item;
+                return JsonConvert.DeserializeObject<DropboxItem>(await response.Content.ReadAsStringAsync().ConfigureAwait(false));
             }
         }
 

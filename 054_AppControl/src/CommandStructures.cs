@@ -85,8 +85,7 @@ namespace AppControl
                     }
 
                     // 格納バイト配列
-                    byte[] ret = ms.ToArray();
-                    return ret;
+                    return ms.ToArray();
                 }
             }
             catch (Exception)
@@ -186,8 +185,7 @@ namespace AppControl
                     }
 
                     // 格納バイト配列
-                    byte[] ret = ms.ToArray();
-                    return ret;
+                    return ms.ToArray();
                 }
             }
             catch (Exception)
@@ -320,8 +318,7 @@ namespace AppControl
                 DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(T));
                 serializer.WriteObject(ms, info);
                 byte[] bytes = ms.ToArray();
-                string str = Encoding.UTF8.GetString(bytes, 0, bytes.Length);
-                return str;
+                return Encoding.UTF8.GetString(bytes, 0, bytes.Length);
             }
         }
 

@@ -89,8 +89,7 @@ namespace Elravo.Libraries.ExecutionEnvironment
                 // The private helper is found by its name as a string, so renaming
                 // DeserializeHelper breaks this call at run time. The cast to Task<Object> holds
                 // because the helper returns Task<object>, boxing the T result.
-                Object objRtn = await (Task<Object>)(this.GetType().GetMethod("DeserializeHelper", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).MakeGenericMethod(new Type[] { type }).Invoke(this, new Object[] { filename }));
-                return objRtn;
+                return await (Task<Object>)(this.GetType().GetMethod("DeserializeHelper", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).MakeGenericMethod(new Type[] { type }).Invoke(this, new Object[] { filename }));
             }
             catch (Exception e) {
                 throw ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode.Common_ElravoCore);
