@@ -89,10 +89,9 @@ namespace Elravo.Libraries.WinDesktop.Umbrella
 				return null;
 			}
 			var ret = await _loadFirmware.DoCheckFirmwareUpdate(action => { }, devList, WebProxyCreater.CreateDefault(), new SnmpConfig(), default(CancellationToken), false, 1, null);
-			var ret2 = ret;
 			// A null NewFirmwareIsAvailableFlag counts as no new firmware.
-			var newFirmDevs = ret2.Item2.Where(dev => dev.NewFirmwareIsAvailableFlag ?? false).ToList();
-			var errorResults = ret2.Item1.Where(res => res.Result == CallbackResult.CONTACTFAIL).ToList();
+			var newFirmDevs = ret.Item2.Where(dev => dev.NewFirmwareIsAvailableFlag ?? false).ToList();
+			var errorResults = ret.Item1.Where(res => res.Result == CallbackResult.CONTACTFAIL).ToList();
 
 
 			newFirmDevs.ForEach(x =>
@@ -119,7 +118,7 @@ namespace Elravo.Libraries.WinDesktop.Umbrella
 				                     // Failed results carry only MachineId, so the device is
 				                     // looked up in the returned device data to get its
 				                     // DeviceValidationId.
-				                     var matchDevice = ret2.Item2.FirstOrDefault(y => y.MachineId == x.MachineId);
+				                     var matchDevice = ret.Item2.FirstOrDefault(y => y.MachineId == x.MachineId);
 				                     if (matchDevice == null)
 				                     {
 					                     return;
