@@ -764,7 +764,7 @@ namespace WebStorageService
 		/// BodyHash as lowercase hex, two digits per byte; for example, bytes 0x0A 0xFF give
 		/// "0aff".
 		/// </summary>
-		public string ContentTag => string.Join("", _resource.Data.BodyHash.Select((e) => ((Byte)e).ToString("X02").ToLower()));
+		public string ContentTag => string.Join("", _resource.Data.BodyHash.Select((e) => e.ToString("X02").ToLower()));
 
 		public string Mime => _resource.Mime;
 
