@@ -120,7 +120,7 @@ namespace Elravo.Libraries.Windows
 				int dwInst = 0;
 				// The delegate is held in a local so it stays referenced while DDEML may call it.
 				NativeMethods.DdeCallback cb = OnDdeCallback;
-				int afCmd = 16;
+				int afCmd = NativeMethods.APPCMD_CLIENTONLY;
 
 				// init dde with the custom callback
 				NativeMethods.DdeInitialize(ref dwInst, cb, afCmd, 0);
