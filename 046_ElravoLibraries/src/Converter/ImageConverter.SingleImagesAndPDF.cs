@@ -289,8 +289,8 @@ namespace Elravo.Libraries.Converter
                 if (param.ShouldConvertPdfSequentially & isLastData)
                 {
                     // 最終処理を行ったのちに処理を終了する。
-                    var result1 = Libraries.WinDesktop.Converter.LimitedSequentialPDFImageConverter.GetInstance().Close();
-                    switch (result1.Item1)
+                    var closeResult = Libraries.WinDesktop.Converter.LimitedSequentialPDFImageConverter.GetInstance().Close();
+                    switch (closeResult.Item1)
                     {
                         case ConvertError.PDFPasswordSetupError:
                             result.ErrorInfo = new ElravoErrorInfo(ElravoCoreErrorCode.PDFPasswordSetupError);
@@ -309,7 +309,7 @@ namespace Elravo.Libraries.Converter
                             break;
                         case ConvertError.Success:
                             result.ErrorInfo = new ElravoErrorInfo(ElravoCoreErrorCode.None);
-                            result.FileList.Add(result1.Item2);
+                            result.FileList.Add(closeResult.Item2);
                             break;
                         default:
                             result.ErrorInfo = new ElravoErrorInfo(ElravoCoreErrorCode.PDFConvertError);

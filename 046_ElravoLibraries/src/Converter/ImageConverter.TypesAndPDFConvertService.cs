@@ -696,18 +696,18 @@ namespace Elravo.Libraries.Converter
             /// </summary>
             private static bool SetupBrImgPDF(uint pdfType, string password, bool SupportBarcodeUtility = false)
             {
-                bool flag = false;
+                bool succeeded = false;
                 if (SupportBarcodeUtility)
                 {
-                    flag = NativeMethods.BrImgPdfSetupId(pdfType, password, IntPtr.Zero,
+                    succeeded = NativeMethods.BrImgPdfSetupId(pdfType, password, IntPtr.Zero,
                              NativeMethods.ID_TYPE.ACTIVATE_BARCODEUTIL);
                 }
                 else
                 {
-                    flag = NativeMethods.BrImgPdfSetup(pdfType, password);
+                    succeeded = NativeMethods.BrImgPdfSetup(pdfType, password);
                 }
 
-                return flag;
+                return succeeded;
             }
 
             /// <summary>

@@ -57,11 +57,11 @@ namespace Elravo.Libraries.WinDesktop.Umbrella
 			var devList = new List<DeviceData> { dev };
 			// Device info is refreshed first, and any result other than SUCCESS is returned at
 			// once without running the update check.
-			var res1 = await global::Umbrella.PF.BusinessLogic.LoadFirmware.LoadFirmware.UpdateFirmInfo(dev, WebProxyCreater.CreateDefault(), new SnmpConfig(), false);
-			if (res1.Item1 != CallbackResult.SUCCESS)
+			var firmInfoResult = await global::Umbrella.PF.BusinessLogic.LoadFirmware.LoadFirmware.UpdateFirmInfo(dev, WebProxyCreater.CreateDefault(), new SnmpConfig(), false);
+			if (firmInfoResult.Item1 != CallbackResult.SUCCESS)
 			{
-				LogOutput.LogWriteAsync(LogOutput.Event.ERROR, "Method Error",objects:LogOutput.ObjectContainer(res1));
-				return UmbrellaUtil.FirmwareUpdateCodeUmbrellaToElravoCore(res1.Item1);
+				LogOutput.LogWriteAsync(LogOutput.Event.ERROR, "Method Error",objects:LogOutput.ObjectContainer(firmInfoResult));
+				return UmbrellaUtil.FirmwareUpdateCodeUmbrellaToElravoCore(firmInfoResult.Item1);
 			}
 			var ret = await _loadFirmware.DoCheckFirmwareUpdate(action => { }, devList, WebProxyCreater.CreateDefault(), new SnmpConfig(), default(CancellationToken), false, 1, null);
 			// _data is replaced only when the check returns at least one device; otherwise the
@@ -82,10 +82,10 @@ namespace Elravo.Libraries.WinDesktop.Umbrella
 			LogOutput.LogWriteAsync(LogOutput.Event.START, "Method Start");
 			var isNewFirmList = new List<CheckFirmwareUpdateResult>();
 			var devList = UmbrellaUtil.ExchangeDeviceInfoCapability2DeviceData(deviceList);
-			var res1 = await global::Umbrella.PF.BusinessLogic.LoadFirmware.LoadFirmware.UpdateFirmInfoForiPs(devList, WebProxyCreater.CreateDefault(), new SnmpConfig(), false, 1);
-			if (!res1.Item1)
+			var firmInfoResult = await global::Umbrella.PF.BusinessLogic.LoadFirmware.LoadFirmware.UpdateFirmInfoForiPs(devList, WebProxyCreater.CreateDefault(), new SnmpConfig(), false, 1);
+			if (!firmInfoResult.Item1)
 			{
-				LogOutput.LogWriteAsync(LogOutput.Event.ERROR, "Method Error ", objects: LogOutput.ObjectContainer(res1));
+				LogOutput.LogWriteAsync(LogOutput.Event.ERROR, "Method Error ", objects: LogOutput.ObjectContainer(firmInfoResult));
 				return null;
 			}
 			var ret = await _loadFirmware.DoCheckFirmwareUpdate(action => { }, devList, WebProxyCreater.CreateDefault(), new SnmpConfig(), default(CancellationToken), false, 1, null);
