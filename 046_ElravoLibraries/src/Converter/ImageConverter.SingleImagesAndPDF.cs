@@ -203,7 +203,7 @@ namespace Elravo.Libraries.Converter
         /// </summary>
         /// <param name="rotateDegree"></param>
         /// <returns></returns>
-        private static System.Drawing.RotateFlipType Converter(InputFileInfo.Types.RotateDegree rotateDegree)
+        private static System.Drawing.RotateFlipType GetRotateFlipType(InputFileInfo.Types.RotateDegree rotateDegree)
             => rotateDictionary[rotateDegree];
 
         /// <summary>
