@@ -92,13 +92,13 @@ namespace AzureConnector.Core.Azure.Storage.Blob
             {
                 blob.DownloadToStream(readStream);
 
-                var vs = new byte[readStream.Length];
+                var bytes = new byte[readStream.Length];
                 // DownloadToStream leaves the position at the end. Without rewinding, Read would
                 // fill nothing.
                 readStream.Seek(0, SeekOrigin.Begin);
-                readStream.Read(vs, 0, vs.Length);
+                readStream.Read(bytes, 0, bytes.Length);
 
-                return vs;
+                return bytes;
             }
         }
 
