@@ -243,8 +243,8 @@ namespace Elravo.Libraries.Converter
 			{
 				// RECERR is read before CleanupCSDK, which could change or reset the engine error
 				// state.
-				RECERR errerr = Engine.RECERR;
-				await LogOutput.LogWriteAsync(LogOutput.Event.Error, "CSDK exception has occurd.[ " + errerr.ToString() + " ]", 8, null, e, param).ConfigureAwait(false);
+				RECERR engineError = Engine.RECERR;
+				await LogOutput.LogWriteAsync(LogOutput.Event.Error, "CSDK exception has occurd.[ " + engineError.ToString() + " ]", 8, null, e, param).ConfigureAwait(false);
 
 				converter.CleanupCSDK();
 
@@ -254,7 +254,7 @@ namespace Elravo.Libraries.Converter
 
 				// Memory and image-size errors map to their own codes; every other engine error is
 				// reported as a general conversion failure.
-				switch (errerr)
+				switch (engineError)
 				{
 					case RECERR.RECERR_NO_MEMORY:
 						throw new ElravoCoreException(e, ElravoCoreErrorCode.MemoryAllocationFailed,
