@@ -210,44 +210,44 @@ namespace Elravo.Libraries.Windows.Converter
             bool isLastData = false)
         {
             //引数の変換
-            ImageConvertParam param2 = new ImageConvertParam();
+            ImageConvertParam imageConvertParam = new ImageConvertParam();
 
-            param2.SrcFiles =
+            imageConvertParam.SrcFiles =
                 new List<string>(
                     param.InputFilesList.Select(x => x.FilePath));
-            param2.DstDir = param.OutputDirectory;
+            imageConvertParam.DstDir = param.OutputDirectory;
             switch (param.OutputFileType)
             {
                 case Elravo.Common.Descriptor.Element.FileType.Tiff:
-                    param2.DstFileType = ImageFileType.TIFF;
+                    imageConvertParam.DstFileType = ImageFileType.TIFF;
                     break;
                 case Elravo.Common.Descriptor.Element.FileType.PNG:
-                    param2.DstFileType = ImageFileType.PNG;
+                    imageConvertParam.DstFileType = ImageFileType.PNG;
                     break;
                 case Elravo.Common.Descriptor.Element.FileType.PDF:
                     // One page per file selects the A variant; any other PagesPerFile, including
                     // zero, selects the plain type.
                     if (param.PagesPerFile == 1)
-                        param2.DstFileType = ImageFileType.PDF_A;
+                        imageConvertParam.DstFileType = ImageFileType.PDF_A;
                     else
-                        param2.DstFileType = ImageFileType.PDF;
+                        imageConvertParam.DstFileType = ImageFileType.PDF;
                     break;
                 case Elravo.Common.Descriptor.Element.FileType.Jtif:
                     if (param.PagesPerFile == 1)
-                        param2.DstFileType = ImageFileType.JTIF_A;
+                        imageConvertParam.DstFileType = ImageFileType.JTIF_A;
                     else
-                        param2.DstFileType = ImageFileType.JTIF;
+                        imageConvertParam.DstFileType = ImageFileType.JTIF;
                     break;
                 // Unlisted output types fall back to JPEG, which has no converter entry and so
                 // ends as an error result.
                 default:
-                    param2.DstFileType = ImageFileType.JPEG;
+                    imageConvertParam.DstFileType = ImageFileType.JPEG;
                     break;
             }
 
             // This overload logs and delegates, so the password and converted paths take the same
             // route as direct callers.
-            return this.Convert(param2, param.Password);
+            return this.Convert(imageConvertParam, param.Password);
         }
 
         /// <summary>

@@ -360,7 +360,7 @@ namespace Elravo.Libraries.Converter
                     }
 
                     // PDF変換
-                    var param2 = param.ToBuilder().SetOutputFileType(p.OutputFileType).AddRangeInputFiles(p.InputFilesList);
+                    var pdfParamBuilder = param.ToBuilder().SetOutputFileType(p.OutputFileType).AddRangeInputFiles(p.InputFilesList);
                     token.ThrowIfCancellationRequested();
 
 
@@ -382,7 +382,7 @@ namespace Elravo.Libraries.Converter
                             // The shared converter is opened only on the first batch; later
                             // batches append to it through Insert and rely on the same singleton
                             // staying open.
-                            var r = Libraries.WinDesktop.Converter.LimitedSequentialPDFImageConverter.GetInstance().Open(param2.Build(), extraColorProfile?.colorColorProfile, extraColorProfile?.monoColorProfile, password, destPath);
+                            var r = Libraries.WinDesktop.Converter.LimitedSequentialPDFImageConverter.GetInstance().Open(pdfParamBuilder.Build(), extraColorProfile?.colorColorProfile, extraColorProfile?.monoColorProfile, password, destPath);
 
                             // This reassigns the captured param, so later iterations in this call
                             // see the saved path.
@@ -405,7 +405,7 @@ namespace Elravo.Libraries.Converter
                     {
                         // The index goes up once per output document, so it numbers the PDFs
                         // produced in non-sequential mode.
-                        filename = PDFConvertService.Convert(fileImages, param2.Build(), callback, token, password, pdfIndex++, extraColorProfile);
+                        filename = PDFConvertService.Convert(fileImages, pdfParamBuilder.Build(), callback, token, password, pdfIndex++, extraColorProfile);
                     }
 
                     switch (filename.Item1)
