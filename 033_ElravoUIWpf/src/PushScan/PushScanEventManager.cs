@@ -363,7 +363,7 @@ namespace Elravo.UI.Wpf.PushScan
             };
         }
 
-        protected override string GetShatikuID()
+        protected override string GetCommandID()
         {
             return command.ID;
         }

@@ -52,11 +52,11 @@ namespace Elravo.UI.Wpf.PushScan
         };
 
         protected abstract Workflow CreateWorkflow();
-        protected abstract string GetShatikuID();
+        protected abstract string GetCommandID();
 
         protected virtual void NotifyGenericError()
         {
-            GenericError.ID = GetShatikuID();
+            GenericError.ID = GetCommandID();
             NotifyEvent(GenericError);
         }
 
@@ -65,7 +65,7 @@ namespace Elravo.UI.Wpf.PushScan
 
         public async Task Start()
         {
-            var id = GetShatikuID();
+            var id = GetCommandID();
 
             Workflow wf = null;
             try
@@ -257,9 +257,9 @@ namespace Elravo.UI.Wpf.PushScan
 
             lock (lockObj)
             {
-                if (registerIdDictionary.ContainsKey(GetShatikuID()))
+                if (registerIdDictionary.ContainsKey(GetCommandID()))
                 {
-                    registerIdDictionary.Remove(GetShatikuID());
+                    registerIdDictionary.Remove(GetCommandID());
                 }
                 // Cleared under the lock so that a Cancel arriving after exit finds nothing to
                 // remove.

@@ -167,7 +167,7 @@ namespace Elravo.UI.Wpf.PushScan
             return null;
         }
 
-        protected override string GetShatikuID()
+        protected override string GetCommandID()
         {
             return this.id;
         }
