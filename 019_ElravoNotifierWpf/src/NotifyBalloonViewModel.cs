@@ -663,7 +663,7 @@ namespace Elravo.Notifier.Wpf
                             scanCommand.ID = popupID;
 
                             var dataObject = new SHCNamedPipeDataObject();
-                            dataObject.DataType = 0;
+                            dataObject.DataType = (int)SHCNamedPipeDataObject.SHCNamedPipeDataType.PushScanRequest;
                             dataObject.Data = PushScanCommand.Serialize(scanCommand);
                             var client = new SHCNamedPipeClient("iPSReceiveRequestCommandPipe", ".", 30000);
                             await client.SendDataObjectAsync(dataObject);
@@ -702,7 +702,7 @@ namespace Elravo.Notifier.Wpf
                                 errorNotify.State = PushScanState.StateType.Error;
 
                                 var dataObject = new SHCNamedPipeDataObject();
-                                dataObject.DataType = 1;
+                                dataObject.DataType = (int)SHCNamedPipeDataObject.SHCNamedPipeDataType.PushScanEventNotify;
                                 dataObject.Data = PushScanState.Serialize(errorNotify);
                                 var client = new SHCNamedPipeClient("iPSNotifyEventPipe", ".", 30000);
                                 await client.SendDataObjectAsync(dataObject);

@@ -29,7 +29,7 @@ namespace Elravo.UI.Wpf.PushScan
                 // are ignored.
                 switch (dataObj.DataType)
                 {
-                    case 0:
+                    case (int)SHCNamedPipeDataObject.SHCNamedPipeDataType.PushScanRequest:
                         try
                         {
                             var pCommand = PushScanCommand.Deserialize(dataObj.Data);
@@ -50,7 +50,7 @@ namespace Elravo.UI.Wpf.PushScan
                             await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowCommandParseFailed, "", 8u, null, LogOutput.ObjectContainer(new object[] { e }));
                         }
                         break;
-                    case 2:
+                    case (int)SHCNamedPipeDataObject.SHCNamedPipeDataType.WorkflowRequest:
                         try
                         {
                             var scanCommand = RequestCommand<string>.Deserialize(dataObj.Data);
@@ -69,7 +69,7 @@ namespace Elravo.UI.Wpf.PushScan
                             await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowCommandParseFailed, "", 8u, null, LogOutput.ObjectContainer(new object[] { e }));
                         }
                         break;
-                    case 3:
+                    case (int)SHCNamedPipeDataObject.SHCNamedPipeDataType.PushWorkflowRequest:
                         try
                         {
                             var scanCommand = RequestCommand<string>.Deserialize(dataObj.Data);
@@ -89,7 +89,7 @@ namespace Elravo.UI.Wpf.PushScan
                         }
 
                         break;
-                    case 4:
+                    case (int)SHCNamedPipeDataObject.SHCNamedPipeDataType.ButtonWorkflow:
                         try
                         {
                             workflowEvent = new WorkflowEventManager(RequestCommand<ButtonWorkflowParam>.Deserialize(dataObj.Data));

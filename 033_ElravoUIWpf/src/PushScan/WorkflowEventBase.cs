@@ -168,7 +168,7 @@ namespace Elravo.UI.Wpf.PushScan
             try
             {
                 var obj = new SHCNamedPipeDataObject();
-                obj.DataType = 1;
+                obj.DataType = (int)SHCNamedPipeDataObject.SHCNamedPipeDataType.PushScanEventNotify;
                 obj.Data = PushScanState.Serialize(state);
 
                 var client = new SHCNamedPipeClient(SHCPipeName.NotifyEvent, ".", 30 * 1000);

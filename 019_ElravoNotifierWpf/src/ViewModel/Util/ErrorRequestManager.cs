@@ -20,7 +20,7 @@ public class ErrorRequestManager
 		pushScanState.MessageBody = DisplayStringManager.GetString("SCN_IPS_CONNECTION_ERROR_MESSAGE");
 		SHCNamedPipeDataObject obj = new SHCNamedPipeDataObject
 		{
-			DataType = 1,
+			DataType = (int)SHCNamedPipeDataObject.SHCNamedPipeDataType.PushScanEventNotify,
 			Data = PushScanState.Serialize(pushScanState)
 		};
 		// ConfigureAwait(false): nothing after the send needs the caller's context, so it does not
