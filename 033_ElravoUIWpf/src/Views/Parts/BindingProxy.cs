@@ -22,7 +22,7 @@ namespace Elravo.UI.Wpf.Views.Parts
         /// </summary>
         public object Data
         {
-            get { return (object)GetValue(DataProperty); }
+            get { return GetValue(DataProperty); }
             set { SetValue(DataProperty, value); }
         }
 
