@@ -421,8 +421,7 @@ namespace Elravo.Notifier.Wpf.Service
 
             try
             {
-                object objValue = objRootKey.GetValue(pSettingKey);
-                return objValue;
+                return objRootKey.GetValue(pSettingKey);
             }
             catch (System.Exception ex)
             {

@@ -53,8 +53,7 @@ namespace MainInst.Common
         private static string GetCommandInfoFromIni(string strSection, string strKey)
         {
             mainDic = mainIniFile.EnumKeyValues(strSection);
-            string strValue = mainDic[strKey];
-            return strValue;
+            return mainDic[strKey];
         }
 
         /// <summary>

@@ -13,8 +13,7 @@ namespace Elravo.UI.Wpf.Services
             {
                 // A missing key, a missing value, or no access to open it all yield an empty
                 // string rather than null.
-                string bid = (string)reg?.GetValue(key) ?? string.Empty;
-                return bid;
+                return (string)reg?.GetValue(key) ?? string.Empty;
             }
         }
 

@@ -40,8 +40,7 @@ namespace Elravo.UI.Wpf.Services
         {
             // The driver package is expected beside this assembly.
             var thisModulePath = Assembly.GetExecutingAssembly().Location;
-            var thisModuleDirectory = Path.GetDirectoryName(thisModulePath);
-            return thisModuleDirectory;
+            return Path.GetDirectoryName(thisModulePath);
         }
     }
 }

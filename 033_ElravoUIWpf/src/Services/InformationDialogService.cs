@@ -49,14 +49,12 @@ namespace Elravo.UI.Wpf.Services
         
         private Window CreateVersionWindow()
         {
-            var window = new VersionDialogView { DataContext = new VersionInformationViewModel(this) };
-            return window;
+            return new VersionDialogView { DataContext = new VersionInformationViewModel(this) };
         }         
         
         private Window CreatePrivacyPolicyWindow()
         {
-            var window = new PrivacyPolicyDialogView { DataContext = new PrivacyPolicyDialogViewModel(this) };
-            return window;
+            return new PrivacyPolicyDialogView { DataContext = new PrivacyPolicyDialogViewModel(this) };
         }
         
         /// <summary>

@@ -108,8 +108,7 @@ namespace Elravo.UI.Wpf.Services
 
         private string GetApplicationSettingPath()
         {
-            string filePath = Path.Combine(dataStoreService.GetUserApplicationDataDirectory().Path, this.applicationSetting);
-            return filePath;
+            return Path.Combine(dataStoreService.GetUserApplicationDataDirectory().Path, this.applicationSetting);
         }
 
         /// <summary>
@@ -174,8 +173,7 @@ namespace Elravo.UI.Wpf.Services
 
         private string GetRemainingPageSettingPath()
         {
-            string filePath = Path.Combine(dataStoreService.GetUserApplicationDataDirectory().Path, this.remainingPageSetting);
-            return filePath;
+            return Path.Combine(dataStoreService.GetUserApplicationDataDirectory().Path, this.remainingPageSetting);
         }
         #endregion
 
