@@ -89,31 +89,31 @@ namespace MainInst
 
             string[] args = App.Args;
 
-            bool b = false;
+            bool bModelFound = false;
 
             if (args != null && args.Length >= 2)
             {
                 // Both arguments are read by position, so an argument array with fewer than two
                 // entries is not read and the application shuts down.
-                string param1 = args[ 0 ];
-                string param2 = args[ 1 ];
+                string strModelArg = args[ 0 ];
+                string strLanguageArg = args[ 1 ];
 
-                System.Diagnostics.Debug.WriteLine(param1 + "  " + param2);
+                System.Diagnostics.Debug.WriteLine(strModelArg + "  " + strLanguageArg);
 
                 // Only the text after the first "=" is kept; an argument with no "=" gives IndexOf
                 // -1, so the whole string is used.
-                string p1 = param1.Substring( param1.IndexOf( "=" ) + 1 );
-                string p2 = param2.Substring( param2.IndexOf( "=" ) + 1 );
+                string strModelName = strModelArg.Substring( strModelArg.IndexOf( "=" ) + 1 );
+                string strLanguageName = strLanguageArg.Substring( strLanguageArg.IndexOf( "=" ) + 1 );
 
-                if( !string.IsNullOrEmpty( p1 ) && IsExistSection( p1 ) )
+                if( !string.IsNullOrEmpty( strModelName ) && IsExistSection( strModelName ) )
                 {
-                    b = true;
+                    bModelFound = true;
                 }
             }
 
             // IsExistProcess also brings the other copy to the front, so a second launch hands
             // focus to the first copy before this one exits.
-            if( !b || IsExistProcess() )
+            if( !bModelFound || IsExistProcess() )
             {
                 Application app = Application.Current;
                 app.Shutdown();

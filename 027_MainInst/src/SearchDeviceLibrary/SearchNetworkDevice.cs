@@ -154,7 +154,7 @@ namespace MainInst.SearchDeviceLibrary
         {
             // Returns true when discovery reports at least one device of this model on the chosen
             // card type.
-            bool flag = false;
+            bool bDetected = false;
             IntPtr hPoint = SearchNetworkDevice.WS_NewDevice();
             int nCount = 0;
 
@@ -182,9 +182,9 @@ namespace MainInst.SearchDeviceLibrary
 
             if (nCount > 0)
             {
-                flag = true;
+                bDetected = true;
             }
-            return flag;
+            return bDetected;
         }
 
         /// <summary>

@@ -312,13 +312,13 @@ namespace MainInst.ViewModel
         {
             // The view-model reads both arguments again; the first is the model name and the
             // second is the UI language.
-            string param1 = App.Args[0];
-            string param2 = App.Args[1];
+            string strModelArg = App.Args[0];
+            string strLanguageArg = App.Args[1];
 
-            string p1 = param1.Substring( param1.IndexOf( "=" ) + 1 );
-            string p2 = param2.Substring( param2.IndexOf( "=" ) + 1 );
+            string strModelName = strModelArg.Substring( strModelArg.IndexOf( "=" ) + 1 );
+            string strLanguageName = strLanguageArg.Substring( strLanguageArg.IndexOf( "=" ) + 1 );
 
-            UiSelectParameter.UsedLanguageName = p2;
+            UiSelectParameter.UsedLanguageName = strLanguageName;
             UiSelectParameter.SysLanguageName = Thread.CurrentThread.CurrentCulture.Name;
             
             //リソースファイル名変更
@@ -337,7 +337,7 @@ namespace MainInst.ViewModel
             //モデル特定
             for( int index = 0; index < wkModelInfoClass.Count; index ++ )
             {
-                if( string.Compare( p1, wkModelInfoClass[ index ].modelName, true ) == 0 )
+                if( string.Compare( strModelName, wkModelInfoClass[ index ].modelName, true ) == 0 )
                 {
                     UiSelectParameter.SelModelInfo = wkModelInfoClass[ index ];
                     break;
