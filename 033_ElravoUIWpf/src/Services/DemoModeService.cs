@@ -80,7 +80,7 @@ namespace Elravo.UI.Wpf.Services
             DeviceInfoCapability result = null;
 
             // xmlから値を取得
-            string deviceD = GetXmlDeviceElementInfo(xmlElementDeviceDescription);
+            string deviceDescription = GetXmlDeviceElementInfo(xmlElementDeviceDescription);
             // For LPD the UniqueId value is used as the device IP address.
             string uId = GetXmlDeviceElementInfo(xmlElementUniqueId);
             string model = GetXmlDeviceElementInfo(xmlElementModelName);
@@ -94,14 +94,14 @@ namespace Elravo.UI.Wpf.Services
 
             // The description, id and model must all be present even for WSD, where description
             // and id are not used; otherwise null is returned.
-            if (!string.IsNullOrEmpty(deviceD) && !string.IsNullOrEmpty(uId) && !string.IsNullOrEmpty(model))
+            if (!string.IsNullOrEmpty(deviceDescription) && !string.IsNullOrEmpty(uId) && !string.IsNullOrEmpty(model))
             {
                 // Only LPD carries a node name and address; WSD gets just the interface type.
                 if (cType == ConnectionType.LPD)
                 {
                     var connectInfo = DeviceConnectionInfo.CreateBuilder()
                         .SetInterface(cType)
-                        .SetNodeName(deviceD)
+                        .SetNodeName(deviceDescription)
                         .SetIpAddress(uId)
                         .Build();
                     result = DeviceInfoCapability.CreateBuilder()

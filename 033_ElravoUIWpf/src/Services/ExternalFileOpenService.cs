@@ -89,15 +89,15 @@ namespace Elravo.UI.Wpf.Services
            // Builds a filter of the form "name|patterns". Types missing from the dictionary are
            // skipped, so "(*.exe)" with EXE gives "(*.exe)|*.exe;", and an empty list gives just
            // "(*.exe)|".
-           string tmp = "";
+           string patterns = "";
            foreach (FileType fileType in fileTypeList)
            {
                if (fileExtentionFilterDictionary.ContainsKey(fileType))
                {
-                   tmp += fileExtentionFilterDictionary[fileType];
+                   patterns += fileExtentionFilterDictionary[fileType];
                }
            }
-           return string.Format("{0}|{1}", filterName, tmp);
+           return string.Format("{0}|{1}", filterName, patterns);
         }
         
         /// <summary>

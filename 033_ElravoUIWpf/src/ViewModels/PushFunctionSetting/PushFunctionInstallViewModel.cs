@@ -79,11 +79,11 @@ namespace Elravo.UI.Wpf.ViewModels.PushFunctionSetting
                 // A new dialog service per click; this view model is the listener and closes it in
                 // MessageDialogButtonSelected.
                 var service = new MessageDialogService();
-                var cuiString = Mvx.Resolve<IDisplayStringService>();
+                var displayString = Mvx.Resolve<IDisplayStringService>();
                 var displayName = Mvx.Resolve<IDisplayNameService>();
                 // Only the single OK button is passed, so every selection just dismisses the
                 // prompt.
-                service.Show(this, MessageDialogType.YESNOCUSTOMER, cuiString.GetString("DEV_SCAN_KEY_CONFIRMATION_SERVER_NOTINSTALLED_ERROR_TITLE"), displayName.GetConfirmAdditionalSoftwareMessage(),button);
+                service.Show(this, MessageDialogType.YESNOCUSTOMER, displayString.GetString("DEV_SCAN_KEY_CONFIRMATION_SERVER_NOTINSTALLED_ERROR_TITLE"), displayName.GetConfirmAdditionalSoftwareMessage(),button);
             }  
         }));
 
