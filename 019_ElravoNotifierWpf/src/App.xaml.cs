@@ -390,14 +390,14 @@ namespace Elravo.Notifier.Wpf
         {
             try
             {
-                var daat = new SHCNamedPipeDataObject()
+                var dataObject = new SHCNamedPipeDataObject()
                 {
                     DataType = (int)dataType,
                     Data = RequestCommand<T>.Serialize(data)
                 };
 
                 SHCNamedPipeClient namedPipe = new SHCNamedPipeClient("iPSReceiveRequestCommandPipe");
-                var response = await namedPipe.SendDataObjectAsync(daat).ConfigureAwait(false);
+                var response = await namedPipe.SendDataObjectAsync(dataObject).ConfigureAwait(false);
                 if (response != SHCNamedPipeClient.RequestStatus.Success)
                 {
                     // 5秒待ってiPSMonitorが起動するのを待つ。
