@@ -97,9 +97,7 @@ namespace Elravo.UI.Wpf.PushScan
         public static PushScanCommandInfo GetPushScanCommandInfo(string pushScanEventCommandOption)
         {
 
-            var pushScanCommandInfo = new PushScanCommandInfo(pushScanEventCommandOption);
-
-            return pushScanCommandInfo;
+            return new PushScanCommandInfo(pushScanEventCommandOption);
         }
         /// <summary>
         /// Returns the text between the first and second separator. Text after a second separator
