@@ -1295,7 +1295,7 @@ namespace Elravo.UI.Wpf.Services
                 // The list is cleared before the range is added. Otherwise the builder would keep
                 // the old entries and contain duplicates.
                 fileActionSetting.ClearParamsByFileType();
-                fileActionSetting.AddRangeParamsByFileType((IEnumerable<FileActionParam>)fileParamList);
+                fileActionSetting.AddRangeParamsByFileType(fileParamList);
             }
 
             if (this.CanChangeSharePointSetting(section))
