@@ -230,11 +230,11 @@ namespace Elravo.UI.Mac.Views
 			// While no folder is chosen, the icon of the bundle resource path is shown.
 			if (destinationDirectory.Path.Equals(string.Empty))
 			{
-				DirectoryImageView.Image = NSWorkspace.SharedWorkspace.IconForFile((string)BundleResourceUtils.ResourcePath());
+				DirectoryImageView.Image = NSWorkspace.SharedWorkspace.IconForFile(BundleResourceUtils.ResourcePath());
 			}
 			else
 			{
-				this.DirectoryImageView.Image = NSWorkspace.SharedWorkspace.IconForFile((string)destinationDirectory.Path);
+				this.DirectoryImageView.Image = NSWorkspace.SharedWorkspace.IconForFile(destinationDirectory.Path);
 			}
 			this.SavePathTextField.StringValue = DirectoryPathToLocalizedDirectoryNameCoverter.GetLocalizedDirectoryName(destinationDirectory);
 			this.SavePathTextField.TextColor = DirectoryPathToTextColorConverter.GetDirectoryPathColor(destinationDirectory);

@@ -120,7 +120,7 @@ namespace Elravo.UI.Mac.Services.PushScan
             ServerNortificationService.CreateInstance().Send(GetSendEventType(devinfo));
 
             //機能設定自体は、何も行っていないので必ずFUNCTION_SETTING_SUCCESSが帰る。
-            return await Task.FromResult((PushScanSettingResult)PushScanSettingResult.FUNCTION_SETTING_SUCCESS).ConfigureAwait(false);
+            return await Task.FromResult(PushScanSettingResult.FUNCTION_SETTING_SUCCESS).ConfigureAwait(false);
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace Elravo.UI.Mac.Services.PushScan
             }
 
             //機能設定自体は、何も行っていないので必ずFUNCTION_SETTING_SUCCESSが帰る。
-            return await Task.FromResult((PushScanSettingResult)PushScanSettingResult.FUNCTION_SETTING_SUCCESS).ConfigureAwait(false);
+            return await Task.FromResult(PushScanSettingResult.FUNCTION_SETTING_SUCCESS).ConfigureAwait(false);
         }
 
         /// <summary>

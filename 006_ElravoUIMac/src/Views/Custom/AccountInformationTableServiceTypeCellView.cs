@@ -63,8 +63,8 @@ namespace Elravo.UI.Mac.Views.Custom
 
 			iconImage.LockFocus();
 
-			var xOffset = (nfloat)((backgroundImage.Size.Width - serviceImageToUse.Size.Width) / 2);
-			var yOffset = (nfloat)((backgroundImage.Size.Height - serviceImageToUse.Size.Height) / 2);
+			var xOffset = (backgroundImage.Size.Width - serviceImageToUse.Size.Width) / 2;
+			var yOffset = (backgroundImage.Size.Height - serviceImageToUse.Size.Height) / 2;
 			var drawPoint = new CGPoint(xOffset, yOffset);
 
 			serviceImageToUse.Draw(drawPoint, new CGRect(0, 0, serviceImageToUse.Size.Width, serviceImageToUse.Size.Height), NSCompositingOperation.SourceOver, 1.0f);

@@ -191,7 +191,7 @@ namespace Elravo.UI.Mac.Views.Parts
                 var informationIndex = this.WorkflowManagementTable.TableColumns ().ToList ().IndexOf (informationColumn);
                 // Clears the expanded state on the selected row's information cell before the
                 // reload; a null result means no row is selected or that cell is not loaded.
-                var cellView = WorkflowManagementTable.SelectedRow != -1 ? WorkflowManagementTable.GetView ((nint) informationIndex, (nint) WorkflowManagementTable.SelectedRow, false) as WorkflowManagementTableInformaitonCellView : null;
+                var cellView = WorkflowManagementTable.SelectedRow != -1 ? WorkflowManagementTable.GetView ((nint) informationIndex, WorkflowManagementTable.SelectedRow, false) as WorkflowManagementTableInformaitonCellView : null;
                 if (cellView != null)
                 {
                     cellView.Selected = false;

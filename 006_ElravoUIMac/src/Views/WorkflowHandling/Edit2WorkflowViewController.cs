@@ -136,8 +136,8 @@ namespace Elravo.UI.Mac.Views.WorkflowHandling {
 
         void SetInputActionView() {
             // The collection must hold at least one item, and only the first is shown. A null item
-            // or any other type leaves the placeholder unchanged.
-            var inputActionViewModel = ViewModel.InputActionViewModelCollection[0] as WorkflowActionPartsBaseViewModel;
+            // leaves the placeholder unchanged.
+            var inputActionViewModel = ViewModel.InputActionViewModelCollection[0];
             if (inputActionViewModel is null) {
                 return;
             }
@@ -152,7 +152,7 @@ namespace Elravo.UI.Mac.Views.WorkflowHandling {
 
         void SetOutputActionView() {
             // The same rule as the input side applies: at least one item, and the first item only.
-            var outputActionViewModel = ViewModel.OutputActionViewModelCollection[0] as WorkflowActionPartsBaseViewModel;
+            var outputActionViewModel = ViewModel.OutputActionViewModelCollection[0];
             if (outputActionViewModel is null) {
                 return;
             }
