@@ -124,8 +124,7 @@ namespace Elravo.UI.Mac.Services
         {
             get
             {
-                var temp = Path.Combine(GetUserTempAppPath(), DataStoreService.tempName);
-                return temp;
+                return Path.Combine(GetUserTempAppPath(), DataStoreService.tempName);
             }
         }
 
@@ -133,8 +132,7 @@ namespace Elravo.UI.Mac.Services
         {
             get
             {
-                var cache = Path.Combine(GetUserTempAppPath(), DataStoreService.cacheName);
-                return cache;
+                return Path.Combine(GetUserTempAppPath(), DataStoreService.cacheName);
             }
         }
         #endregion
@@ -159,8 +157,7 @@ namespace Elravo.UI.Mac.Services
             var tempRootPath = GetUserTempRootPath();
             // The dot joins vendor and app into one folder name, for example
             // ".../Library/Caches/DRAVONOR.iPS", rather than adding a path separator.
-            var userTempAppPath = Path.Combine(tempRootPath, DataStoreService.vendorName) + "." + DataStoreService.appName;
-            return userTempAppPath;
+            return Path.Combine(tempRootPath, DataStoreService.vendorName) + "." + DataStoreService.appName;
         }
 
         private string GetUserTempRootPath()

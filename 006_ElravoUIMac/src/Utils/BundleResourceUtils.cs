@@ -11,8 +11,7 @@ namespace Elravo.UI.Mac.Utils
         internal static String PngPath(string pngFileNameWithoutExtension, string subDirectory)
         {
             // "@2x" is appended so the double-resolution PNG is looked up.
-            String result = NSBundle.MainBundle.PathForResource(pngFileNameWithoutExtension + "@2x", "png", subDirectory);
-            return result;
+            return NSBundle.MainBundle.PathForResource(pngFileNameWithoutExtension + "@2x", "png", subDirectory);
         }
 
         public static string ResourcePath()

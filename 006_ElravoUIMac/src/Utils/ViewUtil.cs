@@ -53,8 +53,7 @@ namespace Elravo.UI.Mac.Utils
             // reach the created view.
             var request = MvxViewModelRequest.GetDefaultRequest(typeof(VMType));
             // The view type is chosen by the IMvxMacViewCreator registered in the IoC container.
-            var view = Mvx.IoCProvider.Resolve<IMvxMacViewCreator>().CreateView(request);
-            return view;
+            return Mvx.IoCProvider.Resolve<IMvxMacViewCreator>().CreateView(request);
         }
 
         /// <summary>

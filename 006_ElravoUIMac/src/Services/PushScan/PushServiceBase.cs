@@ -122,8 +122,7 @@ namespace Elravo.UI.Mac.Services.PushScan
 
         protected virtual PushServiceUserNotificationInfo CreateNotification(string title, string informativeText, PushServiceUserNotificationInfo.PushServiceNotificationState state, string subTitle = null)
         {
-            var notification = new PushServiceUserNotificationInfo(title, CreateSubTitle(subTitle), informativeText, state);
-            return notification;
+            return new PushServiceUserNotificationInfo(title, CreateSubTitle(subTitle), informativeText, state);
         }
 
         /// <summary>

@@ -37,8 +37,7 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
             get
             {
                 // Before a folder is chosen, the app bundle's resource folder is shown instead.
-                string imagePath = IsSetDestinationDirectoryPath ? DestinationDirectory.Path : BundleResourceUtils.ResourcePath();
-                return imagePath;
+                return IsSetDestinationDirectoryPath ? DestinationDirectory.Path : BundleResourceUtils.ResourcePath();
             }
         }
 

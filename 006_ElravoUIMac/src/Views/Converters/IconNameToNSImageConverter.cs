@@ -35,8 +35,7 @@ namespace Elravo.UI.Mac.Views.Converters
             {
 				// ImageNamed returns null when no image has that name, so callers get null for
 				// unknown names as well as for null or empty input.
-				NSImage image = NSImage.ImageNamed(value);
-				return image;
+				return NSImage.ImageNamed(value);
             }
             return null;
         }

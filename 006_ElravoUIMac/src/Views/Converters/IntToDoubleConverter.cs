@@ -29,8 +29,7 @@ namespace Elravo.UI.Mac.Views.Converters
         {
             // Every int fits exactly in a double, so this widening loses nothing. For example, 150
             // becomes 150.0.
-            double toDouble = value;
-            return toDouble;
+            return value;
         }
         #endregion
     }
