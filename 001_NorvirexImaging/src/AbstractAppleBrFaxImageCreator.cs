@@ -80,13 +80,13 @@ namespace Norvirex.Imaging
 						int offset = (y * bytesPerRow) + x;
 						int ai = offset + offsetA;
 						int ri = offset + offsetR;
-						int g1 = offset + offsetR + 1;
-						int b1 = offset + offsetR + 2;
+						int gi = offset + offsetR + 1;
+						int bi = offset + offsetR + 2;
 
 						byte a = byteArray[ai];
 						byte r = byteArray[ri];
-						byte g = byteArray[g1];
-						byte b = byteArray[b1];
+						byte g = byteArray[gi];
+						byte b = byteArray[bi];
 
 						byte tmpMax = (r > g) ? r : g;
 						tmpMax = (tmpMax > b) ? tmpMax : b;
@@ -104,27 +104,27 @@ namespace Norvirex.Imaging
 							// or white, whatever the source alpha was.
 							byteArray[ai] = 255;
 							byteArray[ri] = 0;
-							byteArray[g1] = 0;
-							byteArray[b1] = 0;
+							byteArray[gi] = 0;
+							byteArray[bi] = 0;
 						}
 						else
 						{
 							byteArray[ai] = 255;
 							byteArray[ri] = 255;
-							byteArray[g1] = 255;
-							byteArray[b1] = 255;
+							byteArray[gi] = 255;
+							byteArray[bi] = 255;
 						}
 					}
 				}
 				#endregion
 
 				#region Create CG
-				var dataProvider2 = new CGDataProvider(byteArray, 0, byteArray.Length);
+				var binarizedDataProvider = new CGDataProvider(byteArray, 0, byteArray.Length);
 				// Reuses every layout parameter of the source so the rewritten byte array is read
 				// with the same stride, byte order and alpha layout.
-				var cgimage2 = new CGImage(width, height, bitsPerComponent, bitsPerPixel, bytesPerRow, colorSpace, bitmapInfo, dataProvider2, null, shouldInterpolate, renderingIntent);
+				var binarizedImage = new CGImage(width, height, bitsPerComponent, bitsPerPixel, bytesPerRow, colorSpace, bitmapInfo, binarizedDataProvider, null, shouldInterpolate, renderingIntent);
 
-				return CreateBrImage(cgimage2);
+				return CreateBrImage(binarizedImage);
 				#endregion
 			}
 		}

@@ -30,10 +30,10 @@ namespace Elravo.UI.Mac.Views
 		/// <summary>
 		/// Push&Workflow
 		/// </summary>
-		public PushWorkflowDisplayInfo originInfo2 { get; private set; }
+		public PushWorkflowDisplayInfo originWorkflowInfo { get; private set; }
 
 		/// <summary>
-		/// Wraps a scan-key entry. Only originInfo is set here, so originInfo2 stays null.
+		/// Wraps a scan-key entry. Only originInfo is set here, so originWorkflowInfo stays null.
 		/// </summary>
 		public MacScanKeySettingDisplayInfo(ScanKeySettingDisplayInfo info)
 		{
@@ -46,7 +46,7 @@ namespace Elravo.UI.Mac.Views
 		}
 
 		/// <summary>
-		/// Wraps a Push&amp;Workflow entry. Only originInfo2 is set here and originInfo stays null,
+		/// Wraps a Push&amp;Workflow entry. Only originWorkflowInfo is set here and originInfo stays null,
 		/// so callers must check which of the two is present.
 		/// </summary>
 		public MacScanKeySettingDisplayInfo(PushWorkflowDisplayInfo info)
@@ -56,7 +56,7 @@ namespace Elravo.UI.Mac.Views
 
 			// アイコンを設定する
 			IconImage = NSImage.ImageNamed(info.NormalIconPath);
-			originInfo2 = info;
+			originWorkflowInfo = info;
 		}
 	}
 }

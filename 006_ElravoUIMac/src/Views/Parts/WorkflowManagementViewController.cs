@@ -452,18 +452,18 @@ namespace Elravo.UI.Mac.Views.Parts
         {
             // The title is copied and recolored over its full length with the text color and an
             // 11-point system font, replacing those attributes from the original header.
-            var string1 = new NSMutableAttributedString (this.AttributedStringValue);
+            var attributedTitle = new NSMutableAttributedString (this.AttributedStringValue);
             var attribute = new NSMutableDictionary ();
             attribute.Add (NSStringAttributeKey.ForegroundColor, NSColor.Text);
             attribute.Add (NSStringAttributeKey.Font, NSFont.SystemFontOfSize (11));
-            string1.AddAttributes (attribute, new NSRange (0, string1.Length));
+            attributedTitle.AddAttributes (attribute, new NSRange (0, attributedTitle.Length));
 
             // Insets the text 8 points from the left while keeping the right edge: a frame at x 0,
             // width 120 draws at x 8, width 112.
             var insetRect = rect;
             insetRect.X += 8;
             insetRect.Size = new CGSize (insetRect.Size.Width - 8, insetRect.Size.Height);
-            string1.DrawInRect (insetRect);
+            attributedTitle.DrawInRect (insetRect);
         }
     }
 }

@@ -198,11 +198,11 @@ public class ButtonRegistrationViewController : ElravoViewControllerBase, IMessa
                                                                 // number - 1. Its page is dropped so it is rebuilt
                                                                 // on the next visit.
                                                                 var number = this.ViewModel.SelectedButtonRegistrationCategoryItem.Number;
-                                                                var sovm2 = new ButtonRegistrationSettingViewModel(number, workflows);
+                                                                var replacementViewModel = new ButtonRegistrationSettingViewModel(number, workflows);
                                                                 // Keeps the OK button state in step with edits on
                                                                 // the replacement page.
-                                                                sovm2.PartViewModelSettingChanged += () => this.ViewModel.OKCommand.RaiseCanExecuteChanged();
-                                                                this.ViewModel.ButtonRegistrationSettingViewModels[number - 1] = sovm2;
+                                                                replacementViewModel.PartViewModelSettingChanged += () => this.ViewModel.OKCommand.RaiseCanExecuteChanged();
+                                                                this.ViewModel.ButtonRegistrationSettingViewModels[number - 1] = replacementViewModel;
                                                                 this.viewDic[number] = null!;
 
                                                                 this.ViewModel.OKCommand.RaiseCanExecuteChanged();

@@ -180,18 +180,18 @@ public class WorkflowServicePlugin : ServicePlugin, IDisposable
                     logger.OutputLog("Request Data : ");
                     logger.OutputLog(CommonCommand.ConvertByteArrayToString(request.Content, (CodePage)request.CharSet));
                     DebugWorkflowInfo(_fileVisitService, _workflowDirectory, messageNetworkListRequest.ModelName, messageNetworkListRequest.SerialNumber, false);
-                    var matchedItems2 = WorkflowUtil.FindWorkflows(_fileVisitService, _workflowDirectory, _settingStoreToXMLService, _settingStoreService, messageNetworkListRequest.ModelName, messageNetworkListRequest.SerialNumber, false);
+                    var networkMatchedItems = WorkflowUtil.FindWorkflows(_fileVisitService, _workflowDirectory, _settingStoreToXMLService, _settingStoreService, messageNetworkListRequest.ModelName, messageNetworkListRequest.SerialNumber, false);
 
-                    bool remainLists2 = false;
+                    bool networkRemainLists = false;
                     // Same paging rule as ListWorkflows: a null list is sent as NotFound,
                     // otherwise NextPage carries the ref flag.
-                    var resultIDs2 = WorkflowUtil.GetMatchedItems(matchedItems2, messageNetworkListRequest.StartIndex, messageNetworkListRequest.Count, messageNetworkListRequest.SortOrder, ref remainLists2, request.CharSet);
-                    if (resultIDs2 != null)
+                    var networkResultIDs = WorkflowUtil.GetMatchedItems(networkMatchedItems, messageNetworkListRequest.StartIndex, messageNetworkListRequest.Count, messageNetworkListRequest.SortOrder, ref networkRemainLists, request.CharSet);
+                    if (networkResultIDs != null)
                     {
                         var responseMessage = new WorkflowCommand.Message.ListWorkflowsResponse
                         {
-                            Workflows = resultIDs2,
-                            NextPage = remainLists2
+                            Workflows = networkResultIDs,
+                            NextPage = networkRemainLists
                         };
                         response.Status = (byte)ResponseStatus.Ok;
                         response.Content = CommonCommand.ConvertStringToByteArray(CommonCommand.SerializeToJson(responseMessage), (CodePage)request.CharSet);

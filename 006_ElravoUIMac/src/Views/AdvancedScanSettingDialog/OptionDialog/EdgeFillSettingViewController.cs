@@ -6,7 +6,7 @@ using ObjCRuntime;
 using Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog;
 using Elravo.UI.Mac.Views.Base;
 using AppKit;
-using StringElement = Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.FillColor;
+using FillColor = Elravo.Common.Descriptor.Element.ScanAdvancedOption.Types.FillColor;
 using Elravo.UI.Mac.Utils;
 using Elravo.UI.Resources.PCL.OEM.Strings;
 
@@ -189,7 +189,7 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
         {
             // Only the view model is set here. The radio buttons and icon follow through the
             // PropertyChanged handler.
-            ViewModel.EdgeFillColor = StringElement.WHITE;
+            ViewModel.EdgeFillColor = FillColor.WHITE;
         }
 
         /// <summary>
@@ -197,7 +197,7 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
         /// </summary>
         partial void BlackRadioButtonAction(NSButton sender)
         {
-            ViewModel.EdgeFillColor = StringElement.BLACK;
+            ViewModel.EdgeFillColor = FillColor.BLACK;
         }
 
         /// <summary>
@@ -257,12 +257,12 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
             switch (ViewModel.EdgeFillColor)
             {
                 // 白
-                case StringElement.WHITE:
+                case FillColor.WHITE:
                     IconImageView1.Image = NSImage.ImageNamed("setting_sample_edgefill_white");
                     break;
 
                 // 黒
-                case StringElement.BLACK:
+                case FillColor.BLACK:
                     IconImageView1.Image = NSImage.ImageNamed("setting_sample_edgefill_black");
                     break;
 
@@ -282,13 +282,13 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
             switch (ViewModel.EdgeFillColor)
             {
                 // 白
-                case StringElement.WHITE:
+                case FillColor.WHITE:
                     WhiteRadioButton.State = NSCellStateValue.On;
                     BlackRadioButton.State = NSCellStateValue.Off;
                     break;
 
                 // 黒
-                case StringElement.BLACK:
+                case FillColor.BLACK:
                     WhiteRadioButton.State = NSCellStateValue.Off;
                     BlackRadioButton.State = NSCellStateValue.On;
                     break;

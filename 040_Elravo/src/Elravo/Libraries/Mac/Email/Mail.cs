@@ -116,16 +116,15 @@ namespace Elravo.Libraries.Mac.Email
                 urlList = mail.AttachFiles?.Select(file => NSUrl.FromFilename(file)).ToArray();
 
                 // The body comes first, followed by any attachment URLs.
-                NSObject[] array1 = { new NSString(mail.MessageBody ?? string.Empty), };
-                NSUrl[] array2 = urlList;
-                var array = MergeArray(array1, array2).ToArray();
+                NSObject[] bodyItems = { new NSString(mail.MessageBody ?? string.Empty), };
+                var shareItems = MergeArray(bodyItems, urlList).ToArray();
 
                 // メール送信可能であれば送信する
-                if (service.CanPerformWithItems(array))
+                if (service.CanPerformWithItems(shareItems))
                 {
                     // The delegate anchors the compose window to the app's main window.
                     service.Delegate = new MailServiceDelegate();
-                    service.PerformWithItems(array);
+                    service.PerformWithItems(shareItems);
                     result = true;
                 }
                 else
@@ -166,8 +165,8 @@ namespace Elravo.Libraries.Mac.Email
             var fullPath = NSWorkspace.SharedWorkspace.FullPathForApplication(appName);
             if (fullPath != null)
             {
-                using var appPath = NSBundle.FromPath(fullPath);
-                result = appPath != null;
+                using var appBundle = NSBundle.FromPath(fullPath);
+                result = appBundle != null;
             }
             return result;
         }

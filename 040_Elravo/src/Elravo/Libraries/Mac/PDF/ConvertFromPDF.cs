@@ -59,7 +59,7 @@ namespace Elravo.Libraries.Mac.PDF
             {
                 // The page number is zero-based and padded to three digits. For example, page
                 // index 4 of "report.pdf" at 300x300 as PNG becomes "report_300_300dpi_004.png".
-                string filepath = System.IO.Path.Combine(outputpath, $"{System.IO.Path.GetFileNameWithoutExtension(sourcePDFfile)}_{xDpi}_{yDpi}dpi_{cgimage.Item2:D3}.{extension}");
+                string filepath = System.IO.Path.Combine(outputpath, $"{System.IO.Path.GetFileNameWithoutExtension(sourcePDFfile)}_{xDpi}_{yDpi}dpi_{cgimage.pageIndex:D3}.{extension}");
                 CGImageDestinationOptions options = new CGImageDestinationOptions
                 {
                     LossyCompressionQuality = 1,
@@ -81,11 +81,11 @@ namespace Elravo.Libraries.Mac.PDF
                 {
                     using (var destination = CGImageDestination.Create(url, uttype ?? (string)UTType.JPEG, 1))
                     {
-                        destination.AddImage(cgimage.item1, options);
+                        destination.AddImage(cgimage.image, options);
                         destination.Close();
                     }
                 }
-                cgimage.item1.Dispose();
+                cgimage.image.Dispose();
                 yield return filepath;
             }
         }
@@ -135,7 +135,7 @@ namespace Elravo.Libraries.Mac.PDF
         /// page and its context are disposed only when the next item is requested. The second
         /// element is the zero-based page index.
         /// </summary>
-        public IEnumerable<(CGImage item1, int)> GetCGImages(string sourcePDFFile, int xDpi, int yDpi)
+        public IEnumerable<(CGImage image, int pageIndex)> GetCGImages(string sourcePDFFile, int xDpi, int yDpi)
         {
             using (var data = NSData.FromFile(sourcePDFFile))
             using (var doc = new PdfDocument(data))
