@@ -7,8 +7,8 @@ namespace AppControl.Mac
     {
         public static void DoSetUp()
         {
-            DIContainer.Register<INamedPipeServerStreamFactory, NamedPipeServerStreamFactory2>();
-            DIContainer.Register<INamedPipeClientStreamFactory, NamedPipeClientStreamFactory2>();
+            DIContainer.Register<INamedPipeServerStreamFactory, TcpNamedPipeServerStreamFactory>();
+            DIContainer.Register<INamedPipeClientStreamFactory, TcpNamedPipeClientStreamFactory>();
         }
     }
 }

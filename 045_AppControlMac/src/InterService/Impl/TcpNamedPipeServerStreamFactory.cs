@@ -3,12 +3,12 @@ using System.IO.Pipes;
 
 namespace AppControl.Mac.InterService.Impl
 {
-    public class NamedPipeServerStreamFactory2 : INamedPipeServerStreamFactory
+    public class TcpNamedPipeServerStreamFactory : INamedPipeServerStreamFactory
     {
         public INamedPipeServerStreamAdaptor CreateServer(string pipeName, PipeDirection direction, int maxNumber,
             PipeTransmissionMode mode, PipeOptions option)
         {
-            return new NamedPipeServerStreamAdaptor2(pipeName);
+            return new TcpNamedPipeServerStreamAdaptor(pipeName);
         }
     }
 }

@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 
 namespace AppControl.Mac.InterService.Impl
 {
-    public class NamedPipeServerStreamAdaptor2 : INamedPipeServerStreamAdaptor
+    public class TcpNamedPipeServerStreamAdaptor : INamedPipeServerStreamAdaptor
     {
         private readonly ILogger logger;
         private readonly TcpListener tcpListener;
@@ -17,7 +17,7 @@ namespace AppControl.Mac.InterService.Impl
         private int readTimeout;
         private int writeTimeout;
 
-        public NamedPipeServerStreamAdaptor2(string pipeName)
+        public TcpNamedPipeServerStreamAdaptor(string pipeName)
         {
             logger = DIContainer.GetInstance<ILogger>();
             this.tcpListener = new TcpListener(new IPAddress(new byte[] { 127, 0, 0, 1 }),

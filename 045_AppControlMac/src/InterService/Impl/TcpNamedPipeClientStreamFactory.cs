@@ -3,12 +3,12 @@ using System.IO.Pipes;
 
 namespace AppControl.Mac.InterService.Impl
 {
-    public class NamedPipeClientStreamFactory2 : INamedPipeClientStreamFactory
+    public class TcpNamedPipeClientStreamFactory : INamedPipeClientStreamFactory
     {
         public INamedPipeClientStreamAdaptor CreateClient(string serverName, string pipeName, PipeDirection direction,
             PipeOptions options)
         {
-            return new NamedPipeClientStreamAdaptor2(pipeName);
+            return new TcpNamedPipeClientStreamAdaptor(pipeName);
         }
     }
 }

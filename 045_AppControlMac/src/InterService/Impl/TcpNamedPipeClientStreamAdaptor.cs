@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 
 namespace AppControl.Mac.InterService.Impl
 {
-    public class NamedPipeClientStreamAdaptor2 : INamedPipeClientStreamAdaptor
+    public class TcpNamedPipeClientStreamAdaptor : INamedPipeClientStreamAdaptor
     {
         private readonly ILogger logger;
         private readonly int port;
@@ -23,7 +23,7 @@ namespace AppControl.Mac.InterService.Impl
 
         #endregion
 
-        public NamedPipeClientStreamAdaptor2(string pipeName)
+        public TcpNamedPipeClientStreamAdaptor(string pipeName)
         {
             logger = DIContainer.GetInstance<ILogger>();
 
