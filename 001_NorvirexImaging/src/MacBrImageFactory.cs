@@ -225,9 +225,9 @@ namespace Norvirex.Imaging
 		{
 			// Every byte is 255, so the result is opaque white under the premultiplied ARGB
 			// layout.
-			var whiteData = Enumerable.Repeat<byte>(WhitePixelComponent, width * height * 4).ToArray();
+			var whiteData = Enumerable.Repeat<byte>(WhitePixelComponent, width * height * MacBrImage.CommonParams.BytesPerPixel).ToArray();
 			var provider = new CGDataProvider(whiteData, 0, whiteData.Length);
-			return new MacBrImage(new CGImage(width, height, 8, 32, width * 4, MacBrImage.CommonParams.ColorSpace, MacBrImage.CommonParams.ImageBitmapFlags, provider, null, true, CGColorRenderingIntent.Default));
+			return new MacBrImage(new CGImage(width, height, MacBrImage.CommonParams.BitsPerComponent, MacBrImage.CommonParams.BitsPerPixel, width * MacBrImage.CommonParams.BytesPerPixel, MacBrImage.CommonParams.ColorSpace, MacBrImage.CommonParams.ImageBitmapFlags, provider, null, true, CGColorRenderingIntent.Default));
 		}
 
     }
