@@ -69,10 +69,10 @@ namespace Norvirex.Imaging
 		public void DrawTransformedImage(IBrImage drawnImage, BrAffineMatrix affineMatrix, BrRectangle clipRect = null, BrColorMatrix colorMatrix = null)
 		{
 			var drawnNativeImage = (AbstractAppleBrImage)drawnImage;
-			var m = drawnNativeImage.GetCGSize();
+			var drawnSize = drawnNativeImage.GetCGSize();
 			bool disposeGCImage = false;
 
-			var drawnRect = new CGRect(new CGPoint(0, 0), m);
+			var drawnRect = new CGRect(new CGPoint(0, 0), drawnSize);
 
 
 			var cgTransform = new CGAffineTransform((nfloat)affineMatrix.A, (nfloat)affineMatrix.B, (nfloat)affineMatrix.C, (nfloat)affineMatrix.D, (nfloat)affineMatrix.Tx, (nfloat)affineMatrix.Ty);

@@ -646,19 +646,19 @@ namespace Elravo.UI.Mac.Views.Parts
                         // take the else branch, where the ratio is height over width.
                         if (SelectedImageButton.Image.CGImage.Width < SelectedImageButton.Image.CGImage.Height)
                         {
-                            var size = (double)SelectedImageButton.Image.CGImage.Width / (double)SelectedImageButton.Image.CGImage.Height;
-                            var length = size * SelectedImageButton.Frame.Height;
+                            var aspectRatio = (double)SelectedImageButton.Image.CGImage.Width / (double)SelectedImageButton.Image.CGImage.Height;
+                            var length = aspectRatio * SelectedImageButton.Frame.Height;
 
-                            x = SelectedImageButton.Frame.X + ((SelectedImageButton.Frame.Width + length) * 0.5) - CheckIconView.Frame.Width - (8 * (1 - size));
-                            y = SelectedImageButton.Frame.Y + SelectedImageButton.Frame.Height - CheckIconView.Frame.Height - (8 * (1 - size));
+                            x = SelectedImageButton.Frame.X + ((SelectedImageButton.Frame.Width + length) * 0.5) - CheckIconView.Frame.Width - (8 * (1 - aspectRatio));
+                            y = SelectedImageButton.Frame.Y + SelectedImageButton.Frame.Height - CheckIconView.Frame.Height - (8 * (1 - aspectRatio));
                         }
                         else
                         {
-                            var size = (double)SelectedImageButton.Image.CGImage.Height / (double)SelectedImageButton.Image.CGImage.Width;
-                            var length = size * SelectedImageButton.Frame.Width;
+                            var aspectRatio = (double)SelectedImageButton.Image.CGImage.Height / (double)SelectedImageButton.Image.CGImage.Width;
+                            var length = aspectRatio * SelectedImageButton.Frame.Width;
 
-                            y = SelectedImageButton.Frame.Y + ((SelectedImageButton.Frame.Height + length) * 0.5) - CheckIconView.Frame.Height - (8 * (1 - size));
-                            x = SelectedImageButton.Frame.X + SelectedImageButton.Frame.Width - CheckIconView.Frame.Width - (8 * (1 - size));
+                            y = SelectedImageButton.Frame.Y + ((SelectedImageButton.Frame.Height + length) * 0.5) - CheckIconView.Frame.Height - (8 * (1 - aspectRatio));
+                            x = SelectedImageButton.Frame.X + SelectedImageButton.Frame.Width - CheckIconView.Frame.Width - (8 * (1 - aspectRatio));
                         }
                         CheckIconView.SetFrameOrigin(new CoreGraphics.CGPoint(x, y));
                     }
