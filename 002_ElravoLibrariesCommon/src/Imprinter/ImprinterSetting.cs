@@ -57,7 +57,7 @@ namespace Elravo.Libraries.Common.Imprinter
             return new ImprinterSetting(
             param: new DigitalImprinterParam
             {
-                position = (Position)(o.ImprinterPosition == ScanAdvancedOption.Types.Position.TOP ? Position.Top
+                position = (o.ImprinterPosition == ScanAdvancedOption.Types.Position.TOP ? Position.Top
                 : o.ImprinterPosition == ScanAdvancedOption.Types.Position.TopCenter ? Position.TopCenter
                 : o.ImprinterPosition == ScanAdvancedOption.Types.Position.BOTTOM ? Position.Bottom
                 : o.ImprinterPosition == ScanAdvancedOption.Types.Position.BottomCenter ? Position.BottomCenter
@@ -67,7 +67,7 @@ namespace Elravo.Libraries.Common.Imprinter
                     x = (uint)((long)o.ImprinterCustomPositionX * scanParam.Resolution.Xdpi / 25.4),
                     y = (uint)((long)o.ImprinterCustomPositionY * scanParam.Resolution.Ydpi / 25.4)
                 },
-                direction = (CharacterDirection)(o.ImprinterRotateDegree == ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_0 ? CharacterDirection.NoRotate
+                direction = (o.ImprinterRotateDegree == ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_0 ? CharacterDirection.NoRotate
                 : o.ImprinterRotateDegree == ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_90 ? CharacterDirection.Rotate_CW_90degrees
                 : o.ImprinterRotateDegree == ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_180 ? CharacterDirection.Rotate_180degrees
                 : o.ImprinterRotateDegree == ScanAdvancedOption.Types.RotateDegree.ROTATE_CLOCKWISE_270 ? CharacterDirection.Rotate_CCW_90degrees
@@ -76,7 +76,7 @@ namespace Elravo.Libraries.Common.Imprinter
                 : CharacterDirection.NoRotate),
                 fontName = Marshal.StringToHGlobalAnsi(o.ImprinterFont),
                 fontPointSize = (ushort)o.ImprinterFontSize,
-                fontStyle = (Style)(o.ImprinterStyle == ScanAdvancedOption.Types.Style.STANDARD ? Style.Standard
+                fontStyle = (o.ImprinterStyle == ScanAdvancedOption.Types.Style.STANDARD ? Style.Standard
                 : o.ImprinterStyle == ScanAdvancedOption.Types.Style.Italic ? Style.Italic
                 : o.ImprinterStyle == ScanAdvancedOption.Types.Style.BOLD ? Style.Bold
                 : Style.Standard),

@@ -50,7 +50,7 @@ namespace Elravo.Common.Error
         private static ulong UshortMask(ulong x, int shift)
         {
             // Keeps only the 16 bits starting at shift. For example, shift 32 keeps bits 32-47.
-            return (ulong)(x & (0xfffful << shift));
+            return x & (0xfffful << shift);
         }
 
         public static string GetErrorString(this ElravoCoreErrorCode elravoCoreErrorCode)

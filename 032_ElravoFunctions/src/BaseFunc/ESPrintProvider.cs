@@ -258,7 +258,7 @@ namespace Elravo.Functions.BaseFunc
                     result = new ESPreviewImagesResult(status, imageList, adkPreviewResult.ADKFuncStatus.ElravoErrorInfo);
                     // The last error info is only overwritten on a non-OK code; on success it
                     // keeps whatever was stored before.
-                    if ((ElravoCoreErrorCode)result.ElravoErrorInfo.ElravoCoreErrorCode != ElravoCoreErrorCode.OK)
+                    if (result.ElravoErrorInfo.ElravoCoreErrorCode != ElravoCoreErrorCode.OK)
                     {
                         this.SetLastErrorInfo(result.ElravoErrorInfo);
                     }
@@ -375,7 +375,7 @@ namespace Elravo.Functions.BaseFunc
                     result = new ESPrintResult(adkPrintResult.State, adkPrintResult.ADKFuncStatus.ElravoErrorInfo);
                     // As in GetPreviewImages, the last error info changes only when the ADK
                     // reports a non-OK code.
-                    if ((ElravoCoreErrorCode)result.ElravoErrorInfo.ElravoCoreErrorCode != ElravoCoreErrorCode.OK)
+                    if (result.ElravoErrorInfo.ElravoCoreErrorCode != ElravoCoreErrorCode.OK)
                     {
                         this.SetLastErrorInfo(result.ElravoErrorInfo);
                     }
