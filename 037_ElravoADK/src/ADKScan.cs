@@ -820,7 +820,7 @@ namespace Elravo.ADK
 
             private ScanMetadataSetting ConvertCoreMetadataToADKMetadata(MetadataSetting metadataSetting)
             {
-                var res = new ScanMetadataSetting
+                return new ScanMetadataSetting
                 {
                     ShouldUseMetadata = metadataSetting?.ShouldUseMetadata ?? false,
                     IsAutoDiscovery = metadataSetting?.IsAutoDiscovery ?? true,
@@ -855,7 +855,6 @@ namespace Elravo.ADK
                         };
                     })?.ToList(),
                 };
-                return res;
             }
 
             private MetadataSetting ConvertADKMetadataToCoreMetadata(ScanMetadataSetting scanMetadataSetting)

@@ -147,10 +147,8 @@ namespace Elravo.Libraries.Common.Util
             {
                 // This runs the blocking version on the thread pool. scanTotalCountForMacro and
                 // savedFileList take their defaults here.
-                string filename = await Task.Run(() => CreateFileName(fileNameRule, targetDir, dateTime, index,overWrite: overWrite,
+                return await Task.Run(() => CreateFileName(fileNameRule, targetDir, dateTime, index,overWrite: overWrite,
                     shouldCreatePrFolder: shouCreatePreFolder, metadataSetting : metadataSetting)).ConfigureAwait(continueOnCapturedContext: false);
-
-                return filename;
             }
             // R3:bind it as 'ElravoCoreException' for log writing
             catch (Exception e)

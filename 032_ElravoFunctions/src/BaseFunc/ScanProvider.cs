@@ -1037,8 +1037,7 @@ namespace Elravo.Functions.BaseFunc
                             var builder = result.ToBuilder();
                             builder.AddAdvancedFunctions(ScanAdvancedFunction.ADVANCEDFUNC_AUTO_ROTATION);
                             builder.AddRangeAvaliableLanguagesForImageProcessing(imagePackageCapability.supportedOCRLanguages.ToArray());
-                            var newResult = builder.Build();
-                            result = newResult;
+                            result = builder.Build();
                         }
                     }
 
@@ -1060,8 +1059,7 @@ namespace Elravo.Functions.BaseFunc
                             builder.AddImageQualityFunctions(ScanImageQualityFunction.Darker);
                         }
 
-                        var newResult = builder.Build();
-                        result = newResult;
+                        result = builder.Build();
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0013, "ScanCapability Changed", (uint)2, null, LogOutput.ObjectContainer(result)).Wait();
                     }
                 }

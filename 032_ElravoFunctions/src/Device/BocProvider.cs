@@ -185,9 +185,7 @@ namespace Elravo.Functions.Device
             {
                 // Failures here are only logged and turned into false. Unlike the other calls,
                 // they are not recorded through SetLastErrorInfo.
-                var status = await this.adkBoc.SetBocLogStatusAsync(this.devInfo, bocLogSetting).ConfigureAwait(false);
-
-                return status;
+                return await this.adkBoc.SetBocLogStatusAsync(this.devInfo, bocLogSetting).ConfigureAwait(false);
             }
             catch (Exception ex)
             {

@@ -921,12 +921,10 @@ namespace Elravo.Functions.Device
             // on the update check.
             using (var cts = new CancellationTokenSource())
             {
-                List<FirmwareVersionUpdateInfo> returned = await updCheck.CheckFirmwareUpdate(
+                return await updCheck.CheckFirmwareUpdate(
                         new List<FirmwareInfo>() {
                     firmwareinfo
                         }, inspectMode, proxy, cts.Token).ConfigureAwait(false);
-
-                return returned;
             }
         }
 

@@ -25,8 +25,7 @@ namespace Elravo.Functions.Device
         {
             try
             {
-                var result = await PushScanSetupAsync(wndHandle, pushScanSettings, deviceInfo, register, displayName);
-                return result;
+                return await PushScanSetupAsync(wndHandle, pushScanSettings, deviceInfo, register, displayName);
             }
             catch (Exception exception)
             {
@@ -54,8 +53,7 @@ namespace Elravo.Functions.Device
         /// </summary>
         public async Task<PushScanSettingResult> UnregisterPushScanSettings(IntPtr wndHandle, List<PushScanSetting> pushScanSettings, DeviceInfoCapability deviceInfo)
         {
-            var result = await SetPushScanSettings(wndHandle, pushScanSettings, deviceInfo, false);
-            return result;
+            return await SetPushScanSettings(wndHandle, pushScanSettings, deviceInfo, false);
         }
 
         /// <summary>

@@ -613,12 +613,10 @@ namespace Elravo.ADK.Connector
 
         private static Resolution ConvertResolution(Norvirex.AppDevKit.Common.Resolution adkResolution)
         {
-            var resolution = Resolution.CreateBuilder()
+            return Resolution.CreateBuilder()
                 .SetXdpi(adkResolution.XDpi)
                 .SetYdpi(adkResolution.YDpi)
                 .Build();
-
-            return resolution;
         }
 
         private static ScanPaperSettingPosition GetScanPaperSettingPosition(Norvirex.AppDevKit.Scan.ScanPaperSettingPosition position)

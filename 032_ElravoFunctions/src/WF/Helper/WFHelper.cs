@@ -37,8 +37,7 @@ namespace Elravo.Functions.WF.Helper
         {
           // Parsing must finish inside the using block, because the stream is disposed once it
           // exits.
-          var im = Common.Descriptor.Workflow.Workflow.ParseFrom(stream);
-          return im;
+          return Common.Descriptor.Workflow.Workflow.ParseFrom(stream);
         }
       }
       else

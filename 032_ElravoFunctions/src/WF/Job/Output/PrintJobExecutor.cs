@@ -292,8 +292,7 @@ namespace Elravo.Functions.WF.Job.Output
             // All files go into a single PrintDocument, in list order.
             var p = printParam.AddPrintDocuments(PrintDocument.CreateBuilder().AddRangeDocument(fileList).Build()).Build();
 
-            var providerParam = PrintProviderParam.CreateBuilder().SetPrintParam(p).SetPrintPreviewParam(printPreviewParam).Build();
-            return providerParam;
+            return PrintProviderParam.CreateBuilder().SetPrintParam(p).SetPrintPreviewParam(printPreviewParam).Build();
         }
     }
 }

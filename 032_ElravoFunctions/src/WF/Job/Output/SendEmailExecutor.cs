@@ -200,8 +200,7 @@ namespace Elravo.Functions.WF.Job.Output
         {
             try
             {
-                var res = PBDeserializeHelper.DeserializeToEmailSetting(protocolBuffersParam);
-                return res;
+                return PBDeserializeHelper.DeserializeToEmailSetting(protocolBuffersParam);
             }
             catch (Exception e)
             {

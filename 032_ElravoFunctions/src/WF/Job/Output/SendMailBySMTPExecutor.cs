@@ -46,8 +46,7 @@ namespace Elravo.Functions.WF.Job.Output
         /// <returns></returns>
         protected override SendMailBySMTPJobParam DoDeserialize(ByteString protocolBuffersParam)
         {
-            var res = PBDeserializeHelper.DeserializeToSendMailBySMTPJobParam(protocolBuffersParam);
-            return res;
+            return PBDeserializeHelper.DeserializeToSendMailBySMTPJobParam(protocolBuffersParam);
         }
 
         protected override JobRequiredDataInfo DoGetJobRequiredDataInfo(WorkflowData workflowData)
