@@ -588,7 +588,7 @@ namespace Elravo.Functions.BaseFunc
                 // After a cancel request every status is replaced with an EBS0051 error, so the
                 // caller sees a cancel whatever the device reports next. The check shares Cancel's
                 // lock.
-                Action<BaseFuncStatus> statusCallback2 = (sc) =>
+                Action<BaseFuncStatus> cancelAwareStatusCallback = (sc) =>
                 {
                     lock (this.cancelLockObj)
                     {
@@ -610,7 +610,7 @@ namespace Elravo.Functions.BaseFunc
                 // scanner page index is recorded. Example: pages 1, 2 (blank), 3 give merged page
                 // 1 from 1 and 3, and blankPageIndices [2]. The held page survives between rounds,
                 // so a pair may span two ScanNormalAsync calls.
-                Action<ScanCallbackResult> resultCallback2 = (scanCallbackResult) =>
+                Action<ScanCallbackResult> pairMergingResultCallback = (scanCallbackResult) =>
                 {
                     if (!scanCallbackResult.IsBlankPage)
                     {
@@ -670,11 +670,11 @@ namespace Elravo.Functions.BaseFunc
 
                                 pathList.Add(mergedImagePath);
                                 countMergedPage++;
-                                var scanCallbackResult2 = new ScanCallbackResult(countMergedPage, mergedImagePath, countMergedPage, false,
+                                var mergedPageResult = new ScanCallbackResult(countMergedPage, mergedImagePath, countMergedPage, false,
                                                                                  scanCallbackResult.PushScanInformation, false,
                                                                                  Math.Max(firstOfTwoFileColorDepth, scanCallbackResult.ImageColorDepth),
                                                                                  scanCallbackResult.BarcodeList, scanCallbackResult.BarcodeResultList, scanCallbackResult.ZonalOcrResultList);
-                                resultCallback(scanCallbackResult2);
+                                resultCallback(mergedPageResult);
                             }
                             else
                             {
@@ -692,7 +692,7 @@ namespace Elravo.Functions.BaseFunc
                     }
                 };
 
-                Action<ScanCallbackPageProgress> progressCallback2 = (pc) =>
+                Action<ScanCallbackPageProgress> mergedPageProgressCallback = (pc) =>
                 {
                     // PageIndex is overwritten with the number of merged pages finished so far,
                     // not the scanner's page index.
@@ -705,7 +705,7 @@ namespace Elravo.Functions.BaseFunc
                     // Cleared at the start of every round, so the leftover page below only carries
                     // push info when its first half was read in the last round.
                     elravoPushScanInfo = null;
-                    result = await ScanNormalAsync(param, scanCapability, statusCallback2, resultCallback2, progressCallback2, null, imprinterAfterSeparation, true).ConfigureAwait(false);
+                    result = await ScanNormalAsync(param, scanCapability, cancelAwareStatusCallback, pairMergingResultCallback, mergedPageProgressCallback, null, imprinterAfterSeparation, true).ConfigureAwait(false);
                 }
                 while (twoinoneCallback(countMergedPage, isMergeError, blankPageIndices));
 
@@ -819,7 +819,7 @@ namespace Elravo.Functions.BaseFunc
 
             // After a cancel request every status becomes an EBS0051 error, checked under the same
             // lock Cancel uses.
-            Action<BaseFuncStatus> statusCallback2 = (sc) =>
+            Action<BaseFuncStatus> cancelAwareStatusCallback = (sc) =>
             {
                 lock (this.cancelLockObj)
                 {
@@ -845,21 +845,21 @@ namespace Elravo.Functions.BaseFunc
                 // Page numbers are rebuilt from the running count of pages, blank ones included,
                 // so numbering continues across rounds. Example: round 1 returns 3 pages, so the
                 // first page of round 2 is reported as 4 and a blank one there is recorded as 4.
-                Action<ScanCallbackResult> resultCallback2 = (scanCallbackResult) =>
+                Action<ScanCallbackResult> renumberingResultCallback = (scanCallbackResult) =>
                 {
                     pathList.Add(scanCallbackResult.ImagePath);
                     if (scanCallbackResult.IsBlankPage)
                     {
                         blankPageIndices.Add(pathList.Count);
                     }
-                    var scanCallbackResult2 = new ScanCallbackResult(pathList.Count, scanCallbackResult.ImagePath, scanCallbackResult.Count,
+                    var renumberedPageResult = new ScanCallbackResult(pathList.Count, scanCallbackResult.ImagePath, scanCallbackResult.Count,
                                                                      scanCallbackResult.IsBlankPage, scanCallbackResult.PushScanInformation, false,
                                                                      scanCallbackResult.ImageColorDepth, scanCallbackResult.BarcodeList,
                                                                      scanCallbackResult.BarcodeResultList, scanCallbackResult.ZonalOcrResultList);
-                    resultCallback(scanCallbackResult2);
+                    resultCallback(renumberedPageResult);
                 };
 
-                Action<ScanCallbackPageProgress> progressCallback2 = (pc) =>
+                Action<ScanCallbackPageProgress> forwardingProgressCallback = (pc) =>
                 {
                     progressCallback?.Invoke(pc);
                 };
@@ -883,7 +883,7 @@ namespace Elravo.Functions.BaseFunc
                     }
 
                     // スキャン実行
-                    result = await ScanNormalAsync(param, scanCapability, statusCallback2, resultCallback2, progressCallback2, null, false, false).ConfigureAwait(false);
+                    result = await ScanNormalAsync(param, scanCapability, cancelAwareStatusCallback, renumberingResultCallback, forwardingProgressCallback, null, false, false).ConfigureAwait(false);
                 }
                 // ユーザに自動再開の判定をしてもらう。
                 while (continuousScanCallback(blankPageIndices));

@@ -167,10 +167,10 @@ namespace Elravo.Functions.Device
             }
             catch (Exception ex)
             {
-                var ex2 = ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode);
-                SetLastErrorInfo(ex2.elravoCoreErrorCode);
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.EXCEPTION, ex2).Wait();
-                statusCallback(new BaseFuncStatus(new ElravoErrorInfo(ex2), BaseFuncState.Error));
+                var convertedException = ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode);
+                SetLastErrorInfo(convertedException.elravoCoreErrorCode);
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.EXCEPTION, convertedException).Wait();
+                statusCallback(new BaseFuncStatus(new ElravoErrorInfo(convertedException), BaseFuncState.Error));
             }
         }
 
@@ -188,9 +188,9 @@ namespace Elravo.Functions.Device
             }
             catch (Exception ex)
             {
-                var ex2 = ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode);
-                SetLastErrorInfo(ex2.elravoCoreErrorCode);
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.EXCEPTION, ex2).Wait();
+                var convertedException = ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode);
+                SetLastErrorInfo(convertedException.elravoCoreErrorCode);
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.EXCEPTION, convertedException).Wait();
             }
             return false;
         }

@@ -48,7 +48,7 @@ namespace Elravo.Functions.WF
         private IMetadata WorkflowMetadata { get; } = new WorkflowMetadata();
         private IJobExecutorBase currentJobExecutor;
         private IJobExecutorBase currentInputJobExecutor;
-        private IExecutionEnvironmentInfo pfi;
+        private IExecutionEnvironmentInfo executionEnvironmentInfo;
         private IFileIO fileIO;
         #endregion
 
@@ -60,7 +60,7 @@ namespace Elravo.Functions.WF
             this.workflowStateCallback = workflowStateCallback;
             this.progressCallback = progressCallback;
             this.twoInOneCallback = twoInOneCallback;
-            pfi = RDI.Resolve<IExecutionEnvironmentInfo>();
+            executionEnvironmentInfo = RDI.Resolve<IExecutionEnvironmentInfo>();
             fileIO = RDI.Resolve<IFileIO>();
             this.userAuthenticationInfo = userAuthenticationInfo;
             IsHighEndModel = isHighEndModel;
@@ -77,7 +77,7 @@ namespace Elravo.Functions.WF
             Workflow = Workflow.ParseFrom(workflow);
             this.workflowStateCallback = workflowStateCallback;
             this.progressCallback = progressCallback;
-            pfi = RDI.Resolve<IExecutionEnvironmentInfo>();
+            executionEnvironmentInfo = RDI.Resolve<IExecutionEnvironmentInfo>();
             fileIO = RDI.Resolve<IFileIO>();
         }
         #endregion

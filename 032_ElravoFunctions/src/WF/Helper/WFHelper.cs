@@ -257,9 +257,9 @@ namespace Elravo.Functions.WF.Helper
       // jobs below does not empty the source the lazy query reads. Every job with this id is
       // dropped, not only the first; with no match the workflow is still rebuilt and true is
       // returned.
-      var tmpInputJoba = workflow.InputJobsList.Where(j => j.JobId != jobId);
+      var remainingInputJobs = workflow.InputJobsList.Where(j => j.JobId != jobId);
       wfBuilder.ClearInputJobs()
-               .AddRangeInputJobs(tmpInputJoba);
+               .AddRangeInputJobs(remainingInputJobs);
       // The caller's reference is replaced with a new message, because built protocol-buffer
       // messages cannot be edited in place.
       workflow = wfBuilder.Build();
@@ -276,9 +276,9 @@ namespace Elravo.Functions.WF.Helper
       var wfBuilder = workflow.ToBuilder();
       // Same as input removal: the filter reads the unchanged message, so the builder can be
       // cleared first; all jobs sharing the id go.
-      var tmpFilterJoba =workflow.FilterJobsList.Where(j => j.JobId != jobId);
+      var remainingFilterJobs =workflow.FilterJobsList.Where(j => j.JobId != jobId);
       wfBuilder.ClearFilterJobs()
-               .AddRangeFilterJobs(tmpFilterJoba);
+               .AddRangeFilterJobs(remainingFilterJobs);
       workflow = wfBuilder.Build();
       return true;
     }
@@ -292,9 +292,9 @@ namespace Elravo.Functions.WF.Helper
       var wfBuilder = workflow.ToBuilder();
       // Same as input removal: all output jobs with this id are dropped, and true is returned even
       // when none matched.
-      var tmpOutputJoba = workflow.OutputJobsList.Where(j => j.JobId != jobId);
+      var remainingOutputJobs = workflow.OutputJobsList.Where(j => j.JobId != jobId);
       wfBuilder.ClearOutputJobs()
-               .AddRangeOutputJobs(tmpOutputJoba);
+               .AddRangeOutputJobs(remainingOutputJobs);
       workflow = wfBuilder.Build();
       return true;
     }

@@ -789,16 +789,16 @@ namespace Elravo.Functions.WF.Job.Output
 													case IndexFileSetting.Types.IndexDataType.BARCODE_TYPE:
 														if (metaSetting.IsAutoDiscovery) {
 															for (var j = 0; j < 10; j++) {
-																var type2 = j == 0 ? (barcodeAreaList.FirstOrDefault()?.BarcodeType ?? MetadataBarcodeType.UNKNOWN_TYPE) : MetadataBarcodeType.UNKNOWN_TYPE;
-																var value = Enum.GetName(typeof(MetadataBarcodeType), type2);
+																var barcodeType = j == 0 ? (barcodeAreaList.FirstOrDefault()?.BarcodeType ?? MetadataBarcodeType.UNKNOWN_TYPE) : MetadataBarcodeType.UNKNOWN_TYPE;
+																var value = Enum.GetName(typeof(MetadataBarcodeType), barcodeType);
 
 																var outputValue = metaSetting.ShouldUseMetadata && !String.IsNullOrEmpty(value) && value != "UNKNOWN_TYPE" ? value : "-";
 																sb.Append(outputValue + space);
 															}
 														} else {
 															for (var j = 0; j < 10; j++) {
-																var type2 = j < settingBarcodeAreaList.Count ? settingBarcodeAreaList[j].BarcodeType : MetadataBarcodeType.UNKNOWN_TYPE;
-																var value = Enum.GetName(typeof(MetadataBarcodeType), type2);
+																var barcodeType = j < settingBarcodeAreaList.Count ? settingBarcodeAreaList[j].BarcodeType : MetadataBarcodeType.UNKNOWN_TYPE;
+																var value = Enum.GetName(typeof(MetadataBarcodeType), barcodeType);
 
 																var outputValue = metaSetting.ShouldUseMetadata && !String.IsNullOrEmpty(value) && value != "UNKNOWN_TYPE" ? value : "-";
 																sb.Append(outputValue + space);
