@@ -197,41 +197,41 @@ namespace Norvirex
                 // "rr"
                 offset = 0;
                 MatchCollection matchRr = Regex.Matches(tmpInputString, @"(\$rr)\d+");
-                long num = 0;
+                long rrValue = 0;
                 int lengthOfPaddedZeroToBeInserted = 0;
 
                 foreach (Match mc in matchRr)
                 {
-                    num = 0;
+                    rrValue = 0;
                     lengthOfPaddedZeroToBeInserted = 0;
                     try
                     {
                         // The digits after "$rr" give the start value and the width: "$rr05" with
                         // rrIncrement 1 becomes "06". Digits that overflow long fall into the
                         // catch, which yields an unpadded 0 and restarts the increment.
-                        num = long.Parse(mc.Value.Replace("$rr", ""));
+                        rrValue = long.Parse(mc.Value.Replace("$rr", ""));
                         lengthOfPaddedZeroToBeInserted = mc.Value.Length - 3;
                     }
                     catch
                     {
-                        num = 0;
+                        rrValue = 0;
                         lengthOfPaddedZeroToBeInserted = 0;
                         rrIncrement = 0;
                     }
 
                     // If adding the increment would pass CounterMacroMaxValue, the value becomes
                     // an unpadded 0 instead.
-                    if (CounterMacroMaxValue - num < rrIncrement)
+                    if (CounterMacroMaxValue - rrValue < rrIncrement)
                     {
-                        num = 0;
+                        rrValue = 0;
                         lengthOfPaddedZeroToBeInserted = 0;
                     }
                     else
                     {
-                        num += rrIncrement;
+                        rrValue += rrIncrement;
                     }
 
-                    string number = Separator + $"{num}".PadLeft(lengthOfPaddedZeroToBeInserted, '0');
+                    string number = Separator + $"{rrValue}".PadLeft(lengthOfPaddedZeroToBeInserted, '0');
                     tmpInputString = new StringBuilder(tmpInputString).Remove(mc.Index + offset, mc.Value.Length).Insert(mc.Index + offset, number).ToString();
                     if (mc.Value.Length != number.Length)
                         offset += number.Length - mc.Value.Length;
