@@ -97,11 +97,11 @@ namespace Elravo.ADK.Windows
 
 				//ScanCapability
 				ElravoScanCapabilityToADKScanCapabilities scanCapabilityConverter = new ElravoScanCapabilityToADKScanCapabilities(capability);
-				ScanCapabilities tekiscancapability = scanCapabilityConverter.GetScanCapabilities();
+				ScanCapabilities scanCapabilities = scanCapabilityConverter.GetScanCapabilities();
 
 				// scanService is replaced on every call. Any scan started later uses the most
 				// recently configured device.
-				scanService = ScanService.CreateBasicScanService(deviceInfo, tekiscancapability);
+				scanService = ScanService.CreateBasicScanService(deviceInfo, scanCapabilities);
 				BasicScanServiceManager.ChangeInterfacePlugin(scanService, true);
 
 				// Checked only after ChangeInterfacePlugin has already been given the service.
@@ -193,14 +193,14 @@ namespace Elravo.ADK.Windows
 
 			continuousScanRemainingWaitTimeCallBackImpl = new ContinuousScanRemainingWaitTimeCallBackImpl(waitTimeCallback);
 
-			ScanTicketEx tekiscanticket = null;
+			ScanTicketEx scanTicketEx = null;
 			try
 			{
 				//Scan
 				ScanFuncToScanADK scan = new ScanFuncToScanADK(param);
 				// A bad ticket is reported in the returned result instead of being thrown. No
 				// status callback fires on this path.
-				tekiscanticket = scan.GetScanTicketEx();
+				scanTicketEx = scan.GetScanTicketEx();
 			}
 			catch (Exception ex)
 			{
@@ -232,7 +232,7 @@ namespace Elravo.ADK.Windows
 				}
 				else
 				{
-					await scanService.Start(tekiscanticket, scanResultCallbackImpl, scanPageProgressCallbackImpl, continuousScanRemainingWaitTimeCallBackImpl,
+					await scanService.Start(scanTicketEx, scanResultCallbackImpl, scanPageProgressCallbackImpl, continuousScanRemainingWaitTimeCallBackImpl,
 										null).ConfigureAwait(false);
 
 					// The device reports its outcome through ScanResultCallback, so awaiting Start
