@@ -326,7 +326,7 @@ namespace Elravo.ADK.Windows
                 }
                 if (deviceDiscoverCallbackImpl != null)
                 {
-                    (deviceDiscoverCallbackImpl as DeviceDiscoverCallbackImpl).Dispose();
+                    deviceDiscoverCallbackImpl.Dispose();
                     deviceDiscoverCallbackImpl = null;
                 }
             }
@@ -345,7 +345,7 @@ namespace Elravo.ADK.Windows
             {
                 if (deviceDiscoverCallbackImpl != null)
                 {
-                    (deviceDiscoverCallbackImpl as DeviceDiscoverCallbackImpl).Dispose();
+                    deviceDiscoverCallbackImpl.Dispose();
                 }
                 if (timer != null)
                 {

@@ -322,13 +322,11 @@ namespace Elravo.ADK.Windows
                 throw new ElravoCoreException(ElravoCoreErrorCode.ADKNoResultGiven);
             }
 
-            ElravoPrintServiceResult psresult = new ElravoPrintServiceResult()
+            return new ElravoPrintServiceResult()
             {
                 State = replaceDic[result.State],
                 Detail = result.Detail
             };
-
-            return psresult;
         }
 
         public async Task<ADKPrintPreviewResult> StartCreatePrintPreview(PrintProviderParam param, Action<ADKPrintStatus> statusCallback, Action<ADKPrintPreviewProgress> progressCallback)

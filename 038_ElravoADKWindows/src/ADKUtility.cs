@@ -84,8 +84,7 @@ namespace Elravo.ADK.Windows
                         // are not tried.
                         if (address.AddressFamily == AddressFamily.InterNetwork)
                         {
-                            IPAddress ret = IsValidIpAddress(address, info.ConnectionInfo.NodeName, info.ConnectionInfo.AllNICMACAddresses);
-                            return ret;
+                            return IsValidIpAddress(address, info.ConnectionInfo.NodeName, info.ConnectionInfo.AllNICMACAddresses);
                         }
                     }
                 }
