@@ -84,7 +84,7 @@ namespace Elravo.Common.Error
             timeOfOccurrence = DateTime.Now;
             // The minor code becomes the whole code. Platform, major and function stay zero.
             this.elravoCoreErrorCode = (ElravoCoreErrorCode)minorCode;
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Create ElravoCoreException", 2, new ElravoErrorInfo(this));
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Create ElravoCoreException", LogOutput.TypeDebug, new ElravoErrorInfo(this));
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace Elravo.Common.Error
         {
             timeOfOccurrence = DateTime.Now;
             this.elravoCoreErrorCode = elravoCoreErrorCode;
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Create ElravoCoreException", 2, new ElravoErrorInfo(this));
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Create ElravoCoreException", LogOutput.TypeDebug, new ElravoErrorInfo(this));
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace Elravo.Common.Error
             callerfilepath = callerFilePath;
             callermethod = callerMethod;
             callerlinenumber = callerLineNumber;
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Create ElravoCoreException", 2, new ElravoErrorInfo(this));
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Create ElravoCoreException", LogOutput.TypeDebug, new ElravoErrorInfo(this));
         }
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace Elravo.Common.Error
             callerfilepath = callerFilePath;
             callermethod = callerMethod;
             callerlinenumber = callerLineNumber;
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Create ElravoCoreException", 2, new ElravoErrorInfo(this));
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Create ElravoCoreException", LogOutput.TypeDebug, new ElravoErrorInfo(this));
         }
 
         /// <summary>
