@@ -35,14 +35,14 @@ namespace Elravo.Libraries.Common.Cloud
                     if (!(response.Headers.TryGetValues("MicrosoftSharePointTeamServices", out IEnumerable<string> values)
                         && response.Headers.TryGetValues("X-SharePointHealthScore", out IEnumerable<string> values1)))
                     {
-                        LogOutput.LogWriteAsync(default(LogOutput.Event), "it's not a ShareointOnline url:" + sharepointonlineUrl, 2);
+                        LogOutput.LogWriteAsync(default(LogOutput.Event), "it's not a ShareointOnline url:" + sharepointonlineUrl, LogOutput.TypeDebug);
                         return new OAuthResult(Elravo.Common.Error.ElravoCoreErrorCode.N_SHAREPOINTONLINE_INVALIDURL);
                     }
                 }
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(default(LogOutput.Event), "ShareointOnline login Failed" + ex.Message, 2);
+                LogOutput.LogWriteAsync(default(LogOutput.Event), "ShareointOnline login Failed" + ex.Message, LogOutput.TypeDebug);
                 return new OAuthResult(Elravo.Common.Error.ElravoCoreErrorCode.N_SHAREPOINTONLINE_CONNECTIONERROR);
             }
             var uri = new Uri(sharepointonlineUrl);

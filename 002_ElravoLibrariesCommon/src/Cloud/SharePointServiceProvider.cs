@@ -99,7 +99,7 @@ namespace Elravo.Libraries.Common.Cloud
             {
                 // Only non-Elravo exceptions are logged before conversion; Elravo ones are
                 // stored as they are.
-                await LogOutput.LogWriteAsync(LogOutput.Event.Error, $"Exception in {nameof(this.UploadAsync)}", 8, objects: LogOutput.oc(e)).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.Error, $"Exception in {nameof(this.UploadAsync)}", LogOutput.TypeCritical, objects: LogOutput.oc(e)).ConfigureAwait(false);
                 this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(e, this.FunctionCode));
             }
         }
@@ -122,7 +122,7 @@ namespace Elravo.Libraries.Common.Cloud
             }
             catch (Exception e)
             {
-                await LogOutput.LogWriteAsync(LogOutput.Event.Error, $"Exception in {nameof(this.VerifyConnectionAsync)}", 8, objects: LogOutput.oc(e)).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.Error, $"Exception in {nameof(this.VerifyConnectionAsync)}", LogOutput.TypeCritical, objects: LogOutput.oc(e)).ConfigureAwait(false);
                 this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(e, this.FunctionCode));
             }
         }
@@ -146,7 +146,7 @@ namespace Elravo.Libraries.Common.Cloud
                 LogOutput.LogWriteAsync(
                     LogOutput.Event.Error,
                     "Exception in Cancel",
-                    8,
+                    LogOutput.TypeCritical,
                     objects: LogOutput.oc(e)).ConfigureAwait(false);
 
                 this.SetLastErrorInfo(
@@ -171,7 +171,7 @@ namespace Elravo.Libraries.Common.Cloud
                 LogOutput.LogWriteAsync(
                     LogOutput.Event.Error,
                     "Exception in OpenPage",
-                    8,
+                    LogOutput.TypeCritical,
                     objects: LogOutput.oc(e)).ConfigureAwait(false);
 
                 this.SetLastErrorInfo(
