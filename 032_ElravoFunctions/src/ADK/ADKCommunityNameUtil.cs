@@ -72,7 +72,7 @@ namespace Elravo.Functions.ADK
             catch (Exception ex)
             {
                 // A null name throws at ToCharArray. It is logged here and treated as invalid.
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.TECHNICAL_ERROR, "", 0x00000001, null, LogOutput.ObjectContainer(ex)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.TECHNICAL_ERROR, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(ex)).Wait();
             }
             return false;
         }

@@ -40,7 +40,7 @@ namespace Elravo.Functions.BaseFunc
         /// </summary>
         private string GetAddress(DeviceInfoCapability deviceInfoCapability)
         {
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Inside, "CopyProvider.GetAddress Start", 1, null, LogOutput.ObjectContainer(deviceInfoCapability)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Inside, "CopyProvider.GetAddress Start", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(deviceInfoCapability)).Wait();
             if (deviceInfoCapability?.ConnectionInfo?.Interface == null)
             {
                 return "";
@@ -72,7 +72,7 @@ namespace Elravo.Functions.BaseFunc
         /// <returns>CopyResult</returns>
         public async Task<CopyResult> Copy(CopyProviderParam param, Action<SerioEvent> statusCallback, Action<SerioEventException> exceptionCallback)
         {
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Inside, "CopyProvider.Copy Start", 1, null, LogOutput.ObjectContainer(param)).ConfigureAwait(false);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Inside, "CopyProvider.Copy Start", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(param)).ConfigureAwait(false);
             try
             {
                 // Cleared first so an error left from an earlier call is not reported as this
@@ -108,7 +108,7 @@ namespace Elravo.Functions.BaseFunc
                     }
                     catch (Exception exception)
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "CopyProvider EventCallback Exception", 8, null, LogOutput.ObjectContainer(exception)).ConfigureAwait(false);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "CopyProvider EventCallback Exception", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(exception)).ConfigureAwait(false);
                     }
                     try
                     {
@@ -116,7 +116,7 @@ namespace Elravo.Functions.BaseFunc
                     }
                     catch (Exception exception)
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "CopyProvider StatusCallback Exception", 8, null, LogOutput.ObjectContainer(exception)).ConfigureAwait(false);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "CopyProvider StatusCallback Exception", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(exception)).ConfigureAwait(false);
                     }
                 }
                 // Records the mapped error, falling back to InternalProgramError if the mapping
@@ -130,7 +130,7 @@ namespace Elravo.Functions.BaseFunc
                     }
                     catch (Exception exception)
                     {
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "CopyProvider ExceptionCallback Exception", 8, null, LogOutput.ObjectContainer(exception)).Wait();
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "CopyProvider ExceptionCallback Exception", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(exception)).Wait();
                         try
                         {
                             SetLastErrorInfo(new ElravoErrorInfo(ElravoCoreErrorCode.InternalProgramError));
@@ -147,7 +147,7 @@ namespace Elravo.Functions.BaseFunc
                     }
                     catch (Exception exception)
                     {
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "CopyProvider ExceptionCallback Invoke Exception", 8, null, LogOutput.ObjectContainer(exception)).Wait();
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "CopyProvider ExceptionCallback Invoke Exception", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(exception)).Wait();
                     }
                 }
 
@@ -174,13 +174,13 @@ namespace Elravo.Functions.BaseFunc
             catch (OperationCanceledException e)
             {
                 SetLastErrorInfo(ElravoCoreErrorCode.UserOperationCanceled);
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Warning, "CopyProvider.Copy Canceled", 1, null, LogOutput.ObjectContainer(e)).ConfigureAwait(false);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Warning, "CopyProvider.Copy Canceled", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(e)).ConfigureAwait(false);
                 return new CopyResult(BaseFuncState.Error, GetLastErrorInfo());
             }
             catch (Exception e)
             {
                 SetLastErrorInfo(ElravoCoreErrorCode.InternalProgramError);
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "CopyProvider.Copy Exception", 8, null, LogOutput.ObjectContainer(e)).ConfigureAwait(false);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "CopyProvider.Copy Exception", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e)).ConfigureAwait(false);
                 return new CopyResult(BaseFuncState.Error, GetLastErrorInfo());
             }
         }
@@ -210,7 +210,7 @@ namespace Elravo.Functions.BaseFunc
             catch (Exception e)
             {
                 SetLastErrorInfo(ElravoCoreErrorCode.InternalProgramError);
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "CopyProvider.GetCopyCapability Exception", 8, null, LogOutput.ObjectContainer(e)).ConfigureAwait(false);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "CopyProvider.GetCopyCapability Exception", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e)).ConfigureAwait(false);
                 return null;
             }
         }
@@ -233,7 +233,7 @@ namespace Elravo.Functions.BaseFunc
             catch (Exception e)
             {
                 SetLastErrorInfo(ElravoCoreErrorCode.InternalProgramError);
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "CopyProvider.Cancel Exception", 8, null, LogOutput.ObjectContainer(e)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "CopyProvider.Cancel Exception", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e)).Wait();
                 return false;
             }
         }
@@ -256,7 +256,7 @@ namespace Elravo.Functions.BaseFunc
             catch (Exception e)
             {
                 SetLastErrorInfo(ElravoCoreErrorCode.InternalProgramError);
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "CopyProvider.CancelAsync Exception", 8, null, LogOutput.ObjectContainer(e)).ConfigureAwait(false);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "CopyProvider.CancelAsync Exception", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e)).ConfigureAwait(false);
                 return false;
             }
         }
@@ -278,7 +278,7 @@ namespace Elravo.Functions.BaseFunc
             catch (Exception e)
             {
                 SetLastErrorInfo(ElravoCoreErrorCode.InternalProgramError);
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "CopyProvider.Continue Exception", 8, null, LogOutput.ObjectContainer(e)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "CopyProvider.Continue Exception", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e)).Wait();
             }
         }
 
@@ -296,7 +296,7 @@ namespace Elravo.Functions.BaseFunc
             catch (Exception e)
             {
                 SetLastErrorInfo(ElravoCoreErrorCode.InternalProgramError);
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "CopyProvider.DeleteSession", 1, null, LogOutput.ObjectContainer(e)).ConfigureAwait(false);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "CopyProvider.DeleteSession", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(e)).ConfigureAwait(false);
             }
         }
 
@@ -338,7 +338,7 @@ namespace Elravo.Functions.BaseFunc
                 {
                     if (serioEvent.JobDoneEvent.SerioErrorInfo == SerioErrorInfo.COMPLETE)
                     {
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "CopyProvider.GetErrorInfo CopySuccess", 1, null, LogOutput.ObjectContainer(serioEvent)).Wait();
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "CopyProvider.GetErrorInfo CopySuccess", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(serioEvent)).Wait();
                         return ElravoCoreErrorCode.Success;
                     }
                     else if (serioEvent.JobDoneEvent.SerioErrorInfo == SerioErrorInfo.SystemBusy)
@@ -347,11 +347,11 @@ namespace Elravo.Functions.BaseFunc
                         // anywhere matches.
                         if (serioEvent.JobDoneEvent.ErrorDetail?.Contains("419") == true)
                         {
-                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.BusinessAnalysis, "CopyProvider.GetErrorInfo BlackOnlyMode", 1, null, LogOutput.ObjectContainer(serioEvent)).Wait();
+                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.BusinessAnalysis, "CopyProvider.GetErrorInfo BlackOnlyMode", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(serioEvent)).Wait();
                             return ElravoCoreErrorCode.Copy_MachineStatus_withBlackOnlyMode;
                         }
                     }
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.BusinessAnalysis, "CopyProvider.GetErrorInfo CopyOtherError", 1, null, LogOutput.ObjectContainer(serioEvent)).Wait();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.BusinessAnalysis, "CopyProvider.GetErrorInfo CopyOtherError", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(serioEvent)).Wait();
                     return ElravoCoreErrorCode.CopyOtherError;
                 }
                 else if (serioEvent.JobStatusChangedEvent != null)
@@ -360,20 +360,20 @@ namespace Elravo.Functions.BaseFunc
                     {
                         case JobStatus.Running:
                             //処理中は変換処理なし
-                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "CopyProvider.GetErrorInfo Running", 1, null, LogOutput.ObjectContainer(serioEvent)).Wait();
+                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "CopyProvider.GetErrorInfo Running", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(serioEvent)).Wait();
                             break;
                         case JobStatus.WaitOperation:
                             //処理中は変換処理なし
-                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "CopyProvider.GetErrorInfo WaitOperation", 1, null, LogOutput.ObjectContainer(serioEvent)).Wait();
+                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "CopyProvider.GetErrorInfo WaitOperation", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(serioEvent)).Wait();
                             break;
                         case JobStatus.AbortBySystem:
                         case JobStatus.Error:
-                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.BusinessAnalysis, "CopyProvider.GetErrorInfo AbortBySystem or Error", 1, null, LogOutput.ObjectContainer(serioEvent)).Wait();
+                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.BusinessAnalysis, "CopyProvider.GetErrorInfo AbortBySystem or Error", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(serioEvent)).Wait();
                             // AbortBySystem and Error share one path through the status-code
                             // table.
                             return GetErrorCode(GetUStatus(serioEvent.JobStatusChangedEvent));
                         case JobStatus.CanceledByUser:
-                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "CopyProvider.GetErrorInfo CanceledByUser", 1, null, LogOutput.ObjectContainer(serioEvent)).Wait();
+                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "CopyProvider.GetErrorInfo CanceledByUser", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(serioEvent)).Wait();
                             return ElravoCoreErrorCode.UserOperationCanceled;
                     }
                 }
@@ -401,11 +401,11 @@ namespace Elravo.Functions.BaseFunc
         {
             if (!errorCodeDictionary.TryGetValue(ustatusCode, out var findValue))
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.BusinessAnalysis, "CopyProvider.GetErrorCode CopyOtherError", 1, null, LogOutput.ObjectContainer(ElravoCoreErrorCode.CopyOtherError)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.BusinessAnalysis, "CopyProvider.GetErrorCode CopyOtherError", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(ElravoCoreErrorCode.CopyOtherError)).Wait();
                 findValue = ElravoCoreErrorCode.CopyOtherError;
             }
 
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.BusinessAnalysis, "CopyProvider.GetErrorCode", 1, null, LogOutput.ObjectContainer(findValue)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.BusinessAnalysis, "CopyProvider.GetErrorCode", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(findValue)).Wait();
             return findValue;
         }
         /// <summary>

@@ -1236,7 +1236,7 @@ namespace Elravo.Functions.BaseFunc
             // This always attaches the last error info, so callers set it before logging. The
             // caller attributes are filled in by the compiler at the call site, so the entry
             // points at the calling method rather than at this helper.
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, message, 8u, GetLastErrorInfo(), obj != null ? LogOutput.ObjectContainer(obj) : null, callerFilePath: callerFilePath, callerMethod: callerMethod, callerLineNumber: callerLineNumber).ConfigureAwait(false);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, message, LogOutput.TypeCritical, GetLastErrorInfo(), obj != null ? LogOutput.ObjectContainer(obj) : null, callerFilePath: callerFilePath, callerMethod: callerMethod, callerLineNumber: callerLineNumber).ConfigureAwait(false);
         }
 
         /// <summary>
@@ -1257,7 +1257,7 @@ namespace Elravo.Functions.BaseFunc
             }
             // Error info is attached only when withLastErrorInfo is true. Otherwise the entry
             // carries just the message and the object.
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Warning, message, 8u, elravoErrorInfo, obj != null ? LogOutput.ObjectContainer(obj) : null, callerFilePath: callerFilePath, callerMethod: callerMethod, callerLineNumber: callerLineNumber).ConfigureAwait(false);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Warning, message, LogOutput.TypeCritical, elravoErrorInfo, obj != null ? LogOutput.ObjectContainer(obj) : null, callerFilePath: callerFilePath, callerMethod: callerMethod, callerLineNumber: callerLineNumber).ConfigureAwait(false);
         }
 
         /// <summary>
@@ -1271,7 +1271,7 @@ namespace Elravo.Functions.BaseFunc
         {
             // This method reads no instance state, which is why it can be static. Unlike the end
             // entry, it attaches no error info.
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", 1u, null, obj != null ? LogOutput.ObjectContainer(obj) : null, callerFilePath: callerFilePath, callerMethod: callerMethod, callerLineNumber: callerLineNumber).ConfigureAwait(false);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", LogOutput.TypeMethodTrace, null, obj != null ? LogOutput.ObjectContainer(obj) : null, callerFilePath: callerFilePath, callerMethod: callerMethod, callerLineNumber: callerLineNumber).ConfigureAwait(false);
         }
 
         /// <summary>
@@ -1285,7 +1285,7 @@ namespace Elravo.Functions.BaseFunc
         {
             // This attaches the last error info, so a method sets its result code before logging
             // its end.
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1u, GetLastErrorInfo(), LogOutput.ObjectContainer(obj), callerFilePath: callerFilePath, callerMethod: callerMethod, callerLineNumber: callerLineNumber).ConfigureAwait(false);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, GetLastErrorInfo(), LogOutput.ObjectContainer(obj), callerFilePath: callerFilePath, callerMethod: callerMethod, callerLineNumber: callerLineNumber).ConfigureAwait(false);
         }
 
         /// <summary>
@@ -1299,7 +1299,7 @@ namespace Elravo.Functions.BaseFunc
         private async Task LogOnMethodCallback(object obj, string message, [System.Runtime.CompilerServices.CallerFilePath] string callerFilePath = "", [System.Runtime.CompilerServices.CallerMemberName] string callerMethod = "", [System.Runtime.CompilerServices.CallerLineNumber] int callerLineNumber = 0)
         {
             // This attaches no error info. The message names which callback fired.
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.CallbackReceive, message, 1u, null, LogOutput.ObjectContainer(obj), callerFilePath: callerFilePath, callerMethod: callerMethod, callerLineNumber: callerLineNumber).ConfigureAwait(false);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.CallbackReceive, message, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(obj), callerFilePath: callerFilePath, callerMethod: callerMethod, callerLineNumber: callerLineNumber).ConfigureAwait(false);
         }
         #endregion
     }

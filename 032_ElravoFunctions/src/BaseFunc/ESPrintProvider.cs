@@ -78,7 +78,7 @@ namespace Elravo.Functions.BaseFunc
                 this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.ESPrint, MajorCode.Invalid, MinorCode.Invalid));
                 // The constructor cannot await, so the log write is waited on synchronously.
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcException, "ESPrintProvider.Constructor Exception",
-                    8,
+                    LogOutput.TypeCritical,
                     this.GetLastErrorInfo()).Wait();
             }
         }
@@ -94,7 +94,7 @@ namespace Elravo.Functions.BaseFunc
         public async Task<ESPrintCapability> GetPrintCapability()
         {
             await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcStart, "ESPrintProvider.GetPrintCapability Start",
-            1).ConfigureAwait(false);
+            LogOutput.TypeMethodTrace).ConfigureAwait(false);
 
             ESPrintCapability printCapability = null;
             try
@@ -107,7 +107,7 @@ namespace Elravo.Functions.BaseFunc
                 this.SetLastErrorInfo(ElravoCoreErrorCode.OK, null);
 
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcEnd, "ESPrintProvider.GetPrintCapability End",
-                1, GetLastErrorInfo(), LogOutput.ObjectContainer(printCapability)).ConfigureAwait(false);
+                LogOutput.TypeMethodTrace, GetLastErrorInfo(), LogOutput.ObjectContainer(printCapability)).ConfigureAwait(false);
 
                 // Callers get the capabilities, or null on failure; the reason is then available
                 // from GetLastErrorInfo.
@@ -117,7 +117,7 @@ namespace Elravo.Functions.BaseFunc
             {
                 this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.ESPrint, MajorCode.Invalid, MinorCode.Invalid));
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcException, "ESPrintProvider.GetPrintCapability Exception",
-                8,
+                LogOutput.TypeCritical,
                 this.GetLastErrorInfo()).ConfigureAwait(false);
 
                 return null;
@@ -132,7 +132,7 @@ namespace Elravo.Functions.BaseFunc
         public async Task<PrintArea> GetPrintArea(ESPrintProviderParam ticket)
         {
             await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcStart, "ESPrintProvider.GetPrintArea Start",
-            1);
+            LogOutput.TypeMethodTrace);
 
             PrintArea printArea = null;
             try
@@ -145,7 +145,7 @@ namespace Elravo.Functions.BaseFunc
                 this.SetLastErrorInfo(ElravoCoreErrorCode.OK, null);
 
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcEnd, "ESPrintProvider.GetPrintArea End",
-                1,
+                LogOutput.TypeMethodTrace,
                 GetLastErrorInfo(), LogOutput.ObjectContainer(printArea));
 
                 return printArea;
@@ -154,7 +154,7 @@ namespace Elravo.Functions.BaseFunc
             {
                 this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.ESPrint, MajorCode.Invalid, MinorCode.Invalid));
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcException, "ESPrintProvider.GetPrintArea Exception",
-                8,
+                LogOutput.TypeCritical,
                 GetLastErrorInfo()).Wait();
 
                 return null;
@@ -175,7 +175,7 @@ namespace Elravo.Functions.BaseFunc
             ESPrintProviderParam param, Action<BaseFuncStatus> statusCallback, Action<ESPreviewImageResult> callback)
         {
             await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcStart, "ESPrintProvider.GetPreviewImages Start",
-                1,
+                LogOutput.TypeMethodTrace,
                 null, LogOutput.ObjectContainer(param)).ConfigureAwait(false);
 
             // Preview takes the same lock as Print, so a preview and a print job exclude each
@@ -197,7 +197,7 @@ namespace Elravo.Functions.BaseFunc
                     // The log write is waited on so the entry is complete before the caller's
                     // callback runs on the ADK's calling thread.
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.Any, "ESPrintProvider.GetPreviewImages StatusCallback",
-                        1
+                        LogOutput.TypeMethodTrace
                         , null, LogOutput.ObjectContainer(baseFuncStatus)).Wait();
 
                     statusCallback(baseFuncStatus);
@@ -244,7 +244,7 @@ namespace Elravo.Functions.BaseFunc
                     // Each page is logged before it is forwarded, in the same blocking way as the
                     // status callback.
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.Any, "ESPrintProvider.GetPreviewImages ProgressCallback",
-                        1,
+                        LogOutput.TypeMethodTrace,
                         null, LogOutput.ObjectContainer(imageResult)).Wait();
 
                     callback(imageResult);
@@ -264,7 +264,7 @@ namespace Elravo.Functions.BaseFunc
                     }
 
                     await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcEnd, "ESPrintProvider.GetPreviewImages End",
-                        1, GetLastErrorInfo(), LogOutput.ObjectContainer(result)).ConfigureAwait(false);
+                        LogOutput.TypeMethodTrace, GetLastErrorInfo(), LogOutput.ObjectContainer(result)).ConfigureAwait(false);
                 }
                 catch (Exception ex)
                 {
@@ -275,7 +275,7 @@ namespace Elravo.Functions.BaseFunc
                     status = BaseFuncState.Error;
 
                     await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcException, "ESPrintProvider.GetPreviewImages Exception",
-                        8, GetLastErrorInfo(), LogOutput.ObjectContainer(result)).ConfigureAwait(false);
+                        LogOutput.TypeCritical, GetLastErrorInfo(), LogOutput.ObjectContainer(result)).ConfigureAwait(false);
                 }
                 finally
                 {
@@ -297,7 +297,7 @@ namespace Elravo.Functions.BaseFunc
                 var result = new ESPreviewImagesResult(BaseFuncState.Error, null, this.GetLastErrorInfo());
 
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProhibitOperation, "ESPrintProvider.GetPreviewImages ProhibitOperation",
-                    8, GetLastErrorInfo(), LogOutput.ObjectContainer(result));
+                    LogOutput.TypeCritical, GetLastErrorInfo(), LogOutput.ObjectContainer(result));
                 return result;
             }
         }
@@ -313,7 +313,7 @@ namespace Elravo.Functions.BaseFunc
             ESPrintProviderParam param, Action<BaseFuncStatus> statusCallback, Action<ESPrintProgress> progressCallback)
         {
             await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcStart, "ESPrintProvider.Print Start",
-            1,
+            LogOutput.TypeMethodTrace,
             null, LogOutput.ObjectContainer(param));
 
             if (this._printLockObj.TryLock())
@@ -345,7 +345,7 @@ namespace Elravo.Functions.BaseFunc
 
                     var baseFuncStatus = new BaseFuncStatus(errorInfo, status);
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.Any, "ESPrintProvider.Print StatusCallback",
-                        1, null, LogOutput.ObjectContainer(baseFuncStatus)).Wait();
+                        LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(baseFuncStatus)).Wait();
 
                     statusCallback(baseFuncStatus);
                 }
@@ -358,11 +358,11 @@ namespace Elravo.Functions.BaseFunc
                     if (this.cancelRequested == true)
                     {
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.Any, "ProgressCallback doesn't send, because Cancel is requested.",
-                            1, null, LogOutput.ObjectContainer(printProgress)).Wait();
+                            LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(printProgress)).Wait();
                         return;
                     }
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.Any, "ESPrintProvider.Print ProgressCallback",
-                        1, null, LogOutput.ObjectContainer(printProgress)).Wait();
+                        LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(printProgress)).Wait();
 
                     progressCallback(printProgress);
                 }
@@ -381,7 +381,7 @@ namespace Elravo.Functions.BaseFunc
                     }
 
                     await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcEnd, "ESPrintProvider.Print End",
-                        1, GetLastErrorInfo(), LogOutput.ObjectContainer(result));
+                        LogOutput.TypeMethodTrace, GetLastErrorInfo(), LogOutput.ObjectContainer(result));
                 }
                 catch (Exception ex)
                 {
@@ -389,7 +389,7 @@ namespace Elravo.Functions.BaseFunc
                     result = new ESPrintResult(BaseFuncState.Error, this.GetLastErrorInfo());
 
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcException, "ESPrintProvider.Print Exception",
-                        8, GetLastErrorInfo(), LogOutput.ObjectContainer(result)).Wait();
+                        LogOutput.TypeCritical, GetLastErrorInfo(), LogOutput.ObjectContainer(result)).Wait();
                 }
                 finally
                 {
@@ -408,7 +408,7 @@ namespace Elravo.Functions.BaseFunc
 
                 var result = new ESPrintResult(BaseFuncState.Error, this.GetLastErrorInfo());
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProhibitOperation, "ESPrintProvider.Print ProhibitOperation",
-                    8, GetLastErrorInfo(), LogOutput.ObjectContainer(result));
+                    LogOutput.TypeCritical, GetLastErrorInfo(), LogOutput.ObjectContainer(result));
                 return result;
             }
         }
@@ -423,7 +423,7 @@ namespace Elravo.Functions.BaseFunc
         public bool Cancel()
         {
             LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcStart, "ESPrintProvider.Cancel Start",
-                            1).Wait();
+                            LogOutput.TypeMethodTrace).Wait();
             // A failed TryLock means a print or preview currently holds the lock, which is the
             // only case where a cancel can be accepted.
             if (!this._printLockObj.TryLock())
@@ -446,7 +446,7 @@ namespace Elravo.Functions.BaseFunc
                             this.SetLastErrorInfo(ElravoCoreErrorCode.Canceled, null);
 
                             LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcEnd, "ESPrintProvider.Cancel End",
-                                1, GetLastErrorInfo(), LogOutput.ObjectContainer(true)).Wait();
+                                LogOutput.TypeMethodTrace, GetLastErrorInfo(), LogOutput.ObjectContainer(true)).Wait();
                             // True only means the abort was requested; the job's final state still
                             // comes through Print or GetPreviewImages.
                             return true;
@@ -457,7 +457,7 @@ namespace Elravo.Functions.BaseFunc
                 {
                     this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.ESPrint, MajorCode.Invalid, MinorCode.Invalid));
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProcException, "ESPrintProvider.Cancel Exception",
-                        8,
+                        LogOutput.TypeCritical,
                         this.GetLastErrorInfo()).Wait();
 
                     // Failed.
@@ -474,7 +474,7 @@ namespace Elravo.Functions.BaseFunc
 
             this.SetLastErrorInfo(ElravoCoreErrorCode.ProhibitOperation, null);
             LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProhibitOperation, "ESPrintProvider.Cancel ProhibitOperation",
-                8, GetLastErrorInfo(), LogOutput.ObjectContainer(false)).Wait();
+                LogOutput.TypeCritical, GetLastErrorInfo(), LogOutput.ObjectContainer(false)).Wait();
             return false;
         }
         #endregion Synchronous state transition methods

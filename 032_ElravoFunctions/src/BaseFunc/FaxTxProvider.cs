@@ -41,7 +41,7 @@ namespace Elravo.Functions.BaseFunc
             catch (Exception e)
             {
                 SetLastErrorInfo(Elravo.Common.Error.ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode, MajorCode.None, MinorCode.None));
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "FaxTxProvider.Constructor Exception", 8, GetLastErrorInfo()).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "FaxTxProvider.Constructor Exception", LogOutput.TypeCritical, GetLastErrorInfo()).Wait();
             }
         }
 
@@ -49,21 +49,21 @@ namespace Elravo.Functions.BaseFunc
         {
             try
             {
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "FaxTxProvider.GetFaxTxCapability Start", 1).ConfigureAwait(false);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "FaxTxProvider.GetFaxTxCapability Start", LogOutput.TypeMethodTrace).ConfigureAwait(false);
                 FaxTxCapability faxTxCapability = null;
                 // The ADK call is synchronous and returns through an out parameter, so it runs on
                 // the thread pool and the captured local receives the value. On any failure this
                 // method returns null.
                 await Task.Run(() => adkFaxTx.GetFaxTxCapabilities(out faxTxCapability)).ConfigureAwait(false);
                 SetLastErrorInfo(ElravoCoreErrorCode.None, null);
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "FaxTxProvider.GetFaxTxCapability End", 1, GetLastErrorInfo(), faxTxCapability).ConfigureAwait(false);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "FaxTxProvider.GetFaxTxCapability End", LogOutput.TypeMethodTrace, GetLastErrorInfo(), faxTxCapability).ConfigureAwait(false);
 
                 return faxTxCapability;
             }
             catch (Exception e)
             {
                 SetLastErrorInfo(Elravo.Common.Error.ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode));
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "FaxTxProvider.GetFaxTxCapability Exception", 8, GetLastErrorInfo()).ConfigureAwait(false);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "FaxTxProvider.GetFaxTxCapability Exception", LogOutput.TypeCritical, GetLastErrorInfo()).ConfigureAwait(false);
 
                 return null;
             }
@@ -76,7 +76,7 @@ namespace Elravo.Functions.BaseFunc
         /// </summary>
         public bool Cancel()
         {
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "FaxTxProvider.Cancel Start", 1).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "FaxTxProvider.Cancel Start", LogOutput.TypeMethodTrace).Wait();
             // A successful TryLock means no job holds the slot, so there is nothing to cancel and
             // the slot is handed straight back.
             if (!_semaphore.TryLock())
@@ -95,7 +95,7 @@ namespace Elravo.Functions.BaseFunc
                             cancelRequested = true;
                             adkFaxTx.Abort();
                             SetLastErrorInfo(ElravoCoreErrorCode.ADK_RInterCancel, null);
-                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "FaxTxProvider.Cancel End", 1, GetLastErrorInfo(), true).Wait();
+                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "FaxTxProvider.Cancel End", LogOutput.TypeMethodTrace, GetLastErrorInfo(), true).Wait();
 
                             return true;
                         }
@@ -104,7 +104,7 @@ namespace Elravo.Functions.BaseFunc
                 catch (Exception e)
                 {
                     SetLastErrorInfo(Elravo.Common.Error.ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode));
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "FaxTxProvider.Cancel Exception", 8, GetLastErrorInfo()).Wait();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "FaxTxProvider.Cancel Exception", LogOutput.TypeCritical, GetLastErrorInfo()).Wait();
 
                     return false;
                 }
@@ -115,7 +115,7 @@ namespace Elravo.Functions.BaseFunc
             }
 
             SetLastErrorInfo(ElravoCoreErrorCode.ADK_RInterProhibitOperation, null);
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProhibitOperation, "FaxTxProvider.Cancel ProhibitOperation", 8, GetLastErrorInfo(), false).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProhibitOperation, "FaxTxProvider.Cancel ProhibitOperation", LogOutput.TypeCritical, GetLastErrorInfo(), false).Wait();
 
             return false;
         }
@@ -139,7 +139,7 @@ namespace Elravo.Functions.BaseFunc
             Action<BaseFuncStatus> statusCallback,
             Action<FaxTxPreviewImageResult> callback)
         {
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "FaxTxProvider.GetPreviewImages Start", 1, objects: LogOutput.ObjectContainer(param)).ConfigureAwait(false);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "FaxTxProvider.GetPreviewImages Start", LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(param)).ConfigureAwait(false);
 
             FaxTxPreviewImagesResult result = null;
             if (_semaphore.TryLock())
@@ -160,7 +160,7 @@ namespace Elravo.Functions.BaseFunc
                             status = adkFaxTxStatus.State;
 
                             BaseFuncStatus baseFuncStatus = new BaseFuncStatus(adkFaxTxStatus.ElravoErrorInfo, adkFaxTxStatus.State);
-                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Any, "FaxTxProvider.GetPreviewImages StatusCallback", 1, objects: LogOutput.ObjectContainer(baseFuncStatus)).Wait();
+                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Any, "FaxTxProvider.GetPreviewImages StatusCallback", LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(baseFuncStatus)).Wait();
                             statusCallback(baseFuncStatus);
                         },
                         (adkFaxTxPreviewProgress) =>
@@ -177,14 +177,14 @@ namespace Elravo.Functions.BaseFunc
                             imageList.Add(addImage);
 
                             FaxTxPreviewImageResult imageResult = new FaxTxPreviewImageResult(BaseFuncState.InProgress, adkFaxTxPreviewProgress.Progress, addImage);
-                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Any, "FaxTxProvider.GetPreviewImages ProgressCallback", 1, objects: LogOutput.ObjectContainer(imageResult)).Wait();
+                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Any, "FaxTxProvider.GetPreviewImages ProgressCallback", LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(imageResult)).Wait();
                             callback(imageResult);
                         }).ConfigureAwait(false);
 
                     // The error info comes from the ADK result, not from this object's last-error
                     // info.
                     result = new FaxTxPreviewImagesResult(status, imageList, adkFaxTxPreviewResult.ADKFuncStatus.ElravoErrorInfo);
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "FaxTxProvider.GetPreviewImages End", 1, GetLastErrorInfo(), result).ConfigureAwait(false);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "FaxTxProvider.GetPreviewImages End", LogOutput.TypeMethodTrace, GetLastErrorInfo(), result).ConfigureAwait(false);
                 }
                 catch (Exception e)
                 {
@@ -192,7 +192,7 @@ namespace Elravo.Functions.BaseFunc
                     result = new FaxTxPreviewImagesResult(BaseFuncState.Error, imageList, GetLastErrorInfo());
                     status = BaseFuncState.Error;
 
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "FaxTxProvider.GetPreviewImages Exception", 8, GetLastErrorInfo(), result).ConfigureAwait(false);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "FaxTxProvider.GetPreviewImages Exception", LogOutput.TypeCritical, GetLastErrorInfo(), result).ConfigureAwait(false);
                 }
 
                 //キャンセルを初期化と同時に、処理完了
@@ -210,7 +210,7 @@ namespace Elravo.Functions.BaseFunc
                 // When busy, the result has no image list at all, not an empty one.
                 result = new FaxTxPreviewImagesResult(BaseFuncState.Error, null, GetLastErrorInfo());
 
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProhibitOperation, "FaxTxProvider.GetPreviewImages ProhibitOperation", 8, GetLastErrorInfo(), result).ConfigureAwait(false);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProhibitOperation, "FaxTxProvider.GetPreviewImages ProhibitOperation", LogOutput.TypeCritical, GetLastErrorInfo(), result).ConfigureAwait(false);
             }
 
             return result;
@@ -220,20 +220,20 @@ namespace Elravo.Functions.BaseFunc
         {
             try
             {
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "FaxTxProvider.GetPrintArea Start", 1);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "FaxTxProvider.GetPrintArea Start", LogOutput.TypeMethodTrace);
 
                 PrintArea printArea = null;
                 await Task.Run(() => adkFaxTx.GetPrintArea(ticket, out printArea)).ConfigureAwait(false);
 
                 SetLastErrorInfo(ElravoCoreErrorCode.None, null);
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "FaxTxProvider.GetPrintArea End", 1, GetLastErrorInfo(), printArea);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "FaxTxProvider.GetPrintArea End", LogOutput.TypeMethodTrace, GetLastErrorInfo(), printArea);
 
                 return printArea;
             }
             catch (Exception e)
             {
                 SetLastErrorInfo(Elravo.Common.Error.ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode.FaxTxProvider));
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "FaxTxProvider.GetPrintArea Exception", 8, GetLastErrorInfo()).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "FaxTxProvider.GetPrintArea Exception", LogOutput.TypeCritical, GetLastErrorInfo()).Wait();
 
                 return null;
             }
@@ -244,7 +244,7 @@ namespace Elravo.Functions.BaseFunc
             Action<BaseFuncStatus> statusCallback,
             Action<FaxTxProgress> progressCallback)
         {
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "FaxTxProvider.SendFax Start", 1, objects: LogOutput.ObjectContainer(param)).ConfigureAwait(false);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "FaxTxProvider.SendFax Start", LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(param)).ConfigureAwait(false);
 
             FaxTxResult result = null;
             if (_semaphore.TryLock())
@@ -280,7 +280,7 @@ namespace Elravo.Functions.BaseFunc
                             }
 
                             BaseFuncStatus baseFunctionStatus = new BaseFuncStatus(elravoErrorInfo, baseFuncType);
-                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Any, "FaxTxProvider.SendFax StatusCallback", 1, objects: LogOutput.ObjectContainer(baseFunctionStatus)).Wait();
+                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Any, "FaxTxProvider.SendFax StatusCallback", LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(baseFunctionStatus)).Wait();
                             statusCallback(baseFunctionStatus);
                         },
                         (adkFaxTxProgress) =>
@@ -308,24 +308,24 @@ namespace Elravo.Functions.BaseFunc
                                 // cancel lock.
                                 if (cancelRequested)
                                 {
-                                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Any, "ProgressCallback doesn't send, because Cancel is requested.", 1, objects: LogOutput.ObjectContainer(faxTxProgress)).Wait();
+                                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Any, "ProgressCallback doesn't send, because Cancel is requested.", LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(faxTxProgress)).Wait();
                                     return;
                                 }
 
-                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Any, "FaxTxProvider.SendFax ProgressCallback", 1, objects: LogOutput.ObjectContainer(faxTxProgress)).Wait();
+                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Any, "FaxTxProvider.SendFax ProgressCallback", LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(faxTxProgress)).Wait();
                                 progressCallback(faxTxProgress);
                             }
                         }).ConfigureAwait(false);
 
                     result = new FaxTxResult(adkFaxTxResult.State, adkFaxTxResult.ADKFuncStatus.ElravoErrorInfo);
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "FaxTxProvider.SendFax End", 1, GetLastErrorInfo(), result).ConfigureAwait(false);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "FaxTxProvider.SendFax End", LogOutput.TypeMethodTrace, GetLastErrorInfo(), result).ConfigureAwait(false);
                 }
                 catch (Exception e)
                 {
                     SetLastErrorInfo(Elravo.Common.Error.ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode));
                     result = new FaxTxResult(BaseFuncState.Error, GetLastErrorInfo());
 
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "FaxTxProvider.SendFax Exception", 8, GetLastErrorInfo(), result).ConfigureAwait(false);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "FaxTxProvider.SendFax Exception", LogOutput.TypeCritical, GetLastErrorInfo(), result).ConfigureAwait(false);
                 }
 
                 //キャンセルを初期化と同時に、処理完了
@@ -342,7 +342,7 @@ namespace Elravo.Functions.BaseFunc
                 SetLastErrorInfo(ElravoCoreErrorCode.ADK_RInterProhibitOperation, null);
                 result = new FaxTxResult(BaseFuncState.Error, GetLastErrorInfo());
 
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProhibitOperation, "FaxTxProvider.SendFax ProhibitOperation", 8, GetLastErrorInfo(), result).ConfigureAwait(false);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ProhibitOperation, "FaxTxProvider.SendFax ProhibitOperation", LogOutput.TypeCritical, GetLastErrorInfo(), result).ConfigureAwait(false);
             }
 
             return result;

@@ -70,7 +70,7 @@ namespace Elravo.Functions.BaseFunc
                     ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.PrintProvider));
                 // Wait blocks here because a constructor cannot await, and the error is logged
                 // before the object is returned.
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "PrintProvider.Constructor Exception", 8, GetLastErrorInfo()).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "PrintProvider.Constructor Exception", LogOutput.TypeCritical, GetLastErrorInfo()).Wait();
             }
         }
 

@@ -168,7 +168,7 @@ namespace Elravo.Functions.BaseFunc
                 this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(
                     ex, this.FunctionCode));
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0003,
-                    "ScanProvider.Constructor Exception", (uint)8,
+                    "ScanProvider.Constructor Exception", LogOutput.TypeCritical,
                     this.GetLastErrorInfo(), null).Wait();
             }
         }
@@ -205,13 +205,13 @@ namespace Elravo.Functions.BaseFunc
                 {
                     SetLastErrorInfo(ElravoCoreErrorCode.EBS0063);
                     await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0006,
-                       "ScanProvider.Scan ProhibitOperation", (uint)8, GetLastErrorInfo(), null).ConfigureAwait(false);
+                       "ScanProvider.Scan ProhibitOperation", LogOutput.TypeCritical, GetLastErrorInfo(), null).ConfigureAwait(false);
                     return new ScanResult(BaseFuncState.Error, new List<string>(), GetLastErrorInfo(), null);
                 }
 
                 // フロー開始のログ
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0004,
-                    "ScanProvider.Scan Start", (uint)1, null, LogOutput.ObjectContainer(param)).ConfigureAwait(false);
+                    "ScanProvider.Scan Start", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(param)).ConfigureAwait(false);
 
                 ScanResult result;
 
@@ -244,7 +244,7 @@ namespace Elravo.Functions.BaseFunc
                 }
 
                 // フロー終了のログ
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0005, "ScanProvider.Scan End", (uint)1, null,
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0005, "ScanProvider.Scan End", LogOutput.TypeMethodTrace, null,
                     LogOutput.ObjectContainer(param, GetLastErrorInfo())).ConfigureAwait(false);
             }
         }
@@ -314,7 +314,7 @@ namespace Elravo.Functions.BaseFunc
                         this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(
                             ex, this.FunctionCode));
                         var errorStatus = new BaseFuncStatus(this.GetLastErrorInfo(), BaseFuncState.Error);
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0012, "ScanProvider.Scan StatusCallback", (uint)1, null, LogOutput.ObjectContainer(errorStatus)).Wait();
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0012, "ScanProvider.Scan StatusCallback", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(errorStatus)).Wait();
                         statusCallback(errorStatus);
                         throw;
                     }
@@ -338,7 +338,7 @@ namespace Elravo.Functions.BaseFunc
                         // 装置無応答エラーを通知する
                         var scanErrorInfo = new ElravoErrorInfo(ElravoCoreErrorCode.EDA0809, null);
                         var status = new BaseFuncStatus(scanErrorInfo, BaseFuncState.Error);
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0012, "ScanProvider.Scan StatusCallback", (uint)1, null, LogOutput.ObjectContainer(status)).Wait();
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0012, "ScanProvider.Scan StatusCallback", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(status)).Wait();
                         this.SetLastErrorInfo(scanErrorInfo);
                         statusCallback(status);
                     }))
@@ -370,7 +370,7 @@ namespace Elravo.Functions.BaseFunc
                                 }
 
                                 var scanStatus = new BaseFuncStatus(state.ErrorInfo, state.State);
-                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0012, "ScanProvider.Scan StatusCallback", (uint)1, null, LogOutput.ObjectContainer(scanStatus)).Wait();
+                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0012, "ScanProvider.Scan StatusCallback", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(scanStatus)).Wait();
                                 statusCallback(scanStatus);
                             },
                             progress =>
@@ -421,7 +421,7 @@ namespace Elravo.Functions.BaseFunc
                                     catch (Exception ex)
                                     {
                                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0003,
-                                            "Autorotation is failed", (uint)8, null,
+                                            "Autorotation is failed", LogOutput.TypeCritical, null,
                                             LogOutput.ObjectContainer(ex)).Wait();
                                     }
                                 }
@@ -466,7 +466,7 @@ namespace Elravo.Functions.BaseFunc
                                         catch (Exception ex)
                                         {
                                             LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0003,
-                                                "DigitalImprinter is failed", (uint)8, null,
+                                                "DigitalImprinter is failed", LogOutput.TypeCritical, null,
                                                 LogOutput.ObjectContainer(ex)).Wait();
                                         }
                                     }
@@ -476,7 +476,7 @@ namespace Elravo.Functions.BaseFunc
                                                                             progress.IsBlankPage, progress.PushScanInformation, false, progress.ImageColorDepth,
                                                                             progress.BarcodeList, progress.BarcodeResultList, progress.ZonalOCRResultList);
 
-                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0012, "ScanProvider.Scan ProgressCallback", (uint)1, null, LogOutput.ObjectContainer(scanCallbackResult)).Wait();
+                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0012, "ScanProvider.Scan ProgressCallback", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(scanCallbackResult)).Wait();
                                 resultCallback(scanCallbackResult);
                                 // pathList only feeds the Error result in the outer catch. It
                                 // holds the pages already passed to the caller before a failure.
@@ -531,7 +531,7 @@ namespace Elravo.Functions.BaseFunc
                     ex, this.FunctionCode));
 
                 result = new ScanResult(BaseFuncState.Error, pathList, this.GetLastErrorInfo(), null);
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0003, "ScanProvider.Scan Exception", (uint)8, this.GetLastErrorInfo(),
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0003, "ScanProvider.Scan Exception", LogOutput.TypeCritical, this.GetLastErrorInfo(),
                     LogOutput.ObjectContainer(result)).Wait();
             }
             finally
@@ -551,7 +551,7 @@ namespace Elravo.Functions.BaseFunc
                 }
             }
 
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0005, "ScanProvider.Scan End", (uint)1, this.GetLastErrorInfo(),
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0005, "ScanProvider.Scan End", LogOutput.TypeMethodTrace, this.GetLastErrorInfo(),
                 LogOutput.ObjectContainer(result)).ConfigureAwait(false);
             return result;
         }
@@ -569,7 +569,7 @@ namespace Elravo.Functions.BaseFunc
             try
             {
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0013, "ScanProvider.ScanTwoinoneAsync",
-                    (uint)8, this.GetLastErrorInfo(), null).ConfigureAwait(false);
+                    LogOutput.TypeCritical, this.GetLastErrorInfo(), null).ConfigureAwait(false);
 
                 var isMergeError = false;
                 var countMergedPage = 0;
@@ -629,7 +629,7 @@ namespace Elravo.Functions.BaseFunc
                                     firstOfTwoFileColorDepth, scanCallbackResult.ImagePath, scanCallbackResult.ImageColorDepth
                                 );
 
-                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0013, "Merge image is called ", (uint)1, this.GetLastErrorInfo(),
+                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0013, "Merge image is called ", LogOutput.TypeMethodTrace, this.GetLastErrorInfo(),
                                 LogOutput.ObjectContainer(result, firstOfTwoFilePath, scanCallbackResult, mergedImagePath)).Wait();
 
                             // A failed merge drops both halves, sets isMergeError and scanning
@@ -662,7 +662,7 @@ namespace Elravo.Functions.BaseFunc
                                         catch (Exception ex)
                                         {
                                             LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0003,
-                                                "DigitalImprinter is failed", (uint)8, null,
+                                                "DigitalImprinter is failed", LogOutput.TypeCritical, null,
                                                 LogOutput.ObjectContainer(ex)).Wait();
                                         }
                                     }
@@ -719,7 +719,7 @@ namespace Elravo.Functions.BaseFunc
                             firstOfTwoFileColorDepth, null, firstOfTwoFileColorDepth
                         );
 
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0013, "Merge image is called ", (uint)1, this.GetLastErrorInfo(),
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0013, "Merge image is called ", LogOutput.TypeMethodTrace, this.GetLastErrorInfo(),
                             LogOutput.ObjectContainer(result, firstOfTwoFilePath, mergedImagePath)).Wait();
 
                     if (mergedImagePath != null)
@@ -753,7 +753,7 @@ namespace Elravo.Functions.BaseFunc
                                 catch (Exception ex)
                                 {
                                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0003,
-                                        "DigitalImprinter is failed", (uint)8, null,
+                                        "DigitalImprinter is failed", LogOutput.TypeCritical, null,
                                         LogOutput.ObjectContainer(ex)).Wait();
                                 }
                             }
@@ -781,13 +781,13 @@ namespace Elravo.Functions.BaseFunc
                     {
                         this.SetLastErrorInfo(ElravoCoreErrorCode.EBS0048);
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0006, "ScanProvider.ScanTwoInOneAsync Exception",
-                            (uint)8, this.GetLastErrorInfo(), LogOutput.ObjectContainer(result)).Wait();
+                            LogOutput.TypeCritical, this.GetLastErrorInfo(), LogOutput.ObjectContainer(result)).Wait();
                         return new ScanResult(BaseFuncState.Error, pathList, this.GetLastErrorInfo(), result.PushScanInformation);
                     }
                 }
 
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0005, "ScanProvider.ScanTwoinoneAsync End",
-                    (uint)1, this.GetLastErrorInfo(), LogOutput.ObjectContainer(result)).ConfigureAwait(false);
+                    LogOutput.TypeMethodTrace, this.GetLastErrorInfo(), LogOutput.ObjectContainer(result)).ConfigureAwait(false);
                 // The state is that of the last round, and the paths are all merged pages from
                 // every round.
                 return new ScanResult(result.State, pathList, this.GetLastErrorInfo(), result.PushScanInformation);
@@ -797,7 +797,7 @@ namespace Elravo.Functions.BaseFunc
                 this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(
                     ex, this.FunctionCode));
 
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0003, "ScanProvider.ScanTwoInOneAsync Exception", (uint)8, this.GetLastErrorInfo(),
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0003, "ScanProvider.ScanTwoInOneAsync Exception", LogOutput.TypeCritical, this.GetLastErrorInfo(),
                     LogOutput.ObjectContainer(result)).Wait();
                 return new ScanResult(BaseFuncState.Error, pathList, this.GetLastErrorInfo(), null);
             }
@@ -838,7 +838,7 @@ namespace Elravo.Functions.BaseFunc
             try
             {
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0013, "ScanProvider.ScanContinuousAsync",
-                    (uint)8, this.GetLastErrorInfo(), null).ConfigureAwait(false);
+                    LogOutput.TypeCritical, this.GetLastErrorInfo(), null).ConfigureAwait(false);
                 // スキャンの全体の読み取り結果から正しく判定できるように読み取り結果をキャッシュしておく
                 var blankPageIndices = new List<int>();
 
@@ -887,7 +887,7 @@ namespace Elravo.Functions.BaseFunc
                 }
                 // ユーザに自動再開の判定をしてもらう。
                 while (continuousScanCallback(blankPageIndices));
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0005, "ScanProvider.ScanContinuousAsync End", (uint)1, this.GetLastErrorInfo(),
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0005, "ScanProvider.ScanContinuousAsync End", LogOutput.TypeMethodTrace, this.GetLastErrorInfo(),
                     LogOutput.ObjectContainer(result)).ConfigureAwait(false);
                 // The state is that of the last round, and the paths cover every round.
                 return new ScanResult(result.State, pathList, this.GetLastErrorInfo(), result.PushScanInformation);
@@ -897,7 +897,7 @@ namespace Elravo.Functions.BaseFunc
                 this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(
                     ex, this.FunctionCode));
 
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0003, "ScanProvider.ScanContinuousAsync Exception", (uint)8, this.GetLastErrorInfo(),
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0003, "ScanProvider.ScanContinuousAsync Exception", LogOutput.TypeCritical, this.GetLastErrorInfo(),
                     LogOutput.ObjectContainer(result)).Wait();
                 return new ScanResult(BaseFuncState.Error, pathList, this.GetLastErrorInfo(), null);
             }
@@ -915,7 +915,7 @@ namespace Elravo.Functions.BaseFunc
 
             // メソッド開始ログ
             await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0004,
-                "ScanProvider.CheckDocumentExistence Start", (uint)1).ConfigureAwait(false);
+                "ScanProvider.CheckDocumentExistence Start", LogOutput.TypeMethodTrace).ConfigureAwait(false);
 
             try
             {
@@ -929,7 +929,7 @@ namespace Elravo.Functions.BaseFunc
 
                 // メソッド終了ログ
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0005,
-                    "ScanProvider.CheckDocumentExistence End", (uint)1,
+                    "ScanProvider.CheckDocumentExistence End", LogOutput.TypeMethodTrace,
                     this.GetLastErrorInfo(), LogOutput.ObjectContainer(retValue)).ConfigureAwait(false);
 
                 return retValue;
@@ -939,7 +939,7 @@ namespace Elravo.Functions.BaseFunc
                 this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(
                     ex, this.FunctionCode));
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0003,
-                    "ScanProvider.CheckDocumentExistence Exception", (uint)8,
+                    "ScanProvider.CheckDocumentExistence Exception", LogOutput.TypeCritical,
                     this.GetLastErrorInfo(), null).Wait();
                 // Any failure is reported as ConnectionError, with the detail kept in the last
                 // error info.
@@ -1000,13 +1000,13 @@ namespace Elravo.Functions.BaseFunc
         {
             // This takes only the local lock, so it is refused while a scan round holds it. It
             // returns null on refusal and on any failure, with the reason in the last error info.
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0004, "ScanProvider.GetScanCapability Start", (uint)1);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0004, "ScanProvider.GetScanCapability Start", LogOutput.TypeMethodTrace);
 
             // 動作中であれば処理拒否
             if (!this.scanLockObj.TryLock())
             {
                 this.SetLastErrorInfo(ElravoCoreErrorCode.EBS0063);
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0006, "ScanProvider.GetScanCapability ProhibitOperation", (uint)8, this.GetLastErrorInfo(), null).ConfigureAwait(false);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0006, "ScanProvider.GetScanCapability ProhibitOperation", LogOutput.TypeCritical, this.GetLastErrorInfo(), null).ConfigureAwait(false);
                 return null;
             }
 
@@ -1019,7 +1019,7 @@ namespace Elravo.Functions.BaseFunc
 
                 // This is logged before the capability is amended, so the log shows what the
                 // device itself reported.
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0005, "ScanProvider.GetScanCapability End", (uint)1,
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0005, "ScanProvider.GetScanCapability End", LogOutput.TypeMethodTrace,
                     this.GetLastErrorInfo(), LogOutput.ObjectContainer(result)).ConfigureAwait(false);
 
                 // When the device lacks Autorotate but the converter supports it, Autorotate and
@@ -1060,7 +1060,7 @@ namespace Elravo.Functions.BaseFunc
                         }
 
                         result = builder.Build();
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0013, "ScanCapability Changed", (uint)2, null, LogOutput.ObjectContainer(result)).Wait();
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0013, "ScanCapability Changed", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(result)).Wait();
                     }
                 }
 
@@ -1070,7 +1070,7 @@ namespace Elravo.Functions.BaseFunc
             {
                 this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(
                     ex, this.FunctionCode));
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0003, "ScanProvider.GetScanCapability Exception", (uint)8, this.GetLastErrorInfo(), null).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0003, "ScanProvider.GetScanCapability Exception", LogOutput.TypeCritical, this.GetLastErrorInfo(), null).Wait();
                 return null;
             }
             finally
@@ -1089,7 +1089,7 @@ namespace Elravo.Functions.BaseFunc
         /// <param name="force">強制的に中断するか</param>
         public bool Cancel(bool force = false)
         {
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0004, "ScanProvider.Cancel Start", (uint)1).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0004, "ScanProvider.Cancel Start", LogOutput.TypeMethodTrace).Wait();
 
             // ロックが取得できない(スキャン実行中の)場合のみキャンセル処理を実行する
             if (!scanLockObj.TryAppWideLock())
@@ -1116,7 +1116,7 @@ namespace Elravo.Functions.BaseFunc
                                 this.pclTimer?.Dispose();
 
                                 this.SetLastErrorInfo(ElravoCoreErrorCode.EBS0051, null);
-                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0005, "ScanProvider.Cancel End", (uint)1, this.GetLastErrorInfo(),
+                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0005, "ScanProvider.Cancel End", LogOutput.TypeMethodTrace, this.GetLastErrorInfo(),
                                     LogOutput.ObjectContainer(true)).Wait();
                                 return true;
                             }
@@ -1127,7 +1127,7 @@ namespace Elravo.Functions.BaseFunc
                         this.SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(
                             ex, this.FunctionCode));
 
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0003, "ScanProvider.Cancel Exception", (uint)8, this.GetLastErrorInfo(),
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0003, "ScanProvider.Cancel Exception", LogOutput.TypeCritical, this.GetLastErrorInfo(),
                             null).Wait();
                         return false;
                     }
@@ -1142,7 +1142,7 @@ namespace Elravo.Functions.BaseFunc
                 this.scanLockObj.AppWideRelease();
             }
             this.SetLastErrorInfo(ElravoCoreErrorCode.EBS0063, null);
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0006, "ScanProvider.Cancel ProhibitOperation", (uint)8, this.GetLastErrorInfo(),
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.MES0006, "ScanProvider.Cancel ProhibitOperation", LogOutput.TypeCritical, this.GetLastErrorInfo(),
                 LogOutput.ObjectContainer(false)).Wait();
 
             return false;

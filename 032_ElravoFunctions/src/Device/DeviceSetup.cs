@@ -27,7 +27,7 @@ namespace Elravo.Functions.Device
             :base()
         {
             // Logging is awaited synchronously because a constructor cannot be async.
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.DATA, "", 1, null, LogOutput.ObjectContainer(deviceInfo), "", "", "", 0, 0, thisFilePath, ".ctor", 33).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.DATA, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(deviceInfo), "", "", "", 0, 0, thisFilePath, ".ctor", 33).Wait();
 
             try
             {
@@ -43,13 +43,13 @@ namespace Elravo.Functions.Device
             {
                 SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode.Device, (MajorCode)0, (MinorCode)0));
 
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", 1, GetLastErrorInfo(), LogOutput.ObjectContainer(deviceInfo), "", "", "", 0, 0, thisFilePath, ".ctor", 43).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", LogOutput.TypeMethodTrace, GetLastErrorInfo(), LogOutput.ObjectContainer(deviceInfo), "", "", "", 0, 0, thisFilePath, ".ctor", 43).Wait();
             }
         }
 
         public async Task<bool> CheckFunctions(int timeoutMilliseconds)
         {
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.DATA, "", 1, null, LogOutput.ObjectContainer(timeoutMilliseconds), "", "", "", 0, 0, thisFilePath, "CheckFunctions", 49);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.DATA, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(timeoutMilliseconds), "", "", "", 0, 0, thisFilePath, "CheckFunctions", 49);
 
             FunctionSetupStage returnStage = null;
             bool isAvailable = false;
@@ -63,14 +63,14 @@ namespace Elravo.Functions.Device
             {
                 SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode.Device, (MajorCode)0, (MinorCode)0));
 
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", 8, GetLastErrorInfo(), null, "", "", "", 0, 0, thisFilePath, "CheckFunctions", 60).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", LogOutput.TypeCritical, GetLastErrorInfo(), null, "", "", "", 0, 0, thisFilePath, "CheckFunctions", 60).Wait();
 
                 // Any failure, including a timeout or unregistered functions, is reported as
                 // false; the cause is left in the last error info.
                 return false;
             }
 
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.OUT, "", 1, null, LogOutput.ObjectContainer(returnStage), "", "", "", 0, 0, thisFilePath, "CheckFunctions", 63);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.OUT, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(returnStage), "", "", "", 0, 0, thisFilePath, "CheckFunctions", 63);
 
             // The boolean returned by the availability check itself is passed back to the caller.
             return isAvailable;
@@ -85,7 +85,7 @@ namespace Elravo.Functions.Device
         {
             DeviceSetupResult result = null;
 
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.DATA, "", 1, null, LogOutput.ObjectContainer(timeoutMilliseconds, wndHandle, driverPackageFolder), "", "", "", 0, 0, thisFilePath, "Setup", 75);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.DATA, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(timeoutMilliseconds, wndHandle, driverPackageFolder), "", "", "", 0, 0, thisFilePath, "Setup", 75);
             
             try
             {
@@ -153,10 +153,10 @@ namespace Elravo.Functions.Device
                 // here and reading DeviceInfo throws out of this catch block.
                 result = new DeviceSetupResult(BaseFuncState.Error, functionsSetup.DeviceInfo);
 
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", 8, GetLastErrorInfo(), LogOutput.ObjectContainer(result), "", "", "", 0, 0, thisFilePath, "Setup", 124).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", LogOutput.TypeCritical, GetLastErrorInfo(), LogOutput.ObjectContainer(result), "", "", "", 0, 0, thisFilePath, "Setup", 124).Wait();
             }
 
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.OUT, "", 1, null, LogOutput.ObjectContainer(result), "", "", "", 0, 0, thisFilePath, "Setup", 126);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.OUT, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result), "", "", "", 0, 0, thisFilePath, "Setup", 126);
 
             return result;
         }
@@ -187,7 +187,7 @@ namespace Elravo.Functions.Device
 
             // currentStage is read before the try, so a missing functionsSetup throws out of this
             // method instead of being recorded.
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.DATA, "", 1, null, LogOutput.ObjectContainer(functionsSetup.currentStage), "", "", "", 0, 0, thisFilePath, "Cancel", 162);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.DATA, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(functionsSetup.currentStage), "", "", "", 0, 0, thisFilePath, "Cancel", 162);
             
             try
             {
@@ -201,10 +201,10 @@ namespace Elravo.Functions.Device
                 // throwing.
                 statusCallback(new FunctionSetupStage(SetupStage.Error));
 
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", 8, GetLastErrorInfo(), null, "", "", "", 0, 0, thisFilePath, "Cancel", 175).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", LogOutput.TypeCritical, GetLastErrorInfo(), null, "", "", "", 0, 0, thisFilePath, "Cancel", 175).Wait();
             }
 
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.OUT, "", 1, null, LogOutput.ObjectContainer(bResult), "", "", "", 0, 0, thisFilePath, "Cancel", 177);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.OUT, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(bResult), "", "", "", 0, 0, thisFilePath, "Cancel", 177);
 
             return bResult;
         }
@@ -213,7 +213,7 @@ namespace Elravo.Functions.Device
         {
             bool bResult = false;
 
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.DATA, "", 1, null, LogOutput.ObjectContainer(functionsSetup.currentStage), "", "", "", 0, 0, thisFilePath, "CancelMonitoring", 184);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.DATA, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(functionsSetup.currentStage), "", "", "", 0, 0, thisFilePath, "CancelMonitoring", 184);
 
             try
             {
@@ -227,10 +227,10 @@ namespace Elravo.Functions.Device
 
                 statusCallback(new FunctionSetupStage(SetupStage.Error));
 
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", 8, GetLastErrorInfo(), null, "", "", "", 0, 0, thisFilePath, "CancelMonitoring", 197).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "", LogOutput.TypeCritical, GetLastErrorInfo(), null, "", "", "", 0, 0, thisFilePath, "CancelMonitoring", 197).Wait();
             }
 
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.OUT, "", 1, null, LogOutput.ObjectContainer(bResult), "", "", "", 0, 0, thisFilePath, "CancelMonitoring", 199);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.OUT, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(bResult), "", "", "", 0, 0, thisFilePath, "CancelMonitoring", 199);
 
             return bResult;
         }

@@ -179,7 +179,7 @@ namespace Elravo.Functions.WF
             Func<bool, WorkflowProgress, bool> jobReactCallback = null, Action twoInOneCallback = null, UserAuthenticationInfo userAuthenticationInfo = null,
             bool isHighEndModel = false, EmailServerSettingInfo emailServerSettingInfo = null, bool isPullWorkflow = true)
         {
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Called,string.Empty, 1, null, LogOutput.ObjectContainer(workflow)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Called,string.Empty, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(workflow)).Wait();
 
             lock (lockObj)
             {
@@ -194,7 +194,7 @@ namespace Elravo.Functions.WF
                 // and running when its ID is returned.
                 TryToExecuteWorkflow();
 
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Finished, string.Empty, 1, null, LogOutput.ObjectContainer(workflow)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Finished, string.Empty, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(workflow)).Wait();
 
                 return registered.RegisterID;
             }
@@ -206,13 +206,13 @@ namespace Elravo.Functions.WF
         /// <param name="statusCallback">状態通知を受け取るコールバック</param>
         public void RegisterCallback(Action<QueueManagerStatus> statusCallback)
         {
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Called,string.Empty, 1, null, LogOutput.ObjectContainer(statusCallback)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Called,string.Empty, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(statusCallback)).Wait();
 
             // Registering the same delegate twice makes it receive each status twice. Adding null
             // leaves the subscriber list unchanged.
             callback += statusCallback;
             
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Finished, string.Empty, 1, null, LogOutput.ObjectContainer(statusCallback)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Finished, string.Empty, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(statusCallback)).Wait();
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace Elravo.Functions.WF
         /// <returns>解除結果</returns>
         public bool Remove(string registerID)
         {
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Called,string.Empty, 1, null, LogOutput.ObjectContainer(registerID)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Called,string.Empty, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(registerID)).Wait();
 
             lock (lockObj)
             {
@@ -241,7 +241,7 @@ namespace Elravo.Functions.WF
                             CallCallback(new QueueManagerStatus(QueueManagerState.Idling, string.Empty));
 
                             LogOutput.GetInstance().WriteAsync(LogOutput.Event.Finished, "Removing the executing workflow from this executing list was succeeded.",
-                                1, null, LogOutput.ObjectContainer(registerID)).Wait();
+                                LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(registerID)).Wait();
 
                             return true;
                         }
@@ -261,19 +261,19 @@ namespace Elravo.Functions.WF
                             waitingQueue = new Queue<WorkflowQueueItem>(workflowList);
 
                             LogOutput.GetInstance().WriteAsync(LogOutput.Event.Finished, "Removing the item from this waiting queue was succeeded.",
-                                1, null, LogOutput.ObjectContainer(registerID)).Wait();
+                                LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(registerID)).Wait();
 
                             return true;
                         }
                     }
 
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.Finished, "Removing the item was failed.",
-                        1, null, LogOutput.ObjectContainer(registerID)).Wait();
+                        LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(registerID)).Wait();
                 }
                 catch (Exception)
                 {
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.Finished, "Removing the item was failed.",
-                        1, null, LogOutput.ObjectContainer(registerID)).Wait();
+                        LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(registerID)).Wait();
 
                     return false;
                 }
@@ -339,7 +339,7 @@ namespace Elravo.Functions.WF
                     }
                 }
 
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Finished, string.Empty, 1, null, LogOutput.ObjectContainer(rltList)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Finished, string.Empty, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(rltList)).Wait();
 
                 return rltList;
             }
@@ -351,7 +351,7 @@ namespace Elravo.Functions.WF
         /// <param name="registered">登録情報</param>
         private void ExecuteWorkflow(WorkflowQueueItem registered)
         {
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Called,string.Empty, 1, null, LogOutput.ObjectContainer(registered)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Called,string.Empty, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(registered)).Wait();
 
             var executor = new WorkflowExecutor(registered.RegisterID, registered.Workflow, registered.WorkflowStateCallback,
                 registered.ProgressCallback, registered.TwoInOneCallback, registered.userAuthenticationInfo,
@@ -410,10 +410,10 @@ namespace Elravo.Functions.WF
                     }
                     catch (Exception e)
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.UnExpectedError, "ExecuteWorkflow StateCallback Exception", 8, null, LogOutput.ObjectContainer(e)).ConfigureAwait(false);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.UnExpectedError, "ExecuteWorkflow StateCallback Exception", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e)).ConfigureAwait(false);
                     }
 
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.UnExpectedError, "ExecuteWorkflow Exception", 8, null, LogOutput.ObjectContainer(ex)).ConfigureAwait(false);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.UnExpectedError, "ExecuteWorkflow Exception", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(ex)).ConfigureAwait(false);
                 }
                 finally
                 {
@@ -423,7 +423,7 @@ namespace Elravo.Functions.WF
                 }
             });
 
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Finished, string.Empty, 1, null, LogOutput.ObjectContainer(registered)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Finished, string.Empty, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(registered)).Wait();
 
             return;
         }
@@ -458,7 +458,7 @@ namespace Elravo.Functions.WF
                     }
                     catch (Exception)
                     {
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.UnExpectedError, string.Empty, 8).Wait();
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.UnExpectedError, string.Empty, LogOutput.TypeCritical).Wait();
                     }
                 }
             }
@@ -474,7 +474,7 @@ namespace Elravo.Functions.WF
         /// <returns>キューの状態</returns>
         public QueueItemState? GetQueueItemState(string registerId)
         {
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Called, string.Empty, 1, null, LogOutput.ObjectContainer(registerId)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Called, string.Empty, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(registerId)).Wait();
 
             QueueItemState? rlt = null;
 
@@ -492,7 +492,7 @@ namespace Elravo.Functions.WF
                 }
             }
 
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Finished, string.Empty, 1, null, LogOutput.ObjectContainer(rlt, registerId)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Finished, string.Empty, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(rlt, registerId)).Wait();
 
             return rlt;
         }
@@ -513,7 +513,7 @@ namespace Elravo.Functions.WF
         /// <param name="queueManagerStatus">QueueManagerの状態</param>
         private void CallCallback(QueueManagerStatus queueManagerStatus)
         {
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Called, string.Empty, 1, null, LogOutput.ObjectContainer(queueManagerStatus)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Called, string.Empty, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(queueManagerStatus)).Wait();
 
             if (callback != null)
             {
@@ -534,13 +534,13 @@ namespace Elravo.Functions.WF
                         // delegate was registered twice and fails, it is collected twice and both
                         // registrations are removed.
                         removeDelegate += ac;
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.Warning, string.Empty, 2, null, LogOutput.ObjectContainer(queueManagerStatus, ac)).Wait();
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.Warning, string.Empty, LogOutput.TypeDebug, null, LogOutput.ObjectContainer(queueManagerStatus, ac)).Wait();
                     }
                 }
 
                 if (removeDelegate != null)
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Warning, string.Empty, 2, null, LogOutput.ObjectContainer(queueManagerStatus, removeDelegate)).Wait();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Warning, string.Empty, LogOutput.TypeDebug, null, LogOutput.ObjectContainer(queueManagerStatus, removeDelegate)).Wait();
 
                     // Removal waits until the loop ends. The invocation list is a snapshot, so
                     // later removals do not change the delegates already being called.
@@ -551,7 +551,7 @@ namespace Elravo.Functions.WF
                 }
             }
 
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Finished, string.Empty, 1, null, LogOutput.ObjectContainer(queueManagerStatus)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Finished, string.Empty, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(queueManagerStatus)).Wait();
         }
 
 

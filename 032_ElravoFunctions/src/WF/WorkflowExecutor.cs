@@ -294,7 +294,7 @@ namespace Elravo.Functions.WF
                     catch (Exception e)
                     {
                         await LogOutput.GetInstance().WriteAsync(LogOutput.Event.COMMON_ERROR,
-                            "StartWorkflow finally(sem/cts) Exception", 8, null, LogOutput.ObjectContainer(e))
+                            "StartWorkflow finally(sem/cts) Exception", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e))
                             .ConfigureAwait(false);
                     }
 
@@ -307,7 +307,7 @@ namespace Elravo.Functions.WF
                     catch (Exception e)
                     {
                         await LogOutput.GetInstance().WriteAsync(LogOutput.Event.COMMON_ERROR,
-                            "StartWorkflow finally(wfContainer) Exception", 8, null, LogOutput.ObjectContainer(e))
+                            "StartWorkflow finally(wfContainer) Exception", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e))
                             .ConfigureAwait(false);
                     }
 
@@ -319,7 +319,7 @@ namespace Elravo.Functions.WF
                     catch (Exception e)
                     {
                         await LogOutput.GetInstance().WriteAsync(LogOutput.Event.COMMON_ERROR,
-                            "StartWorkflow finally(workingData) Exception", 8, null, LogOutput.ObjectContainer(e))
+                            "StartWorkflow finally(workingData) Exception", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e))
                             .ConfigureAwait(false);
                     }
 

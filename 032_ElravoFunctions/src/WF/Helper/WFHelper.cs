@@ -18,7 +18,7 @@ namespace Elravo.Functions.WF.Helper
 
     public static async Task<string> RunInQueue(Common.Descriptor.Workflow.Workflow workflow, Action<WorkflowStateResult> workflowStateCallback, Action<WorkflowProgress> workflowProgressCallback)
     {
-      await LogOutput.LogWriteAsync(LogOutput.Event.Entry, "RunInQueue", 1u, null, new object[] { workflow, workflowStateCallback, workflowProgressCallback }, "", "", "", 0, 0).ConfigureAwait(false);
+      await LogOutput.LogWriteAsync(LogOutput.Event.Entry, "RunInQueue", LogOutput.TypeMethodTrace, null, new object[] { workflow, workflowStateCallback, workflowProgressCallback }, "", "", "", 0, 0).ConfigureAwait(false);
 
       // Returns whatever string the queue gives for this entry; the callbacks are passed through
       // unchanged.
@@ -27,7 +27,7 @@ namespace Elravo.Functions.WF.Helper
 
     public static async Task<Common.Descriptor.Workflow.Workflow> LoadFrom(string fileName)
     {
-      await LogOutput.LogWriteAsync(LogOutput.Event.Entry, "LoadFrom", 1u, null, new object[] { fileName }, "", "", "", 0, 0).ConfigureAwait(false);
+      await LogOutput.LogWriteAsync(LogOutput.Event.Entry, "LoadFrom", LogOutput.TypeMethodTrace, null, new object[] { fileName }, "", "", "", 0, 0).ConfigureAwait(false);
 
       // Loading needs an IFileIO registration; without one the call fails with InvalidArguments
       // before any file is opened.
@@ -48,14 +48,14 @@ namespace Elravo.Functions.WF.Helper
 
     public static async Task<Common.Descriptor.Workflow.Workflow> LoadFrom(byte[] data)
     {
-      await LogOutput.LogWriteAsync(LogOutput.Event.Entry, "LoadFrom", 1u, null, new object[] { data }, "", "", "", 0, 0).ConfigureAwait(false);
+      await LogOutput.LogWriteAsync(LogOutput.Event.Entry, "LoadFrom", LogOutput.TypeMethodTrace, null, new object[] { data }, "", "", "", 0, 0).ConfigureAwait(false);
 
       return Common.Descriptor.Workflow.Workflow.ParseFrom(data);
     }
 
     public static async Task SaveAs(Common.Descriptor.Workflow.Workflow workflow, string fileName)
     {
-      await LogOutput.LogWriteAsync(LogOutput.Event.Entry, "SaveAs", 1u, null, new object[] { workflow, fileName }, "", "", "", 0, 0).ConfigureAwait(false);
+      await LogOutput.LogWriteAsync(LogOutput.Event.Entry, "SaveAs", LogOutput.TypeMethodTrace, null, new object[] { workflow, fileName }, "", "", "", 0, 0).ConfigureAwait(false);
 
       if (RDI.IsRegistered<IFileIO>())
       {

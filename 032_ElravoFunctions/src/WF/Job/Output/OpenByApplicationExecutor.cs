@@ -129,7 +129,7 @@ namespace Elravo.Functions.WF.Job.Output
 
     protected override async Task<bool> DoExecute(WorkflowData workflowData)
     {
-      await LogOutput.LogWriteAsync(LogOutput.Event.DirLog, "DoExecute for OpenByApplicationExecutor", 1, null, workflowData);
+      await LogOutput.LogWriteAsync(LogOutput.Event.DirLog, "DoExecute for OpenByApplicationExecutor", LogOutput.TypeMethodTrace, null, workflowData);
       // Runs on a pool thread because the body blocks on logging and on the application check.
       return await Task.Run<bool>(() =>
       {
@@ -138,7 +138,7 @@ namespace Elravo.Functions.WF.Job.Output
           if (!workflowData.Metadata.ContainsKey(MetadataKey.FilePathList))
           {
             // A missing path list fails the step without throwing.
-            LogOutput.LogWriteAsync(LogOutput.Event.ProcessFailed, "No filepath list in meta data", 8, null, workflowData).Wait();
+            LogOutput.LogWriteAsync(LogOutput.Event.ProcessFailed, "No filepath list in meta data", LogOutput.TypeCritical, null, workflowData).Wait();
             return false;
           }
 
@@ -168,7 +168,7 @@ namespace Elravo.Functions.WF.Job.Output
               // Stops at the first failure, and files already opened stay open.
               if (!externalApplicationService.ExecuteBySystemDefaultApp(file))
               {
-                LogOutput.LogWriteAsync(LogOutput.Event.OperationFailed, "Can't open by system default app", 8, null, param).Wait();
+                LogOutput.LogWriteAsync(LogOutput.Event.OperationFailed, "Can't open by system default app", LogOutput.TypeCritical, null, param).Wait();
                 throw new ElravoCoreException(ElravoCoreErrorCode.External_Application_Execute_Failed);
               }
             }
@@ -177,7 +177,7 @@ namespace Elravo.Functions.WF.Job.Output
           {
             if (launchAppOption == null || this.fileIO.ApplicationExists(launchAppOption.ApplicationPath).Result == false)
             {
-              LogOutput.LogWriteAsync(LogOutput.Event.OperationFailed, "No application to open the file", 8, null, param).Wait();
+              LogOutput.LogWriteAsync(LogOutput.Event.OperationFailed, "No application to open the file", LogOutput.TypeCritical, null, param).Wait();
               throw new ElravoCoreException(ElravoCoreErrorCode.External_Application_Not_Exists);
             }
 
@@ -189,7 +189,7 @@ namespace Elravo.Functions.WF.Job.Output
               var replacedCmdString = launchAppOption.CommandLine.Replace(PREDEFINED_ID_MULTIFILE, string.Join(" ", filepathList.FileList.Select(e => "\"" + e + "\"")));
               if (externalApplicationService.Execute(launchAppOption.ApplicationPath, replacedCmdString) == false)
               {
-                LogOutput.LogWriteAsync(LogOutput.Event.OperationFailed, "Can't open by application", 8, null, param).Wait();
+                LogOutput.LogWriteAsync(LogOutput.Event.OperationFailed, "Can't open by application", LogOutput.TypeCritical, null, param).Wait();
                 throw new ElravoCoreException(ElravoCoreErrorCode.External_Application_Execute_Failed);
               }
             }
@@ -214,7 +214,7 @@ namespace Elravo.Functions.WF.Job.Output
 
                 if (externalApplicationService.Execute(launchAppOption.ApplicationPath, replacedCmdString) == false)
                 {
-                  LogOutput.LogWriteAsync(LogOutput.Event.OperationFailed, "Can't open by application", 8, null, param).Wait();
+                  LogOutput.LogWriteAsync(LogOutput.Event.OperationFailed, "Can't open by application", LogOutput.TypeCritical, null, param).Wait();
                   throw new ElravoCoreException(ElravoCoreErrorCode.External_Application_Execute_Failed);
                 }
               }
@@ -227,7 +227,7 @@ namespace Elravo.Functions.WF.Job.Output
         {
           // Exceptions thrown above also end up here, so each failure is logged a second time
           // before it is rethrown.
-          LogOutput.LogWriteAsync(LogOutput.Event.OperationFailed, "Some exception has occured", 8, null, param, ex).Wait();
+          LogOutput.LogWriteAsync(LogOutput.Event.OperationFailed, "Some exception has occured", LogOutput.TypeCritical, null, param, ex).Wait();
           throw ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.OPEN_BY_APPLICATION, MajorCode.Unknown, MinorCode.Unknown);
         }
       }).ConfigureAwait(false);

@@ -568,7 +568,7 @@ namespace Elravo.Functions.WF.Job.Output
 				//入力ファイルが無い、または空白ページのみである場合、保存しない
 				if (imageFormatConvertParam.InputFilesCount == 0 || imageFormatConvertParam.InputFilesList.Count(e => !e.IsBlank) == 0) {
 					if (!workflowData.LastData || !WorkflowMetadata.ContainsKey(MetadataKey.IndexUsedImageInfoList)) {
-						LogOutput.LogWriteAsync(LogOutput.Event.NoFilesToSave, "No files to save in SaveImages()", 2, null, new object[] { workflowData, imageFormatConvertParam }).Wait();
+						LogOutput.LogWriteAsync(LogOutput.Event.NoFilesToSave, "No files to save in SaveImages()", LogOutput.TypeDebug, null, new object[] { workflowData, imageFormatConvertParam }).Wait();
 						return true;
 					}
 				}
