@@ -104,7 +104,7 @@ namespace Elravo.ADK
         {
             // Log
             LogOutput.GetInstance().WriteAsync(LogOutput.Event.Enter, string.Empty
-                                               , 1, null, LogOutput.ObjectContainer(param)
+                                               , LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(param)
                                                , string.Empty, string.Empty, string.Empty
                                                , LogOutput.GetMemberName());
 
@@ -257,7 +257,7 @@ namespace Elravo.ADK
                 });
 
             // Log
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Finish, string.Empty, 1, null, null
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Finish, string.Empty, LogOutput.TypeMethodTrace, null, null
                                                , string.Empty, string.Empty, string.Empty
                                                , LogOutput.GetMemberName());
 
@@ -293,7 +293,7 @@ namespace Elravo.ADK
         public virtual void Stop()
         {
             // Log
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Enter, string.Empty, 1, null, null
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Enter, string.Empty, LogOutput.TypeMethodTrace, null, null
                                                , string.Empty, string.Empty, string.Empty
                                                , LogOutput.GetMemberName());
 
@@ -318,7 +318,7 @@ namespace Elravo.ADK
                 }
 
                 // Log
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Finish, string.Empty, 1, null, null
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Finish, string.Empty, LogOutput.TypeMethodTrace, null, null
                                                , string.Empty, string.Empty, string.Empty
                                                , LogOutput.GetMemberName());
             }

@@ -56,7 +56,7 @@ namespace Elravo.ADK
             faxTxServiceWrapper = RDI.Resolve<IADKFaxTxServiceWrapper>();
             if(faxTxServiceWrapper == null)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(faxTxServiceWrapper));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(faxTxServiceWrapper));
                 throw new ElravoCoreException(ElravoCoreErrorCode.FAXTX_ERROR_CODE_BASE);
             }
             var adkConverter = new ElravoDeviceInfoCapabilityToADKDeviceInfo(deviceInfoCap);
@@ -86,12 +86,12 @@ namespace Elravo.ADK
             pbParam = null;
             if (result is null)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(result));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result));
                 throw new ElravoCoreException(ElravoCoreErrorCode.FAXTX_ERROR_CODE_BASE);
             }
             else if(result.State != FaxTxState.OK)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(result));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result));
                 // A non-OK state becomes an exception that carries the ADK detail, instead of
                 // being returned as a result.
                 throw new ElravoCoreException(result.Detail, result.State.ConvertToElravoCoreErrorCode());
@@ -99,7 +99,7 @@ namespace Elravo.ADK
 
             pbParam = ADKFaxTxCapabilitiesToElravoFaxTxCapability.ConvertToElravoCapability(capabilities);
             ElravoFaxTxServiceResult elravoResult = FaxTxServiceResultToElravoFaxTxServiceResult(result);
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(elravoResult));
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(elravoResult));
             return elravoResult;
         }
 
@@ -123,12 +123,12 @@ namespace Elravo.ADK
             printArea = null;
             if (result is null)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(result));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result));
                 throw new ElravoCoreException(ElravoCoreErrorCode.FAXTX_ERROR_CODE_BASE);
             }
             else if (result.State != FaxTxState.OK)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(result));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result));
                 throw new ElravoCoreException(result.Detail, result.State.ConvertToElravoCoreErrorCode());
             }
 
@@ -136,7 +136,7 @@ namespace Elravo.ADK
             printArea = adkToElravo.GetPrintArea();
 
             ElravoFaxTxServiceResult elravoResult = FaxTxServiceResultToElravoFaxTxServiceResult(result);
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(elravoResult));
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(elravoResult));
             return elravoResult;
         }
 
@@ -176,12 +176,12 @@ namespace Elravo.ADK
         [SuppressMessage("Design", "CA1031:一般的な例外はキャッチしません", Justification = "<保留中>")]
         public async Task<ADKFaxTxPreviewResult> StartCreateFaxTxPreview(FaxTxProviderParam param, Action<ADKFaxTxStatus> statusCallback, Action<ADKFaxTxPreviewProgress> progressCallback)
         {
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_IN, "", 1, null, LogOutput.ObjectContainer(param)).ConfigureAwait(false);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_IN, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(param)).ConfigureAwait(false);
             // Null arguments are rejected with base code + 2 before any status is reported, so the
             // caller gets an exception rather than a status callback.
             if (param is null || statusCallback is null || progressCallback is null)
             {
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1).ConfigureAwait(false);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", LogOutput.TypeMethodTrace).ConfigureAwait(false);
                 throw new ElravoCoreException(ElravoCoreErrorCode.FAXTX_ERROR_CODE_BASE + 2);
             }
 
@@ -211,14 +211,14 @@ namespace Elravo.ADK
                 // A failure is turned into one final ERROR status. The result's status is updated
                 // to match, and the same object is still returned below.
                 faxTxPreviewCallbackImpl?.CallStatusCallback(status, BaseFuncState.Error, lastCallback: true, "Error Occurred while executing StartCreatePreview");
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCESSED_ERROR, "", 8, info, LogOutput.ObjectContainer(ex, status)).ConfigureAwait(false);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCESSED_ERROR, "", LogOutput.TypeCritical, info, LogOutput.ObjectContainer(ex, status)).ConfigureAwait(false);
             }
             catch (Exception ex2)
             {
                 ElravoErrorInfo info2 = new ElravoErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex2, functionCode), description: null);
                 ADKFaxTxStatus status2 = new ADKFaxTxStatus(BaseFuncState.Error, info2);
                 faxTxPreviewCallbackImpl?.CallStatusCallback(status2, BaseFuncState.Error, lastCallback: true, "Error Occurred while executing StartCreatePreview");
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCESSED_ERROR, "", 8, info2, LogOutput.ObjectContainer(ex2, status2)).ConfigureAwait(false);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCESSED_ERROR, "", LogOutput.TypeCritical, info2, LogOutput.ObjectContainer(ex2, status2)).ConfigureAwait(false);
             }
 
             // The semaphore is released only after the ADK call has completed or failed. Callbacks
@@ -227,7 +227,7 @@ namespace Elravo.ADK
             // The cancel flag is reset so that an Abort aimed at this job does not cancel the next
             // one.
             cancelRequest = false;
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(adkFaxTxPreviewResult)).ConfigureAwait(false);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(adkFaxTxPreviewResult)).ConfigureAwait(false);
             return adkFaxTxPreviewResult;
         }
 
@@ -422,10 +422,10 @@ namespace Elravo.ADK
         [SuppressMessage("Design", "CA1031:一般的な例外はキャッチしません", Justification = "<保留中>")]
         public async Task<ADKFaxTxResult> StartSendFax(FaxTxProviderParam param, Action<ADKFaxTxStatus> statusCallback, Action<ADKFaxTxProgress> progressCallback)
         {
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_IN, "", 1, null, LogOutput.ObjectContainer(param)).ConfigureAwait(false);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_IN, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(param)).ConfigureAwait(false);
             if (param is null || statusCallback is null || progressCallback is null)
             {
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1).ConfigureAwait(false);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", LogOutput.TypeMethodTrace).ConfigureAwait(false);
                 throw new ElravoCoreException(ElravoCoreErrorCode.FAXTX_ERROR_CODE_BASE + 2);
             }
 
@@ -464,7 +464,7 @@ namespace Elravo.ADK
             }
             catch (Exception e)
             {
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCESSED_ERROR, "", 8, null, LogOutput.ObjectContainer(e)).ConfigureAwait(false);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCESSED_ERROR, "", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e)).ConfigureAwait(false);
                 ErrroOccer(e, "ADKFaxTx/StartFaxSend Error");
             }
 
@@ -479,7 +479,7 @@ namespace Elravo.ADK
             }
             // The cancel flag is reset so the next send starts uncancelled.
             cancelRequest = false;
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(adkFaxTxResult)).ConfigureAwait(false);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(adkFaxTxResult)).ConfigureAwait(false);
             return adkFaxTxResult;
         }
 
@@ -596,7 +596,7 @@ namespace Elravo.ADK
             /// <param name="progress"></param>
             public void FaxTxResultCallback(FaxTxServiceResult result, int progress)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_IN, "", 1, null, LogOutput.ObjectContainer(result, progress));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_IN, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result, progress));
                 ElravoCoreErrorCode convertErrorCode = result.State.ConvertToElravoCoreErrorCode();
                 // IN_PROGRESS and LIMIT_EXCEEDED are shown as REDO progress, HOLD_RETRY as
                 // WAITING, and OK reports the final SUCCESS. NETWORK_PENDING, CANCEL, CONNECT_FAILED
@@ -607,21 +607,21 @@ namespace Elravo.ADK
                     case FaxTxState.LIMIT_EXCEEDED:
                         // The total stays 0 until FaxTxTotalPagesCallback has run.
                         CallbackProgress(ADKFaxTxJobState.REDO, progress, totalPageCount);
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(result));
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result));
                         return;
                     case FaxTxState.OK:     // 正常終了
                         // A final SUCCESS status is reported here, unless a final status was
                         // already sent.
                         adkSuccessFlag = true;
                         CallbackSuccess();
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(result, adkSuccessFlag));
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result, adkSuccessFlag));
                         return;
                     case FaxTxState.HOLD_RETRY:
                         CallbackProgress(ADKFaxTxJobState.WAITING, progress, totalPageCount);
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(result, progress, totalPageCount));
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result, progress, totalPageCount));
                         return;
                     case FaxTxState.NETWORK_PENDING:
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(result));
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result));
                         break;
                     //エラー処理を開始する場合
                     case FaxTxState.CANCEL:
@@ -630,7 +630,7 @@ namespace Elravo.ADK
                         break;
                 }
                 CallbackError(convertErrorCode, result.Detail);
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(result));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result));
 
             }
 
@@ -671,7 +671,7 @@ namespace Elravo.ADK
                     adkFaxTxResult.ADKFuncStatus = status;
                 }
 
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(status));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(status));
                 }
                 finally
                 {
@@ -729,7 +729,7 @@ namespace Elravo.ADK
             public void CallbackError(ElravoCoreErrorCode errorCode, string detail = null, ElravoCoreException re = null)
             {
                 sem.Wait();
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_IN, "", 1, null, LogOutput.ObjectContainer(errorCode, detail, re));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_IN, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(errorCode, detail, re));
                 if (noticeFlag)
                 {
                     ADKFaxTxStatus status = null;
@@ -750,7 +750,7 @@ namespace Elravo.ADK
                     adkFaxTxResult.State = BaseFuncState.Error;
                     noticeFlag = false;
                 }
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", 1, null, LogOutput.ObjectContainer(adkFaxTxResult));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.FUNC_OUT, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(adkFaxTxResult));
                 sem.Release();
             }
 

@@ -94,7 +94,7 @@ namespace Elravo.ADK
                 while (serviceCreateTaskWaiter != null && !serviceCreateTaskWaiter.IsCompleted)
                 {
                     serviceCreateTaskWaiter.Wait();
-                    LogOutput.LogWriteAsync(LogOutput.Event.ERROR, "Query ServiceCreateTaskWaiter is still running.", 1,
+                    LogOutput.LogWriteAsync(LogOutput.Event.ERROR, "Query ServiceCreateTaskWaiter is still running.", LogOutput.TypeMethodTrace,
                         null, serviceCreateTaskWaiter);
                 }
                 serviceCreateTaskWaiter?.Dispose();
@@ -110,7 +110,7 @@ namespace Elravo.ADK
         /// <returns>要求した情報文字列のXMLとエラーコードを含むクラス</returns>
         public async Task<Query2Result> GetDeviceStatus(bool refresh, CancellationToken? token = null)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.INFO, null, 1, null, refresh);
+            await LogOutput.LogWriteAsync(LogOutput.Event.INFO, null, LogOutput.TypeMethodTrace, null, refresh);
             // The cached result is reused whatever its error code was. Only refresh or a null
             // cache triggers a new device query.
             if (refresh || cachedQuery2ResultDeviceInfo == null)
@@ -121,91 +121,91 @@ namespace Elravo.ADK
                     .ConfigureAwait(false);
             }
 
-            await LogOutput.LogWriteAsync(LogOutput.Event.EXIT, null, 1, null, cachedQuery2ResultDeviceInfo);
+            await LogOutput.LogWriteAsync(LogOutput.Event.EXIT, null, LogOutput.TypeMethodTrace, null, cachedQuery2ResultDeviceInfo);
             return cachedQuery2ResultDeviceInfo;
         }
 
         /// <inheritdoc/>
         public async Task<Query2Result> GetFirmwareInformation(bool refresh, CancellationToken? token = null)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.INFO, null, 1, null, refresh);
+            await LogOutput.LogWriteAsync(LogOutput.Event.INFO, null, LogOutput.TypeMethodTrace, null, refresh);
             if (refresh || cachedQuery2ResultFirmwareInfo == null)
             {
                 cachedQuery2ResultFirmwareInfo = await QueryDeviceInformationAsync(QueryParam.FirmwareInformation, token)
                     .ConfigureAwait(false);
             }
 
-            await LogOutput.LogWriteAsync(LogOutput.Event.EXIT, null, 1, null, cachedQuery2ResultFirmwareInfo);
+            await LogOutput.LogWriteAsync(LogOutput.Event.EXIT, null, LogOutput.TypeMethodTrace, null, cachedQuery2ResultFirmwareInfo);
             return cachedQuery2ResultFirmwareInfo;
         }
 
         public async Task<Query2Result> GetFirmwareUpdateSetup(CancellationToken? token = null)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.INFO, null, 1);
+            await LogOutput.LogWriteAsync(LogOutput.Event.INFO, null, LogOutput.TypeMethodTrace);
 
             // Firmware update setup is never cached. Every call goes to the device.
             var result = await QueryDeviceInformationAsync(QueryParam.FirmwareUpdateSetup, token).ConfigureAwait(false);
-            await LogOutput.LogWriteAsync(LogOutput.Event.EXIT, null, 1, null, result);
+            await LogOutput.LogWriteAsync(LogOutput.Event.EXIT, null, LogOutput.TypeMethodTrace, null, result);
 
             return result;
         }
 
         public async Task<Query2Result> GetFaxMemoryInformation(bool refresh, CancellationToken? token = null)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.INFO, null, 1, null, refresh);
+            await LogOutput.LogWriteAsync(LogOutput.Event.INFO, null, LogOutput.TypeMethodTrace, null, refresh);
             if (refresh || cachedQuery2ResultFaxMemoryInfo == null)
             {
                 cachedQuery2ResultFaxMemoryInfo = await QueryDeviceInformationAsync(QueryParam.FaxMemoryinformation, token)
                     .ConfigureAwait(false);
             }
 
-            await LogOutput.LogWriteAsync(LogOutput.Event.EXIT, null, 1, null, cachedQuery2ResultFaxMemoryInfo);
+            await LogOutput.LogWriteAsync(LogOutput.Event.EXIT, null, LogOutput.TypeMethodTrace, null, cachedQuery2ResultFaxMemoryInfo);
             return cachedQuery2ResultFaxMemoryInfo;
         }
 
         public async Task<Query2Result> GetSecureFunctionLockInformation(bool refresh, CancellationToken? token = null)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.INFO, null, 1, null, refresh);
+            await LogOutput.LogWriteAsync(LogOutput.Event.INFO, null, LogOutput.TypeMethodTrace, null, refresh);
             if (refresh || cachedQuery2ResultSecureFunctionLockInfo == null)
             {
                 cachedQuery2ResultSecureFunctionLockInfo = await QueryDeviceInformationAsync(QueryParam.SecureFunctionLockInformation, token)
                     .ConfigureAwait(false);
             }
 
-            await LogOutput.LogWriteAsync(LogOutput.Event.EXIT, null, 1, null, cachedQuery2ResultSecureFunctionLockInfo);
+            await LogOutput.LogWriteAsync(LogOutput.Event.EXIT, null, LogOutput.TypeMethodTrace, null, cachedQuery2ResultSecureFunctionLockInfo);
             return cachedQuery2ResultSecureFunctionLockInfo;
         }
 
         public async Task<Query2Result> GetTotalPageInformation(CancellationToken? token = null)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.INFO, null, 1);
+            await LogOutput.LogWriteAsync(LogOutput.Event.INFO, null, LogOutput.TypeMethodTrace);
 
             // Despite the local name, page totals are queried fresh on every call.
             var cachedQuery2ResultTotalPageInfo = await QueryDeviceInformationAsync(QueryParam.TotalPageinformation, token)
                 .ConfigureAwait(false);
-            await LogOutput.LogWriteAsync(LogOutput.Event.EXIT, null, 1, null, cachedQuery2ResultTotalPageInfo);
+            await LogOutput.LogWriteAsync(LogOutput.Event.EXIT, null, LogOutput.TypeMethodTrace, null, cachedQuery2ResultTotalPageInfo);
 
             return cachedQuery2ResultTotalPageInfo;
         }
 
         public async Task<Query2Result> GetLocalizationCountry(CancellationToken? token = null)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.INFO, null, 1);
+            await LogOutput.LogWriteAsync(LogOutput.Event.INFO, null, LogOutput.TypeMethodTrace);
 
             var cachedQuery2ResultLocalizationCountry = await QueryDeviceInformationAsync(QueryParam.LocalizationCountry, token)
                 .ConfigureAwait(false);
-            await LogOutput.LogWriteAsync(LogOutput.Event.EXIT, null, 1, null, cachedQuery2ResultLocalizationCountry);
+            await LogOutput.LogWriteAsync(LogOutput.Event.EXIT, null, LogOutput.TypeMethodTrace, null, cachedQuery2ResultLocalizationCountry);
 
             return cachedQuery2ResultLocalizationCountry;
         }
 
         public async Task<Query2Result> GetReplaceCountAsync(CancellationToken? token = null)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.INFO, null, 1);
+            await LogOutput.LogWriteAsync(LogOutput.Event.INFO, null, LogOutput.TypeMethodTrace);
 
             var cachedQuery2ResultReplaceCount = await QueryDeviceInformationAsync(QueryParam.ReplaceCount, token)
                 .ConfigureAwait(false);
-            await LogOutput.LogWriteAsync(LogOutput.Event.EXIT, null, 1, null,
+            await LogOutput.LogWriteAsync(LogOutput.Event.EXIT, null, LogOutput.TypeMethodTrace, null,
                 cachedQuery2ResultReplaceCount);
 
             return cachedQuery2ResultReplaceCount;
@@ -258,7 +258,7 @@ namespace Elravo.ADK
         /// <returns></returns>
         public async Task<ElravoCoreErrorCode> SetDeviceInfo(DeviceInfoCapability deviceInfoCapability, CultureInfo culture = null, CancellationToken? token = null, TimeSpan? connectionTimeout = null, bool useBrYNSvc = false)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.INFO, null, 1, null, LogOutput.ObjectContainer(deviceInfoCapability, culture, connectionTimeout));
+            await LogOutput.LogWriteAsync(LogOutput.Event.INFO, null, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(deviceInfoCapability, culture, connectionTimeout));
             try
             {
                 ElravoDeviceInfoCapabilityToADKDeviceInfo deviceInfoConvertor = new ElravoDeviceInfoCapabilityToADKDeviceInfo(deviceInfoCapability);
@@ -273,7 +273,7 @@ namespace Elravo.ADK
                 serviceCreateTaskWaiter = _serviceCreator.CreateTaskAsync(token);
 
                 ElravoCoreErrorCode errorCode = ElravoCoreErrorCode.ADK_QUERY2_NO_ERR;
-                await LogOutput.LogWriteAsync(LogOutput.Event.EXIT, null, 1, null, errorCode);
+                await LogOutput.LogWriteAsync(LogOutput.Event.EXIT, null, LogOutput.TypeMethodTrace, null, errorCode);
                 return errorCode;
             }
             catch

@@ -49,7 +49,7 @@ namespace Elravo.ADK
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.Error, "Error in BlackPrintingMode QueryAsync", 8, null, new object[] { ex, deviceInfo, culture });
+                LogOutput.LogWriteAsync(LogOutput.Event.Error, "Error in BlackPrintingMode QueryAsync", LogOutput.TypeCritical, null, new object[] { ex, deviceInfo, culture });
 
                 // The fallback value is produced on the thread pool only to keep the return
                 // awaited; it is always Black.

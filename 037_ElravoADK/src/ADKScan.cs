@@ -141,7 +141,7 @@ namespace Elravo.ADK
         /// <returns>Successful or not.</returns>
         public virtual bool SetDeviceInfo(DeviceInfoCapability deviceInfocap, ScanCapability capability = null)
         {
-            LogOutput.LogWriteAsync(LogOutput.Event.METHOD_INVOKE, string.Empty, 1, objects: LogOutput.oc(deviceInfocap));
+            LogOutput.LogWriteAsync(LogOutput.Event.METHOD_INVOKE, string.Empty, LogOutput.TypeMethodTrace, objects: LogOutput.oc(deviceInfocap));
             DeviceInfo deviceInfo = null;
 
             // This permits exactly one attempt, so the retry loops in GetScanCapabilities and
@@ -172,12 +172,12 @@ namespace Elravo.ADK
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, objects: LogOutput.ObjectContainer(ex, scanServiceWrapper));
+                LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(ex, scanServiceWrapper));
                 throw ElravoCoreException.ConvertToElravoCoreException(
                     ex, FunctionCode.DEFAULT_ADK, MajorCode.CONNECTOR_ADK_CORE_FUNCTION);
             }
 
-            LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, objects: LogOutput.ObjectContainer(true));
+            LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(true));
             return true;
         }
 
@@ -187,7 +187,7 @@ namespace Elravo.ADK
         /// <returns>Array of Scan capability.</returns>
         public virtual async Task<ScanCapability> GetScanCapabilities()
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.METHOD_INVOKE, string.Empty, 1, null).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.METHOD_INVOKE, string.Empty, LogOutput.TypeMethodTrace, null).ConfigureAwait(false);
             ScanCapability elravoCapability = null;
 
             try
@@ -211,7 +211,7 @@ namespace Elravo.ADK
                             break;
                         }
 
-                        LogOutput.LogWriteAsync(LogOutput.Event.REPORT_ERROR, string.Empty, 1, null, LogOutput.ObjectContainer(result));
+                        LogOutput.LogWriteAsync(LogOutput.Event.REPORT_ERROR, string.Empty, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result));
 
                         // Only the busy-processing state is retried. Every other failure is mapped
                         // through scanErrorDic and thrown at once.
@@ -231,12 +231,12 @@ namespace Elravo.ADK
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, objects: LogOutput.ObjectContainer(ex, scanServiceWrapper));
+                LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(ex, scanServiceWrapper));
                 throw ElravoCoreException.ConvertToElravoCoreException(
                     ex, FunctionCode.DEFAULT_ADK, MajorCode.CONNECTOR_ADK_CORE_FUNCTION);
             }
 
-            await LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, objects: LogOutput.ObjectContainer(elravoCapability)).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(elravoCapability)).ConfigureAwait(false);
             return elravoCapability;
         }
 
@@ -269,7 +269,7 @@ namespace Elravo.ADK
             Action<ADKScanPageProgress> pageProgressCallback,
             Action<ushort> waitTimeCallback)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.METHOD_INVOKE, string.Empty, 1, objects: LogOutput.ObjectContainer(param)).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.METHOD_INVOKE, string.Empty, LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(param)).ConfigureAwait(false);
 
             // The out parameter hands back the same result object the callback fills in. StartScan
             // returns it after the callback has updated its status.
@@ -311,7 +311,7 @@ namespace Elravo.ADK
                 scanResultCallbackImpl = null;
 
                 LogOutput.LogWriteAsync(
-                    LogOutput.Event.CALL_END_BY_EXCEPTION_AND_ERROR, "End by Exception", 8, null, LogOutput.ObjectContainer(ex, adkScanAborted, adkScanResult));
+                    LogOutput.Event.CALL_END_BY_EXCEPTION_AND_ERROR, "End by Exception", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(ex, adkScanAborted, adkScanResult));
                 return adkScanResult;
             }
 
@@ -362,7 +362,7 @@ namespace Elravo.ADK
                     // lastFlag is set so the error status reaches the caller and noticeFlag
                     // suppresses any late device callbacks.
                     this.scanResultCallbackImpl.CallStatusCallback(adkScanStatus, true);
-                    LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, objects: LogOutput.ObjectContainer(exception, adkScanStatus, scanServiceWrapper));
+                    LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(exception, adkScanStatus, scanServiceWrapper));
                     throw exception;
                 }
                 finally
@@ -401,7 +401,7 @@ namespace Elravo.ADK
                 retryable = false;
             } // retryable
 
-            await LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, objects: LogOutput.ObjectContainer(adkScanResult, cancelRequest)).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(adkScanResult, cancelRequest)).ConfigureAwait(false);
             return adkScanResult;
         }
 
@@ -411,7 +411,7 @@ namespace Elravo.ADK
         /// <param name="force">true - Force aborting. false - Normal aborting.</param>
         public void Abort(bool force = false)
         {
-            LogOutput.LogWriteAsync(LogOutput.Event.METHOD_INVOKE, string.Empty, 1, objects: LogOutput.ObjectContainer(lockobj, scanServiceWrapper));
+            LogOutput.LogWriteAsync(LogOutput.Event.METHOD_INVOKE, string.Empty, LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(lockobj, scanServiceWrapper));
             // Setting cancelRequest and aborting the device happen under one lock, so they cannot
             // interleave with StartScan's final cleanup.
             lock (this.lockobj)
@@ -425,7 +425,7 @@ namespace Elravo.ADK
                     scanServiceWrapper.Abort(force);
                 }
             }
-            LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, objects: LogOutput.ObjectContainer(lockobj, scanServiceWrapper));
+            LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(lockobj, scanServiceWrapper));
         }
 
         /// <summary>
@@ -435,7 +435,7 @@ namespace Elravo.ADK
         /// <returns>Result</returns>
         public async Task<ADKScanAdfState> CheckDocumentExistence(Elravo.Common.Descriptor.Element.ScanPaperSource source)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.METHOD_INVOKE, string.Empty, 1, objects: LogOutput.ObjectContainer(source)).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.METHOD_INVOKE, string.Empty, LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(source)).ConfigureAwait(false);
 
             var adkSource = ScanPaperSourceElementConverter.Convert(source);
             return await Task.Run(() =>
@@ -448,7 +448,7 @@ namespace Elravo.ADK
                     // state was; the actual state is only logged.
                     if (result.State != ScanState.Success)
                     {
-                        LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, objects: LogOutput.ObjectContainer(result));
+                        LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(result));
                         throw new ElravoCoreException(ElravoCoreErrorCode.ERROR_DEVICE_PARAM);
                     }
 
@@ -456,11 +456,11 @@ namespace Elravo.ADK
                 }
                 catch (Exception ex)
                 {
-                    LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, objects: LogOutput.ObjectContainer(ex, scanServiceWrapper));
+                    LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(ex, scanServiceWrapper));
                     throw ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.DEFAULT_ADK, MajorCode.CONNECTOR_ADK_CORE_FUNCTION);
                 }
 
-                LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, 1, objects: LogOutput.ObjectContainer(adfState));
+                LogOutput.LogWriteAsync(LogOutput.Event.INFORM_NORMAL, string.Empty, LogOutput.TypeMethodTrace, objects: LogOutput.ObjectContainer(adfState));
                 return adfState;
             }).ConfigureAwait(false);
         }

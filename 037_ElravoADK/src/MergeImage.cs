@@ -66,7 +66,7 @@ namespace Elravo.ADK
             }
             catch (Exception e)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.DefectInElravo, $"{e} has occurred.", 2U);
+                LogOutput.LogWriteAsync(LogOutput.Event.DefectInElravo, $"{e} has occurred.", LogOutput.TypeDebug);
                 return null;
             }
         }
