@@ -126,7 +126,7 @@ namespace Elravo.ADK.Windows
         /// <param name="lightMode">軽量モード</param>
         public void DiscoverStart(Elravo.Common.Descriptor.Device.DiscoverCondition param, System.Action<ADKDiscoverStatus> statusCallback, System.Action<ADKDiscoverResult> discoverCallback, bool lightMode = false)
         {
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Called, "", 1, null, LogOutput.ObjectContainer(param)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Called, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(param)).Wait();
             try
             {
                 // A fresh callback wrapper is created per search; it is disposed by NullfyObject
@@ -159,7 +159,7 @@ namespace Elravo.ADK.Windows
                     deviceDiscoverCallbackImpl.callStatusCallback(BaseFuncState.Error, new ElravoErrorInfo(cvtExcep), true, "Error");
                 }
                 NullfyObject();
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "", 8, new ElravoErrorInfo(cvtExcep), LogOutput.ObjectContainer(e)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "", LogOutput.TypeCritical, new ElravoErrorInfo(cvtExcep), LogOutput.ObjectContainer(e)).Wait();
                 throw cvtExcep;
             }
             // The search itself runs on a pool thread, so DiscoverStart returns as soon as Started
@@ -218,7 +218,7 @@ namespace Elravo.ADK.Windows
                     CancelRequest = false;
                     NullfyObject();
                     adkDiscovery.Stop();
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "ADK Discovery Thread", 8, new ElravoErrorInfo(cvtExcep), LogOutput.ObjectContainer(e)).Wait();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "ADK Discovery Thread", LogOutput.TypeCritical, new ElravoErrorInfo(cvtExcep), LogOutput.ObjectContainer(e)).Wait();
                 }
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "ADK Discovery Thread End").Wait();
                 return;
@@ -254,7 +254,7 @@ namespace Elravo.ADK.Windows
             if (!ifAvailable)
             {
                 var e = new ElravoCoreException("DiscoverStart:NetworkUnavailable", ElravoCoreErrorCode.NetworkUnavailable);
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "", 8, null, LogOutput.ObjectContainer(e)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e)).Wait();
                 throw e;
             }
             return true;
@@ -287,7 +287,7 @@ namespace Elravo.ADK.Windows
             catch (Exception e)
             {
                 var converted = ElravoCoreException.ConvertToElravoCoreException(e, functionCode);
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "", 8, new ElravoErrorInfo(converted), LogOutput.ObjectContainer(e)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "", LogOutput.TypeCritical, new ElravoErrorInfo(converted), LogOutput.ObjectContainer(e)).Wait();
                 if (deviceDiscoverCallbackImpl != null)
                 {
                     deviceDiscoverCallbackImpl.callStatusCallback(BaseFuncState.Error, new ElravoErrorInfo(converted), true, "Error");

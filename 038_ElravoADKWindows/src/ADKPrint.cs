@@ -76,7 +76,7 @@ namespace Elravo.ADK.Windows
         /// <param name="capability">印刷能力</param>
         public bool SetDeviceInfo(DeviceInfoCapability deviceInfocap, PrintCapability capability = null)
         {
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", 1, null, LogOutput.ObjectContainer(deviceInfocap)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(deviceInfocap)).Wait();
 
             // This local object goes to CreateServiceADK, but that wrapper builds the service from
             // the devinfo field. The field must therefore be assigned before line 88.
@@ -97,12 +97,12 @@ namespace Elravo.ADK.Windows
             if (printService == null)
             {
                 //生成NG時
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(printService)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(printService)).Wait();
 
                 throw new ElravoCoreException(ElravoCoreErrorCode.ADKPrintError);
             }
 
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(true, printService)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(true, printService)).Wait();
 
             return true;
         }
@@ -114,7 +114,7 @@ namespace Elravo.ADK.Windows
         /// <param name="pbParam">印刷能力</param>
         public virtual ElravoPrintServiceResult GetPrintCapabilities(out PrintCapability pbParam)
         {
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", 1).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", LogOutput.TypeMethodTrace).Wait();
 
             PrintCapabilities outCap;
             var adkPrintServiceResult = GetPrintCapabilitiesADK(out outCap);
@@ -125,7 +125,7 @@ namespace Elravo.ADK.Windows
             if (adkPrintServiceResult == null)
             {
                 // ADK印刷<印刷能力取得>処理
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(adkPrintServiceResult)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(adkPrintServiceResult)).Wait();
 
                 throw new ElravoCoreException(ElravoCoreErrorCode.ADKPrintError);
             }
@@ -136,7 +136,7 @@ namespace Elravo.ADK.Windows
             // and the kit's Detail text is kept in the exception.
             if (adkPrintServiceResult.State != PrintState.Success)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(adkPrintServiceResult)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(adkPrintServiceResult)).Wait();
 
                 throw new ElravoCoreException(adkPrintServiceResult.Detail, elravoCoreErrorCode);
             }
@@ -149,7 +149,7 @@ namespace Elravo.ADK.Windows
             ElravoPrintServiceResult psresult = PrintServiceResultToElravoPrintServiceResult(adkPrintServiceResult);
 
             // 成功時
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(psresult)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(psresult)).Wait();
 
             return psresult;
         }
@@ -161,7 +161,7 @@ namespace Elravo.ADK.Windows
         /// <param name="force">強制終了フラグ</param>
         public void Abort(bool force = false)
         {
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", 1);
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", LogOutput.TypeMethodTrace);
 
             // Setting the flag before anything else lets a concurrent StartPrint or preview see
             // the cancel at its next CheckCancel, even while the calls below are still running.
@@ -188,7 +188,7 @@ namespace Elravo.ADK.Windows
                 }
                 catch (Exception e)
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "ADKPrint.Abort CancelJobInSpooler Exception", 8, null, LogOutput.ObjectContainer(e));
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "ADKPrint.Abort CancelJobInSpooler Exception", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e));
                 }
             }));
 
@@ -197,7 +197,7 @@ namespace Elravo.ADK.Windows
             System.Threading.Interlocked.CompareExchange(ref jobName, null, currentJobName);
 
             // 成功時
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(_jobName));
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(_jobName));
         }
 
         /// <summary>
@@ -213,7 +213,7 @@ namespace Elravo.ADK.Windows
                     if (printSystemJobInfo != null)
                     {
                         printSystemJobInfo.Cancel();
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(jobName, true)).Wait();
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(jobName, true)).Wait();
                         return true;
                     }
                 }
@@ -260,7 +260,7 @@ namespace Elravo.ADK.Windows
                                 {
                                     if (printSystemJobInfo.Name.Contains(jobName))
                                     {
-                                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(jobName, printSystemJobInfo, printerQueue)).Wait();
+                                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(jobName, printSystemJobInfo, printerQueue)).Wait();
 
                                         return printSystemJobInfo;
                                     }
@@ -271,18 +271,18 @@ namespace Elravo.ADK.Windows
                                 // A failure on one queue is logged and the search moves on to the
                                 // next queue. Only a failure outside the loop, such as creating
                                 // the PrintServer, is rethrown.
-                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "PrinterQueue Error" + e.ToString(), 2).Wait();
+                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "PrinterQueue Error" + e.ToString(), LogOutput.TypeDebug).Wait();
                             }
                         }
                     }
                 }
 
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace).Wait();
                 return null;
             }
             catch (Exception e)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "PrinterQueue Error" + e.ToString(), 8).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "PrinterQueue Error" + e.ToString(), LogOutput.TypeCritical).Wait();
                 throw;
             }
         }
@@ -331,11 +331,11 @@ namespace Elravo.ADK.Windows
 
         public async Task<ADKPrintPreviewResult> StartCreatePrintPreview(PrintProviderParam param, Action<ADKPrintStatus> statusCallback, Action<ADKPrintPreviewProgress> progressCallback)
         {
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", 1, null, LogOutput.ObjectContainer(param));
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(param));
 
             if (param == null || statusCallback == null || progressCallback == null)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace).Wait();
                 throw new ElravoCoreException(ElravoCoreErrorCode.ADKKPutGetImageArguDefect);
             }
             ADKPrintPreviewResult adkPrintPreviewResult = null;
@@ -384,14 +384,14 @@ namespace Elravo.ADK.Windows
                 // lastCallback releases StatusCallbackWait and blocks any later kit callbacks from
                 // reporting a second final state.
                 if (printPreviewCallbackImpl != null) printPreviewCallbackImpl.CallStatusCallback(cancelStatus, BaseFuncState.Error, lastCallback: true, detail: "Error Occurred while executing StartCreatePreview");
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "", 8, cancelStatusErrorInfo, LogOutput.ObjectContainer(ex, cancelStatus)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "", LogOutput.TypeCritical, cancelStatusErrorInfo, LogOutput.ObjectContainer(ex, cancelStatus)).Wait();
             }
             catch (Exception ex)
             {
                 ElravoErrorInfo abnormalEndStatusErrorInfo = new ElravoErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.ADKPrint));
                 ADKPrintStatus abnormalEndStatus = new ADKPrintStatus(BaseFuncState.Error, abnormalEndStatusErrorInfo);
                 if (printPreviewCallbackImpl != null) printPreviewCallbackImpl.CallStatusCallback(abnormalEndStatus, BaseFuncState.Error, lastCallback: true, detail: "Error Occurred while executing StartCreatePreview");
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "", 8, abnormalEndStatusErrorInfo, LogOutput.ObjectContainer(ex, abnormalEndStatus)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "", LogOutput.TypeCritical, abnormalEndStatusErrorInfo, LogOutput.ObjectContainer(ex, abnormalEndStatus)).Wait();
             }
 
             // The semaphore and the event are disposed only after the final status, so no callback
@@ -402,7 +402,7 @@ namespace Elravo.ADK.Windows
             // preview or print.
             CancelRequest = false;
             // 成功時
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(adkPrintPreviewResult));
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(adkPrintPreviewResult));
 
 
             return adkPrintPreviewResult;
@@ -453,11 +453,11 @@ namespace Elravo.ADK.Windows
         /// <param name="param">プリントジョブ開始引数</param>
         public async Task<ADKPrintResult> StartPrint(PrintProviderParam param, Action<ADKPrintStatus> statusCallback, Action<ADKPrintProgress> progressCallback)
         {
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", 1, null, LogOutput.ObjectContainer(param));
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(param));
 
             if (param == null || statusCallback == null || progressCallback == null)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace).Wait();
                 throw new ElravoCoreException(ElravoCoreErrorCode.ADKKPutGetImageArguDefect);
             }
             ADKPrintResult adkPrintResult = null;
@@ -508,7 +508,7 @@ namespace Elravo.ADK.Windows
             }
             catch (Exception e)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "", 8, null, LogOutput.ObjectContainer(e)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e)).Wait();
 
                 this.ErrroOccer(e, "ADKPrint/StartPrint Error");
             }
@@ -519,7 +519,7 @@ namespace Elravo.ADK.Windows
             adkPrintResultCallback = null;
             CancelRequest = false;
             // 成功時
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(adkPrintResult));
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(adkPrintResult));
 
             return adkPrintResult;
         }
@@ -596,7 +596,7 @@ namespace Elravo.ADK.Windows
         public ElravoPrintServiceResult GetPrintArea(PrintTicket ticket, out PrintArea printArea)
         {
             // Requires SetDeviceInfo to have created printService first.
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", 1).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", LogOutput.TypeMethodTrace).Wait();
 
             ElravoPrintTicketToADKPrintTicket ticketConvert = new ElravoPrintTicketToADKPrintTicket(ticket);
 
@@ -612,7 +612,7 @@ namespace Elravo.ADK.Windows
                 // ADK印刷<印刷能力取得>処理
                 if (result.State != PrintState.Success)
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(result)).Wait();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result)).Wait();
 
                     throw new ElravoCoreException(result.Detail, ConvertFromADKPrintErrorCodeToElravoErrorCode(result.State));
                 }
@@ -620,7 +620,7 @@ namespace Elravo.ADK.Windows
             else
             {
                 // 失敗時
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(result)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result)).Wait();
 
                 throw new ElravoCoreException(ElravoCoreErrorCode.ADKPrintError);
             }
@@ -632,7 +632,7 @@ namespace Elravo.ADK.Windows
             ElravoPrintServiceResult psresult = PrintServiceResultToElravoPrintServiceResult(result);
 
             // 成功時
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(psresult)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(psresult)).Wait();
 
             return psresult;
         }
@@ -1080,7 +1080,7 @@ namespace Elravo.ADK.Windows
                     }
                     catch (Exception e)
                     {
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "", 1, null, LogOutput.ObjectContainer(e)).Wait();
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(e)).Wait();
                         // Any exception, including from spooler queries, ends tracking with an
                         // error status. A status already sent earlier is kept.
                         this.CallbackError(ElravoCoreErrorCode.ADKPrintError, null, ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode.ADKPrint, MinorCode.ADKPrintGetJobStatus));
@@ -1114,7 +1114,7 @@ namespace Elravo.ADK.Windows
 
             public void PrintResultCallback(PrintServiceResult result, int progress)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", 1, null, LogOutput.ObjectContainer(result, progress)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result, progress)).Wait();
 
                 // A state that none of the cases below handles reports error code 0.
                 ElravoCoreErrorCode errorCode = 0;
@@ -1122,24 +1122,24 @@ namespace Elravo.ADK.Windows
                 {
                     case PrintState.InProcessingImageConverted:
                     case PrintState.InProcessingPageSent:
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(result)).Wait();
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result)).Wait();
                         return;
                     case PrintState.Success:
                         // This only flags success. The polling thread sends the Done status once
                         // the spooler job finishes or never appears.
                         this.adkSuccessFlag = true;
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(result, this.adkSuccessFlag)).Wait();
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result, this.adkSuccessFlag)).Wait();
                         return;
                     case PrintState.ErrorConnectionFailure:
                         errorCode = ElravoCoreErrorCode.ADKPrintError;
 
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(result)).Wait();
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result)).Wait();
                         break;
                     case PrintState.InProcessing:
                         // Kit progress is a percentage, so the total is 100 and not the page
                         // count.
                         CallbackProgress(ADKPrintJobState.Creating, progress, 100);
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(result, progress, this.totalPageCount)).Wait();
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result, progress, this.totalPageCount)).Wait();
                         return;
                     case PrintState.ErrorImageProcessingFailed:
                         errorCode = ElravoCoreErrorCode.ADKPrintArguNullError;
@@ -1188,7 +1188,7 @@ namespace Elravo.ADK.Windows
                 pollingThread.Abort();
 
                 // デバッグ用ログ
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(result)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result)).Wait();
 
             }
 
@@ -1227,7 +1227,7 @@ namespace Elravo.ADK.Windows
             {
                 this.sem.Wait();
 
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", 1).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", LogOutput.TypeMethodTrace).Wait();
 
                 ADKPrintStatus adkStatus = null;
 
@@ -1245,7 +1245,7 @@ namespace Elravo.ADK.Windows
                     this.adkPrintResult.ADKFuncStatus = adkStatus;
                 }
 
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(adkStatus)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(adkStatus)).Wait();
 
                 this.sem.Release();
             }
@@ -1294,7 +1294,7 @@ namespace Elravo.ADK.Windows
             {
                 this.sem.Wait();
 
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", 1, null, LogOutput.ObjectContainer(errorCode, detail, re)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(errorCode, detail, re)).Wait();
 
                 if (this.noticeFlag == true)
                 {
@@ -1320,7 +1320,7 @@ namespace Elravo.ADK.Windows
 
                     this.noticeFlag = false;
                 }
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(adkPrintResult)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(adkPrintResult)).Wait();
 
                 this.sem.Release();
             }
@@ -1394,7 +1394,7 @@ namespace Elravo.ADK.Windows
             /// </summary>
             public static bool CheckUsbDevice(string deviceName)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", 1, null, LogOutput.ObjectContainer(deviceName)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Start, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(deviceName)).Wait();
 
                 try
                 {
@@ -1405,13 +1405,13 @@ namespace Elravo.ADK.Windows
                         {
                             if (((bool)printer.Properties["WorkOffline"].Value))
                             {
-                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(false)).Wait();
+                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(false)).Wait();
 
                                 return false;
                             }
                             else
                             {
-                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(true)).Wait();
+                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(true)).Wait();
 
                                 return true;
                             }
@@ -1420,12 +1420,12 @@ namespace Elravo.ADK.Windows
                 }
                 catch (Exception e)
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "Exception Occurred", 1, null, LogOutput.ObjectContainer(e)).Wait();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "Exception Occurred", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(e)).Wait();
 
                     return true;
                 }
 
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", 1, null, LogOutput.ObjectContainer(true)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.End, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(true)).Wait();
 
                 return true;
             }

@@ -215,7 +215,7 @@ namespace Elravo.ADK.Windows
 				// Disposed here because the finally block below does not cover this early return.
 				scanResultCallbackImpl.Dispose();
 				scanResultCallbackImpl = null;
-				LogOutput.GetInstance().WriteAsync(LogOutput.Event.STEP_END, $"End by Exception", 8u, null, LogOutput.ObjectContainer(ex, scanstatus, adkScanResult)).Wait();
+				LogOutput.GetInstance().WriteAsync(LogOutput.Event.STEP_END, $"End by Exception", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(ex, scanstatus, adkScanResult)).Wait();
 
 				return adkScanResult;
 			}
