@@ -88,11 +88,11 @@ namespace Elravo.Common.Descriptor.BaseFunc {
                 // Unrecognised enum numbers are kept as varints under this case's field number
                 // (here 1, that is 8 >> 3), so serialising writes them back instead of dropping
                 // them. The number passed must match the case tag shifted right by three.
-                foreach (object obj in unmergedValues)
+                foreach (object rawValue in unmergedValues)
                 {
                   // Only int entries are kept; anything else in unmergedValues is dropped.
-                  if (obj is int) {
-                    unknownFields.MergeVarintField(1, (ulong)(int)obj);
+                  if (rawValue is int) {
+                    unknownFields.MergeVarintField(1, (ulong)(int)rawValue);
                   }
                 }
               }
@@ -110,10 +110,10 @@ namespace Elravo.Common.Descriptor.BaseFunc {
                 {
                   unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
                 }
-                foreach (object obj in unmergedValues)
+                foreach (object rawValue in unmergedValues)
                 {
-                  if (obj is int) {
-                    unknownFields.MergeVarintField(2, (ulong)(int)obj);
+                  if (rawValue is int) {
+                    unknownFields.MergeVarintField(2, (ulong)(int)rawValue);
                   }
                 }
               }
@@ -131,10 +131,10 @@ namespace Elravo.Common.Descriptor.BaseFunc {
                 {
                   unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
                 }
-                foreach (object obj in unmergedValues)
+                foreach (object rawValue in unmergedValues)
                 {
-                  if (obj is int) {
-                    unknownFields.MergeVarintField(3, (ulong)(int)obj);
+                  if (rawValue is int) {
+                    unknownFields.MergeVarintField(3, (ulong)(int)rawValue);
                   }
                 }
               }
@@ -152,10 +152,10 @@ namespace Elravo.Common.Descriptor.BaseFunc {
                 {
                   unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
                 }
-                foreach (object obj in unmergedValues)
+                foreach (object rawValue in unmergedValues)
                 {
-                  if (obj is int) {
-                    unknownFields.MergeVarintField(4, (ulong)(int)obj);
+                  if (rawValue is int) {
+                    unknownFields.MergeVarintField(4, (ulong)(int)rawValue);
                   }
                 }
               }
@@ -205,10 +205,10 @@ namespace Elravo.Common.Descriptor.BaseFunc {
                 {
                   unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
                 }
-                foreach (object obj in unmergedValues)
+                foreach (object rawValue in unmergedValues)
                 {
-                  if (obj is int) {
-                    unknownFields.MergeVarintField(8, (ulong)(int)obj);
+                  if (rawValue is int) {
+                    unknownFields.MergeVarintField(8, (ulong)(int)rawValue);
                   }
                 }
               }
@@ -235,10 +235,10 @@ namespace Elravo.Common.Descriptor.BaseFunc {
                 {
                   unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
                 }
-                foreach (object obj in unmergedValues)
+                foreach (object rawValue in unmergedValues)
                 {
-                  if (obj is int) {
-                    unknownFields.MergeVarintField(DataTransferModesFieldNumber, (ulong)(int)obj);
+                  if (rawValue is int) {
+                    unknownFields.MergeVarintField(DataTransferModesFieldNumber, (ulong)(int)rawValue);
                   }
                 }
               }
@@ -255,10 +255,10 @@ namespace Elravo.Common.Descriptor.BaseFunc {
                 {
                   unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
                 }
-                foreach (object obj in unmergedValues)
+                foreach (object rawValue in unmergedValues)
                 {
-                  if (obj is int) {
-                    unknownFields.MergeVarintField(AvailableCheckDocumentPaperSourcesFieldNumber, (ulong)(int)obj);
+                  if (rawValue is int) {
+                    unknownFields.MergeVarintField(AvailableCheckDocumentPaperSourcesFieldNumber, (ulong)(int)rawValue);
                   }
                 }
               }
@@ -275,10 +275,10 @@ namespace Elravo.Common.Descriptor.BaseFunc {
                 {
                   unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
                 }
-                foreach (object obj in unmergedValues)
+                foreach (object rawValue in unmergedValues)
                 {
-                  if (obj is int) {
-                    unknownFields.MergeVarintField(SaveFileTypesFieldNumber, (ulong)(int)obj);
+                  if (rawValue is int) {
+                    unknownFields.MergeVarintField(SaveFileTypesFieldNumber, (ulong)(int)rawValue);
                   }
                 }
               }
@@ -295,10 +295,10 @@ namespace Elravo.Common.Descriptor.BaseFunc {
                 {
                   unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
                 }
-                foreach (object obj in unmergedValues)
+                foreach (object rawValue in unmergedValues)
                 {
-                  if (obj is int) {
-                    unknownFields.MergeVarintField(AdvancedFunctionsFieldNumber, (ulong)(int)obj);
+                  if (rawValue is int) {
+                    unknownFields.MergeVarintField(AdvancedFunctionsFieldNumber, (ulong)(int)rawValue);
                   }
                 }
               }
@@ -315,10 +315,10 @@ namespace Elravo.Common.Descriptor.BaseFunc {
                 {
                   unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
                 }
-                foreach (object obj in unmergedValues)
+                foreach (object rawValue in unmergedValues)
                 {
-                  if (obj is int) {
-                    unknownFields.MergeVarintField(ImageQualityFunctionsFieldNumber, (ulong)(int)obj);
+                  if (rawValue is int) {
+                    unknownFields.MergeVarintField(ImageQualityFunctionsFieldNumber, (ulong)(int)rawValue);
                   }
                 }
               }
@@ -347,10 +347,10 @@ namespace Elravo.Common.Descriptor.BaseFunc {
                 {
                   unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
                 }
-                foreach (object obj in unmergedValues)
+                foreach (object rawValue in unmergedValues)
                 {
-                  if (obj is int) {
-                    unknownFields.MergeVarintField(AvailableDocumentSizesADFDuplexFieldNumber, (ulong)(int)obj);
+                  if (rawValue is int) {
+                    unknownFields.MergeVarintField(AvailableDocumentSizesADFDuplexFieldNumber, (ulong)(int)rawValue);
                   }
                 }
               }
@@ -367,10 +367,10 @@ namespace Elravo.Common.Descriptor.BaseFunc {
                 {
                   unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
                 }
-                foreach (object obj in unmergedValues)
+                foreach (object rawValue in unmergedValues)
                 {
-                  if (obj is int) {
-                    unknownFields.MergeVarintField(SupportPushScansFieldNumber, (ulong)(int)obj);
+                  if (rawValue is int) {
+                    unknownFields.MergeVarintField(SupportPushScansFieldNumber, (ulong)(int)rawValue);
                   }
                 }
               }
@@ -387,10 +387,10 @@ namespace Elravo.Common.Descriptor.BaseFunc {
                 {
                   unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
                 }
-                foreach (object obj in unmergedValues)
+                foreach (object rawValue in unmergedValues)
                 {
-                  if (obj is int) {
-                    unknownFields.MergeVarintField(PowerSourcesFieldNumber, (ulong)(int)obj);
+                  if (rawValue is int) {
+                    unknownFields.MergeVarintField(PowerSourcesFieldNumber, (ulong)(int)rawValue);
                   }
                 }
               }
@@ -419,10 +419,10 @@ namespace Elravo.Common.Descriptor.BaseFunc {
                 {
                   unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
                 }
-                foreach (object obj in unmergedValues)
+                foreach (object rawValue in unmergedValues)
                 {
-                  if (obj is int) {
-                    unknownFields.MergeVarintField(DocumentSizesNotSupportedDuplexFieldNumber, (ulong)(int)obj);
+                  if (rawValue is int) {
+                    unknownFields.MergeVarintField(DocumentSizesNotSupportedDuplexFieldNumber, (ulong)(int)rawValue);
                   }
                 }
               }
@@ -530,10 +530,10 @@ namespace Elravo.Common.Descriptor.BaseFunc {
                 {
                   unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
                 }
-                foreach (object obj in unmergedValues)
+                foreach (object rawValue in unmergedValues)
                 {
-                  if (obj is int) {
-                    unknownFields.MergeVarintField(FunctionsNotSupportedDuplexFieldNumber, (ulong)(int)obj);
+                  if (rawValue is int) {
+                    unknownFields.MergeVarintField(FunctionsNotSupportedDuplexFieldNumber, (ulong)(int)rawValue);
                   }
                 }
               }
