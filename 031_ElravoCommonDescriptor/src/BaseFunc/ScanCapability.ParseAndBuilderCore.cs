@@ -22,38 +22,38 @@ namespace Elravo.Common.Descriptor.BaseFunc {
       // its own tag. For example, values 3 and 200 in field 1 take 1 + 2 value bytes and 2 tag
       // bytes, 5 bytes in all. A negative enum value always encodes in 10 bytes.
       size = 0;{
-        int tmp = 0;
+        int dataSize = 0;
         foreach (global::Elravo.Common.Descriptor.Element.DocumentSize element in AvailableDocumentSizesUnknownList) {
-          tmp += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
+          dataSize += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
           
         }
-        size += tmp;
+        size += dataSize;
         // The tag for fields 1 to 15 fits in one byte, so the tag cost is one byte per element. An
         // empty list adds nothing.
         size += 1 * availableDocumentSizesUnknown_.Count;
       }{
-        int tmp = 0;
+        int dataSize = 0;
         foreach (global::Elravo.Common.Descriptor.Element.DocumentSize element in AvailableDocumentSizesFBList) {
-          tmp += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
+          dataSize += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
           
         }
-        size += tmp;
+        size += dataSize;
         size += 1 * availableDocumentSizesFB_.Count;
       }{
-        int tmp = 0;
+        int dataSize = 0;
         foreach (global::Elravo.Common.Descriptor.Element.DocumentSize element in AvailableDocumentSizesADFList) {
-          tmp += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
+          dataSize += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
           
         }
-        size += tmp;
+        size += dataSize;
         size += 1 * availableDocumentSizesADF_.Count;
       }{
-        int tmp = 0;
+        int dataSize = 0;
         foreach (global::Elravo.Common.Descriptor.Element.DocumentSize element in AvailableDocumentSizesAutoList) {
-          tmp += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
+          dataSize += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
           
         }
-        size += tmp;
+        size += dataSize;
         size += 1 * availableDocumentSizesAuto_.Count;
       }
       // Optional sub-messages count only when their has-flag is set. The computed size covers the
@@ -69,12 +69,12 @@ namespace Elravo.Common.Descriptor.BaseFunc {
         size += CodedOutputStream.ComputeMessageSize(7, element);
       }
       {
-        int tmp = 0;
+        int dataSize = 0;
         foreach (global::Elravo.Common.Descriptor.Element.ScanColorType element in ScanColorTypesList) {
-          tmp += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
+          dataSize += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
           
         }
-        size += tmp;
+        size += dataSize;
         size += 1 * scanColorTypes_.Count;
       }
       if (hasDuplexSupport) {
@@ -84,48 +84,48 @@ namespace Elravo.Common.Descriptor.BaseFunc {
         size += CodedOutputStream.ComputeBoolSize(ScanPagesSpecifySupportFieldNumber, ScanPagesSpecifySupport);
       }
       {
-        int tmp = 0;
+        int dataSize = 0;
         foreach (global::Elravo.Common.Descriptor.Element.ScanDataTransferMode element in DataTransferModesList) {
-          tmp += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
+          dataSize += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
           
         }
-        size += tmp;
+        size += dataSize;
         size += 1 * dataTransferModes_.Count;
       }
       {
-        int tmp = 0;
+        int dataSize = 0;
         foreach (global::Elravo.Common.Descriptor.Element.ScanPaperSource element in AvailableCheckDocumentPaperSourcesList) {
-          tmp += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
+          dataSize += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
           
         }
-        size += tmp;
+        size += dataSize;
         size += 1 * availableCheckDocumentPaperSources_.Count;
       }
       {
-        int tmp = 0;
+        int dataSize = 0;
         foreach (global::Elravo.Common.Descriptor.Element.FileType element in SaveFileTypesList) {
-          tmp += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
+          dataSize += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
           
         }
-        size += tmp;
+        size += dataSize;
         size += 1 * saveFileTypes_.Count;
       }
       {
-        int tmp = 0;
+        int dataSize = 0;
         foreach (global::Elravo.Common.Descriptor.Element.ScanAdvancedFunction element in AdvancedFunctionsList) {
-          tmp += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
+          dataSize += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
           
         }
-        size += tmp;
+        size += dataSize;
         size += 1 * advancedFunctions_.Count;
       }
       {
-        int tmp = 0;
+        int dataSize = 0;
         foreach (global::Elravo.Common.Descriptor.Element.ScanImageQualityFunction element in ImageQualityFunctionsList) {
-          tmp += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
+          dataSize += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
           
         }
-        size += tmp;
+        size += dataSize;
         size += 1 * imageQualityFunctions_.Count;
       }
       if (hasSerializableData) {
@@ -143,30 +143,30 @@ namespace Elravo.Common.Descriptor.BaseFunc {
         // not 1.
         size += 2 * avaliableLanguagesForImageProcessing_.Count;
       }{
-        int tmp = 0;
+        int dataSize = 0;
         foreach (global::Elravo.Common.Descriptor.Element.DocumentSize element in AvailableDocumentSizesADFDuplexList) {
-          tmp += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
+          dataSize += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
           
         }
-        size += tmp;
+        size += dataSize;
         size += 2 * availableDocumentSizesADFDuplex_.Count;
       }
       {
-        int tmp = 0;
+        int dataSize = 0;
         foreach (global::Elravo.Common.Descriptor.Element.ScanSupportPushScan element in SupportPushScansList) {
-          tmp += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
+          dataSize += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
           
         }
-        size += tmp;
+        size += dataSize;
         size += 2 * supportPushScans_.Count;
       }
       {
-        int tmp = 0;
+        int dataSize = 0;
         foreach (global::Elravo.Common.Descriptor.Element.ScanPowerSource element in PowerSourcesList) {
-          tmp += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
+          dataSize += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
           
         }
-        size += tmp;
+        size += dataSize;
         size += 2 * powerSources_.Count;
       }
       foreach(global::Elravo.Common.Descriptor.Element.ScanUnavailableResolutionForAdvancedFunction element in UnavailableResolutionsForEachFunctionList) {
@@ -179,12 +179,12 @@ namespace Elravo.Common.Descriptor.BaseFunc {
         size += CodedOutputStream.ComputeMessageSize(UnavailableDocumentSizesForEachFunctionFieldNumber, element);
       }
       {
-        int tmp = 0;
+        int dataSize = 0;
         foreach (global::Elravo.Common.Descriptor.Element.DocumentSize element in DocumentSizesNotSupportedDuplexList) {
-          tmp += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
+          dataSize += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
           
         }
-        size += tmp;
+        size += dataSize;
         size += 2 * documentSizesNotSupportedDuplex_.Count;
       }
       if (hasPaperSettingPosition) {
@@ -221,12 +221,12 @@ namespace Elravo.Common.Descriptor.BaseFunc {
         size += CodedOutputStream.ComputeEnumSize(CommandVersionFieldNumber, (int) CommandVersion);
       }
       {
-        int tmp = 0;
+        int dataSize = 0;
         foreach (global::Elravo.Common.Descriptor.Element.ScanAdvancedFunction element in FunctionsNotSupportedDuplexList) {
-          tmp += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
+          dataSize += CodedOutputStream.ComputeEnumSizeNoTag((int) element);
           
         }
-        size += tmp;
+        size += dataSize;
         size += 2 * functionsNotSupportedDuplex_.Count;
       }
       if (hasUserAuthenticationSupport) {
