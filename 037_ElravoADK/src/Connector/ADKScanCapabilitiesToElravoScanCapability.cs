@@ -524,11 +524,11 @@ namespace Elravo.ADK.Connector
 
             foreach (KeyValuePair<AdvancedFunction, List<Norvirex.AppDevKit.Common.Resolution>> kv in adkScanCapabilities.UnavailableResolutionsForEachFunction)
             {
-                var obj = ScanUnavailableResolutionForAdvancedFunction.CreateBuilder()
+                var builder = ScanUnavailableResolutionForAdvancedFunction.CreateBuilder()
                     .SetAdvancedFunction(ScanAdvancedFunctionElementConverter.Convert(kv.Key))
                     .AddRangeResolution(kv.Value.Select(ConvertResolution));
 
-                yield return obj.Build();
+                yield return builder.Build();
             }
         }
 
@@ -541,11 +541,11 @@ namespace Elravo.ADK.Connector
 
             foreach (KeyValuePair<Norvirex.AppDevKit.Common.DocumentSize, List<Norvirex.AppDevKit.Common.Resolution>> kv in adkScanCapabilities.UnavailableResolutionsForEachDocumentSize)
             {
-                var obj = ScanUnavailableResolutionForDocumentSize.CreateBuilder()
+                var builder = ScanUnavailableResolutionForDocumentSize.CreateBuilder()
                     .SetDocumentSize(DocumentSizeElementConverter.Convert(kv.Key))
                     .AddRangeResolution(kv.Value.Select(ConvertResolution));
 
-                yield return obj.Build();
+                yield return builder.Build();
 
             }
         }
@@ -577,11 +577,11 @@ namespace Elravo.ADK.Connector
 
             foreach (KeyValuePair<AdvancedFunction, List<AdvancedFunction>> kv in adkScanCapabilities.UnavailableFunctionsForEachFunction)
             {
-                var obj = ScanUnavailableFunctionsForAdvancedFunction.CreateBuilder()
+                var builder = ScanUnavailableFunctionsForAdvancedFunction.CreateBuilder()
                     .SetAdvancedFunction(ScanAdvancedFunctionElementConverter.Convert(kv.Key))
                     .AddRangeAdvancedFunctions(kv.Value.Select(ScanAdvancedFunctionElementConverter.Convert));
 
-                yield return obj.Build();
+                yield return builder.Build();
             }
         }
 
