@@ -314,8 +314,8 @@ namespace Elravo.Functions.WF.Job.Input
                         // checks below run, and the original ErrorInfo is carried into the new
                         // result. Without two-in-one the error stands and the method returns false
                         // below.
-                        var flg = param.ScanParam.ScanAdvancedSettings.ElravoTwoinoneFlag;
-                        if (flg == true)
+                        var twoInOneFlag = param.ScanParam.ScanAdvancedSettings.ElravoTwoinoneFlag;
+                        if (twoInOneFlag == true)
                         {
                             scanResult = new ScanResult(BaseFuncState.Complete, scanResult.ImagePathList, scanResult.ErrorInfo, scanResult.PushScanInformation);
                         }
@@ -762,8 +762,8 @@ namespace Elravo.Functions.WF.Job.Input
                     // ２画面確認Waitingの特殊状態の場合、エラー解除し完了状態を作る
                     if (scanResult.State == BaseFuncState.Error && scanResult.ErrorInfo.ElravoCoreErrorCode == ElravoCoreErrorCode.MergeErrorOfPartOfPages)
                     {
-                        var flg = param.ScanParam.ScanAdvancedSettings.ElravoTwoinoneFlag;
-                        if (flg == true)
+                        var twoInOneFlag = param.ScanParam.ScanAdvancedSettings.ElravoTwoinoneFlag;
+                        if (twoInOneFlag == true)
                         {
                             scanResult = new ScanResult(BaseFuncState.Complete, scanResult.ImagePathList, scanResult.ErrorInfo, scanResult.PushScanInformation);
                             // With two-in-one on, an empty image list after a partial merge error
