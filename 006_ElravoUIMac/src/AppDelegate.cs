@@ -204,7 +204,7 @@ namespace Elravo.UI.Mac
                     catch (ArgumentException ae)
                     {
                         // Wait blocks the callback until the log entry is written.
-                        LogOutput.LogWriteAsync(LogOutput.Event.Error,"PushScan fail.", 8u, null, LogOutput.ObjectContainer(ae)).Wait();
+                        LogOutput.LogWriteAsync(LogOutput.Event.Error,"PushScan fail.", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(ae)).Wait();
                         return;
                     }
                     // The window is brought forward before the workflow starts.

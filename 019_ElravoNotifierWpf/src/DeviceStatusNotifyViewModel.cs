@@ -160,7 +160,7 @@ namespace Elravo.Notifier.Wpf
 				// non-empty; any one missing hides it.
 				if (string.IsNullOrEmpty(Offering.Id) || string.IsNullOrEmpty(Offering.Title) || string.IsNullOrEmpty(Offering.Content) || string.IsNullOrEmpty(Offering.AccessUrl))
 				{
-					LogOutput.LogWriteAsync(LogOutput.Event.None, "No display offering", 4u);
+					LogOutput.LogWriteAsync(LogOutput.Event.None, "No display offering", LogOutput.TypeAnalysis);
 					ShowOffering = false;
 				}
 				else

@@ -141,7 +141,7 @@ namespace Elravo.Notifier.Wpf
             // デバイスがなければ、処理終了
             if (deviceInfo == null || deviceInfo.FirstOrDefault() == null)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.NONE, "No device", 4u).ConfigureAwait(false);
+                LogOutput.LogWriteAsync(LogOutput.Event.NONE, "No device", LogOutput.TypeAnalysis).ConfigureAwait(false);
                 return;
             }
 
@@ -166,7 +166,7 @@ namespace Elravo.Notifier.Wpf
 
                 this.NotifyOffering(offer, currentDeviceUniqueId);
 
-                LogOutput.LogWriteAsync(LogOutput.Event.NONE, "Offering Popup Show", 4u).ConfigureAwait(false);
+                LogOutput.LogWriteAsync(LogOutput.Event.NONE, "Offering Popup Show", LogOutput.TypeAnalysis).ConfigureAwait(false);
                 // When no current device is known, the first watched and supported device is
                 // recorded as having shown the offering.
                 device.offeringUpdateService.UpdateShowPopupOffering(currentDevice ?? deviceInfo.First(x => x != null), offer);
@@ -257,7 +257,7 @@ namespace Elravo.Notifier.Wpf
                 isError = true;
                 errorTitleID = "error_bs01_no_network_title";
                 errorMessageID = "error_bs01_no_network_message";
-                LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "No network", 2u).ConfigureAwait(false);
+                LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "No network", LogOutput.TypeDebug).ConfigureAwait(false);
             }
 
             // This is checked only when no network error was found, so the first error found
@@ -268,7 +268,7 @@ namespace Elravo.Notifier.Wpf
                 isError = true;
                 errorTitleID = "error_bs0201_00000010_title";
                 errorMessageID = "error_bs0201_00000010_message";
-                LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "URL is empty", 8u).ConfigureAwait(false);
+                LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "URL is empty", LogOutput.TypeCritical).ConfigureAwait(false);
             }
 
             // On startup an error shows nothing and returns false. From device status the window
@@ -759,7 +759,7 @@ namespace Elravo.Notifier.Wpf
             finishAction.ModelName = modelName;
             finishAction.IsComplete = isComplete;
             printFinishPopup.ContentViewModel = finishAction;
-            LogOutput.LogWriteAsync(LogOutput.Event.NONE, "PrintFinishNotification displayed.", 2u).ConfigureAwait(false);
+            LogOutput.LogWriteAsync(LogOutput.Event.NONE, "PrintFinishNotification displayed.", LogOutput.TypeDebug).ConfigureAwait(false);
 
             var settingService = new ApplicationSettingService(Mvx.Resolve<ISettingStoreToXMLService>());
 
@@ -781,7 +781,7 @@ namespace Elravo.Notifier.Wpf
                 LogOutput.LogWriteAsync(
                     LogOutput.Event.NONE,
                     "PrintFinishNotificationTimer stopped by MouseEnter.",
-                    2u).ConfigureAwait(false);
+                    LogOutput.TypeDebug).ConfigureAwait(false);
             });
             finishAction.MouseLeaveCommand = new DelegateCommand(() =>
             {
@@ -793,14 +793,14 @@ namespace Elravo.Notifier.Wpf
                     LogOutput.LogWriteAsync(
                         LogOutput.Event.NONE,
                         "PrintFinishNotificationTimer restarted by MouseLeave.",
-                        2u).ConfigureAwait(false);
+                        LogOutput.TypeDebug).ConfigureAwait(false);
                     return;
                 }
 
                 LogOutput.LogWriteAsync(
                     LogOutput.Event.NONE,
                     "PrintFinishNotification closed by Button.",
-                    2u).ConfigureAwait(false);
+                    LogOutput.TypeDebug).ConfigureAwait(false);
             });
         }
 
@@ -871,7 +871,7 @@ namespace Elravo.Notifier.Wpf
                 LogOutput.LogWriteAsync(
                     LogOutput.Event.NONE,
                     "PrintFinishNotification closed by MouseLeave.",
-                    2u).ConfigureAwait(false);
+                    LogOutput.TypeDebug).ConfigureAwait(false);
             };
             printFinishNotifyTimer.Start();
         }
@@ -968,7 +968,7 @@ namespace Elravo.Notifier.Wpf
                     switch (blackPrintingMode)
                     {
                         case QueryBlackPrintingModeParam.NormalPrinting:
-                            await LogOutput.LogWriteAsync(LogOutput.Event.NORMAL_DISP_PANEL, "Nomal Printing Mode", 2u).ConfigureAwait(false);
+                            await LogOutput.LogWriteAsync(LogOutput.Event.NORMAL_DISP_PANEL, "Nomal Printing Mode", LogOutput.TypeDebug).ConfigureAwait(false);
                             break;
                         case QueryBlackPrintingModeParam.BlackPrinting:
                             // ブラック印刷モード
@@ -984,7 +984,7 @@ namespace Elravo.Notifier.Wpf
                                 Note = Mvx.Resolve<IDisplayStringService>().GetString("ONLY_BLACK_PRINTING_MESSAGE_4"),
                             };
                             blackPanel.ContentViewModel = blackViewModel;
-                            await LogOutput.LogWriteAsync(LogOutput.Event.BLACK_DISP_PANEL, "Black Printing Mode", 2u).ConfigureAwait(false);
+                            await LogOutput.LogWriteAsync(LogOutput.Event.BLACK_DISP_PANEL, "Black Printing Mode", LogOutput.TypeDebug).ConfigureAwait(false);
                             break;
                         case QueryBlackPrintingModeParam.BlackPrintingDisable:
                             // CPから印刷モード
@@ -998,7 +998,7 @@ namespace Elravo.Notifier.Wpf
                                 Message = printModeDisableMessage + "\n\n" + await GetEmptyInkAsync(service, deviceStatus, device) + "\n",
                             };
                             printModeDisablePanel.ContentViewModel = printModeDisableViewModel;
-                            await LogOutput.LogWriteAsync(LogOutput.Event.BLACK_DISP_PANEL, "Black Printing Disable Mode", 2u).ConfigureAwait(false);
+                            await LogOutput.LogWriteAsync(LogOutput.Event.BLACK_DISP_PANEL, "Black Printing Disable Mode", LogOutput.TypeDebug).ConfigureAwait(false);
                             break;
                         default:
                             // Other mode values only log and show no panel.
@@ -1008,12 +1008,12 @@ namespace Elravo.Notifier.Wpf
                 }
                 else
                 {
-                    await LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "This device does not support black printing mode.", 2u).ConfigureAwait(false);
+                    await LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "This device does not support black printing mode.", LogOutput.TypeDebug).ConfigureAwait(false);
                 }
             }
             else
             {
-                await LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "Cannot get registry.", 2u).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "Cannot get registry.", LogOutput.TypeDebug).ConfigureAwait(false);
             }
         }
 
@@ -1030,13 +1030,13 @@ namespace Elravo.Notifier.Wpf
             // Missing inputs return an empty title and message rather than failing the panel.
             if (service is null)
             {
-                await LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "IDisplayStringService is null.", 2u).ConfigureAwait(false); ;
+                await LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "IDisplayStringService is null.", LogOutput.TypeDebug).ConfigureAwait(false); ;
                 return (blackPrintingTitle, supplyMethodTypeMessage);
             }
 
             if (device.PrintCapability is null)
             {
-                await LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "PrintCapability is null.", 2u).ConfigureAwait(false); ;
+                await LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "PrintCapability is null.", LogOutput.TypeDebug).ConfigureAwait(false); ;
                 return (blackPrintingTitle, supplyMethodTypeMessage);
             }
 
@@ -1089,19 +1089,19 @@ namespace Elravo.Notifier.Wpf
 
             if (service is null)
             {
-                await LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "IDisplayStringService is null.", 2u).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "IDisplayStringService is null.", LogOutput.TypeDebug).ConfigureAwait(false);
                 return emptyInk;
             }
 
             if (deviceStatus is null)
             {
-                await LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "DeviceStatus is null.", 2u).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "DeviceStatus is null.", LogOutput.TypeDebug).ConfigureAwait(false);
                 return emptyInk;
             }
 
             if (device.PrintCapability is null)
             {
-                await LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "PrintCapability is null.", 2u).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "PrintCapability is null.", LogOutput.TypeDebug).ConfigureAwait(false);
                 return emptyInk;
             }
 
@@ -1148,7 +1148,7 @@ namespace Elravo.Notifier.Wpf
                                     }
                                 }
 
-                                await LogOutput.LogWriteAsync(LogOutput.Event.BLACK_DISP_PANEL, $"[Ink] {supplyIndex.SupplyType.StrData}, {supplyIndex.CurrentNum}", 2u).ConfigureAwait(false);
+                                await LogOutput.LogWriteAsync(LogOutput.Event.BLACK_DISP_PANEL, $"[Ink] {supplyIndex.SupplyType.StrData}, {supplyIndex.CurrentNum}", LogOutput.TypeDebug).ConfigureAwait(false);
                             }
 
                             break;
@@ -1188,7 +1188,7 @@ namespace Elravo.Notifier.Wpf
                                     }
                                 }
 
-                                await LogOutput.LogWriteAsync(LogOutput.Event.BLACK_DISP_PANEL, $"[Ink] {supplyIndex.SupplyType.StrData}, {type}", 2u).ConfigureAwait(false);
+                                await LogOutput.LogWriteAsync(LogOutput.Event.BLACK_DISP_PANEL, $"[Ink] {supplyIndex.SupplyType.StrData}, {type}", LogOutput.TypeDebug).ConfigureAwait(false);
                             }
 
                             break;

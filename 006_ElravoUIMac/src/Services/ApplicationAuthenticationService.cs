@@ -92,7 +92,7 @@ namespace Elravo.UI.Mac.Services
                 {
                     // The error is logged, with the worker thread waiting for the log write to
                     // finish, and then reported as null.
-                    LogOutput.LogWriteAsync(LogOutput.Event.LvError, $"{e.ToString()}", 8, null, LogOutput.oc(new object[] { e }), "", "", "", 0, 0, "/Users/devuser/elravo-app/UI/Elravo.UI.Mac/Services/ApplicationAuthenticationService.cs", nameof(GetAuthenticationInfo), 64).Wait();
+                    LogOutput.LogWriteAsync(LogOutput.Event.LvError, $"{e.ToString()}", LogOutput.TypeCritical, null, LogOutput.oc(new object[] { e }), "", "", "", 0, 0, "/Users/devuser/elravo-app/UI/Elravo.UI.Mac/Services/ApplicationAuthenticationService.cs", nameof(GetAuthenticationInfo), 64).Wait();
                     return null;
                 }
             }).ConfigureAwait(false);

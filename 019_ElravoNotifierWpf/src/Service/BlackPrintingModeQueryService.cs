@@ -44,7 +44,7 @@ namespace Elravo.Notifier.Wpf.Service
                 // Outputs the log indicating that an exception occurred.
                 LogOutput.LogWriteAsync(LogOutput.Event.ErrorMessageOutput,
                     "Exception in QueryBlackPrintingModeAsync.",
-                    8,
+                    LogOutput.TypeCritical,
                     null,
                     LogOutput.ObjectContainer(e));
                 return default(QueryBlackPrintingModeParam);

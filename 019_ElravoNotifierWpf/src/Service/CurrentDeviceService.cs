@@ -83,7 +83,7 @@ namespace Elravo.Notifier.Wpf.Service
                     LogOutput.LogWriteAsync(
                         LogOutput.Event.ErrorMessageOutput,
                         "Exception in CurrentDevice setter.",
-                        8,
+                        LogOutput.TypeCritical,
                         null,
                         LogOutput.ObjectContainer(e)
                     );

@@ -40,7 +40,7 @@ namespace Elravo.Notifier.Wpf.Service
             };
             _timer.Start();
 
-            LogOutput.LogWriteAsync(LogOutput.Event.Info, "Start GetTotalPage", 4);
+            LogOutput.LogWriteAsync(LogOutput.Event.Info, "Start GetTotalPage", LogOutput.TypeAnalysis);
         }
 
         public void SetGetTotalPageTimer()
@@ -55,7 +55,7 @@ namespace Elravo.Notifier.Wpf.Service
             };
             _longtimer.Start();
 
-            LogOutput.LogWriteAsync(LogOutput.Event.Info, "Set GetTotalPage Timer", 4);
+            LogOutput.LogWriteAsync(LogOutput.Event.Info, "Set GetTotalPage Timer", LogOutput.TypeAnalysis);
         }
 
         public async System.Threading.Tasks.Task GetTotalPageAsync()
@@ -83,7 +83,7 @@ namespace Elravo.Notifier.Wpf.Service
 
                 if (deviceInfoCapabilities.Count <= 0)
                 {
-                    LogOutput.LogWriteAsync(LogOutput.Event.Verbose, "GetMonthlyAvgCountService Offering Device Not Support", 4);
+                    LogOutput.LogWriteAsync(LogOutput.Event.Verbose, "GetMonthlyAvgCountService Offering Device Not Support", LogOutput.TypeAnalysis);
                     return;
                 }
 
@@ -111,7 +111,7 @@ namespace Elravo.Notifier.Wpf.Service
                         var totalPage = await adkQuery.QueryDeviceInformationAsync(QueryParam.GetTotalPageCount, 5000);
                         if (string.IsNullOrEmpty(totalPage))
                         {
-                            LogOutput.LogWriteAsync(LogOutput.Event.Verbose, "Cannot get value by QueryParam.GetTotalPageCount", 4);
+                            LogOutput.LogWriteAsync(LogOutput.Event.Verbose, "Cannot get value by QueryParam.GetTotalPageCount", LogOutput.TypeAnalysis);
                             continue;
                         }
 
@@ -153,7 +153,7 @@ namespace Elravo.Notifier.Wpf.Service
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.Error, "Exception in GetTotalPageAsync.", 8, objects: LogOutput.ObjectContainer(ex));
+                LogOutput.LogWriteAsync(LogOutput.Event.Error, "Exception in GetTotalPageAsync.", LogOutput.TypeCritical, objects: LogOutput.ObjectContainer(ex));
             }
         }
 
@@ -182,7 +182,7 @@ namespace Elravo.Notifier.Wpf.Service
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.Error, "Exception in SetTotalPageInfo.", 8, objects: LogOutput.ObjectContainer(ex));
+                LogOutput.LogWriteAsync(LogOutput.Event.Error, "Exception in SetTotalPageInfo.", LogOutput.TypeCritical, objects: LogOutput.ObjectContainer(ex));
             }
         }
     }

@@ -64,7 +64,7 @@ internal static class AdminUserChecker
         }
         catch (Exception ex)
         {
-            LogOutput.LogWriteAsync(LogOutput.Event.Exception, $"Exception in IsAdministratorsMember ({checkName} check).", 8u, null, LogOutput.ObjectContainer(ex));
+            LogOutput.LogWriteAsync(LogOutput.Event.Exception, $"Exception in IsAdministratorsMember ({checkName} check).", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(ex));
             return null;
         }
     }
@@ -111,7 +111,7 @@ internal static class AdminUserChecker
         // WindowsIdentity.
         if (linkedToken.LinkedToken == IntPtr.Zero)
         {
-            LogOutput.LogWriteAsync(LogOutput.Event.Information, "GetTokenInformation(TokenLinkedToken) returned a NULL handle.", 8u);
+            LogOutput.LogWriteAsync(LogOutput.Event.Information, "GetTokenInformation(TokenLinkedToken) returned a NULL handle.", LogOutput.TypeCritical);
             return false;
         }
 

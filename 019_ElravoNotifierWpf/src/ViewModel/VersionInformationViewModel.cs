@@ -43,7 +43,7 @@ namespace Elravo.Notifier.Wpf.ViewModel
             Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(
                 Elravo.Common.Log.LogOutput.Event.TraceMessageOutput,
                 "TraceCommand",
-                1,
+                Elravo.Common.Log.LogOutput.TypeMethodTrace,
                 null,
                 null
             );

@@ -242,7 +242,7 @@ namespace Elravo.Libraries.Windows.Aspose {
 						};
 						// The log write is awaited synchronously so each page's entry is written
 						// before the callback runs.
-						LogOutput.GetInstance().WriteAsync(LogOutput.Event.Info, "", 1, null, LogOutput.ObjectContainer(result)).Wait();
+						LogOutput.GetInstance().WriteAsync(LogOutput.Event.Info, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result)).Wait();
 						System.Threading.Thread.Sleep(10);
 						// The callback runs on the worker thread, after the page file has been
 						// saved and added to the list.

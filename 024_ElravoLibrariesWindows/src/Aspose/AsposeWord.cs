@@ -245,7 +245,7 @@ namespace Elravo.Libraries.Windows.Aspose {
 							TotalPage = doc.PageCount,
 							FilePath = image
 						};
-						LogOutput.GetInstance().WriteAsync(LogOutput.Event.Info, "", 1, null, LogOutput.ObjectContainer(result)).Wait();
+						LogOutput.GetInstance().WriteAsync(LogOutput.Event.Info, "", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result)).Wait();
 						// The log entry is completed before the callback, matching the PowerPoint
 						// path.
 						System.Threading.Thread.Sleep(10);

@@ -307,7 +307,7 @@ namespace Elravo.Libraries.Windows.ExecutionEnvironment {
                 // Probe by moving a fresh temp file into the folder and deleting it there; any
                 // failure drops to the outer catch, which falls back to the folder's access rules
                 // instead of failing outright.
-                await LogOutput.LogWriteAsync(LogOutput.Event.StartMethod, $"In FolderWriteAbility {folderpath}", 1).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.StartMethod, $"In FolderWriteAbility {folderpath}", LogOutput.TypeMethodTrace).ConfigureAwait(false);
                 // Try writing a temp file in the output folder
                 var tempFile = Path.GetTempFileName();
 
@@ -323,7 +323,7 @@ namespace Elravo.Libraries.Windows.ExecutionEnvironment {
                                 //Move completed
                                 completed = await DeleteFile(destTempFile);
                                 await LogOutput.LogWriteAsync(LogOutput.Event.StartMethod, $"Output Directory is writable",
-                                    1, objects: new[] { tempFile, destTempFile }).ConfigureAwait(false);
+                                    LogOutput.TypeMethodTrace, objects: new[] { tempFile, destTempFile }).ConfigureAwait(false);
 
                             }else {
                                 // If the move reports no source file, deleting the temp path is
@@ -359,7 +359,7 @@ namespace Elravo.Libraries.Windows.ExecutionEnvironment {
                 }
             }catch(Exception errException) {
                 try {
-                    await LogOutput.LogWriteAsync(LogOutput.Event.StartMethod, $"In FolderWriteAbility {errException.Message}", 1,
+                    await LogOutput.LogWriteAsync(LogOutput.Event.StartMethod, $"In FolderWriteAbility {errException.Message}", LogOutput.TypeMethodTrace,
                         objects: new object[] { folderpath, errException }).ConfigureAwait(false);
 
                     var directoryInfo = new DirectoryInfo(folderpath).GetAccessControl();
@@ -373,20 +373,20 @@ namespace Elravo.Libraries.Windows.ExecutionEnvironment {
                     if(writeRules.Any(rule => rule.AccessControlType == AccessControlType.Allow) &&
                         !writeRules.Any(rule => rule.AccessControlType == AccessControlType.Deny)) {
                        
-                        await LogOutput.LogWriteAsync(LogOutput.Event.StartMethod, $"Output Directory is writable by Access Rule", 1, objects: new object[] { rules }).ConfigureAwait(false);
+                        await LogOutput.LogWriteAsync(LogOutput.Event.StartMethod, $"Output Directory is writable by Access Rule", LogOutput.TypeMethodTrace, objects: new object[] { rules }).ConfigureAwait(false);
                         return true;
                     }
 
                 }catch(UnauthorizedAccessException ex) {
                     await LogOutput.LogWriteAsync(LogOutput.Event.StartMethod, $"In FolderWriteAbility with AccessControl {ex.Message}",
-                        1, objects: new object[] { folderpath, ex }).ConfigureAwait(false);
+                        LogOutput.TypeMethodTrace, objects: new object[] { folderpath, ex }).ConfigureAwait(false);
                     return false;
                 }catch(Exception ex) {
                     await LogOutput.LogWriteAsync(LogOutput.Event.StartMethod, $"In FolderWriteAbility with AccessControl {ex.Message}",
-                        1, objects: new object[] { folderpath, ex }).ConfigureAwait(false);
+                        LogOutput.TypeMethodTrace, objects: new object[] { folderpath, ex }).ConfigureAwait(false);
                     return false;
                 }
-                await LogOutput.LogWriteAsync(LogOutput.Event.StartMethod, "Output Directory is NOT writable by Access Rule", 1).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.StartMethod, "Output Directory is NOT writable by Access Rule", LogOutput.TypeMethodTrace).ConfigureAwait(false);
                 return false;
             }
 

@@ -297,7 +297,7 @@ namespace Elravo.Functions.Device
             DeviceStatusProvider2 provider = null;
             ElravoErrorInfo errorInfo = null;
             Tuple<ElravoErrorInfo, DeviceStatusProvider2> result = null;
-            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", 1, null, new object[] { deviceInfoCapability, cultureInfo, timeSpan }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, new object[] { deviceInfoCapability, cultureInfo, timeSpan }).ConfigureAwait(false);
 
             await Task.Run(async () =>
             {
@@ -311,13 +311,13 @@ namespace Elravo.Functions.Device
                     provider = null;
                     errorInfo = new ElravoErrorInfo(
                         ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.DEVICESTATUSPROVIDER));
-                    await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", 8, errorInfo).ConfigureAwait(false);
+                    await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", Elravo.Common.Log.LogOutput.TypeCritical, errorInfo).ConfigureAwait(false);
                 }
 
                 // Assigned inside the lambda; the outer await finishes the lambda before result is
                 // read.
                 result = new Tuple<ElravoErrorInfo, DeviceStatusProvider2>(errorInfo, provider);
-                await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", 1, null, new object[] { result }).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, new object[] { result }).ConfigureAwait(false);
             }).ConfigureAwait(false);
 
             return result;
@@ -329,7 +329,7 @@ namespace Elravo.Functions.Device
         /// </summary>
         private DeviceStatusProvider2(DeviceInfoCapability deviceInfoCapability, CultureInfo cultureInfo, TimeSpan? timeSpan = null, bool useBrYNSvc = false)
         {
-            LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", 1, null, new object[] { deviceInfoCapability, cultureInfo, timeSpan }).Wait();
+            LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, new object[] { deviceInfoCapability, cultureInfo, timeSpan }).Wait();
             adkQuery = RDI.Resolve<IADKQuery2>();
 
             // Any code other than NORMAL aborts construction, so a provider that exists always has
@@ -339,7 +339,7 @@ namespace Elravo.Functions.Device
             {
                 throw new ElravoCoreException(code);
             }
-            LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", 1, null, new object[] { this }).Wait();
+            LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, new object[] { this }).Wait();
         }
         /// <summary>
         /// Handlers are attached straight to the underlying query object, so they stop firing once
@@ -357,7 +357,7 @@ namespace Elravo.Functions.Device
         /// </summary>
         public async Task<GetDeviceStatusResult> GetDeviceStatus(bool refresh = false)
         {
-            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", 1, null, new object[] { refresh }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, new object[] { refresh }).ConfigureAwait(false);
             GetDeviceStatusResult returned = null;
             try
             {
@@ -401,10 +401,10 @@ namespace Elravo.Functions.Device
             catch (Exception ex)
             {
                 SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.DEVICESTATUSPROVIDER));
-                await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", 8, GetLastErrorInfo()).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", Elravo.Common.Log.LogOutput.TypeCritical, GetLastErrorInfo()).ConfigureAwait(false);
                 returned = null;
             }
-            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", 1, null, new object[] { returned }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, new object[] { returned }).ConfigureAwait(false);
             return returned;
         }
 
@@ -414,7 +414,7 @@ namespace Elravo.Functions.Device
         /// </summary>
         public async Task<GetFirmwareInfoResult> GetFirmwareInformation(bool refresh = false)
         {
-            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", 1, null, new object[] { refresh }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, new object[] { refresh }).ConfigureAwait(false);
             GetFirmwareInfoResult returned = null;
             try
             {
@@ -444,10 +444,10 @@ namespace Elravo.Functions.Device
             catch (Exception ex)
             {
                 SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.DEVICESTATUSPROVIDER));
-                await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", 8, GetLastErrorInfo()).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", Elravo.Common.Log.LogOutput.TypeCritical, GetLastErrorInfo()).ConfigureAwait(false);
                 returned = null;
             }
-            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", 1, null, new object[] { returned }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, new object[] { returned }).ConfigureAwait(false);
             return returned;
         }
 
@@ -457,7 +457,7 @@ namespace Elravo.Functions.Device
         /// </summary>
         public async Task<GetFirmwareUpdateSetupResult> GetFirmwareUpdateSetup()
         {
-            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", 1).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", Elravo.Common.Log.LogOutput.TypeMethodTrace).ConfigureAwait(false);
             GetFirmwareUpdateSetupResult returned = null;
             try
             {
@@ -487,10 +487,10 @@ namespace Elravo.Functions.Device
             catch (Exception ex)
             {
                 SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.DEVICESTATUSPROVIDER));
-                await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", 8, GetLastErrorInfo()).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", Elravo.Common.Log.LogOutput.TypeCritical, GetLastErrorInfo()).ConfigureAwait(false);
                 returned = null;
             }
-            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", 1, null, new object[] { returned }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, new object[] { returned }).ConfigureAwait(false);
             return returned;
         }
 
@@ -500,7 +500,7 @@ namespace Elravo.Functions.Device
         /// </summary>
         public async Task<GetFaxMemoryInfoResult> GetFaxMemoryInformation(bool refresh = false)
         {
-            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", 1, null, new object[] { refresh }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, new object[] { refresh }).ConfigureAwait(false);
             GetFaxMemoryInfoResult returned = null;
             try
             {
@@ -530,10 +530,10 @@ namespace Elravo.Functions.Device
             catch (Exception ex)
             {
                 SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.DEVICESTATUSPROVIDER));
-                await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", 8, GetLastErrorInfo()).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", Elravo.Common.Log.LogOutput.TypeCritical, GetLastErrorInfo()).ConfigureAwait(false);
                 returned = null;
             }
-            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", 1, null, new object[] { returned }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, new object[] { returned }).ConfigureAwait(false);
             return returned;
         }
 
@@ -543,7 +543,7 @@ namespace Elravo.Functions.Device
         /// </summary>
         public GetQueryCapabilitiesResult GetQueryCapabilities()
         {
-            LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", 1).Wait();
+            LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", Elravo.Common.Log.LogOutput.TypeMethodTrace).Wait();
             GetQueryCapabilitiesResult returned = null;
             try
             {
@@ -575,10 +575,10 @@ namespace Elravo.Functions.Device
             catch (Exception ex)
             {
                 SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.DEVICESTATUSPROVIDER));
-                LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", 8, GetLastErrorInfo()).Wait();
+                LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", Elravo.Common.Log.LogOutput.TypeCritical, GetLastErrorInfo()).Wait();
                 returned = null;
             }
-            LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", 1, null, new object[] { returned }).Wait();
+            LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, new object[] { returned }).Wait();
             return returned;
         }
 
@@ -587,7 +587,7 @@ namespace Elravo.Functions.Device
         /// </summary>
         public async Task<GetSecureFunctionLockInfoResult> GetSecureFunctionLockInformation(bool refresh = false)
         {
-            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", 1, null, new object[] { refresh }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, new object[] { refresh }).ConfigureAwait(false);
             GetSecureFunctionLockInfoResult returned = null;
             try
             {
@@ -624,10 +624,10 @@ namespace Elravo.Functions.Device
             catch (Exception ex)
             {
                 SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.DEVICESTATUSPROVIDER));
-                await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", 8, GetLastErrorInfo()).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", Elravo.Common.Log.LogOutput.TypeCritical, GetLastErrorInfo()).ConfigureAwait(false);
                 returned = null;
             }
-            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", 1, null, new object[] { returned }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, new object[] { returned }).ConfigureAwait(false);
             return returned;
         }
 
@@ -636,7 +636,7 @@ namespace Elravo.Functions.Device
         /// </summary>
         public async Task<GetTotalPageInfoResult> GetTotalPageInformation()
         {
-            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", 1).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", Elravo.Common.Log.LogOutput.TypeMethodTrace).ConfigureAwait(false);
             GetTotalPageInfoResult returned = null;
             try
             {
@@ -667,10 +667,10 @@ namespace Elravo.Functions.Device
             catch (Exception ex)
             {
                 SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.DEVICESTATUSPROVIDER));
-                await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", 8, GetLastErrorInfo()).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", Elravo.Common.Log.LogOutput.TypeCritical, GetLastErrorInfo()).ConfigureAwait(false);
                 returned = null;
             }
-            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", 1, null, new object[] { returned }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, new object[] { returned }).ConfigureAwait(false);
             return returned;
         }
 
@@ -680,7 +680,7 @@ namespace Elravo.Functions.Device
         /// <returns>GetLocalizationCountryResult</returns>
         public async Task<GetLocalizationCountryResult> GetLocalizationCountry()
         {
-            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", 1).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", Elravo.Common.Log.LogOutput.TypeMethodTrace).ConfigureAwait(false);
             GetLocalizationCountryResult returned = null;
             try
             {
@@ -711,10 +711,10 @@ namespace Elravo.Functions.Device
             catch (Exception ex)
             {
                 SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.DEVICESTATUSPROVIDER));
-                await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", 8, GetLastErrorInfo()).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", Elravo.Common.Log.LogOutput.TypeCritical, GetLastErrorInfo()).ConfigureAwait(false);
                 returned = null;
             }
-            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", 1, null, new object[] { returned }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, new object[] { returned }).ConfigureAwait(false);
             return returned;
         }
 
@@ -724,7 +724,7 @@ namespace Elravo.Functions.Device
         /// </summary>
         public async Task<GetReplaceCountResult> GetReplaceCountInformation()
         {
-            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", 1).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", Elravo.Common.Log.LogOutput.TypeMethodTrace).ConfigureAwait(false);
             GetReplaceCountResult returned = null;
             try
             {
@@ -754,10 +754,10 @@ namespace Elravo.Functions.Device
             catch (Exception ex)
             {
                 SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.DEVICESTATUSPROVIDER));
-                await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", 8, GetLastErrorInfo()).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", Elravo.Common.Log.LogOutput.TypeCritical, GetLastErrorInfo()).ConfigureAwait(false);
                 returned = null;
             }
-            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", 1, null, new object[] { returned }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, new object[] { returned }).ConfigureAwait(false);
             return returned;
         }
 
@@ -768,7 +768,7 @@ namespace Elravo.Functions.Device
         /// </summary>
         public bool Cancel()
         {
-            LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", 1).Wait();
+            LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY, "", Elravo.Common.Log.LogOutput.TypeMethodTrace).Wait();
             bool returned = false;
             try
             {
@@ -798,10 +798,10 @@ namespace Elravo.Functions.Device
             catch (Exception ex)
             {
                 SetLastErrorInfo(ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.DEVICESTATUSPROVIDER));
-                LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", 8, GetLastErrorInfo()).Wait();
+                LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR, "", Elravo.Common.Log.LogOutput.TypeCritical, GetLastErrorInfo()).Wait();
                 returned = false;
             }
-            LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", 1, null, new object[] { returned }).Wait();
+            LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_EXIT, "", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, new object[] { returned }).Wait();
             return returned;
         }
         /// <summary>
@@ -889,7 +889,7 @@ namespace Elravo.Functions.Device
             FirmwareInfo firmwareinfo = null)
         {
             await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.METHOD_ENTRY,
-                            $"In CheckFirmwareVersionup", 1, null, new object[] { firmwareinfo }).ConfigureAwait(false);
+                            $"In CheckFirmwareVersionup", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, new object[] { firmwareinfo }).ConfigureAwait(false);
             if (firmwareinfo is null)
             {
                 // This goes through the query lock, so it returns null while another query is
@@ -904,7 +904,7 @@ namespace Elravo.Functions.Device
                 else
                 {
                     await LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.TRACE,
-                                    "Suitable FirmwareInfo is not there.", 2, null, new object[] { infores, firmwareinfo }).ConfigureAwait(false);
+                                    "Suitable FirmwareInfo is not there.", Elravo.Common.Log.LogOutput.TypeDebug, null, new object[] { infores, firmwareinfo }).ConfigureAwait(false);
                     return null;
                 }
             }

@@ -56,7 +56,7 @@ namespace Elravo.UI.Wpf.PushScan
 
         public PushScanCommandInfo(string pushScanEventCommandOption)
         {
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.LogStart, "CommandOption", 1, null, LogOutput.ObjectContainer(pushScanEventCommandOption)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.LogStart, "CommandOption", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(pushScanEventCommandOption)).Wait();
             // Options may be separated by spaces or commas, e.g. "/StiDevice:{id}\0000
             // /StiEvent:{guid}".
             String[] opts = pushScanEventCommandOption.Split(new[] { ' ', ',' });
@@ -78,7 +78,7 @@ namespace Elravo.UI.Wpf.PushScan
             }
             // Both options are required. A repeated option keeps its last value.
             if (eventGuid == null || deviceId == null) throw new ArgumentException("Bad command params.");
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.LogStart, "eventGuid/deviceId", 1, null, LogOutput.ObjectContainer(eventGuid, deviceId)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.LogStart, "eventGuid/deviceId", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(eventGuid, deviceId)).Wait();
 
             this.Event = ConvertStringToScanKeyType(eventGuid);
             this.DeviceInfo = ConvertStringToDeviceInfoCapability(deviceId);
@@ -171,7 +171,7 @@ namespace Elravo.UI.Wpf.PushScan
                             string d = subkeyRef.GetValue(registryValueNameDeviceId) as string;
                             if (deviceID.Equals(d, StringComparison.InvariantCultureIgnoreCase))
                             {
-                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, "Registry Key for WIA Device", 2, null, LogOutput.ObjectContainer(subkeyRef.ToString())).Wait();
+                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, "Registry Key for WIA Device", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(subkeyRef.ToString())).Wait();
                                 targetCandidates.Add(subkeyRef);
                             }
                             else
@@ -201,7 +201,7 @@ namespace Elravo.UI.Wpf.PushScan
                 // A missing, empty or differently typed value means serial numbers are in use.
                 if (immediateUserСontrol != null && immediateUserСontrol.Length != 0 && immediateUserСontrol[0] == 0x01)
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, "GlobalDisableSerNumGen is set", 2, null).Wait();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, "GlobalDisableSerNumGen is set", LogOutput.TypeDebug, null).Wait();
                     return true;
                 }
 
@@ -229,10 +229,10 @@ namespace Elravo.UI.Wpf.PushScan
         {
             try
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.LogStart, "PushScanCommandInfo", 1).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.LogStart, "PushScanCommandInfo", LogOutput.TypeMethodTrace).Wait();
 
                 // Caution: DeviceId received as parameter is driver's device id, not USB related id.
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, "DeviceID of WIA Device", 2, null, LogOutput.ObjectContainer(deviceId)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, "DeviceID of WIA Device", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(deviceId)).Wait();
 
                 var candidates = GetTargetCandidates(deviceId);
                 // No matching driver key means the driver is not installed, so nothing can be
@@ -244,7 +244,7 @@ namespace Elravo.UI.Wpf.PushScan
                     foreach (var candidate in candidates)
                     {
                         string matchingIDValue = candidate.GetValue(resistryValueNameMatchingDeviceId) as string;
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, "Registry Value of MatchingDeviceId", 2, null, LogOutput.ObjectContainer(matchingIDValue)).Wait();
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, "Registry Value of MatchingDeviceId", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(matchingIDValue)).Wait();
 
                         // -1 stays in place for network targets so they can never match a USB
                         // history entry by ID.
@@ -260,7 +260,7 @@ namespace Elravo.UI.Wpf.PushScan
                         // with no MatchingDeviceId, is treated as a network device.
                         if (!String.IsNullOrEmpty(matchingIDValue) && matchingIDValue.Contains(matchingDeviceIdUsb))
                         {
-                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, "Check USB Device", 2).Wait();
+                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, "Check USB Device", LogOutput.TypeDebug).Wait();
 
                             isTargetUSB = true;
 
@@ -284,7 +284,7 @@ namespace Elravo.UI.Wpf.PushScan
                             // failing, so later candidates still get a chance.
                             if (vidhex == null || pidhex == null) continue;
 
-                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, "Vendor ID/Product ID", 2, null, LogOutput.ObjectContainer(vidhex, pidhex)).Wait();
+                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, "Vendor ID/Product ID", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(vidhex, pidhex)).Wait();
                             // AllowHexSpecifier parses bare hex digits with no "0x" prefix. A
                             // malformed value throws here, which ends the whole lookup, not just
                             // this candidate.
@@ -294,19 +294,19 @@ namespace Elravo.UI.Wpf.PushScan
                         }
                         else
                         {
-                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, "Check Network Device", 2).Wait();
+                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, "Check Network Device", LogOutput.TypeDebug).Wait();
                             isTargetNetwork = true;
 
                             using (RegistryKey deviceData = candidate.OpenSubKey("DeviceData"))
                             {
                                 hintToDiscoverDevice = deviceData.GetValue(registryValueNameNodeName) as string;
-                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, "Registry Value of DeviceNodeName", 2, null, LogOutput.ObjectContainer(hintToDiscoverDevice)).Wait();
+                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, "Registry Value of DeviceNodeName", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(hintToDiscoverDevice)).Wait();
                                 // The node name is preferred, and the IP address is the fallback.
                                 // A candidate that has neither is skipped.
                                 if (string.IsNullOrEmpty(hintToDiscoverDevice))
                                 {
                                     hintToDiscoverDevice = deviceData.GetValue(registryValueNameIpAddr) as string;
-                                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, "Registry Value of DeviceIpAddr", 2, null, LogOutput.ObjectContainer(hintToDiscoverDevice)).Wait();
+                                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, "Registry Value of DeviceIpAddr", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(hintToDiscoverDevice)).Wait();
 
                                     if (string.IsNullOrEmpty(hintToDiscoverDevice)) continue;
                                 }
@@ -317,7 +317,7 @@ namespace Elravo.UI.Wpf.PushScan
                         foreach (var deviceContext in ApplicationService.Instance.DeviceManager.DeviceHistoryList)
                         {
                             var deviceHistory = deviceContext.DeviceInfoCapability;
-                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, "DeviceInfoCapability", 2, null, LogOutput.ObjectContainer(deviceHistory)).Wait();
+                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, "DeviceInfoCapability", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(deviceHistory)).Wait();
                             if (deviceHistory.ConnectionInfo.Interface == ConnectionType.CT_Network)
                             {
                                 // A network history entry matches when its node name or its IP
@@ -391,12 +391,12 @@ namespace Elravo.UI.Wpf.PushScan
             }
             catch (Exception ex)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, $"Exception with Device ID : {deviceId}", 8, null, LogOutput.ObjectContainer(ex)).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, $"Exception with Device ID : {deviceId}", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(ex)).Wait();
                 throw ex;
             }
             finally
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.LogEnd, "PushScanCommandInfo", 1).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.LogEnd, "PushScanCommandInfo", LogOutput.TypeMethodTrace).Wait();
 
             }
 
@@ -406,7 +406,7 @@ namespace Elravo.UI.Wpf.PushScan
             try
             {
                 DeviceInfoCapability retDevInfo = null;
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, $" No device info in history", 1).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, $" No device info in history", LogOutput.TypeMethodTrace).Wait();
                 // Setup DI for Search
                 RDI.RegisterType<IDeviceIcon, DeviceIcon>();
 
@@ -452,7 +452,7 @@ namespace Elravo.UI.Wpf.PushScan
             }
             catch (Exception ex)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, $"Unexpected exceptiopn {ex.ToString()}", 8).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, $"Unexpected exceptiopn {ex.ToString()}", LogOutput.TypeCritical).Wait();
             }
 
 
@@ -546,7 +546,7 @@ namespace Elravo.UI.Wpf.PushScan
             {
                 // Any failure, including one from the capability query, is logged and gives null.
                 // A null result means no default settings are available.
-                LogOutput.LogWriteAsync(LogOutput.Event.Error, $"Unhandled exception {ex.ToString()}", 8).Wait();
+                LogOutput.LogWriteAsync(LogOutput.Event.Error, $"Unhandled exception {ex.ToString()}", LogOutput.TypeCritical).Wait();
 
             }
             return null;

@@ -224,7 +224,7 @@ namespace Elravo.UI.Wpf.PushScan
 
             // Wait blocks until the log write finishes, so this call is synchronous with the job
             // setup.
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "", 2, null, LogOutput.ObjectContainer(keySetting)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(keySetting)).Wait();
 
             ScanJobParam.Builder builder = ScanJobParam.CreateBuilder();
 
@@ -237,7 +237,7 @@ namespace Elravo.UI.Wpf.PushScan
 
         private static ScanParam CreatePushScanParam(ScanKeySetting setting)
         {
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "ScanParam to do PushScan", 2, null, LogOutput.ObjectContainer(setting.ScanParam)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "ScanParam to do PushScan", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(setting.ScanParam)).Wait();
 
             // Copies the stored scan settings so marking it as push scan does not change the
             // stored setting.

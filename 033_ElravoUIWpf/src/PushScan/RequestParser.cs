@@ -47,7 +47,7 @@ namespace Elravo.UI.Wpf.PushScan
                         }
                         catch (Exception e)
                         {
-                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowCommandParseFailed, "", 8u, null, LogOutput.ObjectContainer(new object[] { e }));
+                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowCommandParseFailed, "", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(new object[] { e }));
                         }
                         break;
                     case (int)SHCNamedPipeDataObject.SHCNamedPipeDataType.WorkflowRequest:
@@ -66,7 +66,7 @@ namespace Elravo.UI.Wpf.PushScan
                         }
                         catch (Exception e)
                         {
-                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowCommandParseFailed, "", 8u, null, LogOutput.ObjectContainer(new object[] { e }));
+                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowCommandParseFailed, "", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(new object[] { e }));
                         }
                         break;
                     case (int)SHCNamedPipeDataObject.SHCNamedPipeDataType.PushWorkflowRequest:
@@ -85,7 +85,7 @@ namespace Elravo.UI.Wpf.PushScan
                         }
                         catch (Exception e)
                         {
-                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowCommandParseFailed, "", 8u, null, LogOutput.ObjectContainer(new object[] { e }));
+                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowCommandParseFailed, "", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(new object[] { e }));
                         }
 
                         break;
@@ -96,7 +96,7 @@ namespace Elravo.UI.Wpf.PushScan
                         }
                         catch (Exception e)
                         {
-                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowCommandParseFailed, "", 8u, null, LogOutput.ObjectContainer(new object[] { e }));
+                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowCommandParseFailed, "", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(new object[] { e }));
                         }
                         break;
 

@@ -77,11 +77,11 @@ namespace Elravo.UI.Wpf.PushScan
                 // A failed create still sends an Error state, so the device side is not left
                 // waiting.
                 NotifyGenericError();
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventCreateWfFailed, "WorkflowEventManager fail to create workflow", 1u, null, LogOutput.ObjectContainer(new object[] { id, ex }));
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventCreateWfFailed, "WorkflowEventManager fail to create workflow", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(new object[] { id, ex }));
                 await ExitFunc();
                 return;
             }
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventWorkflowRequest, "Requested Workflow Start", 1u, null, LogOutput.ObjectContainer(new object[] { id }));
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventWorkflowRequest, "Requested Workflow Start", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(new object[] { id }));
 
 
             try
@@ -108,7 +108,7 @@ namespace Elravo.UI.Wpf.PushScan
                             }
                             catch (Exception e)
                             {
-                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowStateBackFailed, "", 8u, null, LogOutput.ObjectContainer(new object[] { e, state })).Wait();
+                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowStateBackFailed, "", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(new object[] { e, state })).Wait();
                             }
                             finally
                             {
@@ -143,14 +143,14 @@ namespace Elravo.UI.Wpf.PushScan
                         {
                             GenericError.ID = id;
                             NotifyEvent(GenericError);
-                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventCreateWfFailed, "WorkflowEventManager fail to create workflow", 1u, null, LogOutput.ObjectContainer(new object[] { id }));
+                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventCreateWfFailed, "WorkflowEventManager fail to create workflow", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(new object[] { id }));
                         }
 
                     }
                 }
                 catch (Exception ex)
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventSetFailed, "", 8u, null, LogOutput.ObjectContainer(new object[] { ex }));
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventSetFailed, "", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(new object[] { ex }));
                 }
             }
             finally
@@ -177,11 +177,11 @@ namespace Elravo.UI.Wpf.PushScan
                 var result = client.SendDataObjectAsync(obj).Result;
                 if (result != SHCNamedPipeClient.RequestStatus.Success)
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventSendFailed, "fail to send", 8u, null, LogOutput.ObjectContainer(new object[] { state })).Wait();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventSendFailed, "fail to send", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(new object[] { state })).Wait();
                 }
                 else
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventSendSHC, "Send to SHC", 1u, null, LogOutput.ObjectContainer(new object[] { state })).Wait();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventSendSHC, "Send to SHC", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(new object[] { state })).Wait();
                 }
                 // Any send attempt with a terminal state marks the end as notified, even when the
                 // reply was not OK.
@@ -192,7 +192,7 @@ namespace Elravo.UI.Wpf.PushScan
             }
             catch (Exception ex)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventBackendSetFaild, "", 8u, null, LogOutput.ObjectContainer(new object[] { ex, state })).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventBackendSetFaild, "", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(new object[] { ex, state })).Wait();
             }
         }
 
@@ -240,7 +240,7 @@ namespace Elravo.UI.Wpf.PushScan
 
         protected async Task ExitFunc()
         {
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventStop, "PushScanWorkflow", 1u);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventStop, "PushScanWorkflow", LogOutput.TypeMethodTrace);
 
             var queueStatusList = QueueManager.GetInstance().GetQueuedItemStatusList();
             // Counts queue entries other than this job's own; when none are left, the application
@@ -271,7 +271,7 @@ namespace Elravo.UI.Wpf.PushScan
         {
             try
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.IfaxCancel, "PushScan Cancel Request", 1u).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.IfaxCancel, "PushScan Cancel Request", LogOutput.TypeMethodTrace).Wait();
                 lock (lockObj)
                 {
                     // An id that was never registered, or has already exited, returns false
@@ -282,21 +282,21 @@ namespace Elravo.UI.Wpf.PushScan
                         bool sts = QueueManager.GetInstance().Remove(id);
                         if (sts)
                         {
-                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventStop, "Success PushScan Cancel Request", 1u).Wait();
+                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventStop, "Success PushScan Cancel Request", LogOutput.TypeMethodTrace).Wait();
                         }
                         else
                         {
-                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventStop, "Failure PushScan Cancel Request ", 1u).Wait();
+                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventStop, "Failure PushScan Cancel Request ", LogOutput.TypeMethodTrace).Wait();
                         }
                         return sts;
                     }
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventStop, "Failure PushScan Cancel Request ", 1u).Wait();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventStop, "Failure PushScan Cancel Request ", LogOutput.TypeMethodTrace).Wait();
                     return false;
                 }
             }
             catch
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventStop, "Success PushScan Cancel Request", 1u).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.WorkflowEventStop, "Success PushScan Cancel Request", LogOutput.TypeMethodTrace).Wait();
                 return false;
             }
 

@@ -93,7 +93,7 @@ namespace Elravo.UI.Wpf.Services
                 catch (Exception e)
                 {
                     // Blocks on the log write so the failure is recorded before null is returned.
-                    LogOutput.LogWriteAsync(LogOutput.Event.E_EXCEPTION, $"{e.ToString()}", 8, null, e).Wait();
+                    LogOutput.LogWriteAsync(LogOutput.Event.E_EXCEPTION, $"{e.ToString()}", LogOutput.TypeCritical, null, e).Wait();
                     return null;
                 }
             }).ConfigureAwait(false);

@@ -524,7 +524,7 @@ namespace Elravo.UI.Wpf.Services
             // The file is optional, so a missing file returns the input unchanged.
             if (customSettingPath.Equals(string.Empty))
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Failure: Cannot Find iPSDefault.mod", 2).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Failure: Cannot Find iPSDefault.mod", LogOutput.TypeDebug).Wait();
                 return defaultParam;
             }
 
@@ -642,7 +642,7 @@ namespace Elravo.UI.Wpf.Services
             string customSettingPath = this.GetSettingFilePath();
             if (customSettingPath.Equals(string.Empty))
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Failure: Cannot Find iPSDefault.mod", 2).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Failure: Cannot Find iPSDefault.mod", LogOutput.TypeDebug).Wait();
                 return defaultParam;
             }
 
@@ -1133,14 +1133,14 @@ namespace Elravo.UI.Wpf.Services
             var filePath = this.GetSettingFilePath();
             if (filePath.Equals(string.Empty))
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Failure: Cannot Find iPSDefault.mod", 2).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Failure: Cannot Find iPSDefault.mod", LogOutput.TypeDebug).Wait();
                 return defaultSetting;
             }
 
             string section = this.GetSaveSettingSection(scanMode, fileActionType, scanKeyType);
             if (section.Equals(string.Empty))
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Failure: Invalid Section", 2).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Failure: Invalid Section", LogOutput.TypeDebug).Wait();
                 return defaultSetting;
             }
 
@@ -1170,7 +1170,7 @@ namespace Elravo.UI.Wpf.Services
                 var paramsByFileType = defaultSetting.ParamsByFileTypeList.FirstOrDefault(e => e.FileSaveSetting.FileTypeOption == (currentFileType));
                 if (paramsByFileType == null)
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Failure: Please reinstall iPrint&Scan.", 2).Wait();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Failure: Please reinstall iPrint&Scan.", LogOutput.TypeDebug).Wait();
                     return defaultSetting;
                 }
 
@@ -1387,7 +1387,7 @@ namespace Elravo.UI.Wpf.Services
                 var paramsByFileType = defaultSetting.ParamsByFileTypeList.FirstOrDefault(e => e.FileSaveSetting.FileTypeOption == (currentFileType));
                 if (paramsByFileType == null)
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Failure: Please reinstall iPrint&Scan.", 2).Wait();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Failure: Please reinstall iPrint&Scan.", LogOutput.TypeDebug).Wait();
                     return defaultSetting;
                 }
 
@@ -1877,7 +1877,7 @@ namespace Elravo.UI.Wpf.Services
                     presetSettingType);
             }
 
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Validated ScanSetting", 2, null, LogOutput.ObjectContainer(validSetting)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Validated ScanSetting", LogOutput.TypeDebug, null, LogOutput.ObjectContainer(validSetting)).Wait();
 
             return validSetting;
         }

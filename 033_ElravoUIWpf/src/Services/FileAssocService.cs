@@ -293,7 +293,7 @@ namespace Elravo.UI.Wpf.Services
             {
                 // With no closing quote IndexOf gives -1 and Substring throws; empty strings are
                 // returned then, and callers skip the entry.
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.E_EXCEPTION, $"", 8, null, e).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.E_EXCEPTION, $"", LogOutput.TypeCritical, null, e).Wait();
             }
             
             return new Tuple<string, string>(filePath, param);

@@ -22,7 +22,7 @@ namespace Elravo.UI.Wpf.Services
                 result = false;
                 // The failure is logged synchronously by waiting on the write, then false is
                 // returned.
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.MACHINE_ERROR, "", 0x00000008,
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.MACHINE_ERROR, "", LogOutput.TypeCritical,
                     objects: LogOutput.ObjectContainer(e)).Wait();
             }
             finally

@@ -26,7 +26,7 @@ namespace Elravo.UI.Wpf.Services
                 LogOutput.GetInstance().WriteAsync(
                     LogOutput.Event.Error,
                     "",
-                    8u,
+                    LogOutput.TypeCritical,
                     null,
                     LogOutput.ObjectContainer(ex)
                 ).Wait();

@@ -23,7 +23,7 @@ namespace Elravo.UI.Wpf.Views
                 var child = this.Descendants<MetroContentControl>().FirstOrDefault();
                 if (child != null) child.TransitionsEnabled = false;
                 // The handler is async void, so a failed write has no caller to handle it.
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceView, "TraceView", 1, null);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceView, "TraceView", LogOutput.TypeMethodTrace, null);
 
             };
         }

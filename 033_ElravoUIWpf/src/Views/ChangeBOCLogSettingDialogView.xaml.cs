@@ -24,7 +24,7 @@ namespace Elravo.UI.Wpf.Views
                 var child = this.Descendants<MetroContentControl>().FirstOrDefault();
                 if (child != null) child.TransitionsEnabled = false;
                 // A failed write is raised from the async lambda with no caller to catch it.
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceView, "TraceView", 1, null);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceView, "TraceView", LogOutput.TypeMethodTrace, null);
 
             };
         }

@@ -24,7 +24,7 @@ namespace Elravo.UI.Wpf.Views
         /// </summary>
         async void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceView, "TraceView", 1, null);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceView, "TraceView", LogOutput.TypeMethodTrace, null);
         }
     }
 }

@@ -23,7 +23,7 @@ namespace Elravo.UI.Wpf.Views
         async void MvxWpfView_Loaded(object sender, RoutedEventArgs e)
         {
             // 操作履歴ログ出力
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceView, "TraceView", 1, null);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceView, "TraceView", LogOutput.TypeMethodTrace, null);
         }
     }
 }

@@ -34,7 +34,7 @@ namespace Elravo.UI.Wpf.Views
         async void MetroWindow_Loaded(object sender, RoutedEventArgs e)
         {
             // 操作履歴ログ出力
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceView, "TraceView", 1, null);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceView, "TraceView", LogOutput.TypeMethodTrace, null);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace Elravo.UI.Wpf.Views
                 // ログ記録
                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.発生,
                     "TraceView",
-                    1u,
+                    LogOutput.TypeMethodTrace,
                     null, // エラー詳細
                     null); // 置換リスト
             };

@@ -38,7 +38,7 @@ namespace Elravo.UI.Wpf.Views
             // ログ記録
             await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(Elravo.Common.Log.LogOutput.Event.発生,
                 "TraceView",
-                1u,
+                Elravo.Common.Log.LogOutput.TypeMethodTrace,
                 null, // エラー詳細
                 null); // 置換リスト
         }

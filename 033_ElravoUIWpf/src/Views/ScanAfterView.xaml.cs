@@ -26,7 +26,7 @@ namespace Elravo.UI.Wpf.Views
             // Runs on every Loaded event, so the view is logged again each time it is re-added to
             // the visual tree; async void means a failing log write is raised on the dispatcher,
             // not to a caller.
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Info, "TraceView", 1u);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Info, "TraceView", LogOutput.TypeMethodTrace);
         }    
     }
 }

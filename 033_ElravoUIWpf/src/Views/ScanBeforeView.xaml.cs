@@ -25,7 +25,7 @@ namespace Elravo.UI.Wpf.Views
         {
             // Runs on every Loaded event, so a view re-added to the visual tree logs again; async
             // void means a failing log write surfaces on the dispatcher rather than to any caller.
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Info, "TraceView", 1u);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Info, "TraceView", LogOutput.TypeMethodTrace);
         }    
     }
 }

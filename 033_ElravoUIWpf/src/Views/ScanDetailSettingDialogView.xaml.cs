@@ -39,7 +39,7 @@ namespace Elravo.UI.Wpf.Views
         {
             // Logs each time the window loads; async void means a failing write is raised on the
             // dispatcher.
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Info, "TraceView", 1u);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Info, "TraceView", LogOutput.TypeMethodTrace);
         }
     }
 }

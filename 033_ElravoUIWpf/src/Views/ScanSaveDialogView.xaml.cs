@@ -37,7 +37,7 @@ namespace Elravo.UI.Wpf.Views
         private async void MetroWindow_Loaded(object sender, RoutedEventArgs e)
         {
             // Logs each time the window loads; async void hands a failing write to the dispatcher.
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Info, "TraceView", 1u);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Info, "TraceView", LogOutput.TypeMethodTrace);
         }        
     }
 }

@@ -38,7 +38,7 @@ namespace Elravo.UI.Wpf.Views
         {
             // Logs on each load; an exception from this async void handler is raised on the
             // dispatcher.
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Info, "TraceView", 1u);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Info, "TraceView", LogOutput.TypeMethodTrace);
         }        
     }
 }

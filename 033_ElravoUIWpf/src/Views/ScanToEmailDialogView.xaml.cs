@@ -40,7 +40,7 @@ namespace Elravo.UI.Wpf.Views
         {
             // Logs on each load of the window; because the handler is async void, a failing write
             // reaches the dispatcher, not a caller.
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Info, "TraceView", 1u);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Info, "TraceView", LogOutput.TypeMethodTrace);
         }        
     }
 }

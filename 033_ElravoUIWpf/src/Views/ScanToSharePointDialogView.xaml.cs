@@ -37,7 +37,7 @@ namespace Elravo.UI.Wpf.Views
         private async void MetroWindow_Loaded(object sender, RoutedEventArgs e)
         {
             // Logs on each load; a failure escapes this async void handler onto the dispatcher.
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Info, "TraceView", 1u);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Info, "TraceView", LogOutput.TypeMethodTrace);
         }
     }
 }

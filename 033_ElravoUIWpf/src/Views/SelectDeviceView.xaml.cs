@@ -42,7 +42,7 @@ namespace Elravo.UI.Wpf.Views
         private async void MetroWindow_Loaded(object sender, RoutedEventArgs e)
         {
             // Logs on each load; a failing write is raised on the dispatcher, not to a caller.
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Info, "TraceView", 1u);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Info, "TraceView", LogOutput.TypeMethodTrace);
         }
         /// <summary>
         /// 画面閉じる
@@ -53,7 +53,7 @@ namespace Elravo.UI.Wpf.Views
         {
             // The close is never cancelled here; because of the await, StopSearch runs only after
             // the log write completes, possibly after the window has already closed.
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "TraceView", 1u);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "TraceView", LogOutput.TypeMethodTrace);
             // A DataContext that is null or of another type gives null, and the search is then not
             // stopped.
             var viewModel = this.DataContext as SelectDeviceViewModel;

@@ -22,7 +22,7 @@ namespace Elravo.UI.Wpf.Views
                 {
                     control.TransitionsEnabled = false;
                 }
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceView", 1);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceView", LogOutput.TypeMethodTrace);
             };
         }
     }

@@ -29,7 +29,7 @@ namespace Elravo.UI.Wpf.Views
         /// </summary>
         private async void MetroWindow_Loaded(object sender, RoutedEventArgs e)
         {
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceView", 1);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceView", LogOutput.TypeMethodTrace);
         }
     }
 }

@@ -30,7 +30,7 @@ namespace Elravo.Libraries.Converter
 			ImageConvertResult result;
 			try
 			{
-				await LogOutput.LogWriteAsync(LogOutput.Event.ProcessStart, "Convert", 1, null, LogOutput.oc(param, callback)).ConfigureAwait(false);
+				await LogOutput.LogWriteAsync(LogOutput.Event.ProcessStart, "Convert", LogOutput.TypeMethodTrace, null, LogOutput.oc(param, callback)).ConfigureAwait(false);
 
 				if (capability == null)
 				{
@@ -46,7 +46,7 @@ namespace Elravo.Libraries.Converter
 				}
 				else
 				{
-					await LogOutput.LogWriteAsync(LogOutput.Event.ProcessExit , "IFileIO is not registerd, can not confirm folder", 2 , null , LogOutput.oc(param)).ConfigureAwait(false);
+					await LogOutput.LogWriteAsync(LogOutput.Event.ProcessExit , "IFileIO is not registerd, can not confirm folder", LogOutput.TypeDebug , null , LogOutput.oc(param)).ConfigureAwait(false);
 				}
 				
 				if (param.InputFilesList.Count == 0)
@@ -57,7 +57,7 @@ namespace Elravo.Libraries.Converter
 					if (!param.ShouldConvertPdfSequentially || param.ShouldConvertPdfSequentially && !isLastData)
 					{
 						SetLastErrorInfo(ElravoCoreErrorCode.ParamError);
-						await LogOutput.LogWriteAsync(LogOutput.Event.Error, "No valid input files", 8, GetLastErrorInfo()).ConfigureAwait(false);
+						await LogOutput.LogWriteAsync(LogOutput.Event.Error, "No valid input files", LogOutput.TypeCritical, GetLastErrorInfo()).ConfigureAwait(false);
 						throw new ElravoCoreException(GetLastErrorInfo().ElravoCoreErrorCode);
 					}
 				}
@@ -75,7 +75,7 @@ namespace Elravo.Libraries.Converter
 						if (!param.ShouldConvertPdfSequentially || param.ShouldConvertPdfSequentially && !isLastData)
 						{
 							SetLastErrorInfo(ElravoCoreErrorCode.UnsupportedFormat);
-							await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Unsuppored files are passed", 8, GetLastErrorInfo()).ConfigureAwait(false);
+							await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Unsuppored files are passed", LogOutput.TypeCritical, GetLastErrorInfo()).ConfigureAwait(false);
 							throw new ElravoCoreException(GetLastErrorInfo().ElravoCoreErrorCode);
 						}
 					}
@@ -86,7 +86,7 @@ namespace Elravo.Libraries.Converter
 					if (result.ErrorInfo.ElravoCoreErrorCode != ElravoCoreErrorCode.Success)
 					{
 						SetLastErrorInfo(result.ErrorInfo.ElravoCoreErrorCode);
-						await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Convert failed", 8, GetLastErrorInfo()).ConfigureAwait(false);
+						await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Convert failed", LogOutput.TypeCritical, GetLastErrorInfo()).ConfigureAwait(false);
 						throw new ElravoCoreException(result.ErrorInfo.ToString(), result.ErrorInfo.ElravoCoreErrorCode);
 
 					}
@@ -94,7 +94,7 @@ namespace Elravo.Libraries.Converter
 				else
 				{
 					SetLastErrorInfo(ElravoCoreErrorCode.UnsupportedFormat);
-					await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Unsupported file type is specified", 8, GetLastErrorInfo()).ConfigureAwait(false);
+					await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Unsupported file type is specified", LogOutput.TypeCritical, GetLastErrorInfo()).ConfigureAwait(false);
 					throw new ElravoCoreException(GetLastErrorInfo().ElravoCoreErrorCode);
 				}
 			}
@@ -117,7 +117,7 @@ namespace Elravo.Libraries.Converter
 				SetLastErrorInfo(errInfo);
 			}
 
-			await LogOutput.LogWriteAsync(LogOutput.Event.ProcessExit, "Convert", 1, null, LogOutput.ObjectContainer(result)).ConfigureAwait(false);
+			await LogOutput.LogWriteAsync(LogOutput.Event.ProcessExit, "Convert", LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result)).ConfigureAwait(false);
 			// In sequential PDF mode the output files are checked only after the last call, when
 			// the series has been written.
 			if (!param.ShouldConvertPdfSequentially || param.ShouldConvertPdfSequentially & isLastData)
@@ -166,7 +166,7 @@ namespace Elravo.Libraries.Converter
 		/// </summary>
 		internal async Task<Tuple<ImageFormatConvertParam, int>> ConfirmImageFormatConverterParam(ImageFormatConvertParam param)
 		{
-			await LogOutput.LogWriteAsync(LogOutput.Event.ProcessStart, "RemoveUnsupportedFormatFile", 1, null, LogOutput.oc(param)).ConfigureAwait(false);
+			await LogOutput.LogWriteAsync(LogOutput.Event.ProcessStart, "RemoveUnsupportedFormatFile", LogOutput.TypeMethodTrace, null, LogOutput.oc(param)).ConfigureAwait(false);
 			var paramForValidImagesBuilder = param.ToBuilder();
 			paramForValidImagesBuilder.InputFilesList.Clear();
 			if (param.OutputFileType == FileType.PDF)
@@ -198,20 +198,20 @@ namespace Elravo.Libraries.Converter
 				}
 			}
 
-			await LogOutput.LogWriteAsync(LogOutput.Event.ProcessExit, "RemoveUnSupportedFormatFile", 1, null, LogOutput.oc(countOfInvalidImageFiles, paramForValidImagesBuilder)).ConfigureAwait(false);
+			await LogOutput.LogWriteAsync(LogOutput.Event.ProcessExit, "RemoveUnSupportedFormatFile", LogOutput.TypeMethodTrace, null, LogOutput.oc(countOfInvalidImageFiles, paramForValidImagesBuilder)).ConfigureAwait(false);
 			return Tuple.Create(paramForValidImagesBuilder.Build(), countOfInvalidImageFiles);
 		}
 
 		public void Cancel()
 		{
 			// Blocks until the log is written, because Cancel is synchronous.
-			LogOutput.LogWriteAsync(LogOutput.Event.ProcessStart, "Cancel", 1, null, null).Wait();
+			LogOutput.LogWriteAsync(LogOutput.Event.ProcessStart, "Cancel", LogOutput.TypeMethodTrace, null, null).Wait();
 			if (cancellationTokenSource != null)
 			{
 				cancellationTokenSource.Cancel();
 				SetLastErrorInfo(ElravoCoreErrorCode.Cancel);
 			}
-			LogOutput.LogWriteAsync(LogOutput.Event.ProcessExit, "Cancel", 1, null, null).Wait();
+			LogOutput.LogWriteAsync(LogOutput.Event.ProcessExit, "Cancel", LogOutput.TypeMethodTrace, null, null).Wait();
 		}
 
 		public void DoPostAction()
@@ -335,7 +335,7 @@ namespace Elravo.Libraries.Converter
 		/// </summary>
 		internal IEnumerable<string> ConvertImageStreamFileListToMultiPageFormatFileByFileSaveSplit(IEnumerable<InputFileInfo> srcInputFiles, ImageFormatConvertParam param, CancellationToken token, Func<ImageFormatConvertParam, Tuple<ElravoCoreErrorCode, string>> convertFunc, Action<ImageConvertCallbackResult> callback = null)
 		{
-			LogOutput.LogWriteAsync(LogOutput.Event.ProcessStart, string.Empty, 1, null, LogOutput.oc(srcInputFiles, param, token, convertFunc)).Wait();
+			LogOutput.LogWriteAsync(LogOutput.Event.ProcessStart, string.Empty, LogOutput.TypeMethodTrace, null, LogOutput.oc(srcInputFiles, param, token, convertFunc)).Wait();
 			var tmpTempDirectory = GetFirstValidImageFilePath(param);
 			if (param.OutputFileNameRule.NameBlockCount == 0)
 			{
@@ -399,7 +399,7 @@ namespace Elravo.Libraries.Converter
 					processedFilesCountExceptBlankImage = 0;
 				}
 			}
-			LogOutput.LogWriteAsync(LogOutput.Event.ProcessExit, "End of all files", 1, null, LogOutput.oc(srcInputFiles)).Wait();
+			LogOutput.LogWriteAsync(LogOutput.Event.ProcessExit, "End of all files", LogOutput.TypeMethodTrace, null, LogOutput.oc(srcInputFiles)).Wait();
 		}
 
 		internal IEnumerable<string> ConvertImageStreamFileListToMultiPageFormatFile(IEnumerable<InputFileInfo> srcInputFiles, ImageFormatConvertParam param, CancellationToken token, Func<ImageFormatConvertParam, Tuple<ElravoCoreErrorCode, string>> convertFunc, Action<ImageConvertCallbackResult> callback = null)

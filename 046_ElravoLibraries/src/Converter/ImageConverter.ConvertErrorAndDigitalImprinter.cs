@@ -51,7 +51,7 @@ namespace Elravo.Libraries.Converter {
 
         public async Task<bool> DigitalImprinter(string filePath, Elravo.Libraries.Common.Imprinter.BsAdditionalImageProcessing.DigitalImprinterParam param) {
             try {
-                await Elravo.Common.Log.LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.BootingFinished, "Start DigitalImprinter", 1, null, Elravo.Common.Log.LogOutput.oc(filePath)).ConfigureAwait(false);
+                await Elravo.Common.Log.LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.BootingFinished, "Start DigitalImprinter", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, Elravo.Common.Log.LogOutput.oc(filePath)).ConfigureAwait(false);
 
                 bool result = false;
 

@@ -28,7 +28,7 @@ namespace Elravo.Libraries.Converter
         /// <returns>ファイル群のパスリスト</returns>
         private async Task<ImageConvertResult> ConvertToMultipageTiffImage(ImageFormatConvertParam param, Action<ImageConvertCallbackResult> callback, CancellationToken token)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.OperationStart, "ConvertToMultipageTiffImage", 1u, null, new object[] { param, callback, token }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.OperationStart, "ConvertToMultipageTiffImage", LogOutput.TypeMethodTrace, null, new object[] { param, callback, token }).ConfigureAwait(false);
             ImageConvertResult result = new ImageConvertResult();
 
             try
@@ -128,7 +128,7 @@ namespace Elravo.Libraries.Converter
                                     callback(new ImageConvertCallbackResult(savedFile, savedPageCount, srcFileInfo.Count));
                                     result.FileList.Add(savedFile);
                                 }
-                                await LogOutput.LogWriteAsync(LogOutput.Event.OperationEnd, "ConvertToMultipageTiffImage", 1u, null, new object[] { param, callback, token }).ConfigureAwait(false);
+                                await LogOutput.LogWriteAsync(LogOutput.Event.OperationEnd, "ConvertToMultipageTiffImage", LogOutput.TypeMethodTrace, null, new object[] { param, callback, token }).ConfigureAwait(false);
                                 return result;
                             }
                         }
@@ -148,7 +148,7 @@ namespace Elravo.Libraries.Converter
                 // On failure FileList is null rather than empty, and the error is returned instead
                 // of thrown.
                 result.FileList = null;
-                await LogOutput.LogWriteAsync(LogOutput.Event.ErrorOccurred, "ConvertToMultipageTiffImage", 8u, null, new object[] { param, callback, token }).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.ErrorOccurred, "ConvertToMultipageTiffImage", LogOutput.TypeCritical, null, new object[] { param, callback, token }).ConfigureAwait(false);
                 return result;
             }
         }
@@ -166,7 +166,7 @@ namespace Elravo.Libraries.Converter
             var result = new List<InputFileInfo>();
 
             // This method is synchronous, so the log writes are blocked on with Wait.
-            LogOutput.LogWriteAsync(LogOutput.Event.OperationStart, "ConvertToJpegImagesForBrImgPDF", 1u, null, new object[] { param, callback, token }).Wait();
+            LogOutput.LogWriteAsync(LogOutput.Event.OperationStart, "ConvertToJpegImagesForBrImgPDF", LogOutput.TypeMethodTrace, null, new object[] { param, callback, token }).Wait();
             try
             {
                 var firstValidImageFilePath = GetFirstValidImageFilePath(param);
@@ -330,13 +330,13 @@ namespace Elravo.Libraries.Converter
                     }
                 }
 
-                LogOutput.LogWriteAsync(LogOutput.Event.OperationEnd, "ConvertToJpegImagesForBrImgPDF", 1u, null, new object[] { param, callback, token }).Wait();
+                LogOutput.LogWriteAsync(LogOutput.Event.OperationEnd, "ConvertToJpegImagesForBrImgPDF", LogOutput.TypeMethodTrace, null, new object[] { param, callback, token }).Wait();
                 return Tuple.Create(result, jpegTempPath);
             }
             catch (Exception e)
             {
                 var ex = ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode, MajorCode.Common);
-                LogOutput.LogWriteAsync(LogOutput.Event.ErrorOccurred, "ConvertToJpegImagesForBrImgPDF", 8u, null, new object[] { e, ex, param, callback, token }).Wait();
+                LogOutput.LogWriteAsync(LogOutput.Event.ErrorOccurred, "ConvertToJpegImagesForBrImgPDF", LogOutput.TypeCritical, null, new object[] { e, ex, param, callback, token }).Wait();
                 // Any failure, including cancellation, is rethrown as a ElravoCoreException; pages
                 // already written stay in jpegTempPath.
                 throw ex;

@@ -37,7 +37,7 @@ namespace Elravo.Libraries.Converter
             }
             catch (Exception ex)
             {
-                _ = LogOutput.LogWriteAsync(LogOutput.Event.Error, "CleanupCSDK failed", 8, null, LogOutput.oc(ex)).ConfigureAwait(false);
+                _ = LogOutput.LogWriteAsync(LogOutput.Event.Error, "CleanupCSDK failed", LogOutput.TypeCritical, null, LogOutput.oc(ex)).ConfigureAwait(false);
             }
         }
 
@@ -48,7 +48,7 @@ namespace Elravo.Libraries.Converter
         {
             // Kept for compatibility; it does nothing and always reports success, so it cannot be
             // used to enable OCR.
-            await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "EnableOCR is called but nothing happend.", 1, null, new object?[] { licenseFile, companyName, productName, Engine.RECERR }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "EnableOCR is called but nothing happend.", LogOutput.TypeMethodTrace, null, new object?[] { licenseFile, companyName, productName, Engine.RECERR }).ConfigureAwait(false);
             return true;
         }
 
@@ -81,7 +81,7 @@ namespace Elravo.Libraries.Converter
                         }
                         else
                         {
-                            await LogOutput.LogWriteAsync(LogOutput.Event.Warning, "ICSDKLicenseHandler is not registerd. OCR isn't available now.", 2).ConfigureAwait(false);
+                            await LogOutput.LogWriteAsync(LogOutput.Event.Warning, "ICSDKLicenseHandler is not registerd. OCR isn't available now.", LogOutput.TypeDebug).ConfigureAwait(false);
                             isOCRAvailable = false;
                             return false;
                         }
@@ -89,7 +89,7 @@ namespace Elravo.Libraries.Converter
                         if (!licenseRegistered)
                         {
                             Engine.SetLicenseKey(licenseFile, key);
-                            await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "CSDK SetLicenseKey is called", 1, null, LogOutput.oc(Engine.RECERR)).ConfigureAwait(false);
+                            await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "CSDK SetLicenseKey is called", LogOutput.TypeMethodTrace, null, LogOutput.oc(Engine.RECERR)).ConfigureAwait(false);
                             if (Engine.RECERR != 0)
                             {
                                 CleanupCSDK();
@@ -111,7 +111,7 @@ namespace Elravo.Libraries.Converter
                         }
                         else
                         {
-                            await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "CSDK SetLicenseKey is already called", 1, null, LogOutput.oc(Engine.RECERR)).ConfigureAwait(false);
+                            await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "CSDK SetLicenseKey is already called", LogOutput.TypeMethodTrace, null, LogOutput.oc(Engine.RECERR)).ConfigureAwait(false);
                         }
 
                         // Initialize platform SDK
@@ -127,7 +127,7 @@ namespace Elravo.Libraries.Converter
                             throw new Exception("CSDK Initialization is failed " + Engine.RECERR.ToString());
                         }
                         isOCRAvailable = true;
-                        await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "OCR is enabled", 1, null, LogOutput.oc(Engine.RECERR)).ConfigureAwait(false);
+                        await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "OCR is enabled", LogOutput.TypeMethodTrace, null, LogOutput.oc(Engine.RECERR)).ConfigureAwait(false);
                     }
                 }
                 catch (CSDKException csdkEx)
@@ -135,13 +135,13 @@ namespace Elravo.Libraries.Converter
                     // Any failure is logged and swallowed; callers see only the false result.
                     isOCRAvailable = false;
                     CleanupCSDK();
-                    await LogOutput.LogWriteAsync(LogOutput.Event.Error, "CSDK exception", 8, null, new object?[] { csdkEx, SafeRecerr() }).ConfigureAwait(false);
+                    await LogOutput.LogWriteAsync(LogOutput.Event.Error, "CSDK exception", LogOutput.TypeCritical, null, new object?[] { csdkEx, SafeRecerr() }).ConfigureAwait(false);
                 }
                 catch (Exception ex)
                 {
                     isOCRAvailable = false;
                     CleanupCSDK();
-                    await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Exception", 8, null, new object?[] { ex, SafeRecerr() }).ConfigureAwait(false);
+                    await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Exception", LogOutput.TypeCritical, null, new object?[] { ex, SafeRecerr() }).ConfigureAwait(false);
                 }
                 finally
                 {
@@ -206,7 +206,7 @@ namespace Elravo.Libraries.Converter
 
         internal async Task<bool> EncryptPDF(string srcPDFFilePath, string destPDFFilePath, ImageFormatConvertParam param)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.Method, "EncryptPDF", 1, null, new object?[] { srcPDFFilePath, destPDFFilePath }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.Method, "EncryptPDF", LogOutput.TypeMethodTrace, null, new object?[] { srcPDFFilePath, destPDFFilePath }).ConfigureAwait(false);
             // 暗号化されたPDF のダウンロードが暗号化パスワードで再度暗号化できない不具合が見つかったので、Exceptionをどうにかハンドリングする。
             try
             {
@@ -230,7 +230,7 @@ namespace Elravo.Libraries.Converter
             {
                 // A source that cannot be opened for lack of a password is treated as already
                 // protected: it is copied through unchanged and counted as success.
-                await LogOutput.LogWriteAsync(LogOutput.Event.Error, "PDF is already encripted", 8, null, new object?[] { srcPDFFilePath, destPDFFilePath, param, ex }).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.Error, "PDF is already encripted", LogOutput.TypeCritical, null, new object?[] { srcPDFFilePath, destPDFFilePath, param, ex }).ConfigureAwait(false);
                 // File.Copy without overwrite throws if the destination already exists, and that
                 // exception is not caught here.
                 File.Copy(srcPDFFilePath, destPDFFilePath);
@@ -238,7 +238,7 @@ namespace Elravo.Libraries.Converter
             }
             catch (Exception ex)
             {
-                await LogOutput.LogWriteAsync(LogOutput.Event.Error, "PDF encription is failed", 8, null, new object?[] { srcPDFFilePath, destPDFFilePath, param, ex }).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.Error, "PDF encription is failed", LogOutput.TypeCritical, null, new object?[] { srcPDFFilePath, destPDFFilePath, param, ex }).ConfigureAwait(false);
                 return false;
             }
             return true;
@@ -251,7 +251,7 @@ namespace Elravo.Libraries.Converter
         /// <returns>Image Convert 結果</returns>
         private async Task<ImageConvertResult> ConvertToOCRedFileByCSDK(ImageFormatConvertParam param, Action<ImageConvertCallbackResult>? callback, CancellationToken token)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.Method, "ConvertToOCRedFileByCSDK", 1, null, new object?[] { param, callback, token }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.Method, "ConvertToOCRedFileByCSDK", LogOutput.TypeMethodTrace, null, new object?[] { param, callback, token }).ConfigureAwait(false);
             var firstValidImageFilePath = GetFirstValidImageFilePath(param);
             var dateTime = GetFirstFileCreationOrScannedDate(param, firstValidImageFilePath);
             var result = new ImageConvertResult() { ErrorInfo = new ElravoErrorInfo(ElravoCoreErrorCode.OK, null) };
@@ -603,7 +603,7 @@ namespace Elravo.Libraries.Converter
                     #endregion
                 }
             }).ConfigureAwait(false);
-            await LogOutput.LogWriteAsync(LogOutput.Event.MethodEnd, "ConvertToOCRedFileByCSDK", 1, null, new object?[] { param, callback, token }).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.MethodEnd, "ConvertToOCRedFileByCSDK", LogOutput.TypeMethodTrace, null, new object?[] { param, callback, token }).ConfigureAwait(false);
             return result;
         }
 
@@ -639,14 +639,14 @@ namespace Elravo.Libraries.Converter
                             targetImage.RotateFlip(rotateDictionary[inputFileInfo.RotageDegree]);
                             targetImage.Save(rotatedFilePath);
                         }
-                        await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "Done image rotate", 1, null, LogOutput.oc(inputFileInfo)).ConfigureAwait(false);
+                        await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "Done image rotate", LogOutput.TypeMethodTrace, null, LogOutput.oc(inputFileInfo)).ConfigureAwait(false);
                     }
                     // 画像ファイルを読み込む
                     using (ImageFile imagefile = new ImageFile(rotatedFilePath, Kofax.OmniPageCSDK.ArgTypes.FILEOPENMODE.FILEOPENMODE_READONLY, Kofax.OmniPageCSDK.ArgTypes.IMF_FORMAT.FF_BMP, settings))
                     {
                         for (var pageNum = 0; pageNum < imagefile.PageCount; pageNum++)
                         {
-                            await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "Now converting", 1, null, new object?[] { imagefile, pageNum }).ConfigureAwait(false);
+                            await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "Now converting", LogOutput.TypeMethodTrace, null, new object?[] { imagefile, pageNum }).ConfigureAwait(false);
                             // ページを作成する
                             using (Page page = new Page(imagefile, pageNum, settings, false))
                             {

@@ -126,12 +126,12 @@ namespace Elravo.Libraries.Converter
 					// Cancellation is checked only here before the long conversion; once it
 					// starts, the token is handed to the engine call.
 					token.ThrowIfCancellationRequested();
-					await LogOutput.LogWriteAsync(LogOutput.Event.Info, "Start Convert", 1, null, tempOPDfile, param).ConfigureAwait(false);
+					await LogOutput.LogWriteAsync(LogOutput.Event.Info, "Start Convert", LogOutput.TypeMethodTrace, null, tempOPDfile, param).ConfigureAwait(false);
 
 					// Convert for a selected image file tempOPDfile and the result is saved tempOPDfile *.opd
 					totalPages = await converter.ConvertByCSDKProc(settings, param, outputFile, tempOPDfile, tempRtfFileList, callback, token).ConfigureAwait(false);
 
-					await LogOutput.LogWriteAsync(LogOutput.Event.Info, "Document convert is done", 1, null, LogOutput.oc(param, callback, token, settings)).ConfigureAwait(false);
+					await LogOutput.LogWriteAsync(LogOutput.Event.Info, "Document convert is done", LogOutput.TypeMethodTrace, null, LogOutput.oc(param, callback, token, settings)).ConfigureAwait(false);
 
 					// OutputFormatを複数ファイル作成するのがPDFと決まっているので、pdf化のみ考慮する。
 					if ((param.OutputFileType == FileType.PDF || param.OutputFileType == FileType.PDF_COMPACT) && param.PagesPerFile != int.MaxValue)
@@ -149,7 +149,7 @@ namespace Elravo.Libraries.Converter
 
 							if (!File.Exists(temppdff))
 							{
-								await LogOutput.LogWriteAsync(LogOutput.Event.Error, "File is not converted by CSDK", 8, null, outputFile, Engine.RECERR, temppdff).ConfigureAwait(false);
+								await LogOutput.LogWriteAsync(LogOutput.Event.Error, "File is not converted by CSDK", LogOutput.TypeCritical, null, outputFile, Engine.RECERR, temppdff).ConfigureAwait(false);
 								throw new ElravoCoreException(string.Format("Engine.RECERR is {0}", Engine.RECERR), ElravoCoreErrorCode.CsdkConvertFailed);
 							}
 
@@ -175,7 +175,7 @@ namespace Elravo.Libraries.Converter
 							perPage.TotalPage = totalPages;
 							perPage.FilePath = pdff;
 							result.FileList.Add(perPage.FilePath);
-							await LogOutput.LogWriteAsync(LogOutput.Event.Callback, "Callback for Output file", 1, null, pdff, perPage).ConfigureAwait(false);
+							await LogOutput.LogWriteAsync(LogOutput.Event.Callback, "Callback for Output file", LogOutput.TypeMethodTrace, null, pdff, perPage).ConfigureAwait(false);
 
 							// The callback fires once per finished part, after the rename, so
 							// FilePath is always the final name.
@@ -186,7 +186,7 @@ namespace Elravo.Libraries.Converter
 					}
 					else
 					{
-						await LogOutput.LogWriteAsync(LogOutput.Event.Info, "Output file", 1, null, outputFile).ConfigureAwait(false);
+						await LogOutput.LogWriteAsync(LogOutput.Event.Info, "Output file", LogOutput.TypeMethodTrace, null, outputFile).ConfigureAwait(false);
 						if (!File.Exists(outputFile))
 						{
 							bool isRetry = false;
@@ -223,7 +223,7 @@ namespace Elravo.Libraries.Converter
 							// リトライしても追加されていない場合は本エラーを返却する
 							if (!isRetry)
 							{
-								await LogOutput.LogWriteAsync(LogOutput.Event.Error, "File is not converted by CSDK", 1, null, outputFile, Engine.RECERR).ConfigureAwait(false);
+								await LogOutput.LogWriteAsync(LogOutput.Event.Error, "File is not converted by CSDK", LogOutput.TypeMethodTrace, null, outputFile, Engine.RECERR).ConfigureAwait(false);
 								throw new ElravoCoreException(string.Format("Engine.RECERR is {0}", Engine.RECERR), ElravoCoreErrorCode.CsdkConvertFailed);
 							}
 						}
@@ -236,7 +236,7 @@ namespace Elravo.Libraries.Converter
 						result.FileList.Add(temppResult.FilePath);
 					}
 
-					await LogOutput.LogWriteAsync(LogOutput.Event.Info, "End", 1, null, outputFile).ConfigureAwait(false);
+					await LogOutput.LogWriteAsync(LogOutput.Event.Info, "End", LogOutput.TypeMethodTrace, null, outputFile).ConfigureAwait(false);
 				}
 			}
 			catch (CSDKException e)
@@ -271,7 +271,7 @@ namespace Elravo.Libraries.Converter
 			}
 			catch (OperationCanceledException ex)
 			{
-				await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Canceled", 1).ConfigureAwait(false);
+				await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Canceled", LogOutput.TypeMethodTrace).ConfigureAwait(false);
 
 				converter.CleanupCSDK();
 
@@ -281,7 +281,7 @@ namespace Elravo.Libraries.Converter
 			}
 			catch (ElravoCoreException e)
 			{
-				await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Elravo Core Exception", 8, null, e, param).ConfigureAwait(false);
+				await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Elravo Core Exception", LogOutput.TypeCritical, null, e, param).ConfigureAwait(false);
 
 				converter.CleanupCSDK();
 
@@ -291,7 +291,7 @@ namespace Elravo.Libraries.Converter
 			}
 			catch (Exception e)
 			{
-				await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Some Exception", 8, null, e, param).ConfigureAwait(false);
+				await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Some Exception", LogOutput.TypeCritical, null, e, param).ConfigureAwait(false);
 
 				converter.CleanupCSDK();
 

@@ -50,7 +50,7 @@ namespace Elravo.Libraries.Converter
             Func<ImageFormatConvertParam, Tuple<ElravoCoreErrorCode, string>> convertFunc,
             Action<ImageConvertCallbackResult> callback = null)
         {
-            LogOutput.LogWriteAsync(LogOutput.Event.Info, "", 1, null,
+            LogOutput.LogWriteAsync(LogOutput.Event.Info, "", LogOutput.TypeMethodTrace, null,
                 LogOutput.oc(srcInputFiles, param, token, convertFunc)).Wait();
 
             string firstValidImagefile = GetFirstValidImageFilePath(param);
@@ -112,7 +112,7 @@ namespace Elravo.Libraries.Converter
                         break;
                     case SeparationType.BLANK_PAGE:
                         LogOutput.LogWriteAsync(LogOutput.Event.Debug,
-                            $"Separation page info: PageIndex: {currentPage} Is blank page: {src.IsBlank}", 4, null,
+                            $"Separation page info: PageIndex: {currentPage} Is blank page: {src.IsBlank}", LogOutput.TypeAnalysis, null,
                             LogOutput.oc(srcInputFiles, param, token, convertFunc));
 
                         // In duplex, a split happens only on the back side (even page) when both
@@ -152,7 +152,7 @@ namespace Elravo.Libraries.Converter
                                 p.Guid == separationSetting.ZonalOcrSetting.SelectedId)?.Value) ?? String.Empty;
 
                         LogOutput.LogWriteAsync(LogOutput.Event.Debug,
-                            $"Separation page info: PageIndex: {currentPage} OCR value: {ocrValue}", 4, null,
+                            $"Separation page info: PageIndex: {currentPage} OCR value: {ocrValue}", LogOutput.TypeAnalysis, null,
                             LogOutput.oc(srcInputFiles, param, token, convertFunc));
                         // For OCR, the compare value is always applied. Barcode instead follows
                         // ShouldUseCompareValue.
@@ -178,7 +178,7 @@ namespace Elravo.Libraries.Converter
                             String.Empty;
 
                         LogOutput.LogWriteAsync(LogOutput.Event.Debug,
-                            $"Separation page info: PageIndex: {currentPage} Barcode value: {barcodeValue}", 4, null,
+                            $"Separation page info: PageIndex: {currentPage} Barcode value: {barcodeValue}", LogOutput.TypeAnalysis, null,
                             LogOutput.oc(srcInputFiles, param, token, convertFunc));
                         isSourceImageCreated = IsStringMatched(barcodeValue,
                             separationSetting.BarcodeSetting.CompareValue,
@@ -265,7 +265,7 @@ namespace Elravo.Libraries.Converter
                 fileIndex++;
             }
 
-            LogOutput.LogWriteAsync(LogOutput.Event.End, "End of all files", 1, null,
+            LogOutput.LogWriteAsync(LogOutput.Event.End, "End of all files", LogOutput.TypeMethodTrace, null,
                 LogOutput.oc(srcInputFiles)).Wait();
 
             // Local function to convert the collected pages into one output file

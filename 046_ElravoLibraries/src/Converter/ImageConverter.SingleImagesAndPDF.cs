@@ -34,7 +34,7 @@ namespace Elravo.Libraries.Converter
         /// <returns></returns>
         private async Task<ImageConvertResult> ConvertToSingleCommonImages(ImageFormatConvertParam param, Action<ImageConvertCallbackResult> callback, CancellationToken token, bool ignoreBlank = true)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.IN, "ConvertToSingleCommonImages", 1, null, LogOutput.oc(param, callback, token)).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.IN, "ConvertToSingleCommonImages", LogOutput.TypeMethodTrace, null, LogOutput.oc(param, callback, token)).ConfigureAwait(false);
             var result = new ImageConvertResult();
 
             try
@@ -117,7 +117,7 @@ namespace Elravo.Libraries.Converter
                     }
                 }
 
-                await LogOutput.LogWriteAsync(LogOutput.Event.OUT, "ConvertToSingleCommonImages", 1, null, LogOutput.oc(param, callback, token)).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.OUT, "ConvertToSingleCommonImages", LogOutput.TypeMethodTrace, null, LogOutput.oc(param, callback, token)).ConfigureAwait(false);
                 return result;
             }
             catch (Exception ex)
@@ -127,7 +127,7 @@ namespace Elravo.Libraries.Converter
                 // On failure, FileList is set to null and not left partly filled, so callers test
                 // ErrorInfo and do not trust FileList.
                 result.FileList = null;
-                await LogOutput.LogWriteAsync(LogOutput.Event.ERR, "ConvertToSingleCommonImages", 8, null, LogOutput.oc(param, callback, token));
+                await LogOutput.LogWriteAsync(LogOutput.Event.ERR, "ConvertToSingleCommonImages", LogOutput.TypeCritical, null, LogOutput.oc(param, callback, token));
                 return result;
             }
         }
@@ -215,7 +215,7 @@ namespace Elravo.Libraries.Converter
         /// <param name="format"></param>
         private async Task CommonSingleImageConverter(Image srcImage, string dstStr, ImageFormat format, int quality = 100)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.IN, "In CommonSingleImageConverter", 1, null, LogOutput.oc(srcImage, dstStr, format, quality)).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.IN, "In CommonSingleImageConverter", LogOutput.TypeMethodTrace, null, LogOutput.oc(srcImage, dstStr, format, quality)).ConfigureAwait(false);
 
             await Task.Run(() =>
             {
@@ -276,7 +276,7 @@ namespace Elravo.Libraries.Converter
         /// <returns><c>ElravoErrorInfo.ErrorCode</c>がRodemCoreErrorCode.Noneの</returns>
         internal async Task<ImageConvertResult> ConvertToPDF(ImageFormatConvertParam param, bool isFirstPage, bool isLastData, Action<ImageConvertCallbackResult> callback, CancellationToken token)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.IN, "", 1, null, LogOutput.oc(param, callback, token)).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.IN, "", LogOutput.TypeMethodTrace, null, LogOutput.oc(param, callback, token)).ConfigureAwait(false);
 
             var result = new ImageConvertResult();
             result.FileList = new List<string>();
@@ -446,7 +446,7 @@ namespace Elravo.Libraries.Converter
                     {
                         if (File.Exists(f.Item2)) { File.Delete(f.Item2); }
 
-                        LogOutput.LogWriteAsync(LogOutput.Event.ERR, "File is deleted by cancel", 1, result.ErrorInfo, result, f.Item2).Wait();
+                        LogOutput.LogWriteAsync(LogOutput.Event.ERR, "File is deleted by cancel", LogOutput.TypeMethodTrace, result.ErrorInfo, result, f.Item2).Wait();
                     }
                 }
                 // Cancellation is thrown again after cleanup and not turned into an error result,
@@ -476,7 +476,7 @@ namespace Elravo.Libraries.Converter
                 }
             }
 
-            LogOutput.LogWriteAsync(LogOutput.Event.OUT, "", 1, null, result).Wait();
+            LogOutput.LogWriteAsync(LogOutput.Event.OUT, "", LogOutput.TypeMethodTrace, null, result).Wait();
             return result;
         }
 

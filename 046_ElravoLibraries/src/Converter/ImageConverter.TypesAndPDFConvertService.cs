@@ -241,7 +241,7 @@ namespace Elravo.Libraries.Converter
         {
             try
             {
-                await LogOutput.LogWriteAsync(LogOutput.Event.Trace, "Start Invert BlackAndWhite", 1, null, LogOutput.oc(filePath)).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.Trace, "Start Invert BlackAndWhite", LogOutput.TypeMethodTrace, null, LogOutput.oc(filePath)).ConfigureAwait(false);
                 var resultOfInvertBlackAndWhite = false;
                 // The working copy sits beside the source with a random name and the same
                 // extension, so it is on the same volume. It is deleted only on success; on any
@@ -359,7 +359,7 @@ namespace Elravo.Libraries.Converter
             // replaced. Colour profile buffers are allocated in unmanaged memory here and must be
             // freed before every return. Each free is guarded by a zero check and followed by a
             // reset, so running a release block twice does nothing.
-            await LogOutput.LogWriteAsync(LogOutput.Event.Debug, "", 1, null, LogOutput.oc(filePath, param)).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.Debug, "", LogOutput.TypeMethodTrace, null, LogOutput.oc(filePath, param)).ConfigureAwait(false);
 
             var digitalImprinter = new DigitalImprinter(param);
 
@@ -543,7 +543,7 @@ namespace Elravo.Libraries.Converter
                             {
                                 //Since the reach limit of file size in a certain amount of writing, and closing is also display failure.
                                 default:
-                                    await LogOutput.LogWriteAsync(LogOutput.Event.Critical, ex.Message, 1, null, LogOutput.oc(filePath)).ConfigureAwait(false);
+                                    await LogOutput.LogWriteAsync(LogOutput.Event.Critical, ex.Message, LogOutput.TypeMethodTrace, null, LogOutput.oc(filePath)).ConfigureAwait(false);
                                     return false;
                                 case "System.ArgumentException":
                                     break;
@@ -567,7 +567,7 @@ namespace Elravo.Libraries.Converter
                     }
                     else
                     {
-                        await LogOutput.LogWriteAsync(LogOutput.Event.Critical, "imageWidth and imageHeight don't match buffer length.", 1,
+                        await LogOutput.LogWriteAsync(LogOutput.Event.Critical, "imageWidth and imageHeight don't match buffer length.", LogOutput.TypeMethodTrace,
                            ErrorManager.MakeErrorInfo(CommonCoreErrorReason.InvalidImageLength), LogOutput.oc(filePath)).ConfigureAwait(false);
                         return false;
                     }
@@ -575,7 +575,7 @@ namespace Elravo.Libraries.Converter
             }
             else
             {
-                await LogOutput.LogWriteAsync(LogOutput.Event.Critical, "rasterType is invalid", 1,
+                await LogOutput.LogWriteAsync(LogOutput.Event.Critical, "rasterType is invalid", LogOutput.TypeMethodTrace,
                     ErrorManager.MakeErrorInfo(CommonCoreErrorReason.InvalidRasterType), LogOutput.oc(filePath)).ConfigureAwait(false);
                 return false;
             }
@@ -727,7 +727,7 @@ namespace Elravo.Libraries.Converter
                  ExtraColorProfile extraColorProfile = null)
             {
 
-                LogOutput.LogWriteAsync(LogOutput.Event.Debug, "", 1, null, LogOutput.oc(images, param, callback, token,pdfPassword)).Wait();
+                LogOutput.LogWriteAsync(LogOutput.Event.Debug, "", LogOutput.TypeMethodTrace, null, LogOutput.oc(images, param, callback, token,pdfPassword)).Wait();
 
                 NativeMethods.COLOR_PROFILE profile = new NativeMethods.COLOR_PROFILE();
                 profile.color.lpData = IntPtr.Zero;
@@ -801,7 +801,7 @@ namespace Elravo.Libraries.Converter
                                 if (!pdfSettingResult)
                                 {
                                     NativeMethods.BrImgPdfClose();
-                                    LogOutput.LogWriteAsync(LogOutput.Event.Critical, "PDFPasswordSetupError", 8, null).Wait();
+                                    LogOutput.LogWriteAsync(LogOutput.Event.Critical, "PDFPasswordSetupError", LogOutput.TypeCritical, null).Wait();
                                     return new Tuple<ConvertError, string>(ConvertError.PDFPasswordSetupError, string.Empty);
                                 }
                             }
@@ -906,7 +906,7 @@ namespace Elravo.Libraries.Converter
                             TotalPage = images.Count()
                         };
 
-                        LogOutput.LogWriteAsync(LogOutput.Event.Verbose, "", 1, null, LogOutput.oc(result)).Wait();
+                        LogOutput.LogWriteAsync(LogOutput.Event.Verbose, "", LogOutput.TypeMethodTrace, null, LogOutput.oc(result)).Wait();
 
                         if (callback != null)
                         {
@@ -956,7 +956,7 @@ namespace Elravo.Libraries.Converter
                         }
                     }
 
-                    LogOutput.LogWriteAsync(LogOutput.Event.Warning, "", 1, null, LogOutput.oc(errList)).Wait();
+                    LogOutput.LogWriteAsync(LogOutput.Event.Warning, "", LogOutput.TypeMethodTrace, null, LogOutput.oc(errList)).Wait();
 
                     // This is reached only when the image list is empty, and it returns Success
                     // with an empty path.

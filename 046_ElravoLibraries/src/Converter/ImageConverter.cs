@@ -133,7 +133,7 @@ namespace Elravo.Libraries.Converter
             catch (Exception ex)
             {
                 await LogOutput.LogWriteAsync(LogOutput.Event.Exception,
-                    $"Exception in WinDesktop convert , ignore {ex.Message}", 8, null, LogOutput.oc(param, callback, token, ex)).ConfigureAwait(false);
+                    $"Exception in WinDesktop convert , ignore {ex.Message}", LogOutput.TypeCritical, null, LogOutput.oc(param, callback, token, ex)).ConfigureAwait(false);
 
                 // If creating or checking the folder failed, the folder is only retried when an
                 // IFileIO service can confirm it is writable. Without one, the failure is logged
@@ -146,7 +146,7 @@ namespace Elravo.Libraries.Converter
                         )
                     {
                         await LogOutput.LogWriteAsync(LogOutput.Event.FunctionEnded,
-                            $"IFileIO is not registered, can not confirm folder", 8, null, param)
+                            $"IFileIO is not registered, can not confirm folder", LogOutput.TypeCritical, null, param)
                         .ConfigureAwait(false);
 
                         throw new ElravoCoreException(ElravoCoreErrorCode.ScanOutputFolderNotFound);
@@ -166,7 +166,7 @@ namespace Elravo.Libraries.Converter
                     catch (Exception dotNetException)
                     {
                         await LogOutput.LogWriteAsync(LogOutput.Event.FunctionEnded, $"{param.OutputDirectory} is not there",
-                            8, null, param, dotNetException).ConfigureAwait(false);
+                            LogOutput.TypeCritical, null, param, dotNetException).ConfigureAwait(false);
                         // If directory creation fails again here, an error result is returned
                         // instead of an exception.
                         return new Result()
@@ -176,7 +176,7 @@ namespace Elravo.Libraries.Converter
                 else
                 {
                     await LogOutput.LogWriteAsync(LogOutput.Event.FunctionEnded,
-                        $"IFileIO is not registered, can not confirm folder", 8, null, param).ConfigureAwait(false);
+                        $"IFileIO is not registered, can not confirm folder", LogOutput.TypeCritical, null, param).ConfigureAwait(false);
                 }
             }
 
@@ -341,7 +341,7 @@ namespace Elravo.Libraries.Converter
 
                 result.ErrorInfo = new ElravoErrorInfo(exceptionForWCF);
                 result.FileList = null;
-                await LogOutput.LogWriteAsync(LogOutput.Event.Exception, "ConvertToSingleJpegImages", 8, null, LogOutput.oc(param, callback, token));
+                await LogOutput.LogWriteAsync(LogOutput.Event.Exception, "ConvertToSingleJpegImages", LogOutput.TypeCritical, null, LogOutput.oc(param, callback, token));
                 return result;
             }
 

@@ -111,7 +111,7 @@ namespace Elravo.Libraries.Converter
             await LogOutput
                 .LogWriteAsync( LogOutput.Event.Start, 
                 "in ConvertPDFToSearchablePDF",
-                8, 
+                LogOutput.TypeCritical, 
                 null,
                 param, srcPDFFilePath )
                 .ConfigureAwait(false);
@@ -215,7 +215,7 @@ namespace Elravo.Libraries.Converter
                 // ログ
                 await LogOutput
                     .LogWriteAsync(LogOutput.Event.Error, "CSDK exception has occurd",
-                    8, null,
+                    LogOutput.TypeCritical, null,
                     cex, param)
                     .ConfigureAwait(false);
 
@@ -307,11 +307,11 @@ namespace Elravo.Libraries.Converter
             {
                 SetLastErrorInfo(ElravoCoreErrorCode.ConvertFileFailed);
                 await LogOutput.LogWriteAsync(LogOutput.Event.Error ,"",
-                    8, GetLastErrorInfo()).ConfigureAwait(false);
+                    LogOutput.TypeCritical, GetLastErrorInfo()).ConfigureAwait(false);
                 throw new ElravoCoreException(ex, ElravoCoreErrorCode.ConvertFileFailed);
             }
 
-            await LogOutput.LogWriteAsync( LogOutput.Event.Info, "", 1, null, capability).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync( LogOutput.Event.Info, "", LogOutput.TypeMethodTrace, null, capability).ConfigureAwait(false);
             return capability;
         }
 
@@ -511,7 +511,7 @@ namespace Elravo.Libraries.Converter
 
                                 using (var page = new Kofax.OmniPageCSDK.Objects.Page(inputFile, Kofax.OmniPageCSDK.ArgTypes.RecAPIConstants.IMGF_FIRSTPAGE, settings))
                                 {
-                                    await LogOutput.LogWriteAsync(LogOutput.Event.Debug, "Now rotating", 1, null, inputFile, page).ConfigureAwait(false);
+                                    await LogOutput.LogWriteAsync(LogOutput.Event.Debug, "Now rotating", LogOutput.TypeMethodTrace, null, inputFile, page).ConfigureAwait(false);
                                     page.Preprocess();
                                     string tempFile = Path.Combine(Path.GetTempPath(), Path.GetTempFileName());
                                     tempFiles.Add(tempFile);
@@ -607,7 +607,7 @@ namespace Elravo.Libraries.Converter
                         }
                         catch (Exception exc)
                         {
-                            await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Unexpected exception in Auto rotate.", 8, null, exc).ConfigureAwait(false);
+                            await LogOutput.LogWriteAsync(LogOutput.Event.Error, "Unexpected exception in Auto rotate.", LogOutput.TypeCritical, null, exc).ConfigureAwait(false);
                             outputPathList.Add(inputFile);
 
                             callback?.Invoke(inputFile);

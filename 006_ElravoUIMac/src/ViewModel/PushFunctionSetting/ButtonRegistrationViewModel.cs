@@ -78,7 +78,7 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
                         return;
                     }
 
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", 1u);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", LogOutput.TypeMethodTrace);
                     Dismiss();
                 }));
             }
@@ -103,7 +103,7 @@ namespace Elravo.UI.Mac.ViewModel.PushFunctionSetting
             {
                 return okCommand ?? (okCommand = new ElravoMvxCommand(async () =>
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", 1u);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", LogOutput.TypeMethodTrace);
                     // Pages whose active part never finished loading are skipped and keep their
                     // stored workflow.
                     ButtonRegistrationSettingViewModels.ToList().ForEach(x =>

@@ -74,7 +74,7 @@ namespace Elravo.UI.Mac.Views.Custom
                     {
                         // Blocks the setter, usually on the UI thread, until the log write
                         // finishes.
-                        LogOutput.LogWriteAsync(LogOutput.Event.Error, "NSImage creation error.", 1u, new ElravoErrorInfo(ex)).Wait();
+                        LogOutput.LogWriteAsync(LogOutput.Event.Error, "NSImage creation error.", LogOutput.TypeMethodTrace, new ElravoErrorInfo(ex)).Wait();
                     }
                 }
                 else

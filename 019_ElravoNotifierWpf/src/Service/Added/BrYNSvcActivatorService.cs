@@ -44,7 +44,7 @@ namespace Elravo.Notifier.Wpf.Service
             }
             catch (Exception e)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.BfLogError, $"{ServiceName} is not started: {e.Message}", 8);
+                LogOutput.LogWriteAsync(LogOutput.Event.BfLogError, $"{ServiceName} is not started: {e.Message}", LogOutput.TypeCritical);
             }
         }
 

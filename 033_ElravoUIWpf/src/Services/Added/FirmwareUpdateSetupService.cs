@@ -67,7 +67,7 @@ namespace Elravo.UI.Wpf.Services
             var result = Task.Run(() => RDI.Resolve<IFirmwareUpdateSetup>().UpdateAsync(device, string.Empty, setup)).GetAwaiter().GetResult();
             if (result != ElravoCoreErrorCode.ELRAVO_OPERATION_FINISH_ABSOLUTE)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.ErrorMessageOutput, $"Firmware update schedule not changed: {result}", 8);
+                LogOutput.LogWriteAsync(LogOutput.Event.ErrorMessageOutput, $"Firmware update schedule not changed: {result}", LogOutput.TypeCritical);
                 return false;
             }
             current = new FirmwareUpdateSetup(setup);

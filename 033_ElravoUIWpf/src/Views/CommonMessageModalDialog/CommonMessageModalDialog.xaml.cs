@@ -30,7 +30,7 @@ namespace Elravo.UI.Wpf.Views.CommonMessageModalDialog
 
         private async void MetroWindow_Loaded(object sender, RoutedEventArgs e)
         {
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceView", 1u, null, null, "", "", "", 0, 0);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceView", LogOutput.TypeMethodTrace, null, null, "", "", "", 0, 0);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace Elravo.UI.Wpf.Views.WorkflowHandling
         /// </summary>
         private async void MvxWpfView_Loaded(object sender, RoutedEventArgs e)
         {
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceView", 1);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceView", LogOutput.TypeMethodTrace);
         }
     }
 }

@@ -23,7 +23,7 @@ namespace Elravo.Libraries.Shared.Email
 
         public async Task<bool> SendAsync(EmailMessageParam messageParam, SMTPServerParam serverParam)
         {
-            await LogOutput.LogWriteAsync(LogOutput.Event.Entering, "SendAsync Start", 1,null,LogOutput.oc(messageParam,serverParam)).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.Entering, "SendAsync Start", LogOutput.TypeMethodTrace,null,LogOutput.oc(messageParam,serverParam)).ConfigureAwait(false);
 
             var openedStreams = new List<Stream>();
             try
@@ -140,7 +140,7 @@ namespace Elravo.Libraries.Shared.Email
                 }
             }
 
-            await LogOutput.LogWriteAsync(LogOutput.Event.Exiting, "SendAsync End", 1, null, LogOutput.oc(messageParam,serverParam)).ConfigureAwait(false);
+            await LogOutput.LogWriteAsync(LogOutput.Event.Exiting, "SendAsync End", LogOutput.TypeMethodTrace, null, LogOutput.oc(messageParam,serverParam)).ConfigureAwait(false);
             return true;
         }
     }

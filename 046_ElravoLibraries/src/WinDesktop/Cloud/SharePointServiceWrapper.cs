@@ -144,7 +144,7 @@ namespace Elravo.Libraries.WinDesktop.Cloud
                             newFilePaths.Add(Path.Combine(dirName, newfileName));
                         }
 
-                        LogOutput.LogWriteAsync(LogOutput.Event.DEV_ERROR_STOP, $"CheckFileListFunc", 2, null,
+                        LogOutput.LogWriteAsync(LogOutput.Event.DEV_ERROR_STOP, $"CheckFileListFunc", LogOutput.TypeDebug, null,
                             objects: new object[] { filelistOnServer, orignalfilePathList, newFilePaths });
                         return newFilePaths;
                     });

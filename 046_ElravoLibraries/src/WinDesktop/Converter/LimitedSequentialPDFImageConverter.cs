@@ -82,7 +82,7 @@ namespace Elravo.Libraries.WinDesktop.Converter {
                 // Open the temporary pdf file as OverWrite mode
                 // OverWrite flag equals True.
                 if (!NativeMethods.BrImgPdfOpenOverWrite(this.tempPDFFilePath, true)) {
-                    Elravo.Common.Log.LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.Error, "PDFOpenError", 1, null, null).Wait();
+                    Elravo.Common.Log.LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.Error, "PDFOpenError", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, null).Wait();
                     // 259 and 247 mirror the classic Windows limits for full file paths and
                     // directory paths, so an over-long path is reported as too long rather than as
                     // a generic open error.
@@ -140,7 +140,7 @@ namespace Elravo.Libraries.WinDesktop.Converter {
                             if (!NativeMethods.BrImgPdfSetColorProfile(ref pColorProfile)) {
                                 // A failed profile call is only logged, and the PDF continues
                                 // without the profiles.
-                                Elravo.Common.Log.LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.Error, "BrImageSetColorProfile is failed.", 1, null, null).Wait();
+                                Elravo.Common.Log.LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.Error, "BrImageSetColorProfile is failed.", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, null).Wait();
                             }
                         }
                         else {
@@ -151,7 +151,7 @@ namespace Elravo.Libraries.WinDesktop.Converter {
                     }
                     else {
                         DoPostAction();
-                        Elravo.Common.Log.LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.Error, "Invalid OutputFileType Error", 1, null, null).Wait();
+                        Elravo.Common.Log.LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.Error, "Invalid OutputFileType Error", Elravo.Common.Log.LogOutput.TypeMethodTrace, null, null).Wait();
                         // Any other output type is rejected with the setup error code after
                         // cleanup.
                         return ConvertError.PDFPasswordSetupError;

@@ -126,7 +126,7 @@ namespace Elravo.Libraries.WinDesktop.Util
             catch (Exception ex)
             {
                 // 강제 종료 중 예외가 나도 프로세스는 이어져야 함
-                LogOutput.LogWriteAsync(LogOutput.Event.Error, "CleanupCSDK failed", 8, null, LogOutput.oc(ex)).ConfigureAwait(false);
+                LogOutput.LogWriteAsync(LogOutput.Event.Error, "CleanupCSDK failed", LogOutput.TypeCritical, null, LogOutput.oc(ex)).ConfigureAwait(false);
             }
         }
 

@@ -84,7 +84,7 @@ namespace Elravo.Libraries.Mac.Email
             }
             catch (Exception e)
             {
-                await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR_OCCURRED, Elravo.Common.Log.LogCode.EXCEPTION, 8, Elravo.Common.Log.LogOutput.ObjectContainer(e)).ConfigureAwait(false);
+                await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR_OCCURRED, Elravo.Common.Log.LogCode.EXCEPTION, Elravo.Common.Log.LogOutput.TypeCritical, Elravo.Common.Log.LogOutput.ObjectContainer(e)).ConfigureAwait(false);
                 result = false;
             }
 

@@ -35,18 +35,18 @@ namespace Elravo.Libraries.Mac.PDF
         {
             // Logging is waited on synchronously here, so Initialize blocks until each log write
             // completes.
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCING_START, LogCode.NONE, 1, null, LogOutput.ObjectContainer(srcFile), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "Initialize", 26).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCING_START, LogCode.NONE, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(srcFile), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "Initialize", 26).Wait();
 
             // On a missing file this throws, and any previously set srcFile is kept.
             if (!File.Exists(srcFile))
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR_OCCURRED, LogCode.LOGIC_ERROR_PRECONDITION_START, 2, null, LogOutput.ObjectContainer(srcFile), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "Initialize", 29).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR_OCCURRED, LogCode.LOGIC_ERROR_PRECONDITION_START, LogOutput.TypeDebug, null, LogOutput.ObjectContainer(srcFile), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "Initialize", 29).Wait();
                 throw new ElravoCoreException(ElravoCoreErrorCode.ERR_BASE_FILE_NOT_FOUND);
             }
 
             this.srcFile = srcFile;
 
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCING_END, LogCode.NONE, 1, null, null, "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "Initialize", 34).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCING_END, LogCode.NONE, LogOutput.TypeMethodTrace, null, null, "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "Initialize", 34).Wait();
         }
 
         /// <summary>
@@ -102,12 +102,12 @@ namespace Elravo.Libraries.Mac.PDF
         public async Task<List<string>> ConvertToImage(string dstDir, int xDpi, int yDpi, Action<ConvertCallbackResult> callback, CancellationTokenSource cts, ImageFileType imageFileType = ImageFileType.JPEG, string password = null)
         {
             // The password itself is never logged, only a mask when one was given.
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCING_START, LogCode.NONE, 1, null, LogOutput.ObjectContainer(dstDir, xDpi, yDpi, cts, imageFileType, password == null ? null : "********"), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "ConvertToImage", 84);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCING_START, LogCode.NONE, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(dstDir, xDpi, yDpi, cts, imageFileType, password == null ? null : "********"), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "ConvertToImage", 84);
 
             // Rechecked because the file may have been removed since Initialize.
             if (!IsAvailableSrcFile())
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR_OCCURRED, LogCode.LOGIC_ERROR_PRECONDITION_START, 2, null, LogOutput.ObjectContainer(srcFile), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "ConvertToImage", 88).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR_OCCURRED, LogCode.LOGIC_ERROR_PRECONDITION_START, LogOutput.TypeDebug, null, LogOutput.ObjectContainer(srcFile), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "ConvertToImage", 88).Wait();
                 throw new ElravoCoreException(ElravoCoreErrorCode.ERR_BASE_FILE_NOT_FOUND);
             }
 
@@ -121,7 +121,7 @@ namespace Elravo.Libraries.Mac.PDF
                 {
                     List<string> dstFiles = ConvertPDFToJpeg(dstDir, xDpi, yDpi, callback, cts, imageFileType, password);
 
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCING_END, LogCode.NONE, 1, null, LogOutput.ObjectContainer(dstFiles), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "ConvertToImage", 99).Wait();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCING_END, LogCode.NONE, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(dstFiles), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "ConvertToImage", 99).Wait();
 
                     return dstFiles;
                 });
@@ -130,7 +130,7 @@ namespace Elravo.Libraries.Mac.PDF
             {
                 // Every failure, cancellation included, leaves this method as a
                 // ElravoCoreException.
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCING_END, LogCode.EXCEPTION, 8, null, LogOutput.ObjectContainer(e), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "ConvertToImage", 105).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCING_END, LogCode.EXCEPTION, LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "ConvertToImage", 105).Wait();
                 throw ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode.ELRAVO_BASE, MajorCode.NONE, MinorCode.NONE);
             }
         }
@@ -146,11 +146,11 @@ namespace Elravo.Libraries.Mac.PDF
         {
             // Completes normally when the PDF can be opened and throws a ElravoCoreException
             // when it cannot. Unlike IsPrintPermitted, a missing file also throws here.
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCING_START,LogCode.NONE, 1, null, LogOutput.ObjectContainer(cts, password == null ? null : "********"), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "CanOpen", 117);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCING_START,LogCode.NONE, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(cts, password == null ? null : "********"), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "CanOpen", 117);
 
             if (!IsAvailableSrcFile())
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR_OCCURRED, LogCode.LOGIC_ERROR_PRECONDITION_START, 2, null, LogOutput.ObjectContainer(srcFile), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "CanOpen", 121).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR_OCCURRED, LogCode.LOGIC_ERROR_PRECONDITION_START, LogOutput.TypeDebug, null, LogOutput.ObjectContainer(srcFile), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "CanOpen", 121).Wait();
                 throw new ElravoCoreException(ElravoCoreErrorCode.ERR_BASE_FILE_NOT_FOUND);
             }
 
@@ -172,7 +172,7 @@ namespace Elravo.Libraries.Mac.PDF
                                 // reported as ERR_BASE_NOT_UNLOCKED_PDF.
                                 if (pdfDoc.IsLocked)
                                 {
-                                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR_OCCURRED, LogCode.EXCEPTION, 2, null, LogOutput.ObjectContainer(), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "CanOpen", 139).Wait();
+                                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR_OCCURRED, LogCode.EXCEPTION, LogOutput.TypeDebug, null, LogOutput.ObjectContainer(), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "CanOpen", 139).Wait();
                                     throw new ElravoCoreException(ElravoCoreErrorCode.ERR_BASE_NOT_UNLOCKED_PDF);
                                 }
                             }
@@ -184,7 +184,7 @@ namespace Elravo.Libraries.Mac.PDF
                             }
                             catch (System.Exception e)
                             {
-                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR_OCCURRED, LogCode.EXCEPTION, 2, null, LogOutput.ObjectContainer(e), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "CanOpen", 149).Wait();
+                                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR_OCCURRED, LogCode.EXCEPTION, LogOutput.TypeDebug, null, LogOutput.ObjectContainer(e), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "CanOpen", 149).Wait();
                                 // The extension decides the error, compared case-insensitively. A
                                 // ".pdf" file that fails is a broken PDF, and anything else is an
                                 // unsupported file.
@@ -205,13 +205,13 @@ namespace Elravo.Libraries.Mac.PDF
 
                     });
 
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCING_END, LogCode.NONE, 1, null, null, "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "CanOpen", 161);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCING_END, LogCode.NONE, LogOutput.TypeMethodTrace, null, null, "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "CanOpen", 161);
                 }
                 catch (Exception e)
                 {
                     // Wraps everything thrown above, including cancellation, through
                     // ConvertToElravoCoreException.
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR_OCCURRED, LogCode.EXCEPTION, 8, null, LogOutput.ObjectContainer(e), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "CanOpen", 165).Wait();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR_OCCURRED, LogCode.EXCEPTION, LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "CanOpen", 165).Wait();
                     throw ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode.ELRAVO_BASE, MajorCode.NONE, MinorCode.NONE);
                 }
             }
@@ -227,11 +227,11 @@ namespace Elravo.Libraries.Mac.PDF
         {
             // Reports the outcome as a code and does not throw for a missing file or a read
             // failure. Only cancellation and failures outside the inner task end in an exception.
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCING_START, LogCode.NONE, 1, null, LogOutput.ObjectContainer(cts, password == null ? null : "********"), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "IsPrintPermitted", 178);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCING_START, LogCode.NONE, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(cts, password == null ? null : "********"), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "IsPrintPermitted", 178);
 
             if (!IsAvailableSrcFile())
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR_OCCURRED, LogCode.LOGIC_ERROR_PRECONDITION_START, 2, null, LogOutput.ObjectContainer(srcFile), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "IsPrintPermitted", 182).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR_OCCURRED, LogCode.LOGIC_ERROR_PRECONDITION_START, LogOutput.TypeDebug, null, LogOutput.ObjectContainer(srcFile), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "IsPrintPermitted", 182).Wait();
                 return ElravoCoreErrorCode.ERR_BASE_FILE_NOT_FOUND;
             }
 
@@ -260,7 +260,7 @@ namespace Elravo.Libraries.Mac.PDF
                                 errorCode = ElravoCoreErrorCode.PRINT_PERMITTED;
                             }
 
-                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCING_END, LogCode.NONE, 1, null, LogOutput.ObjectContainer(errorCode), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "IsPrintPermitted", 200).Wait();
+                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.PROCING_END, LogCode.NONE, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(errorCode), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "IsPrintPermitted", 200).Wait();
 
                             return errorCode;
                         }
@@ -270,7 +270,7 @@ namespace Elravo.Libraries.Mac.PDF
                         }
                         catch (System.Exception e)
                         {
-                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR_OCCURRED, LogCode.EXCEPTION, 2, null, LogOutput.ObjectContainer(e), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "IsPrintPermitted", 209).Wait();
+                            LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR_OCCURRED, LogCode.EXCEPTION, LogOutput.TypeDebug, null, LogOutput.ObjectContainer(e), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "IsPrintPermitted", 209).Wait();
                             // Same extension rule as CanOpen, but returned as a code and not
                             // thrown.
                             if (System.IO.Path.GetExtension(this.srcFile).ToLower().Equals(".pdf"))
@@ -286,7 +286,7 @@ namespace Elravo.Libraries.Mac.PDF
                 }
                 catch (Exception e)
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR_OCCURRED, LogCode.EXCEPTION, 8, null, LogOutput.ObjectContainer(e), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "IsPrintPermitted", 223).Wait();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR_OCCURRED, LogCode.EXCEPTION, LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "IsPrintPermitted", 223).Wait();
                     throw ElravoCoreException.ConvertToElravoCoreException(e, FunctionCode.ELRAVO_BASE, MajorCode.NONE, MinorCode.NONE);
                 }
             }
@@ -358,7 +358,7 @@ namespace Elravo.Libraries.Mac.PDF
                     FilePath = imageFile
                 };
 
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.PARAMETER_CONFIRM, LogCode.NONE, 1, null, LogOutput.ObjectContainer(result), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "ConvertPDFToJpeg", 268).Wait();
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.PARAMETER_CONFIRM, LogCode.NONE, LogOutput.TypeMethodTrace, null, LogOutput.ObjectContainer(result), "", "", "", 0, 0, "/Users/devuser/elravo-app/Modules/elravo-core/Libraries/Elravo.Libraries.Mac/PDF/PDF.cs", "ConvertPDFToJpeg", 268).Wait();
                 // Runs synchronously on the worker thread, not the UI thread. An exception from
                 // the callback ends the conversion.
                 callback(result);
