@@ -213,7 +213,7 @@ namespace Elravo.UI.Core.Tests
 
         /// <summary>
         /// Presses the home button of a stored workflow that scans the stand-in's feeder to a PDF (or <paramref name="type"/>) in <paramref name="output"/>
-        /// (TopViewModel.2's GetWorkflowButtonList: its press hands the workflow to the operation relay, which runs it through
+        /// (TopViewModel.HomeButtons.cs's GetWorkflowButtonList: its press hands the workflow to the operation relay, which runs it through
         /// 015's WorkflowExecutor); gives back the listener the run shows its progress dialog with.
         /// </summary>
         private async Task<IProgressDialogListener> RunAWorkflowFromTheHomePageAsync(int pagesInFeeder, string output, Common.Descriptor.Element.FileType type = Common.Descriptor.Element.FileType.PDF)

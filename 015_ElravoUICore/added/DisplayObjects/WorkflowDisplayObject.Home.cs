@@ -1,4 +1,4 @@
-// Written from its caller (TopViewModel.2's GetWorkflowButtonList): the home button of a stored workflow of the
+// Written from its caller (TopViewModel.HomeButtons.cs's GetWorkflowButtonList): the home button of a stored workflow of the
 // current device, whose press runs Onclicked, and whether the device pushes it.
 using System;
 using MvvmCross.Platform;

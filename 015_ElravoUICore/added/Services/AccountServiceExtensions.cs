@@ -1,4 +1,4 @@
-// Written from their callers (TopViewModel.2's account and service buttons): the account members the home screen calls
+// Written from their callers (TopViewModel.HomeButtons.cs's account and service buttons): the account members the home screen calls
 // on the user authentication, subscription and indicator services, carried out by IServiceVisibilityChecker, the
 // service that checks the account and its services for a device.
 using System.Runtime.CompilerServices;

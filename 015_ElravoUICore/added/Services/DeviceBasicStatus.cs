@@ -1,4 +1,4 @@
-// Written from their callers (TopViewModel.2's device polling and launch wait): whether a polled device answers, and
+// Written from their callers (TopViewModel.HomeButtons.cs's device polling and launch wait): whether a polled device answers, and
 // whether the application has finished starting.
 using Elravo.Common.Descriptor.Device;
 

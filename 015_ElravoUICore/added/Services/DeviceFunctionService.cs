@@ -1,4 +1,4 @@
-// Written from its caller (TopViewModel.2's UpdateDeviceInformation): the update of a device's stored information,
+// Written from its caller (TopViewModel.HomeButtons.cs's UpdateDeviceInformation): the update of a device's stored information,
 // the error handling of a device view model, and the refresh of the supplies shown for a device.
 using System;
 using System.Threading.Tasks;

@@ -1,4 +1,4 @@
-// Written from their callers (TopViewModel.3's DeviceSelectedCore and RestorePreviousDeviceContextIfChanged): the
+// Written from their callers (TopViewModel.Listeners.cs's DeviceSelectedCore and RestorePreviousDeviceContextIfChanged): the
 // store of registered devices with their usage counts (the least-used one makes room when the app watches its maximum),
 // the client registration of a chosen model, the link-choice child page, and the members the device manager, the
 // device context and the navigation are called with and do not hold.

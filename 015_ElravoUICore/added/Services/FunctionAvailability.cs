@@ -1,4 +1,4 @@
-// Written from their callers (TopViewModel.2's function buttons): the check that the device can run the function of a
+// Written from their callers (TopViewModel.HomeButtons.cs's function buttons): the check that the device can run the function of a
 // pressed button, reported through the messenger, and the background runner that the unawaited checks go through.
 using System;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Written from its caller (TopViewModel.2's RestoreDeviceManagerCurrentDeviceIfNeededAsync): the device the app was
+// Written from its caller (TopViewModel.HomeButtons.cs's RestoreDeviceManagerCurrentDeviceIfNeededAsync): the device the app was
 // launched with (the application's stored current device) and the device manager's local and network devices.
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Written from their callers (TopViewModel.2's constructor and subscription buttons): the offering server connection
+// Written from their callers (TopViewModel.HomeButtons.cs's constructor and subscription buttons): the offering server connection
 // made before the account is checked, the device status asked for the offering, and the device manager the service
 // buttons resolve.
 using System.Linq;

@@ -1,4 +1,4 @@
-// Written from their callers (TopViewModel.4's account setting): members that the services of the home screen are
+// Written from their callers (TopViewModel.CommandActions.cs's account setting): members that the services of the home screen are
 // called with and do not hold.
 using System.Linq;
 using System.Threading.Tasks;

@@ -1,4 +1,4 @@
-// Written from their callers (TopViewModel.3's workflow import): the state of an imported workflow, the device it was
+// Written from their callers (TopViewModel.Listeners.cs's workflow import): the state of an imported workflow, the device it was
 // exported from, and the import steps the home screen runs on it. The import itself is WorkflowManager.ImportWorkflow.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Written from their callers (TopViewModel.3's DeviceSelectedCore and RestorePreviousDeviceContextIfChanged): the home
+// Written from their callers (TopViewModel.Listeners.cs's DeviceSelectedCore and RestorePreviousDeviceContextIfChanged): the home
 // screen's own members of the device choice that no version of TopViewModel holds.
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Written from their callers (TopViewModel.cs's home-button build and item commands): the home screen's own members
-// that no version of TopViewModel holds. The jobs run through the members TopViewModel.Jobs.cs and .2/.3 hold.
+// that no version of TopViewModel holds. The jobs run through the members TopViewModel.Jobs.cs, .HomeButtons and .Listeners hold.
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;

@@ -1,4 +1,4 @@
-// Written from its callers (TopViewModel.cs, .2, .3): the home screen's own members that no version of TopViewModel
+// Written from its callers (TopViewModel.cs, .HomeButtons, .Listeners): the home screen's own members that no version of TopViewModel
 // holds; the edit follows TopViewModel.6's ItemEditCommand, the delete WorkflowManagementViewModel.DeleteWorkflows.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Written from its caller (TopViewModel.3's workflow import): writes an imported workflow's icon (its base64 IconData)
+// Written from its caller (TopViewModel.Listeners.cs's workflow import): writes an imported workflow's icon (its base64 IconData)
 // to a file, once for showing the import and once beside the stored icons.
 using System;
 using System.IO;
