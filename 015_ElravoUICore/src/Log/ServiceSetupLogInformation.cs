@@ -194,8 +194,7 @@ namespace Elravo.UI.Core.Log
 		private string CreateLoadTimeLog()
 		{
 			// Capped the same way as the other times, so 2000 becomes "999".
-			var result =  Math.Min(BenefitLoadTime, 999).ToString();
-			return result;
+			return Math.Min(BenefitLoadTime, 999).ToString();
 		}
 
 		private string CreateServiceStatusLog()

@@ -438,8 +438,7 @@ namespace Elravo.UI.Core.Services {
                 if (IsValid(category)) {
                     return string.Empty;
                 } else {
-                    var frame = displayStringService.GetString("SCN_CATEGOLY_VALIDATION_TOOLTIP");
-                    return frame;
+                    return displayStringService.GetString("SCN_CATEGOLY_VALIDATION_TOOLTIP");
                 }
             }
 

@@ -707,8 +707,7 @@ namespace Elravo.UI.Core.Services
         public static async Task<DeviceContext> DoDeserializeAsync(Stream stream)
         {
             // Parsing runs on the thread pool. The stream must stay unused until the task ends.
-            var result = await Task.Run(() => DeviceContext.Deserialize(stream)).ConfigureAwait(false);
-            return result;
+            return await Task.Run(() => DeviceContext.Deserialize(stream)).ConfigureAwait(false);
         }
 
         /// <summary>

@@ -151,8 +151,7 @@ namespace Elravo.UI.Core.Services
             // BuildPartial skips the required-field check, so a stored message lacking required
             // fields still loads. Bytes that do not parse make MergeFrom throw, and that exception
             // is not caught here.
-            var param = builder.BuildPartial();
-            return param;
+            return builder.BuildPartial();
         }
         #endregion
 
@@ -182,8 +181,7 @@ namespace Elravo.UI.Core.Services
 
             var builder = ScanParam.CreateBuilder();
             builder.MergeFrom(buffer);
-            var param = builder.BuildPartial();
-            return param;
+            return builder.BuildPartial();
         }
 
         #endregion
@@ -214,8 +212,7 @@ namespace Elravo.UI.Core.Services
 
             var builder = ExportWorkflowSetting.CreateBuilder();
             builder.MergeFrom(buffer);
-            var param = builder.BuildPartial();
-            return param;
+            return builder.BuildPartial();
         }
         #endregion
 
@@ -289,8 +286,7 @@ namespace Elravo.UI.Core.Services
             }
 
             var builder = Workflow.CreateBuilder();
-            var workflow = builder.MergeFrom(buffer).BuildPartial();
-            return workflow;
+            return builder.MergeFrom(buffer).BuildPartial();
         }
         #endregion
 
@@ -392,8 +388,7 @@ namespace Elravo.UI.Core.Services
                 return null;
             }
             var builder = PrintCapability.CreateBuilder();
-            var capability = builder.MergeFrom(buffer).BuildPartial();
-            return capability;
+            return builder.MergeFrom(buffer).BuildPartial();
         }
         #endregion
 
@@ -427,8 +422,7 @@ namespace Elravo.UI.Core.Services
         /// <returns>デバイス情報（設定されていない場合はnull）</returns>
         private DeviceInfoCapability LoadDemoModeDevice()
         {
-            var deviceInfo = Mvx.Resolve<IDemoModeService>().GetDeviceInfo();
-            return deviceInfo;
+            return Mvx.Resolve<IDemoModeService>().GetDeviceInfo();
         }
         #endregion
 

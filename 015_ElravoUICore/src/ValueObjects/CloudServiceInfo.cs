@@ -78,7 +78,7 @@ namespace Elravo.UI.Core.ValueObjects
         {
             // Every field is a value type or an immutable string, so this member-wise copy shares
             // no changeable state with the original.
-            var clone = new CloudServiceInfo()
+            return new CloudServiceInfo()
             {
                 Type = this.Type,
                 DisplayName = this.DisplayName,
@@ -87,7 +87,6 @@ namespace Elravo.UI.Core.ValueObjects
                 IsSignIn = this.IsSignIn,
                 LoginUrl = this.LoginUrl,
             };
-            return clone;
         }
         #endregion
     }

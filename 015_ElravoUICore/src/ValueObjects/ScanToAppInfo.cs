@@ -306,12 +306,11 @@ namespace Elravo.UI.Core.ValueObjects
                 .SetCommandLine(commandLine).Build();
 
             // The created date is the local time as text in the current culture's default format.
-            ExternalAppInfo appInfo = ExternalAppInfo.CreateBuilder()
+            return ExternalAppInfo.CreateBuilder()
                 .SetExternalAppSetting(setting)
                 .SetApplicationName(appName)
                 .SetIsCustom(isCustom)
                 .SetCreatedDate(DateTime.Now.ToString()).Build();
-            return appInfo;
         }
     }
 }

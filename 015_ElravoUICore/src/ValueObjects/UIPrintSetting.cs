@@ -137,10 +137,9 @@ namespace Elravo.UI.Core.ValueObjects
 
 		private PrintDocument GetPrintDocument(IEnumerable<string> files)
 		{
-			var printDocument = PrintDocument.CreateBuilder()
+			return PrintDocument.CreateBuilder()
 				.AddRangeDocument(files)
 				.Build();
-			return printDocument;
 		}
 
 		/// <summary>
@@ -150,7 +149,7 @@ namespace Elravo.UI.Core.ValueObjects
 		{
 			var printScaling = GetPrintScalingAndOrientation(capability, originalFileType, this.LayoutType);
 			var orientation = GetOrientation(files);
-			var printTicket = PrintTicket.CreateBuilder()
+			return PrintTicket.CreateBuilder()
 				.SetMediaType(this.MediaType)
 				.SetMediaSize(this.MediaSize)
 				.SetBorderLess(this.Borderless)
@@ -163,7 +162,6 @@ namespace Elravo.UI.Core.ValueObjects
 				.SetScaling(printScaling)
 				.SetOrientation(orientation)
 				.Build();
-			return printTicket;
 		}
 
 		/// <summary>

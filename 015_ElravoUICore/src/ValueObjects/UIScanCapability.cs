@@ -221,7 +221,7 @@ namespace Elravo.UI.Core.ValueObjects
             var imageQualityFunctions =
                 scanSettingFilteringService.GetScanImageQualityFunctionList(coreCapability, localizeService);
 
-            var result = new UIScanCapability(
+            return new UIScanCapability(
                 // Basic Settings
                 advancedFunctions.Contains(ScanAdvancedFunction.AutoDetection),
                 scanSettingFilteringService.GetDocumentSize(coreCapability, localizeService),
@@ -288,7 +288,6 @@ namespace Elravo.UI.Core.ValueObjects
                 coreCapability.DocumentSizesNotSupportedDuplexList.ToList(),
                 coreCapability.FunctionsNotSupportedDuplexList.ToList()
             );
-            return result;
         }
     }
 }

@@ -426,8 +426,7 @@ namespace Elravo.UI.Core.ViewModels
 
         private ButtonRegistrationSettingDisplayObject GetInitialButton(ObservableCollection<ButtonRegistrationSettingDisplayObject> collection)
         {
-            var initialButton = collection.FirstOrDefault();
-            return initialButton;
+            return collection.FirstOrDefault();
         }
 
         private List<ButtonRegistrationSettingDisplayObject> GetDeviceButtonInfoList()

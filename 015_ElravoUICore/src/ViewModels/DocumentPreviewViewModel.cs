@@ -1238,8 +1238,7 @@ namespace Elravo.UI.Core.ViewModels
         {
             using (DocumentConverter converter = new DocumentConverter(this.GetWebProxy(), ServerType.Usb))
             {
-                ConvertCapability capability = await converter.GetCapability(localOrServer);
-                return capability;
+                return await converter.GetCapability(localOrServer);
             }
         }
     }

@@ -174,7 +174,7 @@ namespace Elravo.UI.Core.ViewModels
         /// </summary>
         private UIPrintCapability GetUIPrintCapability(PrintCapability coreCapability)
         {
-            UIPrintCapability uiCapability = new UIPrintCapability.Builder()
+            return new UIPrintCapability.Builder()
             {
                 MediaTypeList = this.printSettingFilteringService.GetMediaTypeList(coreCapability, this.deviceInfo, this.localizeService, this.currentPrintSouce),
                 MediaSizeList = this.printSettingFilteringService.GetMediaSizeList(coreCapability, this.deviceInfo, this.localizeService, this.currentPrintSouce),
@@ -188,7 +188,6 @@ namespace Elravo.UI.Core.ViewModels
                 PrintOutputBinList = this.printSettingFilteringService.GetPrintOutputBinList(coreCapability, this.deviceInfo, this.localizeService, this.currentPrintSouce),
                 ScalingList = this.printSettingFilteringService.GetScalingList(coreCapability, this.deviceInfo, this.localizeService, this.currentPrintSouce)
             }.Build();
-            return uiCapability;
         }
 
         private UIPrintSetting GetUIPrintSetting()

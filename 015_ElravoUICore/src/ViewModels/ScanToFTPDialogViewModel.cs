@@ -350,8 +350,7 @@ namespace Elravo.UI.Core.ViewModels
 			// the temp folder and the stored settings keep the real output directory.
 			var param = this.FileActionSettingContent.SettingContainer.GetUpdatedResult();
 			var fileSaveSetting = param.FileSaveSetting.ToBuilder().SetOutputDirectory(outputDirPath).Build();
-			var newParam = param.ToBuilder().SetFileSaveSetting(fileSaveSetting).Build();
-			return newParam;
+			return param.ToBuilder().SetFileSaveSetting(fileSaveSetting).Build();
 		}
 
 		/// <summary>

@@ -82,8 +82,7 @@ namespace Elravo.UI.Core.ViewModels
                     // blocks until the status call returns.
                     var GetDeviceStatusResult = Task.Run(async () =>
                     {
-                        var result = await offeringCapability.GetDeviceStatusAsync(deviceInfo.ProductLine, deviceInfo.DeviceId);
-                        return result;
+                        return await offeringCapability.GetDeviceStatusAsync(deviceInfo.ProductLine, deviceInfo.DeviceId);
                     }
                     ).Result;
 

@@ -545,8 +545,7 @@ namespace Elravo.UI.Core.ViewModels
         }
       }
 
-      DiscoverCondition cond = builder.Build();
-      return cond;
+      return builder.Build();
     }
 
     /// <summary>

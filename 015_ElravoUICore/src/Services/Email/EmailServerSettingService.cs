@@ -131,8 +131,7 @@ namespace Elravo.UI.Core.Services.Email {
         private static string GetSettingFilePath() {
             var dir = Mvx.Resolve<IDataStoreService>().GetUserApplicationDataDirectory();
             var fname = SETTING_FILENAME;
-            string path = System.IO.Path.Combine(dir.Path, fname);
-            return path;
+            return System.IO.Path.Combine(dir.Path, fname);
         }
 
         /// <summary>

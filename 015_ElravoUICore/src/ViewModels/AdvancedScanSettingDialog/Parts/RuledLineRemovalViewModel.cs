@@ -55,8 +55,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
         protected override AdvancedScanOptionSettingViewModelBase GetOptionDialogViewModel()
         {
             // The option dialog edits a copy, so cancelling leaves the current settings untouched.
-            var optionDialogViewModel = new RuledLineRemovalSettingViewModel(_uiScanDisplayCapability, new UIScanDisplaySetting(_currentUIScanDisplaySetting), _defaultUIScanDisplaySetting);
-            return optionDialogViewModel;
+            return new RuledLineRemovalSettingViewModel(_uiScanDisplayCapability, new UIScanDisplaySetting(_currentUIScanDisplaySetting), _defaultUIScanDisplaySetting);
         }
 
         public override UIScanDisplaySetting GetUIScanDisplaySetting(UIScanDisplaySetting uiScanDisplaySetting)
