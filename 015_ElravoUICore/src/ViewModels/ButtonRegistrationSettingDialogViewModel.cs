@@ -172,7 +172,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 // Only the first output action is read, so the collection must not be empty when
                 // this is used.
-                WorkflowActionPartsBaseViewModel workflowActionPartsViewModel = (WorkflowActionPartsBaseViewModel)WorkflowSettingViewModel.OutputActionViewModelCollection[0];
+                WorkflowActionPartsBaseViewModel workflowActionPartsViewModel = WorkflowSettingViewModel.OutputActionViewModelCollection[0];
                 switch (WorkflowSettingViewModel.SaveShareSettingViewModel.SelectedWorkflowActionTemplate.ActionType)
                 {
                     case WorkflowActionType.SaveToSharePointOnline:

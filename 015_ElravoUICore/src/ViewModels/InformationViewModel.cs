@@ -76,7 +76,7 @@ namespace Elravo.UI.Core.ViewModels
         /// <param name="navigationService">Navigation service.</param>
         public InformationViewModel(INavigationService navigationService)
         {
-            this.navigationService = navigationService as INavigationService;
+            this.navigationService = navigationService;
 
             // Must run before the selection is set below, because the setter and
             // UpdateCurrentInformationViewModel use the child view models built here.

@@ -301,7 +301,7 @@ namespace Elravo.UI.Core.ViewModels
                     return;
                 }
 
-                IList<IHomeButtonDisplayObject> res = await ((IHomeMenuService)this.homeMenuService).CreateHomeButtonListAsync();
+                IList<IHomeButtonDisplayObject> res = await this.homeMenuService.CreateHomeButtonListAsync();
                 // Guest-only features are filtered out when the token is valid and copy is
                 // unsupported. They are also always filtered out when a guest user manager is
                 // registered.
@@ -882,7 +882,7 @@ namespace Elravo.UI.Core.ViewModels
                                 return;
                             }
 
-                            var selectedWorkflow = deleteWorkflow as WorkflowDisplayObject;
+                            var selectedWorkflow = deleteWorkflow;
                             var selectedType = selectedWorkflow.TemplateType;
 
                             if (selectedType == WorkflowTemplateDisplayObject.Types.WorkflowTemplateType.Shortcut)

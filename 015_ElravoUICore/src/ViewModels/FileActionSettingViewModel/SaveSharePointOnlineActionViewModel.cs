@@ -355,7 +355,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
 
                         // An ID_REFERENCE error is not reported to the user; every other sign-in
                         // failure shows the transmission error dialog.
-                        if ((ElravoCoreErrorCode)oauthResult.ErrorInfo.ElravoCoreErrorCode != ElravoCoreErrorCode.ID_REFERENCE)
+                        if (oauthResult.ErrorInfo.ElravoCoreErrorCode != ElravoCoreErrorCode.ID_REFERENCE)
                         {
                             ShowSharePointErrorDialog();
                         }

@@ -100,8 +100,8 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
                 if (this._currentUIScanDisplaySetting.MetadataSetting.ShouldUseMetadata != value)
                 {
                     var temp = MetadataSetting.CreateBuilder(this._currentUIScanDisplaySetting.MetadataSetting);
-                    ((MetadataSetting.Builder)temp).SetShouldUseMetadata(value);
-                    this._currentUIScanDisplaySetting.MetadataSetting = ((MetadataSetting.Builder)temp).Build();
+                    temp.SetShouldUseMetadata(value);
+                    this._currentUIScanDisplaySetting.MetadataSetting = temp.Build();
                     // Notify comes before the property change and the command refresh, so
                     // listeners see the updated setting before the view reacts.
                     this.Notify();
