@@ -51,7 +51,7 @@ namespace Elravo.UI.Core.Services
 				}
 				else
 				{
-					return new FuncitonResult(((Elravo.Common.Base.ErrorBase)querying.Item2).LastErrorInfo);
+					return new FuncitonResult(querying.Item2.LastErrorInfo);
 				}			
 			}
 		}
@@ -70,7 +70,7 @@ namespace Elravo.UI.Core.Services
 				}
 				else
 				{
-					return new CancelResult(false, ((Elravo.Common.Base.ErrorBase)provider).GetLastErrorInfo());
+					return new CancelResult(false, provider.GetLastErrorInfo());
 				}
 			}
 			else

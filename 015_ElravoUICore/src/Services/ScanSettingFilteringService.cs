@@ -102,7 +102,7 @@ namespace Elravo.UI.Core.Services
             // Off and On are offered only when duplex is supported; otherwise the list is empty
             // rather than a lone Off.
             if (capability.DuplexSupport)
-                return new List<Duplex>((IEnumerable<Duplex>)duplexTemplate);
+                return new List<Duplex>(duplexTemplate);
             else
                 return new List<Duplex>();
         }

@@ -716,7 +716,7 @@ namespace Elravo.UI.Core.ViewModels
                                     // progress dialog closes, the session is deleted and the
                                     // settings used are logged. Any other result falls back to
                                     // CopyScanHardwareError when the provider gives no error info.
-                                    if (((ErrorInfoEvent)status.JobDoneEvent).SerioErrorInfo.Equals(SerioErrorInfo.CommandAlreadyComplete))
+                                    if (status.JobDoneEvent.SerioErrorInfo.Equals(SerioErrorInfo.CommandAlreadyComplete))
                                     {
                                         this.DismissDialog(DisPlayDialogViewType.ProgressView);
                                         await this._copyFunc.provider.DeleteSession().ConfigureAwait(false);
@@ -736,7 +736,7 @@ namespace Elravo.UI.Core.ViewModels
                                 // result is ignored. Deleting the session here would repeat a
                                 // deletion the result already reports.
                                 case DisPlayDialogViewType.ErrorView:
-                                    if (((ErrorInfoEvent)status.JobDoneEvent).SerioErrorInfo.Equals(SerioErrorInfo.CommandDeleteSession))
+                                    if (status.JobDoneEvent.SerioErrorInfo.Equals(SerioErrorInfo.CommandDeleteSession))
                                         break;
                                     this.DismissDialog(DisPlayDialogViewType.NoDialog);
                                     await this._copyFunc.provider.DeleteSession().ConfigureAwait(false);
@@ -745,7 +745,7 @@ namespace Elravo.UI.Core.ViewModels
                                 // open unless the device reports CommandDeleteSession, because the
                                 // user can still reset the job.
                                 case DisPlayDialogViewType.CanContinueErrorView:
-                                    if (!((ErrorInfoEvent)status.JobDoneEvent).SerioErrorInfo.Equals(SerioErrorInfo.CommandDeleteSession))
+                                    if (!status.JobDoneEvent.SerioErrorInfo.Equals(SerioErrorInfo.CommandDeleteSession))
                                         break;
                                     this.DismissDialog(this.CurrentDisplayedDialog);
                                     await this._copyFunc.provider.DeleteSession().ConfigureAwait(false);
@@ -769,7 +769,7 @@ namespace Elravo.UI.Core.ViewModels
                         // CommandAlreadyComplete on a sub-command, for example after a reset,
                         // means the job is running again, so the progress dialog comes back in
                         // place of whatever dialog was open.
-                        if (status.SubCommandResultEvent != null && ((ErrorInfoEvent)status.SubCommandResultEvent).SerioErrorInfo == SerioErrorInfo.CommandAlreadyComplete)
+                        if (status.SubCommandResultEvent != null && status.SubCommandResultEvent.SerioErrorInfo == SerioErrorInfo.CommandAlreadyComplete)
                         {
                             this.DismissDialog(this.CurrentDisplayedDialog);
                             this.ShowDialog(DisPlayDialogViewType.ProgressView);

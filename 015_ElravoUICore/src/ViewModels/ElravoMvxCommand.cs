@@ -75,12 +75,12 @@ namespace Elravo.UI.Core.ViewModels
 
         public void RaisePropertyChanged<T1>(Expression<Func<T1>> property)
         {
-            this.proc.RaisePropertyChanged<T1>((IMvxNotifyPropertyChanged)this, this.PropertyChanged, property);
+            this.proc.RaisePropertyChanged<T1>(this, this.PropertyChanged, property);
         }
 
         public void RaisePropertyChanged(string whichProperty = "")
         {
-            this.proc.RaisePropertyChanged((IMvxNotifyPropertyChanged)this, this.PropertyChanged, whichProperty);
+            this.proc.RaisePropertyChanged(this, this.PropertyChanged, whichProperty);
         }
 
         public virtual void RaiseAllPropertiesChanged()
@@ -90,7 +90,7 @@ namespace Elravo.UI.Core.ViewModels
 
         public virtual void RaisePropertyChanged(PropertyChangedEventArgs changedArgs)
         {
-            this.proc.RaisePropertyChanged((IMvxNotifyPropertyChanged)this, this.PropertyChanged, changedArgs);
+            this.proc.RaisePropertyChanged(this, this.PropertyChanged, changedArgs);
         }
 
         /// <summary>

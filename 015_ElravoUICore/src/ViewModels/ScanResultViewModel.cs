@@ -971,7 +971,7 @@ namespace Elravo.UI.Core.ViewModels
                                 });
                             });
 
-                        progressDialogService.Show((IProgressDialogListener)this,
+                        progressDialogService.Show(this,
                             displayStringService.GetString("SCN_SCANNING_WINDOWTITLE"),
                             displayStringService.GetString("APP_CANCEL_FUNCTION"),
                             displayStringService.GetString("SCN_SCANNING_MESSAGE"),
@@ -1438,7 +1438,7 @@ namespace Elravo.UI.Core.ViewModels
                         });
                 });
 
-            progressDialogService.Show((IProgressDialogListener)this,
+            progressDialogService.Show(this,
                 displayStringService.GetString("SCN_SCANNING_WINDOWTITLE"),
                 displayStringService.GetString("APP_CANCEL_FUNCTION"),
                 displayStringService.GetString("SCN_SCANNING_MESSAGE"),
