@@ -69,7 +69,7 @@ namespace Elravo.UI.Core.Services
             IList<CopyPaperSize> mItemsPaperSizeList = CopyValidGroup.LayoutAndPaperSizeValidation.ItemsPaperSizeList;
 
 			//１、レイアウトと用紙サイズの組み合わせのチェック
-			bool bfailed = (!(mItemsLayoutList.Contains(CurrentSetting.UICopyLayout.CustomCopyLayout) && mItemsPaperSizeList.Contains(CurrentSetting.PaperSize)));
+			bool isValid = (!(mItemsLayoutList.Contains(CurrentSetting.UICopyLayout.CustomCopyLayout) && mItemsPaperSizeList.Contains(CurrentSetting.PaperSize)));
 
 			string validMessage = displayStringService.GetString(LOCALIZE_KEY.CPY_LAYOUT.STR) + ": ";
 			validMessage += displayNameService.Get(CurrentSetting.UICopyLayout.CustomCopyLayout, CurrentSetting.UICopyLayout.CustomLayoutOrientation);
@@ -78,29 +78,29 @@ namespace Elravo.UI.Core.Services
 			validMessage += displayNameService.Get(CurrentSetting.PaperSize, localizeService);
 			// A null Layout or PaperSize entry counts as empty, so the first message for that
 			// setting starts with ValidTitle and later ones are appended on a new line.
-			string tmp1 = res.Layout != null ? res.Layout.Item2 : string.Empty;
-			string tmp2 = res.PaperSize != null ? res.PaperSize.Item2 : string.Empty;
-			// Both entries store bfailed as false here, marking the setting as hitting a
+			string layoutMessage = res.Layout != null ? res.Layout.Item2 : string.Empty;
+			string paperSizeMessage = res.PaperSize != null ? res.PaperSize.Item2 : string.Empty;
+			// Both entries store isValid as false here, marking the setting as hitting a
 			// disallowed combination.
-			if (!bfailed)
+			if (!isValid)
 			{
-				if (tmp1 == string.Empty)
+				if (layoutMessage == string.Empty)
 				{
 					// Layout is shared by all three checks, so its text keeps growing across them
 					// in call order.
-					res.Layout = new Tuple<bool, string>(bfailed, new StringBuilder().Append(ValidTitle).AppendLine().Append(validMessage).ToString());
+					res.Layout = new Tuple<bool, string>(isValid, new StringBuilder().Append(ValidTitle).AppendLine().Append(validMessage).ToString());
 				}
 				else
 				{
-					res.Layout = new Tuple<bool, string>(bfailed, new StringBuilder().Append(tmp1).AppendLine().Append(validMessage).ToString());
+					res.Layout = new Tuple<bool, string>(isValid, new StringBuilder().Append(layoutMessage).AppendLine().Append(validMessage).ToString());
 				}
-				if (tmp2 == string.Empty)
+				if (paperSizeMessage == string.Empty)
 				{
-					res.PaperSize = new Tuple<bool, string>(bfailed, new StringBuilder().Append(ValidTitle).AppendLine().Append(validMessage).ToString());
+					res.PaperSize = new Tuple<bool, string>(isValid, new StringBuilder().Append(ValidTitle).AppendLine().Append(validMessage).ToString());
 				}
 				else
 				{
-					res.PaperSize = new Tuple<bool, string>(bfailed, new StringBuilder().Append(tmp2).AppendLine().Append(validMessage).ToString());
+					res.PaperSize = new Tuple<bool, string>(isValid, new StringBuilder().Append(paperSizeMessage).AppendLine().Append(validMessage).ToString());
 				}
 				// Each hit also goes into AllValidMessage, which CheckValidity uses to build
 				// TotalMessage and to decide whether any warning exists.
@@ -117,31 +117,31 @@ namespace Elravo.UI.Core.Services
             CopyValueRange mItemsNumCopies = CopyValidGroup.LayoutAndNumCopiesValidation.ItemsNumCopies;
 
             //２、レイアウトと部数の組み合わせのチェック
-            bool bfailed = !(mItemsLayoutList.Contains(CurrentSetting.UICopyLayout.CustomCopyLayout) && CurrentSetting.NumCopies > mItemsNumCopies.Min);
+            bool isValid = !(mItemsLayoutList.Contains(CurrentSetting.UICopyLayout.CustomCopyLayout) && CurrentSetting.NumCopies > mItemsNumCopies.Min);
 
             string validMessage = displayStringService.GetString(LOCALIZE_KEY.CPY_LAYOUT.STR) + ": ";
             validMessage += displayNameService.Get(CurrentSetting.UICopyLayout.CustomCopyLayout, CurrentSetting.UICopyLayout.CustomLayoutOrientation) + ", ";
             // The count is appended as a raw number, not localized.
             validMessage += displayStringService.GetString(LOCALIZE_KEY.PRT_COPY.STR) + ": " + CurrentSetting.NumCopies;
-            string tmp1 = res.Layout != null ? res.Layout.Item2 : string.Empty;
-            string tmp2 = res.NumCopies != null ? res.NumCopies.Item2 : string.Empty;
-            if (!bfailed)
+            string layoutMessage = res.Layout != null ? res.Layout.Item2 : string.Empty;
+            string numCopiesMessage = res.NumCopies != null ? res.NumCopies.Item2 : string.Empty;
+            if (!isValid)
             {
-                if (tmp1 == string.Empty)
+                if (layoutMessage == string.Empty)
                 {
-                    res.Layout = new Tuple<bool, string>(bfailed, new StringBuilder().Append(ValidTitle).AppendLine().Append(validMessage).ToString());
+                    res.Layout = new Tuple<bool, string>(isValid, new StringBuilder().Append(ValidTitle).AppendLine().Append(validMessage).ToString());
                 }
                 else
                 {
-                    res.Layout = new Tuple<bool, string>(bfailed, new StringBuilder().Append(tmp1).AppendLine().Append(validMessage).ToString());
+                    res.Layout = new Tuple<bool, string>(isValid, new StringBuilder().Append(layoutMessage).AppendLine().Append(validMessage).ToString());
                 }
-                if (tmp2 == string.Empty)
+                if (numCopiesMessage == string.Empty)
                 {
-                    res.NumCopies = new Tuple<bool, string>(bfailed, new StringBuilder().Append(ValidTitle).AppendLine().Append(validMessage).ToString());
+                    res.NumCopies = new Tuple<bool, string>(isValid, new StringBuilder().Append(ValidTitle).AppendLine().Append(validMessage).ToString());
                 }
                 else
                 {
-                    res.NumCopies = new Tuple<bool, string>(bfailed, new StringBuilder().Append(tmp2).AppendLine().Append(validMessage).ToString());
+                    res.NumCopies = new Tuple<bool, string>(isValid, new StringBuilder().Append(numCopiesMessage).AppendLine().Append(validMessage).ToString());
                 }
                 AllValidMessage.Append(validMessage).AppendLine();
             }
@@ -184,7 +184,7 @@ namespace Elravo.UI.Core.Services
                 }
             }
             //３、レイアウトと倍率の組み合わせのチェック
-            bool bfailed = !(mItemsLayoutList.Contains(CurrentSetting.UICopyLayout.CustomCopyLayout) && bEnlargeReduce);
+            bool isValid = !(mItemsLayoutList.Contains(CurrentSetting.UICopyLayout.CustomCopyLayout) && bEnlargeReduce);
 
             // For equal size, or any type not listed here, the scaling part of the message stays
             // empty.
@@ -205,26 +205,26 @@ namespace Elravo.UI.Core.Services
             string validMessage = displayStringService.GetString(LOCALIZE_KEY.CPY_LAYOUT.STR) + ": ";
             validMessage += displayNameService.Get(CurrentSetting.UICopyLayout.CustomCopyLayout, CurrentSetting.UICopyLayout.CustomLayoutOrientation) + ", ";
             validMessage += displayStringService.GetString(LOCALIZE_KEY.CPY_ENLARGE_REDUCE.STR) + ": " + iEnlargeReduce;
-            string tmp1 = res.Layout != null ? res.Layout.Item2 : string.Empty;
-            string tmp2 = res.EnlargeReduce != null ? res.EnlargeReduce.Item2 : string.Empty;
+            string layoutMessage = res.Layout != null ? res.Layout.Item2 : string.Empty;
+            string enlargeReduceMessage = res.EnlargeReduce != null ? res.EnlargeReduce.Item2 : string.Empty;
 
-            if (!bfailed)
+            if (!isValid)
             {
-                if (tmp1 == string.Empty)
+                if (layoutMessage == string.Empty)
                 {
-                    res.Layout = new Tuple<bool, string>(bfailed, new StringBuilder().Append(ValidTitle).AppendLine().Append(validMessage).ToString());
+                    res.Layout = new Tuple<bool, string>(isValid, new StringBuilder().Append(ValidTitle).AppendLine().Append(validMessage).ToString());
                 }
                 else
                 {
-                    res.Layout = new Tuple<bool, string>(bfailed, new StringBuilder().Append(tmp1).AppendLine().Append(validMessage).ToString());
+                    res.Layout = new Tuple<bool, string>(isValid, new StringBuilder().Append(layoutMessage).AppendLine().Append(validMessage).ToString());
                 }
-                if (tmp2 == string.Empty)
+                if (enlargeReduceMessage == string.Empty)
                 {
-                    res.EnlargeReduce = new Tuple<bool, string>(bfailed, new StringBuilder().Append(ValidTitle).AppendLine().Append(validMessage).ToString());
+                    res.EnlargeReduce = new Tuple<bool, string>(isValid, new StringBuilder().Append(ValidTitle).AppendLine().Append(validMessage).ToString());
                 }
                 else
                 {
-                    res.EnlargeReduce = new Tuple<bool, string>(bfailed, new StringBuilder().Append(tmp2).AppendLine().Append(validMessage).ToString());
+                    res.EnlargeReduce = new Tuple<bool, string>(isValid, new StringBuilder().Append(enlargeReduceMessage).AppendLine().Append(validMessage).ToString());
                 }
                 AllValidMessage.Append(validMessage).AppendLine();
             }
