@@ -132,7 +132,7 @@ namespace Elravo.UI.Core.ViewModels
                 if (result.Error == FileSystemError.Success)
                 {
                     string appPath = this.FileActionSettingContent.UserSelectedOpenApp?.ExternalAppInfo.ExternalAppSetting.ApplicationPath;
-                    bool flag = false;
+                    bool anyLaunched = false;
                     Common.Descriptor.Application.ExternalAppSetting externalAppSetting = this.FileActionSettingContent.UserSelectedOpenApp?.ExternalAppInfo.ExternalAppSetting;
                     // A multi-file placeholder launches the app once with every saved file. For
                     // example, files a.pdf and b.pdf replace the placeholder with "a.pdf" "b.pdf",
@@ -143,7 +143,7 @@ namespace Elravo.UI.Core.ViewModels
                                                                                                                                                                          select "\"" + e + "\""));
                         if (this.externalApplicationService.Execute(externalAppSetting.ApplicationPath, commandLine))
                         {
-                            flag = true;
+                            anyLaunched = true;
                         }
                         else
                         {
@@ -157,49 +157,49 @@ namespace Elravo.UI.Core.ViewModels
                         // and the first failure stops the remaining files.
                         foreach (string item in result.Value)
                         {
-                            string commandLine2 = string.Empty;
+                            string fileCommandLine = string.Empty;
                             // The single-file placeholder is replaced with the quoted path of the
                             // current file.
                             if (externalAppSetting.CommandLine.IndexOf(Functions.WF.Job.Output.OpenByApplicationExecutor.PREDEFINED_ID_FILE) >= 0)
                             {
-                                commandLine2 = externalAppSetting.CommandLine.Replace(Functions.WF.Job.Output.OpenByApplicationExecutor.PREDEFINED_ID_FILE, "\"" + item + "\"");
+                                fileCommandLine = externalAppSetting.CommandLine.Replace(Functions.WF.Job.Output.OpenByApplicationExecutor.PREDEFINED_ID_FILE, "\"" + item + "\"");
                             }
                             else
                             {
-                                int num = 0;
+                                int commandLineFormatFailed = 0;
                                 try
                                 {
                                     // Otherwise the command line is used as a format string with
                                     // the path as {0}, unquoted. Stray braces throw here, and then
                                     // no launch happens for this or later files.
-                                    commandLine2 = string.Format(externalAppSetting.CommandLine, item);
+                                    fileCommandLine = string.Format(externalAppSetting.CommandLine, item);
                                 }
                                 catch
                                 {
-                                    num = 1;
+                                    commandLineFormatFailed = 1;
                                 }
-                                if (num == 1)
+                                if (commandLineFormatFailed == 1)
                                 {
-                                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ErrorLogMessage, "Failed to create commandline.", 8u, null, LogOutput.ObjectContainer(appPath, commandLine2), "", "", "", 0, 0, "C:\\workspace\\r-a_w_Elravo17.1_develop\\UI\\Elravo.UI.Core\\ViewModels\\ScanToAppDialogViewModel.cs", "OpenApplication", 258);
+                                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ErrorLogMessage, "Failed to create commandline.", 8u, null, LogOutput.ObjectContainer(appPath, fileCommandLine), "", "", "", 0, 0, "C:\\workspace\\r-a_w_Elravo17.1_develop\\UI\\Elravo.UI.Core\\ViewModels\\ScanToAppDialogViewModel.cs", "OpenApplication", 258);
                                     this.ShowFailedToLaunchAppError();
                                     break;
                                 }
                             }
-                            if (this.externalApplicationService.Execute(externalAppSetting.ApplicationPath, commandLine2))
+                            if (this.externalApplicationService.Execute(externalAppSetting.ApplicationPath, fileCommandLine))
                             {
                                 // The flag stays true once any launch succeeds, even if a later
                                 // file fails.
-                                flag = true;
+                                anyLaunched = true;
                                 continue;
                             }
-                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ErrorLogMessage, "Failed to launch application.", 8u, null, LogOutput.ObjectContainer(appPath, commandLine2), "", "", "", 0, 0, "C:\\workspace\\r-a_w_Elravo17.1_develop\\UI\\Elravo.UI.Core\\ViewModels\\ScanToAppDialogViewModel.cs", "OpenApplication", 270);
+                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ErrorLogMessage, "Failed to launch application.", 8u, null, LogOutput.ObjectContainer(appPath, fileCommandLine), "", "", "", 0, 0, "C:\\workspace\\r-a_w_Elravo17.1_develop\\UI\\Elravo.UI.Core\\ViewModels\\ScanToAppDialogViewModel.cs", "OpenApplication", 270);
                             this.ShowFailedToLaunchAppError();
                             break;
                         }
                     }
                     // Settings are saved to the device and usage is logged only after at least one
                     // successful launch.
-                    if (flag)
+                    if (anyLaunched)
                     {
                         ApplicationService.Instance.DeviceManager.CurrentDevice.UpdateScanActionSetting(this.settingContainer.FileActionSetting);
                         // The device's settings are updated in memory first, and then the device
@@ -224,21 +224,21 @@ namespace Elravo.UI.Core.ViewModels
             FileSystemResult<List<string>> result = this.StoreScannedDataToTempDirectory(param);
             if (result.Error == FileSystemError.Success)
             {
-                bool flag = false;
+                bool anyLaunched = false;
                 // Each file is opened on its own by its associated app, and the first failure
                 // stops the rest.
                 foreach (string item in result.Value)
                 {
                     if (this.externalApplicationService.ExecuteBySystemDefaultApp(item))
                     {
-                        flag = true;
+                        anyLaunched = true;
                         continue;
                     }
                     await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ErrorLogMessage, "Failed to launch application by system default app.", 8u, null, LogOutput.ObjectContainer(item), "", "", "", 0, 0, "C:\\workspace\\r-a_w_Elravo17.1_develop\\UI\\Elravo.UI.Core\\ViewModels\\ScanToAppDialogViewModel.cs", "OpenWithSystemDefaultApp", 314);
                     this.ShowFailedToLaunchAppError();
                     break;
                 }
-                if (flag)
+                if (anyLaunched)
                 {
                     ApplicationService.Instance.DeviceManager.CurrentDevice.UpdateScanActionSetting(this.settingContainer.FileActionSetting);
                     await ApplicationService.Instance.DeviceManager.UpdateDeviceContextAsync(ApplicationService.Instance.DeviceManager.CurrentDevice);
