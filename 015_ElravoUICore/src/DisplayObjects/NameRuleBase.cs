@@ -696,8 +696,8 @@ namespace Elravo.UI.Core.DisplayObjects
                             if (key.StartsWith("#"))
                             {
                                 // Either list may be null. A null list counts as having no match.
-                                var symbol = metadataSetting.BarcodeAreaSettingList?.FirstOrDefault(result2 => ("#" + result2.Guid) == key) ??
-                                             metadataSetting.ZonalOcrAreaSettingList?.FirstOrDefault(result2 => ("#" + result2.Guid) == key);
+                                var symbol = metadataSetting.BarcodeAreaSettingList?.FirstOrDefault(area => ("#" + area.Guid) == key) ??
+                                             metadataSetting.ZonalOcrAreaSettingList?.FirstOrDefault(area => ("#" + area.Guid) == key);
 
                                 if (symbol != null) {
                                     result += "$" + key + " ";

@@ -196,12 +196,12 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
                 scanParametersPanelViewModel.PresetChanged(scanParametersPanelViewModel.PresetDisplayObjectCollection[value].PresetSettingType);
 
                 // プリセット適応のため
-                foreach (var value1 in viewModelDic.Values)
+                foreach (var categoryViewModel in viewModelDic.Values)
                 {
                     // General and SaveShare are left untouched. Every other category is reset from
                     // the panel's setting, and only the category on screen gets true.
-                    if (value1.GetType() != typeof(GeneralSettingViewModel) && value1.GetType() != typeof(SaveShareSettingViewModel))
-                        value1.Reset(scanParametersPanelViewModel.CurrentUIScanDisplaySetting, viewModelDic[SelectedSettingCategoryItem.AdvancedScanSettingCategory].GetType() == value1.GetType());
+                    if (categoryViewModel.GetType() != typeof(GeneralSettingViewModel) && categoryViewModel.GetType() != typeof(SaveShareSettingViewModel))
+                        categoryViewModel.Reset(scanParametersPanelViewModel.CurrentUIScanDisplaySetting, viewModelDic[SelectedSettingCategoryItem.AdvancedScanSettingCategory].GetType() == categoryViewModel.GetType());
                 }
                 // Revalidates so the category flags and view models reflect the preset.
                 ValidateViewModelListAndCategoryCollection();
