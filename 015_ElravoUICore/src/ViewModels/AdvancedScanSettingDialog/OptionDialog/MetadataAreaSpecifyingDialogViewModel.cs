@@ -1134,7 +1134,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
                         {
                             // At most 10 areas per list. Reaching the limit shows an error and
                             // adds nothing.
-                            if (this.BarcodeAreaInfoList.Count >= 10)
+                            if (this.BarcodeAreaInfoList.Count >= MAX_METADATA_COUNT)
                             {
                                 var errorInfo = this.errorMessageService.GetMetadataAreaSpecifyingErrorInfo(ElravoCoreErrorCode.ERR_METADATA_AREA_EXCEEDED_ALLOWABLE_NUMBER, this.deviceInfo);
                                 this.errorDialogManager.ShowError(errorInfo, null);
@@ -1166,7 +1166,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
                             // error. The drawing state is still reset below.
                             if (this.CurrentRectangle != null && this.CurrentRectangle.RectangleInfo.Width >= AREA_MIN_WIDTH && this.CurrentRectangle.RectangleInfo.Height >= AREA_MIN_HEIGHT)
                             {
-                                if (this.ZonalOcrAreaInfoList.Count >= 10)
+                                if (this.ZonalOcrAreaInfoList.Count >= MAX_METADATA_COUNT)
                                 {
                                     var errorInfo = this.errorMessageService.GetMetadataAreaSpecifyingErrorInfo(ElravoCoreErrorCode.ERR_METADATA_AREA_EXCEEDED_ALLOWABLE_NUMBER, this.deviceInfo);
                                     this.errorDialogManager.ShowError(errorInfo, null);
