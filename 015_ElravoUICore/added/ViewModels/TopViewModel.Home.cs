@@ -141,7 +141,7 @@ namespace Elravo.UI.Core.ViewModels
         {
             if (shouldWaitDeviceUpdate)
             {
-                await this.BufferAllDevicePrivilegeUpdateAsync();
+                await this.WaitForDeviceUpdateAsync();
             }
 
             this.RunSelectedButton();
@@ -181,7 +181,7 @@ namespace Elravo.UI.Core.ViewModels
                 return;
             }
 
-            await this.BufferAllDevicePrivilegeUpdateAsync();
+            await this.WaitForDeviceUpdateAsync();
             this.RunSelectedButton();
         }
 

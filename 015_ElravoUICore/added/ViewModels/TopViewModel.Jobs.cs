@@ -76,7 +76,7 @@ namespace Elravo.UI.Core.ViewModels
             }
 
             this.Init();
-            await this.BufferAllDevicePrivilegeUpdateAsync();
+            await this.WaitForDeviceUpdateAsync();
             this.StartMonitoringDeviceStatus();
             this.UpdateAutenticationAndHomeButton();
             ApplicationService.Instance.IsAlreadyShownTopView = true;
@@ -178,7 +178,7 @@ namespace Elravo.UI.Core.ViewModels
         /// </summary>
         private async Task EnqueueWorkflow(WorkflowDisplayObject workflow)
         {
-            await this.BufferAllDevicePrivilegeUpdateAsync();
+            await this.WaitForDeviceUpdateAsync();
             workflow.PressedAction?.Invoke();
         }
 
@@ -204,7 +204,7 @@ namespace Elravo.UI.Core.ViewModels
         /// </summary>
         private async Task DoDeviceUpdateAndSearch()
         {
-            await this.BufferAllDevicePrivilegeUpdateAsync();
+            await this.WaitForDeviceUpdateAsync();
             this.InvokeOnMainThread(() => Mvx.Resolve<ISelectDeviceDialogService>().Show(this));
         }
 

@@ -62,7 +62,7 @@ namespace Elravo.UI.Core.ViewModels
 
         private async Task UpdateTokenAsync()
         {
-            await IsTokenExpiredAsync().ConfigureAwait(false);
+            await RefreshTokenIfExpiredAsync().ConfigureAwait(false);
         }
 
         private async Task RefreshUserAuthenticationAsync()
@@ -169,7 +169,7 @@ namespace Elravo.UI.Core.ViewModels
         /// 端末描画時の更新タスクが完了するまで待機
         /// </summary>
         /// <returns>待機タスク</returns>
-        async private Task BufferAllDevicePrivilegeUpdateAsync()
+        async private Task WaitForDeviceUpdateAsync()
         {
             // Poll at this fixed step until the device update task finishes or the device is shown
             // as offline.

@@ -152,7 +152,7 @@ namespace Elravo.UI.Core.ViewModels
         /// <summary>
         /// Refreshes the authentication token only when it has expired. Nothing is returned.
         /// </summary>
-        private async Task IsTokenExpiredAsync()
+        private async Task RefreshTokenIfExpiredAsync()
         {
             IUserAuthenticationService userAuthentication = UserAuthenticationService.Instance;
             if (userAuthentication.IsTokenExpired())
@@ -405,13 +405,13 @@ namespace Elravo.UI.Core.ViewModels
             }
         }
 
-        private void RunSubscriptionSetupService(DeviceContext context, bool formDeviceSelected)
+        private void RunSubscriptionSetupService(DeviceContext context, bool fromDeviceSelected)
         {
             InvokeOnMainThread(() =>
             {
                 ISubscriptionSetupService subscriptionSetupService = Mvx.Resolve<ISubscriptionSetupService>();
                 subscriptionSetupService.Run(context,
-                    formDeviceSelected ? SetupRoot.FromDeviceSelect : SetupRoot.FromSettingPanel);
+                    fromDeviceSelected ? SetupRoot.FromDeviceSelect : SetupRoot.FromSettingPanel);
                 string currentRegion = Mvx.Resolve<ILocalizeService>().GetCurrentRegion();
                 // For the US and CA regions, the home buttons are updated without refreshing user
                 // authentication.
@@ -431,13 +431,13 @@ namespace Elravo.UI.Core.ViewModels
             this.selectDeviceInformationDialogService.Dismiss();
         }
 
-        private bool RunBplusSetupService(DeviceContext context, bool formDeviceSelected)
+        private bool RunBplusSetupService(DeviceContext context, bool fromDeviceSelected)
         {
             bool hasCanceled = false;
             InvokeOnMainThread(() =>
             {
                 IBplusSetupService bplusSetupService = Mvx.Resolve<IBplusSetupService>();
-                hasCanceled = bplusSetupService.Run(context, formDeviceSelected ? SetupRoot.FromDeviceSelect : SetupRoot.FromSettingPanel);
+                hasCanceled = bplusSetupService.Run(context, fromDeviceSelected ? SetupRoot.FromDeviceSelect : SetupRoot.FromSettingPanel);
                 UpdateServiceHomeButton(context);
                 ServiceSetupLogInformation.Instance.EnrollBplus = UserAuthenticationService.Instance.IsEnrollBPlus;
                 ServiceSetupLogInformation.Instance.UploadSetupLogIfNeeded(context.DeviceInfoCapability);
