@@ -82,12 +82,12 @@ namespace Elravo.UI.Core.Services
         public List<DocumentSize> GetDocumentSizeFB(ScanCapability capability, ILocalizeService localizeService)
         {
             // Sizes are matched against the template first, then filtered by the current region.
-            return new List<DocumentSize>(Enumerable.Where<DocumentSize>(documentSizeTemplate.Intersect<DocumentSize>(capability.AvailableDocumentSizesFBList), (Func<DocumentSize, bool>)(size => ShouldShowDocumentSize(size, localizeService))));
+            return new List<DocumentSize>(Enumerable.Where<DocumentSize>(documentSizeTemplate.Intersect<DocumentSize>(capability.AvailableDocumentSizesFBList), size => ShouldShowDocumentSize(size, localizeService)));
         }
 
         public List<DocumentSize> GetDocumentSizeADF(ScanCapability capability, ILocalizeService localizeService)
         {
-            return new List<DocumentSize>(Enumerable.Where<DocumentSize>(documentSizeTemplate.Intersect<DocumentSize>(capability.AvailableDocumentSizesADFList), (Func<DocumentSize, bool>)(size => ShouldShowDocumentSize(size, localizeService))));
+            return new List<DocumentSize>(Enumerable.Where<DocumentSize>(documentSizeTemplate.Intersect<DocumentSize>(capability.AvailableDocumentSizesADFList), size => ShouldShowDocumentSize(size, localizeService)));
         }
 
         public List<ScanColorType> GetScanColorTypeList(ScanCapability capability, ILocalizeService localizeService)
@@ -137,7 +137,7 @@ namespace Elravo.UI.Core.Services
             // Unlike the other filters, this keeps the scanner's order and any duplicates. Tuple
             // equality compares values, so a new pair matches the template entry with the same
             // numbers.
-            return new List<Resolution>(Enumerable.Where<Resolution>(capability.ResolutionsList, (Func<Resolution, bool>)(e => Enumerable.Contains<Tuple<int, int>>(resolutionTemplate, new Tuple<int, int>(e.Xdpi, e.Ydpi)))));
+            return new List<Resolution>(Enumerable.Where<Resolution>(capability.ResolutionsList, e => Enumerable.Contains<Tuple<int, int>>(resolutionTemplate, new Tuple<int, int>(e.Xdpi, e.Ydpi))));
         }
 
         public List<string> GetAvaliableLanguagesForImageProcessingList(ScanCapability capability)
