@@ -174,7 +174,7 @@ namespace Elravo.UI.Core.Log
 			// This is a dash-separated list rather than fixed-width text. Each time is capped at
 			// 999 so it stays at most three digits. For example, 1500 is written as 999 and 42
 			// stays 42.
-			var result = string.Join("-", "2", //VersionCode
+			return string.Join("-", "2", //VersionCode
 				"0", //ServiceType
 				"0", //SetupRouteType
 				"0", //InitialLoginResult
@@ -187,8 +187,6 @@ namespace Elravo.UI.Core.Log
 				"0", //BenefitType
 				Math.Min(BpssApiDisplayTime, 999), //BpssApiResult
 				"0");
-			
-			return result;
 		}
 
 		private string CreateLoadTimeLog()

@@ -854,9 +854,7 @@ namespace Elravo.UI.Core.Services
                 funcs.Add(Function.BPlus);
             }
 
-            var result = await this.EvaluateFunctionAvailabilityAsync(funcs);
-
-            return result;
+            return await this.EvaluateFunctionAvailabilityAsync(funcs);
         }
 
         /// <summary>

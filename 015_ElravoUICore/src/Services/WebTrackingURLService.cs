@@ -91,9 +91,7 @@ namespace Elravo.UI.Core.Services
             var urlEncoded = $"{url.Replace("http://", "https://")}&{productTag}={modelName}&{serialTag}={serialNumber}&bid={bid}&app={app}";
             // Escapes the whole URL after joining, so spaces in the model name become %20 while
             // existing '&' and '=' stay as they are.
-            var tracking = Uri.EscapeUriString(urlEncoded);
-
-            return tracking;
+            return Uri.EscapeUriString(urlEncoded);
         }
     }
 }

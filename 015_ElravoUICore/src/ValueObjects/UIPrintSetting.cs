@@ -127,12 +127,10 @@ namespace Elravo.UI.Core.ValueObjects
 				.SetPreviewHeightMax(previewHeight)
 				.Build();
 
-			var printProviderPara = PrintProviderParam.CreateBuilder()
+			return PrintProviderParam.CreateBuilder()
 				.SetPrintParam(printPara)
 				.SetPrintPreviewParam(previewPara)
 				.Build();
-
-			return printProviderPara;
 		}
 
 		private PrintDocument GetPrintDocument(IEnumerable<string> files)

@@ -308,10 +308,8 @@ namespace Elravo.UI.Core.ViewModels
             // application name, a colon, and what remains of the model name.
             var modelName = capability.ModelName.Replace("Fabrikam", "");
 
-            var result = Mvx.Resolve<IDisplayStringService>()
+            return Mvx.Resolve<IDisplayStringService>()
                 .GetString("APP_APPLICATION_NAME") + ":" + modelName;
-
-            return result;
         }
 
         /// <summary>

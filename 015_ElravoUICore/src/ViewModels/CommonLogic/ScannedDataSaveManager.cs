@@ -308,12 +308,10 @@ namespace Elravo.UI.Core.ViewModels.CommonLogic
 
             var imageFormatConvertParam = builder.Build();
 
-            var targetFiles = await imageConverter.Convert(imageFormatConvertParam, result =>
+            return await imageConverter.Convert(imageFormatConvertParam, result =>
             {
                 // progress callback
             }, false, false);
-
-            return targetFiles;
         }
 
         /// <summary>

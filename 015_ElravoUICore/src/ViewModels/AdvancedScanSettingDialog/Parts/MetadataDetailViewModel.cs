@@ -229,10 +229,8 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
 
                 // The list of supported barcode types is fixed text and is not localized, unlike
                 // the title above; the resolved localize service is not used here.
-                string main = " ・Code 39\r\n ・Codabar\r\n ・EAN13/JAN13\r\n ・PDF417\r\n ・UPC-A\r\n ・ITF\r\n " +
+                return " ・Code 39\r\n ・Codabar\r\n ・EAN13/JAN13\r\n ・PDF417\r\n ・UPC-A\r\n ・ITF\r\n " +
                     "・QR Code\r\n ・GS-128\r\n ・EAN8/JAN8\r\n ・Data Matrix\r\n ・CODE128\r\n ・UPC-E\r\n ・CODE93";
-
-                return main;
             }
         }
 
