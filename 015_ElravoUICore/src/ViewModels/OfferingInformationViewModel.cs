@@ -73,9 +73,9 @@ namespace Elravo.UI.Core.ViewModels
                                 {
                                     return;
                                 }
-                                var obj = new CheckedOffering { Id = offer.Id, OfferId = offer.OfferId, MessageId = offer.MessageId, UnRead = false };
+                                var checkedOffering = new CheckedOffering { Id = offer.Id, OfferId = offer.OfferId, MessageId = offer.MessageId, UnRead = false };
                                 var offeringCheckedList = new List<CheckedOffering>();
-                                offeringCheckedList.Add(obj);
+                                offeringCheckedList.Add(checkedOffering);
                                 offeringCapability.UpdateOfferingFile(offeringCheckedList, false, true, false, false, false, false, false, false, false);
                             };
                             string printer = offer.Printer;
@@ -366,25 +366,25 @@ namespace Elravo.UI.Core.ViewModels
         private void OfferingUpdateItem(OfferMessage showOffering)
         {
             var offeringList = new List<CheckedOffering>();
-            var obj = new CheckedOffering { Id = showOffering.Id, OfferId = showOffering.OfferId, MessageId = showOffering.MessageId, UnRead = showOffering.IsUnread, ShowModel = showOffering.ShowModel, IntentId = showOffering.IntentId };
+            var checkedOffering = new CheckedOffering { Id = showOffering.Id, OfferId = showOffering.OfferId, MessageId = showOffering.MessageId, UnRead = showOffering.IsUnread, ShowModel = showOffering.ShowModel, IntentId = showOffering.IntentId };
             if (!showOffering.IsUnread && showOffering.Display != OfferingDisplayType.Modal_web)
             {
                 return;
             }
-            if (obj.UnRead)
+            if (checkedOffering.UnRead)
             {
-                obj.UnRead = false;
-                offeringList.Add(obj);
+                checkedOffering.UnRead = false;
+                offeringList.Add(checkedOffering);
                 offeringCapability.UpdateOfferingFile(offeringList, false, true, false, false, false, false, false, false, false);
             }
             foreach (var deviceItem in offeringModels)
             {
-                if (string.Compare(deviceItem.ModelName, obj.ShowModel) == 0)
+                if (string.Compare(deviceItem.ModelName, checkedOffering.ShowModel) == 0)
                 {
                     int pageCnt = getMonthlyAvgCntService.GetMonthlyAvgPageCount(deviceItem);
                     int upTime = getMonthlyAvgCntService.GetTotalUpTime(deviceItem);
-                    OfferingLogInformation.UploadOfferingClickedLogIfNeeded(deviceItem, obj.Id, OfferingLogInformation.ListScreen, pageCnt.ToString(), upTime.ToString(), obj.IntentId);
-                    LogOutput.LogWriteAsync(LogOutput.Event.LOG_LEVEL_INFO, "Offering click send log:" + obj.Id).ConfigureAwait(false);
+                    OfferingLogInformation.UploadOfferingClickedLogIfNeeded(deviceItem, checkedOffering.Id, OfferingLogInformation.ListScreen, pageCnt.ToString(), upTime.ToString(), checkedOffering.IntentId);
+                    LogOutput.LogWriteAsync(LogOutput.Event.LOG_LEVEL_INFO, "Offering click send log:" + checkedOffering.Id).ConfigureAwait(false);
                     break;
                 }
             }
@@ -393,11 +393,11 @@ namespace Elravo.UI.Core.ViewModels
         void UpdateReceivedLog(List<CheckedOffering> offeringList)
         {
             List<CheckedOffering> offeringLogList = new List<CheckedOffering>();
-            foreach (var obj in offeringList)
+            foreach (var offering in offeringList)
             {
-                if (obj.SendLog == true)
+                if (offering.SendLog == true)
                 {
-                    CheckedOffering logInfo = obj;
+                    CheckedOffering logInfo = offering;
                     logInfo.SendLog = false;
                     offeringLogList.Add(logInfo);
                 }
