@@ -683,9 +683,9 @@ namespace Elravo.UI.Core.Services
                     SortableObservableCollection<OpenApplicationDisplayObject> objList = new SortableObservableCollection<OpenApplicationDisplayObject>(
                         new List<OpenApplicationDisplayObject>(),
                         (a, b) => AppInfoDispObjComparison(a, b));
-                    foreach (OpenApplicationDisplayObject obj in info.AppInfoList.Select(e => new OpenApplicationDisplayObject(e)))
+                    foreach (OpenApplicationDisplayObject app in info.AppInfoList.Select(e => new OpenApplicationDisplayObject(e)))
                     {
-                        objList.Add(obj);
+                        objList.Add(app);
                     }
 
                     extSetting = objList[0].ExternalAppInfo.ExternalAppSetting;

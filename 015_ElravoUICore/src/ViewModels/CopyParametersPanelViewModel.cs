@@ -208,7 +208,7 @@ namespace Elravo.UI.Core.ViewModels
                 }
                 if (list != null)
                 {
-                    SettingDisplayObject obj = new SettingDisplayObject(
+                    SettingDisplayObject settingDisplayObject = new SettingDisplayObject(
                         displayNameService.Get(settingType),
                         list,
                         defaultValue,
@@ -216,7 +216,7 @@ namespace Elravo.UI.Core.ViewModels
                         null,
                         isSelectedEd, "");
 
-                    this.SettingDisplayObjectCollection.Add(obj);
+                    this.SettingDisplayObjectCollection.Add(settingDisplayObject);
                 }
             }
             this.RaisePropertyChanged(() => this.SettingDisplayObjectCollection);

@@ -113,9 +113,9 @@ namespace Elravo.UI.Core.ViewModels
 
           // Every button is told that all of its properties changed, even when no supply entry
           // changed.
-          foreach (var obj in this.HomeButtonCollection)
+          foreach (var button in this.HomeButtonCollection)
           {
-            obj.RaiseAllPropertyChanged();
+            button.RaiseAllPropertyChanged();
           }
 
           // Only these two codes touch the settings button. Any other code leaves its state and
@@ -137,38 +137,38 @@ namespace Elravo.UI.Core.ViewModels
     /// The checks run in order and the first one that fails returns false. The status check only
     /// runs for devices that pass all the capability checks.
     /// </summary>
-    private bool IsSettingButtonAvailability(DeviceStatusDisplayObject obj)
+    private bool IsSettingButtonAvailability(DeviceStatusDisplayObject deviceStatus)
     {
       // 端末機能に "DEVELOPER/TECH MODE" がサポートされていない場合、設定ボタンが無効
-      if (!obj.CurrentDevice.DeviceInfo.SupportedFunctionsList.Contains(Common.Descriptor.Device.DeviceInfoCapability.Types.SupportFunction.Others))
+      if (!deviceStatus.CurrentDevice.DeviceInfo.SupportedFunctionsList.Contains(Common.Descriptor.Device.DeviceInfoCapability.Types.SupportFunction.Others))
       {
         return false;
       }
 
       // 端末が機器直結接続の場合、設定ボタンが無効
-      if (obj.CurrentDevice.DeviceInfo.Category == Common.Descriptor.Device.DeviceInfoCapability.Types.DeviceCategory.Osc
-       && obj.CurrentDevice.DeviceInfo.ConnectionInfo.Interface != Common.Descriptor.Element.ConnectionType.IPV4_NETWORK)
+      if (deviceStatus.CurrentDevice.DeviceInfo.Category == Common.Descriptor.Device.DeviceInfoCapability.Types.DeviceCategory.Osc
+       && deviceStatus.CurrentDevice.DeviceInfo.ConnectionInfo.Interface != Common.Descriptor.Element.ConnectionType.IPV4_NETWORK)
       {
         return false;
       }
 
       // 端末機能が FAX の場合、設定ボタンが無効
-      if (obj.CurrentDevice.DeviceInfo.Category == Common.Descriptor.Device.DeviceInfoCapability.Types.DeviceCategory.Osc
-       && !obj.CurrentDevice.DeviceInfo.SupportedFunctionsList.Contains(Common.Descriptor.Device.DeviceInfoCapability.Types.SupportFunction.FAX))
+      if (deviceStatus.CurrentDevice.DeviceInfo.Category == Common.Descriptor.Device.DeviceInfoCapability.Types.DeviceCategory.Osc
+       && !deviceStatus.CurrentDevice.DeviceInfo.SupportedFunctionsList.Contains(Common.Descriptor.Device.DeviceInfoCapability.Types.SupportFunction.FAX))
       {
         return false;
       }
 
       // 端末機能が FAX とプリンターのみの端末の場合、設定ボタンが無効
-      if (obj.CurrentDevice.DeviceInfo.Category == Common.Descriptor.Device.DeviceInfoCapability.Types.DeviceCategory.Mfp
-       && !obj.CurrentDevice.DeviceInfo.SupportedFunctionsList.Contains(Common.Descriptor.Device.DeviceInfoCapability.Types.SupportFunction.FAX)
-       && obj.InkTonerSupplyStatusDisplayObjectCollection.Count == 0)
+      if (deviceStatus.CurrentDevice.DeviceInfo.Category == Common.Descriptor.Device.DeviceInfoCapability.Types.DeviceCategory.Mfp
+       && !deviceStatus.CurrentDevice.DeviceInfo.SupportedFunctionsList.Contains(Common.Descriptor.Device.DeviceInfoCapability.Types.SupportFunction.FAX)
+       && deviceStatus.InkTonerSupplyStatusDisplayObjectCollection.Count == 0)
       {
         return false;
       }
 
       // Only Offline and Unknown disable the button. Every other status falls through to true.
-      switch (obj.StatusType)
+      switch (deviceStatus.StatusType)
       {
         // Deviceがオフラインの場合、設定ボタンが無効
         case DeviceStatusType.Offline:
