@@ -17,7 +17,7 @@ namespace Elravo.UI.Core.ViewModels
         #region Private Member Variable
 
         private readonly IFirmwareUpdateDialogService _firmwareUpdateDialogService;
-        private readonly DeviceInfoDisplayObject _obj;
+        private readonly DeviceInfoDisplayObject _deviceInfo;
 
         #endregion
 
@@ -119,11 +119,11 @@ namespace Elravo.UI.Core.ViewModels
 
         #region Constructor
 
-        public FirmwareUpdateDialogViewModel(IFirmwareUpdateDialogService firmwareUpdateDialogService, DeviceInfoDisplayObject obj,
+        public FirmwareUpdateDialogViewModel(IFirmwareUpdateDialogService firmwareUpdateDialogService, DeviceInfoDisplayObject deviceInfo,
                                              string title, string message1, string message2, string message3)
         {
             _firmwareUpdateDialogService = firmwareUpdateDialogService;
-            _obj = obj;
+            _deviceInfo = deviceInfo;
             // Backing fields are set directly, so no change notifications are raised during
             // construction.
             _title = title;
@@ -161,7 +161,7 @@ namespace Elravo.UI.Core.ViewModels
              {
                  // A null device object passes a null short name rather than throwing; the URL
                  // service decides what that yields.
-                 var firmwareUpdatePageUrlService = new FirmwareUpdatePageURLService(_localizeService, _obj?.ShortDeviceName);
+                 var firmwareUpdatePageUrlService = new FirmwareUpdatePageURLService(_localizeService, _deviceInfo?.ShortDeviceName);
                  var url = firmwareUpdatePageUrlService.Url;
                  // No browser is opened when no help page URL exists for this device, so the
                  // command silently does nothing.
