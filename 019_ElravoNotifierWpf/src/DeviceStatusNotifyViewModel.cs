@@ -165,7 +165,7 @@ namespace Elravo.Notifier.Wpf
 				}
 				else
 				{
-					LogOutput.LogWriteAsync(LogOutput.Event.None, "Display offering:" + Offering.Id, 4u);
+					LogOutput.LogWriteAsync(LogOutput.Event.None, "Display offering:" + Offering.Id, LogOutput.TypeAnalysis);
 					// Recording the show happens only for offerings actually displayed.
 					offeringUpdateService.CurrentOfferingShowUpdate(Offering.Id, device?.DeviceInfo.ModelName);
 					ShowOffering = true;

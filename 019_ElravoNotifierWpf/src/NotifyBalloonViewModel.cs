@@ -1002,7 +1002,7 @@ namespace Elravo.Notifier.Wpf
                             break;
                         default:
                             // Other mode values only log and show no panel.
-                            await LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "PrintingMode : " + blackPrintingMode.ToString(), 2u).ConfigureAwait(false);
+                            await LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "PrintingMode : " + blackPrintingMode.ToString(), LogOutput.TypeDebug).ConfigureAwait(false);
                             break;
                     }
                 }
@@ -1072,7 +1072,7 @@ namespace Elravo.Notifier.Wpf
                     supplyMethodTypeMessage = cpMessage;
                     break;
                 default:
-                    await LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "SuppliesMethodType : " + device.PrintCapability.SupplyType.ToString(), 2u).ConfigureAwait(false); ;
+                    await LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "SuppliesMethodType : " + device.PrintCapability.SupplyType.ToString(), LogOutput.TypeDebug).ConfigureAwait(false); ;
                     break;
             }
 
@@ -1193,7 +1193,7 @@ namespace Elravo.Notifier.Wpf
 
                             break;
                         default:
-                            await LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "SuppliesMethodType : " + device.PrintCapability.SupplyType.ToString(), 2u).ConfigureAwait(false); ;
+                            await LogOutput.LogWriteAsync(LogOutput.Event.PANEL_DISPLAYED, "SuppliesMethodType : " + device.PrintCapability.SupplyType.ToString(), LogOutput.TypeDebug).ConfigureAwait(false); ;
                             break;
                     }
                 }
@@ -1210,7 +1210,7 @@ namespace Elravo.Notifier.Wpf
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.EXCEPTION_ERROR, "Failed to get empty ink : " + ex.Message, 8u, null, LogOutput.ObjectContainer(ex)).ConfigureAwait(false);
+                LogOutput.LogWriteAsync(LogOutput.Event.EXCEPTION_ERROR, "Failed to get empty ink : " + ex.Message, LogOutput.TypeCritical, null, LogOutput.ObjectContainer(ex)).ConfigureAwait(false);
                 return "";
             }
         }

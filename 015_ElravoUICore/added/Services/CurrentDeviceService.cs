@@ -42,7 +42,7 @@ namespace Elravo.UI.Core.Services
                         }
                         catch (Exception e)
                         {
-                            LogOutput.LogWriteAsync(LogOutput.Event.ErrorMessageOutput, "CurrentDeviceService: the current device could not be read.", 8, null, LogOutput.ObjectContainer(e));
+                            LogOutput.LogWriteAsync(LogOutput.Event.ErrorMessageOutput, "CurrentDeviceService: the current device could not be read.", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e));
                         }
                     }
                     return currentDevice;

@@ -20,7 +20,7 @@ namespace Elravo.UI.Core.Services
             var uri = GetHelpUri(HelpFilePath, sectionID);
             if (uri == null)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.ErrorMessageOutput, $"Help page {HelpFilePath} is not installed.", 8);
+                LogOutput.LogWriteAsync(LogOutput.Event.ErrorMessageOutput, $"Help page {HelpFilePath} is not installed.", LogOutput.TypeCritical);
                 return;
             }
             Mvx.Resolve<IWebBrowserService>().Open(uri);

@@ -75,7 +75,7 @@ namespace Elravo.UI.Wpf.Services
                 var path = Path.Combine(InstallFolder, name + ".exe");
                 if (!File.Exists(path))
                 {
-                    LogOutput.LogWriteAsync(LogOutput.Event.ErrorMessageOutput, $"IPSProcessControlService: {path} is not installed.", 8);
+                    LogOutput.LogWriteAsync(LogOutput.Event.ErrorMessageOutput, $"IPSProcessControlService: {path} is not installed.", LogOutput.TypeCritical);
                     return -1;
                 }
                 try
@@ -87,7 +87,7 @@ namespace Elravo.UI.Wpf.Services
                 }
                 catch (Exception e)
                 {
-                    LogOutput.LogWriteAsync(LogOutput.Event.ErrorMessageOutput, $"IPSProcessControlService: {path} did not start.", 8, null, LogOutput.ObjectContainer(e));
+                    LogOutput.LogWriteAsync(LogOutput.Event.ErrorMessageOutput, $"IPSProcessControlService: {path} did not start.", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e));
                     return -1;
                 }
             });

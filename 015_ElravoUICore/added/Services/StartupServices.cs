@@ -40,7 +40,7 @@ namespace Elravo.UI.Core.Services
                 }
                 catch (Exception e)
                 {
-                    LogOutput.LogWriteAsync(LogOutput.Event.ErrorMessageOutput, "CheckHighEndModel failed for a stored device.", 8, null, LogOutput.ObjectContainer(e));
+                    LogOutput.LogWriteAsync(LogOutput.Event.ErrorMessageOutput, "CheckHighEndModel failed for a stored device.", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e));
                 }
             }
         }

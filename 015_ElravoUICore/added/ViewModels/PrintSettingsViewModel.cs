@@ -155,7 +155,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 return this.viewLoadedCommand ?? (this.viewLoadedCommand = new ElravoMvxCommand(async () =>
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                     await this.OnViewLoaded();
                 }));
             }
@@ -335,7 +335,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 return this.openDetailSettingCommand ?? (this.openDetailSettingCommand = new ElravoMvxCommand(async () =>
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                     this.printDetailSettingDialogService.Show(this, this.UICurrentPrintCapability, this.UICurrentPrintSetting, this.defaultUISetting);
                 }));
             }
@@ -365,7 +365,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 return this.printCommand ?? (this.printCommand = new ElravoMvxCommand(async () =>
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                     await this.Print();
                 }));
             }

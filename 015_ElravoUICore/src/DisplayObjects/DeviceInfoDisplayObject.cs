@@ -405,7 +405,7 @@ namespace Elravo.UI.Core.DisplayObjects
                                        // write throws, the dialog is skipped and the catch below
                                        // logs the error.
                                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand,
-                                           "TraceCommand", 1, null);
+                                           "TraceCommand", LogOutput.TypeMethodTrace, null);
 
                                        await Mvx.Resolve<IFirmwareUpdateDialogService>().UpdateAsync(this);
                                    }
@@ -415,7 +415,7 @@ namespace Elravo.UI.Core.DisplayObjects
                                        // command lambda never ends faulted.
                                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error,
                                            string.Format("FirmwareUpdateCommand failed. {0}", e),
-                                           8, null, LogOutput.ObjectContainer(e));
+                                           LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e));
                                    }
                                    finally
                                    {

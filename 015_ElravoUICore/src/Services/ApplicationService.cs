@@ -449,7 +449,7 @@ namespace Elravo.UI.Core.Services
 
         public bool CanClose()
         {
-            LogOutput.LogWriteAsync(LogOutput.Event.ConsoleOnly, $"In CanClose", 1);
+            LogOutput.LogWriteAsync(LogOutput.Event.ConsoleOnly, $"In CanClose", LogOutput.TypeMethodTrace);
 
             lock (CanCloseFunctionList)
             {
@@ -457,13 +457,13 @@ namespace Elravo.UI.Core.Services
                 {
                     if (!func.Invoke())
                     {
-                        LogOutput.LogWriteAsync(LogOutput.Event.ConsoleOnly, $"In CanClose - return false", 1);
+                        LogOutput.LogWriteAsync(LogOutput.Event.ConsoleOnly, $"In CanClose - return false", LogOutput.TypeMethodTrace);
 
                         return false;
                     }
                 }
             }
-            LogOutput.LogWriteAsync(LogOutput.Event.ConsoleOnly, $"In CanClose - return true", 1);
+            LogOutput.LogWriteAsync(LogOutput.Event.ConsoleOnly, $"In CanClose - return true", LogOutput.TypeMethodTrace);
             return true;
         }
 

@@ -840,7 +840,7 @@ namespace Elravo.UI.Core.Services
                 LogOutput.GetInstance().WriteAsync(
                     LogOutput.Event.Error,
                     "GetImageConvertCapability failed in DefaultSettingService",
-                    8,
+                    LogOutput.TypeCritical,
                     null,
                     LogOutput.ObjectContainer(e));
                 imageConvertCapability = OfflineImageConvertCapability.Create();

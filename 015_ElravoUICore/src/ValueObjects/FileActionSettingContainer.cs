@@ -136,7 +136,7 @@ namespace Elravo.UI.Core.ValueObjects
 					catch (Exception e)
 					{
                         // Any failure is logged, and the offline capability is used instead.
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.DeviceError, "GetCapability failed in FileActionSettingContainer", 8, null, LogOutput.ObjectContainer(e));
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.DeviceError, "GetCapability failed in FileActionSettingContainer", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e));
 						imageConverterCapability = OfflineImageConvertCapability.Create();
 					}
 				}
@@ -193,7 +193,7 @@ namespace Elravo.UI.Core.ValueObjects
                 // the problem and leaves the setting unchanged.
                 if (indexedParams == null)
 				{
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.FunctionError, "No matching FileType in ParamsByFileTypeList", 8, null, LogOutput.ObjectContainer(fileActionSetting.CurrentFileType));
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.FunctionError, "No matching FileType in ParamsByFileTypeList", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(fileActionSetting.CurrentFileType));
 					return;
 				}
 				FileActionParam.Builder fileActionParamBuilder = FileActionParam.CreateBuilder(indexedParams.Content);

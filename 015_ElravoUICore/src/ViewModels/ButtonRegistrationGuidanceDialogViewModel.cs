@@ -93,7 +93,7 @@ namespace Elravo.UI.Core.ViewModels
                 return this.closeCommand ??
                     (this.closeCommand = new ElravoMvxCommand(async () =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                         this.dialogService.Dismiss();
                     }));
             }
@@ -108,7 +108,7 @@ namespace Elravo.UI.Core.ViewModels
                 return this.nextCommand ??
                     (this.nextCommand = new ElravoMvxCommand(async () =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                         // This dialog is dismissed before the follow-up dialog is shown, so only
                         // one guidance dialog is open at a time.
                         this.dialogService.Dismiss();

@@ -58,7 +58,7 @@ namespace Elravo.UI.Core.ViewModels
         public ElravoMvxCommand<MessageDialogButton> ButtonSelectedCommand => buttonSelectedCommand ??
             (buttonSelectedCommand = new ElravoMvxCommand<MessageDialogButton>(async button =>
             {
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                 // The listener is fetched from the service at each press, so whichever listener is
                 // current at that moment receives the button.
                 service.GetListener().CanContinueMessageDialogButtonSelected(service, button);

@@ -30,7 +30,7 @@ namespace Elravo.UI.Core.ViewModels
 		public ElravoMvxCommand ScanCommand => scanCommand ??
 			(scanCommand = new ElravoMvxCommand(async () =>
 			{
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                 // The listener is told before Dismiss, so it acts while the dialog is still shown.
                 listener.ScanSelected();
                 service.Dismiss();
@@ -40,7 +40,7 @@ namespace Elravo.UI.Core.ViewModels
 		public ElravoMvxCommand CancelCommand => cancelCommand ??
 			(cancelCommand = new ElravoMvxCommand(async () =>
 			{
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                 listener.ScanCancelSelected();
                 service.Dismiss();
             }, () => true));

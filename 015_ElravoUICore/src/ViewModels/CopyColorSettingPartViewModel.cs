@@ -29,7 +29,7 @@ namespace Elravo.UI.Core.ViewModels
                 // instance.
                 return this.changeRemoveBackgroundStatusToColorCommand ?? (this.changeRemoveBackgroundStatusToColorCommand = new ElravoMvxCommand(async () =>
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TRACE, "TraceCommand", 1, null);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TRACE, "TraceCommand", LogOutput.TypeMethodTrace, null);
                     // The trace log entry is awaited before the mode changes, so the view updates
                     // only after the write completes.
                     ColorModeChecked = CopyColorMode.COLORMODE_COLOR;
@@ -53,7 +53,7 @@ namespace Elravo.UI.Core.ViewModels
                 // Same lazy caching as the colour command.
                 return this.changeRemoveBackgroundStatusToMonoCommand ?? (this.changeRemoveBackgroundStatusToMonoCommand = new ElravoMvxCommand(async () =>
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TRACE, "TraceCommand", 1, null);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TRACE, "TraceCommand", LogOutput.TypeMethodTrace, null);
                     // Only the selection changes here; the copy setting itself is not touched.
                     ColorModeChecked = CopyColorMode.COLORMODE_MONO;
                 }));

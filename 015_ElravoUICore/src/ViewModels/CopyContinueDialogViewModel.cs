@@ -61,7 +61,7 @@ namespace Elravo.UI.Core.ViewModels
                         await LogOutput.GetInstance().WriteAsync(
                             LogOutput.Event.TraceCommand,
                             "TraceCommand",
-                            1u,
+                            LogOutput.TypeMethodTrace,
                             null);
 
                         CancelProcessing();
@@ -88,7 +88,7 @@ namespace Elravo.UI.Core.ViewModels
                         await LogOutput.GetInstance().WriteAsync(
                             LogOutput.Event.TraceCommand,
                             "TraceCommand",
-                            1u,
+                            LogOutput.TypeMethodTrace,
                             null);
 
                         CompleteProcessing();
@@ -115,7 +115,7 @@ namespace Elravo.UI.Core.ViewModels
                         await LogOutput.GetInstance().WriteAsync(
                             LogOutput.Event.TraceCommand,
                             "TraceCommand",
-                            1u,
+                            LogOutput.TypeMethodTrace,
                             null);
 
                         ContinueProcessing();

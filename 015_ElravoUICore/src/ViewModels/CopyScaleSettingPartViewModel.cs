@@ -308,7 +308,7 @@ namespace Elravo.UI.Core.ViewModels
                     {
                         // Logging is awaited first, so the mode change happens after the trace is
                         // written.
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.UI, "TraceCommand", 1u, null, null);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.UI, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
                         CurrentEnlargeReduce = EnlargeReduceType.COPYENLARGEREDUCETYPE_RATIO;
                     }));
             }
@@ -320,7 +320,7 @@ namespace Elravo.UI.Core.ViewModels
                 return changeScaleStatusToFitToPageCommand ?? (changeScaleStatusToFitToPageCommand =
                     new ElravoMvxCommand(async () =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.UI, "TraceCommand", 1u, null, null);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.UI, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
                         CurrentEnlargeReduce = EnlargeReduceType.COPYENLARGEREDUCETYPE_FITTOPAGE;
                     }));
             }
@@ -332,7 +332,7 @@ namespace Elravo.UI.Core.ViewModels
                 return changeScaleStatusToPaperSizeScaleCommand ?? (changeScaleStatusToPaperSizeScaleCommand =
                     new ElravoMvxCommand(async () =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.UI, "TraceCommand", 1u, null, null);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.UI, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
                         CurrentEnlargeReduce = EnlargeReduceType.COPYENLARGEREDUCETYPE_PAPERSIZESCALE;
                     }));
             }
@@ -344,7 +344,7 @@ namespace Elravo.UI.Core.ViewModels
                 return changeScaleStatusToEqualCommand ?? (changeScaleStatusToEqualCommand =
                     new ElravoMvxCommand(async () =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.UI, "TraceCommand", 1u, null, null);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.UI, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
                         CurrentEnlargeReduce = EnlargeReduceType.COPYENLARGEREDUCETYPE_EQUAL;
                     }));
             }

@@ -85,7 +85,7 @@ namespace Elravo.UI.Core.ViewModels
             }
             catch (Exception e)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "Unhandled exception in DeviceListManagedViewModel.OnUpdate", 8u, null, LogOutput.ObjectContainer(e));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "Unhandled exception in DeviceListManagedViewModel.OnUpdate", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e));
             }
         }
 

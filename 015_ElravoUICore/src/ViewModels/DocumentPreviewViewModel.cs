@@ -158,7 +158,7 @@ namespace Elravo.UI.Core.ViewModels
         public ElravoMvxCommand PrintPreviewNavigationCommand =>
             this.printPreviewNavigationCommand = this.printPreviewNavigationCommand ?? new ElravoMvxCommand(async () =>
             {
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "TraceCommand", 1, null);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "TraceCommand", LogOutput.TypeMethodTrace, null);
                 this.PreviewNavigation();
             });
 
@@ -235,7 +235,7 @@ namespace Elravo.UI.Core.ViewModels
             this.zoomInCommand = this.zoomInCommand ?? new ElravoMvxCommand(
                 async () =>
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "TraceCommand", 1, null);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "TraceCommand", LogOutput.TypeMethodTrace, null);
                     // Column stays within 1 to 5. Fewer columns give larger images, so zooming in
                     // lowers the count.
                     if (this.Column > minColumnCount)
@@ -263,7 +263,7 @@ namespace Elravo.UI.Core.ViewModels
             this.zoomOutCommand = this.zoomOutCommand ?? new ElravoMvxCommand(
                 async () =>
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "TraceCommand", 1, null);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "TraceCommand", LogOutput.TypeMethodTrace, null);
                     if (this.Column < maxColumnCount)
                     {
                         // 画像を小さくして、一覧で表示する情報を増やす
@@ -765,14 +765,14 @@ namespace Elravo.UI.Core.ViewModels
             }
             catch (Exception exception)
             {
-                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "StartCreatingDocumentPreview Exception", 8, null, LogOutput.ObjectContainer(exception));
+                LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "StartCreatingDocumentPreview Exception", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(exception));
                 try
                 {
                     this.FinishCreatingDocumentPreview(false, DocumentError.OtherError, converterContainer, taskId);
                 }
                 catch (Exception exception2)
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "StartCreatingDocumentPreview Finish Exception", 8, null, LogOutput.ObjectContainer(exception2));
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "StartCreatingDocumentPreview Finish Exception", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(exception2));
                 }
             }
         }

@@ -79,7 +79,7 @@ namespace Elravo.UI.Core.ViewModels
                 return this.openFileDialogCommand
                     ?? ( this.openFileDialogCommand = new ElravoMvxCommand(async () =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                         OpenFileDialog();
                     }));
             }

@@ -159,7 +159,7 @@ namespace Elravo.UI.Core.ViewModels
         public ElravoMvxCommand DrillUpDirectoryCommand
             => drillUpDirectoryCommand ?? (drillUpDirectoryCommand = new ElravoMvxCommand(async () =>
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Information, "TraceCommand", 1);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Information, "TraceCommand", LogOutput.TypeMethodTrace);
                     DrillUpDirectory();
                 }, () => CurrentDirectory.HasParent));
 
@@ -173,7 +173,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 if (info != null)
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Information, "TraceCommand", 1);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Information, "TraceCommand", LogOutput.TypeMethodTrace);
                     DrillDownDirectory(info);
                 }
 
@@ -254,7 +254,7 @@ namespace Elravo.UI.Core.ViewModels
         public ElravoMvxCommand<FileDisplayInfo> SelectItemCommand
             => selectItemCommand ?? (selectItemCommand = new ElravoMvxCommand<FileDisplayInfo>(async (info) =>
             {
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Information, "TraceCommand", 1);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Information, "TraceCommand", LogOutput.TypeMethodTrace);
                 SelectItem(info);
             }));
 

@@ -47,7 +47,7 @@ namespace Elravo.UI.Core.ViewModels
         private ElravoMvxCommand closeCommand;
         public ElravoMvxCommand CloseCommand => closeCommand ?? (closeCommand = new ElravoMvxCommand(async () =>
         {
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
             this.dialogService.Dismiss();
         }));
 
@@ -75,7 +75,7 @@ namespace Elravo.UI.Core.ViewModels
         {
             var task = Task.Run(async () =>
             {
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
             });
 
             // ButtonRegistrationSettingInfo is immutable, so a rebuilt copy replaces it on the
@@ -113,7 +113,7 @@ namespace Elravo.UI.Core.ViewModels
         private ElravoMvxCommand openEWSButton;
         public ElravoMvxCommand OpenEWSButton => openEWSButton ?? (openEWSButton = new ElravoMvxCommand(async () =>
         {
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
             Mvx.Resolve<IOpenEWSService>().OpenPushScanDestinationPage(this.context.DeviceInfoCapability);
         }));
 

@@ -72,7 +72,7 @@ namespace Elravo.UI.Core.ViewModels
         public ElravoMvxCommand BrowseCommand
             => this.browseCommand ?? (this.browseCommand = new ElravoMvxCommand(async () =>
             {
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
 
                 var workflowDirectory = this.directoryOpenService.GetSelectDirectory(this.DestinationDirectory.Path);
 
@@ -98,7 +98,7 @@ namespace Elravo.UI.Core.ViewModels
         public ElravoMvxCommand ExportCommand
             => this.exportCommand ?? (this.exportCommand = new ElravoMvxCommand(async () =>
             {
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
 
                 // This call is not awaited. It starts the background export and returns once the
                 // indicator is shown.
@@ -109,7 +109,7 @@ namespace Elravo.UI.Core.ViewModels
         public ElravoMvxCommand CancelCommand
             => this.cancelCommand ?? (this.cancelCommand = new ElravoMvxCommand(async () =>
             {
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
 
                 this.exportWorkflowSettingDialogService.Dismiss();
             }));
@@ -225,7 +225,7 @@ namespace Elravo.UI.Core.ViewModels
 
                         if (errorInfo != null)
                         {
-                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Warning, errorMessage, 8u);
+                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Warning, errorMessage, LogOutput.TypeCritical);
 
                             this.errorDialogManager = this.errorDialogManager ?? new ErrorDialogManager();
                             this.errorDialogManager.ShowError(errorInfo, null);

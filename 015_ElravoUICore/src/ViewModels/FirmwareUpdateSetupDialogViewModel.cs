@@ -296,7 +296,7 @@ namespace Elravo.UI.Core.ViewModels
                                 }
                                 catch (Exception ex)
                                 {
-                                    LogOutput.LogWriteAsync(LogOutput.Event.Error, "Failed to upload log", 8, objects: LogOutput.ObjectContainer(ex));
+                                    LogOutput.LogWriteAsync(LogOutput.Event.Error, "Failed to upload log", LogOutput.TypeCritical, objects: LogOutput.ObjectContainer(ex));
                                 }
                             });
                         }

@@ -29,7 +29,7 @@ namespace Elravo.UI.Core.ViewModels
         public ElravoMvxCommand<MessageDialogButton> ButtonSelectedCommand => buttonSelectedCommand
             ?? (buttonSelectedCommand = new ElravoMvxCommand<MessageDialogButton>(async button =>
             {
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                 service.GetListener().MessageDialogButtonSelected(service, button);
             }));
 
@@ -63,7 +63,7 @@ namespace Elravo.UI.Core.ViewModels
         public ElravoMvxCommand OpenCommand => openCommand
             ?? (openCommand = new ElravoMvxCommand(async () =>
             {
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                 OpenCommandAction?.Invoke();
             }));
 
@@ -76,7 +76,7 @@ namespace Elravo.UI.Core.ViewModels
         public ElravoMvxCommand AfterClosedActionCommand => afterClosedActionCommand
             ?? (afterClosedActionCommand = new ElravoMvxCommand(async () =>
             {
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                 DialogClosedAction?.Invoke();
             }));
 

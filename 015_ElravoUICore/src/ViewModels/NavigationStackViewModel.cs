@@ -62,7 +62,7 @@ namespace Elravo.UI.Core.ViewModels
         public ElravoMvxCommand<Pages> NavigationStackClickCommand => navigationStackClickCommand
             ?? (navigationStackClickCommand = new ElravoMvxCommand<Pages>(async page =>
              {
-                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1);
+                 await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                  MoveTo(page);
              },
              page => CanNavigationStackClick(page)
@@ -73,7 +73,7 @@ namespace Elravo.UI.Core.ViewModels
         public ElravoMvxCommand ReturnToTopViewCommand => returnToTopViewCommand ?? (
             returnToTopViewCommand = new ElravoMvxCommand(async () =>
             {
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                 ReturnToTopView();
             }));
 

@@ -122,7 +122,7 @@ namespace Elravo.UI.Core.ViewModels
                     {
                         // The trace write is awaited, so the reset runs only after the log call
                         // completes.
-                        await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", 1u, callerLineNumber: 77);
+                        await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", LogOutput.TypeMethodTrace, callerLineNumber: 77);
 
                         SetToDefaultUISetting();
                     }));
@@ -142,7 +142,7 @@ namespace Elravo.UI.Core.ViewModels
                     (this.okCommand = new ElravoMvxCommand(async () =>
                     {
                         // The trace is written before the listener is told about OK.
-                        await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", 1u, callerLineNumber: 92);
+                        await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", LogOutput.TypeMethodTrace, callerLineNumber: 92);
                         FinishSetting();
                     }));
             }
@@ -174,7 +174,7 @@ namespace Elravo.UI.Core.ViewModels
                     (this.cancelCommand = new ElravoMvxCommand(async () =>
                     {
                         // Logging comes first, then the listener is told about the cancel.
-                        await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", 1u, callerLineNumber: 113);
+                        await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", LogOutput.TypeMethodTrace, callerLineNumber: 113);
                         CancelSetting();
                     }));
             }
@@ -490,7 +490,7 @@ namespace Elravo.UI.Core.ViewModels
                 return this.copyPlusCommand ??
                     (this.copyPlusCommand = new ElravoMvxCommand(async () =>
                     {
-                        await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", 1u, callerLineNumber: 387);
+                        await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", LogOutput.TypeMethodTrace, callerLineNumber: 387);
                         CopyPlusExecute();
                     },
                     () =>
@@ -529,7 +529,7 @@ namespace Elravo.UI.Core.ViewModels
                 return this.copyMinusCommand ??
                     (this.copyMinusCommand = new ElravoMvxCommand(async () =>
                     {
-                        await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", 1u, callerLineNumber: 416);
+                        await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", LogOutput.TypeMethodTrace, callerLineNumber: 416);
                         CopyMinusExecute();
                     },
                     () =>

@@ -86,7 +86,7 @@ namespace Elravo.UI.Core.ViewModels
                 return zoomInCommand ?? (zoomInCommand = new ElravoMvxCommand(
                     async () =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                         if (this.Column > minColumnCount)
                         {
                             this.Column--;
@@ -113,7 +113,7 @@ namespace Elravo.UI.Core.ViewModels
                 return zoomOutCommand ?? (zoomOutCommand = new ElravoMvxCommand(
                     async () =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
                         if (this.Column < maxColumnCount)
                         {
                             this.Column++;

@@ -24,7 +24,7 @@ namespace Elravo.UI.Core.ViewModels
         public ElravoMvxCommand CloseCommand => closeCommand ?? (closeCommand = new ElravoMvxCommand(async ()
         =>
         {
-            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
+            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
             CloseSelected();
         }));
         #endregion

@@ -176,7 +176,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 return cancelCommand ?? (cancelCommand = new ElravoMvxCommand(async () =>
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", 1);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", LogOutput.TypeMethodTrace);
                     // Cancel leaves isSaved false, so leaving for an entry page goes through the
                     // confirmation prompt.
                     MoveToEntryPage();
@@ -190,7 +190,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 return saveCommand ?? (saveCommand = new ElravoMvxCommand(async () =>
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", 1);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", LogOutput.TypeMethodTrace);
                     // isSaved must be set before navigating, because CanNavigateView reads it.
                     // With it still false, the move to the entry page would raise the confirmation
                     // dialog. On failure it stays false, the error is shown, and the page stays

@@ -94,7 +94,7 @@ namespace Elravo.UI.Core.ViewModels
                     actionSelectedCommand = new ElravoMvxCommand<ScanActionDisplayObject>(
                         async (obj) =>
                         {
-                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TRACE, "TraceCommand", 0x1, null, null, "", "");
+                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TRACE, "TraceCommand", LogOutput.TypeMethodTrace, null, null, "", "");
                             this.ActionSelected(obj);
                         },
                         (obj) => _scanResultsObject.SelectionsCount > 0);

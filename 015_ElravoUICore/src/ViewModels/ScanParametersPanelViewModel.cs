@@ -324,7 +324,7 @@ namespace Elravo.UI.Core.ViewModels
 
       // Blocks until the log write completes, so the parameters are logged before they are
       // returned.
-      LogOutput.GetInstance().WriteAsync(LogOutput.Event.None, String.Empty, 2, null, resultParam.CurrentScanParam,resultParam.PhotoPresetScanParam, resultParam.DocumentPresetScanParam, resultParam.CurrentPresetSettingType).Wait();
+      LogOutput.GetInstance().WriteAsync(LogOutput.Event.None, String.Empty, LogOutput.TypeDebug, null, resultParam.CurrentScanParam,resultParam.PhotoPresetScanParam, resultParam.DocumentPresetScanParam, resultParam.CurrentPresetSettingType).Wait();
 
       return resultParam;
     }
@@ -415,7 +415,7 @@ namespace Elravo.UI.Core.ViewModels
 
       IsInitialized = true;
 
-      LogOutput.GetInstance().WriteAsync(LogOutput.Event.None, String.Empty, 2, null,SelectedPreset.DisplayName,CurrentUIScanDisplaySetting).Wait();
+      LogOutput.GetInstance().WriteAsync(LogOutput.Event.None, String.Empty, LogOutput.TypeDebug, null,SelectedPreset.DisplayName,CurrentUIScanDisplaySetting).Wait();
     }
 
     /// <summary>
@@ -452,7 +452,7 @@ namespace Elravo.UI.Core.ViewModels
         CurrentUIScanDisplaySetting = _scanDisplaySettingGenerateService.Generate(CurrentUIScanSetting);
         UpdateSettingDisplayObjectCollection();
 
-        LogOutput.GetInstance().WriteAsync(LogOutput.Event.None, String.Empty, 2, null, SelectedPreset.DisplayName, CurrentUIScanDisplaySetting).Wait();
+        LogOutput.GetInstance().WriteAsync(LogOutput.Event.None, String.Empty, LogOutput.TypeDebug, null, SelectedPreset.DisplayName, CurrentUIScanDisplaySetting).Wait();
       }
     }
 
@@ -779,7 +779,7 @@ namespace Elravo.UI.Core.ViewModels
       HasChangedAdvancedSettings = true;
       service.Dismiss();
 
-      LogOutput.GetInstance().WriteAsync(LogOutput.Event.None, String.Empty, 2, null, SelectedPreset.DisplayName, CurrentUIScanDisplaySetting).Wait();
+      LogOutput.GetInstance().WriteAsync(LogOutput.Event.None, String.Empty, LogOutput.TypeDebug, null, SelectedPreset.DisplayName, CurrentUIScanDisplaySetting).Wait();
     }
 
     public void CloseAdvancedScanSettingDialog()

@@ -176,7 +176,7 @@ namespace Elravo.UI.Core.ViewModels
                 return zoomInCommand ??
                     (zoomInCommand = new ElravoMvxCommand(async () =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Else, "TraceCommand", 1);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Else, "TraceCommand", LogOutput.TypeMethodTrace);
                         // Fewer columns means larger thumbnails. Column stays within 1..5, and
                         // only a user-triggered change sets hasChangedZoomByUser.
                         if (this.Column > minColumnCount)
@@ -199,7 +199,7 @@ namespace Elravo.UI.Core.ViewModels
                 return addScanCommand ?? (addScanCommand =
                     new ElravoMvxCommand(async () =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Else, "TraceCommand", 1);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Else, "TraceCommand", LogOutput.TypeMethodTrace);
                         AddScanExecute();
                     },
                     () => { return true; }));
@@ -217,7 +217,7 @@ namespace Elravo.UI.Core.ViewModels
                     new ElravoMvxCommand<ScanImage>(
                        async (scanImage) =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Else, "TraceCommand", 1);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Else, "TraceCommand", LogOutput.TypeMethodTrace);
                         //回転処理を実装
                         scanImage.Angle -= 90;
                     },
@@ -239,7 +239,7 @@ namespace Elravo.UI.Core.ViewModels
                     new ElravoMvxCommand<ScanImage>(
                        async (scanImage) =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Else, "TraceCommand", 1);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Else, "TraceCommand", LogOutput.TypeMethodTrace);
                         //回転処理を実装
                         scanImage.Angle += 90;
                     },
@@ -261,7 +261,7 @@ namespace Elravo.UI.Core.ViewModels
                     new ElravoMvxCommand<ScanImage>(
                        async (scanImage) =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Else, "TraceCommand", 1);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Else, "TraceCommand", LogOutput.TypeMethodTrace);
                         InvokeOnMainThread(() =>
                         {
                             //実行処理を実装
@@ -286,7 +286,7 @@ namespace Elravo.UI.Core.ViewModels
                     new ElravoMvxCommand<ScanImage>(
                        async (scanImage) =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Else, "TraceCommand", 1);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Else, "TraceCommand", LogOutput.TypeMethodTrace);
                         InvokeOnMainThread(() =>
                         {
                             //削除処理を実装
@@ -1551,7 +1551,7 @@ namespace Elravo.UI.Core.ViewModels
                 return zoomOutCommand ?? (zoomOutCommand =
                     new ElravoMvxCommand(async () =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Else, "TraceCommand", 1);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Else, "TraceCommand", LogOutput.TypeMethodTrace);
                         // More columns means smaller thumbnails, capped at maxColumnCount (5).
                         if (this.Column < maxColumnCount)
                         {
@@ -1852,7 +1852,7 @@ namespace Elravo.UI.Core.ViewModels
                     new ElravoMvxCommand<ScanImage>(
                         async (info) =>
                         {
-                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Else, "TraceCommand", 1);
+                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Else, "TraceCommand", LogOutput.TypeMethodTrace);
                             ScanResults.SelectItem(info, !info.IsChecked);
                         }));
             }
@@ -1893,7 +1893,7 @@ namespace Elravo.UI.Core.ViewModels
                 return selectAllCommand ?? (selectAllCommand =
                     new ElravoMvxCommand(async () =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Else, "TraceCommand", 1);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Else, "TraceCommand", LogOutput.TypeMethodTrace);
 
                         ScanResults.SelectAll(true);
                     },
@@ -1913,7 +1913,7 @@ namespace Elravo.UI.Core.ViewModels
                 return unselectAllCommand ?? (unselectAllCommand =
                     new ElravoMvxCommand(async () =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Else, "TraceCommand", 1);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Else, "TraceCommand", LogOutput.TypeMethodTrace);
 
                         ScanResults.SelectAll(false);
                     },

@@ -48,7 +48,7 @@ namespace Elravo.UI.Core.ViewModels
                 return this.saveCommand ?? (this.saveCommand = new ElravoMvxCommand(
                     async () =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", 1u, null, null, "", "", "", 0, 0);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", LogOutput.TypeMethodTrace, null, null, "", "", "", 0, 0);
 
                         var message = displayStringService.GetString("SCN_SAVE_TO_PC_SAVING_MESSAGE");
 
@@ -105,7 +105,7 @@ namespace Elravo.UI.Core.ViewModels
                 return cancelCommand ?? (cancelCommand = new ElravoMvxCommand(
                     async () =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", 1u, null, null, "", "", "", 0, 0);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", LogOutput.TypeMethodTrace, null, null, "", "", "", 0, 0);
                         scanActionDialogService.GetListener().ActionCanceled(scanActionDialogService);
                     },
                     () =>
@@ -128,7 +128,7 @@ namespace Elravo.UI.Core.ViewModels
                 return setToDefaultCommand ?? (setToDefaultCommand = new ElravoMvxCommand(
                     async () =>
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", 1u, null, null, "", "", "", 0, 0);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", LogOutput.TypeMethodTrace, null, null, "", "", "", 0, 0);
                         // The container is reset before the name rule. Raising all properties
                         // afterwards refreshes every bound value, since the reset bypasses the
                         // individual setters.

@@ -126,7 +126,7 @@ namespace Elravo.UI.Core.ViewModels
 			{
 				return scanAfterNavigationCommand ?? (scanAfterNavigationCommand = new ElravoMvxCommand(async () =>
 				{
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
 
 					await ScanAfterNavigationExecute();
 				}));

@@ -51,7 +51,7 @@ namespace Elravo.UI.Core.ViewModels
                 {
                     result = (this.openCommand = new ElravoMvxCommand(async delegate
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null, "", "", "", 0, 0, "C:\\workspace\\r-a_w_Elravo17.1_develop\\UI\\Elravo.UI.Core\\ViewModels\\ScanToAppDialogViewModel.cs", "OpenCommand", 67);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null, "", "", "", 0, 0, "C:\\workspace\\r-a_w_Elravo17.1_develop\\UI\\Elravo.UI.Core\\ViewModels\\ScanToAppDialogViewModel.cs", "OpenCommand", 67);
                         // The list is copied to the application-wide service before FinishSetting
                         // runs, so the main screen sees the dialog's current app list.
                         ApplicationService.Instance.ScanToAppInfoList = this.FileActionSettingContent.ScanToAppInfoList;// synchronize with main screen.
@@ -79,7 +79,7 @@ namespace Elravo.UI.Core.ViewModels
                 {
                     result = (this.cancelCommand = new ElravoMvxCommand(async delegate
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null, "", "", "", 0, 0, "C:\\workspace\\r-a_w_Elravo17.1_develop\\UI\\Elravo.UI.Core\\ViewModels\\ScanToAppDialogViewModel.cs", "CancelCommand", 99);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null, "", "", "", 0, 0, "C:\\workspace\\r-a_w_Elravo17.1_develop\\UI\\Elravo.UI.Core\\ViewModels\\ScanToAppDialogViewModel.cs", "CancelCommand", 99);
                         this.scanActionDialogService.Dismiss();
                     }));
                 }
@@ -96,7 +96,7 @@ namespace Elravo.UI.Core.ViewModels
                 {
                     result = (this.setToDefaultCommand = new ElravoMvxCommand(async delegate
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null, "", "", "", 0, 0, "C:\\workspace\\r-a_w_Elravo17.1_develop\\UI\\Elravo.UI.Core\\ViewModels\\ScanToAppDialogViewModel.cs", "SetToDefaultCommand", 116);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null, "", "", "", 0, 0, "C:\\workspace\\r-a_w_Elravo17.1_develop\\UI\\Elravo.UI.Core\\ViewModels\\ScanToAppDialogViewModel.cs", "SetToDefaultCommand", 116);
                         // The container is reset before the content view model, so the content
                         // reloads from the default values.
                         this.settingContainer.ResetToDefault(Common.Descriptor.Application.FileActionSetting.Types.FileActionType.OPEN_APPLICATION, ScanMode.Normal);
@@ -147,7 +147,7 @@ namespace Elravo.UI.Core.ViewModels
                         }
                         else
                         {
-                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ErrorLogMessage, "Failed to launch application.", 8u, null, LogOutput.ObjectContainer(appPath, commandLine), "", "", "", 0, 0, "C:\\workspace\\r-a_w_Elravo17.1_develop\\UI\\Elravo.UI.Core\\ViewModels\\ScanToAppDialogViewModel.cs", "OpenApplication", 235);
+                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ErrorLogMessage, "Failed to launch application.", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(appPath, commandLine), "", "", "", 0, 0, "C:\\workspace\\r-a_w_Elravo17.1_develop\\UI\\Elravo.UI.Core\\ViewModels\\ScanToAppDialogViewModel.cs", "OpenApplication", 235);
                             this.ShowFailedToLaunchAppError();
                         }
                     }
@@ -180,7 +180,7 @@ namespace Elravo.UI.Core.ViewModels
                                 }
                                 if (commandLineFormatFailed == 1)
                                 {
-                                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ErrorLogMessage, "Failed to create commandline.", 8u, null, LogOutput.ObjectContainer(appPath, fileCommandLine), "", "", "", 0, 0, "C:\\workspace\\r-a_w_Elravo17.1_develop\\UI\\Elravo.UI.Core\\ViewModels\\ScanToAppDialogViewModel.cs", "OpenApplication", 258);
+                                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ErrorLogMessage, "Failed to create commandline.", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(appPath, fileCommandLine), "", "", "", 0, 0, "C:\\workspace\\r-a_w_Elravo17.1_develop\\UI\\Elravo.UI.Core\\ViewModels\\ScanToAppDialogViewModel.cs", "OpenApplication", 258);
                                     this.ShowFailedToLaunchAppError();
                                     break;
                                 }
@@ -192,7 +192,7 @@ namespace Elravo.UI.Core.ViewModels
                                 anyLaunched = true;
                                 continue;
                             }
-                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ErrorLogMessage, "Failed to launch application.", 8u, null, LogOutput.ObjectContainer(appPath, fileCommandLine), "", "", "", 0, 0, "C:\\workspace\\r-a_w_Elravo17.1_develop\\UI\\Elravo.UI.Core\\ViewModels\\ScanToAppDialogViewModel.cs", "OpenApplication", 270);
+                            await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ErrorLogMessage, "Failed to launch application.", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(appPath, fileCommandLine), "", "", "", 0, 0, "C:\\workspace\\r-a_w_Elravo17.1_develop\\UI\\Elravo.UI.Core\\ViewModels\\ScanToAppDialogViewModel.cs", "OpenApplication", 270);
                             this.ShowFailedToLaunchAppError();
                             break;
                         }
@@ -234,7 +234,7 @@ namespace Elravo.UI.Core.ViewModels
                         anyLaunched = true;
                         continue;
                     }
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ErrorLogMessage, "Failed to launch application by system default app.", 8u, null, LogOutput.ObjectContainer(item), "", "", "", 0, 0, "C:\\workspace\\r-a_w_Elravo17.1_develop\\UI\\Elravo.UI.Core\\ViewModels\\ScanToAppDialogViewModel.cs", "OpenWithSystemDefaultApp", 314);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ErrorLogMessage, "Failed to launch application by system default app.", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(item), "", "", "", 0, 0, "C:\\workspace\\r-a_w_Elravo17.1_develop\\UI\\Elravo.UI.Core\\ViewModels\\ScanToAppDialogViewModel.cs", "OpenWithSystemDefaultApp", 314);
                     this.ShowFailedToLaunchAppError();
                     break;
                 }

@@ -109,7 +109,7 @@ namespace Elravo.UI.Core.ViewModels
                     }
                     catch(Exception e)
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "Exception in tempDirDeleteAction", 8u, null, LogOutput.ObjectContainer(e)).ConfigureAwait(false);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "Exception in tempDirDeleteAction", LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e)).ConfigureAwait(false);
                     }
                 };
                 // CreateTempDirectory yields null when the folder could not be made; the delete
@@ -330,7 +330,7 @@ namespace Elravo.UI.Core.ViewModels
             get
             {
                 return setToDefaultCommand ?? (setToDefaultCommand = new ElravoMvxCommand(async () => {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TRACE, "TraceCommand", 1u);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TRACE, "TraceCommand", LogOutput.TypeMethodTrace);
                     // The container is reset first so the name rule and property refresh below
                     // read the default values.
                     settingContainer.ResetToDefault(FileActionSetting.Types.FileActionType.SaveOnlyAsFile, ScanMode.Normal);

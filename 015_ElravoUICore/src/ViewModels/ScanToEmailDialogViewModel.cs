@@ -35,14 +35,14 @@ namespace Elravo.UI.Core.ViewModels
         private ElravoMvxCommand cancelCommand;
         public ElravoMvxCommand CancelCommand => cancelCommand ?? (cancelCommand = new ElravoMvxCommand(async () =>
         {
-            await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1, null);
+            await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null);
             _scanActionDialogService.Dismiss();
         }));
 
         private ElravoMvxCommand setToDefaultCommand;
         public ElravoMvxCommand SetToDefaultCommand => setToDefaultCommand ?? (setToDefaultCommand = new ElravoMvxCommand(async () =>
         {
-            await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1, null);
+            await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null);
             settingContainer.ResetToDefault(FileActionType.SEND_EMAIL, ScanMode.Normal);
             FileActionSettingContent.FileSaveSettingViewModel.NameRule.ResetToDefault();
 
@@ -53,7 +53,7 @@ namespace Elravo.UI.Core.ViewModels
         private ElravoMvxCommand _emailCommand;
         public ElravoMvxCommand EmailCommand => _emailCommand ?? (_emailCommand = new ElravoMvxCommand(async () =>
         {
-            await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1, null);
+            await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null);
             await AttachScanDataToEmail();
 
         }, () => FileActionSettingContent.FileSaveSettingViewModel.FileNameError == FileNameError.None));
@@ -181,7 +181,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 // Failures are only logged here, not shown. With ConfigureAwait(false), the code
                 // after this may run off the UI thread.
-                await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.SendEmailGenericError, "", 8, null, Elravo.Common.Log.LogOutput.ObjectContainer(ex)).ConfigureAwait(false);
+                await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.SendEmailGenericError, "", LogOutput.TypeCritical, null, Elravo.Common.Log.LogOutput.ObjectContainer(ex)).ConfigureAwait(false);
             }
             // Runs on every path: success, failed launch, save error or exception.
             NotifyActionFinished();

@@ -211,7 +211,7 @@ namespace Elravo.UI.Core.ViewModels
 						}
 						catch (Exception e)
 						{
-							LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Exception in tempDirDeleteAction", 8u, objects: LogOutput.ObjectContainer(e)).ConfigureAwait(false);
+							LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Exception in tempDirDeleteAction", LogOutput.TypeCritical, objects: LogOutput.ObjectContainer(e)).ConfigureAwait(false);
 						}
 					};
 
@@ -301,7 +301,7 @@ namespace Elravo.UI.Core.ViewModels
 				{
 					// Any exception leaves errorCode at its initial non-success value, so the
 					// caller shows an error unless cancellation was requested.
-					await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "Exception scind in uploadFile.", 8u, objects: LogOutput.ObjectContainer(e));
+					await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Error, "Exception scind in uploadFile.", LogOutput.TypeCritical, objects: LogOutput.ObjectContainer(e));
 					return;
 				}
 			});

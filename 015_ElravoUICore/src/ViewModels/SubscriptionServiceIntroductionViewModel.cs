@@ -166,7 +166,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 return this.nextCommand ?? (this.nextCommand = new ElravoMvxCommand(async () =>
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.NONE, "TraceCommand", 1U);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.NONE, "TraceCommand", LogOutput.TypeMethodTrace);
                     
                     var subscriptionSetupService = Mvx.Resolve<ISubscriptionSetupService>();
                     // Close is passed as a callback because the setup service may call it off the
@@ -188,7 +188,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 return this.learnMoreButton ?? (this.learnMoreButton = new ElravoMvxCommand(async () =>
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.NONE, "TraceCommand", 1U);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.NONE, "TraceCommand", LogOutput.TypeMethodTrace);
 
                     if (!string.IsNullOrEmpty(this.deviceContext.ServiceInformation.SubscriptionServiceCapability.LearnMorePage))
                     {
@@ -214,7 +214,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 return this.closeCommand ?? (this.closeCommand = new ElravoMvxCommand(async () =>
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.NONE, "TraceCommand", 1U);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.NONE, "TraceCommand", LogOutput.TypeMethodTrace);
 
                     // Dismissed directly, unlike Close, since the command is run from the UI.
                     this.dialogService.Dismiss();

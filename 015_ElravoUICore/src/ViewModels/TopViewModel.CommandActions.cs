@@ -118,7 +118,7 @@ namespace Elravo.UI.Core.ViewModels
             Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(
                                 LogOutput.Event.INFO,
                                 "TraceCommand",
-                                1u);
+                                LogOutput.TypeMethodTrace);
             // Without internet nothing is logged or opened. Only an error dialog is shown.
             if (!Mvx.Resolve<IInternetService>().IsInternetAvailable())
             {
@@ -202,7 +202,7 @@ namespace Elravo.UI.Core.ViewModels
             await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(
                                 LogOutput.Event.INFO,
                                 "TraceCommand",
-                                1u);
+                                LogOutput.TypeMethodTrace);
 
             // The restriction password must be confirmed before guidance or the creation dialog
             // opens. Cancelling ends the command.

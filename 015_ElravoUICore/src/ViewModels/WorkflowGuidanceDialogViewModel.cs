@@ -331,7 +331,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 return closeCommand ?? (closeCommand = new ElravoMvxCommand(async delegate
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null);
                     // Close only notifies the listener. The setting is saved separately by
                     // ClosingCommand.
                     workflowGuidanceDialogService.GetListener().Finished(workflowGuidanceDialogService);
@@ -347,7 +347,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 return nextCommand ?? (nextCommand = new ElravoMvxCommand(async delegate
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null);
                     // On a non-high-end model, Next from a second page leaves CurrentPage
                     // unchanged, and ChangePage only reloads the same content. That page hides
                     // Next in that case anyway.
@@ -502,7 +502,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 return highEndModelCreationCommand ?? (highEndModelCreationCommand = new ElravoMvxCommand<AdvancedScanSettingCategory>(async (param) =>
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null);
                     // This static field is shared by all instances and stays set after the dialog
                     // closes. It must be assigned before CreationSelected so the listener can read
                     // the chosen category. The plain CreationCommand leaves it holding whatever an
@@ -538,7 +538,7 @@ namespace Elravo.UI.Core.ViewModels
             {
                 return creationCommand ?? (creationCommand = new ElravoMvxCommand(async delegate
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null);
                     workflowGuidanceDialogService.GetListener().CreationSelected(workflowGuidanceDialogService);
                 }));
             }

@@ -65,7 +65,7 @@ namespace Elravo.UI.Core.ViewModels
         public ElravoMvxCommand EditWorkflowCommand => editWorkflowCommand ?? (editWorkflowCommand = new ElravoMvxCommand(
             async () =>
             {
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
 
                 EditWorkflow(SelectedWorkflow);
             }));
@@ -74,7 +74,7 @@ namespace Elravo.UI.Core.ViewModels
         public ElravoMvxCommand EditCheckWorkflowCommand => editCheckWorkflowCommand ?? (editCheckWorkflowCommand = new ElravoMvxCommand(
             async () =>
             {
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
 
                 // With several rows checked, the first in sorted order is edited.
                 var workflowDisplayObject = WorkflowCollection.Where(w => w.IsChecked).FirstOrDefault();
@@ -89,7 +89,7 @@ namespace Elravo.UI.Core.ViewModels
         public ElravoMvxCommand DeleteWorkflowCommand => deleteWorkflowCommand ?? (deleteWorkflowCommand = new ElravoMvxCommand(
             async () =>
             {
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
 
                 // Wrapped in a list so single and multi delete share the same confirmation and
                 // delete path.
@@ -107,7 +107,7 @@ namespace Elravo.UI.Core.ViewModels
         public ElravoMvxCommand ExportMultiWorkflowCommand => exportMultiWorkflowCommand ?? (exportMultiWorkflowCommand = new ElravoMvxCommand(
             async () =>
             {
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
 
                 var exportDialogService = Mvx.Resolve<IExportWorkflowSettingDialogService>();
                 var checkedWorkflows = WorkflowCollection.Where(w => w.IsChecked);
@@ -125,7 +125,7 @@ namespace Elravo.UI.Core.ViewModels
                     return;
                 }
 
-                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null);
+                await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
 
                 // Where is deferred: DeleteWorkflows enumerates it only when the warning's delete
                 // button is pressed, so the rows checked at that moment are deleted.

@@ -75,7 +75,7 @@ internal sealed class WorkflowAgentPipeServer : IDisposable
         }
         catch (Exception ex)
         {
-            LogOutput.LogWriteAsync(LogOutput.Event.Exception, "WorkflowAgentPipeServer dispose - " + ex.Message, 2u, null, LogOutput.oc(ex));
+            LogOutput.LogWriteAsync(LogOutput.Event.Exception, "WorkflowAgentPipeServer dispose - " + ex.Message, LogOutput.TypeDebug, null, LogOutput.oc(ex));
         }
         finally
         {
@@ -116,7 +116,7 @@ internal sealed class WorkflowAgentPipeServer : IDisposable
             }
             catch (Exception ex)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.Exception, "WorkflowAgentPipeServer - " + ex.Message, 2u, null, LogOutput.oc(ex));
+                LogOutput.LogWriteAsync(LogOutput.Event.Exception, "WorkflowAgentPipeServer - " + ex.Message, LogOutput.TypeDebug, null, LogOutput.oc(ex));
             }
         }
 
@@ -192,7 +192,7 @@ internal sealed class WorkflowAgentPipeServer : IDisposable
         }
         catch (Exception ex)
         {
-            LogOutput.LogWriteAsync(LogOutput.Event.Exception, $"{nameof(WorkflowAgentPipeServer)} launch failed - " + ex.Message, 2u, null, LogOutput.oc(ex));
+            LogOutput.LogWriteAsync(LogOutput.Event.Exception, $"{nameof(WorkflowAgentPipeServer)} launch failed - " + ex.Message, LogOutput.TypeDebug, null, LogOutput.oc(ex));
             return ResponseErrorPrefix + ex.GetType().Name;
         }
     }

@@ -129,7 +129,7 @@ namespace Elravo.Notifier.Services.DeviceManagement
                 // The log task is not awaited; this falls through to return true, so an error
                 // forces a reload.
                 LogOutput.LogWriteAsync(LogOutput.Event.ERROR, $@"Exception in ShouldUpdateTheCache : {ex.Message}",
-                                        8, null, LogOutput.oc(ex, cachedDateTime)).ConfigureAwait(false);
+                                        LogOutput.TypeCritical, null, LogOutput.oc(ex, cachedDateTime)).ConfigureAwait(false);
             }
             return true;
         }

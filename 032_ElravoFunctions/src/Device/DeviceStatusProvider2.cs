@@ -874,7 +874,7 @@ namespace Elravo.Functions.Device
                     // Errors during teardown are only logged, not awaited or rethrown, so
                     // base.Dispose and the disposed flag are still reached.
                     LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.ERROR,
-                   "Got exception in Dispose method " + ex.ToString(), 8).ConfigureAwait(false);
+                   "Got exception in Dispose method " + ex.ToString(), Elravo.Common.Log.LogOutput.TypeCritical).ConfigureAwait(false);
                 }
             }
             disposed = true;

@@ -211,7 +211,7 @@ namespace Elravo.UI.Wpf.PushScan
                 byte[] indivisualSer = usbFlags.GetValue(indivisualSerValueName) as byte[];
                 if (indivisualSer != null && indivisualSer.Length != 0 && indivisualSer[0] == 0x01)
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, indivisualSerValueName + " is set", 2, null).Wait();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.Temporaily, indivisualSerValueName + " is set", LogOutput.TypeDebug, null).Wait();
 
                     return true;
                 }

@@ -615,7 +615,7 @@ namespace Elravo.UI.Wpf.Services
             var result = printProviderParam.BuildPartial();
 
             // Debug
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Success, Section: " + PrintDefault, 2, null, LogOutput.ObjectContainer(result)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Success, Section: " + PrintDefault, LogOutput.TypeDebug, null, LogOutput.ObjectContainer(result)).Wait();
             return result;
         }
 
@@ -628,7 +628,7 @@ namespace Elravo.UI.Wpf.Services
         public ScanParam GetChangedDefaultScanSetting(ScanParam defaultParam, ScanMode scanMode)
         {
             // Debug
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_INFO, "ScanMode:" + scanMode, 2).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_INFO, "ScanMode:" + scanMode, LogOutput.TypeDebug).Wait();
 
             var scanDefaultSectionName = string.Empty;
             switch (scanMode)
@@ -1061,7 +1061,7 @@ namespace Elravo.UI.Wpf.Services
                 .BuildPartial();
 
             // Debug
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Success, Section: " + scanDefaultSectionName, 2, null, LogOutput.ObjectContainer(result)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Success, Section: " + scanDefaultSectionName, LogOutput.TypeDebug, null, LogOutput.ObjectContainer(result)).Wait();
             return result;
         }
 
@@ -1128,7 +1128,7 @@ namespace Elravo.UI.Wpf.Services
             PushScanSettingInfo.Types.ScanKeyType? scanKeyType = null)
         {
             // Debug
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_INFO, "ScanMode:" + scanMode + ", FileActionType: " + fileActionType + ", ScanKeyType: " + scanKeyType, 2).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_INFO, "ScanMode:" + scanMode + ", FileActionType: " + fileActionType + ", ScanKeyType: " + scanKeyType, LogOutput.TypeDebug).Wait();
 
             var filePath = this.GetSettingFilePath();
             if (filePath.Equals(string.Empty))
@@ -1159,7 +1159,7 @@ namespace Elravo.UI.Wpf.Services
                 // the type.
                 if (!this.ValidFileType(changedCurrentFileType, section))
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Failure:  Invalid FileType or Section, FileType: " + changedCurrentFileType + "Section:" + section, 2).Wait();
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Failure:  Invalid FileType or Section, FileType: " + changedCurrentFileType + "Section:" + section, LogOutput.TypeDebug).Wait();
                     return defaultSetting;
                 }
 
@@ -1419,7 +1419,7 @@ namespace Elravo.UI.Wpf.Services
 
             // Debug
             var result = fileActionSetting.Build();
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Success, Section: " + section, 2, null, LogOutput.ObjectContainer(result)).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_ERROR, "Success, Section: " + section, LogOutput.TypeDebug, null, LogOutput.ObjectContainer(result)).Wait();
             return result;
         }
 
@@ -1725,7 +1725,7 @@ namespace Elravo.UI.Wpf.Services
             string result = str.ToString();
 
             // Debug
-            LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_DEBUG, "Section: " + section + ", Key: " + key + ", Value: " + result, 2).Wait();
+            LogOutput.GetInstance().WriteAsync(LogOutput.Event.LOG_DEBUG, "Section: " + section + ", Key: " + key + ", Value: " + result, LogOutput.TypeDebug).Wait();
 
             return result;
         }

@@ -88,7 +88,7 @@ namespace Elravo.Libraries.Converter
                 string pixelFormat = n.Item2?.PixelFormat.ToString() ?? "---";
                 // Wait blocks until the log entry is written, so entries keep the order of the
                 // pages.
-                LogOutput.LogWriteAsync(LogOutput.Event.DEBUG, "In hasMixedColorDepth -- " + n.Item1 + " - " + pixelFormat, 1U, null, LogOutput.oc(new object[] { this.fileList })).Wait();
+                LogOutput.LogWriteAsync(LogOutput.Event.DEBUG, "In hasMixedColorDepth -- " + n.Item1 + " - " + pixelFormat, LogOutput.TypeMethodTrace, null, LogOutput.oc(new object[] { this.fileList })).Wait();
                 return new ImageSourceEntry<string, Image, int, string, InputFileInfo>(n.Item1, n.Item2, n.Item3, n.Item4, n.Item5);
             }
 
@@ -121,7 +121,7 @@ namespace Elravo.Libraries.Converter
             /// </summary>
             internal async void LogConvertProgress(ImageConvertCallbackResult r)
             {
-                await LogOutput.LogWriteAsync(LogOutput.Event.DEBUG, string.Format("{0} - {1}/{2} [{3}]", r.FilePath, r.CurPage, r.TotalPage, this.imageSrc?.image?.PixelFormat.ToString() ?? "Unknown"), 1U).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.DEBUG, string.Format("{0} - {1}/{2} [{3}]", r.FilePath, r.CurPage, r.TotalPage, this.imageSrc?.image?.PixelFormat.ToString() ?? "Unknown"), LogOutput.TypeMethodTrace).ConfigureAwait(false);
             }
         }
 

@@ -117,7 +117,7 @@ namespace Elravo.Libraries.Converter
                         // Initialize platform SDK
                         var assembly = Assembly.GetExecutingAssembly();
                         string CSDKPath = Path.Combine(Path.GetDirectoryName(assembly.Location), @"Converter\lib\CSDK");
-                        await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "CSDK Path : " + CSDKPath, 1).ConfigureAwait(false);
+                        await LogOutput.LogWriteAsync(LogOutput.Event.Normal, "CSDK Path : " + CSDKPath, LogOutput.TypeMethodTrace).ConfigureAwait(false);
                         // Engine files are looked up under Converter\lib\CSDK beside this
                         // assembly, not the working directory.
                         Engine.Init(companyName, productName, true, CSDKPath);

@@ -244,7 +244,7 @@ namespace Elravo.Libraries.Converter
 				// RECERR is read before CleanupCSDK, which could change or reset the engine error
 				// state.
 				RECERR engineError = Engine.RECERR;
-				await LogOutput.LogWriteAsync(LogOutput.Event.Error, "CSDK exception has occurd.[ " + engineError.ToString() + " ]", 8, null, e, param).ConfigureAwait(false);
+				await LogOutput.LogWriteAsync(LogOutput.Event.Error, "CSDK exception has occurd.[ " + engineError.ToString() + " ]", LogOutput.TypeCritical, null, e, param).ConfigureAwait(false);
 
 				converter.CleanupCSDK();
 

@@ -456,7 +456,7 @@ namespace Elravo.Libraries.Converter
             catch (Exception ex)
             {
                 var rex = ElravoCoreException.ConvertToElravoCoreException(ex, FunctionCode.None);
-                await LogOutput.LogWriteAsync(LogOutput.Event.ERR, "ConvertToPDF - " + ex.Message + " ", 8, null, LogOutput.oc(ex, rex, param, callback, token));
+                await LogOutput.LogWriteAsync(LogOutput.Event.ERR, "ConvertToPDF - " + ex.Message + " ", LogOutput.TypeCritical, null, LogOutput.oc(ex, rex, param, callback, token));
                 // Any other exception is thrown to the caller as a ElravoCoreException, unlike the
                 // single-image path, which returns an error result instead.
                 throw rex; // 予期できない

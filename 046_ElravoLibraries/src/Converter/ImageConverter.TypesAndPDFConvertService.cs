@@ -341,7 +341,7 @@ namespace Elravo.Libraries.Converter
             }
             catch (Exception ex)
             {
-                await LogOutput.LogWriteAsync(LogOutput.Event.Error, "InvertBlackAndWhite failed: " + ex.Message, 8, null, LogOutput.oc(filePath)).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.Error, "InvertBlackAndWhite failed: " + ex.Message, LogOutput.TypeCritical, null, LogOutput.oc(filePath)).ConfigureAwait(false);
                 return false;
             }
         }
@@ -780,7 +780,7 @@ namespace Elravo.Libraries.Converter
                             var pdfOpenResult = NativeMethods.BrImgPdfOpenOverWrite(pdfPath, true);
                             if (!pdfOpenResult)
                             {
-                                LogOutput.LogWriteAsync(LogOutput.Event.Critical, "PDFOpenError - " + pdfPath, 8, null).Wait();
+                                LogOutput.LogWriteAsync(LogOutput.Event.Critical, "PDFOpenError - " + pdfPath, LogOutput.TypeCritical, null).Wait();
                                 // 259 and 247 follow the classic Windows path limits of 260
                                 // characters for a file and 248 for a directory, each including
                                 // the terminator. Over either limit, the failure is reported as a

@@ -214,7 +214,7 @@ namespace Elravo.UI.Core.Services.Email {
             /// </summary>
             public static async Task Exception(Exception e, Common.Error.ElravoCoreErrorCode errorCode = UIPanel) {
                 var re = new Common.Error.ElravoErrorInfo(new ElravoCoreException(e, errorCode));
-                await LogOutput.LogWriteAsync(LogOutput.Event.error, nameof(Exception), 2u, re).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.error, nameof(Exception), LogOutput.TypeDebug, re).ConfigureAwait(false);
             }
         }
         #endregion

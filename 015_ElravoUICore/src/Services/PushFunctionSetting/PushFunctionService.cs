@@ -244,7 +244,7 @@ namespace Elravo.UI.Core.Services.PushFunctionSetting
                 }
                 catch (Exception ex)
                 {
-                    LogOutput.LogWriteAsync(LogOutput.Event.Exception, "In " + nameof(RegisterPushWorkflowDevice) + " -- RegisterDevice failed : " + ex.Message, 8u, objects: LogOutput.ObjectContainer(ex)).ConfigureAwait(false);
+                    LogOutput.LogWriteAsync(LogOutput.Event.Exception, "In " + nameof(RegisterPushWorkflowDevice) + " -- RegisterDevice failed : " + ex.Message, LogOutput.TypeCritical, objects: LogOutput.ObjectContainer(ex)).ConfigureAwait(false);
                 }
                 finally
                 {

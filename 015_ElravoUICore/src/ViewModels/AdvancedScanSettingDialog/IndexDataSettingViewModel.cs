@@ -187,7 +187,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
 			get => addCommand
 				?? (addCommand = new ElravoMvxCommand(() =>
 				{
-					LogOutput.GetInstance().WriteAsync(LogOutput.Event.DEBUG, "TraceCommand", 1u);
+					LogOutput.GetInstance().WriteAsync(LogOutput.Event.DEBUG, "TraceCommand", LogOutput.TypeMethodTrace);
 
 					if (SelectedIndexDataType == null)
 					{
@@ -217,7 +217,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
 			get => removeCommand
 				?? (removeCommand = new ElravoMvxCommand(() =>
 				{
-					LogOutput.GetInstance().WriteAsync(LogOutput.Event.DEBUG, "TraceCommand", 1u);
+					LogOutput.GetInstance().WriteAsync(LogOutput.Event.DEBUG, "TraceCommand", LogOutput.TypeMethodTrace);
 
 					if (SelectedIndexDataTypeInSelectedList == null)
 					{

@@ -266,7 +266,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
                     browseCommand = new ElravoMvxCommand(
                     () =>
                     {
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.Command, "TraceCommand", 1U);
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.Command, "TraceCommand", LogOutput.TypeMethodTrace);
                         var result = directoryOpenService.GetSelectDirectory(CurrentUIScanDisplaySetting.IndexFileSetting.FolderPath);
                         // A read error shows a dialog and leaves FolderPath unchanged.
                         if (result.Error != FileSystemError.None)
@@ -300,7 +300,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
                     openIndexDataSettingCommand = new ElravoMvxCommand(
                     () =>
                     {
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.Command, "TraceCommand", 1u);
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.Command, "TraceCommand", LogOutput.TypeMethodTrace);
 
                         var dialogService = RDI.Resolve<IOpenIndexDataSettingDialogService>();
 
@@ -337,7 +337,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
                 return resetCountCommand ?? (resetCountCommand = new ElravoMvxCommand(
                     () =>
                     {
-                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.Command, "TraceCommand", 1u);
+                        LogOutput.GetInstance().WriteAsync(LogOutput.Event.Command, "TraceCommand", LogOutput.TypeMethodTrace);
 
                         // The stored counter is set to zero; the total and the preview are raised
                         // afterwards because the preview can include the count.

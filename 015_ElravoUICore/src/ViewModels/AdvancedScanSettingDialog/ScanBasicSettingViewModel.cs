@@ -32,7 +32,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog
                 // before the selection is applied.
                 return this.settingParameterSelectedCommand ?? (this.settingParameterSelectedCommand = new ElravoMvxCommand<SettingParameterDisplayObject>(async  o =>
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1, null, null, "", "", "",0,0);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null, "", "", "",0,0);
                     this.SettingParameterSelectedExecute(o);
                 })); 
             }

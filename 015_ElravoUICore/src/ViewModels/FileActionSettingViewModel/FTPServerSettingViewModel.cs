@@ -294,7 +294,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
                 var result = verifyConnectionCommand ?? new ElravoMvxCommand(
                      () =>
                      {
-                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u);
+                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace);
 
                         // The success dialog is shown only when the check passed. Failure dialogs
                         // are raised inside VerifyConnection, and a cancelled check shows no

@@ -49,7 +49,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
             {
                 return this.openFTPServerSettingDialogCommand ?? (this.openFTPServerSettingDialogCommand = new ElravoMvxCommand(() =>
                {
-                   LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", 1u);
+                   LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", LogOutput.TypeMethodTrace);
                    this.openFTPServerSettingDialogService.Show(this);
                    this.RaisePropertyChanged(() => this.FtpAddress);
                }, () =>

@@ -121,7 +121,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
             {
                 return this.verifyConnectionCommand ?? (this.verifyConnectionCommand = new ElravoMvxCommand(async () =>
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", 1u);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.Trace, "TraceCommand", LogOutput.TypeMethodTrace);
                     if (this.VerifyConnection())
                     {
                         var messageDialogService = Mvx.Resolve<IMessageDialogService>();

@@ -166,7 +166,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
                         }
                         catch (Exception e)
                         {
-                            LogOutput.LogWriteAsync(LogOutput.Event.ERROR, "Failed on Saving sharePointOnlineParam:" + e.Message, 2);
+                            LogOutput.LogWriteAsync(LogOutput.Event.ERROR, "Failed on Saving sharePointOnlineParam:" + e.Message, LogOutput.TypeDebug);
                         }
                     }
                     else if (result.ErrorInfo.ElravoCoreErrorCode != ElravoCoreErrorCode.ID_REFERENCE)
@@ -304,7 +304,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
                     }
                     catch (Exception e)
                     {
-                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "Exception in tempDirDeleteAction", 8, objects: LogOutput.ObjectContainer(e)).ConfigureAwait(false);
+                        await LogOutput.GetInstance().WriteAsync(LogOutput.Event.ERROR, "Exception in tempDirDeleteAction", LogOutput.TypeCritical, objects: LogOutput.ObjectContainer(e)).ConfigureAwait(false);
                     }
                 };
 
@@ -535,7 +535,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
             }
             catch (Exception e)
             {
-                LogOutput.LogWriteAsync(LogOutput.Event.ERROR, "Failed on Saving sharePointOnlineParam:" + e.Message, 2);
+                LogOutput.LogWriteAsync(LogOutput.Event.ERROR, "Failed on Saving sharePointOnlineParam:" + e.Message, LogOutput.TypeDebug);
             }
         }
 

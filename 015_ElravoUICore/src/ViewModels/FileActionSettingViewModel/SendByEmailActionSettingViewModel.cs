@@ -432,7 +432,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
                 }
                 catch (Exception e)
                 {
-                    Common.Log.LogOutput.LogWriteAsync(Common.Log.LogOutput.Event.Error, "Failed on SendToEmailExcute:" + e.Message, 2);
+                    Common.Log.LogOutput.LogWriteAsync(Common.Log.LogOutput.Event.Error, "Failed on SendToEmailExcute:" + e.Message, Common.Log.LogOutput.TypeDebug);
                     InvokeOnMainThread(() => { this.progressDialogService.Dismiss(); });
                 }
             });
@@ -508,7 +508,7 @@ namespace Elravo.UI.Core.ViewModels.FileActionSettingViewModel
             }
             catch (Exception ex)
             {
-                Common.Log.LogOutput.LogWriteAsync(Common.Log.LogOutput.Event.Error, "Failed on Saving EmailMessageParam:" + ex.Message, 2);
+                Common.Log.LogOutput.LogWriteAsync(Common.Log.LogOutput.Event.Error, "Failed on Saving EmailMessageParam:" + ex.Message, Common.Log.LogOutput.TypeDebug);
             }
         }
 

@@ -89,16 +89,16 @@ namespace Elravo.Libraries.Shared.Email
                 using (var client = new SmtpClient(new ProtocolLogger("smtp.log")))
                 {
                     client.Connected += async (e, a) =>
-                        await LogOutput.LogWriteAsync(LogOutput.Event.Trace, "Connected - [" + a.ToString() + "]", 1, null, LogOutput.oc(messageParam,serverParam)).ConfigureAwait(false);
+                        await LogOutput.LogWriteAsync(LogOutput.Event.Trace, "Connected - [" + a.ToString() + "]", LogOutput.TypeMethodTrace, null, LogOutput.oc(messageParam,serverParam)).ConfigureAwait(false);
 
                     client.MessageSent += async (e, a) =>
-                        await LogOutput.LogWriteAsync(LogOutput.Event.Trace, "Message was sent - [" + a.Message.Subject + "]", 1, null, LogOutput.oc(messageParam, serverParam)).ConfigureAwait(false);
+                        await LogOutput.LogWriteAsync(LogOutput.Event.Trace, "Message was sent - [" + a.Message.Subject + "]", LogOutput.TypeMethodTrace, null, LogOutput.oc(messageParam, serverParam)).ConfigureAwait(false);
 
                     client.Authenticated += async (e, a) =>
-                        await LogOutput.LogWriteAsync(LogOutput.Event.Trace, "Authenticated - [" + a.ToString() + "]", 1, null, LogOutput.oc(messageParam, serverParam)).ConfigureAwait(false);
+                        await LogOutput.LogWriteAsync(LogOutput.Event.Trace, "Authenticated - [" + a.ToString() + "]", LogOutput.TypeMethodTrace, null, LogOutput.oc(messageParam, serverParam)).ConfigureAwait(false);
 
                     client.Disconnected += async (e, a) =>
-                        await LogOutput.LogWriteAsync(LogOutput.Event.Trace, "Disconnected - [" + a.ToString() + "]", 1, null, LogOutput.oc(messageParam, serverParam)).ConfigureAwait(false);
+                        await LogOutput.LogWriteAsync(LogOutput.Event.Trace, "Disconnected - [" + a.ToString() + "]", LogOutput.TypeMethodTrace, null, LogOutput.oc(messageParam, serverParam)).ConfigureAwait(false);
 
 
                     client.ServerCertificateValidationCallback = (s, c, h, e) =>
@@ -129,7 +129,7 @@ namespace Elravo.Libraries.Shared.Email
             {
                 // Every failure, including connect, auth and file errors, is logged and reported
                 // as false instead of thrown.
-                await LogOutput.LogWriteAsync(LogOutput.Event.Error, e.ToString(), 8, null, LogOutput.oc(messageParam,serverParam)).ConfigureAwait(false);
+                await LogOutput.LogWriteAsync(LogOutput.Event.Error, e.ToString(), LogOutput.TypeCritical, null, LogOutput.oc(messageParam,serverParam)).ConfigureAwait(false);
                 return false;
             }
             finally

@@ -161,7 +161,7 @@ namespace Elravo.Libraries.WinDesktop.Converter {
             catch (PDFConvertException ex) when (ex.Error == ConvertError.PDFPasswordSetupError)
             {
                 DoPostAction();
-                Elravo.Common.Log.LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.Error, "Parameter Setup Error " + ex.Message, 1, null, Elravo.Common.Log.LogOutput.oc(new object[]{ex})).Wait();
+                Elravo.Common.Log.LogOutput.LogWriteAsync(Elravo.Common.Log.LogOutput.Event.Error, "Parameter Setup Error " + ex.Message, Elravo.Common.Log.LogOutput.TypeMethodTrace, null, Elravo.Common.Log.LogOutput.oc(new object[]{ex})).Wait();
                 return ConvertError.PDFPasswordSetupError; 
             }
             catch {

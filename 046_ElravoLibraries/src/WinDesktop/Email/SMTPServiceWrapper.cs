@@ -123,7 +123,7 @@ namespace Elravo.Libraries.WinDesktop.Email
                     {
                         if (_usecert)
                         {
-                            LogOutput.LogWriteAsync(LogOutput.Event.ERROR, "SMTP ConnectTest Result : " + e.ToString(), 8u);
+                            LogOutput.LogWriteAsync(LogOutput.Event.ERROR, "SMTP ConnectTest Result : " + e.ToString(), LogOutput.TypeCritical);
                             return e == System.Net.Security.SslPolicyErrors.None;
                         }
                         else

@@ -97,7 +97,7 @@ namespace Elravo.Libraries.WinDesktop.Util
             catch (Exception ex)
             {
                 // - Init 실패/예외 발생 시 reset(cleanup)하여 이후 재시도 가능하게
-                LogOutput.LogWriteAsync(LogOutput.Event.Error, "EnableOCR Exception " + ex.GetType().Name, 8, null, LogOutput.oc(ex, SafeRecerr())).ConfigureAwait(false);
+                LogOutput.LogWriteAsync(LogOutput.Event.Error, "EnableOCR Exception " + ex.GetType().Name, LogOutput.TypeCritical, null, LogOutput.oc(ex, SafeRecerr())).ConfigureAwait(false);
                 // Clearing the flag and resetting the engine lets a later call run the license and
                 // Init steps again from the start, instead of leaving a half-initialized engine
                 // marked as available.

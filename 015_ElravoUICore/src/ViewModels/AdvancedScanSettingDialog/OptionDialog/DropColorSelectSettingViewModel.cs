@@ -74,7 +74,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
                 // The command is created on first read and reused after that.
                 this._settingCommand = this._settingCommand ?? new ElravoMvxCommand(async () =>
                 {
-                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null);
+                    await LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
 
                     // When no custom colour is stored, an empty built message is passed, so the
                     // dialog always receives an instance. This view model is the listener and

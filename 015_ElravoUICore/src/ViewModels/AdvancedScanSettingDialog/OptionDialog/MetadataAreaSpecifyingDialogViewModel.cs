@@ -675,7 +675,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             catch (Exception e)
             {
                 LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to get OCR capability for metadata area specifying dialog",
-                    8u, null, LogOutput.ObjectContainer(e));
+                    LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e));
             }
             this.OCRLanguageCollection = new System.Collections.ObjectModel.ObservableCollection<MetadataOCRLanguageDisplayObject>(ocrLanguageCollectionItems);
         }
@@ -690,7 +690,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             {
                 return windowLoadedCommand ?? (windowLoadedCommand = new ElravoMvxCommand(() =>
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null);
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
                     var csetting = CurrentUIScanDisplaySetting.MetadataSetting;
                     var xres = Elravo.Common.Descriptor.Element.Resolution.CreateBuilder(CurrentUIScanDisplaySetting.Resolution);
                     xres.SetXdpi(NORMAL_PRESCAN_DPI).SetYdpi(NORMAL_PRESCAN_DPI);
@@ -727,7 +727,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             {
                 return windowClosingCommand ?? (windowClosingCommand = new ElravoMvxCommand<CancelEventArgs>((item) =>
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null);
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
                     CancelActionMethod(item);
                 }));
             }
@@ -740,7 +740,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             {
                 return windowUnloadedCommand ?? (windowUnloadedCommand = new ElravoMvxCommand(() =>
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null);
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
                 }));
             }
         }
@@ -783,7 +783,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             {
                 return deleteCommand ?? (deleteCommand = new ElravoMvxCommand<MetadataAreaDisplayObject>((areaSetting) =>
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null);
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
                     switch (areaSetting.AreaType)
                     {
                         case MetadataAreaType.QR_CODE:
@@ -814,7 +814,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             {
                 return executionCommand ?? (executionCommand = new ElravoMvxCommand(() =>
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null);
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
                     // Warns before a new prescan because loading the new image clears every chosen
                     // area. The scan starts only after the user continues.
                     if (BarcodeAreaInfoList?.Any() == true || ZonalOcrAreaInfoList?.Any() == true)
@@ -849,7 +849,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             {
                 return zonalOCRAreaSpecifyCommand ?? (zonalOCRAreaSpecifyCommand = new ElravoMvxCommand(() =>
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null);
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
                     this.ZonalOCRButtonStatus = true;
                     this.BarcodeButtonStatus = false;
                     this.SelectedCursor = CursorType.ZonalOCR;
@@ -864,7 +864,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             {
                 return barcodeAreaSpecifyCommand ?? (barcodeAreaSpecifyCommand = new ElravoMvxCommand(() =>
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null);
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
                     this.BarcodeButtonStatus = true;
                     this.ZonalOCRButtonStatus = false;
                     this.SelectedCursor = CursorType.Barcode;
@@ -879,7 +879,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             {
                 return zoomOutCommand ?? (zoomOutCommand = new ElravoMvxCommand(() =>
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null);
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
                     this.ZoomInButtonEnabled = true;
                     // The index is clamped to the list, so the factor stays between 0.1 and 8.
                     // Each zoom button is disabled at its own end of the list.
@@ -897,7 +897,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             {
                 return zoomInCommand ?? (zoomInCommand = new ElravoMvxCommand(() =>
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null);
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
                     this.ZoomOutButtonEnabled = true;
                     zoomFactorIndex = Math.Min(zoomFactorIndex + 1, ZOOM_STEP_LIST.Count - 1);
                     this.ZoomInButtonEnabled = zoomFactorIndex < ZOOM_STEP_LIST.Count - 1;
@@ -913,7 +913,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             {
                 return fitCommand ?? (fitCommand = new ElravoMvxCommand(() =>
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null);
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
                     this.ZoomOutButtonEnabled = true;
                     this.ZoomInButtonEnabled = true;
                     // Index 4 is zoom 1.0. Fit is this reset to 100 %; the layout itself scales
@@ -931,7 +931,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             {
                 return sizeChangedCommand ?? (sizeChangedCommand = new ElravoMvxCommand(() =>
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null);
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
                     CalculateRectangle();
                 }));
             }
@@ -956,7 +956,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             {
                 return _MouseDownCommand ?? (_MouseDownCommand = new ElravoMvxCommand<MouseEventArgsUtil>((mouseEvent) =>
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null);
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
                     // No new drawing or resizing starts while OCR is running or a gesture is in
                     // progress. Area editing happens only in text-recognition mode.
                     if (this._IsOCRRecognising) return;
@@ -1110,7 +1110,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
             {
                 return _MouseUpCommand ?? (_MouseUpCommand = new ElravoMvxCommand<MouseEventArgsUtil>(async (mouseEvent) =>
                 {
-                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", 1u, null, null);
+                    LogOutput.GetInstance().WriteAsync(LogOutput.Event.TraceCommand, "TraceCommand", LogOutput.TypeMethodTrace, null, null);
                     //add barcode area
                     if (this.BarcodeButtonStatus)
                     {
@@ -1446,7 +1446,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
                 catch (Exception e)
                 {
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to execute prescan for metadata area specifying dialog",
-                        8u, null, LogOutput.ObjectContainer(e));
+                        LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e));
                     this.InvokeOnMainThread(() => { this.progressDialogService.Dismiss(); });
                 }
                 finally
@@ -1696,7 +1696,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.OptionDialog
                 catch (Exception e)
                 {
                     LogOutput.GetInstance().WriteAsync(LogOutput.Event.Exception, "Failed to recognize metadata area",
-                        8u, null, LogOutput.ObjectContainer(e));
+                        LogOutput.TypeCritical, null, LogOutput.ObjectContainer(e));
                     this.InvokeOnMainThread(() =>
                     {
                         this.indicator.Dismiss();

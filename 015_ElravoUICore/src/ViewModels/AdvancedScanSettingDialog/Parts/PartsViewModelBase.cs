@@ -48,7 +48,7 @@ namespace Elravo.UI.Core.ViewModels.AdvancedScanSettingDialog.Parts
                        (_optionCommand =
                            new ElravoMvxCommand(async ()
                                    => {
-                               await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "TraceCommand", 1u, null);
+                               await Elravo.Common.Log.LogOutput.GetInstance().WriteAsync(LogOutput.Event.Debug, "TraceCommand", LogOutput.TypeMethodTrace, null);
 
                                // Passes this part as listener, so the dialog reports back through
                                // SettingFinished or SettingCanceled.
