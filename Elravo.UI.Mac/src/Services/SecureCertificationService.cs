@@ -1,4 +1,6 @@
 using AppKit;
+using Foundation;
+using Security;
 
 using Google.ProtocolBuffers;
 
@@ -16,7 +18,7 @@ namespace Elravo.UI.Mac.Services
 {
     /// <summary>
     /// Shows the secure-scan sign-in dialog and keeps each computer user's credentials per device
-    /// in a plist.
+    /// in a plist, the password in the keychain.
     /// </summary>
     public class SecureCertificationService : ElravoDialogServiceBase, ISecureCertificationService
     {
@@ -62,8 +64,10 @@ namespace Elravo.UI.Mac.Services
         public void SaveUserInfoToPlist(DeviceContext devContext, string userName, string password)
         {
             // Stored under the device's unique id. An existing entry for the current computer user
-            // is updated rather than duplicated.
-            SecureScanPlistService.GetInstance().SaveSecureScanCredential(devContext, new UserInfo() {UserName = userName, Password = password });
+            // is updated rather than duplicated. The plist keeps an empty password.
+            SecKeyChain.Remove(new SecRecord(SecKind.GenericPassword) { Service = GetKeychainServiceName(devContext), Account = SecureScanPlistService.GetSystemUserName() });
+            SecKeyChain.AddGenericPassword(GetKeychainServiceName(devContext), SecureScanPlistService.GetSystemUserName(), System.Text.Encoding.UTF8.GetBytes(password));
+            SecureScanPlistService.GetInstance().SaveSecureScanCredential(devContext, new UserInfo() {UserName = userName, Password = string.Empty });
         }
 
         /// <summary>
@@ -71,13 +75,27 @@ namespace Elravo.UI.Mac.Services
         /// </summary>
         public UserInfo LoadUserInfoFromPlist(DeviceContext devContext)
         {
-            return SecureScanPlistService.GetInstance().ReadSecureScanCredential(devContext);
+            var userInfo = SecureScanPlistService.GetInstance().ReadSecureScanCredential(devContext);
+            if (userInfo != null && SecKeyChain.FindGenericPassword(GetKeychainServiceName(devContext), SecureScanPlistService.GetSystemUserName(), out var password) == SecStatusCode.Success)
+            {
+                userInfo.Password = System.Text.Encoding.UTF8.GetString(password);
+            }
+            return userInfo;
 
         }
 
         public void DeleteUserInfoFromPlist(DeviceContext devContext)
         {
             SecureScanPlistService.GetInstance().DeleteSecureScanCredential(devContext);
+            SecKeyChain.Remove(new SecRecord(SecKind.GenericPassword) { Service = GetKeychainServiceName(devContext), Account = SecureScanPlistService.GetSystemUserName() });
+        }
+
+        /// <summary>
+        /// One keychain item per device and computer user.
+        /// </summary>
+        private static string GetKeychainServiceName(DeviceContext devContext)
+        {
+            return $"{NSBundle.MainBundle.BundleIdentifier}.SecureScan.{devContext.DeviceInfoCapability.UniqueId}";
         }
     }
 }
