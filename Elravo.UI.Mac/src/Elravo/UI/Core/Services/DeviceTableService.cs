@@ -1537,7 +1537,7 @@ namespace Elravo.UI.Core.Services
             // through to false.
             switch (deviceInfoCapability?.PanelType)
             {
-                // For colour panels the result is true only when the model name contains a listed
+                // For colour panels the result is false only when the model name contains a listed
                 // entry, compared case-insensitively. ModelName is dereferenced without a null
                 // test.
                 case DeviceInfoCapability.Types.PanelType.Color:
@@ -1546,9 +1546,9 @@ namespace Elravo.UI.Core.Services
                         // This is a substring match. "DS-940DW" also hits "MDS-940DW", and
                         // "ADS-2200" also hits "ADS-2200e".
                         if (deviceInfoCapability.ModelName.ToUpper().Contains(item.ToUpper()))
-                            return true;
+                            return false;
                     }
-                    return false;
+                    return true;
                 // Bw panels always give false and Mono panels always give true, whatever the model
                 // name.
                 case DeviceInfoCapability.Types.PanelType.Bw:
