@@ -118,10 +118,10 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
             UpdateRadioButtonState();
             // アイコンを更新
             UpdateIconImage();
-            // Stepperの初期値を更新
-            UpdateStepperInitialValue();
             // Stepperの値を更新
             UpdateStepperValue();
+            // Stepperの初期値を更新
+            UpdateStepperInitialValue();
             // TextFieldを更新
             UpdateTextField();
 
@@ -132,8 +132,8 @@ namespace Elravo.UI.Mac.Views.AdvancedScanSettingDialog.OptionDialog
         void UpdateStepperInitialValue()
         {
             // Seeds each stepper with the stored margin so the first click steps from that value,
-            // not from the stepper's own value. Runs before UpdateStepperValue, so the limits are
-            // set after the value.
+            // not from the stepper's own value. Runs after UpdateStepperValue, so each value falls
+            // inside the limits already set on its stepper.
             UpStepper.FloatValue = ViewModel.EdgeFillRectTop;
             DownStepper.FloatValue = ViewModel.EdgeFillRectBottom;
             RightStepper.FloatValue = ViewModel.EdgeFillRectRight;
