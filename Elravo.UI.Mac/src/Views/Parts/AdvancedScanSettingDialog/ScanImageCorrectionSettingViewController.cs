@@ -199,9 +199,9 @@ namespace Elravo.UI.Mac.Views.Parts.AdvancedScanSettingDialog
             if (ViewModel.ShouldShowBrightness_Contrast)
             {
                 // The constraints tie the brightness and contrast sliders to their titles, so they
-                // are added only when that row is shown.
-                SetContraintForOS();
+                // are added only when that row is shown, once it is inside this view.
                 SettingStackView1.AddView(BrightnessView, NSStackViewGravity.Top);
+                SetContraintForOS();
                 SetupBrightnessView();
             }
             else
