@@ -91,14 +91,14 @@ namespace Elravo.Libraries.Converter {
                 switch (param.CsdkParameter.PdfCompatibility) {
                     case Elravo.Common.Descriptor.Element.PDFCompatibility.Cipher40Bits:
                     case Elravo.Common.Descriptor.Element.PDFCompatibility.Cipher128Bits:
-                    case Elravo.Common.Descriptor.Element.PDFCompatibility.Cipher128AES:
-                    case Elravo.Common.Descriptor.Element.PDFCompatibility.Cipher256AES:
                         cipherType = IMF_PDFENCRYPTION.IMF_PDFENCRYPTION_RC4_CSDK;
                         break;
                     case Elravo.Common.Descriptor.Element.PDFCompatibility.Cipher128BitsRC4_WM:
                     case Elravo.Common.Descriptor.Element.PDFCompatibility.Cipher128BitsRC4_RM:
                         cipherType = IMF_PDFENCRYPTION.IMF_PDFENCRYPTION_RC4_WIN;
                         break;
+                    case Elravo.Common.Descriptor.Element.PDFCompatibility.Cipher128AES:
+                    case Elravo.Common.Descriptor.Element.PDFCompatibility.Cipher256AES:
                     case Elravo.Common.Descriptor.Element.PDFCompatibility.Cipher128BitsAES_WM:
                     case Elravo.Common.Descriptor.Element.PDFCompatibility.Cipher128BitsAES_RM:
                         cipherType = IMF_PDFENCRYPTION.IMF_PDFENCRYPTION_AES_WIN;
