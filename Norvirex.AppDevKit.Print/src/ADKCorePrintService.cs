@@ -905,76 +905,82 @@ namespace Norvirex.AppDevKit.Print
 
             public void UpdatePageIndex(int currentPage)
             {
-                if (_counterType == ProgressCounterType.CountThroughEachPage)
+                lock (_pageProgresses)
                 {
-                    // The page counter's index is compared one higher than the index passed in
-                    // here, and any progress held back for that page is flushed once before
-                    // _currentPage moves on.
-                    var page = currentPage + 1;
-                    if (_pageProgresses.ContainsKey(page))
+                    if (_counterType == ProgressCounterType.CountThroughEachPage)
                     {
-                        var p = _pageProgresses[page];
-                        _pageProgresses.Remove(page);
-                        _printResultCallback?.PrintResultCallback(new PrintServiceResult { State = PrintState.InProcessing }, p);
-                    }
+                        // The page counter's index is compared one higher than the index passed in
+                        // here, and any progress held back for that page is flushed once before
+                        // _currentPage moves on.
+                        var page = currentPage + 1;
+                        if (_pageProgresses.ContainsKey(page))
+                        {
+                            var p = _pageProgresses[page];
+                            _pageProgresses.Remove(page);
+                            _printResultCallback?.PrintResultCallback(new PrintServiceResult { State = PrintState.InProcessing }, p);
+                        }
 
-                    _currentPage = page;
+                        _currentPage = page;
+                    }
                 }
             }
 
             private void Callback_ProgressUpdated(object sender, ProgressUpdatedEventArgs e)
             {
-                var cb = sender as PrintProgressCallback;
-                if (_callbacks.ContainsKey(cb))
+                lock (_pageProgresses)
                 {
-                    if (_counterType == ProgressCounterType.CountThroughEachPage)
+                    var cb = sender as PrintProgressCallback;
+                    if (_callbacks.ContainsKey(cb))
                     {
-                        var currentPage = _currentPage;
-                        var pageIdx = e.PageIndex;
-                        var progress = e.Progress;
-                        Tuple<int, int, int> tp = _callbacks[cb];
-                        double d = (double)PROGRESS_MAX / (double)tp.Item3;
-                        // In per-page mode each page owns an equal share d of the whole 0..100
-                        // range; the result is pageIdx*d plus this callback's band start scaled
-                        // into d plus progress scaled into the band width within d. Example: 4
-                        // pages, band 40..100, page 1 at progress 50 gives 25 + 10 + 7.5 = 42.
-                        int valueOnProgress = (int)(pageIdx * d + tp.Item1 * d / PROGRESS_MAX + progress * (tp.Item2 - tp.Item1) * d / (PROGRESS_MAX * PROGRESS_MAX));
-                        // Progress for a page the sender has not reached yet is held back in
-                        // _pageProgresses and reported by UpdatePageIndex once that page is
-                        // counted, so reported progress does not run ahead of sending.
-                        if (pageIdx > currentPage)
+                        if (_counterType == ProgressCounterType.CountThroughEachPage)
                         {
-                            if (_pageProgresses.ContainsKey(pageIdx))
+                            var currentPage = _currentPage;
+                            var pageIdx = e.PageIndex;
+                            var progress = e.Progress;
+                            Tuple<int, int, int> tp = _callbacks[cb];
+                            double d = (double)PROGRESS_MAX / (double)tp.Item3;
+                            // In per-page mode each page owns an equal share d of the whole 0..100
+                            // range; the result is pageIdx*d plus this callback's band start scaled
+                            // into d plus progress scaled into the band width within d. Example: 4
+                            // pages, band 40..100, page 1 at progress 50 gives 25 + 10 + 7.5 = 42.
+                            int valueOnProgress = (int)(pageIdx * d + tp.Item1 * d / PROGRESS_MAX + progress * (tp.Item2 - tp.Item1) * d / (PROGRESS_MAX * PROGRESS_MAX));
+                            // Progress for a page the sender has not reached yet is held back in
+                            // _pageProgresses and reported by UpdatePageIndex once that page is
+                            // counted, so reported progress does not run ahead of sending.
+                            if (pageIdx > currentPage)
                             {
-                                _pageProgresses[pageIdx] = valueOnProgress;
+                                if (_pageProgresses.ContainsKey(pageIdx))
+                                {
+                                    _pageProgresses[pageIdx] = valueOnProgress;
+                                }
+                                else
+                                {
+                                    _pageProgresses.Add(pageIdx, valueOnProgress);
+                                }
                             }
                             else
                             {
-                                _pageProgresses.Add(pageIdx, valueOnProgress);
+                                _printResultCallback?.PrintResultCallback(new PrintServiceResult { State = PrintState.InProcessing }, valueOnProgress);
                             }
                         }
                         else
                         {
+                            var pageIdx = e.PageIndex;
+                            var progress = e.Progress;
+                            Tuple<int, int, int> tp = _callbacks[cb];
+                            // Both operands are int, so the division truncates before it is stored in
+                            // the double; e.g. band 40..100 over 7 pages gives d = 8, not 8.57.
+                            double d = (tp.Item2 - tp.Item1) / tp.Item3;
+                            int valueOnProgress = (int)(tp.Item1 + pageIdx * d + progress * d / PROGRESS_MAX);
+                            // The value is capped at PROGRESS_MAX so a late or overshooting callback
+                            // never reports above 100.
+                            if (valueOnProgress > PROGRESS_MAX)
+                            {
+                                valueOnProgress = PROGRESS_MAX;
+                            }
+
                             _printResultCallback?.PrintResultCallback(new PrintServiceResult { State = PrintState.InProcessing }, valueOnProgress);
                         }
-                    }
-                    else
-                    {
-                        var pageIdx = e.PageIndex;
-                        var progress = e.Progress;
-                        Tuple<int, int, int> tp = _callbacks[cb];
-                        // Both operands are int, so the division truncates before it is stored in
-                        // the double; e.g. band 40..100 over 7 pages gives d = 8, not 8.57.
-                        double d = (tp.Item2 - tp.Item1) / tp.Item3;
-                        int valueOnProgress = (int)(tp.Item1 + pageIdx * d + progress * d / PROGRESS_MAX);
-                        // The value is capped at PROGRESS_MAX so a late or overshooting callback
-                        // never reports above 100.
-                        if (valueOnProgress > PROGRESS_MAX)
-                        {
-                            valueOnProgress = PROGRESS_MAX;
-                        }
-
-                        _printResultCallback?.PrintResultCallback(new PrintServiceResult { State = PrintState.InProcessing }, valueOnProgress);
                     }
                 }
             }
