@@ -34,8 +34,8 @@ namespace Elravo.UI.Wpf.Views.Converters
         {
             switch (handleType)
             {
-                // Opposite corners share a diagonal cursor: top left with bottom left, top right
-                // with bottom right.
+                // Opposite corners share a diagonal cursor: top left with bottom right, top right
+                // with bottom left.
                 case ResizeHandleType.TopLeft:
                     return Cursors.SizeNWSE;
                 case ResizeHandleType.TopSide:
@@ -45,11 +45,11 @@ namespace Elravo.UI.Wpf.Views.Converters
                 case ResizeHandleType.Left:
                     return Cursors.SizeWE;
                 case ResizeHandleType.BottomLeft:
-                    return Cursors.SizeNWSE;
+                    return Cursors.SizeNESW;
                 case ResizeHandleType.BottomSide:
                     return Cursors.SizeNS;
                 case ResizeHandleType.BottomRight:
-                    return Cursors.SizeNESW;
+                    return Cursors.SizeNWSE;
                 case ResizeHandleType.Right:
                     return Cursors.SizeWE;
                 default:
