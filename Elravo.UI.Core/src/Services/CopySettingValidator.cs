@@ -110,12 +110,9 @@ namespace Elravo.UI.Core.Services
                     {
                         enlargeReduceType = EnlargeReduceType.COPYENLARGEREDUCETYPE_PAPERSIZESCALE;
                     }
-                    // These assignments write into UICopyEnlargeReduce, which the check above
-                    // found to be null.
-                    uiCopySetting.UICopyEnlargeReduce.EnlargeReduceType = enlargeReduceType;
-                    uiCopySetting.UICopyEnlargeReduce.Ratio = userCopySetting.EnlargeReduce.Ratio;
-                    uiCopySetting.UICopyEnlargeReduce.FitToPage = userCopySetting.EnlargeReduce.FitToPage;
-                    uiCopySetting.UICopyEnlargeReduce.PaperSizeScale = userCopySetting.EnlargeReduce.PaperSizeScale;
+                    // UICopyEnlargeReduce was found to be null above, so a new one is made here.
+                    uiCopySetting.UICopyEnlargeReduce = new UICopyEnlargeReduce(enlargeReduceType, userCopySetting.EnlargeReduce.Ratio,
+                        userCopySetting.EnlargeReduce.FitToPage, userCopySetting.EnlargeReduce.PaperSizeScale);
                 } else if (uiDefaultSetting.UICopyEnlargeReduce != null)
                 {
                     // The default's object is assigned by reference, so later PaperSizeScale edits
@@ -248,12 +245,9 @@ namespace Elravo.UI.Core.Services
                 {
                     enlargeReduceType = EnlargeReduceType.COPYENLARGEREDUCETYPE_PAPERSIZESCALE;
                 }
-                // These assignments write into UICopyEnlargeReduce, which the check above found to
-                // be null.
-                uiDefaultSetting.UICopyEnlargeReduce.EnlargeReduceType = enlargeReduceType;
-                uiDefaultSetting.UICopyEnlargeReduce.Ratio = capability.EnlargeReduce.RatioCapability.DefaultValue;
-                uiDefaultSetting.UICopyEnlargeReduce.FitToPage = capability.EnlargeReduce.FitToPageCapability.DefaultValue;
-                uiDefaultSetting.UICopyEnlargeReduce.PaperSizeScale = capability.EnlargeReduce.PaperSizeScaleCapability.DefaultValue;
+                // UICopyEnlargeReduce was found to be null above, so a new one is made here.
+                uiDefaultSetting.UICopyEnlargeReduce = new UICopyEnlargeReduce(enlargeReduceType, capability.EnlargeReduce.RatioCapability.DefaultValue,
+                    capability.EnlargeReduce.FitToPageCapability.DefaultValue, capability.EnlargeReduce.PaperSizeScaleCapability.DefaultValue);
                 
             }
 
