@@ -191,6 +191,28 @@ namespace Elravo.UI.Core.Tests
             Assert.Equal("NODE1", new FoundDeviceInfoDisplayObject(Device(""), false, true).DeviceDescription);
             Assert.Equal("DEV_SELECT_DEVICE_NOTSUPPORTED", new FoundDeviceInfoDisplayObject(Device("127.0.0.1"), false, false).DeviceDescription);
         }
+
+        /// <summary>The device table for a model with half-letter print (neither front end registers one that has such a model).</summary>
+        public class HalfLetterTable : System.Reflection.DispatchProxy
+        {
+            protected override object Invoke(System.Reflection.MethodInfo targetMethod, object[] args)
+            {
+                return targetMethod.Name == nameof(IDeviceTableService.ShouldShowHalfLetterPrint);
+            }
+        }
+
+        [Fact]
+        public void HalfLetterIsOfferedForPrintWhereTheDeviceTableAllowsIt()
+        {
+            TestIoC.Reset();
+            Mvx.RegisterSingleton(System.Reflection.DispatchProxy.Create<IDeviceTableService, HalfLetterTable>());
+            var device = DeviceInfoCapability.CreateBuilder().SetModelName("MFC-J1800DW").SetCategory(DeviceInfoCapability.Types.DeviceCategory.Mfp).Build();
+            var capability = PrintCapability.CreateBuilder().AddMediaSizes(MediaSize.MEDIASIZE_NA_LETTER).AddMediaSizes(MediaSize.NaInvoice).BuildPartial();
+
+            var sizes = new PrintSettingFilteringService().GetMediaSizeList(capability, device, FrontEndServiceDouble.Create<ILocalizeService>(), PrintSource.Document);
+
+            Assert.Equal(new[] { MediaSize.MEDIASIZE_NA_LETTER, MediaSize.NaInvoice }, sizes);
+        }
     }
 
     [Collection("MvvmCross IoC")]

@@ -38,6 +38,7 @@ namespace Elravo.UI.Core.Services
             MediaSize.MEDIASIZE_ISO_A5,
             MediaSize.MEDIASIZE_ISO_A6,
             MediaSize.MEDIASIZE_NA_LETTER,
+            MediaSize.NaInvoice,
             MediaSize.CustomA4203x297mm,
             MediaSize.Size2l,
             MediaSize.MEDIASIZE_JP_HAGAKI,
