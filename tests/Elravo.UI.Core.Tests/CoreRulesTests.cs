@@ -192,6 +192,19 @@ namespace Elravo.UI.Core.Tests
             Assert.Equal("DEV_SELECT_DEVICE_NOTSUPPORTED", new FoundDeviceInfoDisplayObject(Device("127.0.0.1"), false, false).DeviceDescription);
         }
 
+        [Fact]
+        public void SupportLinkCarriesTheModelNameEscapedOnce()
+        {
+            TestIoC.Reset();
+            TestIoC.RegisterDouble<ISettingStoreToXMLService>();
+            var device = DeviceInfoCapability.CreateBuilder().SetModelName("Contoso MFC-100 series").SetSerialNumber("S1").Build();
+
+            var url = SupportSiteURLService.GetURL(device);
+
+            Assert.Contains("&device=MFC-100%20series&", url);
+            Assert.Contains("&prod2=MFC-100%20series&", url);
+        }
+
         /// <summary>The device table for a model with half-letter print (neither front end registers one that has such a model).</summary>
         public class HalfLetterTable : System.Reflection.DispatchProxy
         {

@@ -58,7 +58,7 @@ namespace Elravo.UI.Core.Services
             string query = GetQuery(RemoveSeriesStringFromModelName(modelNameWithoutCompanyName), SiteType.OnlineShop);
             // Only the shop URL carries tracking details. The existence check URL is sent without
             // them.
-            return WebTrackingURLService.AddWebTrackingInfo(shopUrl+query, WebTrackingURLService.ProdKey, WebTrackingURLService.SerKey, deviceInfo);
+            return WebTrackingURLService.AddWebTrackingInfo(Uri.EscapeUriString(shopUrl+query), WebTrackingURLService.ProdKey, WebTrackingURLService.SerKey, deviceInfo);
 		}
 
         private async Task<OnlineShopExistenceResult> OnlineShopExists(string url, double timeout)

@@ -88,10 +88,10 @@ namespace Elravo.UI.Core.Services
                 return url.Replace("http://", "https://");
             }
 
-            var urlEncoded = $"{url.Replace("http://", "https://")}&{productTag}={modelName}&{serialTag}={serialNumber}&bid={bid}&app={app}";
-            // Escapes the whole URL after joining, so spaces in the model name become %20 while
-            // existing '&' and '=' stay as they are.
-            return Uri.EscapeUriString(urlEncoded);
+            // Escapes only the part added here, as the URL passed in comes escaped, so spaces in the
+            // model name become %20 while '&' and '=' stay as they are.
+            var urlEncoded = url.Replace("http://", "https://") + Uri.EscapeUriString($"&{productTag}={modelName}&{serialTag}={serialNumber}&bid={bid}&app={app}");
+            return urlEncoded;
         }
     }
 }
