@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using Elravo.Common.Descriptor.Device;
 using Elravo.Common.Descriptor.Workflow;
 using Elravo.UI.Core.DisplayObjects;
@@ -213,6 +214,32 @@ namespace Elravo.UI.Core.Tests
             Assert.Empty(saved.PushWorkflowList);
             var deleted = StartupDouble.Of(files).WaitFor("Delete");
             Assert.EndsWith("workflow-1", (string)deleted.Args[0]);
+        }
+
+        /// <summary>
+        /// The home screen built while the app launches checks for a device once the launch has ended, also when the front
+        /// end hands it a further launch task while it waits; its wait holds no thread meanwhile.
+        /// </summary>
+        [Fact]
+        public void AHomeScreenBuiltDuringTheLaunchWaitsForItsLaterLaunchTaskWithoutHoldingTheThreadThatEndedTheFirst()
+        {
+            var first = new TaskCompletionSource();
+            var second = new TaskCompletionSource();
+            LoadingState.GetInstance().LaunchingAppTask = first.Task;
+            try
+            {
+                // On a thread of its own, so that the home screen's wait goes on where the launch task ends.
+                var messageDialog = Task.Run(() => StartApp().MessageDialog).Result;
+                LoadingState.GetInstance().LaunchingAppTask = second.Task;
+
+                Assert.True(Task.Run(() => first.SetResult()).Wait(5000));
+                second.SetResult();
+                Assert.Equal(MessageDialogType.Question, StartupDouble.Of(messageDialog).WaitFor(nameof(IMessageDialogService.Show)).Args[1]);
+            }
+            finally
+            {
+                LoadingState.GetInstance().LaunchingAppTask = Task.CompletedTask;
+            }
         }
     }
 }

@@ -590,7 +590,7 @@ namespace Elravo.UI.Core.ViewModels
 
             while (!LifeCycleViewModel.ApplicationStarted)
             {
-                await Task.Delay(0);
+                await Task.Delay(APPLICATION_INITIALIZATION_WAITTIME_DELTA);
             }
             bool hasDevice = await RestoreDeviceManagerCurrentDeviceIfNeededAsync();
 
