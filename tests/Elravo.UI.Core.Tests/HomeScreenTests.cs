@@ -291,5 +291,17 @@ namespace Elravo.UI.Core.Tests
             var stored = ApplicationService.Instance.GetCloudSetting().Single(c => c.Type == Common.Descriptor.Element.CloudServiceType.GOOGLE_DRIVE);
             Assert.Contains(stored.AccessToken, drive.AccessTokens.Keys);
         }
+
+        /// <summary>The device search's OK (DeviceSearchResultViewModelBase: a device added) registers the new device.</summary>
+        [Fact]
+        public async Task ANewDeviceAddedFromTheDeviceSearchIsRegistered()
+        {
+            var home = (TopViewModel)StartApp()[0];
+            var found = Assert.Single(PrintTests.SearchDevices());
+
+            Assert.True(await home.DeviceSelected(StartupDouble.Create<ISelectDeviceDialogService>(), found.DeviceInfo, found.DeviceImagePath, false, true));
+
+            Assert.True(Mvx.Resolve<ISettingStoreToXMLService>().IsDeviceRegistered(ApplicationService.Instance.DeviceManager.CurrentDevice));
+        }
     }
 }

@@ -855,13 +855,13 @@ namespace Elravo.UI.Core.ViewModels
 
             return true;
           }
-        }
-        else
-        {
-          // 登録済み機器が、制限台数以下の場合
-          // そのまま登録する
-          this.settingStoreToXMLService.RegisterDevice(deviceContext);
-          this.settingStoreToXMLService.DeviceContextVersionUp();
+          else
+          {
+            // 登録済み機器が、制限台数以下の場合
+            // そのまま登録する
+            this.settingStoreToXMLService.RegisterDevice(deviceContext);
+            this.settingStoreToXMLService.DeviceContextVersionUp();
+          }
         }
 
         this.InvokeOnMainThread(
