@@ -241,5 +241,29 @@ namespace Elravo.UI.Core.Tests
                 Assert.True(rightSecond.B > 150 && rightSecond.R < 100 && rightTop.R > 200, (rightTop, rightSecond).ToString());
             }
         }
+
+        /// <summary>
+        /// Two pages saved as JPEG, without splitting, from the save screen: a file a page, each named as the screen shows it
+        /// (the name, then "_" and the page's number in place of its "_xxx").
+        /// </summary>
+        [Fact]
+        public async Task TwoPagesSavedAsJpegGetAFileAPageNumberedAsTheSaveScreenShows()
+        {
+            var (scan, setting, deviceInfo, _) = await ReadyScanAsync(2);
+            var (_, pages) = await ExecuteAsync(scan, setting);
+            WorkflowFileActionTests.ReplaceWhatWindowsGives(Directory.CreateDirectory(Path.Combine(dir, "Documents")).FullName);
+            var saveSetting = FileActionSettingContainer.CreateDefaultScanActionSetting(FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL, ScanMode.Normal);
+            var images = pages.Select(p => new ScannedData.ScanImageInfo(p.ImagePath, 0, p.IsBlankPage, false, false, deviceInfo, p.ImageColorDepth)).ToList();
+            var screen = new FileSaveSettingViewModel(new ScannedData(images, new DateTime(2026, 3, 4, 5, 6, 7)), saveSetting, scan.ScanCapability);
+            screen.SelectedFileTypeIndex = screen.FileTypeCollection.Select(t => t.FileType).ToList().IndexOf(ValueObjects.FileType.Jpeg);
+            var param = saveSetting.GetUpdatedResult();
+            var output = Directory.CreateDirectory(Path.Combine(dir, "saved")).FullName;
+
+            var saved = await screen.SaveToOutputDir(param.ToBuilder().SetFileSaveSetting(param.FileSaveSetting.ToBuilder().SetOutputDirectory(output)).Build());
+
+            Assert.Equal(FileSystemError.None, saved.Error);
+            Assert.Equal("_xxx.jpg", screen.FileNameSuffix);
+            Assert.Equal(new[] { "Scan2026-03-04_050607_000.jpg", "Scan2026-03-04_050607_001.jpg" }, saved.Value.Select(Path.GetFileName));
+        }
     }
 }

@@ -321,7 +321,7 @@ namespace Elravo.UI.Core.ViewModels.CommonLogic
         /// <returns>true:fileType is mutiple images document</returns>
         private static bool IsMutipleImagesDocument(FileType fileType)
         {
-            if (fileType == FileType.JPEG || fileType == FileType.PDF || fileType == FileType.TIFF || fileType == FileType.RTF || fileType == FileType.Pptx || fileType == FileType.Docx)
+            if (fileType == FileType.PDF || fileType == FileType.TIFF || fileType == FileType.RTF || fileType == FileType.Pptx || fileType == FileType.Docx)
             {
                 return true;
             }
