@@ -284,5 +284,28 @@ namespace Elravo.UI.Core.Tests
             Assert.Equal(CopyPaperSizeScale.COPYPAPERSIZESCALE_A3_A4R, newSetting.UICopyEnlargeReduce.PaperSizeScale);
             Assert.Equal(CopyPaperSizeScale.COPYPAPERSIZESCALE_A3_A4R, part.SelectedPaperSizeScale.PaperSizeScale);
         }
+
+        [Fact]
+        public void MonoBackgroundRemovalCanBeChosenInMonoModeAndNotInColourMode()
+        {
+            TestIoC.Reset();
+            TestIoC.RegisterDouble<IDisplayStringService>();
+            TestIoC.RegisterDouble<IDisplayNameService>();
+            TestIoC.RegisterDouble<IDisplayIconService>();
+            TestIoC.RegisterDouble<ILocalizeService>();
+            // The front end's filtering lists the mono background removal among the copy settings.
+            var filtering = AppStartTests.StartupDouble.Create<ISettingTypeFilteringService>();
+            AppStartTests.StartupDouble.Of(filtering).Answers[nameof(ISettingTypeFilteringService.Filtering)] = args => new[] { SettingType.CopyRemoveBackgroundMono };
+            Mvx.RegisterSingleton(filtering);
+            var levels = new List<CopyRemoveBackgroundMono> { CopyRemoveBackgroundMono.Off, CopyRemoveBackgroundMono.Auto };
+            var capability = new UICopyCapability(null, null, null, null, null, null, null, null, null, null, null, null, levels, null);
+            var panel = new CopyParametersPanelViewModel();
+
+            panel.Initialize(capability, new UICopySetting { ColorMode = CopyColorMode.COLORMODE_MONO }, null);
+            Assert.True(Assert.Single(panel.SettingDisplayObjectCollection).IsEnabled);
+
+            panel.Initialize(capability, new UICopySetting { ColorMode = CopyColorMode.COLORMODE_COLOR }, null);
+            Assert.False(Assert.Single(panel.SettingDisplayObjectCollection).IsEnabled);
+        }
     }
 }

@@ -191,10 +191,10 @@ namespace Elravo.UI.Core.ViewModels
                     case SettingType.CopyRemoveBackgroundMono:
                         list = objService.GetRemoveBackgroundMonoParameterDisplayObjectCollection();
                         defaultValue = this.CurrentUICopySetting.RemoveBackgroundMono;
-                        // Mono background removal stays selectable only in FullColor mode, and
+                        // Mono background removal stays selectable only in Mono mode, and
                         // color removal only in AutoDetect mode. Any other mode makes the entry
                         // non-selectable but still lists it.
-                        if(this.CurrentUICopySetting.ColorMode != CopyColorMode.COLORMODE_COLOR)
+                        if(this.CurrentUICopySetting.ColorMode != CopyColorMode.COLORMODE_MONO)
                             isSelectedEd = false;
                         break;
                     case SettingType.CopyRemoveBackgroundColor:
