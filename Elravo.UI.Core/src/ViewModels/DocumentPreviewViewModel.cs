@@ -553,11 +553,11 @@ namespace Elravo.UI.Core.ViewModels
         /// </summary>
         private void StartUpdatingDocumentPreview(IFile documentFile)
         {
+            string taskId = Guid.NewGuid().ToString("N");
+            this.currentTaskId = taskId;
+
             Task.Run(() =>
             {
-                string taskId = Guid.NewGuid().ToString("N");
-                this.currentTaskId = taskId;
-
                 ObservableCollection<PrintImage> newList = new ObservableCollection<PrintImage>();
                 bool cancel = false;
 
