@@ -265,5 +265,23 @@ namespace Elravo.UI.Core.Tests
             Assert.Equal("_xxx.jpg", screen.FileNameSuffix);
             Assert.Equal(new[] { "Scan2026-03-04_050607_000.jpg", "Scan2026-03-04_050607_001.jpg" }, saved.Value.Select(Path.GetFileName));
         }
+
+        /// <summary>
+        /// The save screen's PDF/A options (015 PDFAOptionSettingViewModel, with 033's names) on the app's default setting: the
+        /// page starts at the stored compatibility (PDF/A-1b, "1B"), and the one chosen is kept when the page closes with OK.
+        /// </summary>
+        [Fact]
+        public void ThePdfaOptionsStartAtTheStoredCompatibilityAndOkKeepsTheOneChosen()
+        {
+            PrintTests.StartApp(() => WorkflowFileActionTests.ReplaceWhatWindowsGives(Directory.CreateDirectory(Path.Combine(dir, "Documents")).FullName));
+            var saveSetting = FileActionSettingContainer.CreateDefaultScanActionSetting(FileActionSetting.Types.FileActionType.SAVE_TO_LOCAL, ScanMode.Normal);
+            var page = new ViewModels.OptionSettingDialog.PDFAOptionSettingViewModel(saveSetting);
+            Assert.Equal("1B", page.PDFACompatibilityCollection[page.SelectPDFACompatibilityIndex].DisplayName);
+
+            page.SelectPDFACompatibilityIndex = page.PDFACompatibilityCollection.Select(c => c.DisplayName).ToList().IndexOf("3A");
+            page.ReflectChanges();
+
+            Assert.Equal(PDFCompatibility.PDFA3A, saveSetting.GetUpdatedResult().FileConvertOption.PdfCompatibility);
+        }
     }
 }

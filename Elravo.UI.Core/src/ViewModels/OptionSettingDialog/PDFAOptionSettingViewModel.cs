@@ -54,7 +54,8 @@ namespace Elravo.UI.Core.ViewModels.OptionSettingDialog
 
         public PDFCompatibility PDFACompatibility
         {
-            get; set;
+            get { return settingContainer.FileConvertOption.PdfCompatibility; }
+            set { settingContainer.FileConvertOption = Elravo.Common.Descriptor.Converter.CSDKParam.CreateBuilder(settingContainer.FileConvertOption).SetPdfCompatibility(value).Build(); }
         }
 
         public PDFAOptionSettingViewModel(FileActionSettingContainer settingContainer, ScanMode scanMode = ScanMode.Normal) : base(settingContainer, scanMode)
@@ -73,6 +74,9 @@ namespace Elravo.UI.Core.ViewModels.OptionSettingDialog
                     .Where(item => !string.IsNullOrEmpty(item.DisplayName))
                     .OrderBy(i => i.DisplayName)
                 );
+                // The selection starts at the stored compatibility, or at the first entry when
+                // the stored one is not listed.
+                selectPDFACompatibilityIndex = Math.Max(0, pdfaCompatibilityCollection.ToList().FindIndex(item => item.Compatibility == PDFACompatibility));
             }
 
             // 2-in-1 scans force page splitting. This runs after the base constructor has set
