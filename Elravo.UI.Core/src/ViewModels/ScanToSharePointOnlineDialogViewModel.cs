@@ -86,7 +86,7 @@ namespace Elravo.UI.Core.ViewModels
             if (Mvx.CanResolve<IChangeDefaultService>())
             {
                 string changedFileName;
-                (shouldChangeDefaultFileName, changedFileName) = Mvx.Resolve<IChangeDefaultService>().GetChangedDefaultStandardFileNameForNormalScan(FileActionType.SEND_TO_EMAIL);
+                (shouldChangeDefaultFileName, changedFileName) = Mvx.Resolve<IChangeDefaultService>().GetChangedDefaultStandardFileNameForNormalScan(FileActionType.SaveToPcOrNetworkFolderOrSendToCloudStorage);
                 if (shouldChangeDefaultFileName)
                 {
                     // Both the per-file-type base names and the shared base name are updated,
