@@ -307,5 +307,24 @@ namespace Elravo.UI.Core.Tests
             panel.Initialize(capability, new UICopySetting { ColorMode = CopyColorMode.COLORMODE_COLOR }, null);
             Assert.False(Assert.Single(panel.SettingDisplayObjectCollection).IsEnabled);
         }
+
+        [Fact]
+        public void CopyPanelListsTheDensityThatTheFrontEndsFilteringOffers()
+        {
+            TestIoC.Reset();
+            TestIoC.RegisterDouble<IDisplayStringService>();
+            TestIoC.RegisterDouble<IDisplayNameService>();
+            TestIoC.RegisterDouble<IDisplayIconService>();
+            TestIoC.RegisterDouble<ILocalizeService>();
+            Mvx.RegisterType<ISettingTypeFilteringService, Elravo.UI.Wpf.Services.SettingTypeFilteringService>();
+            var levels = new List<CopySelection5> { CopySelection5.SELECTION5_LOWER, CopySelection5.SELECTION5_NORMAL };
+            var capability = new UICopyCapability(null, null, null, null, null, levels, null, null, null, null, null, null, null, null);
+            var panel = new CopyParametersPanelViewModel();
+
+            panel.Initialize(capability, new UICopySetting(), null);
+
+            var density = Assert.Single(panel.SettingDisplayObjectCollection);
+            Assert.Equal(levels, density.SettingParameterDisplayObjectCollection.Select(p => (CopySelection5)p.Parameter));
+        }
     }
 }

@@ -120,31 +120,31 @@ namespace Elravo.UI.Mac.Services {
             }
 
             if (capability.DensityList.Count > 1) {
-                yield return SettingType.Density;
+                yield return SettingType.CopyDensity;
             }
 
             if (capability.PaperSizeList.Count > 1) {
-                yield return SettingType.PaperSize;
+                yield return SettingType.CopyPaperSize;
             }
 
             if (capability.LayoutList.Count > 1) {
-                yield return SettingType.Layout;
+                yield return SettingType.CopyLayout;
             }
 
             if (capability.QualityList.Count > 1) {
-                yield return SettingType.Quality;
+                yield return SettingType.CopyQuality;
             }
 
             if (capability.PaperTypeList.Count > 1) {
-                yield return SettingType.PaperType;
+                yield return SettingType.CopyPaperType;
             }
 
             if (capability.RemoveBackgroundColorList.Count > 1) {
-                yield return SettingType.BackGroundColor;
+                yield return SettingType.CopyRemoveBackgroundColor;
             }
 
             if (capability.RemoveBackgroundMonoList.Count > 1) {
-                yield return SettingType.BackGroundMono;
+                yield return SettingType.CopyRemoveBackgroundMono;
             }
         }
     }
