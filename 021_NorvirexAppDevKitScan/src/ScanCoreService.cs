@@ -229,6 +229,7 @@ namespace Norvirex.AppDevKit.Scan
                     newDeviceInfo.ConnectionInfo.IPAddress = address;
 
                     _core.SetSelectedDeviceInfo(newDeviceInfo);
+                    currentDeviceUniqueId = _deviceInfo.UniqueID;
                 }
             }
 
@@ -310,6 +311,11 @@ namespace Norvirex.AppDevKit.Scan
         {
             // paperSource is not used; the core reports the feeder state and the result is always
             // success.
+            if (!currentDeviceUniqueId.Equals(_deviceInfo.UniqueID))
+            {
+                _core.SetSelectedDeviceInfo(_deviceInfo);
+                currentDeviceUniqueId = _deviceInfo.UniqueID;
+            }
             adfState = _core.QueryAdfState();
             return new ScanServiceResult();
        
@@ -478,6 +484,12 @@ namespace Norvirex.AppDevKit.Scan
                             }
 
 
+                            // the core may have been given another device's selection since this service was made
+                            if (!currentDeviceUniqueId.Equals(_deviceInfo.UniqueID))
+                            {
+                                _core.SetSelectedDeviceInfo(_deviceInfo);
+                                currentDeviceUniqueId = _deviceInfo.UniqueID;
+                            }
                             PushScanInfo cPushScanInfo;
                             // The push-scan info from the start call is attached to each page
                             // result and to the final success result.

@@ -29,15 +29,15 @@ namespace Norvirex.AppDevKit.Scan
         // so, this service uses 80% for its own
         private const int dataTxPercentage = 80;
         /// <summary>
-        /// This holds the UniqueID that the shared core was built for. It is reset to empty when
-        /// that core is disposed, so the next constructor always creates a fresh one.
+        /// This holds the UniqueID of the device the shared core has selected. It is reset to empty
+        /// when that core is disposed, so the next constructor always creates a fresh one.
         /// </summary>
         private static string currentDeviceUniqueId = String.Empty;
 
         internal ScanCoreService(DeviceInfo deviceInfo) : base(deviceInfo)
         {
-            // A different device disposes the shared core before a new one is made. Any other live
-            // service still holding the old core would then be calling into a disposed object.
+            // A different device disposes the shared core before a new one is made. A service made
+            // earlier for another device selects its own device again before it uses the core.
             if (_core != null && !currentDeviceUniqueId.Equals(deviceInfo.UniqueID))
             {
                 _core.Dispose();
@@ -117,6 +117,7 @@ namespace Norvirex.AppDevKit.Scan
                     var cpDevInfo = new DeviceInfo(_deviceInfo.GetPersistentInfo());
                     cpDevInfo.ConnectionInfo.IPAddress = addressString;
                     _core.SetSelectedDeviceInfo(cpDevInfo);
+                    currentDeviceUniqueId = _deviceInfo.UniqueID;
                 }
             }
 
@@ -192,6 +193,11 @@ namespace Norvirex.AppDevKit.Scan
         public override ScanServiceResult CheckDocumentExist(ScanPaperSource paperSource, out bool exists)
         {
             // The paper source is ignored, and only the ADF state is reported.
+            if (!currentDeviceUniqueId.Equals(_deviceInfo.UniqueID))
+            {
+                _core.SetSelectedDeviceInfo(_deviceInfo);
+                currentDeviceUniqueId = _deviceInfo.UniqueID;
+            }
             exists = _core.IsAdfInserted();
             return new ScanServiceResult();
         }
@@ -305,6 +311,12 @@ namespace Norvirex.AppDevKit.Scan
                         _cancelToken?.Token.ThrowIfCancellationRequested();
                     }
 
+                    // the core may have been given another device's selection since this service was made
+                    if (!currentDeviceUniqueId.Equals(_deviceInfo.UniqueID))
+                    {
+                        _core.SetSelectedDeviceInfo(_deviceInfo);
+                        currentDeviceUniqueId = _deviceInfo.UniqueID;
+                    }
                     PushScanInfo pushScanInfo;
                     _core.StartScanning(ticket, out pushScanInfo);
 

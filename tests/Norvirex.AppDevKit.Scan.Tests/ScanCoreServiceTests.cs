@@ -76,5 +76,37 @@ namespace Norvirex.AppDevKit.Scan.Tests
                 dir.Delete(true);
             }
         }
+
+        [Fact]
+        public async Task AServiceMadeBeforeOneForAnotherDeviceScansItsOwnDevice()
+        {
+            File.Copy("sRGB Color Space Profile.icm", Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.System), @"spool\drivers\color\sRGB Color Space Profile.icm"), true);
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "scancore-" + Path.GetRandomFileName()));
+            DeviceInfo Device(string name) => new DeviceInfo { ModelName = name, UniqueID = name, Category = DeviceCategory.Scanner, ConnectionInfo = new DeviceConnectionInfo { Interface = ConnectionType.USB } };
+            ScanService first;
+            try
+            {
+                first = ScanService.CreateService(Device("Scanner A"));
+            }
+            catch (FileNotFoundException)
+            {
+                first = ScanService.CreateService(Device("Scanner A"));
+            }
+            ScanService.CreateService(Device("Scanner B"));
+            var pages = new HeldAtFirstPage();
+            pages.Release.Set();
+            try
+            {
+                await first.Start(new ScanTicket(dir) { PaperSource = ScanPaperSource.ADF, ScanResolution = new Resolution { XDpi = 100, YDpi = 100 }, ImageQualitySetting = new ScanTicket.ImageQualityOption(), AdvancedSetting = new ScanTicket.AdvancedOption() }, pages);
+
+                Assert.Contains(pages.Received, r => r.State == ScanState.Success);
+                var core = (ScanCoreApi)typeof(ScanCoreService).GetField("_core", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+                Assert.Equal("Scanner A", core.GetSelectedDeviceInfo().ModelName);
+            }
+            finally
+            {
+                dir.Delete(true);
+            }
+        }
     }
 }
