@@ -1252,7 +1252,7 @@ namespace Norvirex.AppDevKit.Scan
         if (document.CustomSize.Unit == MeasurementUnit.Micrometer) {
           width = width / 1000f;
           length = length / 1000f;
-          unit = E_UNIT.e_UNIT_INCH;
+          unit = E_UNIT.e_UNIT_MM;
         }
         s.width = width;
         s.length = length;
