@@ -53,16 +53,16 @@ namespace Norvirex.AppDevKit.Scan
                         // case-sensitive, unlike the "lan" and "tw" checks below.
                         if (name.Contains(_deviceInfo.ModelName))
                         {
-                            if (_deviceInfo.ConnectionInfo.Interface == ConnectionType.Std_Network)
+                            if (_deviceInfo.ConnectionInfo.Interface == ConnectionType.USB)
                             {
-                                // For a network connection, names containing "lan" in any case are
-                                // left out; for USB only such names are kept.
+                                // For a USB connection, names containing "lan" in any case are
+                                // left out; for a network connection only such names are kept.
                                 if (name.ToLower().Contains("lan") == false)
                                 {
                                     matchedScannerNames.Add(name);
                                 }
                             }
-                            else if (_deviceInfo.ConnectionInfo.Interface == ConnectionType.USB)
+                            else if (_deviceInfo.ConnectionInfo.Interface == ConnectionType.Network)
                             {
                                 if (name.ToLower().Contains("lan"))
                                 {
