@@ -1129,8 +1129,8 @@ namespace Norvirex.AppDevKit.Scan
 		/// -179 degree to 180 degree, measured in tenths of a degree.1 decimal places.
 		/// -989=UNKNOWN.
 		/// </summary>
-		[ MarshalAs( UnmanagedType.U2 ) ]
-		public UInt16 angle;
+		[ MarshalAs( UnmanagedType.I2 ) ]
+		public Int16 angle;
 		/// <summary>
 		/// identifier to define the type of barcode.
 		/// </summary>
