@@ -268,7 +268,8 @@ namespace Norvirex.AppDevKit.Print
                     {
                         BrPageImageCreator creator = new BrPageImageCreator();
                         int nextSendingPageIndex = 1;
-                        int totalPages = CountPrintPages(job);
+                        // The sheets drawn, without the blank side a duplex print adds to an odd count.
+                        int totalPages = job.Documents.Sum(doc => CountPrintPages(doc, job.DefaultTicket));
                         callback.PrintTotalPagesCallback(new PrintServiceResult() { State = PrintState.InProcessing }, totalPages);
                         var bridgeFunc = GetPDLForPrinting(job.Encoding, _ADKCoreDeviceSpec.PrinterSpec);
                         var imageRandomName = Path.GetRandomFileName();

@@ -81,5 +81,34 @@ namespace Norvirex.AppDevKit.Print.Tests
                 dir.Delete(true);
             }
         }
+
+        [Fact]
+        public async Task DuplexPreviewOfOneSheetEndsWithSuccess()
+        {
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "printpreview-" + Path.GetRandomFileName()));
+            try
+            {
+                var path = Path.Combine(dir.FullName, "page.jpg");
+                using (var img = new Image<Rgba32>(150, 150, new Rgba32(0, 0, 0, 255)))
+                {
+                    img.SaveAsJpeg(path);
+                }
+
+                var job = new PrintJob(dir) { PrintDuplex = Duplex.LongEdge };
+                job.DefaultTicket.PagePaper.SizeType = MediaSize.Iso_A4_210x297mm;
+                job.DefaultTicket.PageInputResolution = new Resolution { XDpi = 150, YDpi = 150 };
+                job.Documents.Add(new PrintDocument { Document = new List<FileInfo> { new FileInfo(path) } });
+                var previews = new Previews();
+
+                await PrintService.CreateService(VirtualPrinter(), new PrintCapabilities()).StartCreatePrintPreview(job, 200, 400, previews).WaitAsync(System.TimeSpan.FromSeconds(60));
+
+                Assert.Equal(1, previews.TotalPages);
+                Assert.Equal(PrintState.Success, Assert.Single(previews.Sheets).State);
+            }
+            finally
+            {
+                dir.Delete(true);
+            }
+        }
     }
 }
