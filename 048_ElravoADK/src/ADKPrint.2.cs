@@ -773,8 +773,8 @@ namespace Elravo.ADK
 
                 switch (result.State)
                 {
-                    // ExitClean is reported as Spool progress. InProgress and ExitError are
-                    // reported as Complete progress. None of these end the notifications.
+                    // ExitClean and InProgress are reported as Spool progress, ExitError as
+                    // Complete progress. None of these end the notifications.
                     case PrintState.ExitClean:
                         this.CallbackProgress(Elravo.Functions.ADK.ADKPrintJobState.Spool, progress, 100);
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.METHOD_OUT, "", 1, null, LogOutput.ObjectContainer(result)).Wait();
@@ -788,7 +788,7 @@ namespace Elravo.ADK
                     case PrintState.InProgress:
                     case PrintState.ExitError:
                         {
-                            this.CallbackProgress(Elravo.Functions.ADK.ADKPrintJobState.Complete, progress, 100);
+                            this.CallbackProgress(result.State == PrintState.InProgress ? Elravo.Functions.ADK.ADKPrintJobState.Spool : Elravo.Functions.ADK.ADKPrintJobState.Complete, progress, 100);
                             LogOutput.GetInstance().WriteAsync(LogOutput.Event.METHOD_OUT, "", 1, null, LogOutput.ObjectContainer(result, progress, this.totalPageCount)).Wait();
                         }
                         return;

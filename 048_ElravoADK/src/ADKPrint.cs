@@ -367,7 +367,7 @@ namespace Elravo.ADK
 
                     case PrintState.IN_PROGRESS:
                     case PrintState.DELETE_SPOOLED_DATA_FAILURE:
-                        CallbackProgress(ADKPrintJobState.COMPLETED, progress, 100);
+                        CallbackProgress(result.State == PrintState.IN_PROGRESS ? ADKPrintJobState.PRINTING : ADKPrintJobState.COMPLETED, progress, 100);
                         LogOutput.GetInstance().WriteAsync(LogOutput.Event.ADK_OUT, result, progress, totalPageCount).Wait();
                         return;
 
