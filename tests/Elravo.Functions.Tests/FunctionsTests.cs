@@ -152,6 +152,26 @@ namespace Elravo.Functions.Tests
             Assert.False(Directory.Exists(missing));
         }
 
+        /// <summary>The received-fax provider over 037's ADK and the kit: the kit's session start throws while the capability is unread.</summary>
+        private static DataControlProvider FaxProvider()
+        {
+            RDI.RegisterType<IADKDataControl, ADKDataControl>();
+            RDI.RegisterType<IADKDataControlServiceWrapper, ADKDataControlServiceWrapper>();
+            return new DataControlProvider(ScanDevice);
+        }
+
+        [Fact]
+        public async Task FaxListWhoseSessionStartThrowsEndsInErrorAndFreesTheProvider()
+        {
+            var provider = FaxProvider();
+
+            await provider.StartGetReceivedFaxList(s => { }, r => { });
+            var again = await provider.StartGetReceivedFaxList(s => { }, r => { });
+
+            Assert.Equal(BaseFuncState.Error, again.BaseFuncState);
+            Assert.NotEqual(ElravoCoreErrorCode.DataControlFunctions_ProhibitOperation, again.ElravoErrorInfo.ElravoCoreErrorCode);
+        }
+
         [Fact]
         public async Task QueueRunsQueuedWorkflowsOneAfterAnother()
         {

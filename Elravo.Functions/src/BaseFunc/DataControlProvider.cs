@@ -238,7 +238,7 @@ namespace Elravo.Functions.BaseFunc
             finally
             {
                 // プロトコル.セッション終了
-                if (BaseFuncState.Complete == adkCheckResult.State)
+                if (BaseFuncState.Complete == adkCheckResult?.State)
                 {
                     // EndSession is only paired with a successful BeginSession. A failure here is
                     // only logged and does not change the result that was already returned.
@@ -657,7 +657,7 @@ namespace Elravo.Functions.BaseFunc
             finally
             {
                 // プロトコル.セッション終了
-                if (BaseFuncState.Complete == adkCheckResult.State)
+                if (BaseFuncState.Complete == adkCheckResult?.State)
                 {
                     adkCheckResult = await adkDataControl.EndSession();
                     if (BaseFuncState.Complete != adkCheckResult.State)
@@ -815,7 +815,7 @@ namespace Elravo.Functions.BaseFunc
             finally
             {
                 // プロトコル.セッション終了
-                if (BaseFuncState.Complete == adkCheckResult.State)
+                if (BaseFuncState.Complete == adkCheckResult?.State)
                 {
                     adkCheckResult = await adkDataControl.EndSession();
                     if (BaseFuncState.Complete != adkCheckResult.State)
@@ -923,7 +923,7 @@ namespace Elravo.Functions.BaseFunc
             finally
             {
                 // プロトコル.セッション終了
-                if (BaseFuncState.Complete == adkCheckResult.State)
+                if (BaseFuncState.Complete == adkCheckResult?.State)
                 {
                     adkCheckResult = await adkDataControl.EndSession();
                     if (BaseFuncState.Complete != adkCheckResult.State)
