@@ -173,6 +173,18 @@ namespace Elravo.Functions.Tests
         }
 
         [Fact]
+        public async Task FaxImageWhoseSessionStartThrowsEndsInErrorAndFreesTheProvider()
+        {
+            var provider = FaxProvider();
+
+            await provider.StartGetFaxImage(new ElravoFaxRxInfo(), Root, FileType.PNG, s => { }, p => { });
+            var again = await provider.StartGetFaxImage(new ElravoFaxRxInfo(), Root, FileType.PNG, s => { }, p => { });
+
+            Assert.Equal(BaseFuncState.Error, again.BaseFuncState);
+            Assert.NotEqual(ElravoCoreErrorCode.DataControlFunctions_ProhibitOperation, again.ElravoErrorInfo.ElravoCoreErrorCode);
+        }
+
+        [Fact]
         public async Task QueueRunsQueuedWorkflowsOneAfterAnother()
         {
             var events = new ConcurrentQueue<string>();

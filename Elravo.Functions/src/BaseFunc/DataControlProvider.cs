@@ -418,7 +418,7 @@ namespace Elravo.Functions.BaseFunc
             finally
             {
                 // プロトコル.セッション終了
-                if (BaseFuncState.Complete == adkCheckResult.State)
+                if (BaseFuncState.Complete == adkCheckResult?.State)
                 {
                     adkCheckResult = await adkDataControl.EndSession();
                     if (BaseFuncState.Complete != adkCheckResult.State)
