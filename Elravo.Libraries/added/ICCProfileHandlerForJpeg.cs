@@ -35,7 +35,7 @@ namespace Elravo.Libraries.Converter
     /// <summary>
     /// A JPEG keeps the extra profiles in its Exif segment (APP1, "Exif\0\0" then a TIFF structure): the first directory's
     /// entry with the profile's tag gives the profile's length and its offset from the start of the TIFF structure. The
-    /// structure is read big-endian ("MM"), as ICCProfileHandlerForTiFF reads a TIFF file. A file without the segment or
+    /// structure is read big-endian ("MM"). A file without the segment or
     /// the entry, or whose entry points outside the segment, throws InvalidDataException.
     /// </summary>
     internal static class ICCProfileHandlerForJpeg

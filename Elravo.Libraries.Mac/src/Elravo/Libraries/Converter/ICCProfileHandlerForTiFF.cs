@@ -14,8 +14,8 @@ namespace Elravo.Libraries.Converter
         private static byte[] TiFFIdentify_LittleEndian = { 0x49, 0x49 };
 
         /// <summary>
-        /// Tag numbers in big-endian byte order. Extract compares these against the first two bytes
-        /// of each entry.
+        /// Tag numbers in big-endian byte order (reversed for a little-endian file). Extract compares
+        /// these against the first two bytes of each entry.
         /// </summary>
         private static byte[] ColorExifSubIFDIdentify = { 0xcb, 0x21 };
         private static byte[] MonoExifSubIFDIdentify = { 0xcb, 0x20 };
@@ -111,12 +111,14 @@ namespace Elravo.Libraries.Converter
                     fileStream.Read(headerBuffer, 0, headerBuffer.Length);
 
                     // Bytes 4-7 of the header hold the first directory's offset. All multi-byte
-                    // fields here are read and written big-endian, reversed on a little-endian
-                    // host, whatever byte order the header declares.
+                    // fields here are read and written in the byte order the header declares
+                    // ("II" little-endian, else big-endian), reversed where the host's differs.
+                    bool littleEndianFile = headerBuffer.Take(2).SequenceEqual(TiFFIdentify_LittleEndian);
+                    bool swapBytes = BitConverter.IsLittleEndian != littleEndianFile;
                     var offsetBuffer = headerBuffer.Skip(4).Take(4).ToArray();
                     var offset = 0;
 
-                    if (BitConverter.IsLittleEndian)
+                    if (swapBytes)
                     {
                         offset = BitConverter.ToInt32(offsetBuffer.Reverse().ToArray());
                     }
@@ -142,7 +144,7 @@ namespace Elravo.Libraries.Converter
 
                     int ifdCount = 0;
 
-                    if (BitConverter.IsLittleEndian)
+                    if (swapBytes)
                     {
                         ifdCount = BitConverter.ToInt16(ifdCountBuffer.Reverse().ToArray(), 0);
                     }
@@ -155,7 +157,7 @@ namespace Elravo.Libraries.Converter
                     int ifdCountNew = ifdCount + 2;
 
                     var ifdCountBufferNew = new byte[SegmentLengthSize];
-                    if (BitConverter.IsLittleEndian)
+                    if (swapBytes)
                     {
                         // Low 16 bits of the new count, high byte first.
                         ifdCountBufferNew[0] = BitConverter.GetBytes(ifdCountNew)[1];
@@ -163,7 +165,7 @@ namespace Elravo.Libraries.Converter
                     }
                     else
                     {
-                        ifdCountBufferNew = BitConverter.GetBytes(ifdCountNew);
+                        ifdCountBufferNew = BitConverter.GetBytes((short)ifdCountNew);
                     }
 
                     // Overwrites the entry count in place before any entries are read. The stream
@@ -193,7 +195,7 @@ namespace Elravo.Libraries.Converter
                         int IFDType = 0;
                         int IFDCount = 0;
                         // Convert to Int16 on little endian based byte array
-                        if (BitConverter.IsLittleEndian)
+                        if (swapBytes)
                         {
                             IFDType = BitConverter.ToInt16(typeBuffer.ToArray().Reverse().ToArray(), 0);
 
@@ -215,9 +217,9 @@ namespace Elravo.Libraries.Converter
                         if (DataTypeByteTable[(TiFFIFDDataType)IFDType] * IFDCount > 4)
                         {
                             /* 값 수정이 필요한 TAG */
-                            int tempValueOffset = (System.BitConverter.IsLittleEndian ? BitConverter.ToInt32(valueOffsetBuffer.ToArray().Reverse().ToArray(), 0) : BitConverter.ToInt32(valueOffsetBuffer, 0)) + 2 * IFDBlockSize;
+                            int tempValueOffset = (swapBytes ? BitConverter.ToInt32(valueOffsetBuffer.ToArray().Reverse().ToArray(), 0) : BitConverter.ToInt32(valueOffsetBuffer, 0)) + 2 * IFDBlockSize;
 
-                            byte[] tempValueOffsetBuffer = System.BitConverter.IsLittleEndian ? BitConverter.GetBytes(tempValueOffset).Reverse().ToArray() : BitConverter.GetBytes(tempValueOffset);
+                            byte[] tempValueOffsetBuffer = swapBytes ? BitConverter.GetBytes(tempValueOffset).Reverse().ToArray() : BitConverter.GetBytes(tempValueOffset);
 
 
                             /* Box에 담아 주기 */
@@ -240,12 +242,12 @@ namespace Elravo.Libraries.Converter
 
 
                     List<byte> lstExifSubIFDTAGBuffer = new List<byte>();
-                    lstExifSubIFDTAGBuffer.AddRange(MonoExifSubIFDIdentify);
+                    lstExifSubIFDTAGBuffer.AddRange(littleEndianFile ? MonoExifSubIFDIdentify.Reverse() : MonoExifSubIFDIdentify);
                     // Field type 1 is BYTE, so the count equals the profile length in bytes.
-                    lstExifSubIFDTAGBuffer.AddRange(new byte[] { 0x00, 0x01 });
+                    lstExifSubIFDTAGBuffer.AddRange(littleEndianFile ? new byte[] { 0x01, 0x00 } : new byte[] { 0x00, 0x01 });
 
                     byte[] monoICCProfileSizeBuffer = new byte[SegmentLengthSize * 2];
-                    if (BitConverter.IsLittleEndian)
+                    if (swapBytes)
                     {
                         monoICCProfileSizeBuffer = BitConverter.GetBytes(MonoICCProfileBuffer.Length).Reverse().ToArray();
                         lstExifSubIFDTAGBuffer.AddRange(monoICCProfileSizeBuffer);
@@ -257,7 +259,7 @@ namespace Elravo.Libraries.Converter
                     }
 
                     byte[] monoICCProfileOffsetBuffer = new byte[SegmentLengthSize * 2];
-                    if (BitConverter.IsLittleEndian)
+                    if (swapBytes)
                     {
                         // Mono data goes right after the shifted original content, at the old
                         // length plus the 24 bytes of new entries. For example, a 10,000-byte file
@@ -274,11 +276,11 @@ namespace Elravo.Libraries.Converter
 
 
                     List<byte> lstColorExifSubIFDTAGBuffer = new List<byte>();
-                    lstColorExifSubIFDTAGBuffer.AddRange(ColorExifSubIFDIdentify);
-                    lstColorExifSubIFDTAGBuffer.AddRange(new byte[] { 0x00, 0x01 });
+                    lstColorExifSubIFDTAGBuffer.AddRange(littleEndianFile ? ColorExifSubIFDIdentify.Reverse() : ColorExifSubIFDIdentify);
+                    lstColorExifSubIFDTAGBuffer.AddRange(littleEndianFile ? new byte[] { 0x01, 0x00 } : new byte[] { 0x00, 0x01 });
 
                     byte[] colorICCProfileSizeBuffer = new byte[SegmentLengthSize * 2];
-                    if (BitConverter.IsLittleEndian)
+                    if (swapBytes)
                     {
                         colorICCProfileSizeBuffer = BitConverter.GetBytes(ColorICCProfileBuffer.Length).Reverse().ToArray();
                         lstColorExifSubIFDTAGBuffer.AddRange(colorICCProfileSizeBuffer);
@@ -290,7 +292,7 @@ namespace Elravo.Libraries.Converter
                     }
 
                     byte[] colorICCProfileOffsetBuffer = new byte[SegmentLengthSize * 2];
-                    if (BitConverter.IsLittleEndian)
+                    if (swapBytes)
                     {
                         // Colour data follows the mono data. With the file above and a 3,000-byte
                         // mono profile, it starts at 13,024.
@@ -402,10 +404,13 @@ namespace Elravo.Libraries.Converter
                 var headerBuffer = new byte[TiFFHeaderSize];
                 fileStream.Read(headerBuffer, 0, headerBuffer.Length);
 
+                // Read in the byte order the header declares, as Insert writes it.
+                bool littleEndianFile = headerBuffer.Take(2).SequenceEqual(TiFFIdentify_LittleEndian);
+                bool swapBytes = BitConverter.IsLittleEndian != littleEndianFile;
                 var offsetBuffer = headerBuffer.Skip(4).Take(4).ToArray();
                 var offset = 0;
 
-                if (BitConverter.IsLittleEndian)
+                if (swapBytes)
                 {
                     offset = BitConverter.ToInt32(offsetBuffer.Reverse().ToArray());
                 }
@@ -427,7 +432,7 @@ namespace Elravo.Libraries.Converter
 
                 int ifdCount = 0;
 
-                if (BitConverter.IsLittleEndian)
+                if (swapBytes)
                 {
                     ifdCount = BitConverter.ToInt16(ifdCountBuffer.Reverse().ToArray(), 0);
                 }
@@ -456,12 +461,12 @@ namespace Elravo.Libraries.Converter
                     var countBuffer = item.Skip(2).Skip(2).Take(4).ToArray();
                     var valueOffsetBuffer = item.Skip(2).Skip(2).Skip(4).Take(4).ToArray();
 
-                    count = BitConverter.IsLittleEndian ? BitConverter.ToInt32(countBuffer.ToArray().Reverse().ToArray(), 0) : BitConverter.ToInt32(countBuffer, 0);
-                    offsetOfProfiles = BitConverter.IsLittleEndian ? BitConverter.ToInt32(valueOffsetBuffer.ToArray().Reverse().ToArray(), 0) : BitConverter.ToInt32(valueOffsetBuffer, 0);
+                    count = swapBytes ? BitConverter.ToInt32(countBuffer.ToArray().Reverse().ToArray(), 0) : BitConverter.ToInt32(countBuffer, 0);
+                    offsetOfProfiles = swapBytes ? BitConverter.ToInt32(valueOffsetBuffer.ToArray().Reverse().ToArray(), 0) : BitConverter.ToInt32(valueOffsetBuffer, 0);
 
                     // Matches on the tag number in the entry's first two bytes and stops at the
                     // first match.
-                    if ((identifyBytes.SequenceEqual(tagBuffer) == true))
+                    if ((identifyBytes.SequenceEqual(littleEndianFile ? tagBuffer.Reverse() : tagBuffer) == true))
                         break;
                 }
 

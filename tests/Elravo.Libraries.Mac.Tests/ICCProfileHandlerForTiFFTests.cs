@@ -1,0 +1,57 @@
+using System;
+using System.IO;
+using System.Reflection;
+using Elravo.Libraries.Util;
+using SixLabors.ImageSharp;
+using SixLabors.ImageSharp.PixelFormats;
+using Xunit;
+
+namespace Elravo.Libraries.Mac.Tests
+{
+    public class ICCProfileHandlerForTiFFTests : IDisposable
+    {
+        readonly string path = Path.Combine(Path.GetTempPath(), "icc-" + Guid.NewGuid().ToString("N") + ".tif");
+        readonly byte[] mono = { 1, 2, 3, 4, 5 }, color = { 6, 7, 8, 9, 10, 11 };
+
+        public void Dispose() => File.Delete(path);
+
+        /// <summary>A 2 x 2 grey little-endian TIFF: rows after the header, one strip or two (whose offsets are then
+        /// stored before the directory), the directory, and its resolution value after it. Profiles are then inserted.</summary>
+        byte[] InsertIntoTiff(int strips)
+        {
+            var s = new MemoryStream();
+            var w = new BinaryWriter(s);
+            w.Write("II*\0"u8);
+            w.Write(strips == 1 ? 12 : 20);
+            w.Write(new byte[] { 10, 20, 30, 40 });
+            if (strips == 2) { w.Write(8); w.Write(10); }
+            void Entry(ushort tag, ushort type, int count, int value) { w.Write(tag); w.Write(type); w.Write(count); w.Write(value); }
+            w.Write((ushort)10);
+            Entry(256, 3, 1, 2); Entry(257, 3, 1, 2); Entry(258, 3, 1, 8); Entry(259, 3, 1, 1); Entry(262, 3, 1, 1);
+            Entry(273, 4, strips, strips == 1 ? 8 : 12); Entry(277, 3, 1, 1); Entry(278, 3, 1, 2 / strips);
+            Entry(279, 3, strips, strips == 1 ? 4 : 2 | 2 << 16);
+            Entry(282, 5, 1, (int)s.Length + 16);
+            w.Write(0);
+            w.Write(72); w.Write(1);
+            File.WriteAllBytes(path, s.ToArray());
+
+            typeof(ExtraColorProfileService).Assembly.GetType("Elravo.Libraries.Converter.ICCProfileHandlerForTiFF")
+                .GetMethod("Insert", BindingFlags.Static | BindingFlags.NonPublic, new[] { typeof(string), typeof(byte[]), typeof(byte[]) })
+                .Invoke(null, new object[] { path, color, mono });
+            using var image = Image.Load<L8>(path);
+            var pixels = new byte[4];
+            image.CopyPixelDataTo(pixels);
+            return pixels;
+        }
+
+        /// <summary>The profiles go into an ordinary little-endian TIFF: the image stays as it was and both read back.</summary>
+        [Fact]
+        public void InsertKeepsALittleEndianTiffAndItsProfilesReadBack()
+        {
+            Assert.Equal(new byte[] { 10, 20, 30, 40 }, InsertIntoTiff(1));
+            var profile = new ExtraColorProfileService().Get(path);
+            Assert.Equal(mono, profile.monoColorProfile);
+            Assert.Equal(color, profile.colorColorProfile);
+        }
+    }
+}
