@@ -53,5 +53,12 @@ namespace Elravo.Libraries.Mac.Tests
             Assert.Equal(mono, profile.monoColorProfile);
             Assert.Equal(color, profile.colorColorProfile);
         }
+
+        /// <summary>Values stored before the directory do not move, so their offsets stay as they were.</summary>
+        [Fact]
+        public void InsertKeepsValuesStoredBeforeTheDirectory()
+        {
+            Assert.Equal(new byte[] { 10, 20, 30, 40 }, InsertIntoTiff(2));
+        }
     }
 }

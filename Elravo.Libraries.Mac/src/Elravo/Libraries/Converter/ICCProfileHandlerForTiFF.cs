@@ -210,14 +210,16 @@ namespace Elravo.Libraries.Converter
 
                         // Values wider than the 4-byte field live elsewhere, and the field holds
                         // their offset. The two new entries push everything after the directory 24
-                        // bytes further on, so that offset is raised by 2 * IFDBlockSize. For
-                        // example, a SHORT entry with count 3 needs 6 bytes, so an offset of 500
-                        // becomes 524. Inline values are copied unchanged. A type code missing
-                        // from the table throws KeyNotFoundException.
+                        // bytes further on, so an offset past the directory is raised by
+                        // 2 * IFDBlockSize; values stored before the directory stay where they are.
+                        // For example, a SHORT entry with count 3 needs 6 bytes, so an offset of 500
+                        // past the directory becomes 524. Inline values are copied unchanged. A type
+                        // code missing from the table throws KeyNotFoundException.
                         if (DataTypeByteTable[(TiFFIFDDataType)IFDType] * IFDCount > 4)
                         {
                             /* 값 수정이 필요한 TAG */
-                            int tempValueOffset = (swapBytes ? BitConverter.ToInt32(valueOffsetBuffer.ToArray().Reverse().ToArray(), 0) : BitConverter.ToInt32(valueOffsetBuffer, 0)) + 2 * IFDBlockSize;
+                            int tempValueOffset = (swapBytes ? BitConverter.ToInt32(valueOffsetBuffer.ToArray().Reverse().ToArray(), 0) : BitConverter.ToInt32(valueOffsetBuffer, 0));
+                            tempValueOffset += tempValueOffset > offset ? 2 * IFDBlockSize : 0;
 
                             byte[] tempValueOffsetBuffer = swapBytes ? BitConverter.GetBytes(tempValueOffset).Reverse().ToArray() : BitConverter.GetBytes(tempValueOffset);
 
