@@ -137,6 +137,19 @@ namespace Elravo.Libraries.Tests
             Assert.Equal("Scan$", macros.GetExample("Scan$", null));
         }
 
+        /// <summary>Append opens a file that does not exist yet by creating it, as the mode promises.</summary>
+        [Fact]
+        public async Task AppendCreatesAFileThatDoesNotExistYet()
+        {
+            var path = Path.Combine(Path.GetTempPath(), "append-" + Guid.NewGuid().ToString("N") + ".log");
+            using (var stream = await new Elravo.Libraries.ExecutionEnvironment.FileIO().GetFileStream(path, Elravo.Common.ExecutionEnvironment.FileOpenMode.Append, Elravo.Common.ExecutionEnvironment.FileAccessMode.Write))
+            {
+                stream.WriteByte(1);
+            }
+            Assert.Equal(new byte[] { 1 }, File.ReadAllBytes(path));
+            File.Delete(path);
+        }
+
         [Fact]
         public async Task FirmwareCheckReportsTheNewVersionOnlyWhereTheServerOffersOne()
         {

@@ -149,9 +149,8 @@ namespace Elravo.Libraries.ExecutionEnvironment
 
                 // Seek position to end of file, when append mode.
                 if (openMode == FileOpenMode.Append) {
-                    // Append maps to the plain Open mode below, so this seek is the only thing
-                    // that makes writes go to the end. Without it, writing would overwrite the
-                    // file from the start.
+                    // Append maps to OpenOrCreateForAppending below, which creates a missing file
+                    // and already opens at the end; this seek keeps writes there.
                     stream.Seek(0, SeekOrigin.End);
                 }
                 return stream;
@@ -288,15 +287,16 @@ namespace Elravo.Libraries.ExecutionEnvironment
         private CYROVIA.FileIO.FileMode ConvertFileOpenModeToCYROVIAFileMode(FileOpenMode mode) {
             switch (mode) {
                 case FileOpenMode.OpenOrCreate:
-                    // OpenOrCreate maps to a mode that appends to an existing file rather than
-                    // truncating it.
+                case FileOpenMode.Append:
+                    // OpenOrCreate and Append map to a mode that appends to an existing file rather
+                    // than truncating it, and creates a missing one.
                     return CYROVIA.FileIO.FileMode.OpenOrCreateForAppending;
                 case FileOpenMode.Create:
                     // Create maps to CreateOrAppend. MoveorCopyFileProc rejects an existing
                     // destination first, so on that path the file is always new.
                     return CYROVIA.FileIO.FileMode.CreateOrAppend;
-                default: // Open, Append
-                        // Any mode not named above, including Append, opens an existing file.
+                default: // Open
+                        // Any mode not named above opens an existing file.
                         return CYROVIA.FileIO.FileMode.Open;
             }
         }

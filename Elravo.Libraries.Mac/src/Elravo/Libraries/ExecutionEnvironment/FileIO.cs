@@ -226,8 +226,8 @@ namespace Elravo.Libraries.ExecutionEnvironment
 				var accessMode1 = ConvertFileAccessModeToPCLSFileAccess(accessMode);
 
 				var stream = File.Open(filePath, openMode1, accessMode1);
-				// AppendWithCreate maps to FileMode.Open below. Seeking to the end is what makes
-				// later writes append.
+				// AppendWithCreate maps to FileMode.OpenOrCreate below. Seeking to the end is what
+				// makes later writes append.
 				if (openMode == FileOpenMode.AppendWithCreate)
 					stream.Seek(0L, SeekOrigin.End);
 
@@ -406,9 +406,9 @@ namespace Elravo.Libraries.ExecutionEnvironment
 				case FileOpenMode.OverwriteWithCreate:
 					return FileMode.Create;
 				case FileOpenMode.ReadWriteMode:
+				case FileOpenMode.AppendWithCreate:
 					return FileMode.OpenOrCreate;
 				case FileOpenMode.ReadOnlyMode:
-				case FileOpenMode.AppendWithCreate:
 				default:
 					return FileMode.Open;
 			}
