@@ -249,11 +249,13 @@ namespace Elravo.Libraries.Mac.Editor
 					break;
 			}
 			
+			// y is drawn in AppKit space, whose origin is at the bottom-left, so the top edge is
+			// at the largest y.
 			var y = 0;
 			switch (position.VerticalDirection)
 			{
 				case CompositingPosition.Types.VerticalDirection.VERTICAL_TOP:
-					y = y + position.TopMargin;
+					y = (srcFileHeight - compositeFileHeight) - position.TopMargin;
 					break;
 
 				case CompositingPosition.Types.VerticalDirection.VERTICAL_CENTER:
@@ -261,7 +263,7 @@ namespace Elravo.Libraries.Mac.Editor
 					break;
 				
 				case CompositingPosition.Types.VerticalDirection.VERTICAL_BOTTOM:
-					y = (srcFileHeight - compositeFileHeight)  - position.BottomMargin;
+					y = y + position.BottomMargin;
 					break;
 				
 				// Unrecognised values fall back to centring.
