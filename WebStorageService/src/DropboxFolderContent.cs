@@ -17,6 +17,7 @@ namespace WebStorageService
         protected DropboxService service;
         private DropboxItemsList childrenList = null;
         private DropboxItem item;
+        internal string PathDisplay => item.path_display;
 
 
         public DropboxFolderContent(DropboxItem item, DropboxService service)

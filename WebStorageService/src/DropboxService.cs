@@ -270,9 +270,9 @@ namespace WebStorageService
 
         protected async override Task<Result<string>> GetFolderPageUrl(IWebStorageFolder folder)
         {
-            // The page URL is built from the folder's Name, not its path, so a nested folder links
-            // to a top-level path.
-            return await Task.Run(() => new Result<string>(ResultCode.Success, "https://www.dropbox.com/home/" + folder.Name, null)).ConfigureAwait(false);
+            // The page URL is built from the folder's path, so a nested folder links to its own
+            // page; the root's empty path gives the home page.
+            return await Task.Run(() => new Result<string>(ResultCode.Success, "https://www.dropbox.com/home" + ((DropboxFolderContent)folder).PathDisplay, null)).ConfigureAwait(false);
         }
 
         public async Task<Result<ServiceUserInfo>> GetUserInfo(CancellationToken cancelToken)

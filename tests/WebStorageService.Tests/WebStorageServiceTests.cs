@@ -117,6 +117,21 @@ public class StorageServiceTests
     }
 
     [Fact]
+    public async Task OpenPage_OfANestedDropboxFolder_OpensItsPath()
+    {
+        using (var server = StandIn(StorageServiceKind.Dropbox))
+        using (var browser = new FakeBrowser())
+        {
+            server.AccessTokens["token-1"] = true;
+            var scans = (await (await Service(StorageServiceKind.Dropbox, "token-1").GetRoot(Token())).ResultObj.CreateFolder("Scans", Token())).ResultObj;
+            var folder = (await scans.CreateFolder("May", Token())).ResultObj;
+
+            Assert.True((await folder.OpenPage()).ResultObj);
+            Assert.Equal("https://www.dropbox.com/home/Scans/May", (await browser.NextUrlAsync(TimeSpan.FromSeconds(10))).AbsoluteUri);
+        }
+    }
+
+    [Fact]
     public async Task Upload_WithExpiredToken_RefreshesOnceOrEndsInAuthenticationError()
     {
         using (var server = StandIn(StorageServiceKind.GoogleDrive))
