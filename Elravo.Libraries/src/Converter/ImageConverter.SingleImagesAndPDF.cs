@@ -88,7 +88,7 @@ namespace Elravo.Libraries.Converter
                                 {
                                     // The image count is passed and then incremented here only; it
                                     // advances just for JPEG pages that are re-encoded.
-                                    RotateAndSaveImageForJpeg(res => callback(new ImageConvertCallbackResult(res.FilePath, result.FileList.Count(), param.InputFilesList.Count(), res.inputFileInfo)),
+                                    RotateAndSaveImageForJpeg(res => callback?.Invoke(new ImageConvertCallbackResult(res.FilePath, result.FileList.Count(), param.InputFilesList.Count(), res.inputFileInfo)),
                                         100 - param.CompressionLevel, imageCount++, imageSrc.originalFileInfo, dist, param.InputFilesCount);
                                 }
                                 else
