@@ -49,6 +49,27 @@ namespace Elravo.UI.Mac.Tests
             Assert.Equal(Message.ScanColorType.Black, WorkflowUtil.CreateWorkflowDetail(Workflow(FileType.Pdf, null, ScanColorType.Black), 0).Parameter.ScanParameter.Color);
         }
 
+        /// <summary>A request whose character set the system can't decode is answered as malformed, not left unanswered.</summary>
+        [Fact]
+        public void ARequestInAnUnknownCharacterSetIsAnsweredAsMalformed()
+        {
+            MvvmCross.IoC.MvxIoCContainer.Initialize();
+            MvvmCross.Mvx.IoCProvider.RegisterSingleton<Core.Services.IFileVisitService>((Core.Services.IFileVisitService)null);
+            MvvmCross.Mvx.IoCProvider.RegisterSingleton<Core.Services.ISettingStoreToXMLService>((Core.Services.ISettingStoreToXMLService)null);
+            MvvmCross.Mvx.IoCProvider.RegisterSingleton<Core.Services.ISettingStoreService>((Core.Services.ISettingStoreService)null);
+            AppControl.DIContainer.RegisterInstance<AppControl.Interface.ILogger>(new NoLog());
+            var request = new AppControl.CommandRequest { CommandKind = (byte)WorkflowCommand.Common.Definition.CommandKind.ExecuteWorkflow, CharSet = 42, Content = "{\"id\":\"wf-1\"}"u8.ToArray() };
+
+            var response = new WorkflowServicePlugin(null).ProcessCommandResponse(request);
+
+            Assert.Equal((byte)WorkflowCommand.Common.ResponseStatus.MalformedData, response.Status);
+        }
+
+        private class NoLog : AppControl.Interface.ILogger
+        {
+            public void OutputLog(string log, string callerName = "") { }
+        }
+
         private static Workflow Workflow(FileType fileType, FileSaveSplit split, ScanColorType color = ScanColorType.Color)
         {
             var save = FileSaveSetting.CreateBuilder().SetFileTypeOption(fileType).SetOutputDirectory("/tmp")

@@ -57,8 +57,8 @@ public class WorkflowServicePlugin : ServicePlugin, IDisposable
 
     /// <summary>
     /// Each command maps to exactly one status and a JSON body encoded in the request's own
-    /// CharSet. The UnknownError starting status is only a placeholder, and every branch below
-    /// overwrites it.
+    /// CharSet (the error body in UTF-8 when that CharSet can't be used). The UnknownError
+    /// starting status is only a placeholder, and every branch below overwrites it.
     /// </summary>
     public override CommandResponse ProcessCommandResponse(CommandRequest request)
     {
@@ -250,7 +250,15 @@ public class WorkflowServicePlugin : ServicePlugin, IDisposable
                 Message = ex.Message
             };
             response.Status = (byte)ResponseStatus.MalformedData;
-            response.Content = CommonCommand.ConvertStringToByteArray(CommonCommand.SerializeToJson(errorMessage), (CodePage)request.CharSet);
+            try
+            {
+                response.Content = CommonCommand.ConvertStringToByteArray(CommonCommand.SerializeToJson(errorMessage), (CodePage)request.CharSet);
+            }
+            catch (Exception)
+            {
+                // The request's CharSet itself can't be used, so the error goes back in UTF-8.
+                response.Content = CommonCommand.ConvertStringToByteArray(CommonCommand.SerializeToJson(errorMessage));
+            }
         }
 
         return response;

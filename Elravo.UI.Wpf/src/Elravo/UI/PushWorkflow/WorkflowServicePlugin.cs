@@ -273,7 +273,15 @@ namespace Elravo.UI.PushWorkflow
                 // pipe server.
                 var errorResponse = new ErrorMessage() { Message = ex.Message };
                 response.Status = (byte)CommandStatus.ErrorInvalidProtocol;
-                response.Content = CommonCommand.ConvertStringToByteArray(CommonCommand.SerializeToJson(errorResponse), (CodePage)request.CharSet);
+                try
+                {
+                    response.Content = CommonCommand.ConvertStringToByteArray(CommonCommand.SerializeToJson(errorResponse), (CodePage)request.CharSet);
+                }
+                catch (Exception)
+                {
+                    // The request's CharSet itself can't be used, so the error goes back in UTF-8.
+                    response.Content = CommonCommand.ConvertStringToByteArray(CommonCommand.SerializeToJson(errorResponse));
+                }
             }
 
             return response;
