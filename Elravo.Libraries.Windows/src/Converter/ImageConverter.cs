@@ -225,10 +225,10 @@ namespace Elravo.Libraries.Windows.Converter
                     imageConvertParam.DstFileType = ImageFileType.PNG;
                     break;
                 case Elravo.Common.Descriptor.Element.FileType.PDF:
-                    // One page per file selects the A variant; any other PagesPerFile, including
-                    // zero, selects the plain type.
+                    // One page per file is plain PDF too: the caller hands over one page per run, and
+                    // PDF is the only type with a converter entry.
                     if (param.PagesPerFile == 1)
-                        imageConvertParam.DstFileType = ImageFileType.PDF_A;
+                        imageConvertParam.DstFileType = ImageFileType.PDF;
                     else
                         imageConvertParam.DstFileType = ImageFileType.PDF;
                     break;
