@@ -34,13 +34,40 @@ namespace Elravo.Libraries.Mac.Tests
             w.Write(0);
             w.Write(72); w.Write(1);
             File.WriteAllBytes(path, s.ToArray());
+            Insert();
+            return Pixels(0);
+        }
 
-            typeof(ExtraColorProfileService).Assembly.GetType("Elravo.Libraries.Converter.ICCProfileHandlerForTiFF")
-                .GetMethod("Insert", BindingFlags.Static | BindingFlags.NonPublic, new[] { typeof(string), typeof(byte[]), typeof(byte[]) })
-                .Invoke(null, new object[] { path, color, mono });
+        /// <summary>A little-endian TIFF of 2 x 2 grey pages, each directory (with an entry of type extraType when that
+        /// is not 0) ahead of its rows, so its single strip offset is stored inline and points past the directory.</summary>
+        void WriteTiff(ushort extraType, params byte[][] pages)
+        {
+            using var w = new BinaryWriter(File.Create(path));
+            void Entry(ushort tag, ushort type, int count, int value) { w.Write(tag); w.Write(type); w.Write(count); w.Write(value); }
+            w.Write("II*\0"u8);
+            w.Write(8);
+            int size = extraType == 0 ? 114 : 126;
+            for (int p = 0; p < pages.Length; p++)
+            {
+                int at = 8 + p * (size + 4);
+                w.Write((ushort)(extraType == 0 ? 9 : 10));
+                Entry(256, 3, 1, 2); Entry(257, 3, 1, 2); Entry(258, 3, 1, 8); Entry(259, 3, 1, 1); Entry(262, 3, 1, 1);
+                Entry(273, 4, 1, at + size); Entry(277, 3, 1, 1); Entry(278, 3, 1, 2); Entry(279, 3, 1, 4);
+                if (extraType != 0) Entry(34665, extraType, 1, 0);
+                w.Write(p + 1 < pages.Length ? at + size + 4 : 0);
+                w.Write(pages[p]);
+            }
+        }
+
+        void Insert() => typeof(ExtraColorProfileService).Assembly.GetType("Elravo.Libraries.Converter.ICCProfileHandlerForTiFF")
+            .GetMethod("Insert", BindingFlags.Static | BindingFlags.NonPublic, new[] { typeof(string), typeof(byte[]), typeof(byte[]) })
+            .Invoke(null, new object[] { path, color, mono });
+
+        byte[] Pixels(int page)
+        {
             using var image = Image.Load<L8>(path);
             var pixels = new byte[4];
-            image.CopyPixelDataTo(pixels);
+            image.Frames[page].CopyPixelDataTo(pixels);
             return pixels;
         }
 
@@ -59,6 +86,16 @@ namespace Elravo.Libraries.Mac.Tests
         public void InsertKeepsValuesStoredBeforeTheDirectory()
         {
             Assert.Equal(new byte[] { 10, 20, 30, 40 }, InsertIntoTiff(2));
+        }
+
+        /// <summary>An entry whose type the table lacks (13, a directory) makes the insert throw with the file as it was.</summary>
+        [Fact]
+        public void InsertThatThrowsLeavesTheFileUnchanged()
+        {
+            WriteTiff(13, new byte[] { 10, 20, 30, 40 });
+            var before = File.ReadAllBytes(path);
+            Assert.Throws<TargetInvocationException>(Insert);
+            Assert.Equal(before, File.ReadAllBytes(path));
         }
     }
 }

@@ -168,11 +168,6 @@ namespace Elravo.Libraries.Converter
                         ifdCountBufferNew = BitConverter.GetBytes((short)ifdCountNew);
                     }
 
-                    // Overwrites the entry count in place before any entries are read. The stream
-                    // is then at the first entry.
-                    fileStream.Seek(-SegmentLengthSize, SeekOrigin.Current);
-                    fileStream.Write(ifdCountBufferNew, 0, ifdCountBufferNew.Length);
-
                     /* IFDGROUPS에 있는 IFDItem들을 텍스트 수정 */
 
                     List<byte> currentIFDGroupBuffer = new List<byte>();
@@ -343,13 +338,17 @@ namespace Elravo.Libraries.Converter
 
                     var exifSubIFDTAGBuffer = lstExifSubIFDTAGValuePartBuffer.ToArray();
 
-                    fileStream.Seek(0, SeekOrigin.Begin);
-
                     List<byte> lstTotalData = new List<byte>();
 
                     lstTotalData.AddRange(baseHeader);
                     lstTotalData.AddRange(tempIFDS);
                     lstTotalData.AddRange(exifSubIFDTAGBuffer);
+
+                    // The new entry count goes into the file only once nothing more can throw, so a
+                    // failure above (such as an entry type missing from the table) leaves the file as it was.
+                    fileStream.Seek(offset, SeekOrigin.Begin);
+                    fileStream.Write(ifdCountBufferNew, 0, ifdCountBufferNew.Length);
+                    fileStream.Seek(0, SeekOrigin.Begin);
 
                     // The new content is the old file plus 24 bytes plus both profiles, so it is
                     // always longer. Overwriting from position 0 therefore replaces every old byte
