@@ -18,7 +18,7 @@ namespace PdfKit
 
     public class PdfDocument : NSObject
     {
-        readonly PdfSharpCore.Pdf.PdfDocument document;
+        PdfSharpCore.Pdf.PdfDocument document;
 
         /// <summary>A document that needs a password to open is locked: it shows no pages until unlocked.</summary>
         public PdfDocument(NSData data)
@@ -48,7 +48,7 @@ namespace PdfKit
             if (!IsLocked) return true;
             try
             {
-                PdfReader.Open(new MemoryStream(Bytes), password, PdfDocumentOpenMode.Import);
+                document = PdfReader.Open(new MemoryStream(Bytes), password, PdfDocumentOpenMode.Import);
                 IsLocked = false;
             }
             catch (Exception) { }

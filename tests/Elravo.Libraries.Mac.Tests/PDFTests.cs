@@ -48,6 +48,16 @@ namespace Elravo.Libraries.Mac.Tests
             }
         }
 
+        /// <summary>A document that needs a password gives its pages when the right one is given.</summary>
+        [Fact]
+        public void ConvertToImageUnlocksWithThePassword()
+        {
+            using var pdf = new MacPDF();
+            pdf.Initialize(WritePdf("locked.pdf", 2, "secret"));
+
+            Assert.Equal(2, pdf.ConvertToImage(dir, 72, 72, new CancellationTokenSource(), password: "secret").Result.Count);
+        }
+
         /// <summary>A document opens when it needs no password; one that needs a password is refused when none is given.</summary>
         [Fact]
         public void CanOpenRefusesALockedDocument()

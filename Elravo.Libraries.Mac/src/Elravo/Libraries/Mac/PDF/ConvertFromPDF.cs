@@ -29,7 +29,7 @@ namespace Elravo.Libraries.Mac.PDF
         /// so files stop appearing when enumeration stops. An empty outputpath writes to the system
         /// temp directory, and an unrecognised type falls back to JPEG.
         /// </summary>
-        public IEnumerable<string> GetImageFiles(string sourcePDFfile, int xDpi, int yDpi, ImageFileType imageFileType = ImageFileType.JPEG, string outputpath = "")
+        public IEnumerable<string> GetImageFiles(string sourcePDFfile, int xDpi, int yDpi, ImageFileType imageFileType = ImageFileType.JPEG, string outputpath = "", string password = null)
         {
             string extension;
             string uttype;
@@ -55,7 +55,7 @@ namespace Elravo.Libraries.Mac.PDF
             {
                 outputpath = System.IO.Path.GetTempPath();
             }
-            foreach (var cgimage in GetCGImages(sourcePDFfile, xDpi, yDpi))
+            foreach (var cgimage in GetCGImages(sourcePDFfile, xDpi, yDpi, password))
             {
                 // The page number is zero-based and padded to three digits. For example, page
                 // index 4 of "report.pdf" at 300x300 as PNG becomes "report_300_300dpi_004.png".
@@ -135,11 +135,15 @@ namespace Elravo.Libraries.Mac.PDF
         /// page and its context are disposed only when the next item is requested. The second
         /// element is the zero-based page index.
         /// </summary>
-        public IEnumerable<(CGImage image, int pageIndex)> GetCGImages(string sourcePDFFile, int xDpi, int yDpi)
+        public IEnumerable<(CGImage image, int pageIndex)> GetCGImages(string sourcePDFFile, int xDpi, int yDpi, string password = null)
         {
             using (var data = NSData.FromFile(sourcePDFFile))
             using (var doc = new PdfDocument(data))
             {
+                if (password != null && doc.IsLocked)
+                {
+                    doc.Unlock(password);
+                }
                 for (int i = 0; i < doc.PageCount; i++)
                 {
                     using (var page = doc.GetPage(i))

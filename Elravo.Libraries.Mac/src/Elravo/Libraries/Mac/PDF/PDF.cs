@@ -334,6 +334,10 @@ namespace Elravo.Libraries.Mac.PDF
             // images are rendered from a separate opening of the same file.
             using var data = NSData.FromFile(srcFile);
             using var doc = new PdfDocument(data);
+            if (password != null && doc.IsLocked)
+            {
+                doc.Unlock(password);
+            }
 
             List<string> imageFiles = new List<string>();
 
@@ -342,7 +346,7 @@ namespace Elravo.Libraries.Mac.PDF
             // One-based for the callback, while the file name suffix is zero-based. The third page
             // reports CurPage 3 and writes a file ending in _002.
             int curPage = 0;
-            foreach (var imageFile in imageReader.GetImageFiles(srcFile, xDpi, yDpi, imageFileType, dstDir))
+            foreach (var imageFile in imageReader.GetImageFiles(srcFile, xDpi, yDpi, imageFileType, dstDir, password))
             {
                 // Checked after each file is already written, so cancelling leaves earlier files,
                 // and the current one, in dstDir. The current file is also not added to the
