@@ -614,8 +614,8 @@ namespace Elravo.Libraries.Converter.CSDK {
 				/// i-File의 jpg 품질을 0으로 정해 입력되는 파일의 원본 이미지 품질에 따르도록 한다.
 				SetCustomJPEGQuality(sid, 0);
 
-				// err keeps only the latest engine result, so the checks after the loop see the
-				// last call's code.
+				// A failed load, preprocess or save ends the loop, so the checks after it see that
+				// call's code.
 				var err = 0;
 
 				/// 객체선언 : Output Format과 Language (Web UI에서는 안 쓰이는 기능) 전달
@@ -653,11 +653,18 @@ namespace Elravo.Libraries.Converter.CSDK {
 						// back afterwards.
 						var exifData = ICCProfileHandler.Extract(inputFile.FilePath);
 						// 이미지 오픈
-						err = KernelAPI.LoadImgF(sid, inputFile.FilePath, out IntPtr hPage, 0);
+						err = IgnoreWarningsHandleAsSuccess(KernelAPI.LoadImgF(sid, inputFile.FilePath, out IntPtr hPage, 0));
+						if (err != KernelAPI.SUCCESS) {
+							break;
+						}
 
 						// 전처리 - 이미지에서 Auto 로테이션 설정에 의거해  Image level Auto Rotate 수행
 						// 이미지에서 수행하는 로테이션 - 보정해야 할 각도를 포함한 이미지가 출력됨 - Output을 저장해야 함.
-						err = KernelAPI.PreprocessImg(sid, hPage);
+						err = IgnoreWarningsHandleAsSuccess(KernelAPI.PreprocessImg(sid, hPage));
+						if (err != KernelAPI.SUCCESS) {
+							KernelAPI.FreeImg(hPage);
+							break;
+						}
 
 						// GetTempFileName already returns a full path and creates the empty file,
 						// so Combine returns that path unchanged.
@@ -675,6 +682,9 @@ namespace Elravo.Libraries.Converter.CSDK {
 						if(exifData != null) {
 							ICCProfileHandler.Insert(inputFile.FilePath, exifData);
 						} 	
+						if (err != KernelAPI.SUCCESS) {
+							break;
+						}
 
 						if (autoRotateProgress != null) {
 							// Progress counts every input entry, blanks included.
