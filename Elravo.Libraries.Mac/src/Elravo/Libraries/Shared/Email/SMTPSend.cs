@@ -24,6 +24,8 @@ namespace Elravo.Libraries.Shared.Email
 		// の様子から、SMTPの25番ポート受けを根拠にしてみる。
 		// 25番ポートは通常のSMTPだが、スパムメールの抑制のため留まっており事実上参照できないらしい
 		private const int wellKnownSMTPPort = 25;
+		// The standard submission port, where the server upgrades the connection with STARTTLS.
+		private const int submissionSMTPPort = 587;
 
 		/// <summary>
 		/// connect smtp server and send email
@@ -106,10 +108,9 @@ namespace Elravo.Libraries.Shared.Email
 					// the XOAUTH2 authentication mechanism.
 					client.AuthenticationMechanisms.Remove("XOAUTH2");
 
-					// Port 25 connects with no encryption; every other port expects TLS
-					// immediately on connect, so a STARTTLS port such as 587 will fail the
-					// handshake.
-					await client.ConnectAsync(serverParam.Server, serverParam.Port, (serverParam.Port == wellKnownSMTPPort) ? SecureSocketOptions.None : SecureSocketOptions.SslOnConnect).ConfigureAwait(false);
+					// Port 25 connects with no encryption and port 587 upgrades with STARTTLS;
+					// every other port expects TLS immediately on connect.
+					await client.ConnectAsync(serverParam.Server, serverParam.Port, (serverParam.Port == wellKnownSMTPPort) ? SecureSocketOptions.None : (serverParam.Port == submissionSMTPPort) ? SecureSocketOptions.StartTls : SecureSocketOptions.SslOnConnect).ConfigureAwait(false);
 
 					// ポート25ではデフォがTLS暗号化できないので認証スキップ
 					if (serverParam.Port != wellKnownSMTPPort)
