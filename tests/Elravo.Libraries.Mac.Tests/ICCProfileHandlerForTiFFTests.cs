@@ -88,6 +88,14 @@ namespace Elravo.Libraries.Mac.Tests
             Assert.Equal(new byte[] { 10, 20, 30, 40 }, InsertIntoTiff(2));
         }
 
+        /// <summary>A TIFF without the profile tags gives no profiles.</summary>
+        [Fact]
+        public void GetFindsNoProfilesInATiffWithoutThem()
+        {
+            WriteTiff(0, new byte[] { 10, 20, 30, 40 });
+            Assert.Null(new ExtraColorProfileService().Get(path));
+        }
+
         /// <summary>An entry whose type the table lacks (13, a directory) makes the insert throw with the file as it was.</summary>
         [Fact]
         public void InsertThatThrowsLeavesTheFileUnchanged()

@@ -469,6 +469,9 @@ namespace Elravo.Libraries.Converter
                     // first match.
                     if ((identifyBytes.SequenceEqual(littleEndianFile ? tagBuffer.Reverse() : tagBuffer) == true))
                         break;
+
+                    // Not the requested tag: cleared, so a file that lacks it is rejected below.
+                    count = 0;
                 }
 
 
