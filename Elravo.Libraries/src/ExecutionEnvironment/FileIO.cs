@@ -273,10 +273,11 @@ namespace Elravo.Libraries.ExecutionEnvironment
 
         private FileAccess ConvertFileAccessModeToPCLSFileAccess(FileAccessMode mode) {
             switch (mode) {
+                case FileAccessMode.ReadWrite:
                 case FileAccessMode.Write:
                 case FileAccessMode.Write_Allow_Sharing:
-                    // Both write modes open for read and write. The sharing variant is given no
-                    // different access here.
+                    // ReadWrite and both write modes open for read and write. The sharing variant
+                    // is given no different access here.
                     return FileAccess.ReadAndWrite;
 
                 default: // Read
