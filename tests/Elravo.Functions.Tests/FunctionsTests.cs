@@ -331,6 +331,35 @@ namespace Elravo.Functions.Tests
             }
         }
 
+        private class KeyStrings : IStringService { public string GetString(string id) => id; }
+
+        /// <summary>Two scanned pages saved as JPEG, each with an index file named "idx" in its own folder, replacing older ones.</summary>
+        private static async Task<string> ScanSaveWithIndex(IndexFileSetting.Types.IndexFileType type)
+        {
+            ScanTwoPages();
+            RDI.RegisterType<IIndexFileService, IndexFileService>();
+            RDI.RegisterInstance<IStringService>(new KeyStrings());
+            var indexDir = NewFolder("index");
+            var index = IndexFileSetting.CreateBuilder().SetShouldSaveIndex(true).SetShouldOverwrite(true).SetFileType(type).SetFileName("idx")
+                .SetFolderPathType(IndexFileSetting.Types.FolderPathType.OTHER_DIRECTORY).SetFolderPath(indexDir)
+                .SetOutputSetting(IndexFileSetting.Types.OutputSettingsType.EVERY_FILE).AddDataType(IndexFileSetting.Types.IndexDataType.FILE_NAME);
+            var workflow = ScanSaveMail(NewFolder("out")).ToBuilder().ClearOutputJobs().ClearInputJobs()
+                .AddInputJobs(Job<ScanJobExecutor>(ScanJobParam.CreateBuilder().SetJobCommon(Common(true)).SetDeviceInfo(ScanDevice)
+                    .SetScanParam(ScanA4InColour().ToBuilder().SetScanAdvancedSettings(ScanAdvancedOption.CreateBuilder().SetIndexFileSetting(index))).Build())).Build();
+            var log = new List<string>();
+
+            Assert.True(await Run(workflow, 0, log) == WorkflowState.Complete, string.Join(Environment.NewLine, log));
+            return indexDir;
+        }
+
+        [Fact]
+        public async Task SecondPagesIndexFileOfTheSameNameGetsTheNumberedName()
+        {
+            var indexDir = await ScanSaveWithIndex(IndexFileSetting.Types.IndexFileType.CSV);
+
+            Assert.Equal(new[] { "idx.csv", "idx(1).csv" }, Directory.GetFiles(indexDir).Select(Path.GetFileName).OrderBy(f => f.Length));
+        }
+
         [Fact]
         public async Task ScannedPagesAreSavedAsOnePdfThroughTheProgramsConverter()
         {

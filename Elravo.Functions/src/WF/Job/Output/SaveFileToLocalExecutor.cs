@@ -693,7 +693,7 @@ namespace Elravo.Functions.WF.Job.Output
 								// non-Save actions or the first file. For example, the second file
 								// named "idx" becomes "idx(1).csv".
 								var f = usedFileNames.Contains(fileName) ? fileName + (isDescendingOrder || o == 0 ? "" : string.Format("({0})", o)) + extension : fileName + extension;
-								usedFileNames.Add(f);
+								usedFileNames.Add(fileName);
 								if (indexSetting.FolderPathType == IndexFileSetting.Types.FolderPathType.OTHER_DIRECTORY && !fileIO.DirectoryExists(indexSetting.FolderPath).Result) {
 									_ = Task.Run(async () => await fileIO.CreateDirectory(indexSetting.FolderPath).ConfigureAwait(false)).Result;
 								}
