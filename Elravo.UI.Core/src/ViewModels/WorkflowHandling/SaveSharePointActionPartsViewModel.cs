@@ -133,11 +133,11 @@ namespace Elravo.UI.Core.ViewModels.WorkflowHandling
             else
             {
                 var fileTypes = scanFileTypeService.GetScanFileTypeList();
-                // PDF/A is offered only when the device reports the RightRotateJpegFlag advanced
+                // PDF/A is offered only when the device reports the FileConvertOption advanced
                 // function; otherwise it is removed from the list before filtering.
                 if (fileTypes.Contains(FileType.Pdfa))
                 {
-                    if (DeviceContext.ScanCapability.AdvancedFunctionsList.Contains(Common.Descriptor.Element.ScanAdvancedFunction.RightRotateJpegFlag) == false)
+                    if (DeviceContext.ScanCapability.AdvancedFunctionsList.Contains(Common.Descriptor.Element.ScanAdvancedFunction.FileConvertOption) == false)
                     {
                         fileTypes.Remove(FileType.Pdfa);
                     }
