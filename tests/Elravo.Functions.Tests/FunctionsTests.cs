@@ -361,6 +361,15 @@ namespace Elravo.Functions.Tests
         }
 
         [Fact]
+        public async Task XmlIndexFilesAreClosedOnceWritten()
+        {
+            var indexDir = await ScanSaveWithIndex(IndexFileSetting.Types.IndexFileType.XML);
+
+            // A handle the run left open keeps its lock on the file.
+            Assert.All(Directory.GetFiles(indexDir), f => File.Open(f, FileMode.Open, FileAccess.Read, FileShare.None).Dispose());
+        }
+
+        [Fact]
         public async Task ScannedPagesAreSavedAsOnePdfThroughTheProgramsConverter()
         {
             // scan -> save as PDF, as the workflow editor builds it (015 EditWorkflowViewModel: scan job, save job as output)

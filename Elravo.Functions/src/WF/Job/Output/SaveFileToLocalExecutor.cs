@@ -835,6 +835,7 @@ namespace Elravo.Functions.WF.Job.Output
 									// not depend on ShouldUseMetadata or auto-discovery.
 									var writerSettings = new XmlWriterSettings {
 										Indent = true,
+										CloseOutput = true,
 									};
 									using (var writer = XmlWriter.Create(fs, writerSettings)) {
 										writer.WriteStartDocument();
