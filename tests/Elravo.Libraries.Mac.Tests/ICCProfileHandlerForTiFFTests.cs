@@ -88,6 +88,17 @@ namespace Elravo.Libraries.Mac.Tests
             Assert.Equal(new byte[] { 10, 20, 30, 40 }, InsertIntoTiff(2));
         }
 
+        /// <summary>Two pages whose rows and second directory follow the first directory move with it, so the inline
+        /// strip offsets and the link to the second page are raised and both pages stay as they were.</summary>
+        [Fact]
+        public void InsertKeepsPagesThatFollowTheDirectory()
+        {
+            WriteTiff(0, new byte[] { 10, 20, 30, 40 }, new byte[] { 50, 60, 70, 80 });
+            Insert();
+            Assert.Equal(new byte[] { 10, 20, 30, 40 }, Pixels(0));
+            Assert.Equal(new byte[] { 50, 60, 70, 80 }, Pixels(1));
+        }
+
         /// <summary>A TIFF without the profile tags gives no profiles.</summary>
         [Fact]
         public void GetFindsNoProfilesInATiffWithoutThem()

@@ -208,8 +208,9 @@ namespace Elravo.Libraries.Converter
                         // bytes further on, so an offset past the directory is raised by
                         // 2 * IFDBlockSize; values stored before the directory stay where they are.
                         // For example, a SHORT entry with count 3 needs 6 bytes, so an offset of 500
-                        // past the directory becomes 524. Inline values are copied unchanged. A type
-                        // code missing from the table throws KeyNotFoundException.
+                        // past the directory becomes 524. Inline values are copied unchanged here (inline
+                        // strip offsets are raised below). A type code missing from the table throws
+                        // KeyNotFoundException.
                         if (DataTypeByteTable[(TiFFIFDDataType)IFDType] * IFDCount > 4)
                         {
                             /* 값 수정이 필요한 TAG */
@@ -344,6 +345,44 @@ namespace Elravo.Libraries.Converter
                     lstTotalData.AddRange(tempIFDS);
                     lstTotalData.AddRange(exifSubIFDTAGBuffer);
 
+                    // The offsets that point past the first directory are raised by the 24 bytes as well:
+                    // each directory's strip (or tile) offsets, inline or in their array, the link to each
+                    // later directory, and a later directory's value offsets (the first's are raised above).
+                    // Values are 2 or 4 bytes, in the file's byte order.
+                    byte[] totalData = lstTotalData.ToArray();
+                    int ValueAt(int position, int size, bool raise)
+                    {
+                        byte[] valueBuffer = totalData.AsSpan(position, size).ToArray();
+                        byte[] hostOrder = swapBytes ? valueBuffer.Reverse().ToArray() : valueBuffer;
+                        int value = size == 2 ? BitConverter.ToUInt16(hostOrder, 0) : BitConverter.ToInt32(hostOrder, 0);
+                        if (raise && value > offset)
+                        {
+                            value += 2 * IFDBlockSize;
+                            valueBuffer = size == 2 ? BitConverter.GetBytes((ushort)value) : BitConverter.GetBytes(value);
+                            Array.Copy(swapBytes ? valueBuffer.Reverse().ToArray() : valueBuffer, 0, totalData, position, size);
+                        }
+                        return value;
+                    }
+
+                    var visitedDirectories = new HashSet<int>();
+                    for (int directory = offset; directory > 0 && visitedDirectories.Add(directory);)
+                    {
+                        int entryCount = ValueAt(directory, SegmentLengthSize, false);
+                        for (int i = 0; i < entryCount; i++)
+                        {
+                            int entry = directory + SegmentLengthSize + i * IFDBlockSize;
+                            int tag = ValueAt(entry, 2, false);
+                            int typeSize = DataTypeByteTable[(TiFFIFDDataType)ValueAt(entry + 2, 2, false)];
+                            int valueCount = ValueAt(entry + 4, 4, false);
+                            int values = typeSize * valueCount > 4 ? ValueAt(entry + 8, 4, directory != offset) : entry + 8;
+                            for (int v = 0; (tag == 273 || tag == 324) && v < valueCount; v++)
+                            {
+                                ValueAt(values + v * typeSize, typeSize, true);
+                            }
+                        }
+                        directory = ValueAt(directory + SegmentLengthSize + entryCount * IFDBlockSize, 4, true);
+                    }
+
                     // The new entry count goes into the file only once nothing more can throw, so a
                     // failure above (such as an entry type missing from the table) leaves the file as it was.
                     fileStream.Seek(offset, SeekOrigin.Begin);
@@ -353,7 +392,7 @@ namespace Elravo.Libraries.Converter
                     // The new content is the old file plus 24 bytes plus both profiles, so it is
                     // always longer. Overwriting from position 0 therefore replaces every old byte
                     // without truncating.
-                    fileStream.Write(lstTotalData.ToArray(), 0, lstTotalData.ToArray().Length);
+                    fileStream.Write(totalData, 0, totalData.Length);
                     result = true;
                 }
             }
