@@ -42,6 +42,16 @@ namespace Elravo.UI.Mac.Tests
             Assert.False(WorkflowUtil.CreateWorkflowDetail(Workflow(FileType.Jpeg, null), 0).Parameter.MultiPageFile);
         }
 
+        /// <summary>A multi-page type with no counterpart in the device's terms goes as PDF, the type used when none is set.</summary>
+        [Fact]
+        public void ADfaxWorkflowGoesAsAMultiPagePdf()
+        {
+            var detail = WorkflowUtil.CreateWorkflowDetail(Workflow(FileType.Dfax, null), 0);
+
+            Assert.Equal(Message.FileType.Pdf, detail.Parameter.OutputFileType);
+            Assert.True(detail.Parameter.MultiPageFile);
+        }
+
         [Fact]
         public void GrayAndBlackAndWhiteScansReachTheDeviceAsSaved()
         {

@@ -343,14 +343,15 @@ namespace Elravo.UI.PushWorkflow
         };
 
         /// <summary>
-        /// Only the eight types listed in _fileTypeDict are accepted. Any other current file type
-        /// throws KeyNotFoundException from the indexer.
+        /// Only the eight types listed in _fileTypeDict are mapped. Any other current file type,
+        /// such as Dfax, gives PDF, as when no type is set.
         /// </summary>
         private static WorkflowCommand.Message.FileType GetFileType(SaveFileToLocalJobParam param)
         {
-            if (param != null && param.HasFileActionSetting && param.FileActionSetting.HasCurrentFileType)
+            if (param != null && param.HasFileActionSetting && param.FileActionSetting.HasCurrentFileType
+                && _fileTypeDict.TryGetValue(param.FileActionSetting.CurrentFileType, out var fileType))
             {
-                return _fileTypeDict[param.FileActionSetting.CurrentFileType];
+                return fileType;
             }
             return WorkflowCommand.Message.FileType.Pdf;
         }
