@@ -726,12 +726,10 @@ namespace AuthController
 
 								try
 								{
-										// The using block disposes the shared HttpClient property
-										// when the exchange ends, so a later attempt needs a new
-										// client assigned. If the property is null, the first
-										// header call throws and the outer catch reports
-										// Failed_Internal.
-										using (HttpClient)
+										// The HttpClient property is the caller's and is not
+										// disposed here, so a later attempt can use it again.
+										// If the property is null, the first header call throws
+										// and the outer catch reports Failed_Internal.
 										{
 												// The Accept values are appended to the client's
 												// default headers, so reusing the same client would

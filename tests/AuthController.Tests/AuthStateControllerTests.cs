@@ -29,10 +29,10 @@ public class AuthStateControllerTests
     /// <summary>
     /// Starts the sign-in; the test then plays the browser on the URL the program opened.
     /// </summary>
-    static async Task<AuthorizeCompletedEventArgs> SignIn(AuthorizationInfo info, Func<Uri, HttpClient, Task> browse)
+    static async Task<AuthorizeCompletedEventArgs> SignIn(AuthorizationInfo info, Func<Uri, HttpClient, Task> browse, AuthStateController controller = null)
     {
         var done = new TaskCompletionSource<AuthorizeCompletedEventArgs>(TaskCreationOptions.RunContinuationsAsynchronously);
-        var controller = new AuthStateController { HttpClient = new HttpClient() };
+        controller ??= new AuthStateController { HttpClient = new HttpClient() };
         controller.AuthorizeCompleted += (s, e) => done.TrySetResult(e);
         using (var browser = new FakeBrowser())
         using (var http = new HttpClient { Timeout = TimeSpan.FromSeconds(20) })
@@ -62,6 +62,18 @@ public class AuthStateControllerTests
             Assert.Equal("client-1", server.LastTokenRequest["client_id"]);
             Assert.Equal("secret-1", server.LastTokenRequest["client_secret"]);
             Assert.Equal(info.RedirectUrl.AbsoluteUri, server.LastTokenRequest["redirect_uri"]);
+        }
+    }
+
+    [Fact]
+    public async Task SignIn_TwiceWithTheSameControllerAndClient()
+    {
+        using (var server = new OAuthServer())
+        {
+            var controller = new AuthStateController { HttpClient = new HttpClient() };
+            await SignIn(Info(server), async (url, http) => await http.GetAsync(url), controller);
+            var second = await SignIn(Info(server), async (url, http) => await http.GetAsync(url), controller);
+            Assert.Equal(OAuthState.Success, second.State);
         }
     }
 
