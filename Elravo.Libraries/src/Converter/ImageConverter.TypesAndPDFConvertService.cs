@@ -536,9 +536,8 @@ namespace Elravo.Libraries.Converter
                         }
                         catch (Exception ex)
                         {
-                            // An ArgumentException ends the loop quietly and the method still
-                            // returns true. Every other exception is logged as critical and
-                            // returns false.
+                            // Every exception, an ArgumentException included, is logged as
+                            // critical and returns false.
                             switch (ex.GetType().ToString())
                             {
                                 //Since the reach limit of file size in a certain amount of writing, and closing is also display failure.
@@ -546,7 +545,7 @@ namespace Elravo.Libraries.Converter
                                     await LogOutput.LogWriteAsync(LogOutput.Event.Critical, ex.Message, LogOutput.TypeMethodTrace, null, LogOutput.oc(filePath)).ConfigureAwait(false);
                                     return false;
                                 case "System.ArgumentException":
-                                    break;
+                                    goto default;
                             }
                         }
                         finally
