@@ -256,6 +256,9 @@ namespace Elravo.Libraries.Converter
             var dateTime = GetFirstFileCreationOrScannedDate(param, firstValidImageFilePath);
             var result = new ImageConvertResult() { ErrorInfo = new ElravoErrorInfo(ElravoCoreErrorCode.OK, null) };
             result.FileList = new List<string>();
+            // The engine writes the document to the caller's folder under the caller's name rule.
+            result.Output = Path.Combine(param.OutputDirectory, Elravo.Libraries.Common.Util.FileNameUtility.CreateFileName(param.OutputFileNameRule, param.OutputDirectory, dateTime, 0, param.ShouldOverwrite,
+                param.ScanTotalCountForMacro, param.ShouldCreatePrefolder, param.InputFilesList?.FirstOrDefault()?.Metadata, param.SavedFileListList.ToList()));
             var fileBody = Path.GetFileNameWithoutExtension(firstValidImageFilePath);
             // The engine work file is named after the first valid image and placed in the temp
             // folder, so two conversions starting from the same file name share this path.
