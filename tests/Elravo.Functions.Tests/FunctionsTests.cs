@@ -353,6 +353,12 @@ namespace Elravo.Functions.Tests
         }
 
         [Fact]
+        public void FileNameMacroEndingInADollarIsKeptAsItStands()
+        {
+            Assert.Equal("Scan$", SaveFileToLocalExecutor.ConvertToBaseFileName("Scan$"));
+        }
+
+        [Fact]
         public async Task SecondPagesIndexFileOfTheSameNameGetsTheNumberedName()
         {
             var indexDir = await ScanSaveWithIndex(IndexFileSetting.Types.IndexFileType.CSV);

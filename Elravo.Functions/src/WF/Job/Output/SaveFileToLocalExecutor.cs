@@ -984,7 +984,7 @@ namespace Elravo.Functions.WF.Job.Output
 			var zenkaku_start = 0;
 			while (zenkaku_start < str?.Length) {
 				if (str[zenkaku_start] == '$') {
-					if (str[++zenkaku_start] != '$') {
+					if (++zenkaku_start < str.Length && str[zenkaku_start] != '$') {
 						int roma_end = str.IndexOf(' ', zenkaku_start);
 						if (roma_end < 0)
 							return str;
