@@ -626,29 +626,29 @@ namespace Elravo.Libraries.Converter.CSDK {
 				int nFiles = 0;
 				foreach (var inputFile in param.InputFiles) {
 				// 핵심 코드: 로테이션 IT는 Save & Save As 디렉토리를 따로 지정해 주지 않아, 기존 파일에 덮어씌우면서 Output 지정 한다.
-					IMFFormat format;
-					switch (ImageFileTypeChecker.GetImageFileType(inputFile.FilePath)) {
-						case ImageFileType.JPEG:
-							format = IMFFormat.FF_JPG;
-							break;
-						case ImageFileType.PNG:
-							format = IMFFormat.FF_PNG;
-							break;
-						case ImageFileType.BMP:
-							format = IMFFormat.FF_BMP_NO;
-							break;
-						case ImageFileType.GIF:
-							format = IMFFormat.FF_GIF;
-							break;
-						case ImageFileType.TIFF:
-							format = IMFFormat.FF_TIFLZW;
-							break;
-						default:
-							// Caught below and returned as a generic error. Files already handled
-							// stay rotated.
-							throw new ArgumentOutOfRangeException("Input file is not supported.");
-					}
                     if(inputFile.IsBlank == false){
+						IMFFormat format;
+						switch (ImageFileTypeChecker.GetImageFileType(inputFile.FilePath)) {
+							case ImageFileType.JPEG:
+								format = IMFFormat.FF_JPG;
+								break;
+							case ImageFileType.PNG:
+								format = IMFFormat.FF_PNG;
+								break;
+							case ImageFileType.BMP:
+								format = IMFFormat.FF_BMP_NO;
+								break;
+							case ImageFileType.GIF:
+								format = IMFFormat.FF_GIF;
+								break;
+							case ImageFileType.TIFF:
+								format = IMFFormat.FF_TIFLZW;
+								break;
+							default:
+								// Caught below and returned as a generic error. Files already handled
+								// stay rotated.
+								throw new ArgumentOutOfRangeException("Input file is not supported.");
+						}
 						// The profile is read before the engine overwrites the file and is put
 						// back afterwards.
 						var exifData = ICCProfileHandler.Extract(inputFile.FilePath);
