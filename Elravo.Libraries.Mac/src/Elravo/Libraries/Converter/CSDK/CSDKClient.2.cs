@@ -61,6 +61,7 @@ namespace Elravo.Libraries.Converter.CSDK
                 var error = KernelAPI.OpenImgFile(fileInfo.FilePath, out hIFile, KernelAPI.IMGF_READ, IMFFormat.FF_SIZE);
                 if (error != KernelAPI.SUCCESS)
                 {
+                    KernelAPI.DeleteSettingsCollection(sid);
                     return CSDKResult.ErrorResult(KernelAPI.GetError(error));
                 }
 
@@ -71,17 +72,20 @@ namespace Elravo.Libraries.Converter.CSDK
                 if (error != KernelAPI.SUCCESS)
                 {
                     KernelAPI.CloseImgFile(hIFile);
+                    KernelAPI.DeleteSettingsCollection(sid);
                     return CSDKResult.ErrorResult(KernelAPI.GetError(error));
                 }
                 else if (hasCanceled == true)
                 {
                     KernelAPI.CloseImgFile(hIFile);
+                    KernelAPI.DeleteSettingsCollection(sid);
                     return CSDKResult.CancelResult();
                 }
 
                 error = KernelAPI.CloseImgFile(hIFile);
                 if (error != KernelAPI.SUCCESS)
                 {
+                    KernelAPI.DeleteSettingsCollection(sid);
                     return CSDKResult.ErrorResult(KernelAPI.GetError(error));
                 }
 
@@ -89,6 +93,7 @@ namespace Elravo.Libraries.Converter.CSDK
                 currentfile = currentfile + 1;
             }
 
+            KernelAPI.DeleteSettingsCollection(sid);
             return CSDKResult.SuccessResult(new List<string>{param.OutputFile});
         }
 
@@ -165,12 +170,14 @@ namespace Elravo.Libraries.Converter.CSDK
             SetImageMaxPixelParameters(sid);
             if (error != KernelAPI.SUCCESS)
             {
+                KernelAPI.DeleteSettingsCollection(sid);
                 return CSDKResult.ErrorResult(KernelAPI.GetError(error));
             }
 
             error = ApiPlus.SetOutputLevel(sid, param.OutputLevel);
             if (error != KernelAPI.SUCCESS)
             {
+                KernelAPI.DeleteSettingsCollection(sid);
                 return CSDKResult.ErrorResult(KernelAPI.GetError(error));
             }
 
@@ -179,6 +186,7 @@ namespace Elravo.Libraries.Converter.CSDK
             if (error != KernelAPI.SUCCESS)
             {
                 KernelAPI.FreeLanguagesPtr(langEnabledFlagsPtr);
+                KernelAPI.DeleteSettingsCollection(sid);
                 return CSDKResult.ErrorResult(KernelAPI.GetError(error));
             }
 
@@ -262,6 +270,7 @@ namespace Elravo.Libraries.Converter.CSDK
                         error = ApiPlus.SetOutputLevel(sid, OutputLevel.OL_NOFORMAT);
                         if (error != KernelAPI.SUCCESS)
                         {
+                            KernelAPI.DeleteSettingsCollection(sid);
                             return CSDKResult.ErrorResult(KernelAPI.GetError(error));
                         }
 
@@ -308,6 +317,7 @@ namespace Elravo.Libraries.Converter.CSDK
                 }
             }
 
+            KernelAPI.DeleteSettingsCollection(sid);
             // Reached by every path. On the first path a plain failure code returns here, and any
             // temp file from it is left behind.
             if (IgnoreWarningsHandleAsSuccess(error) != KernelAPI.SUCCESS)
@@ -428,6 +438,7 @@ namespace Elravo.Libraries.Converter.CSDK
                 {
                     KernelAPI.FreeLanguagesPtr(langEnabledFlagsPtr);
                 }
+                KernelAPI.DeleteSettingsCollection(sid);
             }
 
             return CSDKResult.SuccessResult(new List<string>{srcPDFFile});
@@ -457,14 +468,17 @@ namespace Elravo.Libraries.Converter.CSDK
             );
             if (error != KernelAPI.SUCCESS)
             {
+                KernelAPI.DeleteSettingsCollection(sid);
                 return CSDKResult.ErrorResult(KernelAPI.GetError(error));
             }
             else if (hasCanceled == true)
             {
+                KernelAPI.DeleteSettingsCollection(sid);
                 return CSDKResult.CancelResult();
             }
 
             error = Save(sid, hPageList, param.ImageIndex, param.Format, param.CompressionLevel, param.OutputFile);
+            KernelAPI.DeleteSettingsCollection(sid);
             // Page images are freed whether or not Save succeeded.
             foreach (var item in hPageList) {
                 KernelAPI.FreeImg(item);

@@ -54,6 +54,7 @@ namespace Elravo.Libraries.Converter.CSDK {
 				IntPtr ipIFile;
 				int res = KernelAPI.OpenImgFile(inputFile.FilePath, out ipIFile, KernelAPI.IMGF_READ, IMFFormat.FF_SIZE);
 				if (res != KernelAPI.SUCCESS) {
+					KernelAPI.DeleteSettingsCollection(hSettingsCollection);
 					return CSDKResult.ErrorResult(KernelAPI.GetError(res));
 				}
 
@@ -67,16 +68,19 @@ namespace Elravo.Libraries.Converter.CSDK {
 					// The image file is closed before each early return so its handle is not left
 					// open.
 					KernelAPI.CloseImgFile(ipIFile);
+					KernelAPI.DeleteSettingsCollection(hSettingsCollection);
 					return CSDKResult.ErrorResult(KernelAPI.GetError(res));
 				}
 				if (hasCanceled) {
 					KernelAPI.CloseImgFile(ipIFile);
+					KernelAPI.DeleteSettingsCollection(hSettingsCollection);
 					return CSDKResult.CancelResult();
 				}
 				
 				/// Free IFile
 				res = KernelAPI.CloseImgFile(ipIFile);
 				if (res != KernelAPI.SUCCESS) { 
+					KernelAPI.DeleteSettingsCollection(hSettingsCollection);
 					return CSDKResult.ErrorResult(KernelAPI.GetError(res));
 				}
 
@@ -84,6 +88,7 @@ namespace Elravo.Libraries.Converter.CSDK {
 				convertProgress(currentFile++, totalFiles);
 			}
 
+			KernelAPI.DeleteSettingsCollection(hSettingsCollection);
 			/// Return Result
 			var succeededLangs = new List<string>();
 			succeededLangs.Add(param.OutputFile);
@@ -155,6 +160,7 @@ namespace Elravo.Libraries.Converter.CSDK {
 			
 			// Check
 			if (res != KernelAPI.SUCCESS) {
+				KernelAPI.DeleteSettingsCollection(hSettingsCollection);
 				return CSDKResult.ErrorResult(KernelAPI.GetError(res));
 			}
 			
@@ -162,6 +168,7 @@ namespace Elravo.Libraries.Converter.CSDK {
 			
 			// Check
 			if (res != KernelAPI.SUCCESS) {
+				KernelAPI.DeleteSettingsCollection(hSettingsCollection);
 				return CSDKResult.ErrorResult(KernelAPI.GetError(res));
 			}
 
@@ -171,6 +178,7 @@ namespace Elravo.Libraries.Converter.CSDK {
 			res = KernelAPI.SetLanguages(hSettingsCollection, ipLangArray);
 			if (res != KernelAPI.SUCCESS) {
 				KernelAPI.FreeLanguagesPtr(ipLangArray);
+				KernelAPI.DeleteSettingsCollection(hSettingsCollection);
 				return CSDKResult.ErrorResult(KernelAPI.GetError(res));
 			}
 
@@ -258,6 +266,7 @@ namespace Elravo.Libraries.Converter.CSDK {
 						// 14 = 16,800, and the output level is OL_NOFORMAT.
 						res = ApiPlus.SetOutputLevel(hSettingsCollection, OutputLevel.OL_NOFORMAT);
 						if (res != KernelAPI.SUCCESS) {
+							KernelAPI.DeleteSettingsCollection(hSettingsCollection);
 							return CSDKResult.ErrorResult(KernelAPI.GetError(res));
 						}
 
@@ -303,6 +312,7 @@ namespace Elravo.Libraries.Converter.CSDK {
 					}
 				}
 			}
+			KernelAPI.DeleteSettingsCollection(hSettingsCollection);
 			// Order of checks: an engine error wins over a cancel, and a cancel wins over a
 			// missing output file.
 			if (IgnoreWarningsHandleAsSuccess(res) != KernelAPI.SUCCESS) {
@@ -404,6 +414,7 @@ namespace Elravo.Libraries.Converter.CSDK {
 					KernelAPI.FreeImg(hPage);
 				if(ipLangArrayPtr!=IntPtr.Zero)
 					KernelAPI.FreeLanguagesPtr(ipLangArrayPtr);
+				KernelAPI.DeleteSettingsCollection(hSettingsCollection);
 			}
 
 			// Success
@@ -437,13 +448,16 @@ namespace Elravo.Libraries.Converter.CSDK {
 			// On failure Recognize has already freed its pages and returned an empty list, so
 			// nothing is left to free here.
 			if (res != KernelAPI.SUCCESS) {
+				KernelAPI.DeleteSettingsCollection(hSettingsCollection);
 				return CSDKResult.ErrorResult(KernelAPI.GetError(res));
 			} else if (hasCanceled) {
+				KernelAPI.DeleteSettingsCollection(hSettingsCollection);
 				return CSDKResult.CancelResult();
 			}
 			
 			/// 결과물 파일로 저장
 			res = Save(hSettingsCollection, hPageList, param.ImageIndex, param.Format, param.CompressionLevel, param.OutputFile);
+			KernelAPI.DeleteSettingsCollection(hSettingsCollection);
 
 			// Page handles are freed whatever Save returned.
 			foreach (var hPage in hPageList) {
@@ -696,6 +710,7 @@ namespace Elravo.Libraries.Converter.CSDK {
 							// Cancel 조건 검사
 							continue;
 						}
+						KernelAPI.DeleteSettingsCollection(sid);
 						return CSDKResult.CancelResult();
 					} else {
 						if (autoRotateProgress != null) {

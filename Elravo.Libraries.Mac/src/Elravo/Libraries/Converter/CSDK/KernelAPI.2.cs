@@ -66,6 +66,9 @@ namespace Elravo.Libraries.Converter.CSDK
 		[DllImport (dllname, CallingConvention = CallingConvention.Cdecl, EntryPoint = "kRecCreateSettingsCollection")]
 		internal static extern int CreateSettingsCollection(int sid);
 
+		[DllImport (dllname, CallingConvention = CallingConvention.Cdecl, EntryPoint = "kRecDeleteSettingsCollection")]
+		internal static extern int DeleteSettingsCollection(int sid);
+
 		/// <summary>
 		/// Symbol names are marshalled as ANSI, unlike the Unicode file path calls, so they must be
 		/// plain ASCII setting names.
